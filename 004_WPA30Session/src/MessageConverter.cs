@@ -1,0 +1,295 @@
+using System;
+
+using WPA30Messaging;
+using BelteTroTypes;
+
+namespace WPA30Session
+{
+    /// <summary>
+    /// Maps messages between the generic Message form used by the model engine and the typed
+    /// message classes the views work with. Incoming replies are rebuilt as typed objects; outgoing
+    /// requests pass through mostly as they are.
+    /// </summary>
+    public static class MessageConverter
+    {
+        static MessageConverter()
+        {
+        }
+
+        /// <summary>
+        /// Prepares a request before it is sent. Subjects that are not listed fall through and come
+        /// back unchanged. The "as" casts give null when the object is not of the typed class; the
+        /// only converter that touches its argument is the correlation one, on Action.
+        /// </summary>
+        public static Message ConvertOutgoingMessage(Message m)
+        {
+            switch (m.Subject)
+            {
+                // Scenario variable and rebalance requests share one typed form.
+                case TMessageSubject.TScenarioVariable:
+                case TMessageSubject.TRebalance:
+                    m = ConvertFromScenarioVariable(m as ScenarioVariableMessage);
+                    break;
+                case TMessageSubject.TAssets:
+                    m = ConvertFromAssets(m as AssetsMessage);
+                    break;
+                case TMessageSubject.TTimeSeries:
+                    m = ConvertFromTimeSeries(m as TimeSeriesMessage);
+                    break;
+                case TMessageSubject.TAssetAttributes:
+                    m = ConvertFromAssetAttribute(m as AssetAttributeMessage);
+                    break;
+                // Rebalance attributes are carried as an AssetAttributeMessage, the same as asset
+                // attributes.
+                case TMessageSubject.TRebalanceAttributes:
+                    m = ConvertFromAssetAttribute(m as AssetAttributeMessage);
+                    break;
+                case TMessageSubject.TRiskEstimates:
+                    m = ConvertFromRiskEstimate(m as RiskEstimateMessage);
+                    break;
+                case TMessageSubject.TReturnEstimates:
+                    m = ConvertFromReturnEstimate(m as ReturnEstimateMessage);
+                    break;
+                case TMessageSubject.TCorrelation:
+                    m = ConvertFromCorrelation(m as CorrelationMessage);
+                    break;
+                case TMessageSubject.TPortfolioAttributes:
+                case TMessageSubject.TRebalancingModelAttributes:
+                    m = ConvertFromPortfolioAttribute(m as PortfolioAttributeMessage);
+                    break;
+                // These subjects are listed but need no conversion, so they leave as they came in.
+                case TMessageSubject.TAlertRelay:
+                    break;
+                case TMessageSubject.TCovariance:
+                    break;
+                case TMessageSubject.TGroupDefinitions:
+                    break;
+                case TMessageSubject.TTestInput:
+                    break;
+                case TMessageSubject.TRebalanceConstraints:
+                    break;
+                case TMessageSubject.TRebalancingModelIDs:
+                    break;
+            }
+            return m;
+        }
+
+        /// <summary>
+        /// Rebuilds a reply from the engine as the typed message for its subject. Subjects not
+        /// listed, and those that only break, keep the plain Message object. Every call for a
+        /// listed subject builds a new object around m, so the returned reference differs from the
+        /// one passed in.
+        /// </summary>
+        public static Message ConvertIncomingMessage(Message m)
+        {
+            switch (m.Subject)
+            {
+                case TMessageSubject.TScenarioVariable:
+                case TMessageSubject.TRebalance:
+                    m = MessageConverter.ConvertMessageToScenarioVariable(m);
+                    break;
+                case TMessageSubject.TAssets:
+                    m = MessageConverter.ConvertMessageToAssets(m);
+                    break;
+                case TMessageSubject.TTimeSeries:
+                    m = MessageConverter.ConvertMessageToTimeSeries(m);
+                    break;
+                case TMessageSubject.TAssetAttributes:
+                    m = MessageConverter.ConvertMessageToAssetAttribute(m);
+                    break;
+                case TMessageSubject.TRebalanceAttributes:
+                    m = MessageConverter.ConvertMessageToAssetAttribute(m);
+                    break;
+                case TMessageSubject.TRiskEstimates:
+                    m = MessageConverter.ConvertMessageToRiskEstimate(m);
+                    break;
+                case TMessageSubject.TReturnEstimates:
+                    m = MessageConverter.ConvertMessageToReturnEstimate(m);
+                    break;
+                case TMessageSubject.TCorrelation:
+                    m = MessageConverter.ConvertMessageToCorrelation(m);
+                    break;
+                // Both ID lists come back in the same PortfoliosMessage shape.
+                case TMessageSubject.TPortfolioIDs:
+                case TMessageSubject.TRebalancingModelIDs:
+                    m = MessageConverter.ConvertMessageToPortfolios(m);
+                    break;
+                // Portfolio and rebalancing model attributes share one typed form, the same
+                // pairing used on the outgoing side.
+                case TMessageSubject.TPortfolioAttributes:
+                case TMessageSubject.TRebalancingModelAttributes:
+                    m = MessageConverter.ConvertMessageToPortfolioAttribute(m);
+                    break;
+                case TMessageSubject.TMinMaxConstraints:
+                    m = MessageConverter.ConvertMessageToMinMaxConstraints(m);
+                    break;
+                case TMessageSubject.TGroupDefinitions:
+                    m = MessageConverter.ConvertMessageToGroupDefinitions(m);
+                    break;
+                case TMessageSubject.TConstraints:
+                    m = MessageConverter.ConvertMessageToConstraints(m);
+                    break;
+                // These subjects need no typed wrapper, so the views get the plain Message.
+                case TMessageSubject.TAlertRelay:
+                    break;
+                case TMessageSubject.TLogRequest:
+                    break;
+                case TMessageSubject.TClearModel:
+                    break;
+                case TMessageSubject.TPreferences:
+                    break;
+                case TMessageSubject.TClientOutputRequest:
+                    break;
+                case TMessageSubject.TScenarioVariables:
+                    break;
+                case TMessageSubject.TRebalances:
+                    break;
+                case TMessageSubject.TCovariance:
+                    break;
+                case TMessageSubject.TTestInput:
+                    break;
+                case TMessageSubject.TTestResult:
+                    break;
+                case TMessageSubject.TPortfolios:
+                    break;
+                case TMessageSubject.TRebalanceConstraints:
+                    break;
+                case TMessageSubject.TStatisticsRequest:
+                    break;
+            }
+            return m;
+        }
+
+        private static RiskEstimateMessage ConvertMessageToRiskEstimate(Message m)
+        {
+            RiskEstimateMessage rem = new RiskEstimateMessage(m);
+            return rem;
+        }
+        private static Message ConvertFromRiskEstimate(RiskEstimateMessage m)
+        {
+            return m;
+        }
+
+        private static CorrelationMessage ConvertMessageToCorrelation(Message m)
+        {
+            CorrelationMessage cm = new CorrelationMessage(m);
+            return cm;
+        }
+        /// <summary>
+        /// A correlation read is sent to the engine under the covariance subject. This mutates the
+        /// caller's message in place rather than copying it. Other actions keep the correlation
+        /// subject.
+        /// </summary>
+        private static Message ConvertFromCorrelation(CorrelationMessage m)
+        {
+            if (m.Action == TMessageAction.TRead)
+            {
+                m.Subject = TMessageSubject.TCovariance;
+            }
+            return m;
+        }
+        
+        private static ReturnEstimateMessage ConvertMessageToReturnEstimate(Message m)
+        {
+            ReturnEstimateMessage rem = new ReturnEstimateMessage(m);
+            return rem;
+        }
+        private static Message ConvertFromReturnEstimate(ReturnEstimateMessage m)
+        {
+            return m;
+        }
+
+        private static ScenarioVariableMessage ConvertMessageToScenarioVariable(Message m)
+        {
+            ScenarioVariableMessage sv = new ScenarioVariableMessage(m);
+            return sv;
+        }
+        private static Message ConvertFromScenarioVariable(ScenarioVariableMessage m)
+        {
+            return m;
+        }
+
+        private static AssetsMessage ConvertMessageToAssets(Message m)
+        {
+            AssetsMessage am = new AssetsMessage(m);
+            return am;
+        }
+        private static Message ConvertFromAssets(AssetsMessage m)
+        {
+            return m;
+        }
+
+        private static TimeSeriesMessage ConvertMessageToTimeSeries(Message m)
+        {
+            TimeSeriesMessage tsm = new TimeSeriesMessage(m);
+            return tsm;
+        }
+        private static Message ConvertFromTimeSeries(TimeSeriesMessage m)
+        {
+            return m;
+        }
+
+        private static AssetAttributeMessage ConvertMessageToAssetAttribute(Message m)
+        {
+            AssetAttributeMessage aam = new AssetAttributeMessage(m);
+            return aam;
+        }
+        private static Message ConvertFromAssetAttribute(AssetAttributeMessage m)
+        {
+            return m;
+        }
+
+        private static PortfoliosMessage ConvertMessageToPortfolios(Message m)
+        {
+            PortfoliosMessage pm = new PortfoliosMessage(m);
+            return pm;
+        }
+        /// <summary>
+        /// Not called from either switch above. It is kept as the outgoing partner of
+        /// ConvertMessageToPortfolios.
+        /// </summary>
+        private static Message ConvertFromPortfolios(PortfoliosMessage m)
+        {
+            return m;
+        }
+
+        private static PortfolioAttributeMessage ConvertMessageToPortfolioAttribute(Message m)
+        {
+            PortfolioAttributeMessage pam = new PortfolioAttributeMessage(m);
+            return pam;
+        }
+        private static Message ConvertFromPortfolioAttribute(PortfolioAttributeMessage m)
+        {
+            return m;
+        }
+
+        private static MinMaxConstraintsMessage ConvertMessageToMinMaxConstraints(Message m)
+        {
+            MinMaxConstraintsMessage mmcm = new MinMaxConstraintsMessage(m);
+            return mmcm;
+        }
+        private static Message ConvertFromMinMaxConstraints(MinMaxConstraintsMessage m)
+        {
+            return m;
+        }
+
+        private static GroupDefinitionsMessage ConvertMessageToGroupDefinitions(Message m)
+        {
+            GroupDefinitionsMessage gdm = new GroupDefinitionsMessage(m);
+            return gdm;
+        }
+        private static Message ConvertFromGroupDefinitions(GroupDefinitionsMessage m)
+        {
+            return m;
+        }
+        private static ConstraintsMessage ConvertMessageToConstraints(Message m)
+        {
+            ConstraintsMessage cm = new ConstraintsMessage(m);
+            return cm;
+        }
+        private static Message ConvertFromConstraints(ConstraintsMessage m)
+        {
+            return m;
+        }
+    }
+}

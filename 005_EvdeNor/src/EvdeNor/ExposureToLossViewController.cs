@@ -1,0 +1,325 @@
+using System;
+using System.Collections.Generic;
+
+using log4net;
+using DevExpress.XtraEditors;
+
+using WPA30Messaging;
+using SoldaNor;
+using BelteTroTypes;
+using WPA30Session;
+using EvdeNor.Datasets;
+using WPA30Licensing;
+
+namespace EvdeNor
+{
+    /// <summary>
+    /// This ViewController class addresses requirements for AL03_S020_R001_MakeAssetAllocationDecisionFirm.
+    /// </summary>
+    public class ExposureToLossViewController : ViewController
+    {
+        #region fields
+
+        /// <summary>
+        /// Created lazily by InitializeExposureToLossDataSet or
+        /// InitializePortfoliosExposureToLossDataTable; the public property returns it as is, so it
+        /// may be null before either runs.
+        /// </summary>
+        protected ExposureToLossDataSet m_exposureToLossDataSet;
+
+        protected PortfoliosDataSet m_portfoliosDataSet;        
+
+        protected Int32 m_selectedPortfolioId;
+
+        protected Boolean m_allPortfoliosDisplayed;
+
+        /// <summary>
+        /// This list contains the portfolio attributes used in the exposure to loss analysis.
+        /// </summary>
+        protected List<TPortfolioAttributeType> ExposureToLossAttributes =
+            new List<TPortfolioAttributeType> 
+            {
+                TPortfolioAttributeType.ARITHMETIC_MEAN,
+                TPortfolioAttributeType.GEOMETRIC_MEAN,
+                TPortfolioAttributeType.STANDARD_DEVIATION,
+                TPortfolioAttributeType.DOWNWARD_DEVIATION,
+                TPortfolioAttributeType.RETURN_SKEWNESS,
+                TPortfolioAttributeType.RANGE_OF_LIKELY_EXPERIENCE,
+                TPortfolioAttributeType.RANGE_OF_VALUE_AT_RISK,
+                TPortfolioAttributeType.PROBABILITY_RVAR_GREATER_THAN_POINT,
+                TPortfolioAttributeType.PEAK_TO_TROUGH_DRAWDOWN_LOWER_BOUND,	
+                TPortfolioAttributeType.PEAK_TO_TROUGH_DRAWDOWN_UPPER_BOUND,
+                TPortfolioAttributeType.ONE_YEAR_LOSS_LOWER_BOUND,
+                TPortfolioAttributeType.ONE_YEAR_LOSS_UPPER_BOUND,
+                TPortfolioAttributeType.PROBABILITY_PNL_LOSS_CONTINUOUS,
+                TPortfolioAttributeType.PROBABILITY_PNL_LOSS_DISCRETE
+            };
+
+        #endregion
+
+        #region constructors
+
+        public ExposureToLossViewController(Session session) : base(session)
+        {
+        }
+
+        #endregion
+
+        #region initialization methods
+
+        public void InitializeExposureToLossAnalysisTypeListbox(ListBoxControl listBox)
+        {
+             // When the continuous loss feature is licensed, DISCRETE is left out of the list;
+             // otherwise the list has four entries.
+             bool isContinuousLossEnabled = LicenseManager.QueryFeatureEnabled(WPA_LICENSE_FEATURES_MAPPING.PROBABALILITY_LOSS_CONTINUOUS);
+
+             List<string> analysisTypes = new List<string>();                                          
+             analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.ANALYTIC));                 
+             analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.FREQUENTISTIC));
+             analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.MIXED));
+
+             if (!isContinuousLossEnabled) 
+             {
+                 analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.DISCRETE));
+             }
+
+             // Tag is non-null only while the items are being replaced, which lets selection
+             // handlers on this list box tell a refill apart from a user choice.
+             listBox.Tag = new Object();
+             listBox.Items.Clear();   
+             listBox.Items.AddRange(analysisTypes.ToArray());
+             listBox.Tag = null;
+        }
+
+
+        protected void InitializePortfoliosDataSet ()
+        {
+			if (this.m_portfoliosDataSet == null)
+			{
+				this.m_portfoliosDataSet = new PortfoliosDataSet();
+			}
+        }
+
+        protected void InitializeExposureToLossDataSet ()
+        {
+            if (this.m_exposureToLossDataSet == null)
+            {
+                this.m_exposureToLossDataSet = new ExposureToLossDataSet();
+            }
+        }
+
+        /// <summary>
+        /// Builds the portfolio display table only for a SUCCESS response; any other code leaves
+        /// the data set untouched.
+        /// </summary>
+        protected void InitializePortfoliosExposureToLossDataTable(IPortfoliosMessage m)
+        {
+			if (m.Code == TMessageResponseCode.SUCCESS)
+			{
+				if (this.m_exposureToLossDataSet == null)
+				{
+                    this.m_exposureToLossDataSet = new ExposureToLossDataSet();
+				}
+
+                // The table gets one column per portfolio in the message, typed String because
+                // cells hold preformatted text.
+                InitializePortfoliosDataTable(m_exposureToLossDataSet.PortfoliosExposureToLossDisplay, m, typeof(String), false, true, false);
+                List<TPortfolioAttributeType> rowList = new List<TPortfolioAttributeType>();
+                rowList.Add( TPortfolioAttributeType.RETURN_SKEWNESS);
+                rowList.Add( TPortfolioAttributeType.RANGE_OF_LIKELY_EXPERIENCE);
+                rowList.Add( TPortfolioAttributeType.PEAK_TO_TROUGH_DRAWDOWN_LOWER_BOUND);
+                rowList.Add( TPortfolioAttributeType.PEAK_TO_TROUGH_DRAWDOWN_UPPER_BOUND);
+                rowList.Add( TPortfolioAttributeType.ARITHMETIC_MEAN);
+                rowList.Add( TPortfolioAttributeType.GEOMETRIC_MEAN);
+                rowList.Add( TPortfolioAttributeType.PROBABILITY_PNL_LOSS_CONTINUOUS);
+                rowList.Add( TPortfolioAttributeType.PROBABILITY_PNL_LOSS_DISCRETE);
+                foreach (TPortfolioAttributeType t in rowList)
+                {
+                        // Rows are matched on the display name in RowName and added only when
+                        // missing, so repeated responses never duplicate a row.
+                        if (FindAttributesDisplayRowByRowName(m_exposureToLossDataSet.PortfoliosExposureToLossDisplay, Utility.PortfolioAttributeTypeToString(t), "RowName") == null)
+                        {
+                            // The enum name goes in the second column;
+                            // PopulatePortfoliosExposureToLossDataTable looks rows up by that
+                            // name, so both must come from ToString of the same value.
+                            m_exposureToLossDataSet.PortfoliosExposureToLossDisplay.AddPortfoliosExposureToLossDisplayRow(Utility.PortfolioAttributeTypeToString(t), t.ToString());
+                        }
+                }
+            }
+        }
+
+        protected void PopulatePortfoliosExposureToLossDataTable(TPortfolioAttributeType attributeType, Int32 portfolioID, Double value)
+        {
+            // Reads m_exposureToLossDataSet without a null check, so the data set must already
+            // exist when this is called.
+            if (this.m_exposureToLossDataSet.PortfoliosExposureToLossDisplay != null)
+            {
+                // Looks the row up by the enum name in TAttributeType, not by display name;
+                // attributes with no row are dropped silently.
+                ExposureToLossDataSet.PortfoliosExposureToLossDisplayRow row = FindAttributesDisplayRowByRowName(m_exposureToLossDataSet.PortfoliosExposureToLossDisplay,
+                    attributeType.ToString(), m_exposureToLossDataSet.PortfoliosExposureToLossDisplay.TAttributeTypeColumn.ColumnName) as ExposureToLossDataSet.PortfoliosExposureToLossDisplayRow;
+                
+                // Portfolio columns are named by the ID in decimal, for example 42 becomes column
+                // "42".
+                String portfolioIDString = portfolioID.ToString();
+
+                if (row != null)
+                {
+                    // The DataRow indexer throws ArgumentException if no column exists for this
+                    // portfolio, so the table must be built from a message that listed it.
+                    row[portfolioIDString] = value.ToString(WFFormattingHelper.GetFormatString(Session.Preferences, Utility.PortfolioAttributeTypeToDisplayMode(attributeType)));
+                }
+            }
+        }
+
+        protected void InitializeSelectedPortfolioExposureToLossDataTable()
+        {
+            // Ensures the data set exists before its table is touched.
+            InitializeExposureToLossDataSet();
+
+            var dataTable = this.m_exposureToLossDataSet.SelectedPortfolioETL;
+            // Clear removes rows only; existing columns stay, so the schema is built once and
+            // reused.
+            dataTable.Clear();
+
+            foreach (var attributeType in ExposureToLossAttributes)
+            {
+                // A column is added only when no column of that name exists, so calling this again
+                // adds nothing.
+                if ((!dataTable.Columns.Contains(attributeType.ToString()))
+                    &&
+                    (!attributeType.ToString().Contains("Continuous")))
+                {
+                    dataTable.Columns.Add(attributeType.ToString(), typeof(double));
+                }
+            }
+        }
+
+        protected void InitializeSelectedPortfolioChartDataTable()
+        {
+            InitializeExposureToLossDataSet();
+        }
+        #endregion  //initialization methods
+
+        #region public methods
+
+        protected void GetPortfolioExposureToLossAttributes(TGUIElementID callbackID, Int32 portfolioID)
+        {
+            // Requests every attribute in ExposureToLossAttributes for the GLOBAL_A scenario;
+            // results arrive through callbackID.
+            foreach (var portfolioAttribute in ExposureToLossAttributes)
+            {
+                GetPortfolioAttribute(portfolioAttribute, callbackID, portfolioID, TScenarioID.GLOBAL_A); 
+            }
+            // Registration follows the requests so later changes to these attributes also reach
+            // callbackID.
+            RegisterToMonitorExternalPortfolioAttributes(portfolioID, callbackID);
+        }
+
+        public void SetExposureToLossAnalysisType(TExposureToLossAnalysisType enumType, TGUIElementID id)
+        {
+            if (this.logger.IsDebugEnabled)
+            {
+                this.logger.DebugFormat("Entering: ExposureToLossViewController.SetExposureToLossAnalysisType(this = {{{0}}}, {{{1}}}, {{{2}}})", this, enumType, id);
+            }
+
+            // The enum goes out as its Int32 value, with its type passed along.
+            SetScenarioVariable(TScenarioParameterID.EXPOSURE_TO_LOSS_ANALYSIS_TYPE, id, typeof(TExposureToLossAnalysisType), (Int32) enumType, TScenarioID.GLOBAL_A);
+        }
+
+        public void SetSelectedPortfolioID(Int32 value, TGUIElementID id)
+        {
+            if (this.logger.IsDebugEnabled)
+            {
+                this.logger.DebugFormat("Entering: ExposureToLossViewController.SetSelectedPortfolioID(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
+            }
+            
+            // Writes to GLOBAL_A, the same scenario variable DefinePortfoliosViewController sets,
+            // so both screens share one selection.
+            SetScenarioVariable(TScenarioParameterID.SELECTED_PORTFOLIO_ID, id, value, TScenarioID.GLOBAL_A);
+        }
+
+        public void SetAbsoluteLossThreshold(Double value, TGUIElementID id)
+        {
+            if (this.logger.IsDebugEnabled)
+            {
+                this.logger.DebugFormat("Entering: ExposureToLossViewController.SetAbsoluteLossThreshold(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
+            }
+           
+            SetScenarioVariable(TScenarioParameterID.ABSOLUTE_THRESHOLD, id, value, TScenarioID.GLOBAL_A);
+        }
+        
+        public void SetInvestmentHorizon(Double value, TGUIElementID id)
+        {
+            if (this.logger.IsDebugEnabled)
+            {
+                this.logger.DebugFormat("Entering: ExposureToLossViewController.SetInvestmentHorizon(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
+            }
+           
+            SetScenarioVariable(TScenarioParameterID.TIME_HORIZON, id, value, TScenarioID.GLOBAL_A);
+        }
+
+        public void SetPortfolioValue(Double value, TGUIElementID id)
+        {
+            if (this.logger.IsDebugEnabled)
+            {
+                this.logger.DebugFormat("Entering: ExposureToLossViewController.SetPortfolioValue(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
+            }
+
+            SetScenarioVariable(TScenarioParameterID.PORTFOLIO_VALUE, id, value, TScenarioID.GLOBAL_A);
+        }
+
+        public void SetRelativeLossThreshold(Double value, TGUIElementID id)
+        {
+            if (this.logger.IsDebugEnabled)
+            {
+                this.logger.DebugFormat("Entering: ExposureToLossViewController.SetRelativeLossThreshold(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
+            }
+            
+            SetScenarioVariable(TScenarioParameterID.RELATIVE_THRESHOLD, id, value, TScenarioID.GLOBAL_A);
+        }
+        
+        public void SetValueAtRiskThreshold(Double value, TGUIElementID id)
+        {
+            if (this.logger.IsDebugEnabled)
+            {
+                this.logger.DebugFormat("Entering: ExposureToLossViewController.SetValueAtRiskThreshold(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
+            }
+            
+            SetScenarioVariable(TScenarioParameterID.VALUE_AT_RISK, id, value, TScenarioID.GLOBAL_A);
+        }
+
+        #endregion  //public methods
+        #region properties
+
+        public ExposureToLossDataSet ExposureToLossDataSet
+        {
+            get
+            {
+                return this.m_exposureToLossDataSet;
+            }
+        }
+
+        public PortfoliosDataSet PortfoliosDataSet
+		{
+			get
+			{
+				return this.m_portfoliosDataSet;
+			}
+		}
+
+        public Boolean AllPortfoliosSelected
+        {
+            get
+            {
+                return this.m_allPortfoliosDisplayed;
+            }
+            set
+            {
+                this.m_allPortfoliosDisplayed = value;
+            }
+        }
+
+        #endregion  //properties
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvdeNor.WealthConfiguration
+{
+    
+    
+    public class WealthConfigurationDataSet {
+        public WealthConfigurationDataSet() {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace m_root_namespace_here.Data.ModelX {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://tempuri.org/Document.xsd")]
+    public class PortfolioTypePortfolioInstruments {
+        
+        private PortfolioInstrumentType[] portfolioInstrumentField;
+
+        [System.Xml.Serialization.XmlElementAttribute("PortfolioInstrument")]
+        public PortfolioInstrumentType[] PortfolioInstrument {
+            get {
+                return this.portfolioInstrumentField;
+            }
+            set {
+                this.portfolioInstrumentField = value;
+            }
+        }
+    }
+}

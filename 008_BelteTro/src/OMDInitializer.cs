@@ -1,0 +1,850 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelteTroTypes;
+using System.Xml.Linq;
+
+namespace BelteTro
+{
+    public static class OMDInitializer
+    {
+        private static Dictionary<TScenarioParameterID, ObjectModelData> m_scenarioVariables;
+        private static Dictionary<TAssetAttributeType, ObjectModelData> m_assetAttributes;
+        private static Dictionary<TPortfolioAttributeType, ObjectModelData> m_portfolioAttributes;
+        private static Dictionary<TAssetRiskEstimates, MatrixData> m_correlations;
+        private static Dictionary<TAssetReturnEstimates, DoubleData> m_returnEstimates;
+        private static Dictionary<TAssetRiskEstimates, DoubleData> m_riskEstimates;
+        
+
+        /// <summary>
+        /// The static constructor runs once, before the first member of the class is used. Each
+        /// Initialize method builds its own dictionary, so their order does not matter. If any of
+        /// them throws, for example on a duplicate key, every later use of the class throws
+        /// TypeInitializationException.
+        /// </summary>
+        static OMDInitializer() 
+        {
+            InitializeScenarioVariablesDictionary();
+            InitializeAssetAttributesDictionary();
+            InitializePortfolioAttributesDictionary();
+            InitializeCorrelationsDictionary();
+            InitializeReturnEstimatesDictionary();
+            InitializeRiskEstimatesDictionary();
+        }
+
+
+        private static void InitializeScenarioVariablesDictionary()
+        {
+            // Dictionary.Add throws ArgumentException on a duplicate key. Each
+            // TScenarioParameterID may be added only once in this method, or the whole class
+            // becomes unusable.
+            m_scenarioVariables = new Dictionary<TScenarioParameterID, ObjectModelData>();
+            m_scenarioVariables.Add(TScenarioParameterID.EndDate, new DateData());
+            m_scenarioVariables.Add(TScenarioParameterID.StartDate, new DateData());
+            m_scenarioVariables.Add(TScenarioParameterID.FixedStartDate, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.FixedEndDate, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.InitialCurrency, new StringData(TCurrency.USD.ToString()));
+            m_scenarioVariables.Add(TScenarioParameterID.RebalancingFrequency, new EnumData(typeof(TFrequency), TFrequency.Monthly));
+            m_scenarioVariables.Add(TScenarioParameterID.AnnualSpendingAmount, new DoubleData(1000000));
+            m_scenarioVariables.Add(TScenarioParameterID.AnnualSpendingRate, new DoubleData(10d));
+            // The StringData is built with no argument, unlike the String.Empty entries further
+            // down.
+            m_scenarioVariables.Add(TScenarioParameterID.RateOfExpectedLiabilityIncrease, new StringData());
+            // This list of sources can be shared from other portfolios in the survey...
+            m_scenarioVariables.Add(TScenarioParameterID.LiabilitiesBasedOnIndices, new CollectionData<TimeSeriesSourceKey, StringData>());
+
+            // These are user defaults that can be saved / restored... roughly following the order of the user defaults dialog 
+
+            m_scenarioVariables.Add(TScenarioParameterID.SpendingRulePercentage, new DoubleData(0.35d)); // percentage
+            m_scenarioVariables.Add(TScenarioParameterID.RebalancingBand, new DoubleData(0.05d));
+            m_scenarioVariables.Add(TScenarioParameterID.ResamplingSlippage, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.AssumedTaxRate, new DoubleData(0.20));
+            m_scenarioVariables.Add(TScenarioParameterID.TaxCredit, new DoubleData(0.80));
+            m_scenarioVariables.Add(TScenarioParameterID.TaxSpend, new DoubleData(0.15));
+            m_scenarioVariables.Add(TScenarioParameterID.GAccelerator, new DoubleData(0.20));
+
+            m_scenarioVariables.Add(TScenarioParameterID.EffectiveTaxRateType, new EnumData(typeof(TEffectiveTaxRate), TEffectiveTaxRate.Avg));
+            
+            // ViewParameters (EstimationMethod, views, ConfidenceLevel, Strengths, Scaling, Additional Payload)
+            m_scenarioVariables.Add(TScenarioParameterID.RiskEstimationMethod, new EnumData(typeof(TAssetRiskEstimates), TAssetRiskEstimates.HistoricalAverage));
+            m_scenarioVariables.Add(TScenarioParameterID.CorrelationsConfidence, new DoubleData(0.97));
+            m_scenarioVariables.Add(TScenarioParameterID.CorrelationsStrength, new DoubleData(0.2));
+            m_scenarioVariables.Add(TScenarioParameterID.CorrelationsScaling, new DoubleData(0.5));
+            m_scenarioVariables.Add(TScenarioParameterID.CorrelationsAdditionalPayload, new StringData(String.Empty));
+            m_scenarioVariables.Add(TScenarioParameterID.CorrelationViewOperators, new EnumData(typeof(TOperators), TOperators.LessThanOrEqualTo));
+            m_scenarioVariables.Add(TScenarioParameterID.CorrelationViewOption, new EnumData(typeof(TSeriesThresholdType), TSeriesThresholdType.Index));
+            m_scenarioVariables.Add(TScenarioParameterID.CorrelationViewThreshold, new DoubleData(0.0d));
+            CollectionData<LongKey, StringData> corrViewParameters = new CollectionData<LongKey, StringData>();
+            // These keys are 162 to 170 in steps of 2. They must match the keys of
+            // CorrelationViewSelection one for one, because each description pairs with the
+            // selection flag under the same key.
+            corrViewParameters.Add(new LongKey(162), new StringData("Views (1)"), false);
+            corrViewParameters.Add(new LongKey(164), new StringData("Views (2)"), false);
+            corrViewParameters.Add(new LongKey(166), new StringData("Views (3)"), false);
+            corrViewParameters.Add(new LongKey(168), new StringData("Views (4)"), false);
+            corrViewParameters.Add(new LongKey(170), new StringData("Views (5)"), false);
+            m_scenarioVariables.Add(TScenarioParameterID.CorrelationViewDescriptions, corrViewParameters);
+            CollectionData<LongKey, BoolData> corrViewSelection = new CollectionData<LongKey, BoolData>();
+            // Only the first correlation view (key 162) starts selected. The other four start off.
+            corrViewSelection.Add(new LongKey(162), new BoolData(true), false);
+            corrViewSelection.Add(new LongKey(164), new BoolData(false), false);
+            corrViewSelection.Add(new LongKey(166), new BoolData(false), false);
+            corrViewSelection.Add(new LongKey(168), new BoolData(false), false);
+            corrViewSelection.Add(new LongKey(170), new BoolData(false), false);
+            m_scenarioVariables.Add(TScenarioParameterID.CorrelationViewSelection, corrViewSelection);
+            m_scenarioVariables.Add(TScenarioParameterID.RollingFrequency, new EnumData(typeof(TRollingFrequency), TRollingFrequency.Monthly));
+
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnEstimationMethod, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.HistoricalAverage));
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnsConfidence, new DoubleData(0.035));
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnsStrength, new DoubleData(0.075));
+            
+            //Alpha and Beta for CEV
+            m_scenarioVariables.Add(TScenarioParameterID.AlphaBetaEstimationRatio, new BoolData(true));
+            m_scenarioVariables.Add(TScenarioParameterID.Alpha, new DoubleData(1d));
+            // The view collection starts as a new, empty instance.
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnViews, new BlackLittermanViewCollection());  // 5 only
+            m_scenarioVariables.Add(TScenarioParameterID.HistoricalEstimationType, new EnumData(typeof(THistoricalEstimationType), THistoricalEstimationType.Continuous));  // either current CAGR, CC ITD, or Geom ITD (grayed out with hist mean)
+            m_scenarioVariables.Add(TScenarioParameterID.GBMModelEstimationType, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.GBM_CAGR_SP50));  //either CAGR S&P50 or Median S&P 50 - gray out all but return
+            m_scenarioVariables.Add(TScenarioParameterID.BootstrapEstimationType, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.Bootstrap_Mean_SP50));  // either Mean or Median (gray out all but return)
+            m_scenarioVariables.Add(TScenarioParameterID.MarketProxyAsset, new StringData("Global Market Portfolio"));  // (string - name of asset - disable Proxy estimation by removing from pick list if user selects it as BL proxy)
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnViewOptions, new StringData(String.Empty));  // replacement for view options box
+            m_scenarioVariables.Add(TScenarioParameterID.EquilibriumReturnMultiple, new DoubleData(1.5d));  // (range:  1.2 to 2.8)
+            // This entry is a Duplicate of the ReturnsConfidence entry, so it must stay below the
+            // line that adds ReturnsConfidence. Moving it up makes the indexer throw
+            // KeyNotFoundException. It starts at the same 0.035, and later edits to one entry do
+            // not reach the other.
+            m_scenarioVariables.Add(TScenarioParameterID.EquilibriumReturnsConfidence, m_scenarioVariables[TScenarioParameterID.ReturnsConfidence].Duplicate());
+            CollectionData<LongKey, StringData> returnViewParameters = new CollectionData<LongKey, StringData>();
+            // The return view keys are 106, 112, 114, 116 and 118, with no regular step.
+            // ReturnViewSelection must use exactly the same five keys.
+            returnViewParameters.Add(new LongKey(106), new StringData("Views (1)"), false);
+            returnViewParameters.Add(new LongKey(112), new StringData("Views (2)"), false);
+            returnViewParameters.Add(new LongKey(114), new StringData("Views (3)"), false);
+            returnViewParameters.Add(new LongKey(116), new StringData("Views (4)"), false);
+            returnViewParameters.Add(new LongKey(118), new StringData("Views (5)"), false);
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnViewDescriptions, returnViewParameters);
+            CollectionData<LongKey, BoolData> returnViewSelection = new CollectionData<LongKey, BoolData>();
+            // Only the first return view (key 106) starts selected, mirroring the correlation
+            // views.
+            returnViewSelection.Add(new LongKey(106), new BoolData(true), false);
+            returnViewSelection.Add(new LongKey(112), new BoolData(false), false);
+            returnViewSelection.Add(new LongKey(114), new BoolData(false), false);
+            returnViewSelection.Add(new LongKey(116), new BoolData(false), false);
+            returnViewSelection.Add(new LongKey(118), new BoolData(false), false);
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnViewSelection, returnViewSelection);
+
+            m_scenarioVariables.Add(TScenarioParameterID.ConstraintActionType, new EnumData(typeof(TConstraintActionType), TConstraintActionType.OptimizeToMinRisk));  //optimized risk
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationTargetRisk, new DoubleData());
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationEnableTaxOptimization, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationDividendAndCouponTaxRate, new DoubleData(1d));
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationPreservationOfCapitalTaxRate, new DoubleData(1d));
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationCapitalGainsTaxRate, new DoubleData(1d));
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationType, new EnumData(typeof(TOptimizationType), TOptimizationType.BlackLitterman));
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationMaxIterations, new IntData(10));
+            // The restricted asset set starts empty.
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationRestrictedAssetSet, new CollectionData<LongKey, IntData>());
+            m_scenarioVariables.Add(TScenarioParameterID.WealthIndex, new DoubleData());
+            m_scenarioVariables.Add(TScenarioParameterID.PortfolioWealthIndex, new DoubleData());
+            m_scenarioVariables.Add(TScenarioParameterID.CumulativeInflation, new DoubleData());
+            m_scenarioVariables.Add(TScenarioParameterID.PortfolioConstructReturn, new DoubleData());
+            m_scenarioVariables.Add(TScenarioParameterID.PortfolioConstructMedianCAGR10th, new DoubleData());
+            m_scenarioVariables.Add(TScenarioParameterID.FactorConstructReturn, new DoubleData());
+            m_scenarioVariables.Add(TScenarioParameterID.PortfolioConstructCvar, new DoubleData());
+            m_scenarioVariables.Add(TScenarioParameterID.CorrelationEstimated, new DoubleData());
+
+            
+            // This is a template that is never stored itself. Every entry below gets its own
+            // Duplicate, so the BL and user-specified optimization values do not share one object.
+            // They all start marked as derived and dirty.
+            DoubleData derivedDoubleData = new DoubleData();
+            derivedDoubleData.Dirty = true;
+            derivedDoubleData.DerivedData = true;
+            // Each BL and optimization result below gets its own Duplicate of the derived, dirty
+            // template.
+            m_scenarioVariables.Add(TScenarioParameterID.BLCorrelationsTau, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.BLCorrelationsPosteriorAlpha, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.BLCorrelationsPosteriorBeta, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.BLReturnsTau, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.BLReturnsPosteriorAlpha, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.BLReturnsPosteriorBeta, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.BLReturnsPosteriorMean, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.BLReturnsPosteriorStd, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.BLCorrelationsPosteriorMean, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.BLCorrelationsPosteriorStd, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationReturnUserSpecified, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationRiskUserSpecified, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationMedianUserSpecified, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.Optimization10thUserSpecified, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationCVARUserSpecified, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationReturnPosteriorEquilibrium, derivedDoubleData.Duplicate());
+
+            // The flags start at ValuesAreInvalid, so results are treated as invalid until a
+            // calculation updates this value.
+            m_scenarioVariables.Add(TScenarioParameterID.DataCalculationFlags, new EnumData(typeof(TOptimizationFlag), TOptimizationFlag.ValuesAreInvalid));
+
+
+
+            // Portfolio Defaults (Statistical Assumptions)
+            m_scenarioVariables.Add(TScenarioParameterID.LowerBoundReturn, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.MaximumFalloff, new DoubleData(10d));
+            m_scenarioVariables.Add(TScenarioParameterID.TransactionCost, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.EquilibriumVolatilityMultiple, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.ConfidenceLevelEquilibriumRiskAversion, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.ConfidenceLevelRiskAversion, new DoubleData(0.2d)); //Windows Set to 20% OPTIMIZATION_CONFIDENCE_LEVEL_RISK_AVERSION
+            m_scenarioVariables.Add(TScenarioParameterID.BaseRiskAversion, new DoubleData(2.25d)); //EQUILIBRIUM_VOLATILITY_ONE_RETURN_ONE_MULTIPLE
+            m_scenarioVariables.Add(TScenarioParameterID.InitialRiskAversion, new DoubleData(2.25d));//EQUILIBRIUM_VOLATILITY_ONE_RETURN_ONE_MULTIPLE
+            m_scenarioVariables.Add(TScenarioParameterID.AdditionalPayloadToRisk, new DoubleData(0.1d));
+            
+            // The matrix template is derived and dirty and is used only through Duplicate. Here it
+            // gives a single entry.
+            MatrixData derivedMatrixData = new MatrixData();
+            derivedMatrixData.DerivedData = true;
+            derivedMatrixData.Dirty = true;
+            m_scenarioVariables.Add(TScenarioParameterID.BestFitEquilibriumRiskAversion, derivedMatrixData.Duplicate());
+
+            m_scenarioVariables.Add(TScenarioParameterID.NumberOfSimulations, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.RiskMonitoringPeriodRealizedCGsAccountingMethod, new IntData());             
+            m_scenarioVariables.Add(TScenarioParameterID.Disable_PortfolioConstructWpa30Percentiles, new IntData()); // Monte Carlo simulation analysis percentiles dialog, introduced mostly for HC-10405
+            m_scenarioVariables.Add(TScenarioParameterID.SDPLanguage, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.SDPCurrency, new IntData()); // Currency preference
+            m_scenarioVariables.Add(TScenarioParameterID.SDPNumberFormat, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossAnalysisType, new EnumData(typeof(TExposureToLossAnalysisType), TExposureToLossAnalysisType.BasicAnalysis));
+            m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossAnswerToLossProbabilityQuestion, new DoubleData(0.05d));
+            m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossAnswerToVaRDollarQuestion, new DoubleData(0.05d));
+            m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossLifetimeOfPortfolio, new DoubleData(0.05d));
+            m_scenarioVariables.Add(TScenarioParameterID.SampleProbabilityOfLossThreshold, new DoubleData(0.05, "Sample Probability of Loss Threshold"));
+            m_scenarioVariables.Add(TScenarioParameterID.SampleVaRThreshold, new DoubleData(0.05, "Sample VaR Threshold"));
+            m_scenarioVariables.Add(TScenarioParameterID.SampleProbabilityTimeFrequency, new EnumData(typeof(TFrequency), TFrequency.Monthly));
+            m_scenarioVariables.Add(TScenarioParameterID.SampleNumberOfBins, new IntData(10, "Number of bins for Histogram Chart"));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallMoments, new EnumData(typeof(THigherMomentsAnalysisType), THigherMomentsAnalysisType.Degenerate));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallDegenerateUtilityType, new EnumData(typeof(TUtilityType), TUtilityType.PowerSeries));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallProbabilityDifferentOutcomes, new DoubleData(0.01d));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallSlackTolerance, new DoubleData(0.05d));
+            m_scenarioVariables.Add(TScenarioParameterID.RiskBudgetsType, new EnumData(typeof(TRiskBudgetsType),TRiskBudgetsType.ByAsset));
+
+            // DateTime.Now is read once, when the class is first used, so this default does not
+            // move forward in a long-running process. ScenarioVariableLookup returns copies of
+            // that one fixed date. ValidateMonthlyDate is applied to the date before storing.
+            m_scenarioVariables.Add(TScenarioParameterID.BeginUserTime, new DateData(System.DateTime.Now.ValidateMonthlyDate()));
+            m_scenarioVariables.Add(TScenarioParameterID.SimulationType, new EnumData(typeof(TSimulationType), TSimulationType.Historical));
+            m_scenarioVariables.Add(TScenarioParameterID.ConstructPortfolio, new BoolData(true));
+            m_scenarioVariables.Add(TScenarioParameterID.RunAnalysisForFirstPeriod, new BoolData(false));
+            // 2000 months is about 166.7 years.
+            m_scenarioVariables.Add(TScenarioParameterID.HorizonMonths, new IntData(2000));
+            m_scenarioVariables.Add(TScenarioParameterID.NumRandomPaths, new IntData(3));
+            m_scenarioVariables.Add(TScenarioParameterID.CalculateForH1, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.InitialPortfolioValue, new DoubleData(2097879d));
+            m_scenarioVariables.Add(TScenarioParameterID.EnableCashPool,new BoolData(false)); //sign management - cash pooling of dependents
+            m_scenarioVariables.Add(TScenarioParameterID.CalculationType, new EnumData(typeof(TCalculationType), TCalculationType.Simulation)); // let the UI set this on load and mode change from sim to opt.
+
+            // Liability driven investing 
+            m_scenarioVariables.Add(TScenarioParameterID.EnableLiabilityDrivenInvesting, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.CashFlowRuleType,new EnumData(typeof(TCashFlowRuleType), TCashFlowRuleType.Fixed));
+            m_scenarioVariables.Add(TScenarioParameterID.CustomCashFlowRule, new StringData(String.Empty));
+            m_scenarioVariables.Add(TScenarioParameterID.LiabilityExcludeCashFlowAdjustment, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.InflationAdjustmentRule, new EnumData(typeof(TInflationAdjustmentType), TInflationAdjustmentType.Nominal));
+            m_scenarioVariables.Add(TScenarioParameterID.InflationIndexDropDown, new StringData(String.Empty));
+
+            // Financial planning
+            m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisType, new EnumData(typeof(TWealthAnalysisType), TWealthAnalysisType.DeterministicCashFlow));
+            // These collections start empty. An empty collection is the default, not a missing
+            // value.
+            m_scenarioVariables.Add(TScenarioParameterID.CashFlowSchedule,new CollectionData<LongKey, IntData>());
+            m_scenarioVariables.Add(TScenarioParameterID.CashFlowScheduleTimeFrequency, new EnumData(typeof(TFrequency), TFrequency.Annually));
+            m_scenarioVariables.Add(TScenarioParameterID.CashFlowAmount, new DoubleData(10d));
+            m_scenarioVariables.Add(TScenarioParameterID.InflationRate, new DoubleData(0.03d));
+            m_scenarioVariables.Add(TScenarioParameterID.FinancialPlanningConfidenceLevel, new DoubleData(0.5d));
+            m_scenarioVariables.Add(TScenarioParameterID.LifeSpan, new IntData(1));
+            m_scenarioVariables.Add(TScenarioParameterID.InitialRetirementWealth, new DoubleData(2000000d));
+            m_scenarioVariables.Add(TScenarioParameterID.InitialSavings, new DoubleData(8000d));
+            m_scenarioVariables.Add(TScenarioParameterID.ConfidenceForPv, new DoubleData(0.5d));
+            m_scenarioVariables.Add(TScenarioParameterID.NumberOfPeriods, new DoubleData(10));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthBeurling, new DoubleData(0.05));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthSortino, new DoubleData(0.05));
+
+            m_scenarioVariables.Add(TScenarioParameterID.WealthFundTargetRisk, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthFundTaxOptimized, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthFundExCessReturn, new DoubleData(0.01d));
+            
+            // Client Information_Stats
+            m_scenarioVariables.Add(TScenarioParameterID.ClientInformationCustomJPEGFilePath, new BoolData(true));
+            m_scenarioVariables.Add(TScenarioParameterID.ClientInformation, new CollectionData<LongKey, IntData>());
+            m_scenarioVariables.Add(TScenarioParameterID.ClientInformationSelectedAccount, new IntData());
+
+            m_scenarioVariables.Add(TScenarioParameterID.ClientInformationForReports, InitializeClientInformationForReports());
+
+            //Chart Options
+            m_scenarioVariables.Add(TScenarioParameterID.ChartOptionsAssetTypesForCorrelationMatrix, new CollectionData<StringKey, StringData>());
+            m_scenarioVariables.Add(TScenarioParameterID.ChartOptionsAssetClassesForCorrelationMatrix, new CollectionData<StringKey, StringData>());
+
+            // The parameter is stored as serialized XML text, not as an XElement. analysisType
+            // joins three TFactorAnalysisType names with "|", in the form
+            // "NegativeCorrelation|LinearCorrelation|PositiveCorrelation". XAttribute writes
+            // showTStats as the text "false". Readers have to parse the string and split on "|".
+            m_scenarioVariables.Add(TScenarioParameterID.CompensationengineParameters, new StringData(new XElement("ZenrifenOptions",
+            new XAttribute("type",TScenarioParameterID.CompensationengineParameters.ToString()),
+            new XAttribute("regressionType",TRegressionType.ExOlsMarket.ToString()),
+            new XAttribute("analysisType",TFactorAnalysisType.NegativeCorrelation.ToString()+"|"+TFactorAnalysisType.LinearCorrelation.ToString()+"|"+TFactorAnalysisType.PositiveCorrelation.ToString()),
+            new XAttribute("showTStats",false)
+            ).ToString()));
+            m_scenarioVariables.Add(TScenarioParameterID.ChartOptionsSelectedASectors, new StringData(String.Empty));
+
+            DateData derivedDateData = new DateData();
+            derivedDateData.DerivedData = true;
+            derivedDateData.Dirty = true;
+            m_scenarioVariables.Add(TScenarioParameterID.DiscountedCASHStartDate, derivedDateData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.DiscountedCASHEndDate, derivedDateData.Duplicate());
+
+            MatrixData derivedMatrixData2 = new MatrixData();
+            // This is a one-element placeholder. Dimensions {1} matches the single NaN in Value,
+            // and the two must stay the same length if either is changed.
+            derivedMatrixData2.Value = new double[] { Double.NaN };
+            derivedMatrixData2.Dimensions = new int[] {1};
+            derivedMatrixData2.DerivedData = true;
+            derivedMatrixData2.Dirty = true;
+            // This entry stores the template object itself rather than a Duplicate. No other entry
+            // uses derivedMatrixData2, so nothing else shares it.
+            m_scenarioVariables.Add(TScenarioParameterID.DiscountedCASHFlows, derivedMatrixData2);
+            DoubleData derivedDoubleData2 = new DoubleData();
+            derivedDoubleData2.DerivedData = true;
+            derivedDoubleData2.Dirty = true;
+            // This entry is also stored without Duplicate. It is the only user of
+            // derivedDoubleData2.
+            m_scenarioVariables.Add(TScenarioParameterID.PresentValueOfLiabilities, derivedDoubleData2);
+            
+            CollectionData<LongKey, DateData> derivedCollectionDateTimeData = new CollectionData<LongKey, DateData>();
+            derivedCollectionDateTimeData.DerivedData = true;
+            derivedCollectionDateTimeData.Dirty = true;
+            // WealthIndexDates holds its own template instance. The three entries below use
+            // Duplicates of a second template, so none of the four shares an object.
+            m_scenarioVariables.Add(TScenarioParameterID.WealthIndexDates, derivedCollectionDateTimeData);
+            CollectionData<LongKey, DateData> derivedCollectionDateTimeData2 = new CollectionData<LongKey, DateData>();
+            derivedCollectionDateTimeData2.DerivedData = true;
+            derivedCollectionDateTimeData2.Dirty = true;
+            m_scenarioVariables.Add(TScenarioParameterID.PortfolioWealthIndexDates, derivedCollectionDateTimeData2.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.InflationIndexDates, derivedCollectionDateTimeData2.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.CashFlowScheduleDates, derivedCollectionDateTimeData2.Duplicate());
+
+            MatrixData derivedMatrixDataDoubleData = new MatrixData();
+            derivedMatrixDataDoubleData.DerivedData = true;
+            derivedMatrixDataDoubleData.Dirty = true;
+            m_scenarioVariables.Add(TScenarioParameterID.FinancialPlanningPercentile1, derivedMatrixDataDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.FinancialPlanningPercentile2, derivedMatrixDataDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.FinancialPlanningPercentile3, derivedMatrixDataDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.FinancialPlanningPercentile4, derivedMatrixDataDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.FinancialPlanningInflation1, derivedMatrixDataDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.FinancialPlanningInflation2, derivedMatrixDataDoubleData.Duplicate());
+
+            CollectionData<StringKey, EnumData> derivedCollectionDataEnumData = new CollectionData<StringKey,EnumData>();
+            derivedCollectionDataEnumData.DerivedData = true;
+            derivedCollectionDataEnumData.Dirty = true;
+            m_scenarioVariables.Add(TScenarioParameterID.PortfolioConstructTableCollectionBySeries,derivedCollectionDataEnumData);
+
+            // Unlike the other templates, this one sets DerivedData but not Dirty. The report
+            // title, subtitle and footnote therefore start as derived but not dirty, each as its
+            // own Duplicate of an empty string.
+            StringData derivedStringData = new StringData(String.Empty);
+            derivedStringData.DerivedData = true;
+            m_scenarioVariables.Add(TScenarioParameterID.ReportTitle, derivedStringData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.ReportSubtitle, derivedStringData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.ReportFootnote, derivedStringData.Duplicate());
+
+            // Portfolio file name
+            m_scenarioVariables.Add(TScenarioParameterID.PortfolioFileName, new StringData("New Case.wpax"));
+            m_scenarioVariables.Add(TScenarioParameterID.PortfolioInEditMode, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.ManagerPortfolioWeights, new CollectionData<Asset.Key,StringData>());
+
+            // Factor construct parameters
+            CollectionData<LongKey, StringData> factorLongOnlyAssets = new CollectionData<LongKey, StringData>();
+            TimeSeries.Key europeanFactorSource = new TimeSeries.Key("RENDALIN Europe Factor", TTimeSeriesSource.WealthTransfer);
+            TimeSeries.Key emergingFactorSource = new TimeSeries.Key("RENDALIN Emerging Markets Factor", TTimeSeriesSource.WealthTransfer);
+            TimeSeries.Key valueFactorSource = new TimeSeries.Key("RENDALIN Value-Growth Factor", TTimeSeriesSource.WealthTransfer);
+            // Each value is the model ID and the source joined by "^^", in the form "<model
+            // id>^^<source>". Readers split on that separator, so neither part may contain "^^".
+            // The keys run 0, 1, 2 in insertion order.
+            factorLongOnlyAssets.Add(new LongKey(0), new StringData(europeanFactorSource.m_TimeSeriesModelID + "^^" + europeanFactorSource.m_Source), false);
+            factorLongOnlyAssets.Add(new LongKey(1), new StringData(emergingFactorSource.m_TimeSeriesModelID + "^^" + emergingFactorSource.m_Source), false);
+            factorLongOnlyAssets.Add(new LongKey(2), new StringData(valueFactorSource.m_TimeSeriesModelID + "^^" + valueFactorSource.m_Source), false);
+            
+            m_scenarioVariables.Add(TScenarioParameterID.FactorLongOnlyAssets, factorLongOnlyAssets);
+            m_scenarioVariables.Add(TScenarioParameterID.FactorConstructRegressionType, new EnumData(typeof(TRegressionType),TRegressionType.ExOlsMarket));
+            m_scenarioVariables.Add(TScenarioParameterID.FactorConstructAnalysisType, new EnumData(typeof(TFactorAnalysisType), TFactorAnalysisType.PositiveCorrelation));
+        }
+
+        /// <summary>
+        /// Every entry is added with isEditable false. Keys are the REPORT_FIELD_LIST values cast
+        /// to long. Readers depend on this insertion order, so new fields go at the end.
+        /// </summary>
+        private static CollectionData<LongKey, StringData> InitializeClientInformationForReports()
+        {
+            // One flag is shared by every entry, so changing it here changes the editability of
+            // all the defaults together.
+            bool isEditable = false;
+            // this data must remain in this order to be retrieved properly.  
+            CollectionData<LongKey, StringData> clientInformation = new CollectionData<LongKey, StringData>();
+            // default string   insert new custom value when user adds new case
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.Caption), new StringData("Generic Case"), isEditable);
+            // custom info  default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.ClientAccNumber), new StringData("Account #44-000000"), isEditable);
+            // custom info   default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.ClientName), new StringData("John Doe"), isEditable);
+            // custom info   default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.ClientName2), new StringData("Jane Doe"), isEditable);
+            // custom info   default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.ClientAddress), new StringData("100 General Street"), isEditable);
+            // custom info   default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.ClientAddress2), new StringData("Boston, MA 02215"), isEditable);
+            // custom info   default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.ClientCountry), new StringData("United States"), isEditable);
+            // custom info   default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.ClientPhoneNumber1), new StringData("555.212.2687"), isEditable);
+            // custom info   default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.ClientPhoneNumber2), new StringData("42"), isEditable);
+            //   static info- default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.Company), new StringData("Zenrifen Capital Management"), isEditable);
+            // custom info   default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.Advisor), new StringData("Advisor"), isEditable);
+            // static info  default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.CompanyAddress1), new StringData("1 Example Plaza, Suite 100"), isEditable);
+            // static info  default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.CompanyAddress2), new StringData("Springfield, ST 00000"), isEditable);
+            // static info  default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.CompanyCountry), new StringData("United States"), isEditable);
+            // static info  default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.CompanyEmail), new StringData("info@company.example"), isEditable);
+            // static info  default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.CompanyPhone1), new StringData("555.010.0100"), isEditable);
+            // static info  default string
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.CompanyPhone2), new StringData("555.010.0101"), isEditable);
+            // custom info
+            clientInformation.Add(new LongKey((long)ClientInformation.REPORT_FIELD_LIST.CurrencyTitle), new StringData("$"), isEditable);
+            
+            // A new collection is built on each call, but the static constructor calls this method
+            // only once, so the scenario dictionary holds that single instance.
+            return clientInformation;
+        }
+
+        /// <summary>
+        /// Duplicate keys throw here just as they do in the scenario dictionary. Asset attributes
+        /// missing from this method cannot be looked up.
+        /// </summary>
+        private static void InitializeAssetAttributesDictionary()
+        {
+            m_assetAttributes = new Dictionary<TAssetAttributeType, ObjectModelData>();
+            // A new asset defaults to the Cash class.
+            EnumData tEnumData = new EnumData(typeof(TAssetClasses), TAssetClasses.Cash);
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAssetClass, tEnumData);
+
+            DoubleData derivedDoubleData = new DoubleData();
+            derivedDoubleData.DerivedData = true;
+            derivedDoubleData.Dirty = true;
+            m_assetAttributes.Add(TAssetAttributeType.AttributeTaxableReturnITD, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeTaxableReturnYTD, derivedDoubleData.Duplicate());
+            
+            // This collection template is used further down, from AttributeStartDates onward, and
+            // is never stored itself.
+            CollectionData<StringKey, DoubleData> derivedCollectionData = new CollectionData<StringKey, DoubleData>();
+            derivedCollectionData.DerivedData = true;
+            derivedCollectionData.Dirty = true;
+
+            // tEnumData is reassigned rather than reused. AttributeAssetClass keeps the Cash
+            // EnumData, and AttributeScheduleType gets a separate Strategic one.
+            tEnumData = new EnumData(typeof(TAssetType), TAssetType.Strategic);
+            m_assetAttributes.Add(TAssetAttributeType.AttributeScheduleType, tEnumData);
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeTaxableReturnCumulative, derivedDoubleData.Duplicate());
+            // This entry is not derived. It starts at a fixed 0.5.
+            m_assetAttributes.Add(TAssetAttributeType.AttributeTaxableRiskITD, new DoubleData(0.5d));
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeInitialCurrency, new StringData());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAssetNameKey, new IntData(0));
+
+            BoolData derivedBoolData = new BoolData();
+            derivedBoolData.DerivedData = true;
+            derivedBoolData.Dirty = true;
+            m_assetAttributes.Add(TAssetAttributeType.AttributeHasDefinedCashFlows, derivedBoolData.Duplicate());
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeMaxiummumAllocation, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeMinimumAllocation, derivedDoubleData.Duplicate());
+            // The return CAGR starts as NaN rather than 0, so arithmetic on it gives NaN until a
+            // real value is set.
+            m_assetAttributes.Add(TAssetAttributeType.AttributeTaxableReturnCAGR,new DoubleData(double.NaN));
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAdjustedCloseReturnITD, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAdjustedCloseReturnYTD, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAdjustedCloseRiskITD, new DoubleData());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAdjustedCloseRiskYTD, new DoubleData());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAdjustedCloseReturnCAGR, new DoubleData());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAdjustedCloseReturnCumulative, new DoubleData());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAdjustedCloseRiskFullHistory, new DoubleData());
+            // The plain DoubleData entries above are neither derived nor dirty, unlike the
+            // Duplicates of the template.
+            m_assetAttributes.Add(TAssetAttributeType.AttributeNumberOfYears, new DoubleData(0d));
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeStartDates, derivedCollectionData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeEndDates, derivedCollectionData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeStaticCashFlows, derivedCollectionData.Duplicate());
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAnnualFlowDates, derivedCollectionData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeMonthlyPriceReturn, derivedCollectionData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeMonthlyAdjustedCloseReturn, derivedCollectionData.Duplicate());
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeIndividualReturn, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeIndividualAdjustedCloseReturn, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeIndividualReturnDates, derivedCollectionData.Duplicate());
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeStartPrice, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeEndPrice, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAnnualFlowsSpinoffPayout, derivedCollectionData.Duplicate());
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAnnualFlowsFees, derivedCollectionData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAnnualFlowsIncome, derivedCollectionData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAnnualFlowsInterestPaidLong, derivedCollectionData.Duplicate());
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeCommissionFees, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeIncome, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAnnualFlowsInterestReceivedLong, derivedCollectionData.Duplicate());
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeInterestPaidLong, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeInterestReceivedLong, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeInterestPaidShort, derivedDoubleData.Duplicate());
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAnnualFlowsInterestPaidShort, derivedCollectionData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAnnualFlowsInterestReceivedShort, derivedCollectionData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeAnnualFlowsCapitalGainDistribution, derivedCollectionData.Duplicate());
+
+            m_assetAttributes.Add(TAssetAttributeType.AttributeInterestReceivedShort, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeDividendReceived, derivedDoubleData.Duplicate());
+            m_assetAttributes.Add(TAssetAttributeType.AttributeCouponReceived, derivedDoubleData.Duplicate());
+        }
+
+        /// <summary>
+        /// The templates below are built first and only used through Duplicate, so the entries do
+        /// not share objects with them or with each other.
+        /// </summary>
+        private static void InitializePortfolioAttributesDictionary()
+        {
+            m_portfolioAttributes = new Dictionary<TPortfolioAttributeType, ObjectModelData>();
+
+            DoubleData derivedDoubleData = new DoubleData();
+            derivedDoubleData.DerivedData = true;
+            derivedDoubleData.Dirty = true;
+            
+            BoolData derivedBoolData = new BoolData();
+            derivedBoolData.DerivedData = true;
+            derivedBoolData.Dirty = true;
+            
+            MatrixData derivedMatrixDoubleData = new MatrixData();
+            derivedMatrixDoubleData.DerivedData = true;
+            derivedMatrixDoubleData.Dirty = true;
+
+            // This template is the same as the matrix template, plus IsBinaryFile. The headers,
+            // tables and allocation names all use it.
+            MatrixData derivedBinMatrixData = new MatrixData();
+            derivedBinMatrixData.DerivedData = true;
+            derivedBinMatrixData.Dirty = true;
+            derivedBinMatrixData.IsBinaryFile = true;
+            
+            CollectionData<LongKey, StringData> derivedDictionaryStringData = new CollectionData<LongKey, StringData>();
+            derivedDictionaryStringData.DerivedData = true;
+            derivedDictionaryStringData.Dirty = true;
+            
+            CollectionData<Asset.Key, DoubleData> derivedCollectionUDData = new CollectionData<Asset.Key, DoubleData>();
+            derivedCollectionUDData.DerivedData = true;
+            derivedCollectionUDData.Dirty = true;
+
+            CollectionData<DateTimeKey, DoubleData> derivedCollectionDateTimeData = new CollectionData<DateTimeKey, DoubleData>();
+            derivedCollectionDateTimeData.DerivedData = true;
+            derivedCollectionDateTimeData.Dirty = true;
+            
+            CollectionData<DoubleKey, DoubleData> derivedCollectionForCVARData = new CollectionData<DoubleKey, DoubleData>();
+            derivedCollectionForCVARData.DerivedData = true;
+            derivedCollectionForCVARData.Dirty = true;
+            
+            CollectionData<StringKey, DoubleData> derivedCollectionStringDoubleData = new CollectionData<StringKey, DoubleData>();
+            derivedCollectionStringDoubleData.DerivedData = true;
+            derivedCollectionStringDoubleData.Dirty = true;
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioNameKey, new StringData());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeNumberOfAssets, new IntData(0));
+            // This entry stores the template derivedCollectionDateTimeData itself. It is the only
+            // user of that template.
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeMonthlyHistoricalDates, derivedCollectionDateTimeData);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeView, new BoolData(false));
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioType, new EnumData(typeof(TPortfolioType), TPortfolioType.New));
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingYTD, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITD, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting1YB, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting3YT, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting5YT, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting7YT, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting10YT, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting15YT, derivedDoubleData.Duplicate());
+            // The diversification ratio uses the bool template, not the double one, so it starts
+            // as a derived, dirty BoolData.
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeDiversificationRatio, derivedBoolData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCVAR, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCVAR95, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCVAR85, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCVAR75, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCVAR50, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCVAR35, derivedDoubleData.Duplicate());
+            // The wealth index and wealth dates use collections keyed by DoubleKey, not by date or
+            // asset.
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeTotalWealthIndex, derivedCollectionForCVARData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeTotalWealthDates, derivedCollectionForCVARData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCVAR25, derivedDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingYTDOrigCurrency, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITDOrigCurrency, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting1YBOrigCurrency, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting3YTOrigCurrency, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting5YTOrigCurrency, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting7YTOrigCurrency, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting10YTOrigCurrency, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting15YTOrigCurrency, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeSharpeRatio, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeTreynorRatio, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAlpha, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeBeta, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeTrackingError, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInformationRatio, derivedDoubleData.Duplicate());
+
+            // The weight and value collections are keyed by Asset.Key, one entry per asset.
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInitialWeight, derivedCollectionUDData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeFinalWeight, derivedCollectionUDData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCurrentWeight, derivedCollectionUDData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeMinimumWeight, derivedCollectionUDData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeMaximumWeight, derivedCollectionUDData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeTargetWeight, derivedCollectionUDData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInitialValue, derivedCollectionUDData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeFinalValue, derivedCollectionUDData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingYTDPercentilesHeaders, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITDPercentilesHeaders, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting1YBPercentilesHeaders, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting3YTPercentilesHeaders, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingYTDPercentiles, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITDPercentiles, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting1YBPercentiles, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting3YTPercentiles, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting5YTPercentilesHeaders, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting7YTPercentilesHeaders, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting10YTPercentilesHeaders, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting15YTPercentilesHeaders, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting5YTPercentiles, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting7YTPercentiles, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting10YTPercentiles, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting15YTPercentiles, derivedMatrixDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetDOS35Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetDOS25Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetDOS15Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetDOS5Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccoutingCalendar, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccoutingStatistics, derivedMatrixDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetAssetClass, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetAssetClass95Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetAssetClass85Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetAssetClass75Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetAssetClass50Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetAssetClass35Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetAssetClass25Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetAssetClass15Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetAssetClass5Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetDOS, derivedMatrixDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccoutingCalendarHeaders, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccoutingStatisticsHeaders, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITDTable, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInitialAllocationNames, derivedBinMatrixData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCVAR15, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCVAR5, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetDOS95Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccoutingDetails, derivedDictionaryStringData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetDOS85Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeTimeString, derivedDictionaryStringData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetDOS75Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeRiskBudgetDOS50Confidence, derivedMatrixDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeSeriesIdentifierSectorsList, derivedDictionaryStringData.Duplicate());
+
+            // For Report Cover Pages 
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioSummaryRiskFull, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioSummaryReturn, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioSummaryMedian, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioSummaryCVAR, derivedDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAssetClassDistribution, derivedCollectionStringDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAssetTypeDistribution, derivedCollectionStringDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAssetRegionDistribution, derivedCollectionStringDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAnnualFlowDates, derivedCollectionStringDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeMonthlyPriceReturn, derivedCollectionStringDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeMonthlyAdjustedCloseReturn, derivedCollectionStringDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeIndividualReturn, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeIndividualAdjustedCloseReturn, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeIndividualReturnDates, derivedCollectionStringDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeStartPrice, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeEndPrice, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAnnualFlowsSpinoffPayout, derivedCollectionStringDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAnnualFlowsFees, derivedCollectionStringDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAnnualFlowsIncome, derivedCollectionStringDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAnnualFlowsInterestPaidLong, derivedCollectionStringDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCommissionFees, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeIncome, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAnnualFlowsInterestReceivedLong, derivedCollectionStringDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInterestPaidLong, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInterestReceivedLong, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInterestPaidShort, derivedDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAnnualFlowsInterestPaidShort, derivedCollectionStringDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAnnualFlowsInterestReceivedShort, derivedCollectionStringDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeAnnualFlowsCapitalGainDistribution, derivedCollectionStringDoubleData.Duplicate());
+
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInterestReceivedShort, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeDividendReceived, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCouponReceived, derivedDoubleData.Duplicate());
+        }
+
+ 
+        private static void InitializeCorrelationsDictionary()
+        {
+            m_correlations = new Dictionary<TAssetRiskEstimates, MatrixData>();
+            MatrixData correlationDerivedData = new MatrixData();
+            correlationDerivedData.DerivedData = true;
+            correlationDerivedData.Dirty = true;
+
+            // The view template sets neither DerivedData nor Dirty. This keeps view entries apart
+            // from computed ones.
+            MatrixData viewCorrelation = new MatrixData();
+
+            // The loop walks every defined TAssetRiskEstimates value, so CorrelationsLookup finds
+            // an entry for every named member. A value cast from an undefined integer has no
+            // entry, and the lookup throws KeyNotFoundException.
+            foreach (TAssetRiskEstimates riskType in Enum.GetValues(typeof(TAssetRiskEstimates)))
+            {
+                // Types for which IsRiskTypeViews(true) holds get a plain MatrixData that is not
+                // flagged derived or dirty. All other types get a Duplicate of the derived, dirty
+                // template.
+                if (riskType.IsRiskTypeViews(true))
+                    m_correlations.Add(riskType, (MatrixData)viewCorrelation.Duplicate());
+                else
+                    m_correlations.Add(riskType, (MatrixData)correlationDerivedData.Duplicate());
+            }
+        }
+
+        private static void InitializeReturnEstimatesDictionary()
+        {
+            m_returnEstimates = new Dictionary<TAssetReturnEstimates, DoubleData>();
+            DoubleData returnDerivedData = new DoubleData();
+            returnDerivedData.DerivedData = true;
+            returnDerivedData.Dirty = true;
+
+            DoubleData viewReturn = new DoubleData();
+
+            // Every defined TAssetReturnEstimates value gets exactly one entry. Types that pass
+            // IsReturnTypeViews(false) get an unflagged value, and the rest get a derived, dirty
+            // value.
+            foreach (TAssetReturnEstimates returnType in Enum.GetValues(typeof(TAssetReturnEstimates)))
+            {
+                if (returnType.IsReturnTypeViews(false))
+                    m_returnEstimates.Add(returnType, (DoubleData)viewReturn.Duplicate());
+                else
+                    m_returnEstimates.Add(returnType, (DoubleData)returnDerivedData.Duplicate());
+            }
+        }
+
+
+        private static void InitializeRiskEstimatesDictionary()
+        {
+            m_riskEstimates = new Dictionary<TAssetRiskEstimates, DoubleData>();
+            DoubleData riskDerivedData = new DoubleData();
+            riskDerivedData.DerivedData = true;
+            riskDerivedData.Dirty = true;
+
+            DoubleData viewRisk = new DoubleData();
+
+            // This loop calls IsRiskTypeViews(false), while the correlations loop passes true. The
+            // set of types that get the unflagged value here can therefore differ from the
+            // correlation set.
+            foreach (TAssetRiskEstimates riskType in Enum.GetValues(typeof(TAssetRiskEstimates)))
+            {
+                if (riskType.IsRiskTypeViews(false))
+                    m_riskEstimates.Add(riskType, (DoubleData)viewRisk.Duplicate());
+                else
+                    m_riskEstimates.Add(riskType, (DoubleData)riskDerivedData.Duplicate());
+            }
+        }
+
+        // returns the dictionary
+        public static Dictionary<TScenarioParameterID, ObjectModelData> GetScenarioVariablesDictionary()
+        {
+            // This returns the shared dictionary itself, not a copy. Adding, removing or changing
+            // entries through it alters the defaults that every later lookup in the process sees.
+            return m_scenarioVariables;
+        }
+
+        public static ObjectModelData ScenarioVariableLookup(TScenarioParameterID paramID)
+        {
+            // The indexer throws KeyNotFoundException for an ID that was never added above. The
+            // Duplicate lets a caller edit its result without touching the stored default.
+            return m_scenarioVariables[paramID].Duplicate();
+        }
+
+        // Look at user defined type (non-assets/portfolio) to check if it's either an asset or portfolio attribute
+        // Return a duplicate which contains the attributes' data
+        public static ObjectModelData AttributeTypeLookup(Object attrib)
+        {
+            // If attrib is neither a TAssetAttributeType nor a TPortfolioAttributeType, the result
+            // is this fresh, empty ObjectModelData and no exception is raised. A null attrib
+            // throws NullReferenceException at GetType.
+            ObjectModelData returnValue = new ObjectModelData();
+            Type attribType = attrib.GetType();
+
+            // The types are compared exactly, so a boxed enum value matches but an integer holding
+            // the same number does not.
+            if (attribType.Equals(typeof(TAssetAttributeType)))
+            {
+                // A defined TAssetAttributeType that is missing from m_assetAttributes throws
+                // KeyNotFoundException.
+                returnValue = m_assetAttributes[(TAssetAttributeType) attrib].Duplicate();
+            }
+            else if (attribType.Equals(typeof(TPortfolioAttributeType)))
+            {
+                // A defined TPortfolioAttributeType that is missing from m_portfolioAttributes
+                // throws KeyNotFoundException.
+                returnValue = m_portfolioAttributes[(TPortfolioAttributeType) attrib].Duplicate();
+            }
+
+            return returnValue;
+        }
+
+        public static MatrixData CorrelationsLookup(TAssetRiskEstimates riskType)
+        {
+            // The cast relies on Duplicate returning a MatrixData for the stored MatrixData.
+            // Callers get their own object, not the stored default.
+            return (MatrixData)m_correlations[riskType].Duplicate();
+        }
+
+        public static DoubleData ReturnEstimateLookup(TAssetReturnEstimates returnType)
+        {
+            // The cast to DoubleData relies on Duplicate keeping the runtime type of the stored
+            // value.
+            return (DoubleData)m_returnEstimates[returnType].Duplicate();
+        }
+
+        public static DoubleData RiskEstimateLookup(TAssetRiskEstimates riskType)
+        {
+            // The risk estimates come from a separate dictionary from the correlations, even
+            // though both are keyed by TAssetRiskEstimates.
+            return (DoubleData)m_riskEstimates[riskType].Duplicate();
+        }
+    }
+}

@@ -1,0 +1,179 @@
+#region File Info
+///**********************************************
+///* Project: BelteTroCalculator
+///* Filename: TaxModelCalculator.cs
+///* Description: Contains calculation of estimated tax rates
+///*********************************************
+#endregion
+#region Namespaces
+
+using System;
+using System.Collections.Generic;
+using WPA30Messaging;
+using BelteTro;
+using BelteTroCalculator.ExtensionMethods;
+using BelteTroTypes;
+
+#endregion
+namespace BelteTroCalculator
+{
+  public class TaxModelCalculator : BaseModelCalculator
+  {
+
+    #region private member declarations
+    //Declarations
+    Model m_Model;
+    ModelCalculator m_ModelCalculator;
+    WPA30MatlabCalculator.IUtilityCalculator m_UtilityCalculator;
+    ModelCalculatorUtility m_ModelCalculatorUtility;
+    #endregion member declarations
+    #region constructors
+    public TaxModelCalculator(BelteTro.Model m, ModelCalculator mc, WPA30MatlabCalculator.IUtilityCalculator util, ModelCalculatorUtility modelUtil)
+    {
+      m_Model = m;
+      m_ModelCalculator = mc;
+      m_UtilityCalculator = util;
+      m_ModelCalculatorUtility = modelUtil;
+      m_MessageHandlers.Add(MessageCalculateTaxEstimates);
+    }
+    #endregion constructors
+
+    #region Message Handler functions
+
+    private Message MessageCalculateTaxEstimates(Message m)
+    {
+      Message ret = Message.NotHandledMessage;
+      // Only Create and Read of asset model data are handled; anything else returns
+      // NotHandledMessage so other handlers can take it.
+      if ((m.Action == TMessageAction.Create || m.Action == TMessageAction.Read) && m.Subject == TMessageSubject.AssetModelData)
+      {
+        switch ((TAssetAttributeType)m.GetData(TMessageData.Attribute))
+        {
+          case TAssetAttributeType.ctRetained:
+          case TAssetAttributeType.ctDispositive : 
+          case TAssetAttributeType.ctMarital :
+          case TAssetAttributeType.ctGST :
+          case TAssetAttributeType.TaxEmbeddedness:
+          case TAssetAttributeType.OtherTax:
+          case TAssetAttributeType.CalculatedTaxEstimate:
+            ret = MessageCalculateAssetEffectiveTaxRate(m);
+            break;
+        }
+      }
+      return ret;
+    }
+   /// <summary>
+   /// Recomputes or re-reads other tax and the combined effective rate for every selected asset in
+   /// the scenario, not only the asset named in the message.
+   /// </summary>
+   private Message MessageCalculateAssetEffectiveTaxRate(Message m)
+    {
+      TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
+      List<Asset.Key> keys;
+      List<Asset> assets = m_Model.AssetModel.SelectedAssets.GetSortedList(out keys);
+      List<BelteTroTypes.ObjectModelData> dependants = new List<BelteTroTypes.ObjectModelData>();
+      List<BelteTroTypes.ObjectModelData> effTxOnlyDependants = new List<BelteTroTypes.ObjectModelData>();
+      List<Message> retList = new List<Message>();
+      // Results start as NaN so any asset not given a value in the branches below still holds NaN.
+      DoubleData[] oTxEst = new DoubleData[assets.Count];
+      DoubleData[] effTx = new DoubleData[assets.Count];
+      for (int i = 0; i < assets.Count; i++)
+      {
+        oTxEst[i] = new DoubleData(Double.NaN);
+        effTx[i] = new DoubleData(Double.NaN);
+      }
+      ObjectModelData[] data;
+      retList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ConsiderTransferTaxes, TScenarioParameterID.ConsiderTaxEmbeddedness }, out data));
+      // Order of data follows the requested parameter order: transfer-tax switch first,
+      // embeddedness switch second.
+      DoubleData taxConsiderationFlag  = (DoubleData)data[0];
+      DoubleData considerTaxEmbedded = (DoubleData)data[1];
+      effTxOnlyDependants.Add(taxConsiderationFlag);
+      effTxOnlyDependants.Add(considerTaxEmbedded);
+      double[] ctMar = new double[assets.Count];
+      double[] ctDisp = new double[assets.Count];
+      double[] ctRet = new double[assets.Count];
+      double[] ctGST = new double[assets.Count];
+      double[] txEmbed = new double[assets.Count];
+      for (int i = 0; i < assets.Count; i++)
+      {
+        // dependants is cleared and refilled per asset, so the other-tax estimate depends only on
+        // this asset's marital, GST and embeddedness factors; dispositive and retained feed only
+        // the effective rate.
+        dependants.Clear();
+        DoubleData ctMarFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.ctMarital)];
+        ctMar[i] = (double)ctMarFactor;
+        dependants.Add(ctMarFactor);
+        // effTxOnlyDependants is never cleared, so each asset's effective rate depends on the two
+        // scenario switches plus every factor of this asset and all earlier assets in sorted
+        // order; the last asset depends on all of them.
+        effTxOnlyDependants.Add(ctMarFactor);
+        DoubleData ctDispFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.ctDispositive)];
+        ctDisp[i] = (double)ctDispFactor;
+        effTxOnlyDependants.Add(ctDispFactor);
+        DoubleData ctRetFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.ctRetained)];
+        ctRet[i] = (double)ctRetFactor;
+        effTxOnlyDependants.Add(ctRetFactor);
+        DoubleData ctGSTFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.ctGST)];
+        ctGST[i] = (double)ctGSTFactor;
+        dependants.Add(ctGSTFactor);
+        effTxOnlyDependants.Add(ctGSTFactor);
+        DoubleData txEmbedFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxEmbeddedness)];
+        txEmbed[i] = (double)txEmbedFactor;
+        dependants.Add(txEmbedFactor);
+        effTxOnlyDependants.Add(txEmbedFactor);
+
+        oTxEst[i].DerivedData = true;
+        oTxEst[i].AddDependant(dependants);
+        effTx[i].DerivedData = true;
+        effTx[i].AddDependant(effTxOnlyDependants);
+        if (m.Action == TMessageAction.Create)
+        {
+          // Other tax is what remains after the marital, GST and embedded shares, e.g. 1.0 - 0.3 -
+          // 0.1 - 0.2 = 0.4. Inputs are not clamped, so the result can be negative.
+          oTxEst[i].Value = 1.0 - (double)ctMarFactor - (double)ctGSTFactor - (double)txEmbedFactor;
+          assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.OtherTax)] = oTxEst[i];
+        }
+        else if (m.Action == TMessageAction.Read && (TAssetAttributeType)m.GetData(TMessageData.Attribute) == TAssetAttributeType.OtherTax)
+        {
+          // On Read the freshly built object with its current dependants replaces the stored one,
+          // but its value is copied from the stored attribute instead of being recomputed.
+          oTxEst[i].CopyValue(assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.OtherTax)]);//This will maintain the old values so recalculations will not be performed for assets unaffected
+          assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.OtherTax)] = oTxEst[i];
+        }
+
+      }
+
+      if (m.Action == TMessageAction.Create)
+      {
+        // Only when the scenario switch lookup succeeded; otherwise effective rates stay NaN and
+        // are not stored, while other-tax values were already written above.
+        if (retList.AllSuccessful())
+        {
+          // The utility calculator takes the whole selection at once, so the rate is computed only
+          // after the loop has filled every factor array. Row 0 of the result holds one column per
+          // asset, in the same sorted order as assets.
+          double[,] newCombinedEffTx = m_UtilityCalculator.CalculateEffectiveTaxRate(ctMar, ctRet, ctDisp,
+            ctGST, (double)taxConsiderationFlag, txEmbed, (double)considerTaxEmbedded, new double[] { 1.0 });
+          for (int i = 0; i < assets.Count; i++)
+          {
+            effTx[i].Value = newCombinedEffTx[0, i];
+            assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.CalculatedTaxEstimate)] = effTx[i];
+          }
+        }
+      }
+      else if (m.Action == TMessageAction.Read && (TAssetAttributeType)m.GetData(TMessageData.Attribute) == TAssetAttributeType.CalculatedTaxEstimate)
+      {
+        for (int i = 0; i < assets.Count; i++)
+        {
+          effTx[i].CopyValue(assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.CalculatedTaxEstimate)]);
+          assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.CalculatedTaxEstimate)] = effTx[i];
+        }
+      }
+      return retList.ConstructReturnMessage(m);
+    }
+
+    #endregion Message Handler functions
+
+  }
+}

@@ -1,0 +1,778 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using WPA30Messaging;
+using BelteTro;
+using BelteTroTypes;
+using BelteTroCalculator;
+
+namespace BelteTroManager
+{
+    /// <summary>
+    /// The ModelManager does the :
+    /// 1) HandleMessage(...) - redirects messages to the Model and the ModelCalculator as necessary
+    /// 2) CreateModel(...) - creates a new Model
+    /// 3) NotifyExternalObserver(...) / SendExternalObserverMessages() - collects external observer notifications and passes them on to the higher layer
+    /// </summary>
+    public class ModelManager : IIntraModelMessagingDispatch, IExternalObserver
+    {
+        bool m_currentlySending = false;
+
+        #region Business Rules
+        /// <summary>
+        /// Handles the Message-based Business Rules between the models
+        /// </summary>
+        BusinessRules m_BusinessRules;
+        #endregion
+
+        #region Models
+        protected Model m_Model;
+        protected MessageValidator m_MessageValidator;
+        protected ModelCalculator m_ModelCalculator;
+        protected IMessagingCallback m_HigherLayer;
+        #endregion
+
+        #region Properties
+        public Model Model { get { return m_Model; } }
+        public ModelCalculator ModelCalculator { get { return m_ModelCalculator; } }
+        #endregion
+
+        public ModelManager(IMessagingCallback higher_layer)
+        {
+            m_HigherLayer = higher_layer;
+            // We must create model before we create business rules which 
+            // expects to be able to access all the models to set up 
+            // external observers
+            CreateModel();
+            
+            m_BusinessRules = new BusinessRules(this);
+            m_ModelObserver = new ModelObserver(this);
+        }
+
+        ModelObserver m_ModelObserver;
+
+        /// <summary>
+        /// Creates a new Model with its message validator and ModelCalculator 
+        /// and clears the pending external observer messages.
+        /// </summary>
+        /// <returns>Hash code of the new Model</returns>
+        public int CreateModel()
+        {
+            // Create message validators
+            m_MessageValidator = new MessageValidator();
+            m_MessageValidator.AddToValidator(TMessageSubject.ExternalObserver, TMessageAction.Create,
+                new MessageValidator.Triplet(TMessageData.GUIElementID, typeof(int), true));
+
+            // Create the Model
+            m_Model = new Model(HandleMessage, m_MessageValidator);
+            // Create the ModelCalculator
+            m_ModelCalculator = new ModelCalculator(m_Model);
+            m_ExternalObserverMessageHash = new Dictionary<int, OnExternalObjectChangeMessage>();
+            m_MessageProcessingCounter = 0;
+            int version = this.m_Model.GetHashCode();
+            return version;
+        }
+
+        int m_MessageProcessingCounter = 0;
+
+        /// <summary>
+        /// Handles the message, or every message of a bundle, and returns the result.
+        /// </summary> 
+        /// <param name="m">The Message to handle</param>
+        public Message HandleMessage(Message m)
+        {
+            // Counts how deeply HandleMessage is nested, including calls back into it from the
+            // Model, the business rules and the ModelObserver. SendExternalObserverMessages only
+            // flushes when this is back at zero, so every increment must be matched by the
+            // decrement below. If the handler throws, the decrement is skipped, the counter stays
+            // above zero and queued notifications are no longer sent.
+            m_MessageProcessingCounter++;
+            Message resultMsg;
+            if ( m is BundledMessage )
+            {
+                BundledMessage msg = m as BundledMessage;
+                // The reply is a new bundle of the same shape, not the incoming one. Each cell
+                // holds the result of handling the matching cell of the request, so the caller can
+                // pair a reply with its request by position.
+                BundledMessage bundle = new BundledMessage();
+                if ( msg.PrimerMessage != null )
+                {
+                    // The primer is handled before the array cells, so any state it sets is
+                    // already in place when the cells are processed.
+                    bundle.PrimerMessage = PrivateHandleMessage(msg.PrimerMessage);
+                }
+                Message[,] messagearray = new Message[msg.Rows, msg.Columns];
+                for ( int i = 0; i < msg.Rows; i++ )
+                {
+                    for ( int j = 0; j < msg.Columns; j++ )
+                    {
+                        // Each cell goes through PrivateHandleMessage, not HandleMessage, so a
+                        // bundle nested inside a cell is not unpacked. The counter is raised only
+                        // once for the whole bundle.
+                        messagearray[i, j] = PrivateHandleMessage(msg.MessageArray[i, j]);
+                    }
+                }
+                bundle.MessageArray = messagearray;
+                // The bundle always reports Success, even when some cells failed. Callers must
+                // check each cell in MessageArray to find failures.
+                bundle.Code = TMessageResponseCode.Success;
+                bundle.Subject = msg.Subject;
+                bundle.Action = msg.Action;
+                if ( msg.HasData(TMessageData.GUIElementID) )
+                {
+                    // The presence of a GUIElementID decides whether the callback ID is copied, so
+                    // a bundle without that data comes back with no callback ID.
+                    bundle.CallbackID = msg.CallbackID;
+                }
+                resultMsg = bundle;
+            }
+            else
+            {
+                resultMsg = PrivateHandleMessage(m);
+            }
+            m_MessageProcessingCounter--;
+            return resultMsg;
+        }
+
+        private Message PrivateHandleMessage(Message m)
+        {
+            Message resultMsg = Message.NotHandledMessage;
+            bool pos_msg_rtrn = true;
+
+            // ExternalObserver messages are answered here and never reach the validator, the Model
+            // or the calculator. The validator entry for ExternalObserver/Create set up in
+            // CreateModel is therefore not used on this path.
+            if ( pos_msg_rtrn && m.Subject == TMessageSubject.ExternalObserver )
+            {
+                resultMsg = RegisterExternalObserver(m);
+                pos_msg_rtrn = false;
+            }
+
+            if ( pos_msg_rtrn )
+            {
+                if ( !m.HasData(TMessageData.ScenarioID) )
+                {
+                    // A message without a scenario is aimed at the primary scenario. The ID is
+                    // added to the caller's own message object, so the caller sees the change
+                    // after this returns.
+                    m.AddData(TMessageData.ScenarioID, m_Model.ScenarioModel.PrimaryScenarioID);
+                }
+
+                resultMsg = m_MessageValidator.Validate(m);
+                if ( !resultMsg.Successful )
+                {
+                    return resultMsg;
+                }
+
+                // The && binds tighter than ||. This reads as Write, or (Calculate and not
+                // ModelSettings). A ModelSettings Calculate goes straight to the Model through the
+                // else branch.
+                if ( m.Action == TMessageAction.Write ||
+                    m.Action == TMessageAction.Calculate && m.Subject != TMessageSubject.ModelSettings )
+                {
+                    // An incoming Write or Calculate that already carries a non-Success code goes
+                    // to the calculator and is marked as triggered by a business rule. A message
+                    // whose code is Success goes to the Model.
+                    if ( m.Code != TMessageResponseCode.Success )
+                    {
+                        resultMsg = this.m_ModelCalculator.HandleMessage(m);
+                        resultMsg.SetData(TMessageData.TriggeredByBusinessRule, true);
+                    }
+                    else
+                    {
+                        resultMsg = m_Model.HandleMessage(m);
+                    }
+                }
+                else
+                {
+                    resultMsg = m_Model.HandleMessage(m);
+                }
+
+                // Only Changed or Created results lead to a recalculation. Success, errors and
+                // NotHandled return as they are.
+                if ( resultMsg.Code == TMessageResponseCode.Changed ||
+                    resultMsg.Code == TMessageResponseCode.Created )
+                {
+                    bool recalculate_set = true;
+                    if ( m.HasData(TMessageData.Recalculate) )
+                    {
+                        // The Recalculate flag works in reverse. Recalculate=true suppresses the
+                        // recalculation and false allows it. When the flag is missing,
+                        // recalculation happens.
+                        recalculate_set = !(bool)m.GetData(TMessageData.Recalculate);
+                    }
+
+                    if ( recalculate_set )
+                    {
+                        // The calculator gets a copy marked as a Write with the same subject and
+                        // data, so the original message keeps its own action and code.
+                        Message sub_msg = new Message();
+                        sub_msg.Action = TMessageAction.Write;
+                        sub_msg.Subject = m.Subject;
+                        sub_msg.CopyData(m);
+                        // After a successful calculation, the original message is sent to the
+                        // Model a second time. The Model therefore sees it twice, once before and
+                        // once after the calculator, and the result of the second call replaces
+                        // the first.
+                        resultMsg = m_ModelCalculator.HandleMessage(sub_msg);
+                        resultMsg.SetData(TMessageData.TriggeredByBusinessRule, true);
+                        if ( resultMsg.Successful )
+                        {
+                            resultMsg = m_Model.HandleMessage(m);
+                            resultMsg.SetData(TMessageData.TriggeredByBusinessRule, true);
+                        }
+                    }
+                }
+            }
+
+            // This compares against the shared SuccessMessage instance by reference. A fresh
+            // message is made so that Action and Subject can be set without changing the shared
+            // one.
+            if ( resultMsg == Message.SuccessMessage )
+            {
+                resultMsg = new Message(TMessageResponseCode.Success);
+                resultMsg.Action = m.Action;
+                resultMsg.Subject = m.Subject;
+            }
+
+            // The caller's GUIElementID is passed on to the result so the reply can be routed back
+            // to the element that asked, unless the handler already set one.
+            if ( m.HasData(TMessageData.GUIElementID) && !resultMsg.HasData(TMessageData.GUIElementID) )
+            {
+                resultMsg.AddData(TMessageData.GUIElementID,
+                    (int)m.GetData(TMessageData.GUIElementID));
+            }
+
+            // Every result leaves with TriggeredByBusinessRule set: true if a calculator step ran,
+            // false otherwise.
+            if ( !resultMsg.HasData(TMessageData.TriggeredByBusinessRule) )
+            {
+                resultMsg.AddData(TMessageData.TriggeredByBusinessRule, false);
+            }
+
+            if ( resultMsg.Successful )
+            {
+                // A successful Assets or SelectedAssets message can add or remove assets. Rules
+                // and the ModelObserver register their observers again so that the asset-level
+                // objects are observed too.
+                if ( resultMsg.Subject == TMessageSubject.Assets || resultMsg.Subject == TMessageSubject.SelectedAssets )
+                {
+                    // Each registration comes back into HandleMessage, so this path is re-entrant
+                    // while the counter is still above zero.
+                    ReregisterBusinessRulesExternalObservers();
+                }
+            }
+
+            return resultMsg;
+        }
+
+        public void CopyTimeSeriesModel(ModelManager source)
+        {
+            // The source's time-series model object is assigned here. From then on, both managers
+            // refer to the same object.
+            m_Model.TimeSeriesModel = source.m_Model.TimeSeriesModel;
+        }
+
+        private Message RegisterExternalObserver(Message m)
+        {
+            Message resultMsg = Message.NotHandledMessage;
+            if ( m.Subject == TMessageSubject.ExternalObserver )
+            {
+                if ( m.Action == TMessageAction.Create || m.Action == TMessageAction.Remove )
+                {
+                    // Both Create and Remove require a GUIElementID. The cast throws if it is
+                    // missing, and this path skips the validator.
+                    int callback = (int)m.GetData(TMessageData.GUIElementID);
+                    ObjectModelData objectModelData = null;
+                    if ( m.HasData(TMessageData.RegisterWithMyNotifier) )
+                    {
+                        Message childMessage = (Message)m.GetData(TMessageData.RegisterWithMyNotifier);
+                        if ( childMessage.Subject != TMessageSubject.ScenarioVariable )
+                            throw new Exception("see Dana - we are expecting only scenario variables...");
+                        // Scenario-variable observers are always looked up in the primary
+                        // scenario, whatever scenario the child message names.
+                        BelteTro.ScenarioModel.Key key = new BelteTro.ScenarioModel.Key(TScenarioID.Primary, (TScenarioParameterID)childMessage.GetData(TMessageData.ScenarioParameterID));
+                        if ( m_Model.ScenarioModel.ScenarioVariables.ContainsKey(key) )
+                        {
+                            objectModelData = m_Model.ScenarioModel.ScenarioVariables[key];
+                        }
+                        else
+                        {
+                            objectModelData = null;
+                        }
+                    }
+                    else if ( m.HasData(TMessageData.ExternalObserverObject) )
+                    {
+                        // Only if we have actually selected assets ... no point in observing non-existent assets.
+                        TExternalObserverObject externalObject = (TExternalObserverObject)m.GetData(TMessageData.ExternalObserverObject);
+                        switch ( externalObject )
+                        {
+                            case TExternalObserverObject.SelectedAssetAttributes:
+                                // Asset keys are always built with a second part of 0, so only
+                                // that entry of an asset ID can be observed. This case and the
+                                // next three look only in SelectedAssets, including
+                                // AssetAttributes.
+                                BelteTro.Asset.Key assetID = new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
+                                if ( m_Model.AssetModel.SelectedAssets.Contains(assetID) )
+                                {
+                                    objectModelData = m_Model.AssetModel.SelectedAssets[assetID].Attributes;
+                                }
+                                break;
+                            case TExternalObserverObject.AssetAttributes:
+                                assetID = new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
+                                if ( m_Model.AssetModel.SelectedAssets.Contains(assetID) )
+                                {
+                                    objectModelData = m_Model.AssetModel.SelectedAssets[new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0)].Attributes;
+                                }
+                                break;
+                            case TExternalObserverObject.SelectedAssetRiskEstimates:
+                                assetID = new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
+                                if ( m_Model.AssetModel.SelectedAssets.Contains(assetID) )
+                                {
+                                    objectModelData = m_Model.AssetModel.SelectedAssets[new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0)].RiskEstimates;
+                                }
+                                break;
+                            case TExternalObserverObject.SelectedAssetReturnEstimates:
+                                assetID = new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
+                                if ( m_Model.AssetModel.SelectedAssets.Contains(assetID) )
+                                {
+                                    objectModelData = m_Model.AssetModel.SelectedAssets[new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0)].ReturnEstimates;
+                                }
+                                break;
+                            case TExternalObserverObject.SelectedAssetCorrelations:
+                                objectModelData = m_Model.AssetModel.AssetCorrelations;
+                                break;
+                            case TExternalObserverObject.SelectedAssetCollection:
+                                objectModelData = m_Model.AssetModel.SelectedAssets;
+                                break;
+                            case TExternalObserverObject.PortfolioCollection:
+                                objectModelData = m_Model.PortfolioModel.Portfolios;
+                                break;
+                            case TExternalObserverObject.ConstraintsCollection:
+                                objectModelData = m_Model.ScenarioModel.MinMaxConstraints;
+                                break;
+                            case TExternalObserverObject.GroupDefinitionsCollection:
+                                objectModelData = m_Model.AssetModel.GroupDefinitions;
+                                break;
+                            case TExternalObserverObject.ScenarioGroupDefinitionsCollection:
+                                objectModelData = m_Model.ScenarioModel.Constraints;
+                                break;
+                            case TExternalObserverObject.PortfolioAttributes:
+                                // The portfolio attribute cases both look at Portfolios and attach
+                                // to the same Attributes object. They differ only in which kind of
+                                // object is reported back later in NotifyExternalObserver.
+                                BelteTro.Portfolio.Key portfolioID = new BelteTro.Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
+                                if ( m_Model.PortfolioModel.Portfolios.Contains(portfolioID) )
+                                {
+                                    objectModelData = m_Model.PortfolioModel.Portfolios[new BelteTro.Portfolio.Key((int)m.GetData(TMessageData.PortfolioID))].Attributes;
+                                }
+                                break;
+                            case TExternalObserverObject.ScenarioPortfolioAttributes:
+                                portfolioID = new BelteTro.Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
+                                if ( m_Model.PortfolioModel.Portfolios.Contains(portfolioID) )
+                                {
+                                    objectModelData = m_Model.PortfolioModel.Portfolios[new BelteTro.Portfolio.Key((int)m.GetData(TMessageData.PortfolioID))].Attributes;
+                                }
+                                break;
+                            case TExternalObserverObject.TimeSeriesCollection:
+                                objectModelData = m_Model.TimeSeriesModel.TimeSeries;
+                                break;
+                            // ScenarioVariables leaves the object null on purpose, so it falls to
+                            // the success branch below. Any enum value not listed here throws.
+                            case TExternalObserverObject.ScenarioVariables:
+                                // Do nothing
+                                objectModelData = null;
+                                break;
+                            default:
+                                throw new NotSupportedException();
+                        }
+                    }
+                    if ( objectModelData != null )
+                    {
+                        if ( m.Action == TMessageAction.Create )
+                        {
+                            // The whole request message is stored with the observer.
+                            // NotifyExternalObserver later reads ExternalObserverObject and
+                            // RegisterWithMyNotifier back from it, so those values must stay in
+                            // the message.
+                            objectModelData.SetExternalObserver(new ExternalObserverID(callback, m), this);
+                        }
+                        else if ( m.Action == TMessageAction.Remove )
+                        {
+                            // Remove matches on the callback ID alone, so every observer with that
+                            // GUI element ID on this object is removed.
+                            objectModelData.RemoveExternalObserver(callback, null);
+                        }
+                        resultMsg = new Message(TMessageResponseCode.Success);
+                        resultMsg.Subject = TMessageSubject.ExternalObserver;
+                        resultMsg.Action = m.Action;
+                    }
+                    else if ( m.HasData(TMessageData.ExternalObserverObject) && (TExternalObserverObject)m.GetData(TMessageData.ExternalObserverObject) == TExternalObserverObject.ScenarioVariables )
+                    {
+                        // Nothing to observe ... but we still respond with a success 
+                        // because it isn't anything to worry about, it's just
+                        // that we haven't loaded any relevant data to observe yet.
+                        resultMsg = new Message(TMessageResponseCode.Success);
+                        resultMsg.Subject = TMessageSubject.ExternalObserver;
+                        resultMsg.Action = m.Action;
+                    }
+                    else
+                    {
+                        // NotFound also covers an asset or portfolio that is not loaded, and a
+                        // scenario variable key that is missing from the primary scenario.
+                        resultMsg = new ErrorMessage(TMessageErrorCode.NotFound, "The object to observe was not found");
+                    }
+                }
+            }
+
+            return resultMsg;
+        }
+
+        /// <summary>
+        /// Called by the models whenever an externally observed object changes or is destroyed.
+        /// The change message is passed to the business rules and the ModelObserver, 
+        /// and kept for the higher layer if neither of them handles it.
+        /// </summary>
+        /// <param name="identifier"></param>
+        /// <param name="destroyed"></param>
+        /// <param name="data"></param>
+        public void NotifyExternalObserver(ExternalObserverID identifier, bool destroyed = false, object[] data = null)
+        {
+            // We have a handle that can be translated into the message received.  
+
+            OnExternalObjectChangeMessage resultMessage = new OnExternalObjectChangeMessage();
+            // The message stored at registration time is read back here to decide which kind of
+            // change message to build.
+            Message p = (Message)identifier.m_Data;
+            TExternalObserverObject externalObject = (TExternalObserverObject)p.GetData(TMessageData.ExternalObserverObject);
+            switch ( externalObject )
+            {
+                case TExternalObserverObject.SelectedAssetAttributes:
+                    OnAssetAttributesExternalObjectChangeMessage m = new OnAssetAttributesExternalObjectChangeMessage();
+                    // The layout of data depends on the observed object. For asset attributes it
+                    // is [assetID, attribute type]. A null or shorter array throws here.
+                    m.AssetID = (string)data[0];
+                    m.AttributeType = (TAssetAttributeType)data[1];
+
+                    resultMessage = m;
+                    break;
+                case TExternalObserverObject.SelectedAssetRiskEstimates:
+                    OnAssetRiskEstimatesExternalObjectChangeMessage m2 = new OnAssetRiskEstimatesExternalObjectChangeMessage();
+                    m2.AssetID = (string)data[0];
+                    m2.DirtyEstimateType = (TAssetRiskEstimates)data[1];
+
+                    resultMessage = m2;
+                    break;
+                case TExternalObserverObject.SelectedAssetCorrelations:
+                    OnAssetCorrelationsExternalObjectChangeMessage m3 = new OnAssetCorrelationsExternalObjectChangeMessage();
+                    m3.RiskType = (TAssetRiskEstimates)data[0];
+                    resultMessage = m3;
+                    break;
+                case TExternalObserverObject.SelectedAssetReturnEstimates:
+                    OnAssetReturnEstimatesExternalObjectChangeMessage m4 = new OnAssetReturnEstimatesExternalObjectChangeMessage();
+                    m4.AssetID = (string)data[0];
+                    m4.DirtyEstimateType = (TAssetReturnEstimates)data[1];
+
+                    resultMessage = m4;
+                    break;
+                case TExternalObserverObject.PortfolioAttributes:
+                case TExternalObserverObject.ScenarioPortfolioAttributes:
+                    OnPortfolioAttributesExternalObjectChangeMessage m5 = new OnPortfolioAttributesExternalObjectChangeMessage();
+                    m5.PortfolioID = (int)data[0];
+                    m5.AttributeType = (TPortfolioAttributeType)data[1];
+
+                    resultMessage = m5;
+                    break;
+                case TExternalObserverObject.AssetAttributes:
+                    OnAssetAttributesExternalObjectChangeMessage m6 = new OnAssetAttributesExternalObjectChangeMessage();
+                    m6.AssetID = (string)data[0];
+                    m6.AttributeType = (TAssetAttributeType)data[1];
+
+                    resultMessage = m6;
+                    break;
+                case TExternalObserverObject.PortfolioCollection:
+                    OnPortfolioCollectionExternalObjectChangeMessage m7 = new OnPortfolioCollectionExternalObjectChangeMessage();
+                    m7.PortfolioID = (int)data[0];
+                    m7.CriticalLoss = (bool)data[1];
+                    resultMessage = m7;
+
+                    break;
+                case TExternalObserverObject.SelectedAssetCollection:
+                    OnAssetCollectionExternalObjectChangeMessage m8 = new OnAssetCollectionExternalObjectChangeMessage();
+                    m8.AssetID = (string)data[0];
+                    m8.CriticalLoss = (bool)data[1];
+
+                    resultMessage = m8;
+
+                    break;
+
+                // Scenario-variable notifications take their parameter ID from the stored child
+                // message, not from data. Kinds not listed here fall through with the plain
+                // message built above.
+                case TExternalObserverObject.ScenarioVariable:
+                    Message variable = (Message)p.GetData(TMessageData.RegisterWithMyNotifier);
+                    OnScenarioVariableExternalObjectChangeMessage m9 =
+                        new OnScenarioVariableExternalObjectChangeMessage();
+                    m9.ScenarioVariableID = (TScenarioParameterID)variable.GetData(TMessageData.ScenarioParameterID);
+
+                    resultMessage = m9;
+                    break;
+            }
+
+            if ( destroyed )
+            {
+                resultMessage.Code = TMessageResponseCode.Destroyed;
+            }
+            else
+            {
+                resultMessage.Code = TMessageResponseCode.Changed;
+            }
+
+            if ( IsRecording )
+            {
+                resultMessage.AddData(TMessageData.TriggeredByStackTrace, Environment.StackTrace);
+            }
+
+            // The callback ID is the GUI element ID given at registration. Rules and the
+            // ModelObserver use it to decide whether the message is theirs.
+            resultMessage.CallbackID = (TGUIElementID)identifier.m_ID;
+
+            // It doesn't matter if we can handle the message or not.  This
+            // function should not return any results as it is not a message.
+            // So ....
+            // We are not really handling the message but rather the 
+            // message that we create from the identifier's data member.  
+
+            bool handled = m_BusinessRules.HandleExternalObserverMessage(resultMessage);
+
+            // Business rules get the first chance. If they handle the message, the ModelObserver
+            // never sees it and it is not queued for the user interface.
+            if ( !handled )
+            {
+                handled = m_ModelObserver.HandleExternalObserverMessage(resultMessage);
+            }
+
+            if ( !handled )
+            {
+                // Queued messages are keyed by their hash code. If a second message has the same
+                // hash, it is dropped and the first is kept, so repeats are collapsed only as far
+                // as GetHashCode makes them equal.
+                int resultHashCode = resultMessage.GetHashCode();
+
+                if ( !m_ExternalObserverMessageHash.ContainsKey(resultHashCode) )
+                    m_ExternalObserverMessageHash.Add(resultHashCode, resultMessage);
+            }
+        }
+
+        Dictionary<int, OnExternalObjectChangeMessage> m_ExternalObserverMessageHash;
+
+        public bool IsRecording = false;
+
+        public void SendExternalObserverMessages()
+        {
+            // The queue is flushed only outside any message handling, and never while a flush is
+            // already running.
+            if ( m_MessageProcessingCounter == 0 && !m_currentlySending )
+            {
+                // call all the external observer messages
+
+                m_currentlySending = true;
+                // The keys are copied first because HandleCallback can call back into the model
+                // and add to or remove from the dictionary during the loop. The ContainsKey check
+                // skips entries that were removed along the way.
+                int[] temp = new int[m_ExternalObserverMessageHash.Keys.Count];
+                m_ExternalObserverMessageHash.Keys.CopyTo(temp, 0);
+                for ( int i = 0; i < temp.Length; i++ )
+                {
+                    int key = temp[i];
+                    if ( m_ExternalObserverMessageHash.ContainsKey(key) )
+                    {
+                        OnExternalObjectChangeMessage m2 = m_ExternalObserverMessageHash[key];
+                        // The entry is removed before the callback, so a notification raised
+                        // during the callback with the same hash is queued again rather than lost.
+                        m_ExternalObserverMessageHash.Remove(key);
+                        m_HigherLayer.HandleCallback(m2);
+                    }
+                }
+             
+                m_currentlySending = false;
+                if ( m_ExternalObserverMessageHash.Count > 0 )
+                {
+                    // Messages queued by callbacks during this pass are sent by a further pass.
+                    // The status display closes only once the queue is empty.
+                    SendExternalObserverMessages();
+                }
+                else
+                    WPA30FormStatus.WPAStatusUtility.Close();
+            }
+        }
+
+        private void ReregisterBusinessRulesExternalObservers()
+        {
+            m_BusinessRules.RegisterExternalObservers();
+            m_ModelObserver.RegisterExternalObservers();
+        }
+    }
+
+    public class ModelObserver
+    {
+        private ModelManager m_ModelManager;
+
+        public ModelObserver(ModelManager mgr)
+        {
+            m_ModelManager = mgr; 
+            
+            // Observers are registered as soon as the object is built, so the Model must already
+            // exist. The ModelManager constructor creates the Model before this object.
+            RegisterExternalObservers();
+        }
+
+        public bool HandleExternalObserverMessage(OnExternalObjectChangeMessage m)
+        {
+            // Each case below matches a GUI element ID used as a callback in
+            // RegisterExternalObservers. Any other ID returns false, so the message is passed on.
+            int callbackID = (int)m.GetData(TMessageData.GUIElementID);
+            TScenarioID scenarioID = TScenarioID.Primary;
+            if ( m.HasData(TMessageData.ScenarioID) )
+            {
+                scenarioID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
+            }
+
+            bool handled = false;
+            switch ( callbackID )
+            {
+                case (int)TGUIElementID.SelectedAssetAttributes:
+                    // Don't react to a change of the portfolio type itself
+                    bool preventRecursion = false;
+                    // Setting PortfolioType raises a scenario-variable change itself. Reacting to
+                    // that change would set PortfolioType again without end.
+                    if ( m is OnScenarioVariableExternalObjectChangeMessage &&
+                        ((OnScenarioVariableExternalObjectChangeMessage)m).ScenarioVariableID == TScenarioParameterID.PortfolioType )
+                    {
+                        preventRecursion = true;
+                    }
+
+                    if ( !preventRecursion )
+                    {
+                        this.SetScenarioVariable(TScenarioParameterID.PortfolioType, TGUIElementID.PortfolioType, true, scenarioID);
+                    }
+                    handled = true;
+                    break;
+                case (int)TGUIElementID.SelectedAssetCollection:
+                    // A change to the collection registers per-asset observers again, so newly
+                    // added assets are observed too. All of them report under
+                    // SelectedAssetAttributes.
+                    foreach ( BelteTro.Asset a in this.m_ModelManager.Model.AssetModel.SelectedAssets.Collection )
+                    {
+                        this.SetExternalAssetObserver(a.AssetModelID, TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.AssetAttributes);
+                        this.SetExternalAssetObserver(a.AssetModelID, TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.SelectedAssetRiskEstimates);
+                        this.SetExternalAssetObserver(a.AssetModelID, TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.SelectedAssetReturnEstimates);
+                    }
+                    SetScenarioVariable(TScenarioParameterID.PortfolioType, TGUIElementID.PortfolioType, true, scenarioID);
+                    handled = true;
+                    break;
+                case (int)TGUIElementID.PortfolioCollection:
+                    foreach ( BelteTro.Portfolio p in this.m_ModelManager.Model.PortfolioModel.Portfolios.Collection )
+                    {
+                        this.SetExternalPortfolioObserver(p.PortfolioID, TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.ScenarioPortfolioAttributes);
+                    }
+                    SetScenarioVariable(TScenarioParameterID.PortfolioType, TGUIElementID.PortfolioType, true, scenarioID);
+                    handled = true;
+                    break;
+            }
+            return handled;
+        }
+
+        public void RegisterExternalObservers()
+        {
+            SetExternalObserver(TGUIElementID.SelectedAssetCollection, TExternalObserverObject.SelectedAssetCollection);
+            SetExternalObserver(TGUIElementID.PortfolioCollection, TExternalObserverObject.PortfolioCollection);
+            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.SelectedAssetCorrelations);
+            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.GroupDefinitionsCollection);
+            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.ConstraintsCollection);
+            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.ScenarioGroupDefinitionsCollection);
+            foreach ( KeyValuePair<BelteTro.ScenarioModel.Key, ObjectModelData> row in m_ModelManager.Model.ScenarioModel.ScenarioVariables )
+            {
+                // PortfolioType and PortfolioTypeApplyToMyPortfolio are left out so that writing
+                // the portfolio type does not notify this observer and start a loop.
+                if ( row.Key.m_ParameterID != TScenarioParameterID.PortfolioType
+                    && row.Key.m_ParameterID != TScenarioParameterID.PortfolioTypeApplyToMyPortfolio )
+                    SetExternalScenarioVariableObserver(TGUIElementID.SelectedAssetAttributes, row.Key.m_ParameterID);
+            }
+        }
+
+        private void SetExternalObserver(TGUIElementID callback, TExternalObserverObject objectID)
+        {
+            Message m = new Message();
+            m.Subject = TMessageSubject.ExternalObserver;
+            m.Action = TMessageAction.Create;
+            m.AddData(TMessageData.GUIElementID, (int)callback);
+            m.AddData(TMessageData.ExternalObserverObject, objectID);
+            m_ModelManager.HandleMessage(m);
+        }
+
+        private void SetExternalAssetObserver(string assetID, TGUIElementID callback, TExternalObserverObject externalObserver)
+        {
+            Message m = new Message();
+            m.Action = TMessageAction.Create;
+            m.Subject = TMessageSubject.ExternalObserver;
+            m.AddData(TMessageData.GUIElementID, (int)callback);
+            m.AddData(TMessageData.ExternalObserverObject, externalObserver);
+            m.AddData(TMessageData.AssetID, assetID);
+
+            m_ModelManager.HandleMessage(m);
+        }
+
+        private void SetExternalPortfolioObserver(int portfolioID, TGUIElementID callback, TExternalObserverObject externalObserver)
+        {
+            Message m = new Message();
+            m.Action = TMessageAction.Create;
+            m.Subject = TMessageSubject.ExternalObserver;
+            m.AddData(TMessageData.GUIElementID, (int)callback);
+            m.AddData(TMessageData.ExternalObserverObject, externalObserver);
+            m.AddData(TMessageData.PortfolioID, portfolioID);
+
+            m_ModelManager.HandleMessage(m);
+        }
+
+        private void SetExternalScenarioVariableObserver(TGUIElementID callback, TScenarioParameterID parameterID)
+        {
+            ScenarioVariableMessage sm = new ScenarioVariableMessage();
+            sm.Action = TMessageAction.Read;
+            sm.ParameterID = parameterID;
+
+            Message m = new Message();
+            m.Action = TMessageAction.Create;
+            m.Subject = TMessageSubject.ExternalObserver;
+            m.AddData(TMessageData.GUIElementID, (int)callback);
+            // The child message is kept in the registration. RegisterExternalObserver reads its
+            // ParameterID to find the variable, and NotifyExternalObserver reads it again to name
+            // the changed variable.
+            m.AddData(TMessageData.RegisterWithMyNotifier, sm);
+            m.AddData(TMessageData.ExternalObserverObject, TExternalObserverObject.ScenarioVariable);
+
+            m_ModelManager.HandleMessage(m);
+        }
+
+        private void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, bool value, TScenarioID scenarioID = TScenarioID.Primary)
+        {
+            ScenarioVariableMessage sm = new ScenarioVariableMessage();
+            // This goes to the Model as a Create carrying the PortfolioType callback ID, so its
+            // result can lead to a recalculation in PrivateHandleMessage.
+            sm.Action = TMessageAction.Create;
+            sm.CallbackID = callbackID;
+            sm.ParameterID = parameterID;
+            sm.ScenarioID = scenarioID;
+            sm.BoolValue = value;
+
+            m_ModelManager.HandleMessage(sm);
+        }
+    }
+
+    #region delegates
+
+    public delegate void AddAssetEventHandler(OnAssetCollectionExternalObjectChangeMessage m);
+    public delegate void AddPortfolioEventHandler(OnPortfolioCollectionExternalObjectChangeMessage m);
+    public delegate void ScenarioVariableEventHandler(OnScenarioVariableExternalObjectChangeMessage m);
+    #endregion
+}

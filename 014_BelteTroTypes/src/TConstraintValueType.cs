@@ -1,0 +1,24 @@
+namespace BelteTroTypes
+{
+    /// <summary>
+    /// possible quantities controlled by each constraint
+    /// TrackingError and TrackingErrorTwo are considered slightly different 
+    /// TrackingError uses LowerUpperTable3 known as max draw down 
+    /// TrackingErrorTwo uses LowerUpperTable2 known as TE
+    /// this might change in the future.
+    /// </summary>
+    public enum TConstraintValueType
+    {
+        /// <summary>
+        /// Explicit values run from 1360 to 1366, with RelativeGroupWeight last. The default value
+        /// 0 names no member.
+        /// </summary>
+        Weight=1360,
+        Return = 1361,
+        Beta = 1362,
+        Risk = 1363,
+        TrackingError = 1364, // first of these is known as max draw down quantity used by LowerUpperTable3 to access appropriate functions
+        TrackingErrorTwo = 1365, // second is called tracking error quantity which uses LowerUpperTable2 to accesss appropriate functions
+		RelativeGroupWeight = 1366
+    }
+}

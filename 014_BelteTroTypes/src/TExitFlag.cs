@@ -1,0 +1,21 @@
+namespace BelteTroTypes
+{
+    /// <summary>
+    /// Negative values are failures, zero means a limit was hit, positive means convergence.
+    /// </summary>
+    public enum TExitFlag
+    {
+        FunctionBelowObjectiveLimit = -3,
+        NoFeasiblePointFound = -2,
+        /// <summary>
+        /// The member name is spelled as it stands; renaming breaks callers.
+        /// </summary>
+        AlgorithTerminatedByOutputFunction = -1,
+        MaxIterOrMaxEvalExceeded = 0,
+        FirstOrderOptimalitySatisfied = 1,
+        DeltaXLessThanTol = 2,
+        DeltaObjectiveLessThanTol = 3,
+        SearchDirectionLessThanTol = 4,
+        DirectionalDerivativeLessThanTol = 5
+    }
+}

@@ -1,0 +1,20 @@
+namespace BelteTroTypes
+{
+    /// <summary>
+    /// Values are fixed numbers from 0 to 9; only OptimalSolution (0) marks a usable optimizer
+    /// result.
+    /// </summary>
+    public enum TOptimizationFlag
+    {
+        OptimalSolution = 0,
+        Unbounded = 1,
+        Infeasible = 2,
+        MaximumIterationsExceeded = 3,
+        NumericalProblemsEncountered = 4,
+        InsufficientMemory = 5,
+        UnidentifiedError = 6,
+        CorrelationNotPSD = 7,
+        InvalidReturns = 8,
+        NoCurrentPortfolio = 9
+    }
+}

@@ -1,0 +1,68 @@
+namespace BelteTroTypes
+{
+    public enum TStartUpStates
+    {
+        /// <summary>
+        /// UNIDEFINED is 1 while WIN_MAIN is 0, so the default value 0 is WIN_MAIN, not UNIDEFINED.
+        /// </summary>
+        UNIDEFINED = 1,
+
+        /// <summary>
+        /// Each step has a START code and a FINISHED code one higher, with steps mostly ten apart
+        /// so progress can be compared by number.
+        /// </summary>
+        WIN_MAIN = 0,
+        ENABLE_VISUAL_STYLES_START = 10,
+        ENABLE_VISUAL_STYLES_FINISHED = 11,
+        SET_COMPATIBLE_TEXT_RENDER_START = 20,
+        SET_COMPATIBLE_TEXT_RENDER_FINISHED = 21,
+        ENABLE_FORM_SKINS_START = 22,
+        ENABLE_FORM_SKINS_FINISHED = 23,
+        REGISTER_OFFICE_SKINS_START = 24,
+        REGISTER_OFFICE_SKINS_FINISHED = 25,
+        REGISTER_BONUS_SKINS_START = 26,
+        REGISTER_BONUS_SKINS_FINISHED = 27,
+        SET_SKIN_STYLE_START = 28,
+        SET_SKIN_STYLE_FINISHED = 29,
+        SESSION_INITIALIZE_START = 30,
+        SESSION_INITIALIZE_FINISHED = 31,
+        INITIALIZE_CURRENT_CULTURE_START = 32,
+        INITIALIZE_CURRENT_CULTURE_FINISHED = 33,
+        INITIALIZE_CURRENT_UI_CULTURE_START = 34,
+        INITIALIZE_CURRENT_UI_CULTURE_FINISHED = 35,
+        SET_CURRENT_CULTURE_NUMBER_FORMAT_START = 36,
+        SET_CURRENT_CULTURE_NUMBER_FORMAT_FINISHED = 37,
+        SET_CURRENT_UI_CULTURE_NUMBER_FORMAT_START = 38,
+        SET_CURRENT_UI_CULTURE_NUMBER_FORMAT_FINISHED = 39,
+        SET_CURRENT_CULTURE_CURRENCY_DECIMAL_DIGITS_START = 40,
+        SET_CURRENT_CULTURE_CURRENCY_DECIMAL_DIGITS_FINISHED = 41,
+        SET_CURRENT_UI_CULTURE_CURRENCY_DECIMAL_DIGITS_START = 42,
+        SET_CURRENT_UI_CULTURE_CURRENCY_DECIMAL_DIGITS_FINISHED = 43,
+        /// <summary>
+        /// These values repeat 42 and 43 from the UI currency decimal digits step; by number the
+        /// two steps look the same, and mapping a value back to a name gives only one of them.
+        /// </summary>
+        SET_CURRENT_CULTURE_CURRENCY_NEGATIVE_PATTERN_START = 42,
+        SET_CURRENT_CULTURE_CURRENCY_NEGATIVE_PATTERN_FINISHED = 43,
+        SET_CURRENT_UI_CULTURE_CURRENCY_NEGATIVE_PATTERN_START = 44,
+        SET_CURRENT_UI_CULTURE_CURRENCY_NEGATIVE_PATTERN_FINISHED = 45,
+        INITIALIZE_COMPONENTS_START = 50,
+        INITIALIZE_COMPONENTS_FINISHED = 51,
+        INITIALIZE_FLOW_CONTROL_START = 60,
+        INITIALIZE_FLOW_CONTROL_FINISHED = 61,
+        DO_ON_START_NEW_CASEFILE_START = 70,
+        DO_ON_START_NEW_CASEFILE_FINISHED = 71,
+        INITIALIZE_TIME_SERIES_DATABASE_START = 80,
+        INITIALIZE_TIME_SERIES_DATABASE_FINISHED = 81,
+        INITIALIZE_QUICK_SUMMARY_START = 90,
+        INITIALIZE_QUICK_SUMMARY_FINISHED = 91,
+        INITIALIZE_USER_OPTIONS_TAB_START = 100,
+        INITIALIZE_USER_OPTIONS_TAB_FINISHED = 101,
+        MODEL_CLEAN_START = 110,
+        MODEL_CLEAN_FINISHED = 111,
+        /// <summary>
+        /// 120 is the highest code and marks the end of startup.
+        /// </summary>
+        START_UP_FINISHED = 120
+    }
+}

@@ -1,0 +1,13 @@
+namespace BelteTroTypes
+{
+    public enum TWealthAnalysisType
+    {
+        /// <summary>
+        /// None is last, value 3, not 0; a default value reads as WealthDistribution.
+        /// </summary>
+        WealthDistribution,
+        TargetWealthProbability,
+        WealthPotential,
+        None,
+    }
+}

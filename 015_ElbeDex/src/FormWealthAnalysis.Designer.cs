@@ -1,0 +1,1311 @@
+namespace ElbeDex
+{
+    partial class FormWealthAnalysis
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private DevExpress.XtraEditors.ListBoxControl m_listBox_Portfolios;
+        private Janus.Windows.UI.Dock.UIPanelManager m_panel_Manager;
+        private Janus.Windows.UI.Dock.UIPanelGroup m_panel_Main;
+        private Janus.Windows.UI.Dock.UIPanelGroup m_panel_Results;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_Chart;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_ChartContainer;
+        private Janus.Windows.UI.Dock.UIPanelGroup m_panel_Top;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_AnalysisType_Legacy;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_AnalysisTypeContainer;
+        private Janus.Windows.UI.Dock.UIPanelGroup m_panel_Parameters;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_WealthDistributionParameters;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_WealthDistributionParametersContainer;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_ChartData;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_ChartDataContainer;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_CashFlowSchedule;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_CashFlowScheduleContainer;
+        private DevExpress.XtraEditors.ListBoxControl m_listBox_AnalysisType;
+        private DevExpress.XtraEditors.SpinEdit m_spinEdit_TargetHorizon;
+        private DevExpress.XtraEditors.LabelControl m_label_TargetHorizon;
+        private DevExpress.XtraGrid.GridControl m_grid_ChartDistributionData;
+        private DevExpress.XtraGrid.Views.Grid.GridView m_gridView_ChartDistributionData;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_selectedPortfolios;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_selectedPortfoliosContainer;
+        private DevExpress.XtraEditors.ListBoxControl m_listBox_SelectedPortfolios;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarManager m_barManager;
+        private DevExpress.XtraBars.BarButtonItem m_barButton_AddPortfolios;
+        private DevExpress.XtraBars.BarButtonItem m_barButton_RemovePortfolios;
+        private DevExpress.XtraGrid.GridControl m_gridControl_CashFlowSchedule;
+        private DevExpress.XtraGrid.Views.Grid.GridView m_gridView_CashFlowSchedule;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView m_bandedGridView_CashFlowSchedule;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_TargetWealthProbabilityParameters;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_TargetWealthParametersContainer;
+        private DevExpress.XtraEditors.LabelControl m_label_TargetWealth;
+        private DevExpress.XtraEditors.SpinEdit m_spinEdit_TargetWealth;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_WealthPotentialParameters;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_WealthPotentialParametersContainer;
+        private DevExpress.XtraEditors.LabelControl m_label_Confidence;
+        private DevExpress.XtraEditors.SpinEdit m_spinEdit_WealthConfidence;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_NoneParameters;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_NoneParametersContainer;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand m_gridBand_Date;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand m_gridBand_Contribution;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand m_gridBand_Disbursement;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand m_gridBand_NetCashFlow;
+        private DevExpress.XtraGrid.GridControl m_grid_ChartPotentialData;
+        private DevExpress.XtraGrid.Views.Grid.GridView m_gridView_ChartPotentialData;
+        private DevExpress.XtraGrid.GridControl m_grid_ChartProbabilityData;
+        private DevExpress.XtraGrid.Views.Grid.GridView m_gridView_ChartProbabilityData;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_WealthRules;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_WealthRulesContainer;
+        private DevExpress.XtraGrid.GridControl m_grid_DefinedWealthRules;
+        private DevExpress.XtraGrid.Views.Grid.GridView m_gridView_DefinedWealthRules;
+        private DevExpress.XtraGrid.Columns.GridColumn colID;
+        private DevExpress.XtraGrid.Columns.GridColumn colOrder;
+        private DevExpress.XtraGrid.Columns.GridColumn colDescription;
+        private DevExpress.XtraGrid.Columns.GridColumn colCashFlowRuleType;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit m_repositoryItem_DeleteRule;
+        private DevExpress.XtraEditors.LabelControl m_label_InflationRate;
+        private DevExpress.XtraEditors.SpinEdit m_spinEdit_InflationRate;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_ShowRealResults;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_ShowRealResultsContainer;
+        private DevExpress.XtraEditors.CheckButton m_checkButton_ShowRealResults;
+        private Janus.Windows.UI.Dock.UIPanelGroup m_PanelGroup_Parameters;
+        private DevExpress.XtraEditors.LabelControl m_label_PotentialTargetHorizon;
+        private DevExpress.XtraEditors.SpinEdit m_spinEdit_PotentialTargetHorizon;
+        private DevExpress.XtraEditors.LabelControl m_label_ProbabilityTargetHorizon;
+        private DevExpress.XtraEditors.SpinEdit m_spinEdit_ProbabilityTargetHorizon;
+        private Nevron.Chart.WinForm.NChartControl nChartControl;
+        private DevExpress.XtraGrid.GridControl m_grid_ChartDistributionTulipData;
+        private DevExpress.XtraGrid.Views.Grid.GridView m_gridView_ChartDistributionTulipData;
+        private DevExpress.XtraEditors.ComboBoxEdit m_comboBox_InflationInstrument;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer m_panel_MiddleContainer;
+        private Janus.Windows.UI.Dock.UIPanel m_panel_Middle;
+        private Janus.Windows.UI.Dock.UIPanel m_Panel_AnalysisType;
+        private Janus.Windows.UI.Dock.UIPanelInnerContainer uiPanel0Container;
+        private Janus.Windows.UI.Dock.UIPanelGroup m_panelGroup_AnalysisTypeAndParameters;
+        private DevExpress.XtraEditors.LabelControl m_label_InflationInstrument;
+        private DevExpress.XtraEditors.ComboBoxEdit m_comboBox_ShowRealResults;
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormWealthAnalysis));
+            this.m_listBox_Portfolios = new DevExpress.XtraEditors.ListBoxControl();
+            this.m_panel_Manager = new Janus.Windows.UI.Dock.UIPanelManager(this.components);
+            this.m_panel_Main = new Janus.Windows.UI.Dock.UIPanelGroup();
+            this.m_panel_Top = new Janus.Windows.UI.Dock.UIPanelGroup();
+            this.m_panel_selectedPortfolios = new Janus.Windows.UI.Dock.UIPanel();
+            this.m_panel_selectedPortfoliosContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_listBox_SelectedPortfolios = new DevExpress.XtraEditors.ListBoxControl();
+            this.m_panel_AnalysisType_Legacy = new Janus.Windows.UI.Dock.UIPanel();
+            this.m_panel_AnalysisTypeContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_PanelGroup_Parameters = new Janus.Windows.UI.Dock.UIPanelGroup();
+            this.m_panelGroup_AnalysisTypeAndParameters = new Janus.Windows.UI.Dock.UIPanelGroup();
+            this.m_Panel_AnalysisType = new Janus.Windows.UI.Dock.UIPanel();
+            this.uiPanel0Container = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_listBox_AnalysisType = new DevExpress.XtraEditors.ListBoxControl();
+            this.m_panel_Parameters = new Janus.Windows.UI.Dock.UIPanelGroup();
+            this.m_panel_NoneParameters = new Janus.Windows.UI.Dock.UIPanel();
+            this.m_panel_NoneParametersContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_panel_WealthDistributionParameters = new Janus.Windows.UI.Dock.UIPanel();
+            this.m_panel_WealthDistributionParametersContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_label_TargetHorizon = new DevExpress.XtraEditors.LabelControl();
+            this.m_spinEdit_TargetHorizon = new DevExpress.XtraEditors.SpinEdit();
+            this.m_panel_TargetWealthProbabilityParameters = new Janus.Windows.UI.Dock.UIPanel();
+            this.m_panel_TargetWealthParametersContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_label_ProbabilityTargetHorizon = new DevExpress.XtraEditors.LabelControl();
+            this.m_spinEdit_ProbabilityTargetHorizon = new DevExpress.XtraEditors.SpinEdit();
+            this.m_label_TargetWealth = new DevExpress.XtraEditors.LabelControl();
+            this.m_spinEdit_TargetWealth = new DevExpress.XtraEditors.SpinEdit();
+            this.m_panel_WealthPotentialParameters = new Janus.Windows.UI.Dock.UIPanel();
+            this.m_panel_WealthPotentialParametersContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_label_PotentialTargetHorizon = new DevExpress.XtraEditors.LabelControl();
+            this.m_spinEdit_PotentialTargetHorizon = new DevExpress.XtraEditors.SpinEdit();
+            this.m_label_Confidence = new DevExpress.XtraEditors.LabelControl();
+            this.m_checkButton_ShowRealResults = new DevExpress.XtraEditors.CheckButton();
+            this.m_spinEdit_WealthConfidence = new DevExpress.XtraEditors.SpinEdit();
+            this.m_panel_ShowRealResults = new Janus.Windows.UI.Dock.UIPanel();
+            this.m_panel_ShowRealResultsContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_comboBox_ShowRealResults = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.m_barManager = new DevExpress.XtraBars.BarManager(this.components);
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
+            this.m_barButton_AddPortfolios = new DevExpress.XtraBars.BarButtonItem();
+            this.m_barButton_RemovePortfolios = new DevExpress.XtraBars.BarButtonItem();
+            this.m_label_InflationRate = new DevExpress.XtraEditors.LabelControl();
+            this.m_spinEdit_InflationRate = new DevExpress.XtraEditors.SpinEdit();
+            this.m_label_InflationInstrument = new DevExpress.XtraEditors.LabelControl();
+            this.m_comboBox_InflationInstrument = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.m_panel_Results = new Janus.Windows.UI.Dock.UIPanelGroup();
+            this.m_panel_Chart = new Janus.Windows.UI.Dock.UIPanel();
+            this.m_panel_ChartContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.nChartControl = new Nevron.Chart.WinForm.NChartControl();
+            this.m_panel_ChartData = new Janus.Windows.UI.Dock.UIPanel();
+            this.m_panel_ChartDataContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_grid_ChartDistributionTulipData = new DevExpress.XtraGrid.GridControl();
+            this.m_gridView_ChartDistributionTulipData = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.m_grid_ChartPotentialData = new DevExpress.XtraGrid.GridControl();
+            this.m_gridView_ChartPotentialData = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.m_grid_ChartProbabilityData = new DevExpress.XtraGrid.GridControl();
+            this.m_gridView_ChartProbabilityData = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.m_grid_ChartDistributionData = new DevExpress.XtraGrid.GridControl();
+            this.m_gridView_ChartDistributionData = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.m_panel_CashFlowSchedule = new Janus.Windows.UI.Dock.UIPanel();
+            this.m_panel_CashFlowScheduleContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_gridControl_CashFlowSchedule = new DevExpress.XtraGrid.GridControl();
+            this.m_gridView_CashFlowSchedule = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.m_bandedGridView_CashFlowSchedule = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
+            this.m_gridBand_Date = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.m_gridBand_Contribution = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.m_gridBand_Disbursement = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.m_gridBand_NetCashFlow = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.m_panel_WealthRules = new Janus.Windows.UI.Dock.UIPanel();
+            this.m_panel_WealthRulesContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_grid_DefinedWealthRules = new DevExpress.XtraGrid.GridControl();
+            this.m_gridView_DefinedWealthRules = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colOrder = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colDescription = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCashFlowRuleType = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.m_repositoryItem_DeleteRule = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.m_panel_MiddleContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.m_panel_Middle = new Janus.Windows.UI.Dock.UIPanel();
+            ((System.ComponentModel.ISupportInitialize)(this.m_listBox_Portfolios)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Manager)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Main)).BeginInit();
+            this.m_panel_Main.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Top)).BeginInit();
+            this.m_panel_Top.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_selectedPortfolios)).BeginInit();
+            this.m_panel_selectedPortfolios.SuspendLayout();
+            this.m_panel_selectedPortfoliosContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_listBox_SelectedPortfolios)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_AnalysisType_Legacy)).BeginInit();
+            this.m_panel_AnalysisType_Legacy.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_PanelGroup_Parameters)).BeginInit();
+            this.m_PanelGroup_Parameters.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panelGroup_AnalysisTypeAndParameters)).BeginInit();
+            this.m_panelGroup_AnalysisTypeAndParameters.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_Panel_AnalysisType)).BeginInit();
+            this.m_Panel_AnalysisType.SuspendLayout();
+            this.uiPanel0Container.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_listBox_AnalysisType)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Parameters)).BeginInit();
+            this.m_panel_Parameters.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_NoneParameters)).BeginInit();
+            this.m_panel_NoneParameters.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_WealthDistributionParameters)).BeginInit();
+            this.m_panel_WealthDistributionParameters.SuspendLayout();
+            this.m_panel_WealthDistributionParametersContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_TargetHorizon.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_TargetWealthProbabilityParameters)).BeginInit();
+            this.m_panel_TargetWealthProbabilityParameters.SuspendLayout();
+            this.m_panel_TargetWealthParametersContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_ProbabilityTargetHorizon.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_TargetWealth.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_WealthPotentialParameters)).BeginInit();
+            this.m_panel_WealthPotentialParameters.SuspendLayout();
+            this.m_panel_WealthPotentialParametersContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_PotentialTargetHorizon.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_WealthConfidence.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_ShowRealResults)).BeginInit();
+            this.m_panel_ShowRealResults.SuspendLayout();
+            this.m_panel_ShowRealResultsContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_comboBox_ShowRealResults.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_barManager)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_InflationRate.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_comboBox_InflationInstrument.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Results)).BeginInit();
+            this.m_panel_Results.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Chart)).BeginInit();
+            this.m_panel_Chart.SuspendLayout();
+            this.m_panel_ChartContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_ChartData)).BeginInit();
+            this.m_panel_ChartData.SuspendLayout();
+            this.m_panel_ChartDataContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_grid_ChartDistributionTulipData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_ChartDistributionTulipData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_grid_ChartPotentialData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_ChartPotentialData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_grid_ChartProbabilityData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_ChartProbabilityData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_grid_ChartDistributionData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_ChartDistributionData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_CashFlowSchedule)).BeginInit();
+            this.m_panel_CashFlowSchedule.SuspendLayout();
+            this.m_panel_CashFlowScheduleContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridControl_CashFlowSchedule)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_CashFlowSchedule)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_bandedGridView_CashFlowSchedule)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_WealthRules)).BeginInit();
+            this.m_panel_WealthRules.SuspendLayout();
+            this.m_panel_WealthRulesContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_grid_DefinedWealthRules)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_DefinedWealthRules)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_repositoryItem_DeleteRule)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Middle)).BeginInit();
+            this.m_panel_Middle.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // m_listBox_Portfolios
+            // 
+            this.m_listBox_Portfolios.AllowDrop = true;
+            this.m_listBox_Portfolios.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(239)))), ((int)(((byte)(229)))));
+            this.m_listBox_Portfolios.Appearance.Options.UseBackColor = true;
+            this.m_listBox_Portfolios.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.m_listBox_Portfolios.Dock = System.Windows.Forms.DockStyle.Left;
+            this.m_listBox_Portfolios.HighlightedItemStyle = DevExpress.XtraEditors.HighlightStyle.Standard;
+            this.m_listBox_Portfolios.Items.AddRange(new object[] {
+            "Current",
+            "Benchmark",
+            "Benchmark 2"});
+            this.m_listBox_Portfolios.Location = new System.Drawing.Point(0, 0);
+            this.m_listBox_Portfolios.Name = "m_listBox_Portfolios";
+            this.m_listBox_Portfolios.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
+            this.m_listBox_Portfolios.Size = new System.Drawing.Size(164, 650);
+            this.m_listBox_Portfolios.TabIndex = 1;
+            this.m_listBox_Portfolios.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnPortfoliosListBoxDragDrop);
+            this.m_listBox_Portfolios.DragOver += new System.Windows.Forms.DragEventHandler(this.OnPortfoliosListBoxDragOver);
+            this.m_listBox_Portfolios.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnPortfoliosListBoxMouseClick);
+            this.m_listBox_Portfolios.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OnPortfoliosListBoxMouseDoubleClick);
+            this.m_listBox_Portfolios.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPortfoliosListBoxMouseDown);
+            this.m_listBox_Portfolios.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnPortfoliosListBoxMouseMove);
+            // 
+            // m_panel_Manager
+            // 
+            this.m_panel_Manager.AllowPanelDrag = false;
+            this.m_panel_Manager.AllowPanelDrop = false;
+            this.m_panel_Manager.ContainerControl = this;
+            this.m_panel_Manager.DefaultPanelSettings.ActiveCaptionMode = Janus.Windows.UI.Dock.ActiveCaptionMode.Instance;
+            this.m_panel_Manager.DefaultPanelSettings.AutoHideButtonVisible = false;
+            this.m_panel_Manager.DefaultPanelSettings.CaptionDoubleClickAction = Janus.Windows.UI.Dock.CaptionDoubleClickAction.MaximizeGroup;
+            this.m_panel_Manager.DefaultPanelSettings.CaptionStyle = Janus.Windows.UI.Dock.PanelCaptionStyle.VisualStudio2003;
+            this.m_panel_Manager.DefaultPanelSettings.CloseButtonVisible = false;
+            this.m_panel_Manager.DefaultPanelSettings.TabAlignment = Janus.Windows.UI.Dock.TabAlignment.Bottom;
+            this.m_panel_Manager.VisualStyle = Janus.Windows.UI.Dock.PanelVisualStyle.Office2003;
+            this.m_panel_Main.Id = new System.Guid("fe7be7f2-54e0-4791-9f71-70714ff95d90");
+            this.m_panel_Main.StaticGroup = true;
+            this.m_panel_Top.Id = new System.Guid("2c071f26-bd4a-46be-a82c-771a19cf112f");
+            this.m_panel_Top.StaticGroup = true;
+            this.m_panel_selectedPortfolios.Id = new System.Guid("b984795b-2921-4764-9bfa-b4733b172e88");
+            this.m_panel_Top.Panels.Add(this.m_panel_selectedPortfolios);
+            this.m_panel_AnalysisType_Legacy.Id = new System.Guid("ab8eec92-fcfa-4723-902d-6567b8a77363");
+            this.m_panel_Top.Panels.Add(this.m_panel_AnalysisType_Legacy);
+            this.m_PanelGroup_Parameters.Id = new System.Guid("de4938b9-8ba5-420d-8622-e5f3154d5ad7");
+            this.m_PanelGroup_Parameters.StaticGroup = true;
+            this.m_panelGroup_AnalysisTypeAndParameters.Id = new System.Guid("d4aaf3f4-47ac-4bdc-b5c3-1313bc777fc3");
+            this.m_Panel_AnalysisType.Id = new System.Guid("bca6ee4b-06cc-45d8-86e0-432cd9be28ba");
+            this.m_panelGroup_AnalysisTypeAndParameters.Panels.AddRange(new Janus.Windows.UI.Dock.UIPanelBase[] {
+            this.m_Panel_AnalysisType});
+            this.m_panel_Parameters.Id = new System.Guid("e4f33678-703d-400a-b1df-ad476b2d2456");
+            this.m_panel_Parameters.StaticGroup = true;
+            this.m_panel_NoneParameters.Id = new System.Guid("a09c2872-0f91-44d8-ba27-c1e4e2d9ed5a");
+            this.m_panel_Parameters.Panels.Add(this.m_panel_NoneParameters);
+            this.m_panel_WealthDistributionParameters.Id = new System.Guid("65d1b4bb-a37e-4c9d-8809-706ee3d822e3");
+            this.m_panel_Parameters.Panels.Add(this.m_panel_WealthDistributionParameters);
+            this.m_panel_TargetWealthProbabilityParameters.Id = new System.Guid("2de3d7ab-413e-40f9-9d46-60dd9935409d");
+            this.m_panel_Parameters.Panels.Add(this.m_panel_TargetWealthProbabilityParameters);
+            this.m_panel_WealthPotentialParameters.Id = new System.Guid("f30ca568-5fba-44c3-bcea-2bba63022a66");
+            this.m_panel_Parameters.Panels.Add(this.m_panel_WealthPotentialParameters);
+            this.m_panelGroup_AnalysisTypeAndParameters.Panels.AddRange(new Janus.Windows.UI.Dock.UIPanelBase[] {
+            this.m_panel_Parameters});
+            this.m_PanelGroup_Parameters.Panels.AddRange(new Janus.Windows.UI.Dock.UIPanelBase[] {
+            this.m_panelGroup_AnalysisTypeAndParameters});
+            this.m_panel_ShowRealResults.Id = new System.Guid("99141611-51ae-4699-a83e-55898e3a8994");
+            this.m_PanelGroup_Parameters.Panels.AddRange(new Janus.Windows.UI.Dock.UIPanelBase[] {
+            this.m_panel_ShowRealResults});
+            this.m_panel_Top.Panels.AddRange(new Janus.Windows.UI.Dock.UIPanelBase[] {
+            this.m_PanelGroup_Parameters});
+            this.m_panel_Main.Panels.AddRange(new Janus.Windows.UI.Dock.UIPanelBase[] {
+            this.m_panel_Top});
+            this.m_panel_Results.Id = new System.Guid("bc435012-6664-4368-98b5-fca4a1e7301d");
+            this.m_panel_Results.StaticGroup = true;
+            this.m_panel_Chart.Id = new System.Guid("a488a6bf-296f-4f2c-81b1-fa53d60a8e09");
+            this.m_panel_Results.Panels.Add(this.m_panel_Chart);
+            this.m_panel_ChartData.Id = new System.Guid("32681299-0552-4306-a2f5-9c2cb1de5718");
+            this.m_panel_Results.Panels.Add(this.m_panel_ChartData);
+            this.m_panel_CashFlowSchedule.Id = new System.Guid("8dd75e5c-1352-48a7-ab30-00fcd09d0615");
+            this.m_panel_Results.Panels.Add(this.m_panel_CashFlowSchedule);
+            this.m_panel_WealthRules.Id = new System.Guid("b87c2782-4104-46d1-b026-10d0ed4aca36");
+            this.m_panel_Results.Panels.Add(this.m_panel_WealthRules);
+            this.m_panel_Main.Panels.Add(this.m_panel_Results);
+            this.m_panel_Manager.Panels.AddRange(new Janus.Windows.UI.Dock.UIPanelBase[] {
+            this.m_panel_Main});
+            this.m_panel_Manager.BeginPanelInfo();
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("fe7be7f2-54e0-4791-9f71-70714ff95d90"), Janus.Windows.UI.Dock.PanelGroupStyle.VerticalTiles, Janus.Windows.UI.Dock.PanelDockStyle.Left, true, new System.Drawing.Size(730, 644), true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("2c071f26-bd4a-46be-a82c-771a19cf112f"), new System.Guid("fe7be7f2-54e0-4791-9f71-70714ff95d90"), Janus.Windows.UI.Dock.PanelGroupStyle.HorizontalTiles, true, 200, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("b984795b-2921-4764-9bfa-b4733b172e88"), new System.Guid("2c071f26-bd4a-46be-a82c-771a19cf112f"), 200, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("ab8eec92-fcfa-4723-902d-6567b8a77363"), new System.Guid("2c071f26-bd4a-46be-a82c-771a19cf112f"), 200, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("de4938b9-8ba5-420d-8622-e5f3154d5ad7"), new System.Guid("2c071f26-bd4a-46be-a82c-771a19cf112f"), Janus.Windows.UI.Dock.PanelGroupStyle.VerticalTiles, false, 440, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("d4aaf3f4-47ac-4bdc-b5c3-1313bc777fc3"), new System.Guid("de4938b9-8ba5-420d-8622-e5f3154d5ad7"), Janus.Windows.UI.Dock.PanelGroupStyle.HorizontalTiles, false, 168, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("bca6ee4b-06cc-45d8-86e0-432cd9be28ba"), new System.Guid("d4aaf3f4-47ac-4bdc-b5c3-1313bc777fc3"), 200, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("e4f33678-703d-400a-b1df-ad476b2d2456"), new System.Guid("d4aaf3f4-47ac-4bdc-b5c3-1313bc777fc3"), Janus.Windows.UI.Dock.PanelGroupStyle.Tab, true, 296, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("a09c2872-0f91-44d8-ba27-c1e4e2d9ed5a"), new System.Guid("e4f33678-703d-400a-b1df-ad476b2d2456"), -1, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("65d1b4bb-a37e-4c9d-8809-706ee3d822e3"), new System.Guid("e4f33678-703d-400a-b1df-ad476b2d2456"), -1, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("2de3d7ab-413e-40f9-9d46-60dd9935409d"), new System.Guid("e4f33678-703d-400a-b1df-ad476b2d2456"), -1, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("f30ca568-5fba-44c3-bcea-2bba63022a66"), new System.Guid("e4f33678-703d-400a-b1df-ad476b2d2456"), -1, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("99141611-51ae-4699-a83e-55898e3a8994"), new System.Guid("de4938b9-8ba5-420d-8622-e5f3154d5ad7"), 28, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("bc435012-6664-4368-98b5-fca4a1e7301d"), new System.Guid("fe7be7f2-54e0-4791-9f71-70714ff95d90"), Janus.Windows.UI.Dock.PanelGroupStyle.Tab, true, 440, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("a488a6bf-296f-4f2c-81b1-fa53d60a8e09"), new System.Guid("bc435012-6664-4368-98b5-fca4a1e7301d"), -1, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("32681299-0552-4306-a2f5-9c2cb1de5718"), new System.Guid("bc435012-6664-4368-98b5-fca4a1e7301d"), -1, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("8dd75e5c-1352-48a7-ab30-00fcd09d0615"), new System.Guid("bc435012-6664-4368-98b5-fca4a1e7301d"), -1, true);
+            this.m_panel_Manager.AddDockPanelInfo(new System.Guid("b87c2782-4104-46d1-b026-10d0ed4aca36"), new System.Guid("bc435012-6664-4368-98b5-fca4a1e7301d"), -1, true);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("fe7be7f2-54e0-4791-9f71-70714ff95d90"), Janus.Windows.UI.Dock.PanelGroupStyle.VerticalTiles, true, new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("2c071f26-bd4a-46be-a82c-771a19cf112f"), Janus.Windows.UI.Dock.PanelGroupStyle.HorizontalTiles, true, new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("ab8eec92-fcfa-4723-902d-6567b8a77363"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("e4f33678-703d-400a-b1df-ad476b2d2456"), Janus.Windows.UI.Dock.PanelGroupStyle.Tab, true, new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("65d1b4bb-a37e-4c9d-8809-706ee3d822e3"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("78976991-d60d-4e60-9d77-170879bde0b2"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("bc435012-6664-4368-98b5-fca4a1e7301d"), Janus.Windows.UI.Dock.PanelGroupStyle.Tab, true, new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("a488a6bf-296f-4f2c-81b1-fa53d60a8e09"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("32681299-0552-4306-a2f5-9c2cb1de5718"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("8dd75e5c-1352-48a7-ab30-00fcd09d0615"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("b984795b-2921-4764-9bfa-b4733b172e88"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("a09c2872-0f91-44d8-ba27-c1e4e2d9ed5a"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("2de3d7ab-413e-40f9-9d46-60dd9935409d"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("f30ca568-5fba-44c3-bcea-2bba63022a66"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("61ed5273-8b45-4963-8556-acdfb041ac8a"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("9e7ffc1f-c5ce-40ef-9147-7eea8c9ac93b"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("b87c2782-4104-46d1-b026-10d0ed4aca36"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("99141611-51ae-4699-a83e-55898e3a8994"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.AddFloatingPanelInfo(new System.Guid("bca6ee4b-06cc-45d8-86e0-432cd9be28ba"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.m_panel_Manager.EndPanelInfo();
+            // 
+            // m_panel_Main
+            // 
+            this.m_panel_Main.CaptionVisible = Janus.Windows.UI.InheritableBoolean.False;
+            this.m_panel_Main.Location = new System.Drawing.Point(167, 3);
+            this.m_panel_Main.Name = "m_panel_Main";
+            this.m_panel_Main.Size = new System.Drawing.Size(730, 644);
+            this.m_panel_Main.TabIndex = 4;
+            this.m_panel_Main.Text = "Main";
+            // 
+            // m_panel_Top
+            // 
+            this.m_panel_Top.AllowResize = Janus.Windows.UI.InheritableBoolean.True;
+            this.m_panel_Top.CaptionVisible = Janus.Windows.UI.InheritableBoolean.False;
+            this.m_panel_Top.GroupStyle = Janus.Windows.UI.Dock.PanelGroupStyle.HorizontalTiles;
+            this.m_panel_Top.Location = new System.Drawing.Point(0, 0);
+            this.m_panel_Top.MaximumSize = new System.Drawing.Size(800, 200);
+            this.m_panel_Top.MinimumSize = new System.Drawing.Size(800, 200);
+            this.m_panel_Top.Name = "m_panel_Top";
+            this.m_panel_Top.Size = new System.Drawing.Size(730, 200);
+            this.m_panel_Top.TabIndex = 4;
+            this.m_panel_Top.Text = "Top";
+            // 
+            // m_panel_selectedPortfolios
+            // 
+            this.m_panel_selectedPortfolios.AllowResize = Janus.Windows.UI.InheritableBoolean.False;
+            this.m_panel_selectedPortfolios.InnerContainer = this.m_panel_selectedPortfoliosContainer;
+            this.m_panel_selectedPortfolios.Location = new System.Drawing.Point(0, 0);
+            this.m_panel_selectedPortfolios.Name = "m_panel_selectedPortfolios";
+            this.m_panel_selectedPortfolios.Size = new System.Drawing.Size(226, 200);
+            this.m_panel_selectedPortfolios.TabIndex = 4;
+            this.m_panel_selectedPortfolios.Text = "Select Portfolios (up to 5)";
+            // 
+            // m_panel_selectedPortfoliosContainer
+            // 
+            this.m_panel_selectedPortfoliosContainer.Controls.Add(this.m_listBox_SelectedPortfolios);
+            this.m_panel_selectedPortfoliosContainer.Location = new System.Drawing.Point(1, 23);
+            this.m_panel_selectedPortfoliosContainer.Name = "m_panel_selectedPortfoliosContainer";
+            this.m_panel_selectedPortfoliosContainer.Size = new System.Drawing.Size(224, 176);
+            this.m_panel_selectedPortfoliosContainer.TabIndex = 0;
+            // 
+            // m_listBox_SelectedPortfolios
+            // 
+            this.m_listBox_SelectedPortfolios.AllowDrop = true;
+            this.m_listBox_SelectedPortfolios.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.m_listBox_SelectedPortfolios.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_listBox_SelectedPortfolios.HighlightedItemStyle = DevExpress.XtraEditors.HighlightStyle.Standard;
+            this.m_listBox_SelectedPortfolios.Location = new System.Drawing.Point(0, 0);
+            this.m_listBox_SelectedPortfolios.Name = "m_listBox_SelectedPortfolios";
+            this.m_listBox_SelectedPortfolios.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
+            this.m_listBox_SelectedPortfolios.Size = new System.Drawing.Size(224, 176);
+            this.m_listBox_SelectedPortfolios.TabIndex = 2;
+            this.m_listBox_SelectedPortfolios.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnSelectedPortfoliosListBoxDragDrop);
+            this.m_listBox_SelectedPortfolios.DragOver += new System.Windows.Forms.DragEventHandler(this.OnSelectedPortfoliosListBoxDragOver);
+            this.m_listBox_SelectedPortfolios.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnSelectedPortfoliosListBoxMouseClick);
+            this.m_listBox_SelectedPortfolios.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OnSelectedPortfoliosListBoxMouseDoubleClick);
+            this.m_listBox_SelectedPortfolios.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnSelectedPortfoliosListBoxMouseDown);
+            this.m_listBox_SelectedPortfolios.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnSelectedPortfoliosListBoxMouseMove);
+            // 
+            // m_panel_AnalysisType_Legacy
+            // 
+            this.m_panel_AnalysisType_Legacy.AllowResize = Janus.Windows.UI.InheritableBoolean.False;
+            this.m_panel_AnalysisType_Legacy.Closed = true;
+            this.m_panel_AnalysisType_Legacy.InnerContainer = this.m_panel_AnalysisTypeContainer;
+            this.m_panel_AnalysisType_Legacy.Location = new System.Drawing.Point(175, 0);
+            this.m_panel_AnalysisType_Legacy.Name = "m_panel_AnalysisType_Legacy";
+            this.m_panel_AnalysisType_Legacy.Size = new System.Drawing.Size(171, 200);
+            this.m_panel_AnalysisType_Legacy.TabIndex = 4;
+            this.m_panel_AnalysisType_Legacy.Text = "Wealth Analysis Type";
+            // 
+            // m_panel_AnalysisTypeContainer
+            // 
+            this.m_panel_AnalysisTypeContainer.Location = new System.Drawing.Point(0, 0);
+            this.m_panel_AnalysisTypeContainer.Name = "m_panel_AnalysisTypeContainer";
+            this.m_panel_AnalysisTypeContainer.Size = new System.Drawing.Size(171, 200);
+            this.m_panel_AnalysisTypeContainer.TabIndex = 0;
+            // 
+            // m_PanelGroup_Parameters
+            // 
+            this.m_PanelGroup_Parameters.Location = new System.Drawing.Point(230, 0);
+            this.m_PanelGroup_Parameters.Name = "m_PanelGroup_Parameters";
+            this.m_PanelGroup_Parameters.Size = new System.Drawing.Size(500, 200);
+            this.m_PanelGroup_Parameters.TabIndex = 5;
+            // 
+            // m_panelGroup_AnalysisTypeAndParameters
+            // 
+            this.m_panelGroup_AnalysisTypeAndParameters.GroupStyle = Janus.Windows.UI.Dock.PanelGroupStyle.HorizontalTiles;
+            this.m_panelGroup_AnalysisTypeAndParameters.Location = new System.Drawing.Point(0, 0);
+            this.m_panelGroup_AnalysisTypeAndParameters.Name = "m_panelGroup_AnalysisTypeAndParameters";
+            this.m_panelGroup_AnalysisTypeAndParameters.Size = new System.Drawing.Size(500, 168);
+            this.m_panelGroup_AnalysisTypeAndParameters.TabIndex = 5;
+            // 
+            // m_Panel_AnalysisType
+            // 
+            this.m_Panel_AnalysisType.InnerContainer = this.uiPanel0Container;
+            this.m_Panel_AnalysisType.Location = new System.Drawing.Point(0, 0);
+            this.m_Panel_AnalysisType.Name = "m_Panel_AnalysisType";
+            this.m_Panel_AnalysisType.Size = new System.Drawing.Size(200, 168);
+            this.m_Panel_AnalysisType.TabIndex = 4;
+            this.m_Panel_AnalysisType.Text = "Wealth Analysis Type";
+            // 
+            // uiPanel0Container
+            // 
+            this.uiPanel0Container.Controls.Add(this.m_listBox_AnalysisType);
+            this.uiPanel0Container.Location = new System.Drawing.Point(1, 23);
+            this.uiPanel0Container.Name = "uiPanel0Container";
+            this.uiPanel0Container.Size = new System.Drawing.Size(198, 144);
+            this.uiPanel0Container.TabIndex = 0;
+            // 
+            // m_listBox_AnalysisType
+            // 
+            this.m_listBox_AnalysisType.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.m_listBox_AnalysisType.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_listBox_AnalysisType.HighlightedItemStyle = DevExpress.XtraEditors.HighlightStyle.Standard;
+            this.m_listBox_AnalysisType.Location = new System.Drawing.Point(0, 0);
+            this.m_listBox_AnalysisType.Name = "m_listBox_AnalysisType";
+            this.m_listBox_AnalysisType.Size = new System.Drawing.Size(198, 144);
+            this.m_listBox_AnalysisType.TabIndex = 1;
+            this.m_listBox_AnalysisType.SelectedIndexChanged += new System.EventHandler(this.OnAnalysisTypeSelectedIndexChanged);
+            this.m_listBox_AnalysisType.DoubleClick += new System.EventHandler(this.OnAnalysisTypeDoubleClick);
+            this.m_listBox_AnalysisType.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnAnalysisTypeMouseDown);
+            // 
+            // m_panel_Parameters
+            // 
+            this.m_panel_Parameters.AllowResize = Janus.Windows.UI.InheritableBoolean.True;
+            this.m_panel_Parameters.BorderPanel = Janus.Windows.UI.InheritableBoolean.False;
+            this.m_panel_Parameters.GroupStyle = Janus.Windows.UI.Dock.PanelGroupStyle.Tab;
+            this.m_panel_Parameters.Location = new System.Drawing.Point(204, 0);
+            this.m_panel_Parameters.Name = "m_panel_Parameters";
+            this.m_panel_Parameters.SelectedPanel = this.m_panel_WealthPotentialParameters;
+            this.m_panel_Parameters.Size = new System.Drawing.Size(296, 168);
+            this.m_panel_Parameters.TabIndex = 4;
+            this.m_panel_Parameters.Text = "Parameters";
+            // 
+            // m_panel_NoneParameters
+            // 
+            this.m_panel_NoneParameters.InnerAreaStyle = Janus.Windows.UI.Dock.PanelInnerAreaStyle.ControlContainer;
+            this.m_panel_NoneParameters.InnerContainer = this.m_panel_NoneParametersContainer;
+            this.m_panel_NoneParameters.Location = new System.Drawing.Point(0, 21);
+            this.m_panel_NoneParameters.Name = "m_panel_NoneParameters";
+            this.m_panel_NoneParameters.Size = new System.Drawing.Size(296, 147);
+            this.m_panel_NoneParameters.TabIndex = 4;
+            this.m_panel_NoneParameters.Tag = "None";
+            // 
+            // m_panel_NoneParametersContainer
+            // 
+            this.m_panel_NoneParametersContainer.Location = new System.Drawing.Point(1, 23);
+            this.m_panel_NoneParametersContainer.Name = "m_panel_NoneParametersContainer";
+            this.m_panel_NoneParametersContainer.Size = new System.Drawing.Size(294, 123);
+            this.m_panel_NoneParametersContainer.TabIndex = 0;
+            // 
+            // m_panel_WealthDistributionParameters
+            // 
+            this.m_panel_WealthDistributionParameters.InnerAreaStyle = Janus.Windows.UI.Dock.PanelInnerAreaStyle.ControlContainer;
+            this.m_panel_WealthDistributionParameters.InnerContainer = this.m_panel_WealthDistributionParametersContainer;
+            this.m_panel_WealthDistributionParameters.Location = new System.Drawing.Point(0, 21);
+            this.m_panel_WealthDistributionParameters.Name = "m_panel_WealthDistributionParameters";
+            this.m_panel_WealthDistributionParameters.Size = new System.Drawing.Size(296, 147);
+            this.m_panel_WealthDistributionParameters.TabIndex = 4;
+            this.m_panel_WealthDistributionParameters.Tag = "WealthDistribution";
+            this.m_panel_WealthDistributionParameters.Text = "Wealth Distribution Parameters";
+            // 
+            // m_panel_WealthDistributionParametersContainer
+            // 
+            this.m_panel_WealthDistributionParametersContainer.Controls.Add(this.m_label_TargetHorizon);
+            this.m_panel_WealthDistributionParametersContainer.Controls.Add(this.m_spinEdit_TargetHorizon);
+            this.m_panel_WealthDistributionParametersContainer.Location = new System.Drawing.Point(1, 23);
+            this.m_panel_WealthDistributionParametersContainer.Name = "m_panel_WealthDistributionParametersContainer";
+            this.m_panel_WealthDistributionParametersContainer.Size = new System.Drawing.Size(294, 123);
+            this.m_panel_WealthDistributionParametersContainer.TabIndex = 0;
+            // 
+            // m_label_TargetHorizon
+            // 
+            this.m_label_TargetHorizon.Location = new System.Drawing.Point(23, 15);
+            this.m_label_TargetHorizon.Name = "m_label_TargetHorizon";
+            this.m_label_TargetHorizon.Size = new System.Drawing.Size(75, 13);
+            this.m_label_TargetHorizon.TabIndex = 3;
+            this.m_label_TargetHorizon.Text = "Target Horizon:";
+            // 
+            // m_spinEdit_TargetHorizon
+            // 
+            this.m_spinEdit_TargetHorizon.EditValue = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+            this.m_spinEdit_TargetHorizon.Location = new System.Drawing.Point(127, 12);
+            this.m_spinEdit_TargetHorizon.Name = "m_spinEdit_TargetHorizon";
+            this.m_spinEdit_TargetHorizon.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.m_spinEdit_TargetHorizon.Size = new System.Drawing.Size(100, 20);
+            this.m_spinEdit_TargetHorizon.TabIndex = 1;
+            this.m_spinEdit_TargetHorizon.EditValueChanged += new System.EventHandler(this.OnTargetHorizonEditValueChanged);
+            // 
+            // m_panel_TargetWealthProbabilityParameters
+            // 
+            this.m_panel_TargetWealthProbabilityParameters.InnerAreaStyle = Janus.Windows.UI.Dock.PanelInnerAreaStyle.ControlContainer;
+            this.m_panel_TargetWealthProbabilityParameters.InnerContainer = this.m_panel_TargetWealthParametersContainer;
+            this.m_panel_TargetWealthProbabilityParameters.Location = new System.Drawing.Point(0, 21);
+            this.m_panel_TargetWealthProbabilityParameters.Name = "m_panel_TargetWealthProbabilityParameters";
+            this.m_panel_TargetWealthProbabilityParameters.Size = new System.Drawing.Size(296, 147);
+            this.m_panel_TargetWealthProbabilityParameters.TabIndex = 4;
+            this.m_panel_TargetWealthProbabilityParameters.Tag = "TargetWealthProbability";
+            this.m_panel_TargetWealthProbabilityParameters.Text = "Target Wealth Probability Parameters";
+            // 
+            // m_panel_TargetWealthParametersContainer
+            // 
+            this.m_panel_TargetWealthParametersContainer.Controls.Add(this.m_label_ProbabilityTargetHorizon);
+            this.m_panel_TargetWealthParametersContainer.Controls.Add(this.m_spinEdit_ProbabilityTargetHorizon);
+            this.m_panel_TargetWealthParametersContainer.Controls.Add(this.m_label_TargetWealth);
+            this.m_panel_TargetWealthParametersContainer.Controls.Add(this.m_spinEdit_TargetWealth);
+            this.m_panel_TargetWealthParametersContainer.Location = new System.Drawing.Point(1, 23);
+            this.m_panel_TargetWealthParametersContainer.Name = "m_panel_TargetWealthParametersContainer";
+            this.m_panel_TargetWealthParametersContainer.Size = new System.Drawing.Size(294, 123);
+            this.m_panel_TargetWealthParametersContainer.TabIndex = 0;
+            // 
+            // m_label_ProbabilityTargetHorizon
+            // 
+            this.m_label_ProbabilityTargetHorizon.Location = new System.Drawing.Point(23, 15);
+            this.m_label_ProbabilityTargetHorizon.Name = "m_label_ProbabilityTargetHorizon";
+            this.m_label_ProbabilityTargetHorizon.Size = new System.Drawing.Size(75, 13);
+            this.m_label_ProbabilityTargetHorizon.TabIndex = 12;
+            this.m_label_ProbabilityTargetHorizon.Text = "Target Horizon:";
+            // 
+            // m_spinEdit_ProbabilityTargetHorizon
+            // 
+            this.m_spinEdit_ProbabilityTargetHorizon.EditValue = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+            this.m_spinEdit_ProbabilityTargetHorizon.Location = new System.Drawing.Point(127, 12);
+            this.m_spinEdit_ProbabilityTargetHorizon.Name = "m_spinEdit_ProbabilityTargetHorizon";
+            this.m_spinEdit_ProbabilityTargetHorizon.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.m_spinEdit_ProbabilityTargetHorizon.Size = new System.Drawing.Size(100, 20);
+            this.m_spinEdit_ProbabilityTargetHorizon.TabIndex = 11;
+            this.m_spinEdit_ProbabilityTargetHorizon.EditValueChanged += new System.EventHandler(this.OnTargetHorizonEditValueChanged);
+            // 
+            // m_label_TargetWealth
+            // 
+            this.m_label_TargetWealth.Location = new System.Drawing.Point(23, 47);
+            this.m_label_TargetWealth.Name = "m_label_TargetWealth";
+            this.m_label_TargetWealth.Size = new System.Drawing.Size(73, 13);
+            this.m_label_TargetWealth.TabIndex = 5;
+            this.m_label_TargetWealth.Text = "Target Wealth:";
+            // 
+            // m_spinEdit_TargetWealth
+            // 
+            this.m_spinEdit_TargetWealth.EditValue = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.m_spinEdit_TargetWealth.Location = new System.Drawing.Point(127, 44);
+            this.m_spinEdit_TargetWealth.Name = "m_spinEdit_TargetWealth";
+            this.m_spinEdit_TargetWealth.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.m_spinEdit_TargetWealth.Size = new System.Drawing.Size(100, 20);
+            this.m_spinEdit_TargetWealth.TabIndex = 4;
+            this.m_spinEdit_TargetWealth.EditValueChanged += new System.EventHandler(this.OnTargetWealthEditValueChanged);
+            // 
+            // m_panel_WealthPotentialParameters
+            // 
+            this.m_panel_WealthPotentialParameters.InnerAreaStyle = Janus.Windows.UI.Dock.PanelInnerAreaStyle.ControlContainer;
+            this.m_panel_WealthPotentialParameters.InnerContainer = this.m_panel_WealthPotentialParametersContainer;
+            this.m_panel_WealthPotentialParameters.Location = new System.Drawing.Point(0, 21);
+            this.m_panel_WealthPotentialParameters.Name = "m_panel_WealthPotentialParameters";
+            this.m_panel_WealthPotentialParameters.Size = new System.Drawing.Size(296, 147);
+            this.m_panel_WealthPotentialParameters.TabIndex = 4;
+            this.m_panel_WealthPotentialParameters.Tag = "WealthPotential";
+            this.m_panel_WealthPotentialParameters.Text = "Wealth Potential Parameters";
+            // 
+            // m_panel_WealthPotentialParametersContainer
+            // 
+            this.m_panel_WealthPotentialParametersContainer.Controls.Add(this.m_label_PotentialTargetHorizon);
+            this.m_panel_WealthPotentialParametersContainer.Controls.Add(this.m_spinEdit_PotentialTargetHorizon);
+            this.m_panel_WealthPotentialParametersContainer.Controls.Add(this.m_label_Confidence);
+            this.m_panel_WealthPotentialParametersContainer.Controls.Add(this.m_checkButton_ShowRealResults);
+            this.m_panel_WealthPotentialParametersContainer.Controls.Add(this.m_spinEdit_WealthConfidence);
+            this.m_panel_WealthPotentialParametersContainer.Location = new System.Drawing.Point(1, 23);
+            this.m_panel_WealthPotentialParametersContainer.Name = "m_panel_WealthPotentialParametersContainer";
+            this.m_panel_WealthPotentialParametersContainer.Size = new System.Drawing.Size(294, 123);
+            this.m_panel_WealthPotentialParametersContainer.TabIndex = 0;
+            // 
+            // m_label_PotentialTargetHorizon
+            // 
+            this.m_label_PotentialTargetHorizon.Location = new System.Drawing.Point(23, 15);
+            this.m_label_PotentialTargetHorizon.Name = "m_label_PotentialTargetHorizon";
+            this.m_label_PotentialTargetHorizon.Size = new System.Drawing.Size(75, 13);
+            this.m_label_PotentialTargetHorizon.TabIndex = 10;
+            this.m_label_PotentialTargetHorizon.Text = "Target Horizon:";
+            // 
+            // m_spinEdit_PotentialTargetHorizon
+            // 
+            this.m_spinEdit_PotentialTargetHorizon.EditValue = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+            this.m_spinEdit_PotentialTargetHorizon.Location = new System.Drawing.Point(127, 12);
+            this.m_spinEdit_PotentialTargetHorizon.Name = "m_spinEdit_PotentialTargetHorizon";
+            this.m_spinEdit_PotentialTargetHorizon.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.m_spinEdit_PotentialTargetHorizon.Size = new System.Drawing.Size(100, 20);
+            this.m_spinEdit_PotentialTargetHorizon.TabIndex = 9;
+            this.m_spinEdit_PotentialTargetHorizon.EditValueChanged += new System.EventHandler(this.OnTargetHorizonEditValueChanged);
+            // 
+            // m_label_Confidence
+            // 
+            this.m_label_Confidence.Location = new System.Drawing.Point(23, 47);
+            this.m_label_Confidence.Name = "m_label_Confidence";
+            this.m_label_Confidence.Size = new System.Drawing.Size(58, 13);
+            this.m_label_Confidence.TabIndex = 7;
+            this.m_label_Confidence.Text = "Confidence:";
+            // 
+            // m_checkButton_ShowRealResults
+            // 
+            this.m_checkButton_ShowRealResults.AllowFocus = false;
+            this.m_checkButton_ShowRealResults.Location = new System.Drawing.Point(23, 84);
+            this.m_checkButton_ShowRealResults.Name = "m_checkButton_ShowRealResults";
+            this.m_checkButton_ShowRealResults.Size = new System.Drawing.Size(175, 23);
+            this.m_checkButton_ShowRealResults.TabIndex = 12;
+            this.m_checkButton_ShowRealResults.Text = "Show Inflation-Adjusted Results";
+            this.m_checkButton_ShowRealResults.Visible = false;
+            this.m_checkButton_ShowRealResults.CheckedChanged += new System.EventHandler(this.OnShowRealWealthResultsEditValueChanged);
+            // 
+            // m_spinEdit_WealthConfidence
+            // 
+            this.m_spinEdit_WealthConfidence.EditValue = new decimal(new int[] {
+            5,
+            0,
+            0,
+            65536});
+            this.m_spinEdit_WealthConfidence.Location = new System.Drawing.Point(127, 44);
+            this.m_spinEdit_WealthConfidence.Name = "m_spinEdit_WealthConfidence";
+            this.m_spinEdit_WealthConfidence.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.m_spinEdit_WealthConfidence.Size = new System.Drawing.Size(100, 20);
+            this.m_spinEdit_WealthConfidence.TabIndex = 6;
+            this.m_spinEdit_WealthConfidence.EditValueChanged += new System.EventHandler(this.OnWealthConfidenceEditValueChanged);
+            // 
+            // m_panel_ShowRealResults
+            // 
+            this.m_panel_ShowRealResults.AllowResize = Janus.Windows.UI.InheritableBoolean.False;
+            this.m_panel_ShowRealResults.BorderPanel = Janus.Windows.UI.InheritableBoolean.False;
+            this.m_panel_ShowRealResults.CaptionVisible = Janus.Windows.UI.InheritableBoolean.False;
+            this.m_panel_ShowRealResults.InnerContainer = this.m_panel_ShowRealResultsContainer;
+            this.m_panel_ShowRealResults.InnerAreaStyle = Janus.Windows.UI.Dock.PanelInnerAreaStyle.UseFormatStyle;
+            this.m_panel_ShowRealResults.Location = new System.Drawing.Point(0, 172);
+            this.m_panel_ShowRealResults.MinimumSize = new System.Drawing.Size(300, 20);
+            this.m_panel_ShowRealResults.Name = "m_panel_ShowRealResults";
+            this.m_panel_ShowRealResults.Size = new System.Drawing.Size(500, 28);
+            this.m_panel_ShowRealResults.TabIndex = 4;
+            this.m_panel_ShowRealResults.Text = "Show Real Results";
+            // 
+            // m_panel_ShowRealResultsContainer
+            // 
+            this.m_panel_ShowRealResultsContainer.Controls.Add(this.m_comboBox_ShowRealResults);
+            this.m_panel_ShowRealResultsContainer.Controls.Add(this.m_label_InflationRate);
+            this.m_panel_ShowRealResultsContainer.Controls.Add(this.m_spinEdit_InflationRate);
+            this.m_panel_ShowRealResultsContainer.Controls.Add(this.m_label_InflationInstrument);
+            this.m_panel_ShowRealResultsContainer.Controls.Add(this.m_comboBox_InflationInstrument);
+            this.m_panel_ShowRealResultsContainer.Location = new System.Drawing.Point(0, 0);
+            this.m_panel_ShowRealResultsContainer.Name = "m_panel_ShowRealResultsContainer";
+            this.m_panel_ShowRealResultsContainer.Size = new System.Drawing.Size(500, 28);
+            this.m_panel_ShowRealResultsContainer.TabIndex = 0;
+            // 
+            // m_comboBox_ShowRealResults
+            // 
+            this.m_comboBox_ShowRealResults.Location = new System.Drawing.Point(0, 4);
+            this.m_comboBox_ShowRealResults.MenuManager = this.m_barManager;
+            this.m_comboBox_ShowRealResults.Name = "m_comboBox_ShowRealResults";
+            this.m_comboBox_ShowRealResults.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.m_comboBox_ShowRealResults.Properties.Items.AddRange(new object[] {
+            "Nominal Results",
+            "Inflation-Adjusted (Constant) Results",
+            "Inflation-Adjusted (Stochastic) Results"});
+            this.m_comboBox_ShowRealResults.Size = new System.Drawing.Size(210, 20);
+            this.m_comboBox_ShowRealResults.TabIndex = 16;
+            this.m_comboBox_ShowRealResults.SelectedIndexChanged += new System.EventHandler(this.OnInflationAdjustmentTypeSelectedIndexChanged);
+            // 
+            // m_barManager
+            // 
+            this.m_barManager.DockControls.Add(this.barDockControlTop);
+            this.m_barManager.DockControls.Add(this.barDockControlBottom);
+            this.m_barManager.DockControls.Add(this.barDockControlLeft);
+            this.m_barManager.DockControls.Add(this.barDockControlRight);
+            this.m_barManager.Form = this;
+            this.m_barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.m_barButton_AddPortfolios,
+            this.m_barButton_RemovePortfolios});
+            this.m_barManager.MaxItemId = 2;
+            // 
+            // barDockControlTop
+            // 
+            this.barDockControlTop.CausesValidation = false;
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
+            this.barDockControlTop.Size = new System.Drawing.Size(900, 0);
+            // 
+            // barDockControlBottom
+            // 
+            this.barDockControlBottom.CausesValidation = false;
+            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Location = new System.Drawing.Point(0, 650);
+            this.barDockControlBottom.Size = new System.Drawing.Size(900, 0);
+            // 
+            // barDockControlLeft
+            // 
+            this.barDockControlLeft.CausesValidation = false;
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 0);
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 650);
+            // 
+            // barDockControlRight
+            // 
+            this.barDockControlRight.CausesValidation = false;
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(900, 0);
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 650);
+            // 
+            // m_barButton_AddPortfolios
+            // 
+            this.m_barButton_AddPortfolios.Caption = "Add Portfolio(s)";
+            this.m_barButton_AddPortfolios.Id = 0;
+            this.m_barButton_AddPortfolios.Name = "m_barButton_AddPortfolios";
+            this.m_barButton_AddPortfolios.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddPortfoliosBarButtonClick);
+            // 
+            // m_barButton_RemovePortfolios
+            // 
+            this.m_barButton_RemovePortfolios.Caption = "Remove Portfolio(s)";
+            this.m_barButton_RemovePortfolios.Id = 1;
+            this.m_barButton_RemovePortfolios.Name = "m_barButton_RemovePortfolios";
+            this.m_barButton_RemovePortfolios.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRemovePortfoliosBarButtonClick);
+            // 
+            // m_label_InflationRate
+            // 
+            this.m_label_InflationRate.Location = new System.Drawing.Point(257, 8);
+            this.m_label_InflationRate.Name = "m_label_InflationRate";
+            this.m_label_InflationRate.Size = new System.Drawing.Size(71, 13);
+            this.m_label_InflationRate.TabIndex = 11;
+            this.m_label_InflationRate.Text = "Inflation-Rate:";
+            // 
+            // m_spinEdit_InflationRate
+            // 
+            this.m_spinEdit_InflationRate.EditValue = new decimal(new int[] {
+            3,
+            0,
+            0,
+            131072});
+            this.m_spinEdit_InflationRate.Location = new System.Drawing.Point(332, 4);
+            this.m_spinEdit_InflationRate.Name = "m_spinEdit_InflationRate";
+            this.m_spinEdit_InflationRate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.m_spinEdit_InflationRate.Size = new System.Drawing.Size(100, 20);
+            this.m_spinEdit_InflationRate.TabIndex = 10;
+            this.m_spinEdit_InflationRate.EditValueChanged += new System.EventHandler(this.OnInflationRateEditValueChanged);
+            // 
+            // m_label_InflationInstrument
+            // 
+            this.m_label_InflationInstrument.Location = new System.Drawing.Point(229, 8);
+            this.m_label_InflationInstrument.Name = "m_label_InflationInstrument";
+            this.m_label_InflationInstrument.Size = new System.Drawing.Size(100, 13);
+            this.m_label_InflationInstrument.TabIndex = 15;
+            this.m_label_InflationInstrument.Text = "Inflation Instrument:";
+            // 
+            // m_comboBox_InflationInstrument
+            // 
+            this.m_comboBox_InflationInstrument.EditValue = "Select inflation instrument...";
+            this.m_comboBox_InflationInstrument.Location = new System.Drawing.Point(332, 4);
+            this.m_comboBox_InflationInstrument.MenuManager = this.m_barManager;
+            this.m_comboBox_InflationInstrument.Name = "m_comboBox_InflationInstrument";
+            this.m_comboBox_InflationInstrument.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.m_comboBox_InflationInstrument.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.m_comboBox_InflationInstrument.Size = new System.Drawing.Size(165, 20);
+            this.m_comboBox_InflationInstrument.TabIndex = 14;
+            this.m_comboBox_InflationInstrument.SelectedIndexChanged += new System.EventHandler(this.m_comboBox_InflationInstrument_SelectedIndexChanged);
+            // 
+            // m_panel_Results
+            // 
+            this.m_panel_Results.GroupStyle = Janus.Windows.UI.Dock.PanelGroupStyle.Tab;
+            this.m_panel_Results.Location = new System.Drawing.Point(0, 204);
+            this.m_panel_Results.Name = "m_panel_Results";
+            this.m_panel_Results.SelectedPanel = this.m_panel_Chart;
+            this.m_panel_Results.Size = new System.Drawing.Size(730, 440);
+            this.m_panel_Results.TabAlignment = Janus.Windows.UI.Dock.TabAlignment.Top;
+            this.m_panel_Results.TabIndex = 4;
+            this.m_panel_Results.Text = "Results";
+            this.m_panel_Results.SelectedPanelChanged += new Janus.Windows.UI.Dock.PanelActionEventHandler(this.OnResultsPanelSelectedPanelChanged);
+            // 
+            // m_panel_Chart
+            // 
+            this.m_panel_Chart.InnerContainer = this.m_panel_ChartContainer;
+            this.m_panel_Chart.Location = new System.Drawing.Point(0, 0);
+            this.m_panel_Chart.Name = "m_panel_Chart";
+            this.m_panel_Chart.Size = new System.Drawing.Size(730, 421);
+            this.m_panel_Chart.TabIndex = 4;
+            this.m_panel_Chart.Tag = "";
+            this.m_panel_Chart.Text = "Chart";
+            // 
+            // m_panel_ChartContainer
+            // 
+            this.m_panel_ChartContainer.Controls.Add(this.nChartControl);
+            this.m_panel_ChartContainer.Location = new System.Drawing.Point(1, 24);
+            this.m_panel_ChartContainer.Name = "m_panel_ChartContainer";
+            this.m_panel_ChartContainer.Size = new System.Drawing.Size(728, 397);
+            this.m_panel_ChartContainer.TabIndex = 0;
+            // 
+            // nChartControl
+            // 
+            this.nChartControl.AutoRefresh = false;
+            this.nChartControl.BackColor = System.Drawing.SystemColors.Control;
+            this.nChartControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.nChartControl.InputKeys = new System.Windows.Forms.Keys[0];
+            this.nChartControl.Location = new System.Drawing.Point(0, 0);
+            this.nChartControl.Name = "nChartControl";
+            this.nChartControl.Size = new System.Drawing.Size(728, 397);
+            this.nChartControl.State = ((Nevron.Chart.WinForm.NState)(resources.GetObject("nChartControl.State")));
+            this.nChartControl.TabIndex = 3;
+            this.nChartControl.Text = "nChartControl";
+            this.nChartControl.MouseClick += new System.Windows.Forms.MouseEventHandler(this.nChartControl_MouseClick);
+            // 
+            // m_panel_ChartData
+            // 
+            this.m_panel_ChartData.InnerContainer = this.m_panel_ChartDataContainer;
+            this.m_panel_ChartData.Location = new System.Drawing.Point(0, 0);
+            this.m_panel_ChartData.Name = "m_panel_ChartData";
+            this.m_panel_ChartData.Size = new System.Drawing.Size(730, 421);
+            this.m_panel_ChartData.TabIndex = 4;
+            this.m_panel_ChartData.Text = "Chart Data";
+            // 
+            // m_panel_ChartDataContainer
+            // 
+            this.m_panel_ChartDataContainer.Controls.Add(this.m_grid_ChartDistributionTulipData);
+            this.m_panel_ChartDataContainer.Controls.Add(this.m_grid_ChartPotentialData);
+            this.m_panel_ChartDataContainer.Controls.Add(this.m_grid_ChartProbabilityData);
+            this.m_panel_ChartDataContainer.Controls.Add(this.m_grid_ChartDistributionData);
+            this.m_panel_ChartDataContainer.Location = new System.Drawing.Point(1, 24);
+            this.m_panel_ChartDataContainer.Name = "m_panel_ChartDataContainer";
+            this.m_panel_ChartDataContainer.Size = new System.Drawing.Size(728, 397);
+            this.m_panel_ChartDataContainer.TabIndex = 0;
+            // 
+            // m_grid_ChartDistributionTulipData
+            // 
+            this.m_grid_ChartDistributionTulipData.Location = new System.Drawing.Point(23, 193);
+            this.m_grid_ChartDistributionTulipData.MainView = this.m_gridView_ChartDistributionTulipData;
+            this.m_grid_ChartDistributionTulipData.MenuManager = this.m_barManager;
+            this.m_grid_ChartDistributionTulipData.Name = "m_grid_ChartDistributionTulipData";
+            this.m_grid_ChartDistributionTulipData.Size = new System.Drawing.Size(400, 200);
+            this.m_grid_ChartDistributionTulipData.TabIndex = 3;
+            this.m_grid_ChartDistributionTulipData.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.m_gridView_ChartDistributionTulipData});
+            this.m_grid_ChartDistributionTulipData.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DoOnGridMouseClick);
+            // 
+            // m_gridView_ChartDistributionTulipData
+            // 
+            this.m_gridView_ChartDistributionTulipData.GridControl = this.m_grid_ChartDistributionTulipData;
+            this.m_gridView_ChartDistributionTulipData.Name = "m_gridView_ChartDistributionTulipData";
+            // 
+            // m_grid_ChartPotentialData
+            // 
+            this.m_grid_ChartPotentialData.Location = new System.Drawing.Point(227, 139);
+            this.m_grid_ChartPotentialData.MainView = this.m_gridView_ChartPotentialData;
+            this.m_grid_ChartPotentialData.Name = "m_grid_ChartPotentialData";
+            this.m_grid_ChartPotentialData.Size = new System.Drawing.Size(456, 215);
+            this.m_grid_ChartPotentialData.TabIndex = 2;
+            this.m_grid_ChartPotentialData.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.m_gridView_ChartPotentialData});
+            this.m_grid_ChartPotentialData.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DoOnGridMouseClick);
+            // 
+            // m_gridView_ChartPotentialData
+            // 
+            this.m_gridView_ChartPotentialData.GridControl = this.m_grid_ChartPotentialData;
+            this.m_gridView_ChartPotentialData.Name = "m_gridView_ChartPotentialData";
+            // 
+            // m_grid_ChartProbabilityData
+            // 
+            this.m_grid_ChartProbabilityData.Location = new System.Drawing.Point(127, 91);
+            this.m_grid_ChartProbabilityData.MainView = this.m_gridView_ChartProbabilityData;
+            this.m_grid_ChartProbabilityData.Name = "m_grid_ChartProbabilityData";
+            this.m_grid_ChartProbabilityData.Size = new System.Drawing.Size(456, 215);
+            this.m_grid_ChartProbabilityData.TabIndex = 1;
+            this.m_grid_ChartProbabilityData.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.m_gridView_ChartProbabilityData});
+            this.m_grid_ChartProbabilityData.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DoOnGridMouseClick);
+            // 
+            // m_gridView_ChartProbabilityData
+            // 
+            this.m_gridView_ChartProbabilityData.GridControl = this.m_grid_ChartProbabilityData;
+            this.m_gridView_ChartProbabilityData.Name = "m_gridView_ChartProbabilityData";
+            // 
+            // m_grid_ChartDistributionData
+            // 
+            this.m_grid_ChartDistributionData.Location = new System.Drawing.Point(0, 0);
+            this.m_grid_ChartDistributionData.MainView = this.m_gridView_ChartDistributionData;
+            this.m_grid_ChartDistributionData.Name = "m_grid_ChartDistributionData";
+            this.m_grid_ChartDistributionData.Size = new System.Drawing.Size(456, 215);
+            this.m_grid_ChartDistributionData.TabIndex = 0;
+            this.m_grid_ChartDistributionData.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.m_gridView_ChartDistributionData});
+            this.m_grid_ChartDistributionData.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DoOnGridMouseClick);
+            // 
+            // m_gridView_ChartDistributionData
+            // 
+            this.m_gridView_ChartDistributionData.GridControl = this.m_grid_ChartDistributionData;
+            this.m_gridView_ChartDistributionData.Name = "m_gridView_ChartDistributionData";
+            // 
+            // m_panel_CashFlowSchedule
+            // 
+            this.m_panel_CashFlowSchedule.InnerContainer = this.m_panel_CashFlowScheduleContainer;
+            this.m_panel_CashFlowSchedule.Location = new System.Drawing.Point(0, 0);
+            this.m_panel_CashFlowSchedule.Name = "m_panel_CashFlowSchedule";
+            this.m_panel_CashFlowSchedule.Size = new System.Drawing.Size(730, 421);
+            this.m_panel_CashFlowSchedule.TabIndex = 4;
+            this.m_panel_CashFlowSchedule.Text = "Cash Flow Schedule";
+            // 
+            // m_panel_CashFlowScheduleContainer
+            // 
+            this.m_panel_CashFlowScheduleContainer.Controls.Add(this.m_gridControl_CashFlowSchedule);
+            this.m_panel_CashFlowScheduleContainer.Location = new System.Drawing.Point(1, 24);
+            this.m_panel_CashFlowScheduleContainer.Name = "m_panel_CashFlowScheduleContainer";
+            this.m_panel_CashFlowScheduleContainer.Size = new System.Drawing.Size(728, 397);
+            this.m_panel_CashFlowScheduleContainer.TabIndex = 0;
+            // 
+            // m_gridControl_CashFlowSchedule
+            // 
+            this.m_gridControl_CashFlowSchedule.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_gridControl_CashFlowSchedule.Location = new System.Drawing.Point(0, 0);
+            this.m_gridControl_CashFlowSchedule.MainView = this.m_gridView_CashFlowSchedule;
+            this.m_gridControl_CashFlowSchedule.Name = "m_gridControl_CashFlowSchedule";
+            this.m_gridControl_CashFlowSchedule.Size = new System.Drawing.Size(728, 397);
+            this.m_gridControl_CashFlowSchedule.TabIndex = 1;
+            this.m_gridControl_CashFlowSchedule.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.m_gridView_CashFlowSchedule,
+            this.m_bandedGridView_CashFlowSchedule});
+            this.m_gridControl_CashFlowSchedule.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DoOnGridMouseClick);
+            // 
+            // m_gridView_CashFlowSchedule
+            // 
+            this.m_gridView_CashFlowSchedule.GridControl = this.m_gridControl_CashFlowSchedule;
+            this.m_gridView_CashFlowSchedule.Name = "m_gridView_CashFlowSchedule";
+            // 
+            // m_bandedGridView_CashFlowSchedule
+            // 
+            this.m_bandedGridView_CashFlowSchedule.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
+            this.m_gridBand_Date,
+            this.m_gridBand_Contribution,
+            this.m_gridBand_Disbursement,
+            this.m_gridBand_NetCashFlow});
+            this.m_bandedGridView_CashFlowSchedule.GridControl = this.m_gridControl_CashFlowSchedule;
+            this.m_bandedGridView_CashFlowSchedule.Name = "m_bandedGridView_CashFlowSchedule";
+            // 
+            // m_gridBand_Date
+            // 
+            this.m_gridBand_Date.Caption = "Date";
+            this.m_gridBand_Date.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
+            this.m_gridBand_Date.MinWidth = 80;
+            this.m_gridBand_Date.Name = "m_gridBand_Date";
+            this.m_gridBand_Date.OptionsBand.AllowMove = false;
+            this.m_gridBand_Date.OptionsBand.AllowPress = false;
+            this.m_gridBand_Date.OptionsBand.AllowSize = false;
+            this.m_gridBand_Date.Width = 80;
+            // 
+            // m_gridBand_Contribution
+            // 
+            this.m_gridBand_Contribution.AppearanceHeader.Options.UseTextOptions = true;
+            this.m_gridBand_Contribution.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.m_gridBand_Contribution.Caption = "Contribution";
+            this.m_gridBand_Contribution.Name = "m_gridBand_Contribution";
+            this.m_gridBand_Contribution.OptionsBand.AllowMove = false;
+            this.m_gridBand_Contribution.OptionsBand.AllowPress = false;
+            this.m_gridBand_Contribution.Width = 271;
+            // 
+            // m_gridBand_Disbursement
+            // 
+            this.m_gridBand_Disbursement.AppearanceHeader.Options.UseTextOptions = true;
+            this.m_gridBand_Disbursement.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.m_gridBand_Disbursement.Caption = "Disbursement";
+            this.m_gridBand_Disbursement.Name = "m_gridBand_Disbursement";
+            this.m_gridBand_Disbursement.OptionsBand.AllowMove = false;
+            this.m_gridBand_Disbursement.OptionsBand.AllowPress = false;
+            this.m_gridBand_Disbursement.Width = 271;
+            // 
+            // m_gridBand_NetCashFlow
+            // 
+            this.m_gridBand_NetCashFlow.AppearanceHeader.Options.UseTextOptions = true;
+            this.m_gridBand_NetCashFlow.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.m_gridBand_NetCashFlow.Caption = "Net Cash Flow";
+            this.m_gridBand_NetCashFlow.Name = "m_gridBand_NetCashFlow";
+            this.m_gridBand_NetCashFlow.OptionsBand.AllowMove = false;
+            this.m_gridBand_NetCashFlow.OptionsBand.AllowPress = false;
+            this.m_gridBand_NetCashFlow.Width = 275;
+            // 
+            // m_panel_WealthRules
+            // 
+            this.m_panel_WealthRules.InnerContainer = this.m_panel_WealthRulesContainer;
+            this.m_panel_WealthRules.Location = new System.Drawing.Point(0, 0);
+            this.m_panel_WealthRules.Name = "m_panel_WealthRules";
+            this.m_panel_WealthRules.Size = new System.Drawing.Size(730, 421);
+            this.m_panel_WealthRules.TabIndex = 4;
+            this.m_panel_WealthRules.Text = "Defined Wealth Rules";
+            // 
+            // m_panel_WealthRulesContainer
+            // 
+            this.m_panel_WealthRulesContainer.Controls.Add(this.m_grid_DefinedWealthRules);
+            this.m_panel_WealthRulesContainer.Location = new System.Drawing.Point(1, 24);
+            this.m_panel_WealthRulesContainer.Name = "m_panel_WealthRulesContainer";
+            this.m_panel_WealthRulesContainer.Size = new System.Drawing.Size(728, 397);
+            this.m_panel_WealthRulesContainer.TabIndex = 0;
+            // 
+            // m_grid_DefinedWealthRules
+            // 
+            this.m_grid_DefinedWealthRules.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.m_grid_DefinedWealthRules.Location = new System.Drawing.Point(0, 0);
+            this.m_grid_DefinedWealthRules.MainView = this.m_gridView_DefinedWealthRules;
+            this.m_grid_DefinedWealthRules.Name = "m_grid_DefinedWealthRules";
+            this.m_grid_DefinedWealthRules.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.m_repositoryItem_DeleteRule});
+            this.m_grid_DefinedWealthRules.Size = new System.Drawing.Size(728, 397);
+            this.m_grid_DefinedWealthRules.TabIndex = 1;
+            this.m_grid_DefinedWealthRules.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.m_gridView_DefinedWealthRules});
+            // 
+            // m_gridView_DefinedWealthRules
+            // 
+            this.m_gridView_DefinedWealthRules.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.m_gridView_DefinedWealthRules.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colID,
+            this.colOrder,
+            this.colDescription,
+            this.colCashFlowRuleType});
+            this.m_gridView_DefinedWealthRules.GridControl = this.m_grid_DefinedWealthRules;
+            this.m_gridView_DefinedWealthRules.Name = "m_gridView_DefinedWealthRules";
+            this.m_gridView_DefinedWealthRules.OptionsBehavior.AllowDeleteRows = DevExpress.Utils.DefaultBoolean.True;
+            this.m_gridView_DefinedWealthRules.OptionsBehavior.Editable = false;
+            this.m_gridView_DefinedWealthRules.OptionsCustomization.AllowColumnMoving = false;
+            this.m_gridView_DefinedWealthRules.OptionsCustomization.AllowColumnResizing = false;
+            this.m_gridView_DefinedWealthRules.OptionsCustomization.AllowFilter = false;
+            this.m_gridView_DefinedWealthRules.OptionsCustomization.AllowGroup = false;
+            this.m_gridView_DefinedWealthRules.OptionsCustomization.AllowQuickHideColumns = false;
+            this.m_gridView_DefinedWealthRules.OptionsCustomization.AllowSort = false;
+            this.m_gridView_DefinedWealthRules.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.m_gridView_DefinedWealthRules.OptionsSelection.MultiSelect = true;
+            this.m_gridView_DefinedWealthRules.OptionsView.EnableAppearanceEvenRow = true;
+            this.m_gridView_DefinedWealthRules.OptionsView.ShowColumnHeaders = false;
+            this.m_gridView_DefinedWealthRules.OptionsView.ShowGroupPanel = false;
+            this.m_gridView_DefinedWealthRules.OptionsView.ShowHorzLines = false;
+            this.m_gridView_DefinedWealthRules.OptionsView.ShowIndicator = false;
+            this.m_gridView_DefinedWealthRules.OptionsView.ShowVertLines = false;
+            // 
+            // colID
+            // 
+            this.colID.AppearanceCell.Options.UseTextOptions = true;
+            this.colID.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.colID.AppearanceHeader.Options.UseTextOptions = true;
+            this.colID.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.colID.Caption = "Rule #";
+            this.colID.DisplayFormat.FormatString = "0.";
+            this.colID.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+            this.colID.FieldName = "ID";
+            this.colID.Name = "colID";
+            this.colID.OptionsColumn.AllowFocus = false;
+            this.colID.OptionsColumn.FixedWidth = true;
+            this.colID.Visible = true;
+            this.colID.VisibleIndex = 0;
+            this.colID.Width = 40;
+            // 
+            // colOrder
+            // 
+            this.colOrder.FieldName = "Order";
+            this.colOrder.Name = "colOrder";
+            // 
+            // colDescription
+            // 
+            this.colDescription.FieldName = "Description";
+            this.colDescription.Name = "colDescription";
+            this.colDescription.OptionsColumn.AllowEdit = false;
+            this.colDescription.OptionsColumn.AllowFocus = false;
+            this.colDescription.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
+            this.colDescription.OptionsColumn.AllowMove = false;
+            this.colDescription.OptionsColumn.AllowShowHide = false;
+            this.colDescription.Visible = true;
+            this.colDescription.VisibleIndex = 1;
+            this.colDescription.Width = 810;
+            // 
+            // colCashFlowRuleType
+            // 
+            this.colCashFlowRuleType.FieldName = "CashFlowRuleType";
+            this.colCashFlowRuleType.Name = "colCashFlowRuleType";
+            // 
+            // m_repositoryItem_DeleteRule
+            // 
+            this.m_repositoryItem_DeleteRule.AutoHeight = false;
+            this.m_repositoryItem_DeleteRule.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.m_repositoryItem_DeleteRule.Name = "m_repositoryItem_DeleteRule";
+            // 
+            // m_panel_MiddleContainer
+            // 
+            this.m_panel_MiddleContainer.Location = new System.Drawing.Point(0, 0);
+            this.m_panel_MiddleContainer.Name = "m_panel_MiddleContainer";
+            this.m_panel_MiddleContainer.Size = new System.Drawing.Size(730, 129);
+            this.m_panel_MiddleContainer.TabIndex = 0;
+            // 
+            // m_panel_Middle
+            // 
+            this.m_panel_Middle.Closed = true;
+            this.m_panel_Middle.InnerContainer = this.m_panel_MiddleContainer;
+            this.m_panel_Middle.Location = new System.Drawing.Point(0, 204);
+            this.m_panel_Middle.Name = "m_panel_Middle";
+            this.m_panel_Middle.Size = new System.Drawing.Size(730, 129);
+            this.m_panel_Middle.TabIndex = 4;
+            this.m_panel_Middle.Text = "Middle";
+            // 
+            // FormWealthAnalysis
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.m_panel_Main);
+            this.Controls.Add(this.m_listBox_Portfolios);
+            this.Controls.Add(this.barDockControlLeft);
+            this.Controls.Add(this.barDockControlRight);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlTop);
+            this.Name = "FormWealthAnalysis";
+            this.Size = new System.Drawing.Size(900, 650);
+            ((System.ComponentModel.ISupportInitialize)(this.m_listBox_Portfolios)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Manager)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Main)).EndInit();
+            this.m_panel_Main.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Top)).EndInit();
+            this.m_panel_Top.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_selectedPortfolios)).EndInit();
+            this.m_panel_selectedPortfolios.ResumeLayout(false);
+            this.m_panel_selectedPortfoliosContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_listBox_SelectedPortfolios)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_AnalysisType_Legacy)).EndInit();
+            this.m_panel_AnalysisType_Legacy.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_PanelGroup_Parameters)).EndInit();
+            this.m_PanelGroup_Parameters.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_panelGroup_AnalysisTypeAndParameters)).EndInit();
+            this.m_panelGroup_AnalysisTypeAndParameters.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_Panel_AnalysisType)).EndInit();
+            this.m_Panel_AnalysisType.ResumeLayout(false);
+            this.uiPanel0Container.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_listBox_AnalysisType)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Parameters)).EndInit();
+            this.m_panel_Parameters.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_NoneParameters)).EndInit();
+            this.m_panel_NoneParameters.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_WealthDistributionParameters)).EndInit();
+            this.m_panel_WealthDistributionParameters.ResumeLayout(false);
+            this.m_panel_WealthDistributionParametersContainer.ResumeLayout(false);
+            this.m_panel_WealthDistributionParametersContainer.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_TargetHorizon.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_TargetWealthProbabilityParameters)).EndInit();
+            this.m_panel_TargetWealthProbabilityParameters.ResumeLayout(false);
+            this.m_panel_TargetWealthParametersContainer.ResumeLayout(false);
+            this.m_panel_TargetWealthParametersContainer.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_ProbabilityTargetHorizon.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_TargetWealth.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_WealthPotentialParameters)).EndInit();
+            this.m_panel_WealthPotentialParameters.ResumeLayout(false);
+            this.m_panel_WealthPotentialParametersContainer.ResumeLayout(false);
+            this.m_panel_WealthPotentialParametersContainer.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_PotentialTargetHorizon.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_WealthConfidence.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_ShowRealResults)).EndInit();
+            this.m_panel_ShowRealResults.ResumeLayout(false);
+            this.m_panel_ShowRealResultsContainer.ResumeLayout(false);
+            this.m_panel_ShowRealResultsContainer.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.m_comboBox_ShowRealResults.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_barManager)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_spinEdit_InflationRate.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_comboBox_InflationInstrument.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Results)).EndInit();
+            this.m_panel_Results.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Chart)).EndInit();
+            this.m_panel_Chart.ResumeLayout(false);
+            this.m_panel_ChartContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_ChartData)).EndInit();
+            this.m_panel_ChartData.ResumeLayout(false);
+            this.m_panel_ChartDataContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_grid_ChartDistributionTulipData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_ChartDistributionTulipData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_grid_ChartPotentialData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_ChartPotentialData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_grid_ChartProbabilityData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_ChartProbabilityData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_grid_ChartDistributionData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_ChartDistributionData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_CashFlowSchedule)).EndInit();
+            this.m_panel_CashFlowSchedule.ResumeLayout(false);
+            this.m_panel_CashFlowScheduleContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridControl_CashFlowSchedule)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_CashFlowSchedule)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_bandedGridView_CashFlowSchedule)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_WealthRules)).EndInit();
+            this.m_panel_WealthRules.ResumeLayout(false);
+            this.m_panel_WealthRulesContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.m_grid_DefinedWealthRules)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_gridView_DefinedWealthRules)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_repositoryItem_DeleteRule)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.m_panel_Middle)).EndInit();
+            this.m_panel_Middle.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+    }
+}
