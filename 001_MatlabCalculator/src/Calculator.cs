@@ -21,11 +21,11 @@ namespace MatlabCalculator {
         // Location is empty when the assembly was loaded from a byte array, and then the folder
         // cannot be derived in the next two lines.
         string path = asm.Location;
-        // Expects a Windows path with at least one backslash. For
+        // Expects a path with at least one backslash or slash. For
         // "C:\app\bin\MatlabCalculator.dll", len is 10 and the Remove below leaves "C:\app\bin",
-        // the folder without a trailing separator. With no backslash, len is -1, Remove throws
+        // the folder without a trailing separator. With no separator, len is -1, Remove throws
         // ArgumentOutOfRangeException, and the static constructor fails.
-        int len = path.LastIndexOf(@"\");
+        int len = path.LastIndexOfAny(@"\/".ToCharArray());
         path = path.Remove(len, path.Length - len);
         // The name is matched as a substring because embedded resource names carry a prefix,
         // usually the default namespace and folder, so the manifest name is longer than the file

@@ -1,4 +1,4 @@
-using ExtensionMethods;
+using WPA30MatlabCalculator.ExtensionMethods;
 using System;
 using System.Linq;
 
@@ -11,9 +11,9 @@ namespace WPA30MatlabCalculator
     /// Translates between TMatrixBinaryFile and the 1x1 struct with fields ObjectName, FileName,
     /// Dimensions and Type that the compiled routines use.
     /// </summary>
-    public class ConvertTMatrixBinaryFile
+    public static class ConvertTMatrixBinaryFile
     {
-        public static TMatrixBinaryFile FromMWStructArray(MWStructArray myArray)
+        public static TMatrixBinaryFile FromMWStructArray(this MWStructArray myArray)
         {
             TMatrixBinaryFile result = new TMatrixBinaryFile();
 
@@ -46,7 +46,7 @@ namespace WPA30MatlabCalculator
             return result;
         }
 
-        public static MWStructArray ToMWStructArray(TMatrixBinaryFile bin_file)
+        public static MWStructArray ToMWStructArray(this TMatrixBinaryFile bin_file)
         {
             int numRows = 1;
             int numCols = 1;

@@ -1,4 +1,4 @@
-using ExtensionMethods;
+using WPA30MatlabCalculator.ExtensionMethods;
 using MathWorks.MATLAB.NET.Arrays;
 using MatlabCalculator;
 

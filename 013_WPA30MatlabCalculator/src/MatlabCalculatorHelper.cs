@@ -3,12 +3,12 @@ using System.Text;
 
 namespace WPA30MatlabCalculator
 {
-    public class MatlabCalculatorHelper
+    public static class MatlabCalculatorHelper
     {
         /// <summary>
         /// The caller owns the returned temp file and has to delete it.
         /// </summary>
-        public static string SerializeXMLToTempFile(string xmlInput)
+        public static string SerializeXMLToTempFile(this string xmlInput)
         {
             string tempfile = Path.GetTempFileName();
             // The UTF8 encoding writes a byte-order mark at the start of the file.

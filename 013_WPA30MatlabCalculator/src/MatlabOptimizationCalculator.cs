@@ -101,7 +101,7 @@ namespace WPA30MatlabCalculator
             {
                 optimalPortfolioWeights = null;
                 utility = double.NaN;
-                flag = TExitFlag.FAILED;
+                flag = TExitFlag.NoFeasiblePointFound;
                 result = false;
             }
 

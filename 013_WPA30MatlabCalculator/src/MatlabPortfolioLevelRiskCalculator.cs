@@ -1,6 +1,6 @@
 namespace WPA30MatlabCalculator
 {
-using ExtensionMethods;
+using WPA30MatlabCalculator.ExtensionMethods;
 using MathWorks.MATLAB.NET.Arrays;
 using MatlabCalculator;
 using BelteTroTypes;

@@ -3,7 +3,7 @@ using MatlabCalculator;
 using System;
 using System.Linq;
 
-namespace ExtensionMethods
+namespace WPA30MatlabCalculator.ExtensionMethods
 {
     public static class MatlabCalculatorExtensions
     {
