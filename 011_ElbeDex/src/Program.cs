@@ -206,7 +206,7 @@ namespace ElbeDex
 
             FormSplash.SetStatusText("Initializing session...");
             sh.SetStartupState( TStartUpStates.eBeginSessionInit );
-            Session session = Session.CreateSession( Session.TSessionType.ST_DESKTOP, isAlmeRio );
+            Session session = Session.CreateSession( Session.TSessionType.TDesktopSession, isAlmeRio );
             WPA30FormStatus.WPAStatusUtility.IsDesktopSession = true;
             sh.SetStartupState( TStartUpStates.eFinishedStartup );
 

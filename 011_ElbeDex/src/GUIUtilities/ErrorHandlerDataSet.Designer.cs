@@ -2,12 +2,14 @@ namespace ElbeDex.GUIUtilities {
     public partial class ErrorHandlerDataSet {
 
         public ErrorHandlerDataSet() {
+            this.InitClass();
         }
 
-        private class MessagesDataTable {
+        public partial class MessagesDataTable {
             #region Constructor
 
             public MessagesDataTable() {
+                this.InitClass();
             }
 
             #endregion
