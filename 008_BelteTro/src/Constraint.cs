@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BelteTroTypes;
-using BelteTroTypes.DataDependants;
+using static BelteTroTypes.DataDependants;
 
 namespace BelteTro
 {

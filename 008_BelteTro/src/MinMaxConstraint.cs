@@ -1,6 +1,6 @@
 using System;
 using BelteTroTypes;
-using BelteTroTypes.DataDependants;
+using static BelteTroTypes.DataDependants;
 
 namespace BelteTro
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BelteTroTypes;
-using BelteTroTypes.DataDependants;
+using static BelteTroTypes.DataDependants;
 
 using WPA30Messaging;
 

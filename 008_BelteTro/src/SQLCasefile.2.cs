@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using BelteTroTypes;
-using Messaging;
+using WPA30Messaging;
 
 namespace BelteTro
 {

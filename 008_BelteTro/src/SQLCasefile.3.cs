@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using BelteTroTypes;
-using BelteTroTypes.BalanceSheetCalcMethods;
 using WPA30Messaging;
 
 namespace BelteTro

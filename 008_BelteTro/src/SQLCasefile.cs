@@ -107,31 +107,12 @@ namespace BelteTro
         SQLiteParameter m_Parameter_VersioningValue;
         #endregion
         #region ScenarioVariable
-        SQLiteCommand m_Command_WriteScenarioVariable;
-        SQLiteParameter m_Parameter_WriteScenarioVariableModelKey;
-        SQLiteParameter m_Parameter_WriteScenarioVariableTableKey;
-        SQLiteParameter m_Parameter_WriteScenarioVariableDBKey;
         #endregion
         #region Asset(base)
-        SQLiteCommand m_Command_WriteAsset;
-        SQLiteParameter m_Parameter_WriteAssetDBKey;
-        SQLiteParameter m_Parameter_WriteAssetTimeSeriesKey;
-        SQLiteParameter m_Parameter_WriteAssetModelKey;
-        SQLiteParameter m_Parameter_WriteAssetReturnKey;
-        SQLiteParameter m_Parameter_WriteAssetRiskKey;
         #endregion
         #region AttributesCollection<BelteTroTypes.AssetAttributeType>
-        SQLiteCommand m_Command_WriteAttributesCollection;
-        SQLiteParameter m_Parameter_WriteAttributesCollectionParentKey;
-        SQLiteParameter m_Parameter_WriteAttributesCollectionModelKey;
-        SQLiteParameter m_Parameter_WriteAttributesCollectionValueTableKey;
-        SQLiteParameter m_Parameter_WriteAttributesCollectionValueDBKey;
         #endregion
         #region TimeSeries
-        SQLiteCommand m_Command_WriteTimeSeries;
-        SQLiteParameter m_Parameter_WriteTimeSeriesSourceKey;
-        SQLiteParameter m_Parameter_WriteTimeSeriesModelKey;
-        SQLiteParameter m_Parameter_WriteTimeSeriesDBKey;
         #endregion
         #region TimeSeriesData
         SQLiteCommand m_Command_WriteTimeSeriesData;
@@ -140,24 +121,12 @@ namespace BelteTro
         SQLiteParameter m_Parameter_WriteTimeSeriesDataDatabaseID;
         #endregion
         #region Portfolio
-        SQLiteCommand m_Command_WritePortfolio;
-        SQLiteParameter m_Parameter_WritePortfolioPortfolioAssetsKey;
-        SQLiteParameter m_Parameter_WritePortfolioModelKey;
-        SQLiteParameter m_Parameter_WritePortfolioDBKey;
-        SQLiteParameter m_Parameter_WritePortfolioTimeSeriesDBKey;
-        SQLiteParameter m_Parameter_WritePortfolioDependents;
         #endregion
         #region PortfolioAsset
-        SQLiteCommand m_Command_WritePortfolioAsset;
-        SQLiteParameter m_Parameter_WritePortfolioAssetAssetDBKey;
-        SQLiteParameter m_Parameter_WritePortfolioAssetDBKey;
-        SQLiteParameter m_Parameter_WritePortfolioAssetWeightDBKey;
         #endregion
 
         //Reading prepared statement variables
         #region LookupDerived
-        SQLiteCommand m_Command_LookupDerived;
-        SQLiteParameter m_Parameter_LookupDerivedDBKey;
         /// <summary>
         /// Every load command has its own reader field, so loads that nest, such as a collection
         /// and its entries, each read through a separate reader.
@@ -165,28 +134,18 @@ namespace BelteTro
         SQLiteDataReader m_Reader_LookupDerived;
         #endregion
         #region LoadStringData
-        SQLiteCommand m_Command_LoadStringData;
-        SQLiteParameter m_Parameter_LoadStringDataDBKey;
         SQLiteDataReader m_Reader_LoadStringData;
         #endregion
         #region LoadDateData
-        SQLiteCommand m_Command_LoadDateData;
-        SQLiteParameter m_Parameter_LoadDateDataDBKey;
         SQLiteDataReader m_Reader_LoadDateData;
         #endregion
         #region LoadBoolData
-        SQLiteCommand m_Command_LoadBoolData;
-        SQLiteParameter m_Parameter_LoadBoolDataDBKey;
         SQLiteDataReader m_Reader_LoadBoolData;
         #endregion
         #region LoadDoubleData
-        SQLiteCommand m_Command_LoadDoubleData;
-        SQLiteParameter m_Parameter_LoadDoubleDataDBKey;
         SQLiteDataReader m_Reader_LoadDoubleData;
         #endregion
         #region LoadEnumData
-        SQLiteCommand m_Command_LoadEnumData;
-        SQLiteParameter m_Parameter_LoadEnumDataDBKey;
         SQLiteDataReader m_Reader_LoadEnumData;
         #endregion
         #region LoadIntData
@@ -284,7 +243,6 @@ namespace BelteTro
         /// <summary>
         /// m_Open tracks the state of m_MainConnection only.
         /// </summary>
-        SQLiteConnection m_MainConnection;
         /// <summary>
         /// Set only when simulations are saved; otherwise it stays null.
         /// </summary>

@@ -14,6 +14,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 
 using WPA30Messaging;
+using Message = WPA30Messaging.Message;
 using BelteTroTypes;
 
 namespace BelteTro

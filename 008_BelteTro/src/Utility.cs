@@ -5,6 +5,7 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 using BelteTroTypes;
 using WPA30Messaging;
+using Message = WPA30Messaging.Message;
 
 namespace BelteTro
 {

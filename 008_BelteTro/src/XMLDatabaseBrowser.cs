@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml.Schema;
 using BelteTroTypes;
+using TimeSeriesUT;
 
 namespace BelteTro
 {

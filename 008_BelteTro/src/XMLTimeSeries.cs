@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
-using BelteTroTypes; 
+using BelteTroTypes;
+using TimeSeriesUT; 
 
 namespace BelteTro
 {

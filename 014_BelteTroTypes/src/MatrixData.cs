@@ -123,9 +123,9 @@ namespace BelteTroTypes
         {
             if (this.Value != null)
             {
-                // The array is one slot longer than the rank, and the last slot stays 0, so a 3 by
-                // 4 array gives {3, 4, 0}. A null Value leaves the old dimensions in place.
-                int[] dim = new int[this.Value.Rank + 1];
+                // One slot per rank, so a 3 by 4 array gives {3, 4}. A null Value leaves the old
+                // dimensions in place.
+                int[] dim = new int[this.Value.Rank];
 
                 for (int i = 0; i < this.Value.Rank; i++)
                 {

@@ -19,5 +19,18 @@ namespace BelteTroTypes
 		RealEstate = 858,
 		Other = 859,
         Factor = 860,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        Investment = 861,
+        Loads = 862,
+        Inflation = 863,
+        Tax = 864,
+        High_Yield__Junk_Bonds = 865,
+        Interest_Rates__Foreign_ = 866,
+        Tips_Index = 867,
+        Cash__Foreign_ = 868,
+        Stocks__Foreign_Large_Value_ = 869,
+        Global_Bonds__US_Hedged = 870,
+        GNMA_Bonds = 871,
+        US_Bonds__Barclays_Capital_Aggregate_Bond__ = 872
     }
 }

@@ -10,6 +10,13 @@ namespace BelteTroTypes
         /// </summary>
         Asset = 800,
         Overlay = 801,
-		Reference = 802
+		Reference = 802,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        Strategic = 803,
+        Index = 804,
+        ModelPortfolio = 805,
+        MutualFund = 806,
+        cash_shell = 807,
+        Unknown_800 = 808
     }
 }

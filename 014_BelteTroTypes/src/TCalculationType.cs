@@ -6,6 +6,9 @@ namespace BelteTroTypes
         /// Implicit values 0 and 1, so Analytic is the default value.
         /// </summary>
         Analytic,
-        Simulated
+        Simulated,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        _Custom = 2,
+        Simulation = 3
     }
 }

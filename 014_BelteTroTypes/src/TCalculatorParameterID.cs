@@ -10,6 +10,8 @@ namespace BelteTroTypes
 		/// Implicit after 550, so ScenarioID is 551 and AssetIDs is 552.
 		/// </summary>
 		ScenarioID,
-		AssetIDs
+		AssetIDs,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        FunctionCall = 553
     }
 }

@@ -12,5 +12,15 @@ namespace BelteTroTypes
         Contribution,
         Disbursement,
         PortfolioValue,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        clktNone = 4,
+        clktDepletionPercentage = 5,
+        clktDepletionPercentageRaw = 6,
+        clktMinimumBalance = 7,
+        Unspecified = 8,
+        Inflow = 9,
+        WR = 10,
+        Portfolio = 11,
+        Absolute = 12
     }
 }

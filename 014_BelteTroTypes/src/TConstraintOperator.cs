@@ -11,6 +11,19 @@ namespace BelteTroTypes
         /// </summary>
         GreaterOrEqual=1350,
         LessOrEqual=1351,
-        Equal=1352
+        Equal=1352,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        eGreaterThanOrEqualTo = 1353,
+        LESSTHAN_EQUAL = 1354,
+        GREATERTHAN_EQUAL = 1355,
+        CONSTRAINT_OPERATOR_NO_CONSTRAINT = 1356,
+        LessThan = 1357,
+        greatereq = 1358,
+        lesseq = 1359,
+        eq = 1360,
+        Equals = 1361,
+        EQUAL = Equal,
+        GreaterThanOrEqualTo = eGreaterThanOrEqualTo,
+        TCO_GreaterThanOrEqualTo = eGreaterThanOrEqualTo
     }
 }

@@ -19,6 +19,36 @@ namespace BelteTroTypes
         Risk = 1363,
         TrackingError = 1364, // first of these is known as max draw down quantity used by LowerUpperTable3 to access appropriate functions
         TrackingErrorTwo = 1365, // second is called tracking error quantity which uses LowerUpperTable2 to accesss appropriate functions
-		RelativeGroupWeight = 1366
+		RelativeGroupWeight = 1366,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        eDollars = 1367,
+        ePercentagePerYear = 1368,
+        ePercentageOfPortfolio = 1369,
+        RATIO = 1370,
+        CONSTRAINT_VALUE_PERCENTAGE_BENCHMARK = 1371,
+        CONSTRAINT_VALUE_PERCENTAGE = 1372,
+        CONSTRAINT_VALUE_RATIO = 1373,
+        cvtConstraintLimit = 1374,
+        cvtVariability = 1375,
+        cvtBenchmarkOne = 1376,
+        cvtBenchmarkTwo = 1377,
+        cvtMCT = 1378,
+        cvtSecurityWeight = 1379,
+        cvtCurrentPortfolio = 1380,
+        Percent = 1381,
+        AsPercentOfTotalValue = 1382,
+        AsAbsoluteValue = 1383,
+        AbsoluteOrPercentage = 1384,
+        max_te = 1385,
+        max_te_long = 1386,
+        max_risk = 1387,
+        max_exp_ret = 1388,
+        TCV_Relative = 1389,
+        AbsoluteValue = 1390,
+        WEIGHT = Weight,
+        RETURN = Return,
+        RISK = Risk,
+        weight = Weight,
+        beta = Beta
     }
 }

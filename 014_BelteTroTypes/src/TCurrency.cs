@@ -59,6 +59,11 @@ namespace BelteTroTypes
         /// XXX and None are distinct values; code comparing against None will not match XXX.
         /// </summary>
         XXX = 4217048,
-        None = 4217049
+        None = 4217049,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        KES = 4217050,
+        _OTHER = 4217051,
+        unknown = 4217052,
+        none = None
     }
 }

@@ -6,6 +6,14 @@ namespace BelteTroTypes
         /// Only two choices; Custom is the next value after Default.
         /// </summary>
         DefaultEffectiveTaxRate = 1850,
-        CustomEffectiveTaxRate = 1851
+        CustomEffectiveTaxRate = 1851,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        CALCULATED = 1852,
+        USER_DEFINED = 1853,
+        GETR_GRID = 1854,
+        GETR_CUSTOM = 1855,
+        Avg = 1856,
+        LongTerm = 1857,
+        GrossPeriodTaxAdjustment = 1858
     }
 }

@@ -16,6 +16,16 @@ namespace BelteTroTypes
         DeltaXLessThanTol = 2,
         DeltaObjectiveLessThanTol = 3,
         SearchDirectionLessThanTol = 4,
-        DirectionalDerivativeLessThanTol = 5
+        DirectionalDerivativeLessThanTol = 5,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        OBJECTIVE_MINIMUM_NOT_MET = 6,
+        ALGORITHM_TERMINATED_PROGRESS = 7,
+        ALGORITHM_TERMINATED_FUNCTION = 8,
+        ALGORITHM_TERMINATED_CONSTRAINT = 9,
+        ALGORITHM_TERMINATED_INFINITE = 10,
+        ALGORITHM_TERMINATED_ITERATION = 11,
+        ALGORITHM_TERMINATED_INFEASIBLE = 12,
+        NO_FEASIBLE_REGION_FOUND = 13,
+        FIRST_ORDER_OPTIMALITY_SATISFIED = FirstOrderOptimalitySatisfied
     }
 }

@@ -8,6 +8,16 @@ namespace BelteTroTypes
         ProbabilityOfLoss = 1902,
         ValueAtRisk = 1900,
         ConditionalValueAtRisk = 1901,
-        JointProbabilityOfLoss = 1903
+        JointProbabilityOfLoss = 1903,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        ANALYTIC = 1904,
+        FREQUENTISTIC = 1905,
+        MIXED = 1906,
+        DISCRETE = 1907,
+        CONDITIONAL = 1908,
+        JOINT = 1909,
+        POSITIONAL = 1910,
+        BasicAnalysis = 1911,
+        VALUE_AT_RISK = ValueAtRisk
     }
 }

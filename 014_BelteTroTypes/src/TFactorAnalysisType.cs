@@ -7,6 +7,16 @@ namespace BelteTroTypes
     {
         FactorLoadings = 0,
         RiskDecomposition = 1,
-        ReturnAttribution = 2
+        ReturnAttribution = 2,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        FromRiskFactor = 3,
+        factorBackedOut = 4,
+        mimicingPortfolio = 5,
+        factorAnalysis = 6,
+        StandardReturns = 7,
+        BestFitReturns = 8,
+        NegativeCorrelation = 9,
+        LinearCorrelation = 10,
+        PositiveCorrelation = 11
     }
 }

@@ -12,6 +12,10 @@ namespace BelteTroTypes
         /// <summary>
         /// Value At Risk
         /// </summary>
-        ValueAtRisk
+        ValueAtRisk,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        kOptimizedPortfolioEstimation = 2,
+        kSingleAssetAllocationEstimation = 3,
+        Degenerate = 4
     };
 }

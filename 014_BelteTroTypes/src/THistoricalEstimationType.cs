@@ -16,6 +16,8 @@ namespace BelteTroTypes
         /// <summary>
         /// This estimates type uses low frequency information only.
         /// </summary>
-        LowFrequency
+        LowFrequency,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        Continuous = 3
     };
 }

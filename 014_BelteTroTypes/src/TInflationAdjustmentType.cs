@@ -17,6 +17,10 @@ namespace BelteTroTypes
         /// Adjustment using historical stochastic inflation process.
         /// </summary>
         Stochastic,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        Nominal = 3,
+        kiaStochastic = 4,
+        ConstantWithStochasticSequencing = 5
     };
  
 }

@@ -10,6 +10,16 @@ namespace BelteTroTypes
         GreaterThanOrEqual = 1451,
         LessThan = 1452,
         LessThanOrEqual = 1453,
-        Equal = 1454
+        Equal = 1454,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        EQUAL_TO = 1455,
+        NOT_GREATER_THAN_OR_EQUAL_TO = 1456,
+        GREATER_THAN_OR_EQUAL_TO = 1457,
+        Less = 1458,
+        GreaterEqual = 1459,
+        LessThanOrEqualTo = 1460,
+        Add = 1461,
+        Subtract = 1462,
+        Multiply = 1463
     }
 }

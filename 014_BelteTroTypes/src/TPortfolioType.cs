@@ -18,6 +18,31 @@ namespace BelteTroTypes
         /// </summary>
         EfficientFrontier,//Portfolios created from the risk return view will be of this type
         FullScale,//Portfolios created from full scale optimization will be of this type
-        FullScaleMV,//Portfolios created from full scale mean variance optimization will be of this type
+        FullScaleMV,//Portfolios created from full scale mean variance optimization will be of this type,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        TargetPortfolio = 4,
+        System = 5,
+        FixedIP = 6,
+        NotOnFrontier = 7,
+        kEffectiveFrontierPortfolio = 8,
+        NotOptimized = 9,
+        assetClass = 10,
+        kPortfolioTypeCashTotalFund = 11,
+        kPortfolioTypeAssetAllocation = 12,
+        kPortfolioTypeTotalFund = 13,
+        kOutputOnly = 14,
+        eRiskBudgeted = 15,
+        New = 16,
+        Manual = 17,
+        FullScaleOptimal = 18,
+        FullScaleMVSameReturn = 19,
+        Std_Finite_Portfolio = 20,
+        Gen_Finite_Portfolio = 21,
+        Ineffecient = 22,
+        Full = 23,
+        Benchmark = 24,
+        NormalPortfolio_0 = 25,
+        e_Regular = Regular,
+        PortfolioType_EfficientFrontier = EfficientFrontier
     }
 }

@@ -8,6 +8,20 @@ namespace BelteTroTypes
         Multiple,
         Stepwise,
         //Implies that common factors are selected.
-        Single
+        Single,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        CrossSectional = 3,
+        TimeSeries = 4,
+        ordinaryLeastSquares = 5,
+        robust = 6,
+        vasicek = 7,
+        ExOlsMarket = 8,
+        FactorBased = 9,
+        Histor = 10,
+        None = 11,
+        StepWise = Stepwise,
+        eMultiple = Multiple,
+        eSingle = Single,
+        eStepwise = Stepwise
     }
 }

@@ -26,6 +26,8 @@ namespace BelteTroTypes
         AuthorEmail, //string:txtEmail
         AuthorPhoneNumber, //string:txtPhone
         AuthorFaxNumber, //string:txtFax
-        CurrencySymbol, //string:lblCurrencySymbol
+        CurrencySymbol, //string:lblCurrencySymbol,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        eClient2Name = Client2Name
     }
 }

@@ -13,5 +13,11 @@ namespace BelteTroTypes
         RiskBudgetWithinHorizon,
         VaRSensitivity,
         VaRSensitivityWithinHorizon,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        HistoricalRiskBudgets = 4,
+        HistoricalRiskBudgetsContribution = 5,
+        SensitivityBudgets = 6,
+        SensitivityBudgetsContribution = 7,
+        ByAsset = 8
     }
 }

@@ -7,6 +7,8 @@ namespace BelteTroTypes
         /// </summary>
         Annual = 1,
         Biennial,
-        Triennial
+        Triennial,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        Monthly = 4
     }
 }

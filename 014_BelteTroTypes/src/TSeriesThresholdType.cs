@@ -10,6 +10,13 @@ namespace BelteTroTypes
         /// </summary>
         PercentReturns = 1500, 
         StandardDeviation = 1501,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        EXPECTED_RETURN = 1502,
+        Standard = 1503,
+        Index = 1504,
+        Absolute = 1505,
+        Percentile = 1506,
+        STANDARD_DEVIATION = StandardDeviation
 
     }
 }

@@ -11,6 +11,15 @@ namespace BelteTroTypes
         None,
         CurrentPortfolio,
         BenchmarkOnePortfolio,
-        BenchmarkTwoPortfolio
+        BenchmarkTwoPortfolio,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        PerformConstraint = 4,
+        PerformDataTable = 5,
+        RiskReturn = 6,
+        not_special = 7,
+        benchmark = 8,
+        benchmark_two = 9,
+        PortfolioIDPublicAssets = 10,
+        PortfolioIDPrivateAssets = 11
     }
 }

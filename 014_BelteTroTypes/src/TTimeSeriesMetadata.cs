@@ -11,5 +11,14 @@ namespace BelteTroTypes
         StartDate,
         EndDate,
         DenominatedCurrency,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        SERIES_CODE = 1005,
+        Name = 1006,
+        SeriesName = 1007,
+        SeriesFrequency = 1008,
+        FREQUENCY = Frequency,
+        START_DATE = StartDate,
+        END_DATE = EndDate,
+        DENOMINATED_CURRENCY = DenominatedCurrency
     }
 }

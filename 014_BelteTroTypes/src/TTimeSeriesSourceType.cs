@@ -5,6 +5,11 @@ namespace BelteTroTypes
         //the old creates files that end in .wpt (WPA 2.0)
         SQLite = 1150,
         //this new format combines the metadata and the timeseries into one database file.
-        XML = 1151
+        XML = 1151,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        ExpectedReturnDataset = 1152,
+        ExpectedReturn = 1153,
+        SQLDatabase = 1154,
+        XMLDatabase = 1155
     }
 }

@@ -11,5 +11,8 @@ namespace BelteTroTypes
         LastUpdate = 1001,
         LatestCaseFileVersion = 123,
         MinimumVersion = 110,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        CaseFile = 1002,
+        Application = 1003
     }
 }

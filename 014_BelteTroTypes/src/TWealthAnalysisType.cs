@@ -9,5 +9,13 @@ namespace BelteTroTypes
         TargetWealthProbability,
         WealthPotential,
         None,
+        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        ContributionsWealthTarget = 4,
+        ProbabilityWealthTarget = 5,
+        ManageSelectedPortfolios = 6,
+        DeterministicCashFlow = 7,
+        kwatWealthDistribution = 8,
+        kwatTargetWealthProbabilityOfSuccess = 9,
+        kwatWealthPotential = 10
     }
 }
