@@ -252,6 +252,9 @@ namespace WPA30Messaging
         kSaveToCasefile = SaveToCasefile,
         kCleanUpModel = CleanUpModel,
         kResetModel = ResetModel,
-        ScenarioVariables = TScenarioVariables
+        ScenarioVariables = TScenarioVariables,
+        Analysis = 504,
+        TimeSeriesModel = 505,
+        View = 506
     }
 }

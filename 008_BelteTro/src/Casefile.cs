@@ -7,6 +7,7 @@ using BelteTroTypes;
 using System.Windows.Forms;
 
 using WPA30Messaging;
+using Message = WPA30Messaging.Message;
 using SoldaNor;
 
 namespace BelteTro

@@ -67,7 +67,7 @@ namespace BelteTro
             }
         }
 
-        public void AddPortfolioAsset(Asset k, Double d)
+        public PortfolioAsset AddPortfolioAsset(Asset k, Double d)
         {
             PortfolioAsset PA = new PortfolioAsset(k);
             // An asset already held is ignored, and its weight keeps its old value instead of
@@ -79,6 +79,7 @@ namespace BelteTro
                 m_PortfolioAssets.Add(PA.Asset, PA);
                 PA.Portfolio = this;
             }
+            return PA;
         }
 
         /// <summary>

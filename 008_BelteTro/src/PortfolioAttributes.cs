@@ -51,7 +51,7 @@ namespace BelteTro
                     {
                         foreach (ExternalObserverID id in ExternalObjectIDs.Values)
                         {
-                            m_ExternalObserver.NotifyExternalObserver(id, m_CriticalLoss, m_MyPortfolio.PortfolioID, foundKey.m_AttributeType);
+                            m_ExternalObserver.NotifyExternalObserver(id, m_CriticalLoss, new object[] { m_MyPortfolio.PortfolioID, foundKey.m_AttributeType });
                         }
                     }
                     // After a critical loss the external observer is dropped, so no later

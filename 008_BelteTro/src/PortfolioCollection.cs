@@ -44,7 +44,7 @@ namespace BelteTro
                     {
                         // Each external ID gets both the collection's loss flag and the changed
                         // portfolio's own loss flag.
-                        m_ExternalObserver.NotifyExternalObserver(id, m_CriticalLoss, port.PortfolioID, port.CriticalLoss);
+                        m_ExternalObserver.NotifyExternalObserver(id, m_CriticalLoss, new Object[] { port.PortfolioID, port.CriticalLoss });
                     }
                     if (m_CriticalLoss)
                     {

@@ -149,6 +149,71 @@ namespace BelteTro
 
 
 
+        /// <summary>
+        /// Reads a matrix as WriteMatrixData stores it: the values as 8-byte doubles in row order,
+        /// the shape as "d0|d1|...". A simulation matrix keeps only its descriptor.
+        /// </summary>
+        private ObjectModelData LoadMatrixData(long valueDBKey, out bool hasDependents)
+        {
+            if (m_Command_LoadMatrixData == null)
+            {
+                m_Command_LoadMatrixData = new SQLiteCommand("SELECT Value,Dimensions,Simulation,Type,Dependents FROM MatrixData WHERE DBKey=@DBKey;", m_MainConnection);
+
+                m_Parameter_LoadMatrixDataDBKey = new SQLiteParameter("@DBKey");
+
+                m_Command_LoadMatrixData.Parameters.Add(m_Parameter_LoadMatrixDataDBKey);
+            }
+
+            m_Parameter_LoadMatrixDataDBKey.Value = valueDBKey;
+
+            hasDependents = false;
+
+            MatrixData matrix = null;
+
+            m_Reader_LoadMatrixData = m_Command_LoadMatrixData.ExecuteReader();
+
+            if (m_Reader_LoadMatrixData.Read())
+            {
+                string dimensionsString = m_Reader_LoadMatrixData.IsDBNull(1) ? "" : m_Reader_LoadMatrixData.GetString(1);
+                int[] dimensions = dimensionsString.Length == 0 ? null : Array.ConvertAll(dimensionsString.Split('|'), int.Parse);
+                byte[] valueAsBytes = m_Reader_LoadMatrixData.IsDBNull(0) ? null : (byte[])m_Reader_LoadMatrixData.GetValue(0);
+
+                matrix = new MatrixData();
+                if (m_Reader_LoadMatrixData.GetBoolean(2))
+                {
+                    TMatrixBinaryFile binaryFile = new TMatrixBinaryFile();
+                    binaryFile.Dimensions = dimensions;
+                    binaryFile.Type = m_Reader_LoadMatrixData.IsDBNull(3) ? null : m_Reader_LoadMatrixData.GetString(3);
+                    matrix.MatrixBinaryFile = binaryFile;
+                    matrix.IsBinaryFile = true;
+                }
+                else if (valueAsBytes != null && dimensions != null)
+                {
+                    double[] values = new double[valueAsBytes.Length / 8];
+                    Buffer.BlockCopy(valueAsBytes, 0, values, 0, values.Length * 8);
+                    Array value;
+                    if (dimensions.Length == 1)
+                        value = values;
+                    else if (dimensions.Length == 2)
+                        value = Array.CreateInstance(typeof(double), dimensions[0], dimensions[1]);
+                    else
+                        value = Array.CreateInstance(typeof(double), dimensions[0], dimensions[1], dimensions[2]);
+                    if (dimensions.Length > 1)
+                        Buffer.BlockCopy(values, 0, value, 0, values.Length * 8);
+                    matrix.Value = value;
+                    matrix.Dimensions = dimensions;
+                }
+                else
+                {
+                    matrix.Dimensions = dimensions;
+                }
+                hasDependents = m_Reader_LoadMatrixData.GetBoolean(4);
+            }
+            m_Reader_LoadMatrixData.Close();
+
+            return matrix;
+        }
+
         private TemporaryFile LoadFile(long key)
         {
             TemporaryFile file = null;

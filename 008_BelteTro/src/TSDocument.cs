@@ -123,6 +123,10 @@ namespace TimeSeriesUT
             public string DenominatedCurrency { get { return Text("DenominatedCurrency"); } set { this["DenominatedCurrency"] = value; } }
             public string DataProvider { get { return Text("DataProvider"); } set { this["DataProvider"] = value; } }
             public string DataProviderCode { get { return Text("DataProviderCode"); } set { this["DataProviderCode"] = value; } }
+            public string Country { get { return Text("Country"); } set { this["Country"] = value; } }
+            public string Currency { get { return Text("Currency"); } set { this["Currency"] = value; } }
+            public string CountryBlock { get { return Text("CountryBlock"); } set { this["CountryBlock"] = value; } }
+            public string CurrencyBlock { get { return Text("CurrencyBlock"); } set { this["CurrencyBlock"] = value; } }
 
             public ObservationsRow[] GetObservationsRows()
             {

@@ -48,13 +48,13 @@ namespace BelteTro
             // validator entry lists the data a message must carry for that handler.
             m_MessageHandlers.Add(MessageSelectTimeSeriesAsAsset);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TObjectModelMessageSubject.TimeSeries,
+                (TMessageSubject)TMessageSubject.TimeSeries,
                 TMessageAction.Read,
                 new MessageValidator.Triplet(TMessageData.Name, typeof(string), true),
                 new MessageValidator.Triplet(TMessageData.TimeSeriesSource, typeof(TTimeSeriesSource), true));
             m_MessageHandlers.Add(MessageLoadTimeSeriesFromSource);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TObjectModelMessageSubject.TimeSeriesModel,
+                (TMessageSubject)TMessageSubject.TimeSeriesModel,
                 TMessageAction.Load,
                 new MessageValidator.Triplet(TMessageData.Object, typeof(TTimeSeriesSource), true),
                 new MessageValidator.Triplet(TMessageData.Value, typeof(string), true),
@@ -63,15 +63,15 @@ namespace BelteTro
             // action (Read, Export, OverwriteCheck).
             m_MessageHandlers.Add(MessageGetTimeSeriesList);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TObjectModelMessageSubject.View,
+                (TMessageSubject)TMessageSubject.View,
                 TMessageAction.Read);
             m_MessageHandlers.Add(MessageExportSelectedTimeSeries);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TObjectModelMessageSubject.View,
+                (TMessageSubject)TMessageSubject.View,
                 TMessageAction.Export);
             m_MessageHandlers.Add(MessageCheckTimeSeriesExist);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TObjectModelMessageSubject.View,
+                (TMessageSubject)TMessageSubject.View,
                 TMessageAction.OverwriteCheck,
                 new MessageValidator.Triplet(TMessageData.Object, typeof(List<TimeSeries.Key>), true));
 
@@ -103,7 +103,7 @@ namespace BelteTro
         {
             Message response = Message.NotHandledMessage;
             TMessageSubject s = m.Subject;
-            if((int)s == (int)TObjectModelMessageSubject.TimeSeries && m.Action == TMessageAction.Read)
+            if((int)s == (int)TMessageSubject.TimeSeries && m.Action == TMessageAction.Read)
             {
                 response = new Message();
                 response.Code = TMessageResponseCode.Success;
@@ -119,7 +119,7 @@ namespace BelteTro
         {
             Message response = Message.NotHandledMessage;
             TMessageSubject s = m.Subject;
-            if((int)s == (int)TObjectModelMessageSubject.TimeSeriesModel && m.Action == TMessageAction.Load)
+            if((int)s == (int)TMessageSubject.TimeSeriesModel && m.Action == TMessageAction.Load)
             {
                 // Any reload can change the series list, so the cached unfiltered list is dropped
                 // before anything else.
@@ -130,11 +130,11 @@ namespace BelteTro
                 // The source collection is created on first use so the indexer below always has a
                 // collection to write into; assigning by key replaces an earlier location for the
                 // same source.
-                if (!m_Model.ScenarioModel.HasScenarioVariable(TScenario.PrimaryScenarioID, TScenarioParameterDef.TimeSeriesSources))
+                if (!m_Model.ScenarioModel.HasScenarioVariable(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.TimeSeriesSources))
                 {
-                    m_Model.ScenarioModel.AddScenarioVariable(TScenario.PrimaryScenarioID, TScenarioParameterDef.TimeSeriesSources, new CollectionData<TimeSeriesSourceKey, StringData>());
+                    m_Model.ScenarioModel.AddScenarioVariable(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.TimeSeriesSources, new CollectionData<TimeSeriesSourceKey, StringData>());
                 }
-                ((CollectionData<TimeSeriesSourceKey, StringData>)m_Model.ScenarioModel.ScenarioVariables[new ScenarioModel.Key(TScenario.PrimaryScenarioID, TScenarioParameterDef.TimeSeriesSources)])[source_key] = source_location;
+                ((CollectionData<TimeSeriesSourceKey, StringData>)m_Model.ScenarioModel.ScenarioVariables[new ScenarioModel.Key(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.TimeSeriesSources)])[source_key] = source_location;
                 response = new Message();
                 response.Action = m.Action;
                 response.Subject = m.Subject;
@@ -180,7 +180,7 @@ namespace BelteTro
                         // If the asset being destroyed is the evaluation asset, the market
                         // portfolio reference is cleared first so it does not point at a destroyed
                         // asset.
-                        if (kp.Key.AssetModelID == (string)(StringData)m_Model.ScenarioModel.ScenarioLookup(TScenarioParameterDef.EvaluationAsset))
+                        if (kp.Key.AssetModelID == (string)(StringData)m_Model.ScenarioModel.ScenarioLookup(TScenarioParameterID.EvaluationAsset))
                         {
                             m_Model.AssetModel.MarketPortfolioAsset = null;
                         }
@@ -188,7 +188,7 @@ namespace BelteTro
                     }
                 }
                 // Analysis is republished whether or not the load succeeded.
-                Message m1 = new Message() { Subject = (TMessageSubject)TObjectModelMessageSubject.Analysis, Action = TMessageAction.Publish };
+                Message m1 = new Message() { Subject = (TMessageSubject)TMessageSubject.Analysis, Action = TMessageAction.Publish };
                 m_Model.ModelManagerMessageHandler(m1);
             }
             return response;
@@ -200,7 +200,7 @@ namespace BelteTro
         {
             // The incoming message is changed in place and returned as the response, not copied.
             m.Code = TMessageResponseCode.NotHandled;
-            if ((int)m.Subject == (int)TObjectModelMessageSubject.View && m.Action == TMessageAction.Export && m.HasData(TMessageData.Object))
+            if ((int)m.Subject == (int)TMessageSubject.View && m.Action == TMessageAction.Export && m.HasData(TMessageData.Object))
             {
                 /** Export the currently selected time series.  Returns true if the export was successful **/
                 string[] data = ExportedSelectedTimeSeries(((object)m.GetData(TMessageData.Object)).ToString());
@@ -231,7 +231,7 @@ namespace BelteTro
             // The cache is used only for unfiltered requests; a Factor request always rebuilds
             // from the browsers.
             bool cache_results = false;
-            if ((int)m.Subject == (int)TObjectModelMessageSubject.View && m.Action == TMessageAction.Read)
+            if ((int)m.Subject == (int)TMessageSubject.View && m.Action == TMessageAction.Read)
             {
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
@@ -242,7 +242,7 @@ namespace BelteTro
                 EnumData freq_enum;
                 // Factor results are kept only when their frequency equals the scenario frequency;
                 // the unfiltered branch keeps every frequency.
-                m_Model.ScenarioModel.ScenarioLookup(m.ScenarioID, TScenarioParameterDef.Frequency, out freq_enum);
+                m_Model.ScenarioModel.ScenarioLookup(m.ScenarioID, TScenarioParameterID.Frequency, out freq_enum);
                 TFrequency freq = (TFrequency)freq_enum.Value.Value;
 
                 TBrowserAttribute? attKey = null;
@@ -362,7 +362,7 @@ namespace BelteTro
         private Message MessageCheckTimeSeriesExist(Message m)
         {
             m.Code = TMessageResponseCode.NotHandled;
-            if ((int)m.Subject == (int)TObjectModelMessageSubject.View && m.Action == TMessageAction.OverwriteCheck)
+            if ((int)m.Subject == (int)TMessageSubject.View && m.Action == TMessageAction.OverwriteCheck)
             {
                 List<TimeSeries.Key> tsKeys = (List<TimeSeries.Key>)m.GetData(TMessageData.Object);
                 TFrequency freq = (TFrequency)m.GetData(TMessageData.Value);
@@ -397,7 +397,7 @@ namespace BelteTro
 
             TFrequency freq;
             EnumData freq_data;
-            m_Model.ScenarioModel.GetActiveFrequency(TScenario.PrimaryScenarioID, out freq_data, out freq);
+            m_Model.ScenarioModel.GetActiveFrequency(ObjectModelData.PrimaryScenarioID, out freq_data, out freq);
 
             List<Asset> assets_list = new List<Asset>();
             assets_list.AddRange(m_Model.AssetModel.SelectedAssets.GetSortedList());
@@ -429,7 +429,7 @@ namespace BelteTro
             // scenario series really came from.
             TTimeSeriesSource export_source = TTimeSeriesSource.Weldatra;
             StringData rfr_name;
-            m_Model.ScenarioModel.ScenarioLookup(TScenario.PrimaryScenarioID, TScenarioParameterDef.TimeSeriesModelID, out rfr_name);
+            m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.TimeSeriesModelID, out rfr_name);
             TimeSeries rfr_ts = m_Model.TimeSeriesModel.TimeSeries[new TimeSeries.Key((string)rfr_name, export_source)];
 
             if(rfr_ts != null)
@@ -447,7 +447,7 @@ namespace BelteTro
                 ts.Add(rfr_ts.Data[freq]);
             }
 
-            CollectionData<LongKey, StringData> customAssets = (CollectionData<LongKey, StringData>)m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterDef.CustomAssumptions);
+            CollectionData<LongKey, StringData> customAssets = (CollectionData<LongKey, StringData>)m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.CustomAssumptions);
 
             foreach (StringData sd in customAssets.Collection)
             {
@@ -507,7 +507,7 @@ namespace BelteTro
             CollectionData<TimeSeriesSourceKey, StringData> ts = null;
             // The lookup must succeed; a series source that was never registered in the scenario
             // ends in an exception here.
-            Message m = m_Model.ScenarioModel.ScenarioLookup(TScenario.PrimaryScenarioID, (TScenarioParameterID)TScenarioParameterDef.TimeSeriesSources, out ts);
+            Message m = m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, (TScenarioParameterID)TScenarioParameterID.TimeSeriesSources, out ts);
 
             if(!m.Successful)
             {

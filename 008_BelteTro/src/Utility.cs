@@ -9,7 +9,7 @@ using Message = WPA30Messaging.Message;
 
 namespace BelteTro
 {
-    public class Utility
+    public static class Utility
     {
         /// <summary>
         /// CombineDateArray -- combines the arrays of varying size with duplicates removed.  Assumes all dates are in ascending order, sorted an chronological order
@@ -585,7 +585,7 @@ namespace BelteTro
         /// <summary>
         /// Returns the last day of the date's month at midnight, dropping the time of day.
         /// </summary>
-        public static DateTime ValidateMonthlyDate(DateTime date)
+        public static DateTime ValidateMonthlyDate(this DateTime date)
         {
             return new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month));
         }
@@ -1077,12 +1077,12 @@ namespace BelteTro
         /// <summary>
         /// After-tax view types count only when checkAfterTax is true.
         /// </summary>
-        public static bool IsRiskTypeViews(TAssetRiskEstimates riskType, bool checkAfterTax)
+        public static bool IsRiskTypeViews(this TAssetRiskEstimates riskType, bool checkAfterTax)
         {
             return Utility.RiskViewsTypes.Contains(riskType) || ((checkAfterTax && Utility.RiskViewsAfterTaxTypes.Contains(riskType)));
         }
 
-        public static bool IsReturnTypeViews(TAssetReturnEstimates returnType, bool checkAfterTax)
+        public static bool IsReturnTypeViews(this TAssetReturnEstimates returnType, bool checkAfterTax)
         {
             return Utility.ReturnViewsTypes.Contains(returnType) || ((checkAfterTax && Utility.ReturnViewsAfterTaxTypes.Contains(returnType)));
         }

@@ -24,6 +24,9 @@ namespace BelteTroTypes
             m_Type = type;
             m_Value = enumIntValue;
         }
+        public EnumData(Type type, Enum enumValue) : this(type, Convert.ToInt32(enumValue))
+        {
+        }
 
         #region accessors
         public Type Type

@@ -60,6 +60,7 @@ namespace BelteTroTypes
         eCurrent = Current,
         TScenarioID_Current = Current,
         e_CurrentScenario = CurrentScenario,
-        SCENARIOID_DEFAULT = Default
+        SCENARIOID_DEFAULT = Default,
+        CasefileSystemInformation = 349
     }
 }

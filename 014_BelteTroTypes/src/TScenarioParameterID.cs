@@ -1192,7 +1192,11 @@ namespace BelteTroTypes
         es_slope_a = SSlopeA,
         es_slope_b = SSlopeB,
         Frequency = kFrequency,
-        EffectiveTaxType = EFFECTIVE_TAX_TYPE
+        EffectiveTaxType = EFFECTIVE_TAX_TYPE,
+        CustomAssumptions = 1697,
+        EvaluationAsset = 1698,
+        TimeSeriesModelID = 1699,
+        TimeSeriesSources = 1700
     
     }
 }
