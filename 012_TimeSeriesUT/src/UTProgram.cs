@@ -24,11 +24,10 @@ namespace TimeSeriesUT
             DialogResult dlgResult = DialogResult.Cancel;
 
             WPA30FormStatus.WPAStatusUtility.IsDesktopSession = true;
-            // The loop ends only when CheckAll returns SHOW_NONE; each pass reloads licence state
-            // from the registry.
+            // No licence form is shown here, so dlgResult stays Cancel and an unlicensed start ends
+            // at once, as when the licence form is cancelled.
             while (showFormReason != SHOW_FORM_REASON.SHOW_NONE)
             {
-                dlgResult = DialogResult.OK;
                 if (dlgResult != DialogResult.OK)
                 {
                     return;
