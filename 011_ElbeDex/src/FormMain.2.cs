@@ -22,7 +22,7 @@ namespace ElbeDex
     using SoldaNor;
     using WPA30ReportInterpreter;
     using WPA30Session;
-    using WPA30Session.UserPreferences;
+    using static WPA30Session.UserPreferences;
     using EvdeNor;
 
     public partial class FormMain : Form

@@ -10,7 +10,7 @@ using Janus.Windows.FormattedTextBox;
 using Janus.Windows.UI.StatusBar;
 using Janus.Windows.Ribbon;
 using BelteTroTypes;
-using WPA30Session.UserPreferences;
+using static WPA30Session.UserPreferences;
 using WPA30Licensing;
 using log4net;
 

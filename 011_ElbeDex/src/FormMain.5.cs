@@ -16,10 +16,10 @@ using Janus.Windows.Common;
 using Janus.Windows.Ribbon;
 using Futureware.MantisConnect;
 using BelteTroTypes;
-using GALLATRO30MatlabCalculator;
-using GALLATRO30Messaging;
+using WPA30MatlabCalculator;
+using WPA30Messaging;
 using SoldaNor;
-using GALLATRO30FormStatus;
+using WPA30FormStatus;
 using EvdeNor;
 
 namespace ElbeDex
@@ -38,7 +38,7 @@ namespace ElbeDex
         // sure that this happens from the main (GUI) thread.  To do
         // this we define a delegate enabling us to "delagate" responsibility
         // for the updating of the ScenarioLabel in to the main thread.
-        private delegate void MessageDelegate(GALLATRO30Messaging.Message message);
+        private delegate void MessageDelegate(WPA30Messaging.Message message);
 
         // By the same argument as above we may come across messages from a
         // thread in which we learn of a change (created/removed/renamed)
