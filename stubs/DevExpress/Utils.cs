@@ -1,0 +1,165 @@
+// Stands in for the DevExpress control suite (DevExpress.Utils, LookAndFeel, Skins, UserSkins, Data):
+// appearance, format, image and look-and-feel types that keep their values, written from the callers.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum Locations { Default, Top, Bottom, Left, Right }
+
+    public class FormatInfo
+    {
+        public string FormatString { get; set; } = "";
+        public FormatType FormatType { get; set; }
+        public IFormatProvider Format { get; set; }
+
+        public string GetDisplayText(object value)
+        {
+            if (value == null || value == DBNull.Value) return "";
+            if (FormatType != FormatType.None && !string.IsNullOrEmpty(FormatString) && value is IFormattable f)
+                return FormatString.Contains("{") ? string.Format(Format, FormatString, value) : f.ToString(FormatString, Format);
+            return value.ToString();
+        }
+    }
+
+    public class AppearanceOptions
+    {
+        public bool UseBackColor { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseFont { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseImage { get; set; }
+        public bool HighPriority { get; set; }
+    }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+        public Trimming Trimming { get; set; }
+    }
+
+    public class AppearanceObject
+    {
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color ForeColor { get; set; }
+        public Color BorderColor { get; set; }
+        public Font Font { get; set; }
+        public Image Image { get; set; }
+        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+        public TextOptions TextOptions { get; } = new TextOptions();
+    }
+
+    public class SerializableAppearanceObject : AppearanceObject { }
+
+    public class KeyShortcut
+    {
+        public KeyShortcut(Keys key) { Key = key; }
+        public Keys Key { get; }
+    }
+
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons button, int clicks, int x, int y, int delta) : base(button, clicks, x, y, delta) { }
+        public bool Handled { get; set; }
+        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e)
+        {
+            return e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+        }
+    }
+
+    /// <summary>Image list kept for the bar manager, buttons and editors.</summary>
+    public class ImageCollection : Component, ISupportInitialize
+    {
+        readonly ImageList m_list = new ImageList();
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container?.Add(this); }
+        public Size ImageSize { get => m_list.ImageSize; set => m_list.ImageSize = value; }
+        public ImageList.ImageCollection Images => m_list.Images;
+        public ImageCollectionStreamer ImageStream
+        {
+            get => new ImageCollectionStreamer(m_list.ImageStream);
+            set { if (value?.Stream != null) m_list.ImageStream = value.Stream; }
+        }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>Serialized images of an ImageCollection (a resource value).</summary>
+    [Serializable]
+    public class ImageCollectionStreamer
+    {
+        public ImageCollectionStreamer(ImageListStreamer stream) { Stream = stream; }
+        public ImageListStreamer Stream { get; }
+    }
+
+    public class ToolTipControllerShowEventArgs : EventArgs
+    {
+        public string ToolTip { get; set; }
+        public string Title { get; set; }
+        public object SelectedObject { get; set; }
+        public Control SelectedControl { get; set; }
+    }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    public enum ProgressAnimationMode { Default, Cycle, PingPong }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+
+    public class UserLookAndFeel
+    {
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+        public string SkinName { get; set; } = "";
+        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+        public bool UseWindowsXPTheme { get; set; }
+        public void SetSkinStyle(string skinName) { SkinName = skinName; Style = LookAndFeelStyle.Skin; }
+    }
+
+    public class DefaultLookAndFeel : Component
+    {
+        public DefaultLookAndFeel() { }
+        public DefaultLookAndFeel(IContainer container) { container?.Add(this); }
+        public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
+    }
+}
+
+namespace DevExpress.Skins
+{
+    public static class SkinManager
+    {
+        public static bool FormSkinsEnabled { get; private set; }
+        public static void EnableFormSkins() { FormSkinsEnabled = true; }
+    }
+}
+
+namespace DevExpress.UserSkins
+{
+    public static class BonusSkins { public static bool Registered { get; private set; } public static void Register() { Registered = true; } }
+    public static class OfficeSkins { public static bool Registered { get; private set; } public static void Register() { Registered = true; } }
+}
+
+namespace DevExpress.Data
+{
+    public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+}
