@@ -27,7 +27,7 @@ namespace BelteTro
             m_Attributes = new AssetAttributes(this);
             // The name attribute starts as the model ID, so AssetModelDisplayName always finds a
             // StringData under the primary scenario key and can cast it.
-            m_Attributes.Add(new AttributesCollection<TAssetAttributeType>.Key(PrimaryScenarioID, TAssetAttributeType.Name), new StringData(m_AssetModelID));
+            m_Attributes.Add(new AttributesCollection<TAssetAttributeType>.Key(PrimaryScenarioID, TAssetAttributeType.NAME), new StringData(m_AssetModelID));
             EnumData d = new EnumData();
             d.Type = typeof(BelteTroTypes.TAssetClasses);
             d.Value = (int)BelteTroTypes.TAssetClasses.Investment;
@@ -48,7 +48,7 @@ namespace BelteTro
             m_Attributes = new AssetAttributes(this);
             // When built from a time series, the display name comes from the series' database
             // display name rather than from the model ID.
-            m_Attributes.Add(new AttributesCollection<TAssetAttributeType>.Key(PrimaryScenarioID, TAssetAttributeType.Name), new StringData(m_AssetDatabaseDisplayName));
+            m_Attributes.Add(new AttributesCollection<TAssetAttributeType>.Key(PrimaryScenarioID, TAssetAttributeType.NAME), new StringData(m_AssetDatabaseDisplayName));
             EnumData d = new EnumData();
             d.Type = typeof(BelteTroTypes.TAssetClasses);
             d.Value = (int)BelteTroTypes.TAssetClasses.Investment;
@@ -72,7 +72,7 @@ namespace BelteTro
             m_Attributes = new AssetAttributes(this);
             // The AssetModelDisplayName argument is not stored; the name attribute takes the model
             // ID, as in the default constructor.
-            m_Attributes.Add(new AttributesCollection<TAssetAttributeType>.Key(PrimaryScenarioID, TAssetAttributeType.Name), new StringData(m_AssetModelID));
+            m_Attributes.Add(new AttributesCollection<TAssetAttributeType>.Key(PrimaryScenarioID, TAssetAttributeType.NAME), new StringData(m_AssetModelID));
             EnumData d = new EnumData();
             d.Type = typeof(BelteTroTypes.TAssetClasses);
             d.Value = (int)BelteTroTypes.TAssetClasses.Investment;
@@ -211,8 +211,8 @@ namespace BelteTro
         }
         public String AssetModelDisplayName
         {
-            get { return (StringData)m_Attributes[new AttributesCollection<TAssetAttributeType>.Key(PrimaryScenarioID, TAssetAttributeType.Name)]; }
-            set { ((StringData)m_Attributes[new AttributesCollection<TAssetAttributeType>.Key(PrimaryScenarioID, TAssetAttributeType.Name)]).Value = value; }
+            get { return (StringData)m_Attributes[new AttributesCollection<TAssetAttributeType>.Key(PrimaryScenarioID, TAssetAttributeType.NAME)]; }
+            set { ((StringData)m_Attributes[new AttributesCollection<TAssetAttributeType>.Key(PrimaryScenarioID, TAssetAttributeType.NAME)]).Value = value; }
         }
 
         public TAssetType AssetType

@@ -110,7 +110,7 @@ namespace BelteTro
                 } );
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetGroupDefinitionAsset));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.Groups, TMessageAction.Modify,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.Groups, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ChildSeriesID, typeof(long), true),
                                                  new MessageValidator.Triplet(TMessageData.AssetModelID, typeof(string), false),
                                                  new MessageValidator.Triplet(TMessageData.IndependantDataValue, typeof(double), false),
@@ -135,7 +135,7 @@ namespace BelteTro
                                         } );
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetAssetAttribute));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetAttribute, TMessageAction.Modify,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetAttribute, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID , typeof(TScenarioID) , true),
                                         new MessageValidator.Triplet(TMessageData.AssetModelID , typeof(string) , true),
                                         new MessageValidator.Triplet(TMessageData.AssetAttributeType , typeof(TAssetAttributeType), true),
@@ -152,20 +152,20 @@ namespace BelteTro
 
             #region Asset Effective Tax Rate
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetAssetEffectiveTaxRate));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetEffectiveTaxRate, TMessageAction.Modify,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetEffectiveTaxRate, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID , typeof(TScenarioID) , true),
                                         new MessageValidator.Triplet(TMessageData.AssetModelID , typeof(string) , true),
                                         new MessageValidator.Triplet(TMessageData.DataValue , typeof(DoubleData), true)} );
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetAssetTaxRatesToDefault));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetTaxRatesToDefault, TMessageAction.Modify,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetTaxRatesToDefault, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID , typeof(TScenarioID) , true),
                                         new MessageValidator.Triplet(TMessageData.AssetModelID , typeof(string) , true)} );
             #endregion
 
             #region OrderedAssets
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageReorderAssets));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.ReorderSelectedAssets, TMessageAction.Modify,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.ReorderSelectedAssets, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                                                  new MessageValidator.Triplet(TMessageData.AssetModelID , typeof(string[]) , true) } );
 
@@ -176,7 +176,7 @@ namespace BelteTro
 
             #region AssetDisplayNames
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetAssetDisplayName));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.SetAssetDisplayName, TMessageAction.Modify,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.SetAssetDisplayName, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.AssetModelID , typeof( string ) , true),
                                                  new MessageValidator.Triplet(TMessageData.DisplayName , typeof( string ) , true)
                                                } );
@@ -184,7 +184,7 @@ namespace BelteTro
 
             #region CommonDates
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetDatesToMaximum));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.SetDatesToMaximum, TMessageAction.Modify,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.SetDatesToMaximum, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { } );
             #endregion
 
@@ -334,7 +334,7 @@ namespace BelteTro
 
                     // Dirty data is still returned, but with the DirtyData code so callers know it
                     // needs recomputing.
-                    returnMessage.Code = ret.Dirty ? TMessageResponseCode.DirtyData : TMessageResponseCode.Success;
+                    returnMessage.Code = ret.Dirty ? TMessageResponseCode.Dirty : TMessageResponseCode.Success;
                 }
                 else
                 {
@@ -398,7 +398,7 @@ namespace BelteTro
                     returnMessage.AddData(TMessageData.AssetModelID, key.m_AssetModelID);
                     returnMessage.AddData(TMessageData.AssetCurve, type);
 
-                    returnMessage.Code = returnData.Dirty ? TMessageResponseCode.DirtyData : TMessageResponseCode.Success;
+                    returnMessage.Code = returnData.Dirty ? TMessageResponseCode.Dirty : TMessageResponseCode.Success;
                 }
                 else
                 {
@@ -447,7 +447,7 @@ namespace BelteTro
                 returnMessage.AddData(TMessageData.AssetCurve, type);
                 returnMessage.AddData(TMessageData.DataValue, returnData);
 
-                returnMessage.Code = returnData.Dirty ? TMessageResponseCode.DirtyData : TMessageResponseCode.Success;
+                returnMessage.Code = returnData.Dirty ? TMessageResponseCode.Dirty : TMessageResponseCode.Success;
 
             }
             return returnMessage;
@@ -578,7 +578,7 @@ namespace BelteTro
         Message MessageSetDatesToMaximum(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.SetDatesToMaximum && m.Action == TMessageAction.Modify)
+            if (m.Subject == TMessageSubject.SetDatesToMaximum && m.Action == TMessageAction.MODIFY)
             {
                 DateData startDateData, endDateData;
                 m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.StartDate, out startDateData);
@@ -694,7 +694,7 @@ namespace BelteTro
         Message MessageReorderAssets(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.ReorderSelectedAssets && m.Action == TMessageAction.Modify)
+            if (m.Subject == TMessageSubject.ReorderSelectedAssets && m.Action == TMessageAction.MODIFY)
             {
                 #region ReoderAssets
                 //Extract Keys and Keys before Reordering
@@ -825,7 +825,7 @@ namespace BelteTro
         Message MessageSetAssetDisplayName(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.SetAssetDisplayName && m.Action == TMessageAction.Modify)
+            if (m.Subject == TMessageSubject.SetAssetDisplayName && m.Action == TMessageAction.MODIFY)
             {
                 string name = m.GetData(TMessageData.AssetModelID) as string;
 
@@ -933,7 +933,7 @@ namespace BelteTro
         Message MessageSetGroupDefinitionAsset(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.Groups && m.Action == TMessageAction.Modify)
+            if (m.Subject == TMessageSubject.Groups && m.Action == TMessageAction.MODIFY)
             {
                 // This handler has two modes. If an asset ID is present, it sets that asset's
                 // value and contributing flag within the group. If instead the attribute type is
@@ -1066,7 +1066,7 @@ namespace BelteTro
                     returnMessage.AddData(TMessageData.AssetModelID, key.m_AssetModelID);
                     returnMessage.AddData(TMessageData.AssetAttributeType, m.GetData(TMessageData.AssetAttributeType));
 
-                    returnMessage.Code = returnData.Dirty ? TMessageResponseCode.DirtyData : TMessageResponseCode.Success;
+                    returnMessage.Code = returnData.Dirty ? TMessageResponseCode.Dirty : TMessageResponseCode.Success;
                 }
             }
 
@@ -1077,7 +1077,7 @@ namespace BelteTro
         Message MessageSetAssetAttribute(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.AssetAttribute && m.Action == TMessageAction.Modify)
+            if (m.Subject == TMessageSubject.AssetAttribute && m.Action == TMessageAction.MODIFY)
             {
                 Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
                 TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
@@ -1144,7 +1144,7 @@ namespace BelteTro
 
                     // The reply's code is taken from the message's own dirty check over the data
                     // it holds.
-                    returnMessage.Code = ((FactorAnalysisAttributesMessage)returnMessage).IsDataDirty ? TMessageResponseCode.DirtyData : TMessageResponseCode.Success;
+                    returnMessage.Code = ((FactorAnalysisAttributesMessage)returnMessage).IsDataDirty ? TMessageResponseCode.Dirty : TMessageResponseCode.Success;
                 }
                 else
                 {
@@ -1158,7 +1158,7 @@ namespace BelteTro
         Message MessageSetAssetEffectiveTaxRate(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.AssetEffectiveTaxRate && m.Action == TMessageAction.Modify)
+            if (m.Subject == TMessageSubject.AssetEffectiveTaxRate && m.Action == TMessageAction.MODIFY)
             {
                 Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
                 if (m_AssetCollection.Contains(assetKey))
@@ -1183,7 +1183,7 @@ namespace BelteTro
         Message MessageSetAssetTaxRatesToDefault(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.AssetTaxRatesToDefault && m.Action == TMessageAction.Modify)
+            if (m.Subject == TMessageSubject.AssetTaxRatesToDefault && m.Action == TMessageAction.MODIFY)
             {
                 Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
                 TScenarioID scenID = (TScenarioID)m.GetData(TMessageData.ScenarioID);

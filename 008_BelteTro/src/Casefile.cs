@@ -261,18 +261,18 @@ namespace BelteTro
                 // If the current portfolio is an efficient-frontier portfolio, it is swapped for
                 // the first portfolio that is not on the frontier. Only that replacement ID is
                 // written. If no such portfolio exists, the value is left as it is.
-                if (kvpScenarioData.Key.m_ParameterID == TScenarioParameterID.CurrentPortfolio && kvpScenarioData.Value.IsValidData())
+                if (kvpScenarioData.Key.m_ParameterID == TScenarioParameterID.CURRENT_PORTFOLIO && kvpScenarioData.Value.IsValidData())
                 {
                     DoubleData temp = new DoubleData();
                     int? IntValue = (kvpScenarioData.Value as IntData).Value;
                     Portfolio.Key key = new Portfolio.Key(IntValue.Value);
                     if (model.PortfolioModel.Portfolios.Contains(key))
                     {
-                        if (model.PortfolioModel.Portfolios[key].EfficientFrontierPortfolio == TPortfolioType.PortfolioType_EfficientFrontier)
+                        if (model.PortfolioModel.Portfolios[key].EfficientFrontierPortfolio == TPortfolioType.EfficientFrontier)
                         {
                             foreach (Portfolio p in model.PortfolioModel.Portfolios.Collection)
                             {
-                                if (p.EfficientFrontierPortfolio != TPortfolioType.PortfolioType_EfficientFrontier)
+                                if (p.EfficientFrontierPortfolio != TPortfolioType.EfficientFrontier)
                                 {
                                     (kvpScenarioData.Value as IntData).Value = p.PortfolioID;
                                     break;

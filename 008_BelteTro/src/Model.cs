@@ -72,22 +72,22 @@ namespace BelteTro
 
             // Each validator registration follows the Add of its handler; the two file messages
             // require a string file name.
-            MessageValidator.AddToValidator(TMessageSubject.kDebugOutputToModel,TMessageAction.kRequest,new MessageValidator.Triplet(TMessageData.kFileName,typeof(string),true));
+            MessageValidator.AddToValidator(TMessageSubject.kDebugOutputToModel,TMessageAction.e_Request,new MessageValidator.Triplet(TMessageData.kFileName,typeof(string),true));
             m_MessageHandlers.Add(this.MessageSaveToCasefile);
 
-            MessageValidator.AddToValidator(TMessageSubject.kSaveToCasefile,TMessageAction.kRequest,new MessageValidator.Triplet(TMessageData.kFileName,typeof(string),true));
+            MessageValidator.AddToValidator(TMessageSubject.SaveToCasefile,TMessageAction.e_Request,new MessageValidator.Triplet(TMessageData.kFileName,typeof(string),true));
             m_MessageHandlers.Add(this.MessageCleanUpModel);
 
-            MessageValidator.AddToValidator(TMessageSubject.kCleanUpModel,TMessageAction.kRequest);
+            MessageValidator.AddToValidator(TMessageSubject.CleanUpModel,TMessageAction.e_Request);
             m_MessageHandlers.Add(this.MessageResetModel);
 
-            MessageValidator.AddToValidator(TMessageSubject.kResetModel,TMessageAction.kRequest);
+            MessageValidator.AddToValidator(TMessageSubject.ResetModel,TMessageAction.e_Request);
             m_MessageHandlers.Add(this.MessageLoadCasefile);
 
-            MessageValidator.AddToValidator(TMessageSubject.kLoadFromCasefile,TMessageAction.kRequest);
+            MessageValidator.AddToValidator(TMessageSubject.kLoadFromCasefile,TMessageAction.e_Request);
             m_MessageHandlers.Add(this.MessageTestModel);
 
-            m_MessageValidator.AddToValidator(TMessageSubject.kPerformModelTest,TMessageAction.kRequest);
+            m_MessageValidator.AddToValidator(TMessageSubject.kPerformModelTest,TMessageAction.e_Request);
 
             // Runs after the handler list exists, so anything it sends through this model can
             // already be dispatched.
@@ -108,7 +108,7 @@ namespace BelteTro
                 // If no handler claims the message, the last handler's response is returned, which
                 // is kNotHandled from each of the final handlers when their subject does not
                 // match.
-                if (response.Code!=TMessageResponseCode.kNotHandled){break;}
+                if (response.Code!=TMessageResponseCode.NotHandled){break;}
             }
 
             return response;
@@ -120,7 +120,7 @@ namespace BelteTro
 
             TMessageSubject     subject=m.Subject;
 
-            if (subject==TMessageSubject.kDebugOutputToModel && m.Action==TMessageAction.kRequest)
+            if (subject==TMessageSubject.kDebugOutputToModel && m.Action==TMessageAction.e_Request)
             {
                 OutputModel((string)m.GetData(TMessageData.kFileName));
 
@@ -162,7 +162,7 @@ namespace BelteTro
                 m.ClearData();
                 if (loaded)
                 {
-                    m.Code=TMessageResponseCode.kSuccess;
+                    m.Code=TMessageResponseCode.Success;
                 }
                 else
                 {
@@ -183,7 +183,7 @@ namespace BelteTro
         {
             Message response=Message.NotHandledMessage;
 
-            if (m.Subject==TMessageSubject.kSaveToCasefile)
+            if (m.Subject==TMessageSubject.SaveToCasefile)
             {
                 StringData  casefile_version=(StringData)ScenarioModel.ScenarioVariables[new ScenarioModel.Key(ObjectModelData.PrimaryScenarioID,TScenarioParameterID.kCasefileVersion)];
                 casefile_version.Value+=string.Format("Saved at {0} using v{1}.\n",System.DateTime.Now.ToString(),System.Windows.Forms.Application.ProductVersion.ToString());
@@ -215,7 +215,7 @@ namespace BelteTro
                 save_file.SaveModelToCasefile(this);
                 // Only EndSave decides the result; on failure no error text is added because the
                 // data is cleared right after.
-                m.Code=save_file.EndSave()?TMessageResponseCode.kSuccess:TMessageResponseCode.kFailureSeeData;
+                m.Code=save_file.EndSave()?TMessageResponseCode.Success:TMessageResponseCode.kFailureSeeData;
                 m.ClearData();
 
                 response=m;
@@ -227,7 +227,7 @@ namespace BelteTro
         {
             Message response=Message.NotHandledMessage;
 
-            if (m.Subject==TMessageSubject.kResetModel)
+            if (m.Subject==TMessageSubject.ResetModel)
             {
                 // Unlike construction, a reset keeps the time series unless kClearTimeSeries is
                 // true.
@@ -247,7 +247,7 @@ namespace BelteTro
             Message response=Message.NotHandledMessage;
 
             // Claims the message so the chain stops, but performs no work.
-            if (m.Subject==TMessageSubject.kCleanUpModel)
+            if (m.Subject==TMessageSubject.CleanUpModel)
             {
                 response=Message.SuccessMessage;
             }
@@ -259,11 +259,11 @@ namespace BelteTro
         {
             Message response=Message.NotHandledMessage;
             
-            if (m.Subject==TMessageSubject.kPerformModelTest && m.Action==TMessageAction.kRequest)
+            if (m.Subject==TMessageSubject.kPerformModelTest && m.Action==TMessageAction.e_Request)
             {
                 response=new Message(TMessageResponseCode.kSuccessWithResults);
                 response.Subject=TMessageSubject.kPerformModelTest;
-                response.Action=TMessageAction.kRequest;
+                response.Action=TMessageAction.e_Request;
             }
 
             return response;

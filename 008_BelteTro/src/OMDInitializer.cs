@@ -103,7 +103,7 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.Alpha, new DoubleData(1d));
             // The view collection starts as a new, empty instance.
             m_scenarioVariables.Add(TScenarioParameterID.ReturnViews, new BlackLittermanViewCollection());  // 5 only
-            m_scenarioVariables.Add(TScenarioParameterID.HistoricalEstimationType, new EnumData(typeof(THistoricalEstimationType), THistoricalEstimationType.Continuous));  // either current CAGR, CC ITD, or Geom ITD (grayed out with hist mean)
+            m_scenarioVariables.Add(TScenarioParameterID.HISTORICAL_ESTIMATION_TYPE, new EnumData(typeof(THistoricalEstimationType), THistoricalEstimationType.Continuous));  // either current CAGR, CC ITD, or Geom ITD (grayed out with hist mean)
             m_scenarioVariables.Add(TScenarioParameterID.GBMModelEstimationType, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.GBM_CAGR_SP50));  //either CAGR S&P50 or Median S&P 50 - gray out all but return
             m_scenarioVariables.Add(TScenarioParameterID.BootstrapEstimationType, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.Bootstrap_Mean_SP50));  // either Mean or Median (gray out all but return)
             m_scenarioVariables.Add(TScenarioParameterID.MarketProxyAsset, new StringData("Global Market Portfolio"));  // (string - name of asset - disable Proxy estimation by removing from pick list if user selects it as BL proxy)
@@ -133,7 +133,7 @@ namespace BelteTro
             returnViewSelection.Add(new LongKey(118), new BoolData(false), false);
             m_scenarioVariables.Add(TScenarioParameterID.ReturnViewSelection, returnViewSelection);
 
-            m_scenarioVariables.Add(TScenarioParameterID.ConstraintActionType, new EnumData(typeof(TConstraintActionType), TConstraintActionType.OptimizeToMinRisk));  //optimized risk
+            m_scenarioVariables.Add(TScenarioParameterID.eConstraintActionType, new EnumData(typeof(TConstraintActionType), TConstraintActionType.OptimizeToMinRisk));  //optimized risk
             m_scenarioVariables.Add(TScenarioParameterID.OptimizationTargetRisk, new DoubleData());
             m_scenarioVariables.Add(TScenarioParameterID.OptimizationEnableTaxOptimization, new BoolData(false));
             m_scenarioVariables.Add(TScenarioParameterID.OptimizationDividendAndCouponTaxRate, new DoubleData(1d));
@@ -250,7 +250,7 @@ namespace BelteTro
             // These collections start empty. An empty collection is the default, not a missing
             // value.
             m_scenarioVariables.Add(TScenarioParameterID.CashFlowSchedule,new CollectionData<LongKey, IntData>());
-            m_scenarioVariables.Add(TScenarioParameterID.CashFlowScheduleTimeFrequency, new EnumData(typeof(TFrequency), TFrequency.Annually));
+            m_scenarioVariables.Add(TScenarioParameterID.CashFlowScheduleTimeFrequency, new EnumData(typeof(TFrequency), TFrequency.Yearly));
             m_scenarioVariables.Add(TScenarioParameterID.CashFlowAmount, new DoubleData(10d));
             m_scenarioVariables.Add(TScenarioParameterID.InflationRate, new DoubleData(0.03d));
             m_scenarioVariables.Add(TScenarioParameterID.FinancialPlanningConfidenceLevel, new DoubleData(0.5d));

@@ -28,7 +28,7 @@ namespace BelteTro
             // Add Message Handler  delegates
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageCreatePortfolio));
             // Add a message validator here
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.Portfolio, TMessageAction.Create, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioName, typeof(String), false)});
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.Portfolio, TMessageAction.Create, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PORTFOLIO_NAME, typeof(String), false)});
 
             // Each handler is paired with a validator entry for the same Subject/Action; the
             // Triplet lists the data key, its expected type and whether it is required (false
@@ -61,7 +61,7 @@ namespace BelteTro
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetPortfolioAttribute));
             // Add a message validator here
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAttribute, TMessageAction.Modify, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.OptimizationScenarioID, typeof(TScenarioID), true),
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAttribute, TMessageAction.MODIFY, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.OptimizationScenarioID, typeof(TScenarioID), true),
                                                                                                                                                       new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true),
                                                                                                                                                       new MessageValidator.Triplet(TMessageData.AssetAttribute, typeof(TPortfolioAttributeType), true),
                                                                                                                                                       new MessageValidator.Triplet(TMessageData.PriorInitialAttribute, typeof(TSimulationType), false),
@@ -73,7 +73,7 @@ namespace BelteTro
             m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAsset, TMessageAction.ModifyCollection, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true) });
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetPortfolioAssetWeight));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAsset, TMessageAction.Modify, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true),new MessageValidator.Triplet(TMessageData.PortfolioAssetID, typeof(string), true),new MessageValidator.Triplet(TMessageData.PortfolioAssetWeight, typeof(double), true)});
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true),new MessageValidator.Triplet(TMessageData.PortfolioAssetID, typeof(string), true),new MessageValidator.Triplet(TMessageData.PortfolioAssetWeight, typeof(double), true)});
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetMultiplePortfolioAssetWeights));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAsset, TMessageAction.SetValues, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true), new MessageValidator.Triplet(TMessageData.PortfolioAssetID, typeof(string[]), true), new MessageValidator.Triplet(TMessageData.PortfolioAssetWeights, typeof(double[]), true) });
@@ -81,7 +81,7 @@ namespace BelteTro
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageCopyPortfolio));
             // Only PortfolioID is declared for Copy, yet the handler also reads
             // OptimizationScenarioID and passes it to the create message.
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.Portfolio, TMessageAction.Copy, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true), new MessageValidator.Triplet(TMessageData.PortfolioName, typeof(String), false) });
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.Portfolio, TMessageAction.Copy, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true), new MessageValidator.Triplet(TMessageData.PORTFOLIO_NAME, typeof(String), false) });
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageClearPortfolio));
             // Clear likewise declares only PortfolioID while the handler also reads
@@ -89,8 +89,8 @@ namespace BelteTro
             m_Model.MessageValidator.AddToValidator(TMessageSubject.Portfolio, TMessageAction.Clear, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true) });
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetPortfolioTrackRecord));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioTrackRecord, TMessageAction.Modify, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.TimeSeriesModelID,typeof(string),true),
-                                                                                                                                                 new MessageValidator.Triplet(TMessageData.TimeSeriesSource, typeof(TTimeSeriesSource),true), 
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioTrackRecord, TMessageAction.MODIFY, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.TimeSeriesModelID,typeof(string),true),
+                                                                                                                                                 new MessageValidator.Triplet(TMessageData.TIME_SERIES_SOURCE, typeof(TTimeSeriesSource),true), 
                                                                                                                                                  new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true)});
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetPortfolioTrackRecord));
@@ -154,12 +154,12 @@ namespace BelteTro
 
             if (m.Subject == TMessageSubject.Portfolio && m.Action == TMessageAction.Create)
             {
-                if (m.HasData(TMessageData.PortfolioName))
+                if (m.HasData(TMessageData.PORTFOLIO_NAME))
                 {
                     // The new portfolio is built over the currently selected assets, so its asset
                     // set mirrors the asset model at creation time; a missing name is passed on as
                     // null.
-                    p = m_Portfolios.CreateNewPortfolio(m_Model.AssetModel.SelectedAssets, (string)m.GetData(TMessageData.PortfolioName));
+                    p = m_Portfolios.CreateNewPortfolio(m_Model.AssetModel.SelectedAssets, (string)m.GetData(TMessageData.PORTFOLIO_NAME));
                 }
                 else
                 {
@@ -264,7 +264,7 @@ namespace BelteTro
         /// <param name="m">
         /// msg.Subject = TMessageSubject.Portfolio, msg.Action = TMessageAction.Copy
         /// msg.Params = TMessageDataKey.PortfolioName, TMessageData.PortfolioID
-        /// optional Param = TMessageData.PortfolioName, copyFromPortfolioName
+        /// optional Param = TMessageData.PORTFOLIO_NAME, copyFromPortfolioName
         /// Success Code = 2;
         /// Success Response = msg.Params = "NewPortfolioID"; 
         /// </param>
@@ -289,17 +289,17 @@ namespace BelteTro
                 newM.AddData(TMessageData.OptimizationScenarioID, (TScenarioID)m.GetData(TMessageData.OptimizationScenarioID));
                 // Name order: explicit name, then "Copy of " plus the source display name, then
                 // the plain "Copy" when the source has no name.
-                if (m.HasData(TMessageData.PortfolioName))
+                if (m.HasData(TMessageData.PORTFOLIO_NAME))
                 {
-                    newM.AddData(TMessageData.PortfolioName, (string)m.GetData(TMessageData.PortfolioName));
+                    newM.AddData(TMessageData.PORTFOLIO_NAME, (string)m.GetData(TMessageData.PORTFOLIO_NAME));
                 }
                 else if(copyFromPortfolio.DisplayName != null)
                 {
-                    newM.AddData(TMessageData.PortfolioName, "Copy of " + copyFromPortfolio.DisplayName);
+                    newM.AddData(TMessageData.PORTFOLIO_NAME, "Copy of " + copyFromPortfolio.DisplayName);
                 }
                 else
                 {
-                    newM.AddData(TMessageData.PortfolioName, "Copy");
+                    newM.AddData(TMessageData.PORTFOLIO_NAME, "Copy");
                 }
 
 
@@ -514,7 +514,7 @@ namespace BelteTro
         {
             Message retMsg = Message.NotHandledMessage;
 
-            if (m.Subject == TMessageSubject.PortfolioAsset && m.Action == TMessageAction.Modify)
+            if (m.Subject == TMessageSubject.PortfolioAsset && m.Action == TMessageAction.MODIFY)
             {
                 Asset.Key pAssetKey = new Asset.Key((string)m.GetData(TMessageData.PortfolioAssetID),0);
                 double pPortfolioAssetValue = (double)m.GetData(TMessageData.PortfolioAssetWeight);
@@ -790,14 +790,14 @@ namespace BelteTro
                 retMsg.Subject = m.Subject;
 
                 retMsg.AddData(TMessageData.PortfolioID, idList);
-                retMsg.AddData(TMessageData.PortfolioName, nameList);
+                retMsg.AddData(TMessageData.PORTFOLIO_NAME, nameList);
                 retMsg.AddData(TMessageData.DisplayOrder, displayOrderList);
                 // The per-portfolio weight rows travel under the PortfolioAssetsIDList key; every
                 // list is parallel, so index i in ID, name, order, weight and type lists refers to
                 // the same portfolio.
                 retMsg.AddData(TMessageData.PortfolioAssetsIDList, weightList);
                 retMsg.AddData(TMessageData.PortfolioAssetID, assetKeyList);
-                retMsg.AddData(TMessageData.AssetName, assetDisplayNameList);
+                retMsg.AddData(TMessageData.ASSET_NAME, assetDisplayNameList);
                 retMsg.AddData(TMessageData.AssetType, assetTypeList);
                 retMsg.AddData(TMessageData.EFPortfolioType, portfolioTypeList);
             }
@@ -852,7 +852,7 @@ namespace BelteTro
         /// Sets the portfolio attribute value in the given portfolio
         /// </summary>
         /// <param name="m">
-        /// msg.Subject = TMessageSubject.PortfolioAttribute; msg.Action = TMessageAction.Modify;
+        /// msg.Subject = TMessageSubject.PortfolioAttribute; msg.Action = TMessageAction.MODIFY;
         /// msg.Params = TMessageDataKey.AssetAttribute (TPortfolioAttributeType). TMessageDataKey.PortfolioAttributeValue (object), 
         ///     TMessageDataKey.PortfolioID(int);
         /// Success Code = 2
@@ -862,7 +862,7 @@ namespace BelteTro
         {
             Message retMsg = Message.NotHandledMessage;
 
-            if (m.Subject == TMessageSubject.PortfolioAttribute && m.Action == TMessageAction.Modify)
+            if (m.Subject == TMessageSubject.PortfolioAttribute && m.Action == TMessageAction.MODIFY)
             {
                 Portfolio.Key portfolioID = new Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
 
@@ -983,7 +983,7 @@ namespace BelteTro
         {
             Message retMsg = Message.NotHandledMessage;
 
-            if ((m.Subject == TMessageSubject.PortfolioTrackRecord) && (m.Action == TMessageAction.Modify))
+            if ((m.Subject == TMessageSubject.PortfolioTrackRecord) && (m.Action == TMessageAction.MODIFY))
             {
                 Portfolio.Key porKey = new Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
                 // The lookup goes through m_Model.PortfolioModel rather than m_Portfolios
@@ -996,7 +996,7 @@ namespace BelteTro
 
                 Portfolio rPortfolio = this.m_Model.PortfolioModel.Portfolios[porKey];
 
-                TimeSeries.Key timeSeriesKey = new TimeSeries.Key((string)m.GetData(TMessageData.TimeSeriesModelID), (TTimeSeriesSource)m.GetData(TMessageData.TimeSeriesSource));
+                TimeSeries.Key timeSeriesKey = new TimeSeries.Key((string)m.GetData(TMessageData.TimeSeriesModelID), (TTimeSeriesSource)m.GetData(TMessageData.TIME_SERIES_SOURCE));
 
                 if (!this.m_Model.TimeSeriesModel.TimeSeries.Contains(timeSeriesKey))
                 {
@@ -1047,7 +1047,7 @@ namespace BelteTro
                 retMsg = Message.GenericSuccessMessage(m);
 
                 retMsg.AddData(TMessageData.TimeSeriesModelID, rPortfolio.TrackRecord.TimeSeriesModelID);
-                retMsg.AddData(TMessageData.TimeSeriesSource, rPortfolio.TrackRecord.Source);
+                retMsg.AddData(TMessageData.TIME_SERIES_SOURCE, rPortfolio.TrackRecord.Source);
             }
 
             return retMsg;

@@ -457,7 +457,7 @@ namespace BelteTro
             // need to load the selected frequency as this is where the time series data are stored.
             EnumData eFreq = LoadSingleScenarioVariableFromCasefile<EnumData>(TScenarioParameterID.SelectedFrequency);
             // Annual is assumed when the file has no stored SelectedFrequency.
-            TFrequency frequency = TFrequency.Annual;
+            TFrequency frequency = TFrequency.Yearly;
             if (eFreq != null)
                 frequency = (TFrequency)eFreq.Value;
 
@@ -508,7 +508,7 @@ namespace BelteTro
 
             // need to load the selected frequency as this is where the time series data are stored.
             EnumData eFreq = LoadSingleScenarioVariableFromCasefile<EnumData>(TScenarioParameterID.SelectedFrequency);
-            TFrequency frequency = TFrequency.Annual;
+            TFrequency frequency = TFrequency.Yearly;
             if (eFreq != null)
                 frequency = (TFrequency)eFreq.Value;
 
@@ -801,7 +801,7 @@ namespace BelteTro
                 newCons.Identifier = Convert.ToInt32((long)key);
                 newCons.AddActiveScenario(TScenarioID.Default);
                 newCons.Type = TConstraintType.CashAllocationConstraint;
-                newCons.Operator = TConstraintOperator.GreaterThanOrEqualTo;
+                newCons.Operator = TConstraintOperator.eGreaterThanOrEqualTo;
                 newCons.ValueType = TConstraintValueType.Percent;
                 newCons.Value = 1;
                 // The added constraint is active only in the Default scenario and requires cash to

@@ -62,39 +62,39 @@ namespace BelteTro
                 m_Attributes[2] = new BrowserAttribute();
                 m_Attributes[2].Name = "AssetClass";
                 m_Attributes[2].Type = StringType;
-                m_Attributes[2].EnumType = TBrowserAttribute.ASSET_CLASS;
+                m_Attributes[2].EnumType = TBrowserAttribute.AssetClass;
 
                 m_Attributes[3] = new BrowserAttribute();
                 m_Attributes[3].Name = "Country";
                 m_Attributes[3].Type = StringType;
-                m_Attributes[3].EnumType = TBrowserAttribute.COUNTRY;
+                m_Attributes[3].EnumType = TBrowserAttribute.Country;
 
                 m_Attributes[4] = new BrowserAttribute();
                 m_Attributes[4].Name = "Currency";
                 m_Attributes[4].Type = StringType;
-                m_Attributes[4].EnumType = TBrowserAttribute.CURRENCY;
+                m_Attributes[4].EnumType = TBrowserAttribute.Currency;
 
                 m_Attributes[5] = new BrowserAttribute();
                 m_Attributes[5].Name = "DenominatedCurrency";
                 m_Attributes[5].Type = StringType;
-                m_Attributes[5].EnumType = TBrowserAttribute.DENOMINATED_CURRENCY;
+                m_Attributes[5].EnumType = TBrowserAttribute.DenominatedCurrency;
 
                 m_Attributes[6] = new BrowserAttribute();
                 m_Attributes[6].Name = "CountryBlock";
                 m_Attributes[6].Type = StringType;
-                m_Attributes[6].EnumType = TBrowserAttribute.COUNTRY_BLOCK;
+                m_Attributes[6].EnumType = TBrowserAttribute.CountryBlock;
 
                 m_Attributes[7] = new BrowserAttribute();
                 m_Attributes[7].Name = "CurrencyBlock";
                 m_Attributes[7].Type = StringType;
-                m_Attributes[7].EnumType = TBrowserAttribute.CURRENCY_BLOCK;
+                m_Attributes[7].EnumType = TBrowserAttribute.CurrencyBlock;
 
                 m_Attributes[8] = new BrowserAttribute();
                 m_Attributes[8].Name = "Frequency";
                 // Frequency is stored as an integer and exposed as TFrequency, so the readers
                 // convert it through Utility.IntToFrequency.
                 m_Attributes[8].Type = typeof(TFrequency);
-                m_Attributes[8].EnumType = TBrowserAttribute.FREQUENCY;
+                m_Attributes[8].EnumType = TBrowserAttribute.Frequency;
 
                 Int64 I64 = 0;
 
@@ -108,12 +108,12 @@ namespace BelteTro
                 // FirstTime and LastTime are stored as 8-byte blobs holding DateTime.ToBinary
                 // values, not as SQL dates.
                 m_Attributes[10].Type = DateTime.Now.GetType();
-                m_Attributes[10].EnumType = TBrowserAttribute.FIRST_TIME;
+                m_Attributes[10].EnumType = TBrowserAttribute.FirstTime;
 
                 m_Attributes[11] = new BrowserAttribute();
                 m_Attributes[11].Name = "LastTime";
                 m_Attributes[11].Type = DateTime.Now.GetType();
-                m_Attributes[11].EnumType = TBrowserAttribute.LAST_TIME;
+                m_Attributes[11].EnumType = TBrowserAttribute.LastTime;
 
                 m_Attributes[12] = new BrowserAttribute();
                 m_Attributes[12].Name = "Blob_ID";
@@ -245,7 +245,7 @@ namespace BelteTro
             {
                 // SOURCE is not a database column, so it is left out of the SELECT; the value
                 // comes from m_Source instead.
-                if (iter.GetAttributeNameEnum() != TBrowserAttribute.SOURCE)
+                if (iter.GetAttributeNameEnum() != TBrowserAttribute.Source)
                 {
                     // Attribute names go straight into the SQL text, so each must be a valid
                     // TS_Info column name.
@@ -280,7 +280,7 @@ namespace BelteTro
                         newObject[Attributenum] = Utility.IntToFrequency((int)(long)(Reader.GetValue(Attributenum)));
                     }
                     // Special case of source
-                    else if (Attributes[Attributenum].GetAttributeNameEnum() == TBrowserAttribute.SOURCE)
+                    else if (Attributes[Attributenum].GetAttributeNameEnum() == TBrowserAttribute.Source)
                     {
                         newObject[Attributenum] = m_Source;
                     }

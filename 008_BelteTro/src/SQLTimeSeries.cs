@@ -264,10 +264,10 @@ namespace BelteTro
 
             // Now initiate Meta-data dictionary
             m_Metadata.Add(TTimeSeriesMetadata.SERIES_CODE, m_SeriesName);
-            m_Metadata.Add(TTimeSeriesMetadata.FREQUENCY, Utility.IntToFrequency(m_Frequency));
-            m_Metadata.Add(TTimeSeriesMetadata.START_DATE, m_StartDate);
-            m_Metadata.Add(TTimeSeriesMetadata.END_DATE, m_EndDate);
-            m_Metadata.Add(TTimeSeriesMetadata.DENOMINATED_CURRENCY, m_DenominatedCurrency);
+            m_Metadata.Add(TTimeSeriesMetadata.Frequency, Utility.IntToFrequency(m_Frequency));
+            m_Metadata.Add(TTimeSeriesMetadata.StartDate, m_StartDate);
+            m_Metadata.Add(TTimeSeriesMetadata.EndDate, m_EndDate);
+            m_Metadata.Add(TTimeSeriesMetadata.DenominatedCurrency, m_DenominatedCurrency);
         }
         //***************************************************************************
         //********* Open

@@ -96,10 +96,10 @@ namespace BelteTro {
             // Each registration tells the shared validator which data fields a subject and action
             // pair needs and of what type. The third Triplet argument appears to mark a field as
             // required; for example Min and Max pass false.
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioVariables, TMessageAction.Get, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ScenarioParameterID, typeof(TScenarioParameterID), true));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.TScenarioVariables, TMessageAction.Get, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ScenarioParameterID, typeof(TScenarioParameterID), true));
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetScenarioVariable));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioVariables, TMessageAction.Set, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ScenarioParameterID, typeof(TScenarioParameterID), true), new MessageValidator.Triplet(TMessageData.Data, typeof(ObjectModelData), true));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.TScenarioVariables, TMessageAction.Set, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ScenarioParameterID, typeof(TScenarioParameterID), true), new MessageValidator.Triplet(TMessageData.Data, typeof(ObjectModelData), true));
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageCreateOrSetConstraint));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.Constraint, TMessageAction.Create, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ConstraintType, typeof(TConstraintType), true), new MessageValidator.Triplet(TMessageData.ConstraintOperator, typeof(TConstraintOperator), true), new MessageValidator.Triplet(TMessageData.ConstraintValue, typeof(double), true), new MessageValidator.Triplet(TMessageData.ConstraintValueType, typeof(TConstraintValueType), true));
@@ -505,7 +505,7 @@ namespace BelteTro {
         private Message MessageGetScenarioVariable(Message m) {
             Message rc = Message.NotHandledMessage;
             ObjectModelData omd;
-            if (m.Subject == TMessageSubject.ScenarioVariables && m.Action == TMessageAction.Get) {
+            if (m.Subject == TMessageSubject.TScenarioVariables && m.Action == TMessageAction.Get) {
                 rc = new Message();
                 rc.Action = m.Action;
                 rc.Subject = m.Subject;
@@ -517,14 +517,14 @@ namespace BelteTro {
                 // scenario, or creates the entry there. So a null result only comes from the
                 // lookup returning no object.
                 if (omd == null) {
-                    rc.Code = TMessageResponseCode.Failed;
+                    rc.Code = TMessageResponseCode.Error;
                 } else if (omd.Dirty) {
                     // Dirty data is still attached, so callers can show it while knowing it is not
                     // current.
                     rc.Code = TMessageResponseCode.MissingData;
                     rc.AddData(TMessageData.Data, omd);
                 } else {
-                    rc.Code = TMessageResponseCode.Successful;
+                    rc.Code = TMessageResponseCode.Success;
                     rc.AddData(TMessageData.Data, omd);
                 }
             }
@@ -535,7 +535,7 @@ namespace BelteTro {
         public Message MessageSetScenarioVariable(Message m) {
             Message rc = Message.NotHandledMessage;
 
-            if (m.Subject == TMessageSubject.ScenarioVariables && m.Action == TMessageAction.Set) {
+            if (m.Subject == TMessageSubject.TScenarioVariables && m.Action == TMessageAction.Set) {
 
                 TScenarioParameterID pid = (TScenarioParameterID)m.GetData(TMessageData.ScenarioParameterID);
                 // Validation comes before any change, so a rejected value leaves the catalog
@@ -544,7 +544,7 @@ namespace BelteTro {
                 bool b = m_OMDValidator.ValidateData(pid, m.GetData(TMessageData.Data));
                 if (b) {
                     rc = new Message(m);
-                    rc.Code = TMessageResponseCode.Successful;
+                    rc.Code = TMessageResponseCode.Success;
                     TScenarioID s = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                     TScenarioParameterID id = (TScenarioParameterID)m.GetData(TMessageData.ScenarioParameterID);
 
@@ -643,7 +643,7 @@ namespace BelteTro {
                 m_Constraints[id] = newC;
 
                 rc = new Message(m);
-                rc.Code = TMessageResponseCode.Successful;
+                rc.Code = TMessageResponseCode.Success;
                 rc.SetData(TMessageData.ConstraintID, id);
             }
 
@@ -661,7 +661,7 @@ namespace BelteTro {
                     // not remove the entry from the collection itself.
                     m_Constraints[id].Destroy();
 
-                    rc = new Message(TMessageResponseCode.Successful);
+                    rc = new Message(TMessageResponseCode.Success);
                     rc.Action = m.Action;
                     rc.Subject = m.Subject;
                 } else {
@@ -728,7 +728,7 @@ namespace BelteTro {
                     }
                 }
 
-                rc = new Message(TMessageResponseCode.Successful);
+                rc = new Message(TMessageResponseCode.Success);
                 rc.Subject = m.Subject;
                 rc.Action = m.Action;
                 rc.AddData(TMessageData.ConstraintID, ids);
@@ -928,7 +928,7 @@ namespace BelteTro {
                         constraint.Max = maxVal;
                         m_MinMaxConstraints.Add(minMaxKey, constraint, false);
 
-                        rc = new Message(TMessageResponseCode.Successful);
+                        rc = new Message(TMessageResponseCode.Success);
                     } else {
                         rc = new ErrorMessage(TMessageErrorCode.InvalidAssetIdentifier, "The asset " + assetKey + " does not exist");
                     }
@@ -959,7 +959,7 @@ namespace BelteTro {
                         m_MinMaxConstraints[minMaxKey].Max = (double)m.GetData(TMessageData.Max);
                     }
 
-                    rc = new Message(TMessageResponseCode.Successful);
+                    rc = new Message(TMessageResponseCode.Success);
                 } else {
                     rc = new ErrorMessage(TMessageErrorCode.PreConditionFailed, "No Min/Max Constraint exists for asset " + assetKey);
                 }
@@ -994,7 +994,7 @@ namespace BelteTro {
                     maxs.Add(constraint.Max);
                 }
 
-                response.Code = TMessageResponseCode.Successful;
+                response.Code = TMessageResponseCode.Success;
                 response.AssetIDs = IDs;
                 response.AssetDisplayNames = names;
                 response.Maxs = maxs;
@@ -1024,7 +1024,7 @@ namespace BelteTro {
                     if (m_SimulationMatrices[key].Dirty) {
                         rc.Code = TMessageResponseCode.MissingData;
                     } else {
-                        rc.Code = TMessageResponseCode.Successful;
+                        rc.Code = TMessageResponseCode.Success;
                     }
                     rc.AddData(TMessageData.Data, m_SimulationMatrices[key]);
                 } else {
@@ -1055,7 +1055,7 @@ namespace BelteTro {
                     m_DataStorageDictionary.Add(dataKey, data);
                 }
 
-                mRc = new Message(TMessageResponseCode.Successful);
+                mRc = new Message(TMessageResponseCode.Success);
                 mRc.Subject = m.Subject;
                 mRc.Action = m.Action;
             }
@@ -1076,7 +1076,7 @@ namespace BelteTro {
 
                 // A missing key is reported as an error instead of returning null data.
                 if (m_DataStorageDictionary.ContainsKey(dataKey)) {
-                    mRc = new Message(TMessageResponseCode.Successful);
+                    mRc = new Message(TMessageResponseCode.Success);
                     mRc.Subject = m.Subject;
                     mRc.Action = m.Action;
                     mRc.AddData(TMessageData.Data, m_DataStorageDictionary[dataKey]);
@@ -1112,7 +1112,7 @@ namespace BelteTro {
                         rc = new Message();
                         rc.Action = m.Action;
                         rc.Subject = m.Subject;
-                        rc.Code = TMessageResponseCode.Successful;
+                        rc.Code = TMessageResponseCode.Success;
                         rc.AddData(TMessageData.Data, blVs);
                         break;
                     }
@@ -1125,7 +1125,7 @@ namespace BelteTro {
                         rc = new Message();
                         rc.Action = m.Action;
                         rc.Subject = m.Subject;
-                        rc.Code = TMessageResponseCode.Successful;
+                        rc.Code = TMessageResponseCode.Success;
                         break;
                     }
                     case (TMessageAction.Set): {
@@ -1138,7 +1138,7 @@ namespace BelteTro {
                         rc = new Message();
                         rc.Action = m.Action;
                         rc.Subject = m.Subject;
-                        rc.Code = TMessageResponseCode.Successful;
+                        rc.Code = TMessageResponseCode.Success;
                         break;
                     }
                     // Actions other than Create, Clear and Set still reply with NotHandled, even
@@ -1163,7 +1163,7 @@ namespace BelteTro {
             // The default, NotSet, is returned when the lookup fails or the stored enum is not of
             // the expected enum type.
             activeRiskEstimation = TAssetRiskEstimates.NotSet;
-            if (rc.Code == TMessageResponseCode.Successful) {
+            if (rc.Code == TMessageResponseCode.Success) {
                 if (riskType.Type == typeof(TAssetRiskEstimates)) {
                     activeRiskEstimation = (TAssetRiskEstimates)riskType.Value.Value;
                 }
@@ -1178,7 +1178,7 @@ namespace BelteTro {
             // The default, NotSet, is returned when the lookup fails or the stored enum is not of
             // the expected enum type.
             activeReturnEstimation = TAssetReturnEstimates.NotSet;
-            if (rc.Code == TMessageResponseCode.Successful) {
+            if (rc.Code == TMessageResponseCode.Success) {
                 if (retType.Type == typeof(TAssetReturnEstimates)) {
                     activeReturnEstimation = (TAssetReturnEstimates)retType.Value.Value;
                 }
@@ -1193,7 +1193,7 @@ namespace BelteTro {
             // Monthly is the frequency returned when the lookup fails or the stored enum is of
             // another type.
             freq = TFrequency.Monthly;
-            if (rc.Code == TMessageResponseCode.Successful) {
+            if (rc.Code == TMessageResponseCode.Success) {
                 if (activeFrequency.Type == typeof(TFrequency)) {
                     freq = (TFrequency)activeFrequency.Value.Value;
                 }

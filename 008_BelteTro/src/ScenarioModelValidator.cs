@@ -25,7 +25,7 @@ namespace BelteTro
             m_ValidationDictionary.Add(TScenarioParameterID.BACKGROUND_LTV, ValidateDoubleData);
             m_ValidationDictionary.Add(TScenarioParameterID.BETA_ENTRY_POINT, ValidateDoubleDataRange_Zero2One);            	
             m_ValidationDictionary.Add(TScenarioParameterID.CAPACITY_SCALING_BETA, ValidateDoubleDataRange_Zero2One);            	
-            m_ValidationDictionary.Add(TScenarioParameterID.END_DATE, ValidateDoubleData);
+            m_ValidationDictionary.Add(TScenarioParameterID.EndDate, ValidateDoubleData);
             m_ValidationDictionary.Add(TScenarioParameterID.END_DATE_OFFSET_IN_MONTHS, ValidateDoubleData);
             m_ValidationDictionary.Add(TScenarioParameterID.FORWARD_ESTIMATE_BOOST, ValidateDoubleData);            	
             m_ValidationDictionary.Add(TScenarioParameterID.FORWARD_ESTIMATE_ERROR_BOOST, ValidateDoubleData);            	
@@ -73,7 +73,7 @@ namespace BelteTro
             m_ValidationDictionary.Add(TScenarioParameterID.SALE_COMMISSION, ValidateDoubleData);            
             m_ValidationDictionary.Add(TScenarioParameterID.SERVICE_FEE, ValidateDoubleData);            
             m_ValidationDictionary.Add(TScenarioParameterID.SRI, ValidateDoubleData);		    
-            m_ValidationDictionary.Add(TScenarioParameterID.START_DATE, ValidateDoubleData);
+            m_ValidationDictionary.Add(TScenarioParameterID.StartDate, ValidateDoubleData);
             m_ValidationDictionary.Add(TScenarioParameterID.START_DATE_OFFSET_IN_MONTHS, ValidateDoubleData);
             m_ValidationDictionary.Add(TScenarioParameterID.TAC_ALLOCATION, ValidateDoubleData);
             m_ValidationDictionary.Add(TScenarioParameterID.TAC_RETURN, ValidateDoubleData);
@@ -98,13 +98,13 @@ namespace BelteTro
             m_ValidationDictionary.Add(TScenarioParameterID.SCENARIO_DESCRIPTION, ValidateStringData);
             m_ValidationDictionary.Add(TScenarioParameterID.SCENARIO_COMMENT, ValidateStringData);
             m_ValidationDictionary.Add(TScenarioParameterID.BENCHMARK_NAME, ValidateStringData);
-            m_ValidationDictionary.Add(TScenarioParameterID.BASE_CURRENCY, ValidateStringData);
+            m_ValidationDictionary.Add(TScenarioParameterID.BaseCurrency, ValidateStringData);
             m_ValidationDictionary.Add(TScenarioParameterID.DATASET_NAME, ValidateStringData);
             m_ValidationDictionary.Add(TScenarioParameterID.CAPACITY_SCALING_CURVE_NAME, ValidateStringData);
             m_ValidationDictionary.Add(TScenarioParameterID.HEDGE_FUND_STRATEGY_NAME, ValidateStringData);
             m_ValidationDictionary.Add(TScenarioParameterID.RISK_FREE_ASSET_NAME, ValidateStringData);
-            m_ValidationDictionary.Add(TScenarioParameterID.REPORT_TITLE, ValidateStringData);
-            m_ValidationDictionary.Add(TScenarioParameterID.REPORT_SUBTITLE, ValidateStringData);
+            m_ValidationDictionary.Add(TScenarioParameterID.ReportTitle, ValidateStringData);
+            m_ValidationDictionary.Add(TScenarioParameterID.ReportSubtitle, ValidateStringData);
             m_ValidationDictionary.Add(TScenarioParameterID.REPORT_FOOTER, ValidateStringData);
             m_ValidationDictionary.Add(TScenarioParameterID.EXPORT_FILE_NAME, ValidateStringData);
             m_ValidationDictionary.Add(TScenarioParameterID.LAST_MODIFIED_BY, ValidateStringData);
@@ -139,10 +139,10 @@ namespace BelteTro
             m_ValidationDictionary.Add(TScenarioParameterID.LAST_CALCULATION_DATE, ValidateDateData);
             m_ValidationDictionary.Add(TScenarioParameterID.DATASET_END_DATE, ValidateDateData);
             m_ValidationDictionary.Add(TScenarioParameterID.GENERIC_REAL_ESTATE_TYPE, ValidateEnumData);
-            m_ValidationDictionary.Add(TScenarioParameterID.RETURN_TYPE, ValidateEnumData);
+            m_ValidationDictionary.Add(TScenarioParameterID.ReturnType, ValidateEnumData);
             m_ValidationDictionary.Add(TScenarioParameterID.RISK_MEASURE, ValidateEnumData);
             m_ValidationDictionary.Add(TScenarioParameterID.CAPACITY_SCALING_TYPE, ValidateEnumData);
-            m_ValidationDictionary.Add(TScenarioParameterID.OPTIMIZATION_TYPE, ValidateEnumData);
+            m_ValidationDictionary.Add(TScenarioParameterID.OptimizationType, ValidateEnumData);
             m_ValidationDictionary.Add(TScenarioParameterID.OPTIMIZATION_OBJECTIVE, ValidateEnumData);
             m_ValidationDictionary.Add(TScenarioParameterID.FORWARD_ESTIMATE_TYPE, ValidateEnumData);
             m_ValidationDictionary.Add(TScenarioParameterID.HEDGE_FUND_MODEL_TYPE, ValidateEnumData);
@@ -164,8 +164,8 @@ namespace BelteTro
             m_ValidationDictionary.Add(TScenarioParameterID.PRIVATE_EQUITY_MODEL_TYPE, ValidateEnumData);
             m_ValidationDictionary.Add(TScenarioParameterID.BENCHMARK_TYPE, ValidateEnumData);
             m_ValidationDictionary.Add(TScenarioParameterID.SCENARIO_TYPE, ValidateEnumData);
-            m_ValidationDictionary.Add(TScenarioParameterID.BLACK_LITTERMAN_VIEWS, ValidateBlackLittermanViews);
-            m_ValidationDictionary.Add(TScenarioParameterID.OPTIMAL_PORTFOLIOS, ValidateOptimalPortfolios);            	
+            m_ValidationDictionary.Add(TScenarioParameterID.BlackLittermanViews, ValidateBlackLittermanViews);
+            m_ValidationDictionary.Add(TScenarioParameterID.OptimalPortfolios, ValidateOptimalPortfolios);            	
             m_ValidationDictionary.Add(TScenarioParameterID.PUBLIC_SECURITY_BALANCE, ValidateStringCollectionDataWithLongKey);
             m_ValidationDictionary.Add(TScenarioParameterID.FEASIBLE_PORTFOLIOS_CALCULATION_TYPE, ValidateStringCollectionDataWithStringKey);
             m_ValidationDictionary.Add(TScenarioParameterID.FEASIBLE_PORTFOLIOS_CALCULATION_BASE, ValidateStringCollectionDataWithStringKey);

@@ -105,7 +105,7 @@ namespace BelteTro
             {
                 // Every data object must have a FREQUENCY metadata entry holding a TFrequency, or
                 // this cast fails.
-                ModelOutput.OutputQueue.Enqueue("\t\t" + (TFrequency)iter.GetMetadata()[BelteTroTypes.TTimeSeriesMetadata.FREQUENCY]);
+                ModelOutput.OutputQueue.Enqueue("\t\t" + (TFrequency)iter.GetMetadata()[BelteTroTypes.TTimeSeriesMetadata.Frequency]);
             }
         }
 

@@ -49,22 +49,22 @@ namespace BelteTro
             m_MessageHandlers.Add(MessageSelectTimeSeriesAsAsset);
             m_Model.MessageValidator.AddToValidator(
                 (TMessageSubject)TMessageSubject.TimeSeries,
-                TMessageAction.Read,
+                TMessageAction.TRead,
                 new MessageValidator.Triplet(TMessageData.Name, typeof(string), true),
-                new MessageValidator.Triplet(TMessageData.TimeSeriesSource, typeof(TTimeSeriesSource), true));
+                new MessageValidator.Triplet(TMessageData.TIME_SERIES_SOURCE, typeof(TTimeSeriesSource), true));
             m_MessageHandlers.Add(MessageLoadTimeSeriesFromSource);
             m_Model.MessageValidator.AddToValidator(
                 (TMessageSubject)TMessageSubject.TimeSeriesModel,
                 TMessageAction.Load,
                 new MessageValidator.Triplet(TMessageData.Object, typeof(TTimeSeriesSource), true),
                 new MessageValidator.Triplet(TMessageData.Value, typeof(string), true),
-                new MessageValidator.Triplet(TMessageData.TimeSeriesSource, typeof(TTimeSeriesSourceType), true));
+                new MessageValidator.Triplet(TMessageData.TIME_SERIES_SOURCE, typeof(TTimeSeriesSourceType), true));
             // This and the next two handlers all use the View subject and are told apart only by
             // action (Read, Export, OverwriteCheck).
             m_MessageHandlers.Add(MessageGetTimeSeriesList);
             m_Model.MessageValidator.AddToValidator(
                 (TMessageSubject)TMessageSubject.View,
-                TMessageAction.Read);
+                TMessageAction.TRead);
             m_MessageHandlers.Add(MessageExportSelectedTimeSeries);
             m_Model.MessageValidator.AddToValidator(
                 (TMessageSubject)TMessageSubject.View,
@@ -103,11 +103,11 @@ namespace BelteTro
         {
             Message response = Message.NotHandledMessage;
             TMessageSubject s = m.Subject;
-            if((int)s == (int)TMessageSubject.TimeSeries && m.Action == TMessageAction.Read)
+            if((int)s == (int)TMessageSubject.TimeSeries && m.Action == TMessageAction.TRead)
             {
                 response = new Message();
                 response.Code = TMessageResponseCode.Success;
-                response.AddData(TMessageData.Object, SelectTimeSeriesAsAsset(new TimeSeries.Key((string)m.GetData(TMessageData.Name), (TTimeSeriesSource)m.GetData(TMessageData.TimeSeriesSource))));
+                response.AddData(TMessageData.Object, SelectTimeSeriesAsAsset(new TimeSeries.Key((string)m.GetData(TMessageData.Name), (TTimeSeriesSource)m.GetData(TMessageData.TIME_SERIES_SOURCE))));
             }
 
             return response;
@@ -125,7 +125,7 @@ namespace BelteTro
                 // before anything else.
                 m_CachedMessageGetTimeSeriesList = null;
                 /** Add/update time series source in scenario **/
-                TimeSeriesSourceKey source_key = new TimeSeriesSourceKey((TTimeSeriesSource)m.GetData(TMessageData.Object), (TTimeSeriesSourceType)m.GetData(TMessageData.TimeSeriesSource));
+                TimeSeriesSourceKey source_key = new TimeSeriesSourceKey((TTimeSeriesSource)m.GetData(TMessageData.Object), (TTimeSeriesSourceType)m.GetData(TMessageData.TIME_SERIES_SOURCE));
                 StringData source_location = new StringData((string)m.GetData(TMessageData.Value));
                 // The source collection is created on first use so the indexer below always has a
                 // collection to write into; assigning by key replaces an earlier location for the
@@ -231,7 +231,7 @@ namespace BelteTro
             // The cache is used only for unfiltered requests; a Factor request always rebuilds
             // from the browsers.
             bool cache_results = false;
-            if ((int)m.Subject == (int)TMessageSubject.View && m.Action == TMessageAction.Read)
+            if ((int)m.Subject == (int)TMessageSubject.View && m.Action == TMessageAction.TRead)
             {
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
@@ -242,7 +242,7 @@ namespace BelteTro
                 EnumData freq_enum;
                 // Factor results are kept only when their frequency equals the scenario frequency;
                 // the unfiltered branch keeps every frequency.
-                m_Model.ScenarioModel.ScenarioLookup(m.ScenarioID, TScenarioParameterID.Frequency, out freq_enum);
+                m_Model.ScenarioModel.ScenarioLookup(m.ScenarioID, TScenarioParameterID.kFrequency, out freq_enum);
                 TFrequency freq = (TFrequency)freq_enum.Value.Value;
 
                 TBrowserAttribute? attKey = null;
@@ -319,7 +319,7 @@ namespace BelteTro
                     // either key get the same list.
                     response.AddData(TMessageData.Name, longNames);
                     response.AddData(TMessageData.Object, categories);
-                    response.AddData(TMessageData.TimeSeriesSource, sources);
+                    response.AddData(TMessageData.TIME_SERIES_SOURCE, sources);
                     response.AddData(TMessageData.Value, descriptiveNames);
                     response.AddData(TMessageData.TimeSeriesModelIDs, modelIDs);
                     response.AddData(TMessageData.StartDate, startDates);
@@ -347,7 +347,7 @@ namespace BelteTro
                     response.AddData(TMessageData.TimeSeriesLongNames, m_CachedMessageGetTimeSeriesList.GetData(TMessageData.TimeSeriesLongNames));
                     response.AddData(TMessageData.Name, m_CachedMessageGetTimeSeriesList.GetData(TMessageData.Name));
                     response.AddData(TMessageData.Object, m_CachedMessageGetTimeSeriesList.GetData(TMessageData.Object));
-                    response.AddData(TMessageData.TimeSeriesSource, m_CachedMessageGetTimeSeriesList.GetData(TMessageData.TimeSeriesSource));
+                    response.AddData(TMessageData.TIME_SERIES_SOURCE, m_CachedMessageGetTimeSeriesList.GetData(TMessageData.TIME_SERIES_SOURCE));
                     response.AddData(TMessageData.Value, m_CachedMessageGetTimeSeriesList.GetData(TMessageData.Value));
                     response.AddData(TMessageData.TimeSeriesModelIDs, m_CachedMessageGetTimeSeriesList.GetData(TMessageData.TimeSeriesModelIDs));
                     response.AddData(TMessageData.StartDate, m_CachedMessageGetTimeSeriesList.GetData(TMessageData.StartDate));

@@ -455,7 +455,7 @@ namespace BelteTro
                     return 12;
                 case TFrequency.Quarterly:
                     return 4;
-                case TFrequency.Annually:
+                case TFrequency.Yearly:
                     return 1;
                 default:
                     break;
@@ -505,7 +505,7 @@ namespace BelteTro
                 case 4:
                     return TFrequency.Quarterly;
                 case 1:
-                    return TFrequency.Annually;
+                    return TFrequency.Yearly;
                 default:
                     break;
             }
@@ -541,7 +541,7 @@ namespace BelteTro
                     endDate = inputDate.AddMonths(numFrequencies * 3);
                     ValidateMonthlyDate(ref endDate);
                     break;
-                case TFrequency.Annually:
+                case TFrequency.Yearly:
                     endDate = inputDate.AddYears(numFrequencies);
                     ValidateAnnualDate(ref  endDate);
                     break;
@@ -616,7 +616,7 @@ namespace BelteTro
             }
             else if (f == "Yearly")
             {
-                return TFrequency.Annually;
+                return TFrequency.Yearly;
             }
             else if (f == "Quarterly")
             {
@@ -1279,7 +1279,7 @@ namespace BelteTro
                     {
                         // Add the Frequency for it
                         System.Xml.XmlElement multiYearFreq = node.OwnerDocument.CreateElement(TCashFlowParameterType.MultiYearFrequency.ToString());
-                        multiYearFreq.InnerText = TFrequency.Annually.ToString();
+                        multiYearFreq.InnerText = TFrequency.Yearly.ToString();
                         System.Xml.XmlNode importNode = multiYearFreq.OwnerDocument.ImportNode(multiYearFreq, true);
                         foreach (System.Xml.XmlNode nod in node)
                         {
@@ -1319,7 +1319,7 @@ namespace BelteTro
             riskDecomp = TAssetAttributeType.RiskDecomp;
             rSquared = TAssetAttributeType.RSquared;
             intercept = TAssetAttributeType.Intercept;
-            tIntercept = TAssetAttributeType.TIntercept;
+            tIntercept = TAssetAttributeType.Intercept;
             residualRiskDecomp = TAssetAttributeType.ResidualRiskDecomp;
             returnAttribution = TAssetAttributeType.ReturnAttribution;
             interceptReturnAttribution = TAssetAttributeType.ReturnAttributionIntercept;
@@ -1332,7 +1332,7 @@ namespace BelteTro
                     riskDecomp = TAssetAttributeType.RiskDecompFB;
                     rSquared = TAssetAttributeType.RSquaredFB;
                     intercept = TAssetAttributeType.InterceptFB;
-                    tIntercept = TAssetAttributeType.TInterceptFB;
+                    tIntercept = TAssetAttributeType.InterceptFB;
                     residualRiskDecomp = TAssetAttributeType.ResidualRiskDecompFB;
                     returnAttribution = TAssetAttributeType.ReturnAttributionFB;
                     interceptReturnAttribution = TAssetAttributeType.ReturnAttributionInterceptFB;
@@ -1344,7 +1344,7 @@ namespace BelteTro
                     riskDecomp = TAssetAttributeType.RiskDecompH;
                     rSquared = TAssetAttributeType.RSquaredH;
                     intercept = TAssetAttributeType.InterceptH;
-                    tIntercept = TAssetAttributeType.TInterceptH;
+                    tIntercept = TAssetAttributeType.InterceptH;
                     residualRiskDecomp = TAssetAttributeType.ResidualRiskDecompH;
                     returnAttribution = TAssetAttributeType.ReturnAttributionH;
                     interceptReturnAttribution = TAssetAttributeType.ReturnAttributionInterceptH;

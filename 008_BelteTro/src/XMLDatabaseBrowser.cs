@@ -301,7 +301,7 @@ namespace BelteTro
                                 // parser.
                                 dt = Utility.QuarterlyStringToDateTime(kvp.Value.GetObservationsRows()[0].GetObservationRows()[0].Time); 
                                 break;
-                            case TFrequency.Annually:
+                            case TFrequency.Yearly:
                                 dt = DateTime.Parse (kvp.Value.GetObservationsRows()[0].GetObservationRows()[0].Time);
                                 Utility.ValidateAnnualDate(ref dt);
                                 break;
@@ -329,7 +329,7 @@ namespace BelteTro
                             case TFrequency.Quarterly:
                                 dt = Utility.QuarterlyStringToDateTime(kvp.Value.GetObservationsRows()[0].GetObservationRows()[kvp.Value.GetObservationsRows()[0].GetObservationRows().Length - 1].Time); 
                                 break;
-                            case TFrequency.Annually:
+                            case TFrequency.Yearly:
                                 dt = DateTime.Parse(kvp.Value.GetObservationsRows()[0].GetObservationRows()[kvp.Value.GetObservationsRows()[0].GetObservationRows().Length - 1].Time);
                                 Utility.ValidateAnnualDate(ref dt);
                                 break;

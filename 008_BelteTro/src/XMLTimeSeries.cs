@@ -79,7 +79,7 @@ namespace BelteTro
                     case TFrequency.Quarterly:
                        dtTime = Utility.QuarterlyStringToDateTime(currentObervation.Time);
                        break; 
-                    case TFrequency.Annually:
+                    case TFrequency.Yearly:
                        dtTime = DateTime.Parse (currentObervation.Time);
                        Utility.ValidateAnnualDate(ref dtTime);
                        break; 
@@ -137,7 +137,7 @@ namespace BelteTro
                     case TFrequency.Quarterly:
                         rc = Utility.QuarterlyStringToDateTime(strTime); 
                         break;
-                    case TFrequency.Annually:
+                    case TFrequency.Yearly:
                         rc = DateTime.Parse (strTime);
                         Utility.ValidateAnnualDate(ref rc);
                         break;
@@ -181,7 +181,7 @@ namespace BelteTro
                     case TFrequency.Quarterly:
                        dtTime = Utility.QuarterlyStringToDateTime(currentObervation.Time);
                        break; 
-                    case TFrequency.Annually:
+                    case TFrequency.Yearly:
                        dtTime = DateTime.Parse (currentObervation.Time);
                        Utility.ValidateAnnualDate(ref dtTime);
                        break; 
@@ -216,7 +216,7 @@ namespace BelteTro
                     case TFrequency.Quarterly:
                         dtTime = Utility.QuarterlyStringToDateTime(currentObervation.Time);
                         break;
-                    case TFrequency.Annually:
+                    case TFrequency.Yearly:
                         dtTime = Utility.ValidateAnnualDate(DateTime.Parse(currentObervation.Time));
                         break;
                 }
@@ -260,7 +260,7 @@ namespace BelteTro
                     case TFrequency.Quarterly:
                         dtTime = Utility.QuarterlyStringToDateTime(currentObervation.Time);
                         break;
-                    case TFrequency.Annually:
+                    case TFrequency.Yearly:
                         dtTime = Utility.ValidateAnnualDate(DateTime.Parse(currentObervation.Time));
                         break;
                 }

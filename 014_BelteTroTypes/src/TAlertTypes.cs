@@ -62,7 +62,6 @@ namespace BelteTroTypes
         LoadCaseFileFailed = 41,
         DoYouWantToConvertLegacyFile = 42,
         TAlertTypes_Question = 43,
-        MissingMessageConfiguration = 44,
-        Error = ERROR
+        MissingMessageConfiguration = 44
     };
 }

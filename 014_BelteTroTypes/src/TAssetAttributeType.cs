@@ -290,14 +290,6 @@ namespace BelteTroTypes
         DefaultOthers1099TaxPercentage = 1466,
         DefaultStateAndLocalBondTaxPercentage = 1467,
         kAssetMktCapType = 1468,
-        STITLE = 1469,
-        ASSET_ATTRIBUTE_TYPE_TRANSACTION_COST = TransactionCost,
-        Name = NAME,
-        TIntercept = Intercept,
-        TInterceptFB = InterceptFB,
-        TInterceptH = InterceptH,
-        confidence = Confidence,
-        beta = Beta,
-        type = TYPE
+        STITLE = 1469
     }
 }

@@ -95,8 +95,6 @@ namespace BelteTroTypes
         AfterTaxImpliedReturns = 182,
         AfterTaxEquilibriumReturns = 183,
         BadParameter = 184,
-        raeHistorical = 185,
-        HISTORICAL_AFTERTAX = HistoricalAfterTax,
-        IMPLIED_AFTERTAX = ImpliedAfterTax
+        raeHistorical = 185
     }
 }

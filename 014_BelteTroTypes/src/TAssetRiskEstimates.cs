@@ -98,20 +98,6 @@ namespace BelteTroTypes
         doubleExponentialAfterTax = 235,
         expStudRatioAfterTax = 236,
         kAssetRiskEstimateTypeUndef = 237,
-        UNKNOWN = 238,
-        EXPONENTIAL_AFTERTAX = ExponentialAfterTax,
-        HISTORICAL_AFTERTAX = HistoricalAfterTax,
-        historical = Historical,
-        exponential = Exponential,
-        quiet = Quiet,
-        turbulent = Turbulent,
-        seriesThreshold = SeriesThreshold,
-        views = Views,
-        historicalAfterTax = HistoricalAfterTax,
-        exponentialAfterTax = ExponentialAfterTax,
-        quietAfterTax = QuietAfterTax,
-        turbulentAfterTax = TurbulentAfterTax,
-        seriesThresholdAfterTax = SeriesThresholdAfterTax,
-        viewsAfterTax = ViewsAfterTax
+        UNKNOWN = 238
     }
 }

@@ -35,16 +35,6 @@ namespace BelteTroTypes
         DescriptiveName = 1722,
         StartDate = 1723,
         EndDate = 1724,
-        CategoryFormula = 1725,
-        ASSET_CLASS = AssetClass,
-        COUNTRY = Country,
-        CURRENCY = Currency,
-        DENOMINATED_CURRENCY = DenominatedCurrency,
-        COUNTRY_BLOCK = CountryBlock,
-        CURRENCY_BLOCK = CurrencyBlock,
-        FREQUENCY = Frequency,
-        FIRST_TIME = FirstTime,
-        LAST_TIME = LastTime,
-        SOURCE = Source
+        CategoryFormula = 1725
     }
 }

@@ -48,7 +48,6 @@ namespace BelteTroTypes
         DefineConstraints = 1400,
         EditConstraints = 1401,
         DefineMinMaxBounds = 1402,
-        EditMinMaxBounds = 1403,
-        eNone = None
+        EditMinMaxBounds = 1403
     }
 }

@@ -21,9 +21,6 @@ namespace BelteTroTypes
         greatereq = 1358,
         lesseq = 1359,
         eq = 1360,
-        Equals = 1361,
-        EQUAL = Equal,
-        GreaterThanOrEqualTo = eGreaterThanOrEqualTo,
-        TCO_GreaterThanOrEqualTo = eGreaterThanOrEqualTo
+        Equals = 1361
     }
 }

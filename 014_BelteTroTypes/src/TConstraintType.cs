@@ -35,9 +35,6 @@ namespace BelteTroTypes
         group_relative_weight = 1326,
         utility = 1327,
         TCT_Return = 1328,
-        MeetBenchmark = 1329,
-        PORTFOLIO_CONSTRAINT = PortfolioConstraint,
-        ASSET_CONSTRAINT = AssetConstraint,
-        GROUP_CONSTRAINT = GroupConstraint
+        MeetBenchmark = 1329
     }
 }

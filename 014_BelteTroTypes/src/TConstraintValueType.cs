@@ -44,11 +44,6 @@ namespace BelteTroTypes
         max_risk = 1387,
         max_exp_ret = 1388,
         TCV_Relative = 1389,
-        AbsoluteValue = 1390,
-        WEIGHT = Weight,
-        RETURN = Return,
-        RISK = Risk,
-        weight = Weight,
-        beta = Beta
+        AbsoluteValue = 1390
     }
 }

@@ -63,7 +63,6 @@ namespace BelteTroTypes
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
         KES = 4217050,
         _OTHER = 4217051,
-        unknown = 4217052,
-        none = None
+        unknown = 4217052
     }
 }

@@ -56,16 +56,6 @@ namespace BelteTroTypes
         eDouble = 145,
         ShortDate = 146,
         Percentagedout = 147,
-        Percentagedout100 = 148,
-        Percentage = ePercentage,
-        kCurrency = Currency,
-        PERCENT = Percent,
-        dmPercent = tdmPercent,
-        kPercentage = ePercentage,
-        kInteger = Integer,
-        kDecimal = Decimal,
-        DisplayModeSwitchable = Switchable,
-        DisplayModeDecimal = Decimal,
-        General = eGeneral
+        Percentagedout100 = 148
     }
 }

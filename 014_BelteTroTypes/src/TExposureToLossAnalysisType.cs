@@ -17,7 +17,6 @@ namespace BelteTroTypes
         CONDITIONAL = 1908,
         JOINT = 1909,
         POSITIONAL = 1910,
-        BasicAnalysis = 1911,
-        VALUE_AT_RISK = ValueAtRisk
+        BasicAnalysis = 1911
     }
 }

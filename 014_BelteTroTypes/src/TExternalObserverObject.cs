@@ -88,13 +88,6 @@ namespace BelteTroTypes
         GroupDefinitionsCollection = 1878,
         ScenarioGroupDefinitionsCollection = 1879,
         ScenarioPortfolioAttributes = 1880,
-        ScenarioVariable = 1881,
-        kPortfolios = Portfolios,
-        ePortfolios = Portfolios,
-        ePortfolioAttributes = PortfolioAttributes,
-        ExternalObserverObjectAssetRiskEstimates = AssetRiskEstimates,
-        ExternalObserverObjectAssetCorrelations = AssetCorrelations,
-        PortfolioCollection = kPortfolioCollection,
-        TimeSeriesCollection = kTimeSeriesCollection
+        ScenarioVariable = 1881
     }
 }

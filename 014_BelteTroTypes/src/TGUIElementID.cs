@@ -2294,12 +2294,6 @@ namespace BelteTroTypes
         idLoadFromXMLFile = 1864,
         idSaveToXMLFile = 1865,
         idCashFlowAddRule = 1866,
-        idButtonCashFlowUpdateRule = 1867,
-        geeOptimizationType = OptimizationType,
-        geeOptimalPortfolioCount = OptimalPortfolioCount,
-        geOptimizationType = OptimizationType,
-        ePortfolios = Portfolios,
-        GuiElementID_DistributionChart = kDistribution_Chart,
-        GuiElementID_PortfoliosListbox = gEPortfoliosListBox
+        idButtonCashFlowUpdateRule = 1867
     }
 }

@@ -26,7 +26,6 @@ namespace BelteTroTypes
         RETURN_ERROR = 16,
         LinearConstraintViolated = 17,
         NotSymmetricOrNotPositiveDefinite = 18,
-        Optimal = 19,
-        NO_CURRENT_PORTFOLIO = NoCurrentPortfolio
+        Optimal = 19
     }
 }

@@ -38,8 +38,6 @@ namespace BelteTroTypes
         MVTrackingError = 29,
         MT = 30,
         MTVariance = 31,
-        SR = 32,
-        geMeanVariance = MeanVariance,
-        geMeanTrackingError = MeanTrackingError
+        SR = 32
     }
 }

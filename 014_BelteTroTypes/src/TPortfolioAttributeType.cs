@@ -731,20 +731,6 @@ namespace BelteTroTypes
         HigherStdDevError_3009 = 3675,
         VegaStdDevError_3010 = 3676,
         EfficientFrontierPortfolio_3004 = 3677,
-        DisplayOrder_3001 = 3678,
-        DISPLAY_ORDER = DisplayOrder,
-        kArithmeticMean = ARITHMETIC_MEAN,
-        kStandardDeviation = STANDARD_DEVIATION,
-        e_RealContributions = RealContributions,
-        e_NominalContributions = NominalContributions,
-        e_RealWealthPotential = RealWealthPotential,
-        e_NominalWealthPotential = NominalWealthPotential,
-        e_RealTargetWealthProbability = RealTargetWealthProbability,
-        e_NominalTargetWealthProbability = NominalTargetWealthProbability,
-        CumulativeReturns = TPortfolioAttributeType_CumulativeReturns,
-        Risk = risk,
-        standardDeviation = STANDARD_DEVIATION,
-        NominalWealth = e_NominalWealth,
-        RealWealth = e_RealWealth
+        DisplayOrder_3001 = 3678
     }
 }

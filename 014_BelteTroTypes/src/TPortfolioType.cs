@@ -41,8 +41,6 @@ namespace BelteTroTypes
         Ineffecient = 22,
         Full = 23,
         Benchmark = 24,
-        NormalPortfolio_0 = 25,
-        e_Regular = Regular,
-        PortfolioType_EfficientFrontier = EfficientFrontier
+        NormalPortfolio_0 = 25
     }
 }

@@ -18,10 +18,6 @@ namespace BelteTroTypes
         ExOlsMarket = 8,
         FactorBased = 9,
         Histor = 10,
-        None = 11,
-        StepWise = Stepwise,
-        eMultiple = Multiple,
-        eSingle = Single,
-        eStepwise = Stepwise
+        None = 11
     }
 }

@@ -28,6 +28,5 @@ namespace BelteTroTypes
         AuthorFaxNumber, //string:txtFax
         CurrencySymbol, //string:lblCurrencySymbol,
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
-        eClient2Name = Client2Name
     }
 }

@@ -57,10 +57,6 @@ namespace BelteTroTypes
         eidPortfolioAttributes = 346,
         ALL = 347,
         kScenarioEstimation = 348,
-        eCurrent = Current,
-        TScenarioID_Current = Current,
-        e_CurrentScenario = CurrentScenario,
-        SCENARIOID_DEFAULT = Default,
         CasefileSystemInformation = 349
     }
 }

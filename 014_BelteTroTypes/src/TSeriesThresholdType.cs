@@ -15,8 +15,7 @@ namespace BelteTroTypes
         Standard = 1503,
         Index = 1504,
         Absolute = 1505,
-        Percentile = 1506,
-        STANDARD_DEVIATION = StandardDeviation
+        Percentile = 1506
 
     }
 }

@@ -10,18 +10,11 @@ namespace BelteTroTypes
         EOHBootstrap=1402,
         BlockBootstrap=1403,
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
-        BOOTSTRAPPING = 1404,
         _default = 1405,
         ArithmeticAnnualized = 1406,
         Historical = 1407,
-        SimulationTypeMC = 1408,
         BootstrapParametric = 1409,
         Random = 1410,
-        Unnormalized = 1411,
-        MONTE_CARLO = MonteCarlo,
-        SimulationTypeBootstrap = Bootstrap,
-        SimulationTypeEOHBootstrap = EOHBootstrap,
-        SimulationTypeBlockBootstrap = BlockBootstrap,
-        Bootstrapping = BOOTSTRAPPING
+        Unnormalized = 1411
     }
 }

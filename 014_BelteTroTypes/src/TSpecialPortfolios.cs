@@ -16,9 +16,6 @@ namespace BelteTroTypes
         PerformConstraint = 4,
         PerformDataTable = 5,
         RiskReturn = 6,
-        not_special = 7,
-        benchmark = 8,
-        benchmark_two = 9,
         PortfolioIDPublicAssets = 10,
         PortfolioIDPrivateAssets = 11
     }

@@ -15,10 +15,6 @@ namespace BelteTroTypes
         SERIES_CODE = 1005,
         Name = 1006,
         SeriesName = 1007,
-        SeriesFrequency = 1008,
-        FREQUENCY = Frequency,
-        START_DATE = StartDate,
-        END_DATE = EndDate,
-        DENOMINATED_CURRENCY = DenominatedCurrency
+        SeriesFrequency = 1008
     }
 }

@@ -23,9 +23,6 @@ namespace BelteTroTypes
         WPA = 1113,
         economic = 1114,
         InternalLibrary = 1115,
-        TTimeSeriesSource_Local = 1116,
-        TS_ZENRIFEN = Zenrifen,
-        TS_CUSTOM = Custom,
-        TTimeSeriesSource_Zenrifen = Zenrifen
+        TTimeSeriesSource_Local = 1116
     }
 }

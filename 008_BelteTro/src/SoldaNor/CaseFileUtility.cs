@@ -30,12 +30,12 @@ namespace SoldaNor
             Message msg = new Message()
             {
                 Subject = TMessageSubject.AssetsMessage,
-                Action = TMessageAction.MessageAction_Add,
+                Action = TMessageAction.ADD,
             };
             msg.AddData(TMessageData.TimeSeriesID, timeSeriesID);
             // The source string must match a TTimeSeriesSource name exactly, because Enum.Parse is
             // case-sensitive here.
-            msg.AddData(TMessageData.TimeSeriesSource, Enum.Parse(typeof(TTimeSeriesSource), source));
+            msg.AddData(TMessageData.TIME_SERIES_SOURCE, Enum.Parse(typeof(TTimeSeriesSource), source));
             msg.AddData(TMessageData.DisplayOrder, displayOrder);
 
             return msg;
@@ -45,7 +45,7 @@ namespace SoldaNor
             Message msg = new AssetAttributeMessage()
             {
                 Subject = TMessageSubject.AssetAttributesMessage,
-                Action = TMessageAction.MessageAction_Set,
+                Action = TMessageAction.Set,
                 ScenarioID = scenarioID,
                 AssetName = assetID,
                 AttributeType = attributeType
@@ -153,13 +153,13 @@ namespace SoldaNor
             // then initialize the message.
             Message msg = new Message()
             {
-                Action = TMessageAction.MessageAction_Add,
+                Action = TMessageAction.ADD,
                 Subject = TMessageSubject.GroupDefinitionMessage
             };
             // add the values to the message as indicated to match the specification
             msg.AddData(TMessageData.StrongGroup, group.StrongGroup);
             msg.AddData(TMessageData.AssetID, assetIDs.ToArray());
-            msg.AddData(TMessageData.Weight, weights.ToArray());
+            msg.AddData(TMessageData.WEIGHT, weights.ToArray());
             msg.AddData(TMessageData.HardMin, hardMins.ToArray());
             msg.AddData(TMessageData.DisplayName, group.DisplayName);
 
@@ -172,7 +172,7 @@ namespace SoldaNor
         {
             AssetsMessage msg = new AssetsMessage()
             {
-                Action = TMessageAction.MessageAction_Delete
+                Action = TMessageAction.DELETE
             };
 
             msg.AssetNames.Add(assetId);
@@ -188,7 +188,7 @@ namespace SoldaNor
             Message msg = new MinMaxConstraintsMessage()
             {
                 Subject = TMessageSubject.MinMaxConstraintsMessage,
-                Action = TMessageAction.MessageAction_Set,
+                Action = TMessageAction.Set,
                 AssetID = assetID,
                 Min = min,
                 Max = max
