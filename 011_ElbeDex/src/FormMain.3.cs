@@ -14,7 +14,6 @@ using static WPA30Session.UserPreferences;
 using WPA30Licensing;
 using log4net;
 
-using ZenrifenLogging;
 using PostSharp.Aspects;
 using ZenrifenUtilities;
 

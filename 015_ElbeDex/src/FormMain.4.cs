@@ -22,7 +22,6 @@ using BelteTroTypes;
 using WPA30Licensing;
 using WPA30Messaging;
 using WPA30Session;
-using ZenrifenUtilities.TimeSeriesSQLiteRepository;
 using EvdeNor;
 using SoldaNor;
 using log4net;

@@ -6,7 +6,6 @@ using WPA30Messaging;
 using BelteTro;
 using BelteTroTypes;
 using WPA30Session;
-using WPA30Support;
 using EvdeNor.Datasets;
 namespace EvdeNor
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using WPA30Messaging;
 using BelteTroTypes;
 using WPA30Session;
-using WPA30Support;
 using EvdeNor.Datasets;
 namespace EvdeNor
 {

@@ -11,8 +11,6 @@ using DevExpress.XtraTreeList.Nodes;
 
 
 using WPA30Session;
-using ViewControllerCommon;
-using WPA30DataLoader;
 using WPA30Messaging;
 using BelteTroTypes;
 
@@ -298,7 +296,7 @@ namespace EvdeNor
                 msg.Subject = TMessageSubject.kRegisterExternalObserverRequest;
                 msg.Action = TMessageAction.kSetRequest;
 
-                msg.AddData(TMessageData.keCallbackID, TGUIElementID.ksXMLViewerPortfolioAttributesComponent);
+                msg.AddData(TMessageData.CallbackID, TGUIElementID.ksXMLViewerPortfolioAttributesComponent);
                 msg.AddData(TMessageData.keObserverObjectID, TExternalObserverObject.keOOMPortfolioAttributes);
                 msg.AddData(TMessageData.keNumeric, portfolio_id);
 
@@ -309,9 +307,9 @@ namespace EvdeNor
             {
                 // A failed reply, or a successful one without model data, removes the attribute
                 // element. A stale value is therefore never left in the tree.
-                if (m.Code == TMessageResponseCode.kSuccess && m.GetData(TMessageData.keObjectModelData) != null)
+                if (m.Code == TMessageResponseCode.Success && m.GetData(TMessageData.OBJECT_MODEL_DATA) != null)
                 {
-                    UpdatePortfolioAttributeToStringCallback(m, (m.GetData(TMessageData.keObjectModelData) as ObjectModelData).ToString(), (m.GetData(TMessageData.keObjectModelData) as ObjectModelData).Dirty);
+                    UpdatePortfolioAttributeToStringCallback(m, (m.GetData(TMessageData.OBJECT_MODEL_DATA) as ObjectModelData).ToString(), (m.GetData(TMessageData.OBJECT_MODEL_DATA) as ObjectModelData).Dirty);
                 }
                 else
                 {
@@ -344,7 +342,7 @@ namespace EvdeNor
             /// </summary>
             public void UpdatePortfolioAttributeToStringCallback(IPortfolioAttributeMessage m, string text, bool dirty)
             {
-                if (m.Code == TMessageResponseCode.kSuccess)
+                if (m.Code == TMessageResponseCode.Success)
                 {
                     XmlNode portfolio_node = m_portfolios_elem.SelectSingleNode("Portfolio[@portfolio_id = '" + m.PortfolioID.ToString() + "']");
 
@@ -383,7 +381,7 @@ namespace EvdeNor
             /// <param name="m"></param>
             public void GetPortfoliosCallback(object control, IPortfoliosMessage m)
             {
-                if (m.Code == TMessageResponseCode.kSuccess)
+                if (m.Code == TMessageResponseCode.Success)
                 {
                     // Rebuilds the whole Portfolios section. Attribute children are dropped here
                     // too, and are asked for again by RequestAllPortfolioAttributes below.
@@ -458,9 +456,9 @@ namespace EvdeNor
                 msg.Subject = TMessageSubject.kRegisterExternalObserverRequest;
                 msg.Action = TMessageAction.kSetRequest;
 
-                msg.AddData(TMessageData.keCallbackID, TGUIElementID.ksXMLViewerAssetAttributesComponent);
+                msg.AddData(TMessageData.CallbackID, TGUIElementID.ksXMLViewerAssetAttributesComponent);
                 msg.AddData(TMessageData.keObserverObjectID, TExternalObserverObject.keOOMAssetAttributes);
-                msg.AddData(TMessageData.keAssetID, asset_id);
+                msg.AddData(TMessageData.AssetID, asset_id);
 
                 HandleMessage(msg);
             }
@@ -469,9 +467,9 @@ namespace EvdeNor
             {
                 // This has the same rule as the portfolio case: failure or missing data removes
                 // the attribute element.
-                if (m.Code == TMessageResponseCode.kSuccess && m.GetData(TMessageData.keObjectModelData) != null)
+                if (m.Code == TMessageResponseCode.Success && m.GetData(TMessageData.OBJECT_MODEL_DATA) != null)
                 {
-                    UpdateAssetAttributeToStringCallback(m, (m.GetData(TMessageData.keObjectModelData) as ObjectModelData).ToString(), (m.GetData(TMessageData.keObjectModelData) as ObjectModelData).Dirty);
+                    UpdateAssetAttributeToStringCallback(m, (m.GetData(TMessageData.OBJECT_MODEL_DATA) as ObjectModelData).ToString(), (m.GetData(TMessageData.OBJECT_MODEL_DATA) as ObjectModelData).Dirty);
                 }
                 else
                 {
@@ -500,7 +498,7 @@ namespace EvdeNor
 
             public void UpdateAssetAttributeToStringCallback(IAssetAttributeMessage m, string text, bool dirty)
             {
-                if (m.Code == TMessageResponseCode.kSuccess)
+                if (m.Code == TMessageResponseCode.Success)
                 {
                     XmlNode asset_node = m_assets_elem.SelectSingleNode("Asset[@asset_name = '" + m.AssetName.ToString() + "']");
 
@@ -535,11 +533,11 @@ namespace EvdeNor
             /// </summary>
             public void OnGenericScenarioVariableToStringCallback(object control, IScenarioVariableMessage m)
             {
-                if (m.Code == TMessageResponseCode.kSuccess)
+                if (m.Code == TMessageResponseCode.Success)
                 {
-                    if (m.GetData(TMessageData.keObjectModelData) != null)
+                    if (m.GetData(TMessageData.OBJECT_MODEL_DATA) != null)
                     {
-                        UpdateScenarioVariableToStringCallback(m, (m.GetData(TMessageData.keObjectModelData) as ObjectModelData).ToString());
+                        UpdateScenarioVariableToStringCallback(m, (m.GetData(TMessageData.OBJECT_MODEL_DATA) as ObjectModelData).ToString());
                     }
                 }
                 else
@@ -564,7 +562,7 @@ namespace EvdeNor
 
             public void UpdateScenarioVariableToStringCallback(IScenarioVariableMessage m, string text)
             {
-                if (m.Code == TMessageResponseCode.kSuccess)
+                if (m.Code == TMessageResponseCode.Success)
                 {
                     XmlNodeList scenario_variable_nodes = m_scenarios_elem.SelectNodes("ScenarioVariable[@scenario_parameter_id = '" + m.ParameterID.ToString() + "']");
 
@@ -608,7 +606,7 @@ namespace EvdeNor
             /// <param name="m"></param>
             public void GetSelectedAssetsCallback(object control, IAssetsMessage m)
             {
-                if (m.Code == TMessageResponseCode.kSuccess)
+                if (m.Code == TMessageResponseCode.Success)
                 {
                     // Rebuilds the whole Assets section. Asset attributes are asked for again for
                     // each asset below.
