@@ -15,7 +15,9 @@ namespace MathWorks.MATLAB.NET.Utility
 
         static MatlabFunctions()
         {
-            RegisterUtility();
+            RegisterReturnsAndRisk();
+            RegisterPortfolio();
+            RegisterOptimization();
         }
 
         internal static MatlabFunction Find(string name)
@@ -29,6 +31,8 @@ namespace MathWorks.MATLAB.NET.Utility
             s_Functions[name] = function;
         }
 
-        static partial void RegisterUtility();
+        static partial void RegisterReturnsAndRisk();
+        static partial void RegisterPortfolio();
+        static partial void RegisterOptimization();
     }
 }
