@@ -1,3 +1,5 @@
+using ElbeDex.GUIUtilities;
+
 namespace ElbeDex
 {
     partial class InfoPopup
