@@ -96,6 +96,27 @@ public class MatlabCalculatorTests
     }
 
     [Fact]
+    public void PortfolioValueAtRiskIsTheNormalQuantileLoss()
+    {
+        // 100 (z(0.95) 0.2 - 0.08) over one year.
+        double valueAtRisk = new MatlabPortfolioLevelRiskCalculator().CalculatePortfolioValueAtRisk(100, 0.08, 0.2, 1, 0.95, 1);
+        Assert.Equal(100 * (1.6448536269514722 * 0.2 - 0.08), valueAtRisk, 5);
+    }
+
+    [Fact]
+    public void ComponentValueAtRiskSplitsThePortfolioFigureByRiskContribution()
+    {
+        double[,] components = null, attribution = null;
+        // Half in each uncorrelated asset: contributions 0.25 * 0.04 and 0.25 * 0.01 of the variance 0.0125.
+        new MatlabAssetLevelRiskCalculator().CalculateComponentVaR(ref components, ref attribution, 100, new double[2], Risks, Uncorrelated,
+            new[] { 0.5, 0.5 }, 1, 0.95);
+
+        Assert.Equal(0.8, attribution[0, 0], 9);
+        Assert.Equal(0.2, attribution[0, 1], 9);
+        Assert.Equal(100 * 1.6448536269514722 * Math.Sqrt(0.0125), components[0, 0] + components[0, 1], 5);
+    }
+
+    [Fact]
     public void FunctionsTheRuntimeDoesNotComputeThrowNamingThem()
     {
         var error = Assert.Throws<MWException>(() => new MatlabUtilityCalculator().SaveToMATFile("file.mat", "x", 1.0));

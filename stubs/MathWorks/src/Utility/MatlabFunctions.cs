@@ -18,6 +18,8 @@ namespace MathWorks.MATLAB.NET.Utility
             RegisterReturnsAndRisk();
             RegisterPortfolio();
             RegisterOptimization();
+            RegisterYahooFetch();
+            RegisterExposureToLoss();
         }
 
         internal static MatlabFunction Find(string name)
@@ -34,5 +36,7 @@ namespace MathWorks.MATLAB.NET.Utility
         static partial void RegisterReturnsAndRisk();
         static partial void RegisterPortfolio();
         static partial void RegisterOptimization();
+        static partial void RegisterYahooFetch();
+        static partial void RegisterExposureToLoss();
     }
 }
