@@ -1208,6 +1208,35 @@ namespace MatlabCalculator
       // further results from the MATLAB side are not available through this wrapper.
       return mcr.EvaluateFunction("ml_xlswrite", Excel, file, data);
     }
+
+    /// <summary>
+    /// Provides the standard interface for calling the <see
+    /// cref="ml_yahoofetch" /> MATLAB function with 4 input arguments.
+    /// </summary>
+    ///
+    /// <param name="numArgsOut">
+    /// The number of output arguments to return.
+    /// </param>
+    ///
+    /// <param name="ticker">
+    /// Input argument #1
+    /// </param>
+    /// <param name="dateStart">
+    /// Input argument #2
+    /// </param>
+    /// <param name="dateEnd">
+    /// Input argument #3
+    /// </param>
+    /// <param name="period">
+    /// Input argument #4
+    /// </param>
+    ///
+    public MWArray[] ml_yahoofetch(int numArgsOut, MWArray ticker, MWArray dateStart,
+                                   MWArray dateEnd, MWArray period)
+    {
+      return mcr.EvaluateFunction(numArgsOut, "ml_yahoofetch", ticker, dateStart,
+                                  dateEnd, period);
+    }
     #endregion Methods
   }
 
