@@ -1,4 +1,7 @@
 using System;
+using m_root_namespace_here.Data.ModelX;
+using Applications.Objects;
+using EvdeNor;
 using System.Xml.Serialization;
 
 /// <remarks/>

@@ -43,7 +43,7 @@ namespace EvdeNor
             // Delete Asset Allocation Views
             request.Subject = TMessageSubject.ASSET_ALLOCATION_VIEWS;
             request.Action = TMessageAction.DELETE;
-            request.AddData(TMessageData.ASSET_ID, row.ID);
+            request.AddData(TMessageData.AssetID, row.ID);
             HandleMessage(request);
         }
 
@@ -91,7 +91,7 @@ namespace EvdeNor
             // Modify Asset Allocation Views
             request.Subject = TMessageSubject.ASSET_ALLOCATION_VIEWS;
             request.Action = TMessageAction.MODIFY;
-            request.AddData(TMessageData.ASSET_ID, row.ID);
+            request.AddData(TMessageData.AssetID, row.ID);
             request.AddData(TMessageData.ASSET_ALLOCATION_VIEWS, view);
 
             HandleMessage(request);

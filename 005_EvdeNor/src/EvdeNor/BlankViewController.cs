@@ -30,7 +30,7 @@ namespace EvdeNor
             Message request = new AssetsMessage();
 
             // Requests the current assets
-            request.Action = TMessageAction.LOAD;
+            request.Action = TMessageAction.Load;
             HandleMessage(request);
         }
     }

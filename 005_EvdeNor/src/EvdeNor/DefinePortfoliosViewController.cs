@@ -84,7 +84,7 @@ namespace EvdeNor
 			PortfolioAttributeMessage pam = new PortfolioAttributeMessage();
 
 			pam.Action = TMessageAction.UPDATE;
-			pam.AttributeType = TPortfolioAttributeType.DISPLAY_ORDER;
+			pam.AttributeType = TPortfolioAttributeType.DisplayOrder;
 			pam.PortfolioID = portfolioID;
 			pam.IntValue = displayOrder;
 
@@ -100,7 +100,7 @@ namespace EvdeNor
 
 			// The selection is written to the GLOBAL_A scenario, so any controller reading
 			// SELECTED_PORTFOLIO_ID from that scenario sees the same value.
-			SetScenarioVariable (TScenarioParameterID.SELECTED_PORTFOLIO_ID, callbackID, (Int32) portfolioID, TScenarioID.GLOBAL_A); 
+			SetScenarioVariable (TScenarioParameterID.SelectedPortfolioID, callbackID, (Int32) portfolioID, TScenarioID.GLOBAL_A); 
 		}
 
 		/// <summary>
@@ -125,7 +125,7 @@ namespace EvdeNor
             // but not a TTimeSeriesSource name, and ArgumentNullException when it is null; nothing
             // is sent in either case.
             m.AddData(TMessageData.TIME_SERIES_SOURCE, (TTimeSeriesSource)Enum.Parse(typeof(TTimeSeriesSource), source));
-            m.AddData(TMessageData.PORTFOLIO_ID, m_PortfolioID);			
+            m.AddData(TMessageData.PortfolioID, m_PortfolioID);			
             HandleMessage (m);
 		}
 
@@ -135,9 +135,9 @@ namespace EvdeNor
             // ID, not as a return value.
             Message m = new Message();
             m.Subject = TMessageSubject.PORTFOLIO_TIME_SERIES;
-            m.Action = TMessageAction.READ;
+            m.Action = TMessageAction.TRead;
             m.CallbackID = callbackID;
-            m.AddData(TMessageData.PORTFOLIO_ID, portfolioID);
+            m.AddData(TMessageData.PortfolioID, portfolioID);
             HandleMessage(m);
 		}
 

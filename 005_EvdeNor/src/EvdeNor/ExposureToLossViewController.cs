@@ -114,7 +114,7 @@ namespace EvdeNor
         /// </summary>
         protected void InitializePortfoliosExposureToLossDataTable(IPortfoliosMessage m)
         {
-			if (m.Code == TMessageResponseCode.SUCCESS)
+			if (m.Code == TMessageResponseCode.Success)
 			{
 				if (this.m_exposureToLossDataSet == null)
 				{
@@ -224,7 +224,7 @@ namespace EvdeNor
             }
 
             // The enum goes out as its Int32 value, with its type passed along.
-            SetScenarioVariable(TScenarioParameterID.EXPOSURE_TO_LOSS_ANALYSIS_TYPE, id, typeof(TExposureToLossAnalysisType), (Int32) enumType, TScenarioID.GLOBAL_A);
+            SetScenarioVariable(TScenarioParameterID.ExposureToLossAnalysisType, id, typeof(TExposureToLossAnalysisType), (Int32) enumType, TScenarioID.GLOBAL_A);
         }
 
         public void SetSelectedPortfolioID(Int32 value, TGUIElementID id)
@@ -236,7 +236,7 @@ namespace EvdeNor
             
             // Writes to GLOBAL_A, the same scenario variable DefinePortfoliosViewController sets,
             // so both screens share one selection.
-            SetScenarioVariable(TScenarioParameterID.SELECTED_PORTFOLIO_ID, id, value, TScenarioID.GLOBAL_A);
+            SetScenarioVariable(TScenarioParameterID.SelectedPortfolioID, id, value, TScenarioID.GLOBAL_A);
         }
 
         public void SetAbsoluteLossThreshold(Double value, TGUIElementID id)
@@ -256,7 +256,7 @@ namespace EvdeNor
                 this.logger.DebugFormat("Entering: ExposureToLossViewController.SetInvestmentHorizon(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
            
-            SetScenarioVariable(TScenarioParameterID.TIME_HORIZON, id, value, TScenarioID.GLOBAL_A);
+            SetScenarioVariable(TScenarioParameterID.TimeHorizon, id, value, TScenarioID.GLOBAL_A);
         }
 
         public void SetPortfolioValue(Double value, TGUIElementID id)
@@ -266,7 +266,7 @@ namespace EvdeNor
                 this.logger.DebugFormat("Entering: ExposureToLossViewController.SetPortfolioValue(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
 
-            SetScenarioVariable(TScenarioParameterID.PORTFOLIO_VALUE, id, value, TScenarioID.GLOBAL_A);
+            SetScenarioVariable(TScenarioParameterID.PortfolioValue, id, value, TScenarioID.GLOBAL_A);
         }
 
         public void SetRelativeLossThreshold(Double value, TGUIElementID id)

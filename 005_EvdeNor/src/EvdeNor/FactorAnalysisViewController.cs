@@ -42,7 +42,7 @@ namespace EvdeNor
 		private void InitializeFactorAnalysisAttributeDictionaries()
 		{
 			m_factorAnalysisPortfolioAttributes = new Dictionary<TRegressionType, List<TPortfolioAttributeType>>();
-			m_factorAnalysisPortfolioAttributes.Add(TRegressionType.StepWise, new List<TPortfolioAttributeType>
+			m_factorAnalysisPortfolioAttributes.Add(TRegressionType.Stepwise, new List<TPortfolioAttributeType>
 			{
 				TPortfolioAttributeType.LinRegDeltaStatistics,
 				TPortfolioAttributeType.LinRegMultipleR,
@@ -81,7 +81,7 @@ namespace EvdeNor
 
 
 			m_factorAnalysisAssetAttributes = new Dictionary<TRegressionType, List<TAssetAttributeType>>();
-			m_factorAnalysisAssetAttributes.Add(TRegressionType.StepWise, new List<TAssetAttributeType>
+			m_factorAnalysisAssetAttributes.Add(TRegressionType.Stepwise, new List<TAssetAttributeType>
 			{
 				TAssetAttributeType.LinRegDeltaStatistics,
 				TAssetAttributeType.LinRegMultipleR,
@@ -141,7 +141,7 @@ namespace EvdeNor
 			this.FactorAnalysisDataSet.FactorAnalysis.AddFactorAnalysisRow(" ",
 				string.Empty,
 				" ",
-				TRegressionType.StepWise.ToString(),
+				TRegressionType.Stepwise.ToString(),
 				" ",
 				100002);
 
@@ -293,7 +293,7 @@ namespace EvdeNor
 		protected void GetRiskFactorTimeSeriesList(TGUIElementID callback)
 		{
 			TimeSeriesMessage message = new TimeSeriesMessage();
-			message.Action = TMessageAction.Read;
+			message.Action = TMessageAction.TRead;
 			// Reads only time series of the Factor component.
 			message.AddData(TMessageData.TimeSeriesComponent, "Factor");
 			message.CallbackID = callback;

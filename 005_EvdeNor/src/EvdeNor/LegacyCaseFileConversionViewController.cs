@@ -149,11 +149,11 @@ namespace EvdeNor
                 TTimeSeriesSource source = instrument.m_zenrifen_supplied ? TTimeSeriesSource.ZENRIFEN_SUPPLIED_TIME_SERIES : TTimeSeriesSource.USER_TIME_SERIES;
                 tsKeys.Add(new BelteTro.TimeSeries.Key(instrument.m_time_series_name, source));
             }
-            Message message = new Message { Subject = TMessageSubject.TIME_SERIES, Action = TMessageAction.MESSAGE_ACTION_GET };
+            Message message = new Message { Subject = TMessageSubject.TimeSeries, Action = TMessageAction.Get };
             message.AddData(TMessageData.TIME_SERIES_KEYS, tsKeys);
             // ConvertFrequency throws on an unmapped periodicity. That exception reaches the catch
             // in LoadLegacyCaseFile, and the load fails.
-            message.AddData(TMessageData.FREQUENCY, ConvertFrequency(sc.Instruments.m_periodicity));
+            message.AddData(TMessageData.Frequency, ConvertFrequency(sc.Instruments.m_periodicity));
             Message wpaMessage = HandleMessageSynchronous(message);
             missingTimeSeries = (List<BelteTro.TimeSeries.Key>)wpaMessage.GetData(TMessageData.TIME_SERIES_KEYS);
             if (missingTimeSeries.Count > 0)
@@ -228,7 +228,7 @@ namespace EvdeNor
                     foreach (var attribute in attributeMap)
                     {
                         AssetAttributeMessage attributeMessage = new AssetAttributeMessage();
-                        attributeMessage.Action = TMessageAction.SET;
+                        attributeMessage.Action = TMessageAction.Set;
                         attributeMessage.AssetName = assetName;
                         attributeMessage.AttributeType = attribute.Key;
                         attributeMessage.AddData(TMessageData.OBJECT_MODEL_DATA, attribute.Value);
@@ -317,7 +317,7 @@ namespace EvdeNor
             foreach (PortfolioType portfolioType in sc.Portfolios)
             {
                 var portfolioMessage = new PortfoliosMessage();
-                portfolioMessage.Action = TMessageAction.CREATE;
+                portfolioMessage.Action = TMessageAction.Create;
                 if (portfolioType.m_portfolioType == PortfolioAnalysisSelectedPortfolioType.Optimal ||
                     portfolioType.m_portfolioType == PortfolioAnalysisSelectedPortfolioType.OptimalAlternative)
                 {
@@ -386,9 +386,9 @@ namespace EvdeNor
                     SetPortfolioAssetWeights(id, assetIDs.ToArray(), weights.ToArray());
 
                     var portfolioOrderMessage = new PortfolioAttributeMessage();
-                    portfolioOrderMessage.Action = TMessageAction.SET;
+                    portfolioOrderMessage.Action = TMessageAction.Set;
                     portfolioOrderMessage.PortfolioID = id;
-                    portfolioOrderMessage.AttributeType = TPortfolioAttributeType.DISPLAY_ORDER;
+                    portfolioOrderMessage.AttributeType = TPortfolioAttributeType.DisplayOrder;
                     portfolioOrderMessage.IntValue = Convert.ToInt32(portfolioType.m_displayOrder);
                     HandleMessage(portfolioOrderMessage);
                 }
@@ -397,7 +397,7 @@ namespace EvdeNor
 
             // Also, set default market portfolio
             var marketPortfolioMessage = new PortfoliosMessage();
-            marketPortfolioMessage.Action = TMessageAction.CREATE;
+            marketPortfolioMessage.Action = TMessageAction.Create;
             marketPortfolioMessage.AddData(TMessageData.PORTFOLIO_NAME, "Market");
 
             Message marketResponse = m_Session.HandleSynchronousMessage(marketPortfolioMessage);
@@ -447,7 +447,7 @@ namespace EvdeNor
             DateTime endDate;
             // This is evaluated even when m_periodicitySpecified is false, so the default
             // periodicity value still picks the date format.
-            if (ConvertFrequency(sc.Instruments.m_periodicity) == TFrequency.QUARTERLY)
+            if (ConvertFrequency(sc.Instruments.m_periodicity) == TFrequency.Quarterly)
             {
                 startDate = BelteTro.Utility.QuarterlyStringToDateTime(sc.m_start_date);
                 endDate = BelteTro.Utility.QuarterlyStringToDateTime(sc.m_end_date);
@@ -461,8 +461,8 @@ namespace EvdeNor
                 startDate = ValidateMonthlyDate(startDate);
                 endDate = ValidateMonthlyDate(endDate);
             }
-            toSet[TScenarioParameterID.START_DATE] = new DateData(startDate);
-            toSet[TScenarioParameterID.END_DATE] = new DateData(endDate);
+            toSet[TScenarioParameterID.StartDate] = new DateData(startDate);
+            toSet[TScenarioParameterID.EndDate] = new DateData(endDate);
 
             toSet[TScenarioParameterID.APPLY_TAXES] = new BoolData(sc.Instruments.m_is_aftertax);
 
@@ -472,7 +472,7 @@ namespace EvdeNor
             bool parse = Enum.TryParse(sc.m_base_currency, out cur);
             if (!parse)
                 cur = TCurrency.USD;
-            toSet[TScenarioParameterID.BASE_CURRENCY] = new StringData(cur.ToString());
+            toSet[TScenarioParameterID.BaseCurrency] = new StringData(cur.ToString());
             toSet[TScenarioParameterID.SET_PORTFOLIO_VALUE] = new DoubleData(sc.PortfolioLevelRiskAnalysis.m_porfolio_value);
             toSet[TScenarioParameterID.INVESTMENT_HORIZON] = new DoubleData(sc.PortfolioLevelRiskAnalysis.m_time_horizon);
 
@@ -541,7 +541,7 @@ namespace EvdeNor
                 {
                     if (returnEstimate.m_risk_free_rateSpecified)
                     {
-                        toSet[TScenarioParameterID.RISK_FREE_RATE] = new DoubleData(returnEstimate.m_risk_free_rate);
+                        toSet[TScenarioParameterID.RiskFreeRate] = new DoubleData(returnEstimate.m_risk_free_rate);
                     }
 
                     if (returnEstimate.m_market_returnSpecified)
@@ -565,7 +565,7 @@ namespace EvdeNor
 
                     if (returnEstimate.m_risk_aversionSpecified)
                     {
-                        toSet[TScenarioParameterID.RISK_AVERSION] = new DoubleData(returnEstimate.m_risk_aversion);
+                        toSet[TScenarioParameterID.RiskAversion] = new DoubleData(returnEstimate.m_risk_aversion);
                     }
                     if (returnEstimate.m_min_returnSpecified)
                     {
@@ -579,7 +579,7 @@ namespace EvdeNor
             toSet[TScenarioParameterID.FSO_TE_AVERSION2] = new DoubleData(sc.Optimization.m_te_aversion2);
             if (sc.Optimization.m_optimization_typeSpecified)
             {
-                toSet[TScenarioParameterID.OPTIMIZATION_TYPE] = new EnumData(typeof(TOptimizationType), (int)ConvertActiveOptimizationType(sc.Optimization.m_optimization_type));
+                toSet[TScenarioParameterID.OptimizationType] = new EnumData(typeof(TOptimizationType), (int)ConvertActiveOptimizationType(sc.Optimization.m_optimization_type));
             }
 
             toSet[TScenarioParameterID.ACTIVE_EXPOSURE_TO_LOSS_TYPE] = new EnumData(typeof(TExposureToLossAnalysisType), (int)ConvertActiveExposureToLossType(sc.PortfolioLevelRiskAnalysis.m_analysis_method));
@@ -600,7 +600,7 @@ namespace EvdeNor
             // stored as the default.
             if (sc.PortfolioLevelRiskAnalysis.m_calculationMethod == AnalysisTypeType.PARAMETRIC)
             {
-                toSet[TScenarioParameterID.SIMULATION_METHOD] = new EnumData(typeof(TSimulationType), (int)TSimulationType.BOOTSTRAPPING);
+                toSet[TScenarioParameterID.SIMULATION_METHOD] = new EnumData(typeof(TSimulationType), (int)TSimulationType.Bootstrap);
             }
             else
             {
@@ -664,7 +664,7 @@ namespace EvdeNor
                 foreach (PortfolioConstraintType constraint in sc.Optimization.Constraints.PortfolioConstraints.PortfolioConstraint)
                 {
                     // Portfolio constraints have no left or right subject, so both are null.
-                    CreateConstraint(TConstraintType.PORTFOLIO_CONSTRAINT, null, ConvertConstraintOperatorType(constraint.m_operator), null, constraint.m_rhs, ConvertConstraintValueType(constraint.m_portfolio_constraint_type));
+                    CreateConstraint(TConstraintType.PortfolioConstraint, null, ConvertConstraintOperatorType(constraint.m_operator), null, constraint.m_rhs, ConvertConstraintValueType(constraint.m_portfolio_constraint_type));
                 }
             }
 
@@ -673,7 +673,7 @@ namespace EvdeNor
             {
                 foreach (AssetConstraintType constraint in sc.Optimization.Constraints.AssetConstraints.AssetConstraint)
                 {
-                    CreateConstraint(TConstraintType.ASSET_CONSTRAINT, GetAssetModelIdFromInstrumentId(sc, constraint.m_instrument_id), ConvertConstraintOperatorType(constraint.m_operator), null, constraint.m_rhs, ConvertConstraintValueType(constraint.m_asset_constraint_type));
+                    CreateConstraint(TConstraintType.AssetConstraint, GetAssetModelIdFromInstrumentId(sc, constraint.m_instrument_id), ConvertConstraintOperatorType(constraint.m_operator), null, constraint.m_rhs, ConvertConstraintValueType(constraint.m_asset_constraint_type));
 
                 }
             }
@@ -683,7 +683,7 @@ namespace EvdeNor
             {
 
                 GroupDefinitionsMessage message = new GroupDefinitionsMessage();
-                message.Action = TMessageAction.GET;
+                message.Action = TMessageAction.Get;
                 // Reads back every group in the model, including those just created, to translate
                 // file group names into model ids.
                 GroupDefinitionsMessage returnMessage = new GroupDefinitionsMessage(m_Session.HandleSynchronousMessage(message));
@@ -713,7 +713,7 @@ namespace EvdeNor
                         }
                         else
                         {
-                            CreateConstraint(TConstraintType.GROUP_CONSTRAINT, group1ID, ConvertConstraintOperatorType(constraint.m_operator), null, constraint.m_rhs, ConvertConstraintValueType(constraint.m_group_constraint_type));
+                            CreateConstraint(TConstraintType.GroupConstraint, group1ID, ConvertConstraintOperatorType(constraint.m_operator), null, constraint.m_rhs, ConvertConstraintValueType(constraint.m_group_constraint_type));
                         }
                     }
                 }
@@ -768,20 +768,20 @@ namespace EvdeNor
         /// </summary>
         private TFrequency ConvertFrequency(PeriodicityType periodicity)
         {
-            TFrequency frequency = TFrequency.MONTHLY;
+            TFrequency frequency = TFrequency.Monthly;
             switch (periodicity)
             {
                 case PeriodicityType.Daily:
-                    frequency = TFrequency.DAILY;
+                    frequency = TFrequency.Daily;
                     break;
                 case PeriodicityType.Monthly:
-                    frequency = TFrequency.MONTHLY;
+                    frequency = TFrequency.Monthly;
                     break;
                 case PeriodicityType.Quarterly:
-                    frequency = TFrequency.QUARTERLY;
+                    frequency = TFrequency.Quarterly;
                     break;
                 case PeriodicityType.Yearly:
-                    frequency = TFrequency.ANNUAL;
+                    frequency = TFrequency.Yearly;
                     break;
                 default:
                     throw new NotImplementedException("Unable to convert periodicity " + periodicity.ToString() + " to frequency");
@@ -830,7 +830,7 @@ namespace EvdeNor
                     }
                     else
                     {
-                        attributeMode = TAssetRiskEstimates.EXPONENTIAL_AFTERTAX;
+                        attributeMode = TAssetRiskEstimates.ExponentialAfterTax;
                     }
                     break;
                 case RiskEstimationBasisType.Historical:
@@ -841,7 +841,7 @@ namespace EvdeNor
                     }
                     else
                     {
-                        attributeMode = TAssetRiskEstimates.HISTORICAL_AFTERTAX;
+                        attributeMode = TAssetRiskEstimates.HistoricalAfterTax;
                     }
                     break;
                 case RiskEstimationBasisType.Inlier:
@@ -932,7 +932,7 @@ namespace EvdeNor
                     }
                     else
                     {
-                        returnType = TAssetReturnEstimates.HISTORICAL_AFTERTAX;
+                        returnType = TAssetReturnEstimates.HistoricalAfterTax;
                     }
                     break;
                 case ReturnEstimationBasisType.HistViews:
@@ -953,7 +953,7 @@ namespace EvdeNor
                     }
                     else
                     {
-                        returnType = TAssetReturnEstimates.IMPLIED_AFTERTAX;
+                        returnType = TAssetReturnEstimates.ImpliedAfterTax;
                     }
                     break;
                 case ReturnEstimationBasisType.Views:
@@ -1006,7 +1006,7 @@ namespace EvdeNor
                     retVal = TSeriesThresholdType.EXPECTED_RETURN;
                     break;
                 case "STANDARD_DEVIATION":
-                    retVal = TSeriesThresholdType.STANDARD_DEVIATION;
+                    retVal = TSeriesThresholdType.StandardDeviation;
                     break;
                 default:
                     throw new NotImplementedException("Unable to convert series threshold type " + threshTypeString);
@@ -1044,7 +1044,7 @@ namespace EvdeNor
 
         private TExposureToLossAnalysisType ConvertActiveExposureToLossType(PortfolioLevelRiskAnalysisMethodType portfolioLevelType)
         {
-            TExposureToLossAnalysisType type = TExposureToLossAnalysisType.VALUE_AT_RISK;
+            TExposureToLossAnalysisType type = TExposureToLossAnalysisType.ValueAtRisk;
 
             switch (portfolioLevelType)
             {
@@ -1062,7 +1062,7 @@ namespace EvdeNor
 
                 case PortfolioLevelRiskAnalysisMethodType.None:
                 case PortfolioLevelRiskAnalysisMethodType.VAR:
-                    type = TExposureToLossAnalysisType.VALUE_AT_RISK;
+                    type = TExposureToLossAnalysisType.ValueAtRisk;
                     break;
 
 
@@ -1074,15 +1074,15 @@ namespace EvdeNor
 
         private TSimulationType ConvertActiveSimulationType(SimulationMethodType simMethodType)
         {
-            TSimulationType simType = TSimulationType.BOOTSTRAPPING;
+            TSimulationType simType = TSimulationType.Bootstrap;
 
             switch (simMethodType)
             {
                 case SimulationMethodType.BOOTSTRAP:
-                    simType = TSimulationType.BOOTSTRAPPING;
+                    simType = TSimulationType.Bootstrap;
                     break;
                 case SimulationMethodType.MONTE_CARLO:
-                    simType = TSimulationType.MONTE_CARLO;
+                    simType = TSimulationType.MonteCarlo;
                     break;
 
                 default:
@@ -1093,12 +1093,12 @@ namespace EvdeNor
 
         private TConstraintOperator ConvertConstraintOperatorType(ConstraintOperatorType constraintOperatorType)
         {
-            TConstraintOperator opType = TConstraintOperator.EQUAL;
+            TConstraintOperator opType = TConstraintOperator.Equal;
 
             switch (constraintOperatorType)
             {
                 case ConstraintOperatorType.EQ:
-                    opType = TConstraintOperator.EQUAL;
+                    opType = TConstraintOperator.Equal;
                     break;
                 case ConstraintOperatorType.LEEQ:
                     opType = TConstraintOperator.LESSTHAN_EQUAL;
@@ -1115,21 +1115,21 @@ namespace EvdeNor
 
         private TConstraintValueType ConvertConstraintValueType(PortfolioConstraintTypeType constraintType)
         {
-            TConstraintValueType opType = TConstraintValueType.WEIGHT;
+            TConstraintValueType opType = TConstraintValueType.Weight;
 
             switch(constraintType)
             {
                 case PortfolioConstraintTypeType.Weight:
-                    opType = TConstraintValueType.WEIGHT;
+                    opType = TConstraintValueType.Weight;
                     break;
                 case PortfolioConstraintTypeType.Ratio:
                     opType = TConstraintValueType.RATIO;
                     break;
                 case PortfolioConstraintTypeType.Return:
-                    opType = TConstraintValueType.RETURN;
+                    opType = TConstraintValueType.Return;
                     break;
                 case PortfolioConstraintTypeType.Risk:
-                    opType = TConstraintValueType.RISK;
+                    opType = TConstraintValueType.Risk;
                     break;
                 default:
                     throw new NotImplementedException("Unable to convert constraint type " + constraintType.ToString());
@@ -1140,7 +1140,7 @@ namespace EvdeNor
         private void SetScenarioVariableNoCallback(TScenarioParameterID parameterID, ObjectModelData data)
         {
             ScenarioVariableMessage message = new ScenarioVariableMessage();
-            message.Action = TMessageAction.SET;
+            message.Action = TMessageAction.Set;
             message.ParameterID = parameterID;
             message.ScenarioID = TScenarioID.MODEL_SCENARIO;
             message.AddData(TMessageData.OBJECT_MODEL_DATA, data);
@@ -1151,8 +1151,8 @@ namespace EvdeNor
         public void SetMinMaxConstraintNoCallback(string assetID, double lowerBound, double upperBound)
         {
             MinMaxConstraintsMessage message = new MinMaxConstraintsMessage();
-            message.Subject = TMessageSubject.CONSTRAINTS;
-            message.Action = TMessageAction.SET;
+            message.Subject = TMessageSubject.TConstraints;
+            message.Action = TMessageAction.Set;
             message.AssetID = assetID;
             message.Min = lowerBound;
             message.Max = upperBound;

@@ -10,9 +10,9 @@ using BelteTroTypes;
 using WPA30Messaging;
 using EvdeNor.Datasets;
 using BelteTro;
-using BelteTro.TimeSeries;
+using static BelteTro.TimeSeries;
 using WPA30Session;
-using WPA30Session.UserPreferences;
+using static WPA30Session.UserPreferences;
 
 using Message = WPA30Messaging.Message;
 
@@ -508,7 +508,7 @@ namespace EvdeNor
             msg.Subject = TMessageSubject.MSIDataRetrieval;
             msg.Action = TMessageAction.SetupDataRetrieval;
             msg.AddData(TMessageData.DatabasePath, dbPath);
-            msg.AddData(TMessageData.TimeSeriesSource, source);
+            msg.AddData(TMessageData.TIME_SERIES_SOURCE, source);
             Message res = this.HandleMessageSynchronous(msg);
             // A rejection only informs the user and returns false, and nothing is loaded.
             if (res.Code == TMessageResponseCode.RejectedFailure)
@@ -521,7 +521,7 @@ namespace EvdeNor
             else
             {
                 // Get information on missing time series from the messaging response.
-               List<Key> mts = (List<Key>)res.GetData(TMessageData.TimeSeriesKeys);
+               List<Key> mts = (List<Key>)res.GetData(TMessageData.TIME_SERIES_KEYS);
                 // Any other response code is treated as success, and its key list is expected to
                 // be present. A missing list makes Count throw.
                 if (mts.Count > 0)
@@ -648,7 +648,7 @@ namespace EvdeNor
             Message response_get_portfolios = m_Session.HandleSynchronousMessage(msg_get_portfolios);
             
             // Successful response retrieving portfolios.
-            if (response_get_portfolios.Code == TMessageResponseCode.Successful)
+            if (response_get_portfolios.Code == TMessageResponseCode.Success)
             {
                 // Every step below, including the time series export, runs only when the portfolio
                 // request succeeds. On failure the XML still gets written, but with empty asset,
@@ -661,7 +661,7 @@ namespace EvdeNor
                 msg_efficient_frontier.Action = TMessageAction.Retrieve;
                 msg_efficient_frontier.ParameterID = TScenarioParameterID.BenchmarkPortfolioID;
                 msg_efficient_frontier = (ScenarioVariableMessage)m_Session.HandleSynchronousMessage(msg_efficient_frontier);
-                if (msg_efficient_frontier.Code == TMessageResponseCode.Successful)
+                if (msg_efficient_frontier.Code == TMessageResponseCode.Success)
                 {
                     if (msg_efficient_frontier.IntValue.HasValue)
                     {
@@ -675,7 +675,7 @@ namespace EvdeNor
                 // ParameterID changed, so its Action stays Retrieve.
                 msg_efficient_frontier.ParameterID = TScenarioParameterID.CurrentPortfolioID;
                 msg_efficient_frontier = (ScenarioVariableMessage)m_Session.HandleSynchronousMessage(msg_efficient_frontier);
-                if (msg_efficient_frontier.Code == TMessageResponseCode.Successful)
+                if (msg_efficient_frontier.Code == TMessageResponseCode.Success)
                 {
                     if (msg_efficient_frontier.IntValue.HasValue)
                     {
@@ -687,7 +687,7 @@ namespace EvdeNor
                 TAssetRiskEstimates riskType = TAssetRiskEstimates.StandardDeviation;
                 msg_efficient_frontier.ParameterID = TScenarioParameterID.AssetRiskEstimateType;
                 msg_efficient_frontier = (ScenarioVariableMessage)m_Session.HandleSynchronousMessage(msg_efficient_frontier);
-                if (msg_efficient_frontier.Code == TMessageResponseCode.Successful)
+                if (msg_efficient_frontier.Code == TMessageResponseCode.Success)
                 {
                     // If the request fails the defaults stay in place: StandardDeviation for risk
                     // and HistoricalGeometric for return.
@@ -696,7 +696,7 @@ namespace EvdeNor
                 TAssetReturnEstimates returnType = TAssetReturnEstimates.HistoricalGeometric;
                 msg_efficient_frontier.ParameterID = TScenarioParameterID.AssetReturnEstimateType;
                 msg_efficient_frontier = (ScenarioVariableMessage)m_Session.HandleSynchronousMessage(msg_efficient_frontier);
-                if (msg_efficient_frontier.Code == TMessageResponseCode.Successful)
+                if (msg_efficient_frontier.Code == TMessageResponseCode.Success)
                 {
                     returnType = (TAssetReturnEstimates)msg_efficient_frontier.EnumIntValue;
                 }
@@ -733,7 +733,7 @@ namespace EvdeNor
                     risk_message.AssetName = portfolios_message.AssetIDs[a].ToString();
                     risk_message.RiskType = riskType;
                     Message response_risk_message = m_Session.HandleSynchronousMessage(risk_message);
-                    if (response_risk_message.Code == TMessageResponseCode.Successful)
+                    if (response_risk_message.Code == TMessageResponseCode.Success)
                     {
                         package_information.Assets.Asset[a].risk_estimate = (response_risk_message as RiskEstimateMessage).RiskEstimate;
                     }
@@ -744,7 +744,7 @@ namespace EvdeNor
                     return_message.AssetName = portfolios_message.AssetIDs[a].ToString();
                     return_message.ReturnType = returnType;
                     response_risk_message = m_Session.HandleSynchronousMessage(return_message);
-                    if (response_risk_message.Code == TMessageResponseCode.Successful)
+                    if (response_risk_message.Code == TMessageResponseCode.Success)
                     {
                         package_information.Assets.Asset[a].return_estimate = (response_risk_message as ReturnEstimateMessage).ReturnEstimate;
                     }
@@ -846,7 +846,7 @@ namespace EvdeNor
                     export_time_series_files_data_only.Action = TMessageAction.Export;
                     export_time_series_files_data_only.AddData(TMessageData.FileDialogFolderPath, Path.GetDirectoryName(ixdevioPackagePath) + "\\");
                     export_time_series_files_data_only = m_Session.HandleSynchronousMessage(export_time_series_files_data_only);
-                    if (export_time_series_files_data_only.Code == TMessageResponseCode.Successful)
+                    if (export_time_series_files_data_only.Code == TMessageResponseCode.Success)
                     {
                         // ResultData contains time series files created
                         // ResultData example: <file>.dat|<file_type>

@@ -843,7 +843,7 @@ namespace EvdeNor
             // through callbackID.
             PortfoliosMessage message = new PortfoliosMessage();
             message.Action = TMessageAction.View;
-            message.Subject = TMessageSubject.Portfolios;
+            message.Subject = TMessageSubject.TPortfolios;
             message.CallbackID = callbackID;
             HandleMessage(message);
         }

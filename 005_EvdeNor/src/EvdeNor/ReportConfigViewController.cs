@@ -78,8 +78,8 @@ namespace EvdeNor
 
 			// get current available and report pages
 
-			Message availReportPagesMessage = m_Session.HandleSynchronousMessage(new ScenarioVariableMessage { Action = TMessageAction.eMsgActionRetrieve, ParameterID = TScenarioParameterID.eAvailReportPages });
-			Message reportPagesMessage = m_Session.HandleSynchronousMessage(new ScenarioVariableMessage { Action = TMessageAction.eMsgActionRetrieve, ParameterID = TScenarioParameterID.eReportPages });
+			Message availReportPagesMessage = m_Session.HandleSynchronousMessage(new ScenarioVariableMessage { Action = TMessageAction.Retrieve, ParameterID = TScenarioParameterID.eAvailReportPages });
+			Message reportPagesMessage = m_Session.HandleSynchronousMessage(new ScenarioVariableMessage { Action = TMessageAction.Retrieve, ParameterID = TScenarioParameterID.eReportPages });
 
       CollectionData<StringKey, StringData> currAvailReportPages;
 			CollectionData<StringKey, StringData> currReportPages;
@@ -287,7 +287,7 @@ namespace EvdeNor
         }
       }
 
-      SetScenarioVariable(TScenarioParameterID.eFeaturedPortfolios, id, messageData);
+      SetScenarioVariable(TScenarioParameterID.FeaturedPortfolios, id, messageData);
     }
 
 
@@ -311,7 +311,7 @@ namespace EvdeNor
         }
       }
 
-      SetScenarioVariable(TScenarioParameterID.eFeaturedPortfolios, id, messageData);
+      SetScenarioVariable(TScenarioParameterID.FeaturedPortfolios, id, messageData);
     }
 
 
@@ -322,7 +322,7 @@ namespace EvdeNor
 				m_Log.DebugFormat("Entering: ReportConfigViewController.SetIPSPortfolio(this = {{{0}}}, {1}, {{{2}}})", this, portfolioID, id);
       }
 
-      SetScenarioVariable(TScenarioParameterID.eIPSPortfolio, id, portfolioID);
+      SetScenarioVariable(TScenarioParameterID.IPSPortfolio, id, portfolioID);
     }
 
 
@@ -438,7 +438,7 @@ namespace EvdeNor
 				}
 			}
 
-			SetScenarioVariable(TScenarioParameterID.eClientInformation, TGUIElementID.eClientInformation, clientInfoCollection);
+			SetScenarioVariable(TScenarioParameterID.ClientInformation, TGUIElementID.eClientInformation, clientInfoCollection);
 		}
 
 
@@ -454,8 +454,8 @@ namespace EvdeNor
 			// get report portfolio ids
 
 			ScenarioVariableMessage scenarioVariableMessage = new ScenarioVariableMessage();
-			scenarioVariableMessage.Action = TMessageAction.eMsgActionRetrieve;
-			scenarioVariableMessage.ParameterID = TScenarioParameterID.eFeaturedPortfolios;
+			scenarioVariableMessage.Action = TMessageAction.Retrieve;
+			scenarioVariableMessage.ParameterID = TScenarioParameterID.FeaturedPortfolios;
 			ScenarioVariableMessage scenarioVariableRetrieveResult = new ScenarioVariableMessage(HandleMessageSynchronous(scenarioVariableMessage));
 			if (scenarioVariableRetrieveResult.Successful)
 			{
@@ -470,7 +470,7 @@ namespace EvdeNor
 			// get all portfolios
 
 			PortfoliosMessage retrievePortfoliosMessage = new PortfoliosMessage();
-			retrievePortfoliosMessage.Action = TMessageAction.eMsgActionRetrieve;
+			retrievePortfoliosMessage.Action = TMessageAction.Retrieve;
 			PortfoliosMessage allPortfoliosMessage = new PortfoliosMessage(HandleMessageSynchronous(retrievePortfoliosMessage));
 			if (allPortfoliosMessage.Successful)
 			{
@@ -491,8 +491,8 @@ namespace EvdeNor
 		public string GetIPSPortfolioID(out int portfolioID)
 		{
 			ScenarioVariableMessage scenarioVariableMessage = new ScenarioVariableMessage();
-			scenarioVariableMessage.Action = TMessageAction.eMsgActionRetrieve;
-			scenarioVariableMessage.ParameterID = TScenarioParameterID.eIPSPortfolio;
+			scenarioVariableMessage.Action = TMessageAction.Retrieve;
+			scenarioVariableMessage.ParameterID = TScenarioParameterID.IPSPortfolio;
 			ScenarioVariableMessage scenarioVariableRetrieveResult = new ScenarioVariableMessage(HandleMessageSynchronous(scenarioVariableMessage));
 			// A stored but null IntValue counts as no selection, and portfolioID is then 0.
 			if (scenarioVariableRetrieveResult.Successful && scenarioVariableRetrieveResult.IntValue != null)
@@ -515,7 +515,7 @@ namespace EvdeNor
 			// get report pages
 
 			ScenarioVariableMessage scenarioVariableMessage = new ScenarioVariableMessage();
-			scenarioVariableMessage.Action = TMessageAction.eMsgActionRetrieve;
+			scenarioVariableMessage.Action = TMessageAction.Retrieve;
 			scenarioVariableMessage.ParameterID = TScenarioParameterID.eReportPages;
 			ScenarioVariableMessage scenarioVariableRetrieveResult = new ScenarioVariableMessage(HandleMessageSynchronous(scenarioVariableMessage));
 			if (scenarioVariableRetrieveResult.Successful)
@@ -573,7 +573,7 @@ namespace EvdeNor
 			// get assets
 
 			AssetsMessage requestMessage = new AssetsMessage();
-			requestMessage.Action = TMessageAction.eMsgActionRetrieve;
+			requestMessage.Action = TMessageAction.Retrieve;
 			AssetsMessage responseMessage = new AssetsMessage(HandleMessageSynchronous(requestMessage));
 			if (responseMessage.Successful)
 			{
@@ -606,8 +606,8 @@ namespace EvdeNor
 			client2Name = String.Empty;
 
 			ScenarioVariableMessage scenarioVariableMessage = new ScenarioVariableMessage();
-			scenarioVariableMessage.Action = TMessageAction.eMsgActionRetrieve;
-			scenarioVariableMessage.ParameterID = TScenarioParameterID.eClientInformation;
+			scenarioVariableMessage.Action = TMessageAction.Retrieve;
+			scenarioVariableMessage.ParameterID = TScenarioParameterID.ClientInformation;
 			ScenarioVariableMessage scenarioVariableRetrieveResult = new ScenarioVariableMessage(
 				HandleMessageSynchronous(scenarioVariableMessage));
 
@@ -615,7 +615,7 @@ namespace EvdeNor
 			{
         // The indexer is used for the second client's name, and what it does when that key is
         // absent depends on CollectionData.
-        client2Name = (String)scenarioVariableRetrieveResult.StringCollection[new LongKey((long)TReportClientInformationType.eClient2Name)];
+        client2Name = (String)scenarioVariableRetrieveResult.StringCollection[new LongKey((long)TReportClientInformationType.Client2Name)];
 			}
 
 			return (!scenarioVariableRetrieveResult.Successful) ? "Unable to retrieve client information for report." : String.Empty;

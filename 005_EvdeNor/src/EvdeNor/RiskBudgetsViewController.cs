@@ -254,7 +254,7 @@ namespace EvdeNor
                     this, value, id);
 
             SetScenarioVariable(
-                 TScenarioParameterID.SelectedPortfolioId,
+                 TScenarioParameterID.SelectedPortfolioID,
                  id,
                  value,
                  TScenarioID.CurrentScenario);

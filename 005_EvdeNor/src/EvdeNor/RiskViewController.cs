@@ -11,6 +11,7 @@ namespace EvdeNor
     using System.Text;
     using System.Windows.Forms;
     using WPA30Messaging;
+using Message = WPA30Messaging.Message;
     using BelteTroTypes;
     using WPA30Session;
     using EvdeNor.Datasets;

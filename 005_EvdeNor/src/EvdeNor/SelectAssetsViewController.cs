@@ -103,7 +103,7 @@ namespace EvdeNor
             if (type == TTimeSeriesSourceType.ExpectedReturnDataset)
             {
                 Message msg = new Message();
-                msg.Action = TMessageAction.Query;
+                msg.Action = TMessageAction.TQuery;
                 msg.Subject = TMessageSubject.TimeSeriesDataSource;
 
                 // Unlike the loader above, every mode that is not "Desktop" takes the schema from
@@ -122,7 +122,7 @@ namespace EvdeNor
                 msg.AddData(TMessageData.TimeSeriesSourceType, type);
                 // The data path and schema path travel as one value joined by "|", for example
                 // "C:\app\DataFiles\ts.xml|C:\app\DataFiles\tsdocument.xsd".
-                msg.AddData(TMessageData.TimeSeriesSource, tsPath + "|" + xsdPath);
+                msg.AddData(TMessageData.TIME_SERIES_SOURCE, tsPath + "|" + xsdPath);
                 msg = HandleMessageSynchronous(msg);
                 // Only AnalysisError raises an alert. Any other response code, including failures
                 // of other kinds, passes silently.
@@ -151,11 +151,11 @@ namespace EvdeNor
                 // A single expected-return series is sent without a schema, and its result is not
                 // inspected.
                 Message msg = new Message();
-                msg.Action = TMessageAction.Query;
+                msg.Action = TMessageAction.TQuery;
                 msg.Subject = TMessageSubject.TimeSeriesDataSource;
                 msg.AddData(TMessageData.SeriesSource, source);
                 msg.AddData(TMessageData.TimeSeriesSourceType, type);
-                msg.AddData(TMessageData.TimeSeriesSource, tsPath);
+                msg.AddData(TMessageData.TIME_SERIES_SOURCE, tsPath);
                 HandleMessage(msg);
             }
         }

@@ -13,8 +13,9 @@ using log4net;
 using DevExpress.XtraEditors;
 
 using WPA30Session;
-using WPA30Session.UserPreferences;
+using static WPA30Session.UserPreferences;
 using WPA30Messaging;
+using Message = WPA30Messaging.Message;
 using BelteTro;
 using BelteTroTypes;
 
@@ -764,7 +765,7 @@ namespace EvdeNor
         /// <returns>Message that was returned from the core with the data frequency response.</returns>
         public TFrequency GetDataFrequencySynchronously()
         {
-            TFrequency dataFrequncy = TFrequency.Month;
+            TFrequency dataFrequncy = TFrequency.Monthly;
             
             var message = new ScenarioVariableMessage
             {
@@ -793,31 +794,31 @@ namespace EvdeNor
             List<TFrequency> frequencyList = new List<TFrequency>();
             switch (activeFrequency)
             {
-                case TFrequency.Day:
+                case TFrequency.Daily:
                     frequencyList.AddRange(
-                            new List<TFrequency>() { TFrequency.Day,
-                                                     TFrequency.Month,
-                                                     TFrequency.Quarter,
-                                                     TFrequency.Year}
+                            new List<TFrequency>() { TFrequency.Daily,
+                                                     TFrequency.Monthly,
+                                                     TFrequency.Quarterly,
+                                                     TFrequency.Yearly}
                         );
                     break;
-                case TFrequency.Week:
-                case TFrequency.Month:
+                case TFrequency.Weekly:
+                case TFrequency.Monthly:
                     frequencyList.AddRange(
-                            new List<TFrequency>() { TFrequency.Month,
-                                                 TFrequency.Quarter,
-                                                 TFrequency.Year}
+                            new List<TFrequency>() { TFrequency.Monthly,
+                                                 TFrequency.Quarterly,
+                                                 TFrequency.Yearly}
                         );
                     break;
-                case TFrequency.Quarter:
+                case TFrequency.Quarterly:
                     frequencyList.AddRange(
-                            new List<TFrequency>() { TFrequency.Quarter,
-                                                 TFrequency.Year}
+                            new List<TFrequency>() { TFrequency.Quarterly,
+                                                 TFrequency.Yearly}
                         );
                     break;
-                case TFrequency.Year:
+                case TFrequency.Yearly:
                     frequencyList.AddRange(
-                            new List<TFrequency>() { TFrequency.Year}
+                            new List<TFrequency>() { TFrequency.Yearly}
                         );
                     break;
             }
@@ -946,7 +947,7 @@ namespace EvdeNor
             // case-sensitive.
             m.Action = TMessageAction.Initialize;
             m.AddData(TMessageData.AssetID, timeSeriesID);
-            m.AddData(TMessageData.TimeSeriesSource, Enum.Parse(typeof(TTimeSeriesSource), source));
+            m.AddData(TMessageData.TIME_SERIES_SOURCE, Enum.Parse(typeof(TTimeSeriesSource), source));
             HandleMessage(m);
         }
 
@@ -964,7 +965,7 @@ namespace EvdeNor
             m.Subject = TMessageSubject.AssetsSubject;
             m.Action = TMessageAction.Initialize;
             m.AddData(TMessageData.AssetID, timeSeriesID);
-            m.AddData(TMessageData.TimeSeriesSource, Enum.Parse(typeof(TTimeSeriesSource), source));
+            m.AddData(TMessageData.TIME_SERIES_SOURCE, Enum.Parse(typeof(TTimeSeriesSource), source));
             // Order carries the display position of the new asset.
             m.AddData(TMessageData.Order, displayOrder);
             HandleMessage(m);
@@ -984,7 +985,7 @@ namespace EvdeNor
             m.Subject = TMessageSubject.AssetsSubject;
             m.Action = TMessageAction.Initialize;
             m.AddData(TMessageData.AssetID, timeSeriesID);
-            m.AddData(TMessageData.TimeSeriesSource, Enum.Parse(typeof(TTimeSeriesSource), source));
+            m.AddData(TMessageData.TIME_SERIES_SOURCE, Enum.Parse(typeof(TTimeSeriesSource), source));
             m.AddData(TMessageData.Order, displayOrder);
             // Unlike the other CreateAsset overloads, this waits for the core's reply, so the
             // caller can check whether the asset was created.

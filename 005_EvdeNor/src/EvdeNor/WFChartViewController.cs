@@ -468,10 +468,10 @@ namespace EvdeNor
             // monthly data gets short dates and yearly data only the year.
             switch (activeFrequency)
             {
-                case TFrequency.eMonthly:
+                case TFrequency.Monthly:
                     valueFormatter = new NDateTimeValueFormatter(DateTimeValueFormat.ShortDate);               
                     break;
-                case TFrequency.eYearly:
+                case TFrequency.Yearly:
                     valueFormatter = new NDateTimeValueFormatter(DateTimeValueFormat.Year);
                     break;
             }

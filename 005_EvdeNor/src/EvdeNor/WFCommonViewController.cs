@@ -1,5 +1,6 @@
 using SoldaNor;
 using WPA30Messaging;
+using Message = WPA30Messaging.Message;
 using BelteTroTypes;
 using System;
 using System.Collections.Generic;

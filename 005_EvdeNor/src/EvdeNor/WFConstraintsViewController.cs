@@ -107,75 +107,75 @@ namespace EvdeNor
 
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_SELECTED_ASSETS_MINMAX_GRID,
                                                 TMessageSubject.MESSAGE_SUBJECT_ASSET_WEIGHT_CONSTRAINT,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageAction.Set,
                                                 TExternalObserverObject.OBSERVER_OBJECT_ASSET_WEIGHT_CONSTRAINT,
                                                 GetSelectedAssetsMinMaxGridCallback,
                                                 OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_ASSET_WEIGHTS_CONSTRAINTS_GRID,
                                                 TMessageSubject.MESSAGE_SUBJECT_ASSET_MINMAX_CONSTRAINTS,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageAction.Set,
                                                 TExternalObserverObject.OBSERVER_OBJECT_ASSET_MINMAX_CONSTRAINTS,
                                                 GetMinMaxConstraintsCallback,
                                                 OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINTS_MAIN_GRID,
-                                                TMessageSubject.MESSAGE_SUBJECT_CONSTRAINTS,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageSubject.TConstraints,
+                                                TMessageAction.Set,
                                                 TExternalObserverObject.OBSERVER_OBJECT_CONSTRAINTS,
                                                 GetConstraintsGridCallback,
                                                 OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_TRANSACTION_COST_GRID,
-                                                TMessageSubject.MESSAGE_SUBJECT_ASSET_ATTRIBUTES,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageSubject.TAssetAttributes,
+                                                TMessageAction.Set,
                                                 TExternalObserverObject.OBSERVER_OBJECT_DATABASE_ASSET_ATTRIBUTES,
                                                 GetTransactionCostGridCallback,
                                                 OnTransactionCostExternalObjectchange,
                                                 false);
 
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LIST,
-                                                TMessageSubject.MESSAGE_SUBJECT_SCENARIO_VARIABLES,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageSubject.ScenarioVariable,
+                                                TMessageAction.Set,
                                                 TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINT_ACTION_TYPE,
                                                 GetConstraintActionTypeListCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_TAB,
-                                                TMessageSubject.MESSAGE_SUBJECT_SCENARIO_VARIABLES,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageSubject.ScenarioVariable,
+                                                TMessageAction.Set,
                                                 TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINT_ACTION_TYPE,
                                                 GetConstraintActionTypeTabCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_PARAMETER_GRID,
-                                                TMessageSubject.MESSAGE_SUBJECT_SCENARIO_VARIABLES,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageSubject.ScenarioVariable,
+                                                TMessageAction.Set,
                                                 TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINT_ACTION_TYPE,
                                                 GetConstraintActionTypeParameterGridCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_ADD_BUTTON,
-                                                TMessageSubject.MESSAGE_SUBJECT_SCENARIO_VARIABLES,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageSubject.ScenarioVariable,
+                                                TMessageAction.Set,
                                                 TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINT_ACTION_TYPE,
                                                 GetConstraintActionTypeButtonCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LABEL,
-                                                TMessageSubject.MESSAGE_SUBJECT_SCENARIO_VARIABLES,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageSubject.ScenarioVariable,
+                                                TMessageAction.Set,
                                                 TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINT_ACTION_TYPE,
                                                 GetConstraintActionTypeLabelCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CURRENT_PORTFOLIO_ID,
-                                                TMessageSubject.MESSAGE_SUBJECT_SCENARIO_VARIABLES,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageSubject.ScenarioVariable,
+                                                TMessageAction.Set,
                                                 TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CURRENT_PORTFOLIO_ID,
                                                 GetCurrentPortfolioIDCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_BENCHMARK_ONE_PORTFOLIO_ID,
-                                                TMessageSubject.MESSAGE_SUBJECT_SCENARIO_VARIABLES,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageSubject.ScenarioVariable,
+                                                TMessageAction.Set,
                                                 TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_BENCHMARK_ONE_PORTFOLIO_ID,
                                                 GetBenchmarkOnePortfolioIDCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_BENCHMARK_TWO_PORTFOLIO_ID,
-                                                TMessageSubject.MESSAGE_SUBJECT_SCENARIO_VARIABLES,
-                                                TMessageAction.MESSAGE_ACTION_SET,
+                                                TMessageSubject.ScenarioVariable,
+                                                TMessageAction.Set,
                                                 TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_BENCHMARK_TWO_PORTFOLIO_ID,
                                                 GetBenchmarkTwoPortfolioIDCallback,
                                                 OnScenarioVariableExternalObjectChange);
@@ -184,7 +184,7 @@ namespace EvdeNor
             // asset weight constraint.
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_SELECTED_ASSETS_REPOSITORY_COMBO,
                                                TMessageSubject.MESSAGE_SUBJECT_ASSET_WEIGHT_CONSTRAINT,
-                                               TMessageAction.MESSAGE_ACTION_SET,
+                                               TMessageAction.Set,
                                                GetSelectedAssetsRepositoryItemComboCallback,
                                                true); // get cache, don't need to monitor back since it would be same as minmaxconstraints
             // The combo watches the same asset weight object as the min/max grid, so it is updated
@@ -194,8 +194,8 @@ namespace EvdeNor
                                                 OnExternalObserverObjectChange, true);
             // the repository combo used in the constraint description groups grid gets all the groups created
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_REPOSITORY_COMBO,
-                                               TMessageSubject.MESSAGE_SUBJECT_GROUP_DEFINITIONS,
-                                               TMessageAction.MESSAGE_ACTION_SET,
+                                               TMessageSubject.TGroupDefinitions,
+                                               TMessageAction.Set,
                                                GetGroupsRepositoryItemComboCallback,
                                                true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_REPOSITORY_COMBO,
@@ -203,8 +203,8 @@ namespace EvdeNor
                                                 OnExternalObserverObjectChange, true);
             // the combo used to create new groups gets all the groups created
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_RELATIVE_GROUPS_REPOSITORY_COMBO,
-                                               TMessageSubject.MESSAGE_SUBJECT_GROUP_DEFINITIONS,
-                                               TMessageAction.MESSAGE_ACTION_SET,
+                                               TMessageSubject.TGroupDefinitions,
+                                               TMessageAction.Set,
                                                GetGroupsRepositoryItemComboCallback,
                                                true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_RELATIVE_GROUPS_REPOSITORY_COMBO,
@@ -212,8 +212,8 @@ namespace EvdeNor
                                                 OnExternalObserverObjectChange, true);
             // the groups grid on the advanced mode
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_GRID,
-                                               TMessageSubject.MESSAGE_SUBJECT_GROUP_DEFINITIONS,
-                                               TMessageAction.MESSAGE_ACTION_SET,
+                                               TMessageSubject.TGroupDefinitions,
+                                               TMessageAction.Set,
                                                GetGroupDefinitionsGridCallback,
                                                true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_GRID,
@@ -223,14 +223,14 @@ namespace EvdeNor
             // This selected group ID links the groups grid to the selected-assets grid: focusing a
             // group writes the ID, and the reply refills the assets grid.
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_SELECTED_GROUP_ID,
-                                               TMessageSubject.MESSAGE_SUBJECT_SCENARIO_VARIABLES,
-                                               TMessageAction.MESSAGE_ACTION_SET, // set is caching behaviors
+                                               TMessageSubject.ScenarioVariable,
+                                               TMessageAction.Set, // set is caching behaviors
                                                TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_ASSET_GROUP_ID,
                                                GetGroupsGridSelectedGroupIDCallback,
                                                OnScenarioVariableExternalObjectChange); // connect the groups grid and the selected assets grid
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_ASSETS_GRID_ADVANCED_MODE,
-                                               TMessageSubject.MESSAGE_SUBJECT_SCENARIO_VARIABLES,
-                                               TMessageAction.MESSAGE_ACTION_SET, // set is caching behaviors
+                                               TMessageSubject.ScenarioVariable,
+                                               TMessageAction.Set, // set is caching behaviors
                                                TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINTS_ADVANCED_MODE,
                                                GetAssetsGridAdvancedModeGridCallback,
                                                OnScenarioVariableExternalObjectChange); // switch between simple mode and advanced mode
@@ -325,7 +325,7 @@ namespace EvdeNor
         // callback for initiating the constraint type list control
         private void GetConstraintActionTypeListCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 //make sure the control is of the right type
                 ListBoxControl listBoxControl = control as ListBoxControl;
@@ -346,7 +346,7 @@ namespace EvdeNor
         // callback for initiating the constraint type tab control
         private void GetConstraintActionTypeTabCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 //make sure the control is of the right type
                 XtraTabControl tabControl = control as XtraTabControl;
@@ -374,7 +374,7 @@ namespace EvdeNor
         // callback for initiating the simple button control
         private void GetConstraintActionTypeButtonCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 (control as SimpleButton).Enabled = IsAddConstraintButtonEnabled((TConstraintActionType)m.EnumIntValue);
             }
@@ -383,7 +383,7 @@ namespace EvdeNor
         // callback for initiating the label control
         private void GetConstraintActionTypeLabelCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 // clear the constraint parameters
                 m_constraintsDataSet.Parameters.Clear();
@@ -418,7 +418,7 @@ namespace EvdeNor
         // callback for updating the grid for the constraint parameters
         private void GetConstraintActionTypeParameterGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 GridControl gridControl = control as GridControl;
                 GridView gridView = gridControl.MainView as GridView;
@@ -438,7 +438,7 @@ namespace EvdeNor
         // callback for initializing the repository item combo that contains all the assets selected in the grid
         private void GetSelectedAssetsRepositoryItemComboCallback(object control, IAssetsMessage m)
         {
-            if (m.Code == TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 // AssetsForRepositoryItem is the ID-to-display-name lookup used by the group and
                 // constraint callbacks, so it is refilled before the combo items are set.
@@ -466,7 +466,7 @@ namespace EvdeNor
         // callback for initializing the repository item combo that contains all the groups selected in the grid
         private void GetGroupsRepositoryItemComboCallback(object control, IGroupDefinitionsMessage m)
         {
-            if (m.Code == TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 RepositoryItemComboBox groupsRepositoryItemCombo = control as RepositoryItemComboBox;
                 groupsRepositoryItemCombo.AllowFocused = false;
@@ -480,7 +480,7 @@ namespace EvdeNor
         // callback for updating the grid that contains all the group information
         private void GetGroupDefinitionsGridCallback(object control, IGroupDefinitionsMessage m)
         {
-            if (m.Code == TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 GridControl groupsGrid = control as GridControl;
                 GridView gridView = (GridView)groupsGrid.MainView;
@@ -528,7 +528,7 @@ namespace EvdeNor
         // callback for handling seleting another group
         private void GetGroupsGridSelectedGroupIDCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 if (m.DoubleValue != null)
                 {
@@ -603,7 +603,7 @@ namespace EvdeNor
         // callback for updating the visibility of the group grid
         private void GetAssetsGridAdvancedModeGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 GridControl groupSelectionGrid = control as GridControl;
                 GridView gridView = (GridView)groupSelectionGrid.MainView;
@@ -617,7 +617,7 @@ namespace EvdeNor
         // callback for updating the grid that contains all the selected assets constraints information
         private void GetSelectedAssetsMinMaxGridCallback(object control, IAssetsMessage m)
         {
-            if (m.Code == TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 // update the grid view
                 m_constraintsDataSet.AssetWeightsConstraints.Clear();
@@ -646,7 +646,7 @@ namespace EvdeNor
                 // OnTransactionCostExternalObjectchange.
                 for (int i = 0; i < m.AssetNames.Count; ++i)
                 {
-                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.ASSET_ATTRIBUTE_TYPE_TRANSACTION_COST
+                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.TransactionCost
                                         , TGUIElementID.GUI_ELEMENT_TRANSACTION_COST_GRID);
                     RegisterToMonitorExternalAssetObserver(m.AssetNames[i], TGUIElementID.GUI_ELEMENT_TRANSACTION_COST_GRID
                                         , TExternalObserverObject.OBSERVER_OBJECT_DATABASE_ASSET_ATTRIBUTES);
@@ -702,7 +702,7 @@ namespace EvdeNor
         // callback for update the transaction cost grid
         private void GetTransactionCostGridCallback(object control, IAssetAttributeMessage m)
         {
-            if (m.Successful && m.AttributeType == TAssetAttributeType.ASSET_ATTRIBUTE_TYPE_TRANSACTION_COST)
+            if (m.Successful && m.AttributeType == TAssetAttributeType.TransactionCost)
             {
                 GridControl gridControl = control as GridControl;
                 GridView gridView = gridControl.MainView as GridView;
@@ -722,7 +722,7 @@ namespace EvdeNor
         // callback for update the constraints main grid
         private void GetConstraintsGridCallback(object control, IConstraintsMessage m)
         {
-            if (m.Code != TMessageResponseCode.MESSAGE_RESPONSE_CODE_SUCCESSFUL)
+            if (m.Code != TMessageResponseCode.Success)
             {
                 return;
             }
@@ -946,7 +946,7 @@ namespace EvdeNor
                             transCost = Convert.ToDouble(e.Value);
                         }
 
-                        SetAssetAttribute(TAssetAttributeType.ASSET_ATTRIBUTE_TYPE_TRANSACTION_COST, TGUIElementID.GUI_ELEMENT_TRANSACTION_COST_GRID, row.SeriesName, transCost);
+                        SetAssetAttribute(TAssetAttributeType.TransactionCost, TGUIElementID.GUI_ELEMENT_TRANSACTION_COST_GRID, row.SeriesName, transCost);
                     }
                 }
             }
@@ -987,7 +987,7 @@ namespace EvdeNor
         // refetch the transaction cost when the asset attribute changes externally
         private void OnTransactionCostExternalObjectchange(object control, OnAssetAttributesExternalObjectChangeMessage m)
         {
-            if (m.AttributeType == TAssetAttributeType.ASSET_ATTRIBUTE_TYPE_TRANSACTION_COST)
+            if (m.AttributeType == TAssetAttributeType.TransactionCost)
             {
                 GetAssetAttribute(m.AssetID, m.AttributeType, m.CallbackID);
             }

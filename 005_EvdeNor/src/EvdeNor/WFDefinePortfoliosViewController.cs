@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 using BelteTroTypes;
 using WPA30Session;
-using WPA30Session.UserPreferences;
+using static WPA30Session.UserPreferences;
 using WPA30Messaging;
 
 using EvdeNor.Datasets;
@@ -43,48 +43,48 @@ namespace EvdeNor
             #region Define Callbacks for Data Changes
 
             PopulateCommonObserverDictionary(TGUIElementID.kDefinePortfolios_Grid,
-                                                TMessageSubject.kPortfolio,
-                                                TMessageAction.kGet,
+                                                TMessageSubject.Portfolio,
+                                                TMessageAction.Get,
                                                 TExternalObserverObject.kPortfolioCollection,
                                                 GetPortfoliosGridCallback,
                                                 OnPortfoliosGridExternalObjectChange,
                                                 true);
 
             PopulateCommonObserverDictionary(TGUIElementID.kDefinePortfolios_List,
-                                                TMessageSubject.kPortfolio,
-                                                TMessageAction.kGet,
+                                                TMessageSubject.Portfolio,
+                                                TMessageAction.Get,
                                                 TExternalObserverObject.kPortfolioCollection,
                                                 GetPortfoliosListCallback,
                                                 OnPortfoliosListExternalObjectChange,
                                                 true);
 
             PopulateCommonObserverDictionary(TGUIElementID.kDefinePortfolios_GridCleared,
-                                                TMessageSubject.kPortfolio,
-                                                TMessageAction.kClear,
+                                                TMessageSubject.Portfolio,
+                                                TMessageAction.Clear,
                                                 TExternalObserverObject.kPortfolioCollection,
                                                 GetPortfolioClearedGridCallback,
                                                 OnExternalObserverObjectChange,
                                                 true);
 
             PopulateCommonObserverDictionary(TGUIElementID.kTimeSeries_Grid,
-                                               TMessageSubject.kTimeSeries,
-                                               TMessageAction.kGet,
+                                               TMessageSubject.TimeSeries,
+                                               TMessageAction.Get,
                                                TExternalObserverObject.kTimeSeriesCollection,
                                                GetAvailableTimeSeriesGridCallback,
                                                OnExternalObserverObjectChange,
                                                true);
 
             PopulateCommonObserverDictionary(TGUIElementID.kDefinePortfolios_SetTrackRecord,
-                                               TMessageSubject.kPortfolioTrackRecord,
-                                               TMessageAction.kSet,
+                                               TMessageSubject.PortfolioTrackRecord,
+                                               TMessageAction.Set,
                                                TExternalObserverObject.kPortfolioCollection,
                                                SetPortfolioTrackRecordCallback,
                                                DummyOnExternalObjectChange,
                                                true);
 
             PopulateCommonObserverDictionary(TGUIElementID.kDefinePortfolios_TrackRecord,
-                                                TMessageSubject.kPortfolioTrackRecord,
-                                                TMessageAction.kGet,
+                                                TMessageSubject.PortfolioTrackRecord,
+                                                TMessageAction.Get,
                                                 TExternalObserverObject.kPortfolioCollection,
                                                 GetPortfolioTrackRecordCallback,
                                                 DummyOnExternalObjectChange,
@@ -97,11 +97,11 @@ namespace EvdeNor
                                                 GetCurrentPortfolioIDCallback,
                                                 OnCurrentPortfolioIDExternalObjectChange);
             PopulateCommonScenarioDictionary(TGUIElementID.kDefinePortfolios_GridBenchmarkOne,
-                                                 TScenarioParameterID.kBenchmarkOnePortfolioID,
+                                                 TScenarioParameterID.BenchmarkOnePortfolioID,
                                                  GetBenchmarkOnePortfolioIDCallback,
                                                  OnBenchmarkOnePortfolioIDExternalObjectChange);
             PopulateCommonScenarioDictionary(TGUIElementID.kDefinePortfolios_GridBenchmarkTwo,
-                                                    TScenarioParameterID.kBenchmarkTwoPortfolioID,
+                                                    TScenarioParameterID.BenchmarkTwoPortfolioID,
                                                     GetBenchmarkTwoPortfolioIDCallback,
                                                     OnBenchmarkTwoPortfolioIDExternalObjectChange);
             PopulateCommonScenarioDictionary(TGUIElementID.kTimeSeries_GridSelectedPortfolio,
@@ -364,7 +364,7 @@ namespace EvdeNor
         {
             if (m.Successful)
             {
-                int portfolioID = (int)m.GetData(TMessageData.kPortfolioID);
+                int portfolioID = (int)m.GetData(TMessageData.PortfolioID);
                 // After a successful set, the track record is read back so the grid shows what was
                 // stored. Then the hosting panel is closed.
                 GetPortfolioTrackRecord(portfolioID, TGUIElementID.kDefinePortfolios_TrackRecord);
@@ -376,9 +376,9 @@ namespace EvdeNor
         {
             if (m.Successful)
             {
-                int portfolioID = (int)m.GetData(TMessageData.kPortfolioID);
-                string tsID = (string)m.GetData(TMessageData.kTimeSeriesID);
-                TTimeSeriesSource tSource = (TTimeSeriesSource)m.GetData(TMessageData.kTimeSeriesSource);
+                int portfolioID = (int)m.GetData(TMessageData.PortfolioID);
+                string tsID = (string)m.GetData(TMessageData.TimeSeriesID);
+                TTimeSeriesSource tSource = (TTimeSeriesSource)m.GetData(TMessageData.TIME_SERIES_SOURCE);
 
                 // Find works by primary key, so PortfolioTrackRecords is keyed on portfolio ID.
                 // This gives an update-or-insert of one row per portfolio.

@@ -469,23 +469,23 @@ namespace EvdeNor
 							// gives an empty list.
 							switch (dataFrequency)
 							{
-								case TFrequency.frDaily:
-									frequencyStrings.Add(TFrequency.frDaily.ToString());
+								case TFrequency.Daily:
+									frequencyStrings.Add(TFrequency.Daily.ToString());
 									break;
-								case TFrequency.frWeekly:
-									frequencyStrings.Add(TFrequency.frDaily.ToString());
-									frequencyStrings.Add(TFrequency.frWeekly.ToString());
+								case TFrequency.Weekly:
+									frequencyStrings.Add(TFrequency.Daily.ToString());
+									frequencyStrings.Add(TFrequency.Weekly.ToString());
 									break;
-								case TFrequency.frMonthly:
-									frequencyStrings.Add(TFrequency.frDaily.ToString());
-									frequencyStrings.Add(TFrequency.frWeekly.ToString());
-									frequencyStrings.Add(TFrequency.frMonthly.ToString());
+								case TFrequency.Monthly:
+									frequencyStrings.Add(TFrequency.Daily.ToString());
+									frequencyStrings.Add(TFrequency.Weekly.ToString());
+									frequencyStrings.Add(TFrequency.Monthly.ToString());
 									break;
-								case TFrequency.frQuarterly:
-									frequencyStrings.Add(TFrequency.frDaily.ToString());
-									frequencyStrings.Add(TFrequency.frWeekly.ToString());
-									frequencyStrings.Add(TFrequency.frMonthly.ToString());
-									frequencyStrings.Add(TFrequency.frQuarterly.ToString());
+								case TFrequency.Quarterly:
+									frequencyStrings.Add(TFrequency.Daily.ToString());
+									frequencyStrings.Add(TFrequency.Weekly.ToString());
+									frequencyStrings.Add(TFrequency.Monthly.ToString());
+									frequencyStrings.Add(TFrequency.Quarterly.ToString());
 									break;
 							}
 							e.RepositoryItem = GetRepositoryItemDropDown(p, frequencyStrings);

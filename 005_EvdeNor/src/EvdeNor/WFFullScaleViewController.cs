@@ -13,7 +13,7 @@ using Nevron.Chart.WinForm;
 using WPA30Messaging;
 using BelteTroTypes;
 using WPA30Session;
-using WPA30Session.UserPreferences;
+using static WPA30Session.UserPreferences;
 using EvdeNor.Datasets;
 using Timer = System.Windows.Forms.Timer;
 using static System.String;
@@ -135,7 +135,7 @@ namespace EvdeNor
 
 			PopulateCommonObserverDictionary(
 				TGUIElementID.PortfolioAttributes_GridControl,
-				TMessageSubject.PortfolioAttributes,
+				TMessageSubject.TPortfolioAttributes,
 				TMessageAction.UpdatePortfolios,
 				TExternalObserverObject.DisplayedPortfolioAttributeContext,
 				GetPortfolioAttributeForAttributesGridCallback, 
@@ -299,7 +299,7 @@ namespace EvdeNor
 
 				if (m.ParameterID == (int)TScenarioParameterID.WF_FullScale_HorizonYield)
 				{
-					mode = TDisplayMode.Percentage;
+					mode = TDisplayMode.ePercentage;
 				}
 				WFViewController.SpinEditDoubleCallback(control, m, Session.Preferences, mode);
 			}
@@ -424,7 +424,7 @@ namespace EvdeNor
 				WFFormattingHelper.FormatGridView(
 					gv,
 					m_Session.Preferences,
-					TDisplayMode.Percentage,
+					TDisplayMode.ePercentage,
 					new List<string> { dataTable.DisplayNameColumn.ColumnName },
 					true,
 					false,
@@ -464,7 +464,7 @@ namespace EvdeNor
 				WFFormattingHelper.FormatGridView(
 					gv,
 					m_Session.Preferences,
-					TDisplayMode.Percentage,
+					TDisplayMode.ePercentage,
 					new List<string> { m_portfolioAttributesDataSet.SelectedPortfolioAttributesDisplay.DisplayNameColumn.ColumnName },
 					true,
 					false,

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Data;
 using EvdeNor.Datasets;
 using WPA30Session;
-using WPA30Session.UserPreferences;
+using static WPA30Session.UserPreferences;
 using WPA30Messaging;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
@@ -31,20 +31,20 @@ namespace EvdeNor
             // Each element id is bound to a message subject, a fetch callback and a change
             // handler. Passing false marks entries that are only fetched on demand by other
             // callbacks, not on refresh.
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosList, TMessageSubject.kPortfolio, TMessageAction.kGet, TExternalObserverObject.kPortfolioList, GetPortfoliosForListBoxCallback, OnExternalObserverObjectChange);
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGrid, TMessageSubject.kPortfolio, TMessageAction.kGet, TExternalObserverObject.kPortfolioList, GetPortfoliosForSummaryGridCallback, OnExternalObserverObjectChange);
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGridDisplayPortfolioAttributes, TMessageSubject.kPortfolioAttribute, TMessageAction.kGet, TExternalObserverObject.kPortfolioAttribute, GetPortfolioAttributeForSummaryGridCallback, OnDisplayedPortfolioAttributesExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosList, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioList, GetPortfoliosForListBoxCallback, OnExternalObserverObjectChange);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioList, GetPortfoliosForSummaryGridCallback, OnExternalObserverObjectChange);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGridDisplayPortfolioAttributes, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetPortfolioAttributeForSummaryGridCallback, OnDisplayedPortfolioAttributesExternalObjectChange, false);
 
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsAssetAttributesPortfoliosWeightsGrid, TMessageSubject.kPortfolio, TMessageAction.kGet, TExternalObserverObject.kPortfolioList, GetPortfoliosForWeightsGridCallback, OnExternalObserverObjectChange);
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGrid, TMessageSubject.kPortfolio, TMessageAction.kGet, TExternalObserverObject.kPortfolioList, GetPortfoliosForAttributesGridCallback, OnExternalObserverObjectChange); 
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGridDisplayPortfolioAttributes, TMessageSubject.kPortfolioAttribute, TMessageAction.kGet, TExternalObserverObject.kPortfolioAttribute, GetPortfolioAttributeForAttributesGridCallback, OnDisplayedPortfolioAttributesExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsAssetAttributesPortfoliosWeightsGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioList, GetPortfoliosForWeightsGridCallback, OnExternalObserverObjectChange);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioList, GetPortfoliosForAttributesGridCallback, OnExternalObserverObjectChange); 
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGridDisplayPortfolioAttributes, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetPortfolioAttributeForAttributesGridCallback, OnDisplayedPortfolioAttributesExternalObjectChange, false);
             
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioSummaryAssetsGrid, TMessageSubject.kAsset, TMessageAction.kGet, TExternalObserverObject.kAssetsList, GetSelectedAssetsForGridCallback, OnExternalObserverObjectChange);
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsAssetAttributesGrid, TMessageSubject.kAssetAttribute, TMessageAction.kGet, TExternalObserverObject.kAssetAttribute, GetAssetAttributeForGridCallback, OnDisplayedAssetAttributesExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioSummaryAssetsGrid, TMessageSubject.Asset, TMessageAction.Get, TExternalObserverObject.kAssetsList, GetSelectedAssetsForGridCallback, OnExternalObserverObjectChange);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsAssetAttributesGrid, TMessageSubject.AssetAttribute, TMessageAction.Get, TExternalObserverObject.kAssetAttribute, GetAssetAttributeForGridCallback, OnDisplayedAssetAttributesExternalObjectChange, false);
 
-            PopulateCommonObserverDictionary(TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, TMessageSubject.kPortfolioAttribute, TMessageAction.kGet, TExternalObserverObject.kPortfolioAttribute, GetEmpiricalHistogramForChartCallback, OnEmpiricalHistogramExternalObjectChange, false);
-            PopulateCommonObserverDictionary(TGUIElementID.kDistribution_Chart_Histogram_Analytical_SeriesPoint, TMessageSubject.kPortfolioAttribute, TMessageAction.kGet, TExternalObserverObject.kPortfolioAttribute, GetAnalyticalHistogramForChartCallback, OnAnalyticalHistogramExternalObjectChange, false);
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioDistributionMetricsValues, TMessageSubject.kPortfolioAttribute, TMessageAction.kGet, TExternalObserverObject.kPortfolioAttribute, GetPortfolioAttributeForDistributionGridCallback, OnDistributionAttributeExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetEmpiricalHistogramForChartCallback, OnEmpiricalHistogramExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kDistribution_Chart_Histogram_Analytical_SeriesPoint, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetAnalyticalHistogramForChartCallback, OnAnalyticalHistogramExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioDistributionMetricsValues, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetPortfolioAttributeForDistributionGridCallback, OnDistributionAttributeExternalObjectChange, false);
             
             // These scenario bindings rerun their callback when the session parameter changes.
             // Several ids share one parameter so that every control showing it stays in sync.
@@ -155,7 +155,7 @@ namespace EvdeNor
         // Refresh portfolio-related GUI objects when active portfolio changes
         private void GetSelectedPortfolioIDForListBoxCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.kSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 WFViewController.SelectedPortfolioListboxCallback(control, m, m_portfoliosDataSet.PortfoliosList, this);
 
@@ -297,13 +297,13 @@ namespace EvdeNor
                     ignoreColumns.Add(m_higherMomentsDataSet.Summary.PortfolioDisplayNameColumn.ColumnName); // special first column, don't want to format this one like the rest
                     WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.kAssetClassWeightText, ignoreColumns, true, false, 120);
                     WFFormattingHelper.HideGridColumn(gridView, m_higherMomentsDataSet.Summary.PortfolioIDColumn.ColumnName);                    
-                    if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.kArithmeticMean))
+                    if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.ARITHMETIC_MEAN))
                     {
-                        WFFormattingHelper.FormatGridColumn(gridView.Columns[TPortfolioAttributeType.kArithmeticMean.ToString()], m_Session.Preferences, TDisplayMode.kMean, true, false);
+                        WFFormattingHelper.FormatGridColumn(gridView.Columns[TPortfolioAttributeType.ARITHMETIC_MEAN.ToString()], m_Session.Preferences, TDisplayMode.kMean, true, false);
                     }
-                    if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.kStandardDeviation))
+                    if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.STANDARD_DEVIATION))
                     {
-                        WFFormattingHelper.FormatGridColumn(gridView.Columns[TPortfolioAttributeType.kStandardDeviation.ToString()], m_Session.Preferences, TDisplayMode.kMean, true, false);
+                        WFFormattingHelper.FormatGridColumn(gridView.Columns[TPortfolioAttributeType.STANDARD_DEVIATION.ToString()], m_Session.Preferences, TDisplayMode.kMean, true, false);
                     }
                     if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.kMean))
                     {
@@ -424,7 +424,7 @@ namespace EvdeNor
         // Refresh higher moments panels when session parameter value changes
         private void GetScenarioVariableForSpinEditCurrency(object control, IScenarioVariableMessage m)
         {
-            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.kCurrency);
+            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.Currency);
         }
 
         // Update portfolio assets weights grid
@@ -931,7 +931,7 @@ namespace EvdeNor
             // means changing this index too.
             if (e.RowHandle == 2 && e.Column.FieldName == m_higherMomentsDataSet.DistributionMetrics.ValueColumn.ColumnName && !DBNull.Value.Equals(e.CellValue))
             {
-                e.RepositoryItem = WFFormattingHelper.GetRepositoryItemForGridCell(m_Session.Preferences, TDisplayMode.kCurrency, Convert.ToDouble(e.CellValue));
+                e.RepositoryItem = WFFormattingHelper.GetRepositoryItemForGridCell(m_Session.Preferences, TDisplayMode.Currency, Convert.ToDouble(e.CellValue));
             }
             else
             {

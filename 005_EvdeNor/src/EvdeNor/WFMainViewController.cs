@@ -48,7 +48,7 @@ namespace EvdeNor
 
 			// Each registration ties a GUI element ID to a message subject, action and callback.
 			// RepopulateForm later looks the controls up by the same IDs.
-			m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.Menu, TMessageSubject.CaseFile, TMessageAction.Open, LoadCaseFileCallback, true);
+			m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.Menu, TMessageSubject.TCaseFile, TMessageAction.Open, LoadCaseFileCallback, true);
 			m_CommonViewController.PopulateObserverDictionary(TGUIElementID.Menu, TExternalObserverObject.Internal, DummyOnExternalObjectChange,true);
 
 			// Menu / Configuration Dialog
@@ -78,7 +78,7 @@ namespace EvdeNor
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseCustomMarketPortfolio, TMessageSubject.Scenario, TMessageAction.Retrieve, TScenarioParameterID.CustomPortfolioSelected, GetUseCustomMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
 
 			// Simulation / 
-			m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.SimulationRunSimulation, TMessageSubject.Simulation, TMessageAction.Update, GetSimulationRunButtonCallback, true);
+			m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.SimulationRunSimulation, TMessageSubject.Simulation, TMessageAction.UPDATE, GetSimulationRunButtonCallback, true);
 			// The run button is registered both as an action initiator and as an internal
 			// observer.
 			m_CommonViewController.PopulateObserverDictionary(TGUIElementID.SimulationRunSimulation, TExternalObserverObject.Internal, OnRunSimulationExternalObjectChange, true);
@@ -216,7 +216,7 @@ namespace EvdeNor
 
 		private void GetScenarioVariableForCalendarCombo(object control, IScenarioVariableMessage m)
 			{
-			if (m.Code == TMessageResponseCode.Success_OK)
+			if (m.Code == TMessageResponseCode.Success)
 				{
 				WFViewController.CalendarComboCallback(control, m);
 				}
@@ -224,7 +224,7 @@ namespace EvdeNor
 
 		private void GetBaseCurrencyComboCallback(object control, IScenarioVariableMessage m)
 			{
-			if (m.Code == TMessageResponseCode.Success_OK)
+			if (m.Code == TMessageResponseCode.Success)
 				{
 				UIComboBox baseCurrencyCombo = control as UIComboBox;
 				// Tag is non-null only while this method writes the data source and selection. It
@@ -241,7 +241,7 @@ namespace EvdeNor
 		
 		private void GetScenarioVariableForCheckBox(object control, IScenarioVariableMessage m)
 			{
-			if (m.Code == TMessageResponseCode.Success_OK)
+			if (m.Code == TMessageResponseCode.Success)
 				{
 				WFViewController.CheckBoxCallback(control, m);
 				}
@@ -278,7 +278,7 @@ namespace EvdeNor
 
 		private void GetSimulationTypeComboBoxCallback(object control, IScenarioVariableMessage m)
 			{
-			if (m.Code == TMessageResponseCode.Success_OK)
+			if (m.Code == TMessageResponseCode.Success)
 				{
 				TSimulationType value = (TSimulationType)m.EnumIntValue;
 				ComboBoxCommand comboBox = (ComboBoxCommand)control;
@@ -293,7 +293,7 @@ namespace EvdeNor
 
 		private void GetLockSimulationSeedButtonCallback(object control, IScenarioVariableMessage m)
 			{
-			if (m.Code == TMessageResponseCode.Success_OK)
+			if (m.Code == TMessageResponseCode.Success)
 				{
 				ButtonCommand checkBox = control as ButtonCommand;
 				// Tag is non-null only while Checked is written from the scenario value, then
@@ -306,7 +306,7 @@ namespace EvdeNor
 
 		private void GetCalculationTypeComboBoxCallback(object control, IScenarioVariableMessage m)
 			{
-			if (m.Code == TMessageResponseCode.Success_OK)
+			if (m.Code == TMessageResponseCode.Success)
 				{
 				TCalculationType value = (TCalculationType)m.EnumIntValue;
 				ComboBoxCommand comboBox = (ComboBoxCommand)control;
@@ -326,7 +326,7 @@ namespace EvdeNor
 		#region Output / Analytics Callbacks
 		private void GetDateScenarioVariableForQuickSummary(object control, IScenarioVariableMessage m)
 			{
-			if (m.Code == TMessageResponseCode.Success_OK)
+			if (m.Code == TMessageResponseCode.Success)
 				{
 				// A missing date is shown as "n/a". Present dates use the current culture's short
 				// date pattern ("d").
@@ -429,7 +429,7 @@ namespace EvdeNor
 
 		private void GetCaseFileDirtyForFormCallback(object control, IScenarioVariableMessage m)
 			{
-			if (m.Code == TMessageResponseCode.Success_OK)
+			if (m.Code == TMessageResponseCode.Success)
 				{
 				String formText = (control as Form).Text;
 				if (m.BoolValue == true)
@@ -482,7 +482,7 @@ namespace EvdeNor
 
 		private void SimulationNumberOfPathsCallback(object control, IScenarioVariableMessage m)
 			{
-			if (m.Code == TMessageResponseCode.Success_OK)
+			if (m.Code == TMessageResponseCode.Success)
 				{
 				WFViewController.RibbonSpinBoxCallback(control, m, typeof(Int64));
 				}
@@ -490,7 +490,7 @@ namespace EvdeNor
 		
 		private void SimulationTypeDropDownCallback(object control, IScenarioVariableMessage m)
 			{
-			if (m.Code == TMessageResponseCode.Success_OK)
+			if (m.Code == TMessageResponseCode.Success)
 				{
 				String value = Utility.SimulationTypeToString((TSimulationType)m.EnumIntValue);
 				WFViewController.RibbonDropDownCallback(control, value);

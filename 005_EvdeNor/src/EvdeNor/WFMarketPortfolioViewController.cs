@@ -42,7 +42,7 @@ namespace EvdeNor
 			// Registers the GUI element callbacks: the scenario variable triggers the asset
 			// request, the asset list builds the grid, and weight and create replies update it.
 			m_CommonViewController.PopulateScenarioDictionary( Guis.FIRST_GEN_MARKET_PORTFOLIOS_GRID,
-                TMessageSubject.SCENARIO_VARIABLE, TMessageAction.INITIATE, TScenarioParameterID.GENERIC_PARAMETER_4,
+                TMessageSubject.ScenarioVariable, TMessageAction.INITIATE, TScenarioParameterID.GENERIC_PARAMETER_4,
                 new ScenarioCallbackDelegate(GetMarketPortfolioIdCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 			
@@ -64,7 +64,7 @@ namespace EvdeNor
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), true);
 
 			m_CommonViewController.PopulateInitiateActionDictionary( Guis.FIRST_GEN_SELECTOR_CREATE_MARKET_PORTFOLIO,
-			TMessageSubject.PORTFOLIO, TMessageAction.CREATE,
+			TMessageSubject.Portfolio, TMessageAction.Create,
 			new PortfoliosCallbackDelegate(CreateMarketPortfolioCallback),false);
 
 			m_CommonViewController.PopulateObserverDictionary(Guis.FIRST_GEN_SELECTOR_CREATE_MARKET_PORTFOLIO,
@@ -152,7 +152,7 @@ namespace EvdeNor
                         gv.Columns[m_PortfoliosDataSet.MarketPortfolio.WeightColumn.ColumnName].ColumnEdit = edit;
                         gv.Columns[m_PortfoliosDataSet.MarketPortfolio.WeightColumn.ColumnName].SummaryItem.SummaryType = SummaryItemType.None;					
                         WFFormattingHelper.HideGridColumn(gv, m_PortfoliosDataSet.MarketPortfolio.SeriesNameColumn.ColumnName);
-                        WFFormattingHelper.FormatGridView(gv, m_Session.Preferences, TDisplayMode.PERCENT, new List<string> { m_PortfoliosDataSet.MarketPortfolio.DisplayNameColumn.ColumnName }, true,
+                        WFFormattingHelper.FormatGridView(gv, m_Session.Preferences, TDisplayMode.Percent, new List<string> { m_PortfoliosDataSet.MarketPortfolio.DisplayNameColumn.ColumnName }, true,
                             false, 120);
                         // Fixed at 100 pixels after FormatGridView, so this width is the one kept.
                         gv.Columns[m_PortfoliosDataSet.MarketPortfolio.WeightColumn.ColumnName].OptionsColumn.FixedWidth = true;
@@ -171,9 +171,9 @@ namespace EvdeNor
 
 		private void GetMarketPortfolioAssetWeightCallback(object control, IBaseMessage m)
 		{
-			if(m.Code == TMessageResponseCode.SUCCESS)
+			if(m.Code == TMessageResponseCode.Success)
 			{
-				int portfolioID = (int)m.GetData(TMessageData.PORTFOLIO_ID);
+				int portfolioID = (int)m.GetData(TMessageData.PortfolioID);
 				string assetID = (string)m.GetData(TMessageData.TARGET_ASSET);
 				double weight = (double) m.GetData(TMessageData.WEIGHT);
 				// Matches every row with this series name, so duplicate asset names all get the
@@ -201,7 +201,7 @@ namespace EvdeNor
 
 		private void CreateMarketPortfolioCallback(object control, IPortfoliosMessage m)
 		{
-			if(m.Code == TMessageResponseCode.SUCCESS)
+			if(m.Code == TMessageResponseCode.Success)
 			{
 				int portfolioID = m.PortfolioID;
 				// Weights are stored under the new ID before it becomes the active scenario

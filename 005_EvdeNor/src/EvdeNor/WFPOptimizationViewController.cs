@@ -48,7 +48,7 @@ namespace EvdeNor
             // optimisation.
             PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationWeights, TMessageSubject.mstPortfolio, TMessageAction.mactSelect, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfolioWeightsCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObserverChange), true);
-            PopulateCommonObserverDictionary(TGUIElementID.geeOptimalPortfolioCalculate, TMessageSubject.mstOptimalPortfolio, TMessageAction.mactCalculate, TExternalObserverObject.eoPortfolioOptimization,
+            PopulateCommonObserverDictionary(TGUIElementID.geeOptimalPortfolioCalculate, TMessageSubject.mstOptimalPortfolio, TMessageAction.Calculate, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(CalculateOptimalPortfoliosCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnOptimizeButtonExternalObserverChange), true);
             // Chart portfolio changes go through OnEFPortfoliosExternalObserverChange. That
             // handler defers work while an optimisation is calculating.
@@ -56,9 +56,9 @@ namespace EvdeNor
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfoliosForChartCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnEFPortfoliosExternalObserverChange), true);
             PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioAttributes, TMessageSubject.mstPortfolioAttribute, TMessageAction.mactSelect, TExternalObserverObject.eoPortfolioAttribute,
                 new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForChartCallback), new EvdeNor.OnPortfolioAttributesExternalObjectChangeMessage(OnEFPortfolioAttributesExternalObserverChange), false);
-            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationSave, TMessageSubject.mstPortfolio, TMessageAction.mactSave, TExternalObserverObject.eoPortfolioOptimization,
+            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationSave, TMessageSubject.mstPortfolio, TMessageAction.Save, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(SaveOptimalPortfolioCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(DummyOnExternalObjectChange), true);
-            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationClear, TMessageSubject.mstPortfolio, TMessageAction.mactClear, TExternalObserverObject.eoPortfolioOptimization,
+            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationClear, TMessageSubject.mstPortfolio, TMessageAction.Clear, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(ClearPortfolioCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(DummyOnExternalObjectChange), true); 
 
             #endregion
@@ -67,13 +67,13 @@ namespace EvdeNor
 
             PopulateCommonScenarioDictionary(TGUIElementID.geePortfolioOptimizationSelectedPortfolio, TScenarioParameterID.spSelectedPortfolioID,
                 new ScenarioCallbackDelegate(GetSelectedPortfolioIDForListBoxCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationType, TScenarioParameterID.spOptimizationTypeID,
+            PopulateCommonScenarioDictionary(TGUIElementID.OptimizationType, TScenarioParameterID.spOptimizationTypeID,
                 new ScenarioCallbackDelegate(GetOptimizationTypeListBoxCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationConstraintsSelectedPortfolio, TScenarioParameterID.spSelectedPortfolioID,
                 new ScenarioCallbackDelegate(GetSelectedPortfolioForMinMaxGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationPortfolioAttributesSelectedPortfolio, TScenarioParameterID.spSelectedPortfolioID,
                 new ScenarioCallbackDelegate(GetSelectedPortfolioForAttributesGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimalPortfolioCount, TScenarioParameterID.spOptimalPortfolioQty,
+            PopulateCommonScenarioDictionary(TGUIElementID.OptimalPortfolioCount, TScenarioParameterID.spOptimalPortfolioQty,
                 new ScenarioCallbackDelegate(GetOptimalPortfolioCountForSpinEditCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geOptimalPortfolioChartOptimizationType, TScenarioParameterID.spOptimizationTypeID,
                 new ScenarioCallbackDelegate(GetOptimizationTypeForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -193,12 +193,12 @@ namespace EvdeNor
                 InitiateGUIElementAction(TGUIElementID.geeOptimizationConstraints);
 
                 //Fire off SV actions
-                InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimizationType);
+                InitiateScenarioVariableGUIElementAction(TGUIElementID.OptimizationType);
                 InitiateScenarioVariableGUIElementAction(TGUIElementID.geOptimalPortfolioChartOptimizationType);                
                 InitiateScenarioVariableGUIElementAction(TGUIElementID.geePortfolioOptimizationSelectedPortfolio);                
                 InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimizationConstraintsSelectedPortfolio);               
                 InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimizationPortfolioAttributesSelectedPortfolio); 
-                InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimalPortfolioCount);                
+                InitiateScenarioVariableGUIElementAction(TGUIElementID.OptimalPortfolioCount);                
                 
                 InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimizationReturnFilterPanel);
                 InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimizationRiskFilterLayout);
@@ -380,7 +380,7 @@ namespace EvdeNor
                     WFFormattingHelper.HideAllGridColumns(gridView);
                     WFFormattingHelper.ShowGridColumn(gridView, PortfolioAttributesDataSet.SelectedPortfolioAttributesDisplay.DisplayNameColumn.ColumnName, "Attribute");
                     WFFormattingHelper.ShowGridColumn(gridView, PortfolioAttributesDataSet.SelectedPortfolioAttributesDisplay.ValueColumn.ColumnName, "Value");
-                    WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.dmPercent, new List<string> { PortfolioAttributesDataSet.SelectedPortfolioAttributesDisplay.DisplayNameColumn.ColumnName }, true, false, 120);
+                    WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.tdmPercent, new List<string> { PortfolioAttributesDataSet.SelectedPortfolioAttributesDisplay.DisplayNameColumn.ColumnName }, true, false, 120);
 
                     //Rebind attribute values
                     GetOptimizationPortfolioAttributes(TGUIElementID.geeOptimizationPortfolioAttributes, intSelectedID);                    
@@ -534,7 +534,7 @@ namespace EvdeNor
                     gridView.Columns[PortfolioOptimizationDataSet.AssetWeightsConstraints.MinColumn.ColumnName].ColumnEdit = repositoryItemTextEdit;
                     gridView.Columns[PortfolioOptimizationDataSet.AssetWeightsConstraints.MaxColumn.ColumnName].ColumnEdit = repositoryItemTextEdit;
 
-                    WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.dmPercent, new List<string> { PortfolioOptimizationDataSet.AssetWeightsConstraints.DisplayNameColumn.ColumnName }, true, false, 120);
+                    WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.tdmPercent, new List<string> { PortfolioOptimizationDataSet.AssetWeightsConstraints.DisplayNameColumn.ColumnName }, true, false, 120);
                     WFFormattingHelper.HighlightNegativeWeightForColumn(gridView, PortfolioOptimizationDataSet.AssetWeightsConstraints.WeightColumn.ColumnName);
                 }                
 

@@ -41,97 +41,97 @@ namespace EvdeNor
 
             // Portfolio dropdown
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationPortfolioListBox, 
-                                                                                 TMessageSubject.kPortfolios, 
-                                                                                 TMessageAction.kGet, 
+                                                                                 TMessageSubject.TPortfolios, 
+                                                                                 TMessageAction.Get, 
                                                                                  new PortfoliosCallbackDelegate(       GetPortfoliosForListBoxCallback ), 
                                                                                  true );
             m_CommonViewController.PopulateObserverDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioListBox,
-                                                                                 TExternalObserverObject.kPortfolios,
+                                                                                 TExternalObserverObject.Portfolios,
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ),
                                                                                  true );
                        
             // portfolio weights
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGrid, 
-                                                                                 TMessageSubject.kPortfolios, 
-                                                                                 TMessageAction.kGet, 
+                                                                                 TMessageSubject.TPortfolios, 
+                                                                                 TMessageAction.Get, 
                                                                                  new PortfoliosCallbackDelegate(        GetPortfoliosForSelectedPortfolioWeightsGridCallback ), 
                                                                                  true );
             m_CommonViewController.PopulateObserverDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGrid,
-                                                                                 TExternalObserverObject.kPortfolios,
+                                                                                 TExternalObserverObject.Portfolios,
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ),
                                                                                  true );
 
             // portfolio attributes
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridPortfolios, 
-                                                                                 TMessageSubject.kPortfolios, 
-                                                                                 TMessageAction.kGet, 
+                                                                                 TMessageSubject.TPortfolios, 
+                                                                                 TMessageAction.Get, 
                                                                                  new PortfoliosCallbackDelegate(        GetPortfoliosForSelectedPortfolioAttributesGridCallback ), 
                                                                                  true );
             m_CommonViewController.PopulateObserverDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridPortfolios,
-                                                                                 TExternalObserverObject.kPortfolios,
+                                                                                 TExternalObserverObject.Portfolios,
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ),
                                                                                  true );
 
             // absolute portfolio weights
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationAbsoluteWeightsGrid, 
-                                                                                 TMessageSubject.kPortfolios, 
-                                                                                 TMessageAction.kGet, 
+                                                                                 TMessageSubject.TPortfolios, 
+                                                                                 TMessageAction.Get, 
                                                                                  new PortfoliosCallbackDelegate(        GetPortfoliosForAbsoluteWeightsGridCallback ), 
                                                                                  true );
             m_CommonViewController.PopulateObserverDictionary(             TGUIElementID.kPortfoliosConfigurationAbsoluteWeightsGrid,
-                                                                                 TExternalObserverObject.kPortfolios,
+                                                                                 TExternalObserverObject.Portfolios,
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ),
                                                                                  true );
 
             // absolute portfolio attributes
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridPortfolios, 
-                                                                                 TMessageSubject.kPortfolios, 
-                                                                                 TMessageAction.kGet, 
+                                                                                 TMessageSubject.TPortfolios, 
+                                                                                 TMessageAction.Get, 
                                                                                  new PortfoliosCallbackDelegate(        GetPortfoliosForAbsoluteAttributesGridCallback ), 
                                                                                  true );
             m_CommonViewController.PopulateObserverDictionary(             TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridPortfolios,
-                                                                                 TExternalObserverObject.kPortfolios,
+                                                                                 TExternalObserverObject.Portfolios,
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ),
                                                                                  true );
 
             // Every scenario entry below reads the same selected portfolio parameter. A change of
             // selection therefore refreshes each of these elements.
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioListBoxSelection,
-                                                                                 TMessageSubject.kScenario,
-                                                                                 TMessageAction.kGet,
+                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForListBoxCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioPanel,
-                                                                                 TMessageSubject.kScenario,
-                                                                                 TMessageAction.kGet,
+                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioPanelCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGridSelection,
-                                                                                 TMessageSubject.kScenario,
-                                                                                 TMessageAction.kGet,
+                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForWeightsGridCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridSelection,
-                                                                                 TMessageSubject.kScenario,
-                                                                                 TMessageAction.kGet,
+                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioAttributesGridCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationChart,
-                                                                                 TMessageSubject.kScenario,
-                                                                                 TMessageAction.kGet,
+                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                              new ScenarioCallbackDelegate( GetSelectedPortfolioIDForChartCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioDataGrid,
-                                                                                 TMessageSubject.kScenario,
-                                                                                 TMessageAction.kGet,
+                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForGenericGridCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
@@ -139,8 +139,8 @@ namespace EvdeNor
             // The absolute data grid shares the generic callback, so the selected portfolio's
             // column is shown in bold there as well.
             m_CommonViewController.PopulateScenarioDictionary(              TGUIElementID.kPortfoliosConfigurationAbsoluteDataGrid,
-                                                                                 TMessageSubject.kScenario,
-                                                                                 TMessageAction.kGet,
+                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForGenericGridCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
@@ -151,7 +151,7 @@ namespace EvdeNor
             // kSelectedPortfolioAttribute
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGrid, 
                                                                                  TMessageSubject.kSelectedPortfolioAttribute, 
-                                                                                 TMessageAction.kGet, 
+                                                                                 TMessageAction.Get, 
                                                                                  new PortfolioAttributeCallbackDelegate(   GetAttributeForSelectedPortfolioGridCallback ), 
                                                                                  false );
             // A change to a plain attribute requests that attribute again, for the portfolio and
@@ -163,7 +163,7 @@ namespace EvdeNor
             // kSelectedPortfolioAttributeWithLegend
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridWithLegend, 
                                                                                  TMessageSubject.kSelectedPortfolioAttributeWithLegend, 
-                                                                                 TMessageAction.kGet, 
+                                                                                 TMessageAction.Get, 
                                                                                  new BundledMessageCallbackDelegate(   GetAttributeWithLegendForSelectedPortfolioGridCallback ), 
                                                                                  false );
             // The legend ID observes the same kSelectedPortfolioAttribute object as the plain
@@ -176,7 +176,7 @@ namespace EvdeNor
             // kSelectedPortfolioAttribute for the absolute attributes grid
             m_CommonViewController.PopulateInitiateActionDictionary( TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGrid, 
                                                                                  TMessageSubject.kSelectedPortfolioAttribute, 
-                                                                                 TMessageAction.kGet, 
+                                                                                 TMessageAction.Get, 
                                                                                  new PortfolioAttributeCallbackDelegate(   GetAttributeForAbsolutePortfolioGridCallback ), 
                                                                                  false );
             m_CommonViewController.PopulateObserverDictionary(             TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGrid,
@@ -186,7 +186,7 @@ namespace EvdeNor
             // kSelectedPortfolioAttributeWithLegend for the absolute attributes grid
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridWithLegend, 
                                                                                  TMessageSubject.kSelectedPortfolioAttributeWithLegend, 
-                                                                                 TMessageAction.kGet, 
+                                                                                 TMessageAction.Get, 
                                                                                  new BundledMessageCallbackDelegate(   GetAttributeWithLegendForAbsolutePortfolioGridCallback ), 
                                                                                  false );
             m_CommonViewController.PopulateObserverDictionary(             TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridWithLegend,
@@ -197,22 +197,22 @@ namespace EvdeNor
             // Other stuff:
             #region Scenario variables / Shared stuff
             m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.kPortfoliosConfigurationAbsoluteLossThresholdTextBox,
-                                                                                  TMessageSubject.kScenario,
-                                                                                  TMessageAction.kGet,
+                                                                                  TMessageSubject.Scenario,
+                                                                                  TMessageAction.Get,
                                                                                   TScenarioParameterID.kViewAbsoluteLoss,
                                                                                   new ScenarioCallbackDelegate( GetThresholdScenarioParametersCallback ),
                                                                                   new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.kPortfoliosConfigurationRelativeLossThresholdTextBox,
-                                                                                   TMessageSubject.kScenario,
-                                                                                   TMessageAction.kGet,
+                                                                                   TMessageSubject.Scenario,
+                                                                                   TMessageAction.Get,
                                                                                    TScenarioParameterID.kViewRelativeLoss,
                                                                                    new ScenarioCallbackDelegate( GetThresholdScenarioParametersCallback ),
                                                                                    new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.kPortfoliosConfigurationConfidenceTextBox,
-                                                                                   TMessageSubject.kScenario,
-                                                                                   TMessageAction.kGet,
+                                                                                   TMessageSubject.Scenario,
+                                                                                   TMessageAction.Get,
                                                                                    TScenarioParameterID.kViewVar,
                                                                                    new ScenarioCallbackDelegate( GetThresholdScenarioParametersCallback ),
                                                                                    new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ) );
@@ -305,11 +305,11 @@ namespace EvdeNor
         public void InitializePortfolioAttributesList()
         {
             ScenarioVariableMessage gmv = new ScenarioVariableMessage();
-            gmv.Action = TMessageAction.kGet;
+            gmv.Action = TMessageAction.Get;
             gmv.ParameterID = TScenarioParameterID.kPortfolioCreationHoldingProxyView;
             ScenarioVariableMessage msgGPV = new ScenarioVariableMessage(m_Session.HandleSynchronousMessage(gmv));
             ScenarioVariableMessage proxyMessage = new ScenarioVariableMessage();
-            proxyMessage.Action = TMessageAction.kGet;
+            proxyMessage.Action = TMessageAction.Get;
             proxyMessage.ParameterID = TScenarioParameterID.kPortfolioCreationHoldingProxyOverridesView;
             ScenarioVariableMessage msgProxyVal = new ScenarioVariableMessage(m_Session.HandleSynchronousMessage(proxyMessage));
             m_portfolioAttributes = new Dictionary<TPortfolioAttributeType,TDisplayMode>();
@@ -319,13 +319,13 @@ namespace EvdeNor
             m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeight, TDisplayMode.kPercentageRounded);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredAssets, TDisplayMode.kPercentageRounded);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredWeight, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSelectedReturnDistribution, TDisplayMode.kPercentage);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSelectedReturnDistributionBenchmark, TDisplayMode.kPercentage);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kUsingStandardSecurity, TDisplayMode.kInteger);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityCount, TDisplayMode.kDecimal);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityWeight, TDisplayMode.kDecimal);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedWeight, TDisplayMode.kDecimal);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedCount, TDisplayMode.kDecimal);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kSelectedReturnDistribution, TDisplayMode.ePercentage);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kSelectedReturnDistributionBenchmark, TDisplayMode.ePercentage);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kUsingStandardSecurity, TDisplayMode.Integer);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityCount, TDisplayMode.Decimal);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityWeight, TDisplayMode.Decimal);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedWeight, TDisplayMode.Decimal);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedCount, TDisplayMode.Decimal);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCountEx, TDisplayMode.kPercentageRounded);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeightEx, TDisplayMode.kPercentageRounded);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityCountEx, TDisplayMode.kPercentageRounded);
@@ -343,10 +343,10 @@ namespace EvdeNor
                 m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCountByHoldingProxy, TDisplayMode.kPercentageRounded);
                 m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeightByHoldingProxy, TDisplayMode.kPercentageRounded);
                 m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredAssetsByHoldingProxy, TDisplayMode.kPercentageRounded);
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityCountByHoldingProxy, TDisplayMode.kDecimal);
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityWeightByHoldingProxy, TDisplayMode.kDecimal);
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedWeightByHoldingProxy, TDisplayMode.kDecimal);
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedCountByHoldingProxy, TDisplayMode.kDecimal);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityCountByHoldingProxy, TDisplayMode.Decimal);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityWeightByHoldingProxy, TDisplayMode.Decimal);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedWeightByHoldingProxy, TDisplayMode.Decimal);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedCountByHoldingProxy, TDisplayMode.Decimal);
                 m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCountExByHoldingProxy, TDisplayMode.kPercentageRounded);
                 m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeightExByHoldingProxy, TDisplayMode.kPercentageRounded);
             }
@@ -733,10 +733,10 @@ namespace EvdeNor
                         case TPortfolioAttributeType.kUsingStandardSecurity :
                             // A flag is stored as 0 or 1. When the value is missing or null, the
                             // cell keeps its previous content.
-                            if ( m.HasData( TMessageData.kValue ) && ( m.GetData( TMessageData.kValue ) as BoolData).Value != null )
+                            if ( m.HasData( TMessageData.Value ) && ( m.GetData( TMessageData.Value ) as BoolData).Value != null )
                             {
                                 attributeRow[ portfolioID.ToString() ] = 0;
-                                if ( (m.GetData( TMessageData.kValue ) as BoolData).Value.Value )
+                                if ( (m.GetData( TMessageData.Value ) as BoolData).Value.Value )
                                 {
                                     attributeRow[ portfolioID.ToString() ] = 1;
                                 }
@@ -774,17 +774,17 @@ namespace EvdeNor
                 // If either message of the bundle has no value, the empty matrix and empty string
                 // collection are kept. The loop then runs zero times, and the grid is only
                 // refreshed.
-                if ( bundle.MessageArray[0,0].HasData(TMessageData.kValue) && bundle.MessageArray[0,1].HasData(TMessageData.kValue))
+                if ( bundle.MessageArray[0,0].HasData(TMessageData.Value) && bundle.MessageArray[0,1].HasData(TMessageData.Value))
                 {
-                    matrix = bundle.MessageArray[0,0].GetData(TMessageData.kValue) as MatrixData;
-                    strings = bundle.MessageArray[0,1].GetData(TMessageData.kValue) as CollectionData<LongKey, StringData>;
+                    matrix = bundle.MessageArray[0,0].GetData(TMessageData.Value) as MatrixData;
+                    strings = bundle.MessageArray[0,1].GetData(TMessageData.Value) as CollectionData<LongKey, StringData>;
                 }
                 // The attribute and the portfolio ID are read from the first message of the
                 // bundle, even when it carried no value.
                 TPortfolioAttributeType attribute = (TPortfolioAttributeType)bundle.MessageArray[0,0].GetData( TMessageData.kAttribute );
                 string attributeString = Utility.PortfolioAttributeTypeToString( attribute );
                 // The portfolio ID is also the name of the column that receives the values.
-                int column = (int)bundle.MessageArray[0,0].GetData(TMessageData.kPortfolioID);
+                int column = (int)bundle.MessageArray[0,0].GetData(TMessageData.PortfolioID);
                 for ( int j = 0; j < strings.Collection.Count; ++j )
                 {
                     // see if the attribute is displayed
@@ -851,10 +851,10 @@ namespace EvdeNor
                         case TPortfolioAttributeType.kUsingStandardSecurity :
                             // A flag is stored as 0 or 1, and a missing or null value keeps the
                             // previous cell content.
-                            if ( m.HasData( TMessageData.kValue ) && ( m.GetData( TMessageData.kValue ) as BoolData).Value != null )
+                            if ( m.HasData( TMessageData.Value ) && ( m.GetData( TMessageData.Value ) as BoolData).Value != null )
                             {
                                 attributeRow[ m.PortfolioID.ToString() ] = 0;
-                                if ( (m.GetData( TMessageData.kValue ) as BoolData).Value.Value )
+                                if ( (m.GetData( TMessageData.Value ) as BoolData).Value.Value )
                                 {
                                     attributeRow[ m.PortfolioID.ToString() ] = 1;
                                 }
@@ -886,10 +886,10 @@ namespace EvdeNor
                 
                 MatrixData matrix = new MatrixData();
                 CollectionData<LongKey, StringData> strings = new CollectionData<LongKey, StringData>();
-                if ( bundle.MessageArray[0,0].HasData(TMessageData.kValue) && bundle.MessageArray[0,1].HasData(TMessageData.kValue))
+                if ( bundle.MessageArray[0,0].HasData(TMessageData.Value) && bundle.MessageArray[0,1].HasData(TMessageData.Value))
                 {
-                    matrix = bundle.MessageArray[0,0].GetData(TMessageData.kValue) as MatrixData;
-                    strings = bundle.MessageArray[0,1].GetData(TMessageData.kValue) as CollectionData<LongKey, StringData>;
+                    matrix = bundle.MessageArray[0,0].GetData(TMessageData.Value) as MatrixData;
+                    strings = bundle.MessageArray[0,1].GetData(TMessageData.Value) as CollectionData<LongKey, StringData>;
                 }
                 // Cells are written only when the matrix reports valid data. The grid is refreshed
                 // either way.
@@ -898,7 +898,7 @@ namespace EvdeNor
                     // The attribute and the target portfolio column both come from the first
                     // message of the bundle.
                     TPortfolioAttributeType attribute = (TPortfolioAttributeType)bundle.MessageArray[0,0].GetData( TMessageData.kAttribute );
-                    int column = (int)bundle.MessageArray[0,0].GetData(TMessageData.kPortfolioID);
+                    int column = (int)bundle.MessageArray[0,0].GetData(TMessageData.PortfolioID);
                     for ( int j = 0; j < strings.Collection.Count; ++j )
                     {
                         // see if the attribute is displayed

@@ -62,7 +62,7 @@ namespace EvdeNor
 
         private void GetPortfoliosListCallback(object control, IPortfoliosMessage m)
         {
-            if (m.Code == TMessageResponseCode.SUCCESS)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 // The portfolios data set is rebuilt from this message. The featured grid later
                 // finds its portfolios in this list by id.
@@ -80,10 +80,10 @@ namespace EvdeNor
         /// <param name="m"></param>
         private void GetAvailableReportPagesListCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.SUCCESS)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 InitializeReportConfigDataSet();
-                CollectionData<StringKey, StringData> rep_pages = m.GetData(TMessageData.SCENARIO_VARIABLE) as CollectionData<StringKey, StringData>;
+                CollectionData<StringKey, StringData> rep_pages = m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE) as CollectionData<StringKey, StringData>;
                 
                 if (rep_pages != null)
                 {
@@ -113,10 +113,10 @@ namespace EvdeNor
 
         private void GetSelectedReportPagesListCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.SUCCESS)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 InitializeReportConfigDataSet();
-                CollectionData<StringKey, StringData> rep_pages = m.GetData(TMessageData.SCENARIO_VARIABLE) as CollectionData<StringKey, StringData>;
+                CollectionData<StringKey, StringData> rep_pages = m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE) as CollectionData<StringKey, StringData>;
                 
                 if (rep_pages != null)
                 {
@@ -148,12 +148,12 @@ namespace EvdeNor
 
         private void GetFeaturedPortfoliosGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.SUCCESS)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 InitializePortfoliosDataSet();
                 InitializeReportConfigDataSet();
 
-                CollectionData<LongKey, IntData> portfoliosids = (CollectionData<LongKey, IntData>)m.GetData(TMessageData.SCENARIO_VARIABLE);
+                CollectionData<LongKey, IntData> portfoliosids = (CollectionData<LongKey, IntData>)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE);
 
                 if (portfoliosids != null)
                 {
@@ -198,7 +198,7 @@ namespace EvdeNor
 
         private void GetIPSPortfolioGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.SUCCESS)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 int? ipsid = m.IntValue;
 
@@ -237,13 +237,13 @@ namespace EvdeNor
 
         private void GetClientInformationGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.SUCCESS)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 InitializeReportConfigDataSet();
 
                 // A direct cast is used here, and there is no null check before the loop as the
                 // other callbacks have. This means a missing collection fails at the loop.
-                CollectionData<LongKey, StringData> clientinformation = (CollectionData<LongKey, StringData>)m.GetData(TMessageData.SCENARIO_VARIABLE);
+                CollectionData<LongKey, StringData> clientinformation = (CollectionData<LongKey, StringData>)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE);
                 // Old client rows are cleared before the refill, so each message replaces the grid
                 // contents.
                 m_ReportConfigDataSet.ClientInformation.Clear();
@@ -275,7 +275,7 @@ namespace EvdeNor
             // Runs only on a successful message whose stored setting is a non-empty string. The
             // control is an object array holding three check lists in a fixed order: regression
             // types, analysis types, then the t-stats list.
-            if (m.Successful && ((StringData)(m.GetData(TMessageData.SCENARIO_VARIABLE))).Value != string.Empty)
+            if (m.Successful && ((StringData)(m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE))).Value != string.Empty)
             {
                 CheckedListBoxControl backtobackCheckList = (CheckedListBoxControl)((object[])control)[0];
                 CheckedListBoxControl analysisCheckList = (CheckedListBoxControl)((object[])control)[1];
@@ -285,7 +285,7 @@ namespace EvdeNor
                 // A null resolver stops the document from fetching any external resource while the
                 // stored setting is parsed.
                 doc.XmlResolver = null;
-                doc.LoadXml(((StringData)m.GetData(TMessageData.SCENARIO_VARIABLE)).Value);
+                doc.LoadXml(((StringData)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE)).Value);
 
 
                 // The attribute must be "True" or "False" in any case. A missing attribute reads

@@ -41,89 +41,89 @@ namespace EvdeNor
 
             // Portfolio List
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPARBPortfolioList),
-                TMessageSubject.ePortfolios,
-                TMessageAction.eRetrieve,
+                TMessageSubject.TPortfolios,
+                TMessageAction.Retrieve,
                 GetPortfoliosForListBoxCallback,
                 true);
 
             m_CommonViewController.PopulateObserverDictionary((TGUIElementID.eWPARBPortfolioList),
-                TExternalObserverObject.ePortfolios,
+                TExternalObserverObject.Portfolios,
                 OnExternalObserverObjectChange,
                 true);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBReportTypeList),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
+                TMessageAction.Retrieve,
                 TScenarioParameterID.eReportType,
                 GetActiveRiskBudgetsEstimationTypeForListBoxCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBReportTypeGroup),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
+                TMessageAction.Retrieve,
                 TScenarioParameterID.eReportType,
                 GetActiveRiskBudgetsEstimationTypeForGroupCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBRiskGrid),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
+                TMessageAction.Retrieve,
                 TScenarioParameterID.eReportType,
                 GetActiveRiskBudgetsEstimationTypeForRiskGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSummaryGrid),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
+                TMessageAction.Retrieve,
                 TScenarioParameterID.eReportType,
                 GetActiveRiskBudgetsEstimationTypeForSummaryGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioList),
                TMessageSubject.eSettings,
-               TMessageAction.eRetrieve,
+               TMessageAction.Retrieve,
                TScenarioParameterID.ePortfolioIDUniversal,
                GetSelectedPortfolioIDForListBoxCallback,
                OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioSummaryGrid),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
+                TMessageAction.Retrieve,
                 TScenarioParameterID.ePortfolioIDUniversal,
                 GetSelectedPortfolioIDForSummaryGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioRiskGrid),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
+                TMessageAction.Retrieve,
                 TScenarioParameterID.ePortfolioIDUniversal,
                 GetSelectedPortfolioIDForBudgetsGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBThresholdTimeHorizon),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
-                TScenarioParameterID.eTimeHorizon,
+                TMessageAction.Retrieve,
+                TScenarioParameterID.TimeHorizon,
                 GetTimeHorizonForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
             
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBThresholdProbability),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
+                TMessageAction.Retrieve,
                 TScenarioParameterID.eProbabilityDecideTxHurdle,
                 GetProbabilityThresholdForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
             
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBPortfolioValue),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
-                TScenarioParameterID.ePortfolioValue,
+                TMessageAction.Retrieve,
+                TScenarioParameterID.PortfolioValue,
                 GetPortfolioValueForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBIncrement),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
+                TMessageAction.Retrieve,
                 TScenarioParameterID.ePositionIncrement,
                 GetIncrementForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
@@ -132,49 +132,49 @@ namespace EvdeNor
             // retrieve and observer entries for portfolio attributes. This lets each one be
             // refreshed on its own.
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPAAttribGrid),
-                TMessageSubject.ePortfolioAttributes,
-                TMessageAction.eRetrieve,
+                TMessageSubject.TPortfolioAttributes,
+                TMessageAction.Retrieve,
                 GetPortfolioAttributeForAttribGridCallback,
                 false);
 
             m_CommonViewController.PopulateObserverDictionary((TGUIElementID.eWPAAttribGrid),
-                TExternalObserverObject.ePortfolioAttributes,
+                TExternalObserverObject.PortfolioAttributes,
                 OnAttribSummaryPortfolioAttributeExternalObjectChange,
                 false);
 
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPARiskBudgetGrid),
-                TMessageSubject.ePortfolioAttributes,
-                TMessageAction.eRetrieve,
+                TMessageSubject.TPortfolioAttributes,
+                TMessageAction.Retrieve,
                 GetPortfolioAttributeForRiskGridCallback,
                 false);
 
             m_CommonViewController.PopulateObserverDictionary((TGUIElementID.eWPARiskBudgetGrid),
-                TExternalObserverObject.ePortfolioAttributes,
+                TExternalObserverObject.PortfolioAttributes,
                 OnRiskBudgetsPortfolioAttributeExternalObjectChange,
                 false);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioChart),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
+                TMessageAction.Retrieve,
                 TScenarioParameterID.ePortfolioIDUniversal,
                 GetSelectedPortfolioIDForChartCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBChart),
                 TMessageSubject.eSettings,
-                TMessageAction.eRetrieve,
+                TMessageAction.Retrieve,
                 TScenarioParameterID.eReportType,
                 GetActiveRiskBudgetsEstimationTypeForChartCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPAChart),
-                TMessageSubject.ePortfolioAttributes,
-                TMessageAction.eRetrieve,
+                TMessageSubject.TPortfolioAttributes,
+                TMessageAction.Retrieve,
                 GetPortfolioAttributeForChartCallback,
                 false);
 
             m_CommonViewController.PopulateObserverDictionary((TGUIElementID.eWPAChart),
-                TExternalObserverObject.ePortfolioAttributes,
+                TExternalObserverObject.PortfolioAttributes,
                 OnRiskBudgetsPortfolioAttributeExternalObjectChange,
                 false);
             
@@ -215,7 +215,7 @@ namespace EvdeNor
         #region Portfolio Lists
         private void GetPortfoliosForListBoxCallback(Object control, IPortfoliosMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 InitializePortfoliosListDataTable(m_portfoliosDataSet.PortfoliosList, m);
                 WFViewController.InitializePortfoliosListbox(control as DevExpress.XtraEditors.ListBoxControl,
@@ -250,7 +250,7 @@ namespace EvdeNor
         #region Report Type
         private void GetActiveRiskBudgetsEstimationTypeForListBoxCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 DevExpress.XtraEditors.ListBoxControl listBox = (DevExpress.XtraEditors.ListBoxControl)control;
                 // Tag is non-null only while SelectedItem is set here, so a handler that checks
@@ -267,7 +267,7 @@ namespace EvdeNor
 
         private void GetActiveRiskBudgetsEstimationTypeForGroupCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 // Hide the group for the historical report types
                 switch ((TRiskBudgetsType)m.EnumIntValue)
@@ -286,7 +286,7 @@ namespace EvdeNor
 
         private void GetActiveRiskBudgetsEstimationTypeForRiskGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 DevExpress.XtraGrid.GridControl grid = (control as DevExpress.XtraGrid.GridControl);
                 GridView gridView = grid.MainView as GridView;
@@ -385,7 +385,7 @@ namespace EvdeNor
         #region Portfolio Select
         private void GetSelectedPortfolioIDForListBoxCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 WFViewController.SelectedPortfolioListboxCallback(control, m, m_portfoliosDataSet.PortfoliosList, this);
 
@@ -405,7 +405,7 @@ namespace EvdeNor
 
         private void GetSelectedPortfolioIDForSummaryGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 DevExpress.XtraGrid.GridControl grid = (control as DevExpress.XtraGrid.GridControl);
                 GridView gridView = grid.MainView as GridView;
@@ -447,7 +447,7 @@ namespace EvdeNor
 
         private void GetSelectedPortfolioIDForBudgetsGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 DevExpress.XtraGrid.GridControl grid = (control as DevExpress.XtraGrid.GridControl);
                 GridView gridView = grid.MainView as GridView;
@@ -479,7 +479,7 @@ namespace EvdeNor
         private void GetPortfolioAttributeForAttribGridCallback(object control,
             IPortfolioAttributeMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 RiskBudgetsDataSet.SummaryDataTable summaryTable = m_riskBudgetsDataSet.Summary;
 
@@ -574,7 +574,7 @@ namespace EvdeNor
         private void GetPortfolioAttributeForRiskGridCallback(object control,
             IPortfolioAttributeMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 RiskBudgetsDataSet.RiskBudgetsDataTable riskBudgetsTable = m_riskBudgetsDataSet.RiskBudgets;
                 // Loading is batched so the many row writes below raise one round of change
@@ -671,7 +671,7 @@ namespace EvdeNor
         private void GetTimeHorizonForSpinEditCallback(object control,
             IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 // Format the spinner
                 WFViewController.SpinEditDoubleCallback(control,
@@ -686,7 +686,7 @@ namespace EvdeNor
         private void GetProbabilityThresholdForSpinEditCallback(object control,
             IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 // Format the spinner
                 WFViewController.SpinEditDoubleCallback(control,
@@ -701,7 +701,7 @@ namespace EvdeNor
         private void GetPortfolioValueForSpinEditCallback(object control,
             IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 // Format the spinner
                 WFViewController.SpinEditDoubleCallback(control,
@@ -716,7 +716,7 @@ namespace EvdeNor
         private void GetIncrementForSpinEditCallback(object control,
             IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 // Format the spinner
                 WFViewController.SpinEditDoubleCallback(control,
@@ -731,7 +731,7 @@ namespace EvdeNor
         #region Portfolio Name
         private void GetSelectedPortfolioIDForChartCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 #region set the chart values
 
@@ -794,7 +794,7 @@ namespace EvdeNor
         #region active chart
         private void GetActiveRiskBudgetsEstimationTypeForChartCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 TRiskBudgetsType reportType = (TRiskBudgetsType)m.EnumIntValue;
                 ChartControl targetChart = control as ChartControl;
@@ -827,7 +827,7 @@ namespace EvdeNor
         private void GetPortfolioAttributeForChartCallback(object control,
             IPortfolioAttributeMessage m)
         {
-            if (m.Code == TMessageResponseCode.eSuccess)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ChartControl riskBudgetsChart = control as ChartControl;
                 // The chart is already bound to the risk budgets table, so a refresh is enough to
@@ -851,7 +851,7 @@ namespace EvdeNor
             // grid displays.
             if (m.PortfolioID == m_selectedPortfolioId && m_summaryAttributes.ContainsKey(m.AttributeType))
             {
-                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.eCurrent);
+                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Current);
             }
         }
 
@@ -870,7 +870,7 @@ namespace EvdeNor
                     case TPortfolioAttributeType.eHistoricalPercentOfPortResRiskContribution:
                     case TPortfolioAttributeType.eSensitivityBudgets:
                     case TPortfolioAttributeType.eSensitivityBudgetsContribution:
-                        GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.eCurrent);
+                        GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Current);
                         break;
                 }
             }

@@ -5,10 +5,10 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
-using GALLATRO30Messaging;
+using WPA30Messaging;
 using BelteTroTypes;
 using EvdeNor.Datasets;
-using GALLATRO30Session;
+using WPA30Session;
 using BelteTro;
 using Nevron.Chart;
 using Nevron.Chart.WinForm;
@@ -36,7 +36,7 @@ namespace EvdeNor
 
         /********************** Constructor/Destructor **********************/
         #region Constructor/Destructor
-        public WFRiskViewController(GALLATRO30Session.Session session)
+        public WFRiskViewController(WPA30Session.Session session)
             : base(session)
         {
             // Populate the dictionaries with delegates to perform actions
@@ -91,7 +91,7 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateObserverDictionary(
                 TGUIElementID.GUIElementIdRiskAssetRiskEstimateGrid,
-                TExternalObserverObject.ExternalObserverObjectAssetRiskEstimates,
+                TExternalObserverObject.AssetRiskEstimates,
                 OnExternalRiskEstimateGridObjectChange,
                 false);
 
@@ -122,7 +122,7 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateObserverDictionary(
                 TGUIElementID.GUIElementIdRiskIBCorrelationsGrid,
-                TExternalObserverObject.ExternalObserverObjectAssetCorrelations,
+                TExternalObserverObject.AssetCorrelations,
                 OnCorrelationsGridExternalObjectChange,
                 true);
 			
@@ -130,7 +130,7 @@ namespace EvdeNor
                 TGUIElementID.GUIElementIdRiskAssetCorrelationsGrid,
                 TMessageSubject.SubjectCorrelations,
                 TMessageAction.ActionUpdateAndGetList,
-                TExternalObserverObject.ExternalObserverObjectAssetCorrelations,
+                TExternalObserverObject.AssetCorrelations,
                 CalculateCorrelationViewsCallback,
                 DummyOnExternalObjectChange,
                 false);
@@ -537,11 +537,11 @@ namespace EvdeNor
 				// rows exist, so estimate updates can find their rows.
 				RegisterToMonitorExternalObserverForAllAssets(
 					TGUIElementID.GUIElementIdRiskAssetRiskEstimateGrid,
-					TExternalObserverObject.ExternalObserverObjectAssetRiskEstimates);				
+					TExternalObserverObject.AssetRiskEstimates);				
 
 				RegisterToMonitorExternalObserverForAllAssets(
 					TGUIElementID.GUIElementIdRiskIBCorrelationsGrid,
-					TExternalObserverObject.ExternalObserverObjectAssetCorrelations);				
+					TExternalObserverObject.AssetCorrelations);				
 
                 GetAllRiskEstimates(TGUIElementID.GUIElementIdRiskAssetRiskEstimateGrid);
 
@@ -739,12 +739,12 @@ namespace EvdeNor
 
         private void GetScenarioVariableForSpinEditSwitchable(object control, IScenarioVariableMessage m)
         {
-            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.DisplayModeSwitchable);
+            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.Switchable);
         }
 
         private void GetScenarioVariableForSpinEditDecimal(object control, IScenarioVariableMessage m)
         {
-            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.DisplayModeDecimal);
+            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.Decimal);
         }
 
         public void GetSeriesThresholdAssetComboCallback(object control, IScenarioVariableMessage m)
@@ -866,10 +866,10 @@ namespace EvdeNor
                 switch (enumInt)
                 {
                     case (int)TRecessionThresholdType.Percentage:
-                        WFFormattingHelper.FormatSpinEdit(sEditor, m_Session.Preferences, TDisplayMode.DisplayModeSwitchable);
+                        WFFormattingHelper.FormatSpinEdit(sEditor, m_Session.Preferences, TDisplayMode.Switchable);
                         break;
                     case (int)TRecessionThresholdType.StandardDeviation:
-                        WFFormattingHelper.FormatSpinEdit(sEditor, m_Session.Preferences, TDisplayMode.DisplayModeDecimal);
+                        WFFormattingHelper.FormatSpinEdit(sEditor, m_Session.Preferences, TDisplayMode.Decimal);
                         break;
                     default:
                         break;
@@ -1017,7 +1017,7 @@ namespace EvdeNor
 				WFFormattingHelper.FormatGridView(
 					gridView,
 					m_Session.Preferences,
-					TDisplayMode.DisplayModeDecimal,
+					TDisplayMode.Decimal,
 					new List<string>() { "DisplayName" },
 					false, false, 120);
             }
@@ -1164,7 +1164,7 @@ namespace EvdeNor
                 WFFormattingHelper.FormatGridView(
 					gridView,
 					m_Session.Preferences,
-					TDisplayMode.DisplayModeSwitchable,
+					TDisplayMode.Switchable,
 					new List<string>() { RiskDataSet.AssetRisk.DisplayNameColumn.ColumnName },
 					true, false, 120 );
             }
@@ -1241,19 +1241,19 @@ namespace EvdeNor
                 // with no unit.
                 switch (frequency)
                 {
-                    case TFrequency.FrequencyDaily:
+                    case TFrequency.Daily:
                         freqStr = "days";
                         break;
-                    case TFrequency.FrequencyMonthly:
+                    case TFrequency.Monthly:
                         freqStr = "months";
                         break;
-                    case TFrequency.FrequencyQuarterly:
+                    case TFrequency.Quarterly:
                         freqStr = "quarters";
                         break;
-                    case TFrequency.FrequencyWeekly:
+                    case TFrequency.Weekly:
                         freqStr = "weeks";
                         break;
-                    case TFrequency.FrequencyAnnual:
+                    case TFrequency.Yearly:
                         freqStr = "years";
                         break;
                     default: break;
@@ -1304,8 +1304,8 @@ namespace EvdeNor
                     // The chart lays out only monthly or quarterly slots, so daily and weekly data
                     // are refused. Values are also refused when there are more of them than dates,
                     // because each value reads the date at the same index.
-                    if ( frequency == TFrequency.FrequencyDaily || 
-                        frequency == TFrequency.FrequencyWeekly || 
+                    if ( frequency == TFrequency.Daily || 
+                        frequency == TFrequency.Weekly || 
                         valueData.Length > dates.Collection.Count)
                     {
                         aChart.Visible = false;
@@ -1353,7 +1353,7 @@ namespace EvdeNor
 
                     switch (frequency)
                     {
-                        case TFrequency.FrequencyMonthly:
+                        case TFrequency.Monthly:
                             verScaleConfig.Labels.Add("Dec");
                             verScaleConfig.Labels.Add("Nov");
                             verScaleConfig.Labels.Add("Oct");
@@ -1367,7 +1367,7 @@ namespace EvdeNor
                             verScaleConfig.Labels.Add("Feb");
                             verScaleConfig.Labels.Add("Jan");
                             break;
-                        case TFrequency.FrequencyQuarterly:
+                        case TFrequency.Quarterly:
                             verScaleConfig.Labels.Add("Q4");
                             verScaleConfig.Labels.Add("Q3");
                             verScaleConfig.Labels.Add("Q2");
@@ -1458,10 +1458,10 @@ namespace EvdeNor
 						NInteractivityStyle intStyle = new NInteractivityStyle();
 						switch (frequency)
 						{
-							case TFrequency.FrequencyMonthly:
+							case TFrequency.Monthly:
 								intStyle.Tooltip.Text = ddt.ToString("MMM yyyy") + tooltipposition;
 								break;
-							case TFrequency.FrequencyQuarterly:
+							case TFrequency.Quarterly:
 								// The quarter number is derived from how many points the year's
 								// series already holds. It is not derived from the date.
 								intStyle.Tooltip.Text = "Q" + (aBarSeries.GetDataPointCount() + 1).ToString() +

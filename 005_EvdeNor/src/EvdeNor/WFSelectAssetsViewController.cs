@@ -216,7 +216,7 @@ namespace EvdeNor
                 // as an error, but the grid update done by the helper stands.
                 if (alert.Length > 0)
                 {
-                    Session.AlertHandler(TAlertTypes.Error, alert);
+                    Session.AlertHandler(TAlertTypes.ERROR, alert);
                 }
             }
         }

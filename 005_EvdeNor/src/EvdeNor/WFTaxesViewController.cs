@@ -29,15 +29,15 @@ namespace EvdeNor
         /// </summary>
         public WFTaxesViewController(WPA30Session.Session session) : base(session)
         {
-            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TMessageSubject.GMS_ASSETS, TMessageAction.GMA_GET, GetAssetsCallback, true);
-            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TMessageSubject.GMS_ASSET_ATTRIBUTES, TMessageAction.GMA_GET, GetTaxWorksheetAssetAttributesGridCallback, false);
+            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TMessageSubject.GMS_ASSETS, TMessageAction.Get, GetAssetsCallback, true);
+            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TMessageSubject.GMS_ASSET_ATTRIBUTES, TMessageAction.Get, GetTaxWorksheetAssetAttributesGridCallback, false);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TExternalObserverObject.GEO_SELECTED_ASSETS, OnSelectedAssetsExternalObjectChange, true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TExternalObserverObject.GEO_ASSET_TAXESTIMATES, OnAssetTaxEstimatesExternalObjectChange, false);
             
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAX_RATE_TYPE_SELECTOR, TMessageSubject.GMS_SCENARIO, TMessageAction.GMA_GET, TScenarioParameterID.GPID_ACTIVE_EFFECTIVE_TAX_RATE_TYPE, GetActiveEffectiveTaxRateTypeListCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_GRID, TMessageSubject.GMS_SCENARIO, TMessageAction.GMA_GET, TScenarioParameterID.GPID_ACTIVE_EFFECTIVE_TAX_RATE_TYPE, GetActiveEffectiveTaxRateTypeGridCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
-            m_CommonViewController.PopulateScenarioDictionary (TGUIElementID.GID_TAXES_CUSTOM_QUALIFIED_DIVIDENDS_TAX_RATE_SPINEDIT, TMessageSubject.GMS_SCENARIO, TMessageAction.GMA_GET, TScenarioParameterID.GPID_CUSTOM_QUALIFIED_DIVIDENDS_TAX_RATE, GetScenarioVariableForSpinEditSwitchable, OnQualifiedDividendsTaxRateExternalObjectChange);
-            m_CommonViewController.PopulateScenarioDictionary (TGUIElementID.GID_TAXES_CUSTOM_LONG_TERM_CAPITAL_GAINS_TAX_RATE_SPINEDIT, TMessageSubject.GMS_SCENARIO, TMessageAction.GMA_GET, TScenarioParameterID.GPID_CUSTOM_LONG_TERM_CAPITAL_GAINS_TAX_RATE, GetScenarioVariableForSpinEditSwitchable, OnLongTermCapitalGainsTaxRateExternalObjectChange);
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAX_RATE_TYPE_SELECTOR, TMessageSubject.GMS_SCENARIO, TMessageAction.Get, TScenarioParameterID.GPID_ACTIVE_EFFECTIVE_TAX_RATE_TYPE, GetActiveEffectiveTaxRateTypeListCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_GRID, TMessageSubject.GMS_SCENARIO, TMessageAction.Get, TScenarioParameterID.GPID_ACTIVE_EFFECTIVE_TAX_RATE_TYPE, GetActiveEffectiveTaxRateTypeGridCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
+            m_CommonViewController.PopulateScenarioDictionary (TGUIElementID.GID_TAXES_CUSTOM_QUALIFIED_DIVIDENDS_TAX_RATE_SPINEDIT, TMessageSubject.GMS_SCENARIO, TMessageAction.Get, TScenarioParameterID.GPID_CUSTOM_QUALIFIED_DIVIDENDS_TAX_RATE, GetScenarioVariableForSpinEditSwitchable, OnQualifiedDividendsTaxRateExternalObjectChange);
+            m_CommonViewController.PopulateScenarioDictionary (TGUIElementID.GID_TAXES_CUSTOM_LONG_TERM_CAPITAL_GAINS_TAX_RATE_SPINEDIT, TMessageSubject.GMS_SCENARIO, TMessageAction.Get, TScenarioParameterID.GPID_CUSTOM_LONG_TERM_CAPITAL_GAINS_TAX_RATE, GetScenarioVariableForSpinEditSwitchable, OnLongTermCapitalGainsTaxRateExternalObjectChange);
         }
 
         #endregion Constructors
@@ -53,7 +53,7 @@ namespace EvdeNor
 
         private void GetAssetsCallback (object control, IAssetsMessage m)
         {
-            if (m.Code == TMessageResponseCode.MRC_SUCCESS)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 if (m_taxesDataSet != null)
                 {
@@ -122,7 +122,7 @@ namespace EvdeNor
         /// <param name="m"></param>
         public void GetTaxWorksheetAssetAttributesGridCallback(object control, IAssetAttributeMessage m)
         {
-            if (m.Code == TMessageResponseCode.MRC_SUCCESS)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 GridControl gridControl = control as GridControl;
                 ColumnView columnView = gridControl.MainView as ColumnView;
@@ -139,7 +139,7 @@ namespace EvdeNor
         public void GetActiveEffectiveTaxRateTypeGridCallback (object control, IScenarioVariableMessage m)
         {
             
-            if (m.Code == TMessageResponseCode.MRC_SUCCESS)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 // The column names below come from the typed dataset. This callback can run before
                 // GetAssetsCallback has created the dataset, so an empty one is made here.
@@ -192,7 +192,7 @@ namespace EvdeNor
         /// <param name="m"></param>
         public void GetActiveEffectiveTaxRateTypeListCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.MRC_SUCCESS)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ListBoxControl listBox = (ListBoxControl)control;
 
@@ -273,7 +273,7 @@ namespace EvdeNor
         }
         public void PopulateTaxEstimatesToDataset(object control, IAssetAttributeMessage m)
         {
-            if (m.Code == TMessageResponseCode.MRC_SUCCESS)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 string seriesName = m.AssetName;
                 TAssetAttributeType type = m.AttributeType;

@@ -34,6 +34,7 @@ using Oli.Controls;
 using WPA30Licensing;
 
 using WPA30Messaging;
+using Message = WPA30Messaging.Message;
 
 using BelteTroTypes;
 
@@ -516,7 +517,7 @@ namespace EvdeNor
 		/// <param name="viewController">The view controller of the Portfoltio Control</param>
 		public static void SelectedPortfolioListboxCallback(object control, IScenarioVariableMessage m, PortfoliosDataSet.PortfoliosListDataTable portfoliosTable, ViewController viewController)
 		{
-			if (m.Code == TMessageResponseCode.OperationSuccessful)
+			if (m.Code == TMessageResponseCode.Success)
 			{
 				// A null IntValue means there is no current portfolio. The else branch then makes
 				// the first row that is not on the efficient frontier the current one. If every
@@ -594,7 +595,7 @@ namespace EvdeNor
 		/// <param name="m">IScenarioVariableMessage that is sent back</param>
 		public static void GetSelectedPortfolioIDForListBox(object control, PortfoliosDataSet dataSet, IScenarioVariableMessage m)
 		{
-			if (m.Code == TMessageResponseCode.OperationSuccessful)
+			if (m.Code == TMessageResponseCode.Success)
 			{
 				ListBoxControl listBox = (ListBoxControl)control;
 				// Rows.Find looks the ID up by the table's primary key. An unknown ID leaves the

@@ -34,17 +34,17 @@ namespace EvdeNor
             #endregion
 
             #region common scenario dictionary
-            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eSpinEditParametersTimeHorizon, TMessageSubject.eScenarioVariable, TMessageAction.eOk, TScenarioParameterID.TimeHorizonYears, new ScenarioCallbackDelegate( GetTimeHorizonForSpinEditDouble ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
-            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eSpinEditParametersFrequency, TMessageSubject.eScenarioVariable, TMessageAction.eOk, TScenarioParameterID.ActiveFrequency, new ScenarioCallbackDelegate( GetActiveFrequencyCallback ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
-            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eDateTimePickerDateSelector, TMessageSubject.eScenarioVariable, TMessageAction.eOk, TScenarioParameterID.SimulationStartDate, new ScenarioCallbackDelegate( GetScenarioVariableForCalendarCombo ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
+            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eSpinEditParametersTimeHorizon, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.TimeHorizonYears, new ScenarioCallbackDelegate( GetTimeHorizonForSpinEditDouble ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
+            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eSpinEditParametersFrequency, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.ActiveFrequency, new ScenarioCallbackDelegate( GetActiveFrequencyCallback ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
+            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eDateTimePickerDateSelector, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.SimulationStartDate, new ScenarioCallbackDelegate( GetScenarioVariableForCalendarCombo ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             // Four controls share the CashFlowRuleType variable, one callback each. The list box,
             // the parameter grid, the add-rule control and the description label all follow the
             // same rule-type change.
-            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eListBoxRuleTypes, TMessageSubject.eScenarioVariable, TMessageAction.eOk, TScenarioParameterID.CashFlowRuleType, new ScenarioCallbackDelegate( GetScenarioVariableForSelectedRuleTypeListBox ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
-            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.ePropertyGridRuleTypes, TMessageSubject.eScenarioVariable, TMessageAction.eOk, TScenarioParameterID.CashFlowRuleType, new ScenarioCallbackDelegate( GetScenarioVariableForSelectedRuleTypeGrid ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
-            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eGridControlRuleParameters, TMessageSubject.eScenarioVariable, TMessageAction.eOk, TScenarioParameterID.CashFlowRuleType, new ScenarioCallbackDelegate( GetScenarioVariableForAddRuleButton ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
-            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eLabelRuleDescription, TMessageSubject.eScenarioVariable, TMessageAction.eOk, TScenarioParameterID.CashFlowRuleType, new ScenarioCallbackDelegate( GetScenarioVariableForLabel ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
-            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eGridControlDefinedRules, TMessageSubject.eScenarioVariable, TMessageAction.eOk, TScenarioParameterID.CashFlowRules, new ScenarioCallbackDelegate( GetScenarioVariableForDefinedRules ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) ); 
+            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eListBoxRuleTypes, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.CashFlowRuleType, new ScenarioCallbackDelegate( GetScenarioVariableForSelectedRuleTypeListBox ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
+            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.ePropertyGridRuleTypes, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.CashFlowRuleType, new ScenarioCallbackDelegate( GetScenarioVariableForSelectedRuleTypeGrid ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
+            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eGridControlRuleParameters, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.CashFlowRuleType, new ScenarioCallbackDelegate( GetScenarioVariableForAddRuleButton ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
+            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eLabelRuleDescription, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.CashFlowRuleType, new ScenarioCallbackDelegate( GetScenarioVariableForLabel ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
+            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eGridControlDefinedRules, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.CashFlowRules, new ScenarioCallbackDelegate( GetScenarioVariableForDefinedRules ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) ); 
             #endregion
         }
 
@@ -210,7 +210,7 @@ namespace EvdeNor
         void GetAssetNamesCallback( object control, IPortfoliosMessage m )
         {
             // Failed replies leave the last good name list unchanged.
-            if( m.Code == TMessageResponseCode.eOkCompleted ) // ok completed
+            if( m.Code == TMessageResponseCode.Success ) // ok completed
             {
                 if (m_assetDisplayNames == null)
                 {
@@ -232,7 +232,7 @@ namespace EvdeNor
 
         private void GetTimeHorizonForSpinEditDouble( object control, IScenarioVariableMessage m )
         {
-            if( m.Code == TMessageResponseCode.eOkCompleted ) // ok completed
+            if( m.Code == TMessageResponseCode.Success ) // ok completed
             {
                 // The spin edit and the rule dates are still refreshed when the value has no
                 // number. In that case the last m_TimeHorizon is kept.

@@ -339,7 +339,7 @@ namespace EvdeNor
                     break;
                 case TWealthAnalysisType.ProbabilityWealthTarget:
                     // Format Date column                            
-                    WFFormattingHelper.FormatGridView(gridView, Session.Preferences, TDisplayMode.General, 
+                    WFFormattingHelper.FormatGridView(gridView, Session.Preferences, TDisplayMode.eGeneral, 
                         new List<String>() { WealthDataSet.TargetWealthProbability.DateColumn.ColumnName }, true, false,
                         120);                    
                     WFFormattingHelper.FormatGridColumn(gridView.Columns[WealthDataSet.TargetWealthProbability.DateColumn.ColumnName], 
@@ -861,7 +861,7 @@ namespace EvdeNor
             // later through the session's message handling.
             PortfolioAttributeMessage message = new PortfolioAttributeMessage();
             message.Subject = TMessageSubject.PortfolioAttribute;
-            message.Action = TMessageAction.Update;
+            message.Action = TMessageAction.UPDATE;
             message.CallbackID = callbackID;
             message.PortfolioID = portfolioID;
             Session.HandleMessage(message);

@@ -15,7 +15,7 @@ using log4net;
 using EvdeNor.Datasets;
 
 using BelteTroTypes;
-using GALLATRO30Session;
+using WPA30Session;
 using SoldaNor;
 
 namespace EvdeNor
@@ -535,7 +535,7 @@ namespace EvdeNor
             else
             {
                 WealthConfigDataSet.WealthRuleParameterConfig.AddWealthRuleParameterConfigRow(Utility.CashFlowParameterTypeToString(TCashFlowParameterType.Periodicity),
-                    TFrequency.monthly.ToString(), TFrequency.monthly.ToString());
+                    TFrequency.Monthly.ToString(), TFrequency.Monthly.ToString());
             }
 
             if (isEditingExistingRule)
@@ -772,7 +772,7 @@ namespace EvdeNor
                         WealthConfigDataSet.WealthRuleParameterConfig.AddWealthRuleParameterConfigRow(Utility.CashFlowParameterTypeToString(TCashFlowParameterType.SmoothingWindow),
                             4, 4);
                         WealthConfigDataSet.WealthRuleParameterConfig.AddWealthRuleParameterConfigRow(Utility.CashFlowParameterTypeToString(TCashFlowParameterType.SmoothingWindowPeriodicity),
-                            TFrequency.monthly.ToString(), TFrequency.monthly.ToString());
+                            TFrequency.Monthly.ToString(), TFrequency.Monthly.ToString());
                         WealthConfigDataSet.WealthRuleParameterConfig.AddWealthRuleParameterConfigRow(Utility.CashFlowParameterTypeToString(TCashFlowParameterType.Limit),
                             CashFlowRuleLimitType.None.ToString(), CashFlowRuleLimitType.None.ToString());
                         WealthConfigDataSet.WealthRuleParameterConfig.AddWealthRuleParameterConfigRow(Utility.CashFlowParameterTypeToString(TCashFlowParameterType.DownsideLimit),
@@ -990,7 +990,7 @@ namespace EvdeNor
                                 switch (displayMode)
                                 {
                                     case TDisplayMode.Percentagedout:
-                                        if ((bool)Session.Preferences.GetAppearancePreference(GALLATRO30Session.UserPreferences.TAppearancePreferences.PercentageValueMode))
+                                        if ((bool)Session.Preferences.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.PercentageValueMode))
                                         {
                                             value = value / 100d;
                                         }

@@ -1,5 +1,7 @@
 namespace m_root_namespace_here.Data.ModelX {
     using System.Xml.Serialization;
+    using Applications.Objects;
+    using EvdeNor;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
     [System.SerializableAttribute()]
