@@ -63,7 +63,7 @@ namespace BelteTroCalculator
             Message rMessage = Message.NotHandledMessage;
             // Only Request and Recalculate are answered. Any other action returns
             // NotHandledMessage so the message can go to another handler.
-            if (m.Action != TMessageAction.Request && m.Action != TMessageAction.Recalculate)
+            if (m.Action != TMessageAction.e_Request && m.Action != TMessageAction.Recalculate)
             {
                 return rMessage;
             }
@@ -126,7 +126,7 @@ namespace BelteTroCalculator
             // path below does reassign it.
             Message rMessage = Message.NotHandledMessage;
 
-            TScenarioID sID = (TScenarioID)m.GetData(WPA30Messaging.TMessageData.ScenarioId);
+            TScenarioID sID = (TScenarioID)m.GetData(WPA30Messaging.TMessageData.ScenarioID);
             Portfolio.Key pID = new Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
 
             // Contains is checked first because the calculation methods index Portfolios[pID]
@@ -146,7 +146,7 @@ namespace BelteTroCalculator
                 if (rMessage.Successful == true)
                 {
                     // Any method other than Analytical is treated as simulation.
-                    if (calcType.Value.Value == (int)TRiskBudgetCalculationMethod.Analytical)
+                    if (calcType.Value.Value == (int)TCalculationType.Analytic)
                         rMessage = CalculateRiskBudget(assets, sID, pID, calcType, isContinuous, m);
                     else
                         rMessage = CalculateSimulatedRiskBudget(assets, sID, pID, calcType, isContinuous, m);
@@ -175,11 +175,11 @@ namespace BelteTroCalculator
             List<Message> messages = new List<Message>();
 
             // Step 3. Output data
-            Portfolio.AttributesCollection.Key outputKey;
+            AttributesCollection<TPortfolioAttributeType>.Key outputKey;
             if (isContinuous == false)
-                outputKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.RiskBudget);
+                outputKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RiskBudget);
             else
-                outputKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.ContinuousRiskBudget);
+                outputKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ContinuousRiskBudget);
             // A new collection is built on every call and then replaces the stored attribute. The
             // old one is never modified in place.
             ObjectModelData outputValues = new CollectionData<Asset.Key, DoubleData>();
@@ -219,7 +219,7 @@ namespace BelteTroCalculator
             // On Request, fresh estimates and weights are computed and the calculator runs. On
             // Recalculate, the stored result is copied unchanged and the inputs are only gathered
             // again so the dependant links can be rebuilt.
-            if (m.Action == TMessageAction.Request)
+            if (m.Action == TMessageAction.e_Request)
             {
                 // Step 7.
                 double[] weights;
@@ -305,11 +305,11 @@ namespace BelteTroCalculator
             List<Message> messages = new List<Message>();
 
             // Step 3. Output data
-            Portfolio.AttributesCollection.Key outputKey;
+            AttributesCollection<TPortfolioAttributeType>.Key outputKey;
             if (isContinuous == false)
-                outputKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.RiskBudget);
+                outputKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RiskBudget);
             else
-                outputKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.ContinuousRiskBudget);
+                outputKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ContinuousRiskBudget);
             ObjectModelData outputValues = new CollectionData<Asset.Key, DoubleData>();
 
 
@@ -351,7 +351,7 @@ namespace BelteTroCalculator
             inputs.Add(portfolio);
             inputs.Add(matrix);
 
-            if (m.Action == TMessageAction.Request)
+            if (m.Action == TMessageAction.e_Request)
             {
                 // Step 8.
                 double[] weights;
@@ -424,7 +424,7 @@ namespace BelteTroCalculator
         {
             Message rMessage = Message.NotHandledMessage;
 
-            TScenarioID sID = (TScenarioID)m.GetData(WPA30Messaging.TMessageData.ScenarioId);
+            TScenarioID sID = (TScenarioID)m.GetData(WPA30Messaging.TMessageData.ScenarioID);
             Portfolio.Key pID = new Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
 
             if (m_Model.PortfolioModel.Portfolios.Contains(pID) == true)
@@ -469,17 +469,17 @@ namespace BelteTroCalculator
             List<Message> messages = new List<Message>();
 
             // Step 3. Output data
-            Portfolio.AttributesCollection.Key outputKey;
-            Portfolio.AttributesCollection.Key outputKeyMarginal;
+            AttributesCollection<TPortfolioAttributeType>.Key outputKey;
+            AttributesCollection<TPortfolioAttributeType>.Key outputKeyMarginal;
             if (isContinuous == false)
             {
-                outputKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.ComponentValueAtRisk);
-                outputKeyMarginal = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.MarginalValueAtRisk);
+                outputKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ComponentValueAtRisk);
+                outputKeyMarginal = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.MarginalValueAtRisk);
             }
             else
             {
-                outputKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.ContinuousComponentValueAtRisk);
-                outputKeyMarginal = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.ContinuousMarginalValueAtRisk);
+                outputKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ContinuousComponentValueAtRisk);
+                outputKeyMarginal = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ContinuousMarginalValueAtRisk);
             }
 
             CollectionData<Asset.Key, DoubleData> outputValues = new CollectionData<Asset.Key, DoubleData>();
@@ -519,7 +519,7 @@ namespace BelteTroCalculator
             DoubleData[] returns;
             DoubleData[] risks;
             MatrixData matrix;
-            if (m.Action == TMessageAction.Request)
+            if (m.Action == TMessageAction.e_Request)
             {
                 // Step 7.
                 double[] weights;
@@ -630,7 +630,7 @@ namespace BelteTroCalculator
         {
             Message rMessage = Message.NotHandledMessage;
 
-            TScenarioID sID = (TScenarioID)m.GetData(WPA30Messaging.TMessageData.ScenarioId);
+            TScenarioID sID = (TScenarioID)m.GetData(WPA30Messaging.TMessageData.ScenarioID);
             Portfolio.Key pID = new Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
 
             if (m_Model.PortfolioModel.Portfolios.Contains(pID) == true)
@@ -655,7 +655,7 @@ namespace BelteTroCalculator
                         return rMessage;
                     }
 
-                    if (calcType.Value.Value == (int)TRiskBudgetCalculationMethod.Analytical)
+                    if (calcType.Value.Value == (int)TCalculationType.Analytic)
                         rMessage = CalculateValueAtRiskSensitivity(assets, sID, pID, calcType, isContinuous, m);
                     else
                         rMessage = CalculateSimulatedValueAtRiskSensitivity(assets, sID, pID, calcType, isContinuous, m);
@@ -684,11 +684,11 @@ namespace BelteTroCalculator
             List<Message> messages = new List<Message>();
 
             // Step 3. Output data
-            Portfolio.AttributesCollection.Key outputKey;
+            AttributesCollection<TPortfolioAttributeType>.Key outputKey;
             if (isContinuous == false)
-                outputKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.ValueAtRiskSensitivity);
+                outputKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ValueAtRiskSensitivity);
             else
-                outputKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.ContinuousValueAtRiskSensitivity);
+                outputKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ContinuousValueAtRiskSensitivity);
             ObjectModelData outputValues = new CollectionData<Asset.Key, DoubleData>();
 
             // Step 4. Retrieve additional info from scenario
@@ -731,7 +731,7 @@ namespace BelteTroCalculator
                 // The asset type must be a TAssetType enum. Otherwise an error is recorded, the
                 // asset's entry in assetTypeInts stays 0, and the calculator call below is skipped
                 // because not all messages succeeded.
-                assetTypes[i] = (EnumData)assets[i].Attributes[new Asset.AttributesCollection.Key(sID, TAssetAttributeType.AssetType)];
+                assetTypes[i] = (EnumData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.AssetType)];
                 if (assetTypes[i].Type == typeof(TAssetType))
                 {
                     assetTypeInts[i] = Utility.AssetTypeToIncrementalVaRInt((TAssetType)assetTypes[i].Value.Value);
@@ -753,7 +753,7 @@ namespace BelteTroCalculator
             DoubleData[] returns;
             DoubleData[] risks;
             MatrixData matrix;
-            if (m.Action == TMessageAction.Request)
+            if (m.Action == TMessageAction.e_Request)
             {
                 // Step 8.
                 double[] weights;
@@ -848,11 +848,11 @@ namespace BelteTroCalculator
             List<Message> messages = new List<Message>();
 
             // Step 3. Output data
-            Portfolio.AttributesCollection.Key outputKey;
+            AttributesCollection<TPortfolioAttributeType>.Key outputKey;
             if (isContinuous == false)
-                outputKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.ValueAtRiskSensitivity);
+                outputKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ValueAtRiskSensitivity);
             else
-                outputKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.ContinuousValueAtRiskSensitivity);
+                outputKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ContinuousValueAtRiskSensitivity);
             ObjectModelData outputValues = new CollectionData<Asset.Key, DoubleData>();
 
 
@@ -896,7 +896,7 @@ namespace BelteTroCalculator
             {
                 // This is the same asset-type check as the analytical path. An invalid type blocks
                 // the calculation through the messages list.
-                assetTypes[i] = (EnumData)assets[i].Attributes[new Asset.AttributesCollection.Key(sID, TAssetAttributeType.AssetType)];
+                assetTypes[i] = (EnumData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.AssetType)];
                 if (assetTypes[i].Type == typeof(TAssetType))
                 {
                     assetTypeInts[i] = Utility.AssetTypeToIncrementalVaRInt((TAssetType)assetTypes[i].Value.Value);
@@ -913,7 +913,7 @@ namespace BelteTroCalculator
             inputs.Add(portfolio);
             inputs.Add(matrix);
 
-            if (m.Action == TMessageAction.Request)
+            if (m.Action == TMessageAction.e_Request)
             {
                 // Step 8.
                 double[] weights;

@@ -7,7 +7,7 @@ using WPA30MatlabCalculator;
 using WPA30Messaging;
 using BelteTro;
 using BelteTroTypes;
-using ExtensionMethods;
+using BelteTroCalculator.ExtensionMethods;
 using PortfolioAttributeKey = BelteTro.AttributesCollection<BelteTroTypes.TPortfolioAttributeType>.Key;
 using AssetAttributeKey = BelteTro.AttributesCollection<BelteTroTypes.TAssetAttributeType>.Key;
 
@@ -57,7 +57,7 @@ namespace BelteTroCalculator
             // Only eCalculate and eRecalc are handled. eCalculate runs the regression; eRecalc
             // rebuilds the attributes from the values already stored.
             if(m.Subject == TMessageSubject.ePortfolioCalc && 
-               (m.Action == TMessageAction.eCalculate || m.Action == TMessageAction.eRecalc))
+               (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.eRecalc))
             {
                 switch ((TPortfolioAttributeType)m.GetData(TMessageData.AttributeType))
                 {
@@ -70,7 +70,7 @@ namespace BelteTroCalculator
                     case TPortfolioAttributeType.eMultipleLogLMAE:
                     case TPortfolioAttributeType.eMultipleFStat:
                     case TPortfolioAttributeType.eMultiplePValue:
-                        returnMessage = MessageCalculatePortfolioRiskFactors(m, TRegressionType.eMultiple); 
+                        returnMessage = MessageCalculatePortfolioRiskFactors(m, TRegressionType.Multiple); 
                         break;
 
                     case TPortfolioAttributeType.eSingleR2:
@@ -82,7 +82,7 @@ namespace BelteTroCalculator
                     case TPortfolioAttributeType.eSingleLogLMAE:
                     case TPortfolioAttributeType.eSingleFStat:
                     case TPortfolioAttributeType.eSinglePValue:
-                        returnMessage = MessageCalculatePortfolioRiskFactors(m, TRegressionType.eSingle); 
+                        returnMessage = MessageCalculatePortfolioRiskFactors(m, TRegressionType.Single); 
                         break; 
 
                     case TPortfolioAttributeType.eStepwiseR2:
@@ -94,7 +94,7 @@ namespace BelteTroCalculator
                     case TPortfolioAttributeType.eStepwiseLogLMAE:
                     case TPortfolioAttributeType.eStepwiseFStat:
                     case TPortfolioAttributeType.eStepwisePValue:
-                        returnMessage = MessageCalculatePortfolioRiskFactors(m, TRegressionType.eStepwise); 
+                        returnMessage = MessageCalculatePortfolioRiskFactors(m, TRegressionType.Stepwise); 
                         break; 
 
                     default: break;
@@ -113,7 +113,7 @@ namespace BelteTroCalculator
             Message returnMessage = Message.NotHandledMessage; 
 
             if(m.Subject == TMessageSubject.eAssetCalc && 
-               (m.Action == TMessageAction.eCalculate || m.Action == TMessageAction.eRecalc))
+               (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.eRecalc))
             {
                 switch ((TAssetAttributeType)m.GetData(TMessageData.AttributeType))
                 {
@@ -126,7 +126,7 @@ namespace BelteTroCalculator
                     case TAssetAttributeType.eMultipleLogLMAE:
                     case TAssetAttributeType.eMultipleFStat:
                     case TAssetAttributeType.eMultiplePValue:
-                        returnMessage = MessageCalculateAssetRiskFactors(m, TRegressionType.eMultiple); 
+                        returnMessage = MessageCalculateAssetRiskFactors(m, TRegressionType.Multiple); 
                         break;
 
                     case TAssetAttributeType.eSingleR2:
@@ -138,7 +138,7 @@ namespace BelteTroCalculator
                     case TAssetAttributeType.eSingleLogLMAE:
                     case TAssetAttributeType.eSingleFStat:
                     case TAssetAttributeType.eSinglePValue:
-                        returnMessage = MessageCalculateAssetRiskFactors(m, TRegressionType.eSingle); 
+                        returnMessage = MessageCalculateAssetRiskFactors(m, TRegressionType.Single); 
                         break; 
 
                     case TAssetAttributeType.eStepwiseR2:
@@ -150,7 +150,7 @@ namespace BelteTroCalculator
                     case TAssetAttributeType.eStepwiseLogLMAE:
                     case TAssetAttributeType.eStepwiseFStat:
                     case TAssetAttributeType.eStepwisePValue:
-                        returnMessage = MessageCalculateAssetRiskFactors(m, TRegressionType.eStepwise); 
+                        returnMessage = MessageCalculateAssetRiskFactors(m, TRegressionType.Stepwise); 
                         break; 
 
                     default: break;
@@ -241,7 +241,7 @@ namespace BelteTroCalculator
             
             switch (regressionType)
             {
-                case TRegressionType.eStepwise:
+                case TRegressionType.Stepwise:
                     multipleR2Key = new PortfolioAttributeKey(sID, TPortfolioAttributeType.eStepwiseR2);
                     multipleLR2Key = new PortfolioAttributeKey(sID, TPortfolioAttributeType.eStepwiseLR2);
                     multipleRMSEKey = new PortfolioAttributeKey(sID, TPortfolioAttributeType.eStepwiseRMSE);
@@ -253,7 +253,7 @@ namespace BelteTroCalculator
                     multiplePValueKey = new PortfolioAttributeKey(sID, TPortfolioAttributeType.eStepwisePValue);
                     break;
 
-                case TRegressionType.eSingle: 
+                case TRegressionType.Single: 
                     multipleR2Key = new PortfolioAttributeKey(sID, TPortfolioAttributeType.eSingleR2);
                     multipleLR2Key = new PortfolioAttributeKey(sID, TPortfolioAttributeType.eSingleLR2);
                     multipleRMSEKey = new PortfolioAttributeKey(sID, TPortfolioAttributeType.eSingleRMSE);
@@ -274,10 +274,10 @@ namespace BelteTroCalculator
             // Reordering or inserting an ID here shifts every scenarioVariables index.
             callMessages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, 
                     new TScenarioParameterID[] { TScenarioParameterID.eBeginDate,
-                                                 TScenarioParameterID.eEndDate,
+                                                 TScenarioParameterID.EndDate,
                                                  TScenarioParameterID.eRiskFreeAsset,
                                                  TScenarioParameterID.eModelStatisticsType,
-                                                 TScenarioParameterID.eFrequency,
+                                                 TScenarioParameterID.kFrequency,
                                                  TScenarioParameterID.eRiskFactors,
                                                  TScenarioParameterID.eBenchmarkResponse,
                                                  TScenarioParameterID.eBenchmarkDates,
@@ -310,7 +310,7 @@ namespace BelteTroCalculator
             // results.
             dependants.Add(p); 
 
-            if(m.Action == TMessageAction.eCalculate)
+            if(m.Action == TMessageAction.Calculate)
             {
                 // On a fresh calculation the old attributes drop their dependency links first.
                 // Otherwise the AddDependant calls below would accumulate links from earlier runs.
@@ -378,7 +378,7 @@ namespace BelteTroCalculator
 
                     switch(regressionType)
                     {
-                        case TRegressionType.eMultiple: 
+                        case TRegressionType.Multiple: 
                             // A true result from the calculator appends a success message. A false
                             // result appends nothing, so the second AllSuccessful check below can
                             // still pass. In that case the output arrays stay null, and the
@@ -390,7 +390,7 @@ namespace BelteTroCalculator
                                 callMessages.Add(Message.SuccessMessage); 
                             break;
 
-                        case TRegressionType.eStepwise: 
+                        case TRegressionType.Stepwise: 
                             if(m_FactorAnalysisCalculator.StepwiseMultipleRegressionFactorAnalysisForOneDependentVariable(yt, 
                                y, ytP, yP, BelteTro.Utility.FrequencyToInt(frequency), 
                                out rsquared, out lrsquared, out rmseValues, out maeValues, out observationValues, 
@@ -398,7 +398,7 @@ namespace BelteTroCalculator
                                 callMessages.Add(Message.SuccessMessage); 
                             break;
 
-                        case TRegressionType.eSingle: 
+                        case TRegressionType.Single: 
                             if(m_FactorAnalysisCalculator.SingleRegressionFactorAnalysisForOneDependentVariable(yt, 
                                y, ytP, yP, BelteTro.Utility.FrequencyToInt(frequency), 
                                out rsquared, out lrsquared, out rmseValues, out maeValues, out observationValues, 
@@ -425,7 +425,7 @@ namespace BelteTroCalculator
 
                             // Only the single family keeps RMSE, MAE and observations per factor,
                             // because each factor has its own one-variable fit.
-                            if (regressionType == TRegressionType.eSingle)
+                            if (regressionType == TRegressionType.Single)
                             {
                                 singleRmseData.Add(new StringKey(riskFactors[i].Value), new DoubleData(rmseValues[i]), false);
                                 singleMaeData.Add(new StringKey(riskFactors[i].Value), new DoubleData(maeValues[i]), false);
@@ -438,7 +438,7 @@ namespace BelteTroCalculator
                         // element just past the per-factor entries. So logLRmseValues and fstat
                         // need Count + 1 entries. Example: with 3 factors, indexes 0 to 2 are per
                         // factor and index 3 is the model value.
-                        if (regressionType != TRegressionType.eSingle)
+                        if (regressionType != TRegressionType.Single)
                         {
                             rmse.Value = rmseValues[0];
                             observations.Value = observationValues[0];
@@ -447,7 +447,7 @@ namespace BelteTroCalculator
                             pvalue.Value = fstat[riskFactors.Collection.Count];
 
                             // The stepwise family stores NaN for MAE instead of reading maeValues.
-                            if (regressionType == TRegressionType.eStepwise)
+                            if (regressionType == TRegressionType.Stepwise)
                                 mae.Value = Double.NaN;
                             else
                                 mae.Value = maeValues[0];
@@ -484,7 +484,7 @@ namespace BelteTroCalculator
                 // The single family reads RMSE, MAE and observations into per-factor collections,
                 // and the other families into scalars. This matches how each family is written
                 // below.
-                if (regressionType == TRegressionType.eSingle)
+                if (regressionType == TRegressionType.Single)
                 {
                     if(p.Attributes[multipleRMSEKey].IsValidData())
                         singleRmseData.CopyValue(p.Attributes[multipleRMSEKey]); 
@@ -576,7 +576,7 @@ namespace BelteTroCalculator
             // The single family writes its per-factor collections to the RMSE, MAE and
             // observations keys. Multiple and stepwise write scalars to the same keys under their
             // own family's attribute types.
-            if (regressionType == TRegressionType.eSingle)
+            if (regressionType == TRegressionType.Single)
             {
                 singleRmseData.DerivedData = true;
                 singleRmseData.DescriptiveString = String.Format("{0} for '{1}' (id:{2}).",
@@ -732,7 +732,7 @@ namespace BelteTroCalculator
             
             switch (regressionType)
             {
-                case TRegressionType.eStepwise:
+                case TRegressionType.Stepwise:
                     multipleR2Key = new AssetAttributeKey(sID, TAssetAttributeType.eStepwiseR2);
                     multipleLR2Key = new AssetAttributeKey(sID, TAssetAttributeType.eStepwiseLR2);
                     multipleRMSEKey = new AssetAttributeKey(sID, TAssetAttributeType.eStepwiseRMSE);
@@ -744,7 +744,7 @@ namespace BelteTroCalculator
                     multiplePValueKey = new AssetAttributeKey(sID, TAssetAttributeType.eStepwisePValue);
                     break;
 
-                case TRegressionType.eSingle: 
+                case TRegressionType.Single: 
                     multipleR2Key = new AssetAttributeKey(sID, TAssetAttributeType.eSingleR2);
                     multipleLR2Key = new AssetAttributeKey(sID, TAssetAttributeType.eSingleLR2);
                     multipleRMSEKey = new AssetAttributeKey(sID, TAssetAttributeType.eSingleRMSE);
@@ -763,10 +763,10 @@ namespace BelteTroCalculator
             ObjectModelData[] scenarioVariables; 
             callMessages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, 
                     new TScenarioParameterID[] { TScenarioParameterID.eBeginDate,
-                                                 TScenarioParameterID.eEndDate,
+                                                 TScenarioParameterID.EndDate,
                                                  TScenarioParameterID.eRiskFreeAsset,
                                                  TScenarioParameterID.eModelStatisticsType,
-                                                 TScenarioParameterID.eFrequency,
+                                                 TScenarioParameterID.kFrequency,
                                                  TScenarioParameterID.eRiskFactors,
                                                  TScenarioParameterID.eBenchmarkResponse,
                                                  TScenarioParameterID.eBenchmarkDates,
@@ -795,7 +795,7 @@ namespace BelteTroCalculator
             dependants.Add(bmDatesMonthly);
             #endregion            
 
-            if(m.Action == TMessageAction.eCalculate)
+            if(m.Action == TMessageAction.Calculate)
             {
                 // On a fresh calculation, each asset's old attributes for this family first drop
                 // their dependency links.
@@ -852,7 +852,7 @@ namespace BelteTroCalculator
 
                     switch(regressionType)
                     {
-                        case TRegressionType.eMultiple:
+                        case TRegressionType.Multiple:
                             // Weights are passed as null because each asset is regressed on its
                             // own.
                             if(m_FactorAnalysisCalculator.MultipleRegressionFactorAnalysis(yt, 
@@ -862,7 +862,7 @@ namespace BelteTroCalculator
                                 callMessages.Add(Message.SuccessMessage); 
                             break; 
 
-                        case TRegressionType.eStepwise:
+                        case TRegressionType.Stepwise:
                             if(m_FactorAnalysisCalculator.StepwiseMultipleRegressionFactorAnalysis(yt, 
                                y, ytP, yP, BelteTro.Utility.FrequencyToInt(frequency), 
                                out rsquared, out lrsquared, out rmseValues, out maeValues, out observationValues, 
@@ -870,7 +870,7 @@ namespace BelteTroCalculator
                                 callMessages.Add(Message.SuccessMessage); 
                             break; 
 
-                        case TRegressionType.eSingle: 
+                        case TRegressionType.Single: 
                             if(m_FactorAnalysisCalculator.SingleRegressionFactorAnalysis(yt, 
                                y, ytP, yP, BelteTro.Utility.FrequencyToInt(frequency), 
                                out rsquared, out lrsquared, out rmseValues, out maeValues, out observationValues, 
@@ -895,7 +895,7 @@ namespace BelteTroCalculator
                                 logLRmseData[i].Add(new StringKey(riskFactors[j].Value), new DoubleData(logLRmseValues[j, i]), false);
                                 fstatData[i].Add(new StringKey(riskFactors[j].Value), new DoubleData(fstat[j, i]), false);
 
-                                if (regressionType == TRegressionType.eSingle)
+                                if (regressionType == TRegressionType.Single)
                                 {
                                     singleRmseData[i].Add(new StringKey(riskFactors[j].Value), new DoubleData(rmseValues[j, i]), false);
                                     singleMaeData[i].Add(new StringKey(riskFactors[j].Value), new DoubleData(maeValues[j, i]), false);
@@ -906,7 +906,7 @@ namespace BelteTroCalculator
                             // For multiple and stepwise, row 0 holds the whole-model values. Row
                             // Count holds the model log-MAE and p-value. So logLRmseValues and
                             // fstat need Count + 1 rows.
-                            if (regressionType != TRegressionType.eSingle)
+                            if (regressionType != TRegressionType.Single)
                             {
                                 rmse[i].Value = rmseValues[0, i];
                                 observations[i].Value = observationValues[0, i];
@@ -914,7 +914,7 @@ namespace BelteTroCalculator
                                 logLMae[i].Value = logLRmseValues[riskFactors.Collection.Count, i];
                                 pvalue[i].Value = fstat[riskFactors.Collection.Count, i];
 
-                                if (regressionType == TRegressionType.eStepwise)
+                                if (regressionType == TRegressionType.Stepwise)
                                     mae[i].Value = Double.NaN;
                                 else
                                     mae[i].Value = maeValues[0, i];
@@ -949,7 +949,7 @@ namespace BelteTroCalculator
                     if(assets[i].Attributes[multiplePValueKey].IsValidData())
                         pvalue[i].CopyValue(assets[i].Attributes[multiplePValueKey]); 
 
-                    if (regressionType == TRegressionType.eSingle)
+                    if (regressionType == TRegressionType.Single)
                     {
                         if(assets[i].Attributes[multipleRMSEKey].IsValidData())
                             singleRmseData[i].CopyValue(assets[i].Attributes[multipleRMSEKey]); 
@@ -1035,7 +1035,7 @@ namespace BelteTroCalculator
                 assets[i].Attributes[multiplePValueKey] = pvalue[i]; 
                 datas.Add(assets[i].Attributes[multiplePValueKey]); 
 
-                if (regressionType == TRegressionType.eSingle)
+                if (regressionType == TRegressionType.Single)
                 {
                     singleRmseData[i].DerivedData = true;
                     singleRmseData[i].DescriptiveString = String.Format("{0} for '{1}' (id:{2}).",

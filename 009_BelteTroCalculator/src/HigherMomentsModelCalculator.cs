@@ -61,7 +61,7 @@ namespace BelteTroCalculator
                 {
                     // Paired attribute types are routed to the same method because one calculation
                     // produces all of them at once.
-                    switch( (TPortfolioAttributeType)m.GetData( TMessageData.PORTFOLIO_ATTRIBUTE_TYPE ) )
+                    switch( (TPortfolioAttributeType)m.GetData( TMessageData.PortfolioAttributeType ) )
                     {
                         case TPortfolioAttributeType.HigherMomentsSkewness:
                         case TPortfolioAttributeType.HigherMomentsExcessKurtosis:
@@ -120,8 +120,8 @@ namespace BelteTroCalculator
             #region function vars
             Message msg = Message.NotHandledMessage;
 
-            TScenarioID scenarioID   = (TScenarioID)m.GetData( TMessageData.SCENARIO_ID );  // get the scenario from the msg
-            Portfolio.Key portfolioID = new Portfolio.Key( (int)m.GetData( TMessageData.PORTFOLIO_ID ) );
+            TScenarioID scenarioID   = (TScenarioID)m.GetData( TMessageData.ScenarioID );  // get the scenario from the msg
+            Portfolio.Key portfolioID = new Portfolio.Key( (int)m.GetData( TMessageData.PortfolioID ) );
             #endregion
 
             // The portfolio id is checked before any preparation, so the calculation below can
@@ -299,8 +299,8 @@ namespace BelteTroCalculator
 
 			Message msg = Message.NotHandledMessage;
 
-			TScenarioID    scenarioID    = (TScenarioID)m.GetData( TMessageData.SCENARIO_ID );  // get the scenario from the msg
-			Portfolio.Key  portfolioID   = new Portfolio.Key( (int)m.GetData( TMessageData.PORTFOLIO_ID ) );
+			TScenarioID    scenarioID    = (TScenarioID)m.GetData( TMessageData.ScenarioID );  // get the scenario from the msg
+			Portfolio.Key  portfolioID   = new Portfolio.Key( (int)m.GetData( TMessageData.PortfolioID ) );
 
 			#endregion
 
@@ -449,8 +449,8 @@ namespace BelteTroCalculator
             #region function vars
             Message msg = Message.NotHandledMessage;
 
-            TScenarioID    scenarioID    = (TScenarioID)m.GetData( TMessageData.SCENARIO_ID );  // get the scenario from the msg
-            Portfolio.Key  portfolioID   = new Portfolio.Key( (int)m.GetData( TMessageData.PORTFOLIO_ID ) );
+            TScenarioID    scenarioID    = (TScenarioID)m.GetData( TMessageData.ScenarioID );  // get the scenario from the msg
+            Portfolio.Key  portfolioID   = new Portfolio.Key( (int)m.GetData( TMessageData.PortfolioID ) );
             #endregion
 
             if( m_Model.PortfolioModel.Portfolios.Contains( portfolioID ) == true )
@@ -613,8 +613,8 @@ namespace BelteTroCalculator
 
 			Message msg = Message.NotHandledMessage;
 
-			TScenarioID    scenarioID    = (TScenarioID)m.GetData( TMessageData.SCENARIO_ID );  // get the scenario from the msg
-			Portfolio.Key  portfolioID   = new Portfolio.Key( (int)m.GetData( TMessageData.PORTFOLIO_ID ) );
+			TScenarioID    scenarioID    = (TScenarioID)m.GetData( TMessageData.ScenarioID );  // get the scenario from the msg
+			Portfolio.Key  portfolioID   = new Portfolio.Key( (int)m.GetData( TMessageData.PortfolioID ) );
 
 			#endregion
 
@@ -798,7 +798,7 @@ namespace BelteTroCalculator
 			{
                 if( (int)m.Subject == (int)TMessageSubject.F_ASSET_MODEL_ATTRIBUTE )
 				{
-					switch( (TAssetAttributeType)m.GetData( TMessageData.ASSET_ATTRIBUTE_TYPE ) )
+					switch( (TAssetAttributeType)m.GetData( TMessageData.AssetAttributeType ) )
 					{
 						case TAssetAttributeType.HigherMomentSkewness:
 						case TAssetAttributeType.HigherMomentExcessKurtosis:
@@ -822,7 +822,7 @@ namespace BelteTroCalculator
             //****************
             // Init Params
             //****************
-            TScenarioID sID = (TScenarioID)m.GetData( TMessageData.SCENARIO_ID );
+            TScenarioID sID = (TScenarioID)m.GetData( TMessageData.ScenarioID );
 
             Asset[]        selectedAssets;
             TimeSeries[]    timeSeries;
@@ -1025,8 +1025,8 @@ namespace BelteTroCalculator
 		private Message MessageCalculatePortfolioUtility( Message m, bool isRelative )
 		{
             #region function variables
-            TScenarioID sID = (TScenarioID)m.GetData( TMessageData.SCENARIO_ID );
-            Portfolio.Key portfolioID = new Portfolio.Key( (int)m.GetData( TMessageData.PORTFOLIO_ID ) );
+            TScenarioID sID = (TScenarioID)m.GetData( TMessageData.ScenarioID );
+            Portfolio.Key portfolioID = new Portfolio.Key( (int)m.GetData( TMessageData.PortfolioID ) );
 			#endregion
 
 			Message msg;
@@ -1295,8 +1295,8 @@ namespace BelteTroCalculator
             #region function vars
             Message msg = Message.NotHandledMessage;
 
-            TScenarioID scenarioID = (TScenarioID)m.GetData( TMessageData.SCENARIO_ID );  // get the scenario from the msg
-            Portfolio.Key portfolioID = new Portfolio.Key( (int)m.GetData( TMessageData.PORTFOLIO_ID ) );
+            TScenarioID scenarioID = (TScenarioID)m.GetData( TMessageData.ScenarioID );  // get the scenario from the msg
+            Portfolio.Key portfolioID = new Portfolio.Key( (int)m.GetData( TMessageData.PortfolioID ) );
 
             #endregion
 

@@ -8,7 +8,7 @@ using BelteTro;
 using WPA30MatlabCalculator;
 using BelteTroTypes;
 using WPA30FormStatus;
-using ExtensionMethods;
+using BelteTroCalculator.ExtensionMethods;
 
 namespace BelteTroCalculator
 {
@@ -128,7 +128,7 @@ namespace BelteTroCalculator
             if (((m.Action == TMessageAction.Calculate) || (m.Action == TMessageAction.CalculateOld))
                 && (m.Subject == TMessageSubject.ScenarioVariable))
             {
-                TScenarioParameterID scenarioVariableID = (TScenarioParameterID)m.GetData(TMessageData.ScenarioParameterID);
+                TScenarioParameterID scenarioVariableID = (TScenarioParameterID)m.GetData(TMessageData.ParameterID);
 
                 switch (scenarioVariableID)
                 {
@@ -203,18 +203,18 @@ namespace BelteTroCalculator
             MatrixData cumRebalancingMatrix = new MatrixData();
             MatrixData perRebalancingMatrix = new MatrixData();
 
-            Portfolio.AttributesCollection.Key cumulativeReturnsKey;
-            Portfolio.AttributesCollection.Key periodicReturnsKey;
+            AttributesCollection<TPortfolioAttributeType>.Key cumulativeReturnsKey;
+            AttributesCollection<TPortfolioAttributeType>.Key periodicReturnsKey;
 
             if(isRelative) 
             {
-                cumulativeReturnsKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.RelativeSimulatedCumulativeReturnsWithRebalancing);
-                periodicReturnsKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.RelativeSimulatedPeriodicReturnsWithRebalancing);
+                cumulativeReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeSimulatedCumulativeReturnsWithRebalancing);
+                periodicReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeSimulatedPeriodicReturnsWithRebalancing);
             }
             else
             {
-                cumulativeReturnsKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.SimulatedCumulativeReturnsWithRebalancing);
-                periodicReturnsKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.SimulatedPeriodicReturnsWithRebalancing);
+                cumulativeReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.SimulatedCumulativeReturnsWithRebalancing);
+                periodicReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.SimulatedPeriodicReturnsWithRebalancing);
             }
 
             ObjectModelData[] objs;
@@ -326,18 +326,18 @@ namespace BelteTroCalculator
             List<ObjectModelData> dependants = new List<ObjectModelData>();
             List<Message> resultList = new List<Message>();
 
-            Portfolio.AttributesCollection.Key cumulativeReturnsKey;
-            Portfolio.AttributesCollection.Key periodicReturnsKey;
+            AttributesCollection<TPortfolioAttributeType>.Key cumulativeReturnsKey;
+            AttributesCollection<TPortfolioAttributeType>.Key periodicReturnsKey;
 
             if(isRelative) 
             {
-                cumulativeReturnsKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.RelativeCumulativeReturnsWithRebalancing);
-                periodicReturnsKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.RelativePeriodicReturnsWithRebalancing);
+                cumulativeReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeCumulativeReturnsWithRebalancing);
+                periodicReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativePeriodicReturnsWithRebalancing);
             }
             else
             {
-                cumulativeReturnsKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.CumulativeReturnsWithRebalancing);
-                periodicReturnsKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.PeriodicReturnsWithRebalancing);
+                cumulativeReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.CumulativeReturnsWithRebalancing);
+                periodicReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PeriodicReturnsWithRebalancing);
             }
 
             MatrixData cumRebalancingMatrix = new MatrixData();
@@ -465,9 +465,9 @@ namespace BelteTroCalculator
             List<ObjectModelData> dependants = new List<ObjectModelData>();
             List<Message> resultList = new List<Message>();
 
-            Portfolio.AttributesCollection.Key maximumDrawdownKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.MaximumDrawdown);
-            Portfolio.AttributesCollection.Key maximumDrawdownStartDateKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.MaximumDrawdownStartDate);
-            Portfolio.AttributesCollection.Key maximumDrawdownDurationKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.MaximumDrawdownDuration);
+            AttributesCollection<TPortfolioAttributeType>.Key maximumDrawdownKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.MaximumDrawdown);
+            AttributesCollection<TPortfolioAttributeType>.Key maximumDrawdownStartDateKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.MaximumDrawdownStartDate);
+            AttributesCollection<TPortfolioAttributeType>.Key maximumDrawdownDurationKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.MaximumDrawdownDuration);
 
             MatrixData maximumDrawdownMatrix = new MatrixData();
             CollectionData<LongKey, StringData> maximumDrawdownStartDates = new CollectionData<LongKey, StringData>();
@@ -615,8 +615,8 @@ namespace BelteTroCalculator
             List<ObjectModelData> dependants = new List<ObjectModelData>();
             List<Message> resultList = new List<Message>();
 
-            Portfolio.AttributesCollection.Key trailingReturnKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.TrailingReturn);
-            Portfolio.AttributesCollection.Key trailingRelativeReturnKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.TrailingRelativeReturn);
+            AttributesCollection<TPortfolioAttributeType>.Key trailingReturnKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.TrailingReturn);
+            AttributesCollection<TPortfolioAttributeType>.Key trailingRelativeReturnKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.TrailingRelativeReturn);
 
             MatrixData returnsTrailingPeriodsMatrix = new MatrixData();
             CollectionData<LongKey, StringData> returnsColumnsDisplayText = new CollectionData<LongKey, StringData>();
@@ -745,9 +745,9 @@ namespace BelteTroCalculator
             List<ObjectModelData> dependants = new List<ObjectModelData>();
             List<Message> resultList = new List<Message>();
 
-            Portfolio.AttributesCollection.Key bestReturnValueKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.BestReturnValue);
-            Portfolio.AttributesCollection.Key worstReturnValueKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.WorstReturnValue);
-            Portfolio.AttributesCollection.Key periodReturnDateRangeKey = new Portfolio.AttributesCollection.Key(sID, TPortfolioAttributeType.BestAndWorstReturnsDateRange);
+            AttributesCollection<TPortfolioAttributeType>.Key bestReturnValueKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.BestReturnValue);
+            AttributesCollection<TPortfolioAttributeType>.Key worstReturnValueKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.WorstReturnValue);
+            AttributesCollection<TPortfolioAttributeType>.Key periodReturnDateRangeKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.BestAndWorstReturnsDateRange);
 
             MatrixData bestReturnValuesMatrix = new MatrixData();
             MatrixData worstReturnValuesMatrix = new MatrixData();
@@ -959,7 +959,7 @@ namespace BelteTroCalculator
                 {
                     // For CalculateOld, the stored cumulative returns of that first portfolio are
                     // taken, so they can be recorded as a dependant below.
-                    historicalValues = (MatrixData)m_Model.PortfolioModel.Portfolios[portfolio].Attributes[new Portfolio.AttributesCollection.Key(scenarioID, TPortfolioAttributeType.CumulativeReturnsWithRebalancing)];
+                    historicalValues = (MatrixData)m_Model.PortfolioModel.Portfolios[portfolio].Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, TPortfolioAttributeType.CumulativeReturnsWithRebalancing)];
                     dateVector.CopyValue(m_Model.ScenarioModel.ScenarioVariables[scenarioVariableKey]);
                 }
 

@@ -149,31 +149,31 @@ namespace BelteTroCalculator
             // validator mappings for calculate message types
             // attribute type mapping
             m_Model.MessageValidator.AddToValidator(
-                WPA30MessageSubject.ASSETATTRIBUTELIST,
-                WPA30MessageAction.CALCULATEDATAREQUEST,
+                WPA30MessageSubject.AssetAttribute,
+                WPA30MessageAction.Calculate,
                 new WPA30MessageValidator.Triplet[] {
-                	new WPA30MessageValidator.Triplet(WPA30MessageData.ASSETATTRIBUTE_TYPE, typeof(BelteTroTypes.TAssetAttributeType), true),
-                	new WPA30MessageValidator.Triplet(WPA30MessageData.MODEL_ASSETNAME,     typeof(string),                              true),
-                    new WPA30MessageValidator.Triplet(WPA30MessageData.SIMULATION_TYPE,     typeof(BelteTroTypes.TSimulationType),     false),
-					new WPA30MessageValidator.Triplet(WPA30MessageData.SCENARIO_ID,         typeof(BelteTroTypes.TScenarioID),         true),
+                	new WPA30MessageValidator.Triplet(WPA30MessageData.AssetAttributeType, typeof(BelteTroTypes.TAssetAttributeType), true),
+                	new WPA30MessageValidator.Triplet(WPA30MessageData.ASSET_NAME,     typeof(string),                              true),
+                    new WPA30MessageValidator.Triplet(WPA30MessageData.SimulationType,     typeof(BelteTroTypes.TSimulationType),     false),
+					new WPA30MessageValidator.Triplet(WPA30MessageData.ScenarioID,         typeof(BelteTroTypes.TScenarioID),         true),
                 });
 
             // attribute type mapping
             m_Model.MessageValidator.AddToValidator(
-                WPA30MessageSubject.PORTFOLIOATTRIBUTELIST,
-                WPA30MessageAction.CALCULATEDATAREQUEST,
+                WPA30MessageSubject.PortfolioAttribute,
+                WPA30MessageAction.Calculate,
                 new WPA30MessageValidator.Triplet[] {
-                	new WPA30MessageValidator.Triplet(WPA30MessageData.ASSETATTRIBUTE_TYPE, typeof(BelteTroTypes.TPortfolioAttributeType), true),
-					new WPA30MessageValidator.Triplet(WPA30MessageData.MODEL_PROFILEID,         typeof(System.Int32),                        true),
+                	new WPA30MessageValidator.Triplet(WPA30MessageData.AssetAttributeType, typeof(BelteTroTypes.TPortfolioAttributeType), true),
+					new WPA30MessageValidator.Triplet(WPA30MessageData.PortfolioID,         typeof(System.Int32),                        true),
                 });
                 
             // boolean mapping
             m_Model.MessageValidator.AddToValidator(
-                WPA30MessageSubject.PORTFOLIOATTRIBUTELIST,
-                WPA30MessageAction.SINGLECALCULATEDBOOLEAN,
+                WPA30MessageSubject.PortfolioAttribute,
+                WPA30MessageAction.Write,
                 new WPA30MessageValidator.Triplet[] {
-                	new WPA30MessageValidator.Triplet(WPA30MessageData.ASSETATTRIBUTE_TYPE, typeof(BelteTroTypes.TPortfolioAttributeType), true),
-					new WPA30MessageValidator.Triplet(WPA30MessageData.MODEL_PROFILEID,         typeof(System.Int32),                        true),
+                	new WPA30MessageValidator.Triplet(WPA30MessageData.AssetAttributeType, typeof(BelteTroTypes.TPortfolioAttributeType), true),
+					new WPA30MessageValidator.Triplet(WPA30MessageData.PortfolioID,         typeof(System.Int32),                        true),
                 });
         }
 
@@ -187,7 +187,7 @@ namespace BelteTroCalculator
             Message returnMsg = Message.NotHandledMessage;
 
             // Action CALCULATEDATAREQUEST or SINGLECALCULATEDBOOLEAN.
-            if (m.Action == WPA30MessageAction.CALCULATEDATAREQUEST || m.Action == WPA30MessageAction.SINGLECALCULATEDBOOLEAN)
+            if (m.Action == WPA30MessageAction.Calculate || m.Action == WPA30MessageAction.Write)
             {
                 // The response from the first handler that does not answer NOTHANDLED is returned
                 // as is, whether it reports success, a warning or an error. The remaining handlers
@@ -195,7 +195,7 @@ namespace BelteTroCalculator
                 foreach (IntraModelMessageHandlerDelegate del in m_MessageHandlers)
                 {
                     returnMsg = del(m);
-                    if (returnMsg.Code != WPA30MessageResponseCode.NOTHANDLED)
+                    if (returnMsg.Code != WPA30MessageResponseCode.NotHandled)
                         break;
                 }                
             }

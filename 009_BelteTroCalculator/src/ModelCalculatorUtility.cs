@@ -61,27 +61,27 @@ namespace BelteTroCalculator
 			numberOfDataPoints = 0;
 			switch (frequency)
 			{
-				case TFrequency.daily:
+				case TFrequency.Daily:
 					// Counts whole years only, at 250 trading days each. The cast applies to
 					// TotalDays before the integer division. Example: 800 days gives 800 / 365 =
 					// 2, so 500 points; 364 days gives 0.
 					numberOfDataPoints = ((int)(endDate - startDate).TotalDays / 365) * 250;
 					break;
-				case TFrequency.weekly:
+				case TFrequency.Weekly:
 					// Whole weeks, truncated. Example: 30 days gives 4.
 					numberOfDataPoints = (int)((endDate - startDate).TotalDays / 7);
 					break;
-				case TFrequency.monthly:
+				case TFrequency.Monthly:
 					// Calendar month difference; the day of month is ignored. Example: Jan 15 2020
 					// to Mar 1 2021 gives 2 + 12 = 14.
 					numberOfDataPoints = endDate.Month - startDate.Month + 12 * (endDate.Year - startDate.Year);
 					break;
-				case TFrequency.quarterly:
+				case TFrequency.Quarterly:
 					// Month difference divided by 3, truncated. Example: 14 months gives 4
 					// quarters.
 					numberOfDataPoints = ((endDate.Month - startDate.Month + 12 * (endDate.Year - startDate.Year)) / 3);
 					break;
-				case TFrequency.annual:
+				case TFrequency.Yearly:
 					// Year difference only. Dec 31 to Jan 1 of the next year gives 1.
 					numberOfDataPoints = endDate.Year - startDate.Year;
 					break;
@@ -150,7 +150,7 @@ namespace BelteTroCalculator
 
             // An empty base currency, or one named none or unknown, disables currency conversion.
             // Inflation adjustment in the private overload also depends on this flag.
-            if (string.IsNullOrEmpty(baseCurrency) || baseCurrency.CompareTo(TCurrency.none.ToString()) == 0 || baseCurrency.CompareTo(TCurrency.unknown.ToString()) == 0)
+            if (string.IsNullOrEmpty(baseCurrency) || baseCurrency.CompareTo(TCurrency.None.ToString()) == 0 || baseCurrency.CompareTo(TCurrency.unknown.ToString()) == 0)
             {
                 adjustForBaseCurrency = false;
             }
@@ -221,7 +221,7 @@ namespace BelteTroCalculator
 
             bool adjustForBaseCurrency = true;
 
-            if (string.IsNullOrEmpty(baseCurrency) || baseCurrency.CompareTo(TCurrency.none.ToString()) == 0 || baseCurrency.CompareTo(TCurrency.unknown.ToString()) == 0)
+            if (string.IsNullOrEmpty(baseCurrency) || baseCurrency.CompareTo(TCurrency.None.ToString()) == 0 || baseCurrency.CompareTo(TCurrency.unknown.ToString()) == 0)
             {
                 adjustForBaseCurrency = false;
             }
@@ -564,7 +564,7 @@ namespace BelteTroCalculator
             // currency, so it is not converted.
             TCurrency currency = series.Data[freq].GetDenominatedCurrency();
 
-            if (currency == TCurrency.none || 
+            if (currency == TCurrency.None || 
                 currency == baseCurrency)
             {
                 isLocal = true;
@@ -670,7 +670,7 @@ namespace BelteTroCalculator
             Message message = new Message(TMessageResponseCode.Success_Outputs);
             for (int i = 0; i < assets.Length; i++)
             {
-                confidences[i] = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.confidence)];
+                confidences[i] = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.Confidence)];
             }
             return message;
         }
@@ -694,13 +694,13 @@ namespace BelteTroCalculator
         {
             Message message = new Message(TMessageResponseCode.Success_Outputs);
             betas = new double[assets.Length];
-            AttributesCollection<TAssetAttributeType>.Key key = new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.beta);
+            AttributesCollection<TAssetAttributeType>.Key key = new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.Beta);
             for (int i = 0; i < assets.Length; i++)
             {
                 AssetAttributeMessage parameters = new AssetAttributeMessage();
-                parameters.Action = TMessageAction.Read;
+                parameters.Action = TMessageAction.TRead;
                 parameters.ScenarioID = sID;
-                parameters.AttributeType = TAssetAttributeType.beta;
+                parameters.AttributeType = TAssetAttributeType.Beta;
                 parameters.AssetName = assets[i].AssetModelID;
                 // The read request triggers computation. The value is then read from the asset's
                 // attributes, not from the response.
@@ -733,7 +733,7 @@ namespace BelteTroCalculator
             indicator = new int[assets.Length];
             for (int i = 0; i < assets.Length; i++)
             {
-                assetTypes[i] = (EnumData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.type)];
+                assetTypes[i] = (EnumData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TYPE)];
                 // The indicator stays 0 for assets whose type attribute is not a TAssetType.
                 if (assetTypes[i].Type.Equals(typeof(TAssetType)))
                 {
@@ -758,7 +758,7 @@ namespace BelteTroCalculator
             trackRecord = null;
             Message message = new Message();
             message.Subject = TMessageSubject.PortfolioTrackRecord;
-            message.Action = TMessageAction.Read;
+            message.Action = TMessageAction.TRead;
             message.AddData(TMessageData.PortfolioID, pID.m_PortfolioID);
             
             Message dataMessage = m_Model.ModelManagerMessageHandler(message);
@@ -915,7 +915,7 @@ namespace BelteTroCalculator
             }
             else
             {
-                message = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.benchmark_portfolio_id, out bmPortfolioID);
+                message = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.BenchmarkPortfolioID, out bmPortfolioID);
             }
             if (message.Successful)
             {
@@ -961,7 +961,7 @@ namespace BelteTroCalculator
             }
 
             IntData currentPortfolioID;
-            message = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.current_portfolio_id, out currentPortfolioID);
+            message = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.CurrentPortfolioID, out currentPortfolioID);
             if (message.Successful)
             {
                 // With no current portfolio set, the result is successful with all-zero weights.
@@ -1047,7 +1047,7 @@ namespace BelteTroCalculator
             for (int i = 0; i < assets.Length; i++)
             {
                 Message assetReturnSendMessage = new Message();
-                assetReturnSendMessage.Action = TMessageAction.Read;
+                assetReturnSendMessage.Action = TMessageAction.TRead;
                 assetReturnSendMessage.Subject = TMessageSubject.DataHandlerAssetGetReturnEstimate;
                 assetReturnSendMessage.AddData(TMessageData.ScenarioID, sID);
                 assetReturnSendMessage.AddData(TMessageData.AssetID, assets[i].AssetModelID);
@@ -1104,11 +1104,11 @@ namespace BelteTroCalculator
         /// <returns></returns>
         public Message GetPortfolioReturnEstimateWithRecalculation(int portfolioID, TScenarioID sID, out DoubleData estimate, bool isAbsolute)
         {
-            TSpecialPortfolios porftolioType = TSpecialPortfolios.not_special;
+            TSpecialPortfolios porftolioType = TSpecialPortfolios.None;
             // A relative estimate is measured against the first benchmark.
             if (!isAbsolute)
             {
-                porftolioType = TSpecialPortfolios.benchmark;
+                porftolioType = TSpecialPortfolios.BenchmarkOnePortfolio;
             }
             return GetPortfolioReturnEstimateWithRecalculation(portfolioID, sID, out estimate, porftolioType);
         }
@@ -1120,17 +1120,17 @@ namespace BelteTroCalculator
         /// <param name="estimate"></param>
         /// <param name="portfolioType"></param>
         /// <returns></returns>
-        public Message GetPortfolioReturnEstimateWithRecalculation(int portfolioID, TScenarioID sID, out DoubleData estimate, TSpecialPortfolios portfolioType = TSpecialPortfolios.not_special)
+        public Message GetPortfolioReturnEstimateWithRecalculation(int portfolioID, TScenarioID sID, out DoubleData estimate, TSpecialPortfolios portfolioType = TSpecialPortfolios.None)
         {
             Message message = Message.NotHandledMessage;
             
             TPortfolioAttributeType returnEstimateType;
             switch (portfolioType)
             {
-            case TSpecialPortfolios.benchmark:
+            case TSpecialPortfolios.BenchmarkOnePortfolio:
                     returnEstimateType = TPortfolioAttributeType.expected_excess_return;
                 break;
-            case TSpecialPortfolios.benchmark_two:
+            case TSpecialPortfolios.BenchmarkTwoPortfolio:
                 returnEstimateType = TPortfolioAttributeType.expected_excess_return_against_benchmark2;
                 break;
             default:
@@ -1140,7 +1140,7 @@ namespace BelteTroCalculator
             
 
             Message returnEstimateMessage = new Message();
-            returnEstimateMessage.Action = TMessageAction.Read;
+            returnEstimateMessage.Action = TMessageAction.TRead;
             returnEstimateMessage.Subject = TMessageSubject.DataHandlerPortfolioGetAttributes;
             returnEstimateMessage.AddData(TMessageData.ScenarioID, sID);
             returnEstimateMessage.AddData(TMessageData.PortfolioID, portfolioID);
@@ -1192,7 +1192,7 @@ namespace BelteTroCalculator
             for (int i = 0; i < assets.Length; i++)
             {
                 Message assetRiskSendMessage = new Message();
-                assetRiskSendMessage.Action = TMessageAction.Read;
+                assetRiskSendMessage.Action = TMessageAction.TRead;
                 assetRiskSendMessage.Subject = TMessageSubject.DataHandlerAssetGetRiskEstimate;
                 assetRiskSendMessage.AddData(TMessageData.ScenarioID, sID);
                 assetRiskSendMessage.AddData(TMessageData.AssetID, assets[i].AssetModelID);
@@ -1246,7 +1246,7 @@ namespace BelteTroCalculator
         {
             Message message = Message.SuccessMessage;
             CorrelationMessage parameters = new CorrelationMessage();
-            parameters.Action = TMessageAction.Read;
+            parameters.Action = TMessageAction.TRead;
             parameters.ScenarioID = sID;
             parameters.RiskType = riskEstimateType;
             parameters.AddData(TMessageData.ExecutionFrequency, freq);
@@ -1361,24 +1361,24 @@ namespace BelteTroCalculator
 
             public Message GetPortfolioRiskEstimateWithRecalculation(int portfolioID, TScenarioID sID, out DoubleData estimate, bool isAbsolute)
         {
-            TSpecialPortfolios porftolioType = TSpecialPortfolios.not_special;
+            TSpecialPortfolios porftolioType = TSpecialPortfolios.None;
             if (!isAbsolute)
             {
-                porftolioType = TSpecialPortfolios.benchmark;
+                porftolioType = TSpecialPortfolios.BenchmarkOnePortfolio;
             }
             return GetPortfolioRiskEstimateWithRecalculation(portfolioID, sID, out estimate, porftolioType);
         }
-        public Message GetPortfolioRiskEstimateWithRecalculation(int portfolioID, TScenarioID sID, out DoubleData estimate, TSpecialPortfolios portfolioType = TSpecialPortfolios.not_special)
+        public Message GetPortfolioRiskEstimateWithRecalculation(int portfolioID, TScenarioID sID, out DoubleData estimate, TSpecialPortfolios portfolioType = TSpecialPortfolios.None)
         {
             Message message = Message.NotHandledMessage;
 
             TPortfolioAttributeType riskEstimateType;
             switch (portfolioType)
             {
-                case TSpecialPortfolios.benchmark:
+                case TSpecialPortfolios.BenchmarkOnePortfolio:
                     riskEstimateType = TPortfolioAttributeType.benchmark_relative_risk;
                     break;
-                case TSpecialPortfolios.benchmark_two:
+                case TSpecialPortfolios.BenchmarkTwoPortfolio:
                     riskEstimateType = TPortfolioAttributeType.benchmark_relative_risk_against_benchmark2;
                     break;
                 default:
@@ -1387,7 +1387,7 @@ namespace BelteTroCalculator
             }
 
             Message riskEstimateMessage = new Message();
-            riskEstimateMessage.Action = TMessageAction.Read;
+            riskEstimateMessage.Action = TMessageAction.TRead;
             riskEstimateMessage.Subject = TMessageSubject.DataHandlerPortfolioGetAttributes;
             riskEstimateMessage.AddData(TMessageData.ScenarioID, sID);
             riskEstimateMessage.AddData(TMessageData.PortfolioID, portfolioID);
@@ -1436,7 +1436,7 @@ namespace BelteTroCalculator
             for (int i = 0; i < assets.Length; i++)
             {
                 Message assetTaxSendMessage = new Message();
-                assetTaxSendMessage.Action = TMessageAction.Read;
+                assetTaxSendMessage.Action = TMessageAction.TRead;
                 assetTaxSendMessage.Subject = TMessageSubject.DataHandlerAssetGetTaxEstimate;
                 assetTaxSendMessage.AddData(TMessageData.ScenarioID, sID);
                 assetTaxSendMessage.AddData(TMessageData.AssetID, assets[i].AssetModelID);
@@ -1491,7 +1491,7 @@ namespace BelteTroCalculator
             AttributesCollection<TPortfolioAttributeType>.Key key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, attributeType);
 
             PortfolioAttributeMessage parameters = new PortfolioAttributeMessage();
-            parameters.Action = TMessageAction.Read;
+            parameters.Action = TMessageAction.TRead;
             parameters.PortfolioID = portfolioID;
             parameters.ScenarioID = sID;
             parameters.AttributeType = attributeType;
@@ -1878,7 +1878,7 @@ namespace BelteTroCalculator
                 switch (c.Type)
                 {
                     case TConstraintType.asset_weight:
-                        if (c.ValueType == TConstraintValueType.weight)
+                        if (c.ValueType == TConstraintValueType.Weight)
                         {
                             int assetIndex;
                             for (assetIndex = 0; assetIndex < assets.Length; assetIndex++)
@@ -1908,7 +1908,7 @@ namespace BelteTroCalculator
                             linearConstraints[constraintIndex, assets.Length] = ConstraintOperatorToInt(c.Operator);
                             linearConstraints[constraintIndex, assets.Length + 1] = c.Value;
                         }
-                        else if (c.ValueType == TConstraintValueType.beta)
+                        else if (c.ValueType == TConstraintValueType.Beta)
                         {
                             double[] betas;
                             // Beta rows are filled only when the beta read succeeds. Otherwise the
@@ -1926,7 +1926,7 @@ namespace BelteTroCalculator
                                 linearConstraints[constraintIndex, assets.Length + 1] = c.Value;
                             }
                         }
-                        else if (c.ValueType == TConstraintValueType.weight)
+                        else if (c.ValueType == TConstraintValueType.Weight)
                         {
                             for (int i = 0; i < assets.Length; ++i)
                             {
@@ -1946,7 +1946,7 @@ namespace BelteTroCalculator
                         }
                         break;
                     case TConstraintType.group_weight:
-                        if (c.ValueType == TConstraintValueType.weight)
+                        if (c.ValueType == TConstraintValueType.Weight)
                         {
                             // Each group member's coefficient is its weight inside the group
                             // definition, not 1. The row constrains the weighted group sum.
@@ -2213,7 +2213,7 @@ namespace BelteTroCalculator
             ub = null;
             wCurrent = null;
             // Monthly is only the value returned when the scenario lookup fails.
-            freq = BelteTroTypes.TFrequency.monthly;
+            freq = BelteTroTypes.TFrequency.Monthly;
             assets = null;
 
             ObjectModelData[] scenarioValues;
@@ -2295,7 +2295,7 @@ namespace BelteTroCalculator
             }
 
             IntData currentPortfolioID;
-            messageList.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.current_portfolio_id, out currentPortfolioID));
+            messageList.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.CurrentPortfolioID, out currentPortfolioID));
             dependencies.Add(currentPortfolioID);
 
             bool currentPortfolioFound = false;
@@ -2322,7 +2322,7 @@ namespace BelteTroCalculator
             if (!currentPortfolioFound)
             {
                 messageList.Add(new ErrorMessage(TMessageErrorCode.InternalDataError, "No current portfolio exists"));
-                optimizationFlag = TOptimizationFlag.NO_CURRENT_PORTFOLIO;
+                optimizationFlag = TOptimizationFlag.NoCurrentPortfolio;
             }
 
             // Combines all collected messages into one result.
@@ -2431,8 +2431,8 @@ namespace BelteTroCalculator
                                         TScenarioParameterID.es_weight_on_risk,
                                         TScenarioParameterID.es_weight_on_ret,
                                         TScenarioParameterID.es_transition_point,
-                                        TScenarioParameterID.es_slope_a,
-                                        TScenarioParameterID.es_slope_b
+                                        TScenarioParameterID.SSlopeA,
+                                        TScenarioParameterID.SSlopeB
                                     }
                                 , out portfolioModel);
 
@@ -2561,7 +2561,7 @@ namespace BelteTroCalculator
             }
 
             PortfolioAttributeMessage parameters = new PortfolioAttributeMessage();
-            parameters.Action = TMessageAction.Read;
+            parameters.Action = TMessageAction.TRead;
             parameters.ScenarioID = sID;
             parameters.PortfolioID = pID.m_PortfolioID;
             parameters.AttributeType = key.m_AttributeType;
@@ -2605,7 +2605,7 @@ namespace BelteTroCalculator
             }
 
             PortfolioAttributeMessage parameters = new PortfolioAttributeMessage();
-            parameters.Action = TMessageAction.Read;
+            parameters.Action = TMessageAction.TRead;
             parameters.ScenarioID = sID;
             parameters.PortfolioID = pID.m_PortfolioID;
             parameters.AttributeType = key.m_AttributeType;
@@ -2674,7 +2674,7 @@ namespace BelteTroCalculator
             }
 
             PortfolioAttributeMessage parameters = new PortfolioAttributeMessage();
-            parameters.Action = TMessageAction.Read;
+            parameters.Action = TMessageAction.TRead;
             parameters.ScenarioID = sID;
             parameters.PortfolioID = portfolioID.m_PortfolioID;
             parameters.AttributeType = wKey.m_AttributeType;
@@ -2716,13 +2716,13 @@ namespace BelteTroCalculator
                 netCFMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.base_portfolio_daily_net_cash_flows);
             }
 
-            PortfolioAttributeMessage cMessage = new PortfolioAttributeMessage() { Action = TMessageAction.Read, Subject = TMessageSubject.DataHandlerPortfolioGetAttributes,
+            PortfolioAttributeMessage cMessage = new PortfolioAttributeMessage() { Action = TMessageAction.TRead, Subject = TMessageSubject.DataHandlerPortfolioGetAttributes,
                 ScenarioID = sID, PortfolioID = portfolioID.m_PortfolioID, AttributeType = cTMatrixKey.m_AttributeType, SessionID = this.m_Model.GetHashCode() };
 
-            PortfolioAttributeMessage dMessage = new PortfolioAttributeMessage() { Action = TMessageAction.Read, Subject = TMessageSubject.DataHandlerPortfolioGetAttributes,
+            PortfolioAttributeMessage dMessage = new PortfolioAttributeMessage() { Action = TMessageAction.TRead, Subject = TMessageSubject.DataHandlerPortfolioGetAttributes,
                 ScenarioID = sID, PortfolioID = portfolioID.m_PortfolioID, AttributeType = dTMatrixKey.m_AttributeType, SessionID = this.m_Model.GetHashCode() };
 
-            PortfolioAttributeMessage netMessage = new PortfolioAttributeMessage() { Action = TMessageAction.Read, Subject = TMessageSubject.DataHandlerPortfolioGetAttributes,
+            PortfolioAttributeMessage netMessage = new PortfolioAttributeMessage() { Action = TMessageAction.TRead, Subject = TMessageSubject.DataHandlerPortfolioGetAttributes,
                 ScenarioID = sID, PortfolioID = portfolioID.m_PortfolioID, AttributeType = netCFMatrixKey.m_AttributeType, SessionID = this.m_Model.GetHashCode() };
             
             List<Message> returnList = new List<Message>();

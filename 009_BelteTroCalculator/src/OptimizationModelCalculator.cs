@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using ExtensionMethods;
+using BelteTroCalculator.ExtensionMethods;
 using WPA30FormStatus;
 using WPA30MatlabCalculator;
 using WPA30Messaging;
@@ -72,9 +72,9 @@ namespace BelteTroCalculator
 
             if (m.Subject == TMessageSubject.ScenarioVariable
                && (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Recalculate)
-               && m.HasData(TMessageData.ScenarioParameterID))
+               && m.HasData(TMessageData.ParameterID))
 
-                switch ((TScenarioParameterID)m.GetData(TMessageData.ScenarioParameterID))
+                switch ((TScenarioParameterID)m.GetData(TMessageData.ParameterID))
                 {
                     case TScenarioParameterID.TargetPortfolioReturn:
                     case TScenarioParameterID.AcceptedPortfolioReturn:
@@ -87,19 +87,19 @@ namespace BelteTroCalculator
                         // The parameter is cast from m's ScenarioParameterID data. The validator
                         // for this subject registers OptimizationType with a TScenarioParameterID
                         // type, while the dispatch reads ScenarioParameterID.
-                        returnMessage = CalculateEndPointPortfolio(m, (TScenarioParameterID)m[TMessageData.ScenarioParameterID]);
+                        returnMessage = CalculateEndPointPortfolio(m, (TScenarioParameterID)m.GetData(TMessageData.ParameterID));
                         break;
                     case TScenarioParameterID.MinReturnTrackBarEndPoint:
                     case TScenarioParameterID.MinRiskTrackBarEndPoint:
                     case TScenarioParameterID.MinRelativeRiskTrackBarEndPoint:
                     case TScenarioParameterID.MinICRelativeRiskTrackBarEndPoint:
-                        returnMessage = CalculateTrackBarEndPoint(m, (TScenarioParameterID)m[TMessageData.ScenarioParameterID],true);
+                        returnMessage = CalculateTrackBarEndPoint(m, (TScenarioParameterID)m.GetData(TMessageData.ParameterID),true);
                         break;
                     case TScenarioParameterID.MaxReturnTrackBarEndPoint:
                     case TScenarioParameterID.MaxRiskTrackBarEndPoint:
                     case TScenarioParameterID.MaxRelativeRiskTrackBarEndPoint:
                     case TScenarioParameterID.MaxICRelativeRiskTrackBarEndPoint:
-                        returnMessage = CalculateTrackBarEndPoint(m, (TScenarioParameterID)m[TMessageData.ScenarioParameterID],false);
+                        returnMessage = CalculateTrackBarEndPoint(m, (TScenarioParameterID)m.GetData(TMessageData.ParameterID),false);
                         break;
                     case TScenarioParameterID.UtilityPlotDataFunction:
                         returnMessage = CalculateUtilityPlot(m);
@@ -123,7 +123,7 @@ namespace BelteTroCalculator
                 {
                     IntData accountType;
 
-                    returnMessage = m_Model.ScenarioModel.ScenarioLookup((TScenarioID)m[TMessageData.ScenarioID],
+                    returnMessage = m_Model.ScenarioModel.ScenarioLookup((TScenarioID)m.GetData(TMessageData.ScenarioID),
                                                                         TScenarioParameterID.DefaultAccountType,
                                                                         out accountType);
                     if (!returnMessage.Successful)
@@ -147,7 +147,7 @@ namespace BelteTroCalculator
         private Message CalculateEndPointPortfolio(Message m, TScenarioParameterID parameterID)
         {
             WPAStatusUtility.SetStatusTextTimer("Calculating end point portfolio...");
-            TScenarioID sc = (TScenarioID)m[TMessageData.ScenarioID];
+            TScenarioID sc = (TScenarioID)m.GetData(TMessageData.ScenarioID);
             List<ObjectModelData> dependants = new List<ObjectModelData>();
             List<Message> messages = new List<Message>();
             ScenarioModel.Key key = new ScenarioModel.Key(sc, parameterID);
@@ -415,15 +415,15 @@ namespace BelteTroCalculator
         }
         private Message CalculateTrackBarEndPoint(Message m, TScenarioParameterID parameterID, bool isMin)
         {
-            TScenarioID sc = (TScenarioID)m[TMessageData.ScenarioID];
+            TScenarioID sc = (TScenarioID)m.GetData(TMessageData.ScenarioID);
             List<ObjectModelData> dependants = new List<ObjectModelData>();
             List<Message> messages = new List<Message>();
             ScenarioModel.Key key = new ScenarioModel.Key(sc, parameterID);
             DoubleData trackBarEndPoint = new DoubleData();
-            TScenarioParameterID epID = parameterID.TrackBarEndPointToParametricEndPoint();
+            TScenarioParameterID epID = Utility.TrackBarEndPointToParametricEndPoint(parameterID);
             // The track bar parameter maps to its parametric end point and to the portfolio
             // attribute whose values bound the slider.
-            TPortfolioAttributeType attType = parameterID.TrackBarEndPointToPortfolioAttribute();
+            TPortfolioAttributeType attType = Utility.TrackBarEndPointToPortfolioAttribute(parameterID);
 
             // Get EndPoint
             DoubleData endPoint;
@@ -491,7 +491,7 @@ namespace BelteTroCalculator
         private Message CalculateEfficientFrontier(Message m)
         {
             WPAStatusUtility.SetStatusTextTimer("Calculating efficient frontier...");
-            TScenarioID sc = (TScenarioID)m[TMessageData.ScenarioID];
+            TScenarioID sc = (TScenarioID)m.GetData(TMessageData.ScenarioID);
             List<ObjectModelData> dependants = new List<ObjectModelData>();
             List<Message> messages = new List<Message>();
             TOptimizationFlag lastOptFlag = TOptimizationFlag.LinearConstraintViolated;
@@ -637,7 +637,7 @@ namespace BelteTroCalculator
                 {
                     IntData accountType;
 
-                    returnMessage = m_Model.ScenarioModel.ScenarioLookup((TScenarioID)m[TMessageData.ScenarioID],
+                    returnMessage = m_Model.ScenarioModel.ScenarioLookup((TScenarioID)m.GetData(TMessageData.ScenarioID),
                                                                         TScenarioParameterID.DefaultAccountType,
                                                                         out accountType);
                     // When the lookup fails, the returned failure message is replaced below by the
@@ -657,9 +657,9 @@ namespace BelteTroCalculator
         }
         private Message CalculateFullScale(Message m)
         {
-            TScenarioID sc = (TScenarioID)m[TMessageData.ScenarioID];
+            TScenarioID sc = (TScenarioID)m.GetData(TMessageData.ScenarioID);
             // AccountType is used as the portfolio ID for pKey.
-            Portfolio.Key pKey = new Portfolio.Key((int)m[TMessageData.AccountType]);
+            Portfolio.Key pKey = new Portfolio.Key((int)m.GetData(TMessageData.AccountType));
             List<ObjectModelData> dependants = new List<ObjectModelData>();
             List<Message> messages = new List<Message>();
 
@@ -724,8 +724,8 @@ namespace BelteTroCalculator
                 // error message is added.
                 bool flag = m_OptimizationCalculator.FullScaleOptimization(
                     (double[,])probjFCM.Value, fundBlockModels.Length,
-                    fundCombinedRET.ToDotNetArray(), freqFullScale.FrequencyToInt(), (double)tgtPortRET, (double)tgtPortPSI,
-                    (double)minReturn, (double)threshRet, (double)icPortPSI, probj_lb, probj_ul, utilityType.Value.Value, targetFrequency.FrequencyToInt(),
+                    fundCombinedRET.ToDotNetArray(), Utility.FrequencyToInt(freqFullScale), (double)tgtPortRET, (double)tgtPortPSI,
+                    (double)minReturn, (double)threshRet, (double)icPortPSI, probj_lb, probj_ul, utilityType.Value.Value, Utility.FrequencyToInt(targetFrequency),
                     linearConstraints, lowerBounds, upperBounds, new double[fundBlockModels.Length], doCalc,
                     out weightsACalc, out retACalc, out weightsXCalc, out retXCalc, out tgtRetCalc);
 
@@ -763,7 +763,7 @@ namespace BelteTroCalculator
         //Utility Plot
         private Message CalculateUtilityPlot(Message m)
         {
-            TScenarioID sc = (TScenarioID)m[TMessageData.ScenarioID];
+            TScenarioID sc = (TScenarioID)m.GetData(TMessageData.ScenarioID);
             List<ObjectModelData> dependants = new List<ObjectModelData>();
             List<Message> messages = new List<Message>();
             MatrixData functionPlotData = new MatrixData();

@@ -56,7 +56,7 @@ namespace BelteTroCalculator
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageCalculateScenarioVariable));
             m_Model.MessageValidator.AddToValidator(
                 TMessageSubject.ScenarioVariable, TMessageAction.Calculate,
-                new MessageValidator.Triplet(TMessageData.ScenarioParameterID, typeof(TScenarioParameterID), true),
+                new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true),
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                 new MessageValidator.Triplet(TMessageData.Frequency, typeof(TFrequency), false));
 
@@ -77,7 +77,7 @@ namespace BelteTroCalculator
             {
                 if (m.Action == TMessageAction.Calculate)
                 {
-                    TScenarioParameterID param = (TScenarioParameterID)m.GetData(TMessageData.ScenarioParameterID);
+                    TScenarioParameterID param = (TScenarioParameterID)m.GetData(TMessageData.ParameterID);
                     if (param == TScenarioParameterID.AvailableFrequencies)
                     {
                         ret_msg = this.MessageCalculateAvailableFrequencies(m);
@@ -87,7 +87,7 @@ namespace BelteTroCalculator
                 // handled on both Calculate and Refresh, and Refresh reuses the stored value.
                 if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Refresh)
                 {
-                    TScenarioParameterID param = (TScenarioParameterID)m.GetData(TMessageData.ScenarioParameterID);
+                    TScenarioParameterID param = (TScenarioParameterID)m.GetData(TMessageData.ParameterID);
                     switch (param)
                     {
                         case TScenarioParameterID.MaximumCommonTimeSeriesDate:
@@ -203,7 +203,7 @@ namespace BelteTroCalculator
                             TScenarioParameterID.MeanLog
                         }, out omds);
                     m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID,
-                        TScenarioParameterID.Frequency, out EnumData freq_data);
+                        TScenarioParameterID.kFrequency, out EnumData freq_data);
                     TFrequency freq = (TFrequency)freq_data.Value;
 
                     if (ret_msg.Successful)
@@ -401,7 +401,7 @@ namespace BelteTroCalculator
                                 {
                                     TScenarioParameterID.UserDefinedStartDate,
                                     TScenarioParameterID.UserDefinedEndDate,
-                                    TScenarioParameterID.Frequency,
+                                    TScenarioParameterID.kFrequency,
                                     TScenarioParameterID.TimeSeriesChecksum
                                 }, out omds));
 
@@ -502,7 +502,7 @@ namespace BelteTroCalculator
                     TScenarioParameterID.UserDefinedEndDate,
                     TScenarioParameterID.BaseCurrency, 
                     TScenarioParameterID.AdjustForInflation,
-                    TScenarioParameterID.Frequency,
+                    TScenarioParameterID.kFrequency,
                     TScenarioParameterID.AssetCollectionChecksumSaved
                 }, out omds));
 
@@ -667,7 +667,7 @@ namespace BelteTroCalculator
             Message msg = m_Model.ScenarioModel.MultipleScenarioVariableLookup(sid,
                 new TScenarioParameterID[]
                 {
-                    TScenarioParameterID.Frequency,
+                    TScenarioParameterID.kFrequency,
                     TScenarioParameterID.AssetReturnEstimates,
                     TScenarioParameterID.AssetRiskEstimates
                 }, out omds);

@@ -141,7 +141,7 @@ namespace BelteTroCalculator
                 if (ret.Successful)
                 {
                     // Any calculation type other than Matlab takes the simulated path.
-                    if (calcType.Value.Value == (int)TModelCalcType.Matlab)
+                    if (calcType.Value.Value == (int)TCalculationType.Analytic)
                     {
                         ret = CalculatePortfolioValueAtRisk(scenarioID, portfolioID, calcType, isRelative, false, m);
                     }
@@ -178,7 +178,7 @@ namespace BelteTroCalculator
             {
                 if (ret.Successful)
                 {
-                    if (calcType.Value.Value == (int)TModelCalcType.Matlab)
+                    if (calcType.Value.Value == (int)TCalculationType.Analytic)
                     {
                         ret = CalculatePortfolioValueAtRisk(scenarioID, portfolioID, calcType, isRelative, true, m);
                     }
@@ -352,7 +352,7 @@ namespace BelteTroCalculator
             }
             else
             {
-                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.CumulativeReturns);
+                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.TPortfolioAttributeType_CumulativeReturns);
             }
 
             DoubleData value = new DoubleData();
@@ -428,7 +428,7 @@ namespace BelteTroCalculator
             {
                 if (ret.Successful)
                 {
-                    if (calcType.Value.Value == (int)TModelCalcType.Matlab)
+                    if (calcType.Value.Value == (int)TCalculationType.Analytic)
                     {
                         ret = CalculateConditionalPortfolioValueAtRisk(scenarioID, portfolioID, calcType, isRelative, false, m);
                     }
@@ -465,7 +465,7 @@ namespace BelteTroCalculator
             {
                 if (ret.Successful)
                 {
-                    if (calcType.Value.Value == (int)TModelCalcType.Matlab)
+                    if (calcType.Value.Value == (int)TCalculationType.Analytic)
                     {
                         ret = CalculateConditionalPortfolioValueAtRisk(scenarioID, portfolioID, calcType, isRelative, true, m);
                     }
@@ -625,7 +625,7 @@ namespace BelteTroCalculator
             }
             else
             {
-                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.CumulativeReturns);
+                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.TPortfolioAttributeType_CumulativeReturns);
             }
 
             DoubleData value = new DoubleData();
@@ -702,7 +702,7 @@ namespace BelteTroCalculator
             {
                 if (ret.Successful)
                 {
-                    if (calcType.Value.Value == (int)TModelCalcType.Matlab)
+                    if (calcType.Value.Value == (int)TCalculationType.Analytic)
                     {
                         ret = CalculatePortfolioProbabilityOfLoss(scenarioID, portfolioID, calcType, isRelative, false, m);
                     }
@@ -739,7 +739,7 @@ namespace BelteTroCalculator
             {
                 if (ret.Successful)
                 {
-                    if (calcType.Value.Value == (int)TModelCalcType.Matlab)
+                    if (calcType.Value.Value == (int)TCalculationType.Analytic)
                     {
                         ret = CalculatePortfolioProbabilityOfLoss(scenarioID, portfolioID, calcType, isRelative, true, m);
                     }
@@ -891,7 +891,7 @@ namespace BelteTroCalculator
             }
             else
             {
-                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.CumulativeReturns);
+                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.TPortfolioAttributeType_CumulativeReturns);
             }
 
             DoubleData value = new DoubleData();
@@ -983,7 +983,7 @@ namespace BelteTroCalculator
 
                     if (m_Model.PortfolioModel.Portfolios.Contains(benchMarkKey))
                     {                    
-                        if (calcType.Value.Value == (int)TModelCalcType.Matlab)
+                        if (calcType.Value.Value == (int)TCalculationType.Analytic)
                         {
                             ret = CalculateJointProbablityOfLoss(scenarioID, portfolioID, benchMarkKey, calcType, m);
                         }
@@ -1106,7 +1106,7 @@ namespace BelteTroCalculator
             AttributesCollection<TPortfolioAttributeType>.Key attributeKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ProbabilityOfLossJoint);
             // Only absolute cumulative returns are used here, matching the false relative flag in
             // both recalculations below.
-            AttributesCollection<TPortfolioAttributeType>.Key relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.CumulativeReturns);
+            AttributesCollection<TPortfolioAttributeType>.Key relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.TPortfolioAttributeType_CumulativeReturns);
             DoubleData value = new DoubleData();       
 
             //look up the break even returns

@@ -48,7 +48,7 @@ namespace BelteTroCalculator
 
             // calculate return estimates
             m_Model.MessageValidator.AddToValidator(
-                TMessageSubject.Assets,
+                TMessageSubject.TAssets,
                 TMessageAction.Calculate,
                 new MessageValidator.Triplet(TMessageData.AssetReturnEstimateType, typeof(TAssetReturnEstimates), true),
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
@@ -56,7 +56,7 @@ namespace BelteTroCalculator
 
             // validate the data required to calculate asset return estimates
             m_Model.MessageValidator.AddToValidator(
-                TMessageSubject.Assets,
+                TMessageSubject.TAssets,
                 TMessageAction.GetCalculatingData,
                 new MessageValidator.Triplet(TMessageData.AssetReturnEstimateType, typeof(TAssetReturnEstimates), true),
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
@@ -99,7 +99,7 @@ namespace BelteTroCalculator
              if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.GetCalculatingData)
              {
 
-                 if (m.Subject == TMessageSubject.Assets)
+                 if (m.Subject == TMessageSubject.TAssets)
                  {
 
                      // default to the Base Frequency for the calculations
@@ -222,7 +222,7 @@ namespace BelteTroCalculator
              MatrixData assetMonthlyReturns;
              // Yes selects the MLE-adjusted return matrix; No and LowFrequency both read the plain
              // adjusted matrix.
-             bool useMLE = (int)scenarioUseMLE.Value == (int)TMLEstimationSelect.Yes;
+             bool useMLE = (int)scenarioUseMLE.Value == (int)THistoricalEstimationType.MLE;
              messages.Add(this.m_Model.ScenarioModel.ScenarioLookup(sID, useMLE ? TScenarioParameterID.ReturnDataAdjustedUseMLE : TScenarioParameterID.ReturnDataAdjusted, out assetMonthlyReturns));
 
              EnumData scenarioHistoricalCalcType;
@@ -233,7 +233,7 @@ namespace BelteTroCalculator
 
              // The historical calculation type is a dependency only for LowFrequency, the only
              // path that passes it to the calculator.
-             if ((int)scenarioUseMLE.Value == (int)TMLEstimationSelect.LowFrequency)
+             if ((int)scenarioUseMLE.Value == (int)THistoricalEstimationType.LowFrequency)
              {
                  scenarioVariables.Add(scenarioHistoricalCalcType);
              }
@@ -251,11 +251,11 @@ namespace BelteTroCalculator
 
                      // The three branches pass the same matrix and periods-per-year; only
                      // LowFrequency also takes the calculation type.
-                     if ((int)scenarioUseMLE.Value == (int)TMLEstimationSelect.Yes)
+                     if ((int)scenarioUseMLE.Value == (int)THistoricalEstimationType.MLE)
                      {
                          calculated = this.m_ReturnCalculator.CalculateMLEHistoricalReturns(assetMonthlyReturnsArray, Utility.FrequencyToInt(freq), out assetHistoricValues);
                      }
-                     else  if ((int)scenarioUseMLE.Value == (int)TMLEstimationSelect.No)
+                     else  if ((int)scenarioUseMLE.Value == (int)THistoricalEstimationType.Arithmetic)
                      {
                          calculated = this.m_ReturnCalculator.CalculateHistoricalReturns(assetMonthlyReturnsArray, Utility.FrequencyToInt(freq), out assetHistoricValues);
                      }
@@ -720,7 +720,7 @@ namespace BelteTroCalculator
                         double[,] assetEquilibriumBeta;
 
                         // utilize return calculator and structured data
-                        if (this.m_ReturnCalculator.CalculateEquilibriumReturnsRENDALIN(
+                        if (this.m_ReturnCalculator.CalculateEquilibriumReturnsWCM(
                             marketASADRs,
                             assets.Length,
                             marketAssetXCSRData,
@@ -1526,7 +1526,7 @@ namespace BelteTroCalculator
                         break;
                     default:
                         portfolioReturn = (DoubleData)portfolioOfInt.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.Return)];
-                        portfolioRisk = (DoubleData)portfolioOfInt.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.Risk)];
+                        portfolioRisk = (DoubleData)portfolioOfInt.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.risk)];
                         break;
                 }
                 portfolioGeometricReturn.CopyValue(portfolioOfInt.Attributes[portfolioGeometricReturnKey]);
@@ -1568,7 +1568,7 @@ namespace BelteTroCalculator
 
             if (m.Action == TMessageAction.Calculate)
             {
-                messages.Add(this.m_ModelCalculatorUtility.GetRebalancedPortfolioReturnsWithRecalculation(sID, pID, out portfolioReturnsHistory));
+                messages.Add(this.m_ModelCalculatorUtility.GetRebalancedPortfolioReturnsWithRecalculation(sID, pID, out portfolioReturnsHistory, false, false));
                 if (messages.AllSuccessful())
                 {
                     // The history is assumed to be a single column, so total Length gives the
@@ -1668,7 +1668,7 @@ namespace BelteTroCalculator
 
             // get the tax type
             EnumData effectiveTaxType;
-            messages.Add(this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.EffectiveTaxType, out effectiveTaxType));
+            messages.Add(this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.EFFECTIVE_TAX_TYPE, out effectiveTaxType));
 
             TAssetAttributeType taxEstReturnType;
             switch ((TEffectiveTaxRate)effectiveTaxType.Value)

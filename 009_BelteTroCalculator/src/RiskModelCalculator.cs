@@ -6,7 +6,7 @@ using BelteTroTypes;
 using WPA30MatlabCalculator;
 using BelteTro;
 using WPA30Messaging;
-using ExtensionMethods;
+using BelteTroCalculator.ExtensionMethods;
 
 namespace BelteTroCalculator
 {
@@ -70,7 +70,7 @@ namespace BelteTroCalculator
 				TMessageSubject.AssetAttribute, TMessageAction.Calculate,
 					new MessageValidator.Triplet[] { 
 						new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
-						new MessageValidator.Triplet(TMessageData.AssetName, typeof(string), false),
+						new MessageValidator.Triplet(TMessageData.ASSET_NAME, typeof(string), false),
 						new MessageValidator.Triplet(TMessageData.AssetRiskEstimates, typeof(TAssetRiskEstimates), true),
 						new MessageValidator.Triplet(TMessageData.Frequency, typeof(TFrequency), false)
 					}
@@ -78,7 +78,7 @@ namespace BelteTroCalculator
 			// Update messages require the frequency, because no scenario lookup fills it in on
 			// that path.
 			m_Model.MessageValidator.AddToValidator(
-				TMessageSubject.AssetAttribute, TMessageAction.Update,
+				TMessageSubject.AssetAttribute, TMessageAction.UPDATE,
 					new MessageValidator.Triplet[] { 
 						new MessageValidator.Triplet(TMessageData.AssetRiskEstimates, typeof(TAssetRiskEstimates), true),
 						new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
@@ -94,7 +94,7 @@ namespace BelteTroCalculator
 					}
 			);
 			m_Model.MessageValidator.AddToValidator(
-				TMessageSubject.AssetCorrelation, TMessageAction.Update,
+				TMessageSubject.AssetCorrelation, TMessageAction.UPDATE,
 					new MessageValidator.Triplet[] { 
 						new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
 						new MessageValidator.Triplet(TMessageData.AssetRiskEstimates, typeof(TAssetRiskEstimates), true),
@@ -105,7 +105,7 @@ namespace BelteTroCalculator
 				TMessageSubject.AssetCollection, TMessageAction.Calculate,
 					new MessageValidator.Triplet[] { 
 						new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
-						new MessageValidator.Triplet(TMessageData.AssetName, typeof(string[]), false),
+						new MessageValidator.Triplet(TMessageData.ASSET_NAME, typeof(string[]), false),
 						new MessageValidator.Triplet(TMessageData.AssetRiskEstimates, typeof(TAssetRiskEstimates), true),
 						new MessageValidator.Triplet(TMessageData.Frequency, typeof(TFrequency), false)
 					}
@@ -125,7 +125,7 @@ namespace BelteTroCalculator
 						new MessageValidator.Triplet(TMessageData.Frequency, typeof(TFrequency), false) }
 			);
 			m_Model.MessageValidator.AddToValidator(
-				TMessageSubject.ScenarioVariable, TMessageAction.Update,
+				TMessageSubject.ScenarioVariable, TMessageAction.UPDATE,
 					new MessageValidator.Triplet[] {
 						new MessageValidator.Triplet(TMessageData.ScenarioVariableID, typeof(TScenarioParameterID), true),
 						new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
@@ -171,10 +171,10 @@ namespace BelteTroCalculator
 					
 				switch (riskType)
 				{
-					case TAssetRiskEstimates.historical:
+					case TAssetRiskEstimates.Historical:
 						returnMessage = MessageCalculateHistoricalRiskAndCorrelation(m, true);
 						break;
-					case TAssetRiskEstimates.exponential:
+					case TAssetRiskEstimates.Exponential:
 					{
 						returnMessage = MessageCalculateExponentialRiskAndCorrelation( m, true);
 
@@ -182,17 +182,17 @@ namespace BelteTroCalculator
 					}
 					// Quiet, turbulent and blend are produced together by one calculation, so
 					// asking for any one of them recomputes all three.
-					case TAssetRiskEstimates.quiet:
-					case TAssetRiskEstimates.turbulent:
+					case TAssetRiskEstimates.Quiet:
+					case TAssetRiskEstimates.Turbulent:
 					case TAssetRiskEstimates.quietTurbulent:
 						returnMessage = MessageCalculateQuietTurbulentBlendRiskAndCorrelation(m, true);
 						break;
-					case TAssetRiskEstimates.seriesThreshold:
+					case TAssetRiskEstimates.SeriesThreshold:
 						returnMessage = MessageCalculateSeriesThresholdRiskAndCorrelation(m, true);
 						break;
 					// These types take user-supplied values rather than being calculated from
 					// series, so they share the views handler with the type passed through.
-					case TAssetRiskEstimates.views:
+					case TAssetRiskEstimates.Views:
 					case TAssetRiskEstimates.viewsHorizon:
 					case TAssetRiskEstimates.black:
 					case TAssetRiskEstimates.doubleExponential:
@@ -202,26 +202,26 @@ namespace BelteTroCalculator
 					// Each after-tax type is paired with its pre-tax type; the pre-tax estimates
 					// and correlations are the input and the after-tax type is the key the result
 					// is stored under.
-					case TAssetRiskEstimates.historicalAfterTax:
-						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.historical, riskType);
+					case TAssetRiskEstimates.HistoricalAfterTax:
+						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.Historical, riskType);
 						break;
-					case TAssetRiskEstimates.exponentialAfterTax:
-						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.exponential, riskType);
+					case TAssetRiskEstimates.ExponentialAfterTax:
+						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.Exponential, riskType);
 						break;
-					case TAssetRiskEstimates.quietAfterTax:
-						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.quiet, riskType);
+					case TAssetRiskEstimates.QuietAfterTax:
+						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.Quiet, riskType);
 						break;
-					case TAssetRiskEstimates.turbulentAfterTax:
-						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.turbulent, riskType);
+					case TAssetRiskEstimates.TurbulentAfterTax:
+						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.Turbulent, riskType);
 						break;
 					case TAssetRiskEstimates.quietTurbulentAfterTax:
 						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.quietTurbulent, riskType);
 						break;
-					case TAssetRiskEstimates.seriesThresholdAfterTax:
-						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.seriesThreshold, riskType);
+					case TAssetRiskEstimates.SeriesThresholdAfterTax:
+						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.SeriesThreshold, riskType);
 						break;
-					case TAssetRiskEstimates.viewsAfterTax:
-						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.views, riskType);
+					case TAssetRiskEstimates.ViewsAfterTax:
+						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.Views, riskType);
 						break;
 					case TAssetRiskEstimates.viewsHorizonAfterTax:
 						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.viewsHorizon, riskType);
@@ -255,7 +255,7 @@ namespace BelteTroCalculator
 
 			if (m.Subject == TMessageSubject.ScenarioVariable)
 			{
-				if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Update)
+				if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.UPDATE)
 				{
 					switch ((TScenarioParameterID)m.GetData(TMessageData.ScenarioVariableID))
 					{
@@ -408,8 +408,8 @@ namespace BelteTroCalculator
 			List<ObjectModelData> l = new List<ObjectModelData>();
 			List<Message> returnMessageList = new List<Message>();
 
-			AssetRiskEstimates.Key riskKey = new AssetRiskEstimates.Key(sID, freq, TAssetRiskEstimates.historical);
-			AssetCorrelations.Key corrKey = new AssetCorrelations.Key(sID, freq, TAssetRiskEstimates.historical);
+			AssetRiskEstimates.Key riskKey = new AssetRiskEstimates.Key(sID, freq, TAssetRiskEstimates.Historical);
+			AssetCorrelations.Key corrKey = new AssetCorrelations.Key(sID, freq, TAssetRiskEstimates.Historical);
 
 			DoubleData[] riskData = new DoubleData[assets.Length];
 			MatrixData corrData = new MatrixData();
@@ -596,8 +596,8 @@ namespace BelteTroCalculator
 			List<ObjectModelData> l = new List<ObjectModelData>();
 			List<Message> returnMessageList = new List<Message>();
 
-			AssetRiskEstimates.Key riskKey = new AssetRiskEstimates.Key(sID, freq, TAssetRiskEstimates.exponential);
-			AssetCorrelations.Key corrKey = new AssetCorrelations.Key(sID, freq, TAssetRiskEstimates.exponential);
+			AssetRiskEstimates.Key riskKey = new AssetRiskEstimates.Key(sID, freq, TAssetRiskEstimates.Exponential);
+			AssetCorrelations.Key corrKey = new AssetCorrelations.Key(sID, freq, TAssetRiskEstimates.Exponential);
 
 			MatrixData corrData = new MatrixData();
 			DoubleData[] riskData = new DoubleData[assets.Length];
@@ -738,12 +738,12 @@ namespace BelteTroCalculator
 			List<ObjectModelData> l = new List<ObjectModelData>();
 			List<Message> returnMessageList = new List<Message>();
 
-			AssetRiskEstimates.Key quietRiskKey = new AssetRiskEstimates.Key(sID, freq, TAssetRiskEstimates.quiet);
-			AssetRiskEstimates.Key turbulentRiskKey = new AssetRiskEstimates.Key(sID, freq, TAssetRiskEstimates.turbulent);
+			AssetRiskEstimates.Key quietRiskKey = new AssetRiskEstimates.Key(sID, freq, TAssetRiskEstimates.Quiet);
+			AssetRiskEstimates.Key turbulentRiskKey = new AssetRiskEstimates.Key(sID, freq, TAssetRiskEstimates.Turbulent);
 			AssetRiskEstimates.Key quietTurbulentRiskKey = new AssetRiskEstimates.Key(sID, freq, TAssetRiskEstimates.quietTurbulent);
 
-			AssetCorrelations.Key quietCorrKey = new AssetCorrelations.Key(sID, freq, TAssetRiskEstimates.quiet);
-			AssetCorrelations.Key turbulentCorrKey = new AssetCorrelations.Key(sID, freq, TAssetRiskEstimates.turbulent);
+			AssetCorrelations.Key quietCorrKey = new AssetCorrelations.Key(sID, freq, TAssetRiskEstimates.Quiet);
+			AssetCorrelations.Key turbulentCorrKey = new AssetCorrelations.Key(sID, freq, TAssetRiskEstimates.Turbulent);
 			AssetCorrelations.Key quietTurbulentCorrKey = new AssetCorrelations.Key(sID, freq, TAssetRiskEstimates.quietTurbulent);
 
 			ScenarioModel.Key outlierKey = new ScenarioModel.Key(sID, TScenarioParameterID.RiskModelQuietTurbulentOutlier);
@@ -1008,8 +1008,8 @@ namespace BelteTroCalculator
 			List<ObjectModelData> l = new List<ObjectModelData>();
 			List<Message> returnMessageList = new List<Message>();
 
-			AssetRiskEstimates.Key riskKey = new AssetRiskEstimates.Key(sID, freq, TAssetRiskEstimates.seriesThreshold);
-			AssetCorrelations.Key corrKey = new AssetCorrelations.Key(sID, freq, TAssetRiskEstimates.seriesThreshold);
+			AssetRiskEstimates.Key riskKey = new AssetRiskEstimates.Key(sID, freq, TAssetRiskEstimates.SeriesThreshold);
+			AssetCorrelations.Key corrKey = new AssetCorrelations.Key(sID, freq, TAssetRiskEstimates.SeriesThreshold);
 
 			DoubleData[] riskData = new DoubleData[assets.Length];
 			MatrixData corrData = new MatrixData();
@@ -1150,7 +1150,7 @@ namespace BelteTroCalculator
 		#region Views
 		/// <summary>
 		/// Intra-model message handler for calculating Views(-like) Risk given either
-		///   TAssetRiskEstimates.views or
+		///   TAssetRiskEstimates.Views or
 		///   TAssetRiskEstimates.viewsHorizon
 		/// and then the correlation needs to be updated (not calculated--all done with 'views' parameters)
 		/// Since Asset Views and Views require the same functionalities, and View and ViewsHorizon require
@@ -1201,7 +1201,7 @@ namespace BelteTroCalculator
 								"Asset views must be supplied"));
 						}
 					}
-					else if (m.Action == TMessageAction.Update)
+					else if (m.Action == TMessageAction.UPDATE)
 					{
 					}
 				}
@@ -1242,7 +1242,7 @@ namespace BelteTroCalculator
 								string.Format("{0} correlations must be supplied", riskViewsType.ToString())));
 						}
 					}
-					else if (m.Action == TMessageAction.Update)
+					else if (m.Action == TMessageAction.UPDATE)
 					{
 						// An Update only refreshes the PSD flag of the stored matrix; it does not
 						// replace its values.
@@ -1273,7 +1273,7 @@ namespace BelteTroCalculator
 			// Default return is message not handled
 			Message returnMessage = Message.NotHandledMessage;
 
-			if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Update)
+			if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.UPDATE)
 			{
 				if (m.Subject == TMessageSubject.PortfolioAttribute)
 				{
@@ -1298,7 +1298,7 @@ namespace BelteTroCalculator
 					// Route Portfolio Attribute Calculate/Update messages to proper calculation method
 					switch ((TPortfolioAttributeType)m.GetData(TMessageData.PortfolioAttribute))
 					{
-						case TPortfolioAttributeType.standardDeviation:
+						case TPortfolioAttributeType.STANDARD_DEVIATION:
 							returnMessage = MessageCalculatePortfolioRisk(m);
 							break;
 						case TPortfolioAttributeType.trackingErrorOne:
@@ -1360,7 +1360,7 @@ namespace BelteTroCalculator
 			List<Message> returnMessageList = new List<Message>();
 
 			AttributesCollection<TPortfolioAttributeType>.Key key =
-				new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.standardDeviation);
+				new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.STANDARD_DEVIATION);
 			DoubleData portfolioRiskData = new DoubleData();
 
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {

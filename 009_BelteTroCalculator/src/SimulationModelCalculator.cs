@@ -81,21 +81,21 @@ namespace BelteTroCalculator
 
                 switch(simType)
                 {
-                    case TSimulationType.SimulationTypeMC:
+                    case TSimulationType.MonteCarlo:
                         WPAStatusUtility.SetStatusTextTimer("Performing Monte-Carlo simulation...");
                         returnMessage = CalculateMCSimulationMatrix(sID, m);
                         break;
-                    case TSimulationType.SimulationTypeBootstrap:
+                    case TSimulationType.Bootstrap:
                         WPAStatusUtility.SetStatusTextTimer("Performing Bootstrap simulation...");
                         returnMessage = CalculateBootstrapSimulationMatrix(sID, m);
                         break;
-                    case TSimulationType.SimulationTypeEOHBootstrap:
+                    case TSimulationType.EOHBootstrap:
                         WPAStatusUtility.SetStatusTextTimer("Performing Bootstrap simulation...");
                         // Unlike the other methods, this one reads the scenario ID from the
                         // message itself rather than taking sID.
                         returnMessage = CalculateEOHBootstrapSimulationMatrix(m);
                         break;
-                    case TSimulationType.SimulationTypeBlockBootstrap:
+                    case TSimulationType.BlockBootstrap:
                         WPAStatusUtility.SetStatusTextTimer("Performing Block Bootstrap simulation...");
                         returnMessage = CalculateBlockBootstrapSimulationMatrix(sID, m);
                         break;
@@ -187,7 +187,7 @@ namespace BelteTroCalculator
             List<ObjectModelData> simMatrixDependants = new List<ObjectModelData>();
             List<Message> messages = new List<Message>();
 
-            ScenarioModel.SimulationKey simKey = new ScenarioModel.SimulationKey(sID, TSimulationType.SimulationTypeMC);
+            ScenarioModel.SimulationKey simKey = new ScenarioModel.SimulationKey(sID, TSimulationType.MonteCarlo);
             ScenarioModel.Key simSeedKey = new ScenarioModel.Key(sID, TScenarioParameterID.ScenarioParameterSimSeed);
             MatrixData returnMatrix = new MatrixData();
 
@@ -281,7 +281,7 @@ namespace BelteTroCalculator
             List<ObjectModelData> simMatrixDependants = new List<ObjectModelData>();
             List<Message> messages = new List<Message>();
 
-            ScenarioModel.SimulationKey simKey = new ScenarioModel.SimulationKey(sID, TSimulationType.SimulationTypeBootstrap);
+            ScenarioModel.SimulationKey simKey = new ScenarioModel.SimulationKey(sID, TSimulationType.Bootstrap);
             ScenarioModel.Key simSeedKey = new ScenarioModel.Key(sID, TScenarioParameterID.ScenarioParameterSimSeed);
             MatrixData returnMatrix = new MatrixData();
 
@@ -391,7 +391,7 @@ namespace BelteTroCalculator
                     returnMatrix.AddDependant(simMatrixDependants);
                     // The key is built from the message's scenario ID with the end-of-horizon
                     // bootstrap type.
-                    m_Model.ScenarioModel.SimulationMatrices[new ScenarioModel.SimulationKey((TScenarioID)m.GetData(TMessageData.ScenarioID), TSimulationType.SimulationTypeEOHBootstrap)] = returnMatrix;
+                    m_Model.ScenarioModel.SimulationMatrices[new ScenarioModel.SimulationKey((TScenarioID)m.GetData(TMessageData.ScenarioID), TSimulationType.EOHBootstrap)] = returnMatrix;
                 }
             }
 
@@ -407,7 +407,7 @@ namespace BelteTroCalculator
             List<ObjectModelData> simMatrixDependants = new List<ObjectModelData>();
             List<Message> messages = new List<Message>();
 
-            ScenarioModel.SimulationKey simKey = new ScenarioModel.SimulationKey(sID, TSimulationType.SimulationTypeBlockBootstrap);
+            ScenarioModel.SimulationKey simKey = new ScenarioModel.SimulationKey(sID, TSimulationType.BlockBootstrap);
             ScenarioModel.Key simSeedKey = new ScenarioModel.Key(sID, TScenarioParameterID.ScenarioParameterSimSeed);
             MatrixData returnMatrix = new MatrixData();
 
@@ -548,7 +548,7 @@ namespace BelteTroCalculator
             {
                 if (m.Subject == TMessageSubject.ScenarioVariable)
                 {
-                    if (m.HasData(TMessageData.ScenarioParameterID) && (TScenarioParameterID)m.GetData(TMessageData.ScenarioParameterID) == TScenarioParameterID.ScenarioParameterSimulationDates)
+                    if (m.HasData(TMessageData.ParameterID) && (TScenarioParameterID)m.GetData(TMessageData.ParameterID) == TScenarioParameterID.ScenarioParameterSimulationDates)
                     {
                         TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                         List<ObjectModelData> dependencies = new List<ObjectModelData>();

@@ -45,9 +45,9 @@ namespace BelteTroCalculator
       Message ret = Message.NotHandledMessage;
       // Only Create and Read of asset model data are handled; anything else returns
       // NotHandledMessage so other handlers can take it.
-      if ((m.Action == TMessageAction.Create || m.Action == TMessageAction.Read) && m.Subject == TMessageSubject.AssetModelData)
+      if ((m.Action == TMessageAction.Create || m.Action == TMessageAction.TRead) && m.Subject == TMessageSubject.AssetModelData)
       {
-        switch ((TAssetAttributeType)m.GetData(TMessageData.Attribute))
+        switch ((TAssetAttributeType)m.GetData(TMessageData.kAttribute))
         {
           case TAssetAttributeType.ctRetained:
           case TAssetAttributeType.ctDispositive : 
@@ -134,7 +134,7 @@ namespace BelteTroCalculator
           oTxEst[i].Value = 1.0 - (double)ctMarFactor - (double)ctGSTFactor - (double)txEmbedFactor;
           assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.OtherTax)] = oTxEst[i];
         }
-        else if (m.Action == TMessageAction.Read && (TAssetAttributeType)m.GetData(TMessageData.Attribute) == TAssetAttributeType.OtherTax)
+        else if (m.Action == TMessageAction.TRead && (TAssetAttributeType)m.GetData(TMessageData.kAttribute) == TAssetAttributeType.OtherTax)
         {
           // On Read the freshly built object with its current dependants replaces the stored one,
           // but its value is copied from the stored attribute instead of being recomputed.
@@ -162,7 +162,7 @@ namespace BelteTroCalculator
           }
         }
       }
-      else if (m.Action == TMessageAction.Read && (TAssetAttributeType)m.GetData(TMessageData.Attribute) == TAssetAttributeType.CalculatedTaxEstimate)
+      else if (m.Action == TMessageAction.TRead && (TAssetAttributeType)m.GetData(TMessageData.kAttribute) == TAssetAttributeType.CalculatedTaxEstimate)
       {
         for (int i = 0; i < assets.Count; i++)
         {

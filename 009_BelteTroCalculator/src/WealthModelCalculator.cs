@@ -6,7 +6,7 @@ using WPA30Messaging;
 using BelteTroTypes;
 using BelteTro;
 using WPA30MatlabCalculator;
-using ExtensionMethods;
+using BelteTroCalculator.ExtensionMethods;
 
 namespace BelteTroCalculator
 {
@@ -84,7 +84,7 @@ namespace BelteTroCalculator
             List<Message> messages = new List<Message>();
 
             //attribute keys for simulations
-            AttributesCollection<TPortfolioAttributeType>.Key nwKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.NominalWealth);
+            AttributesCollection<TPortfolioAttributeType>.Key nwKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.e_NominalWealth);
             AttributesCollection<TPortfolioAttributeType>.Key amKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.WealthStates);
             AttributesCollection<TPortfolioAttributeType>.Key astKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.WealthStateLabels);
             AttributesCollection<TPortfolioAttributeType>.Key istKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.InflationStateLabels);
@@ -104,7 +104,7 @@ namespace BelteTroCalculator
             { 
                     TScenarioParameterID.WealthStartDate, 
                     TScenarioParameterID.PortfolioValue,
-                    TScenarioParameterID.Frequency,
+                    TScenarioParameterID.kFrequency,
                     TScenarioParameterID.InflationAssetName,
                     TScenarioParameterID.SimulationType
             }, out sdata));
@@ -277,7 +277,7 @@ namespace BelteTroCalculator
             List<ObjectModelData> inputData = new List<ObjectModelData>();
             List<Message> messages = new List<Message>();
 
-            AttributesCollection<TPortfolioAttributeType>.Key rwmKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RealWealth);
+            AttributesCollection<TPortfolioAttributeType>.Key rwmKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.e_RealWealth);
             AttributesCollection<TPortfolioAttributeType>.Key rwsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RealWealthStates);
             AttributesCollection<TPortfolioAttributeType>.Key rwscKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RealWealthStateLabels);
             AttributesCollection<TPortfolioAttributeType>.Key rwisKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RealWealthInflationStateLabels);
@@ -294,7 +294,7 @@ namespace BelteTroCalculator
             // here as the deterministic cost of living rate.
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
             { 
-                    TScenarioParameterID.Frequency,
+                    TScenarioParameterID.kFrequency,
                     TScenarioParameterID.ContributionMin,
                     TScenarioParameterID.InflationAdjustmentType,
                     TScenarioParameterID.InflationIndexName,
@@ -466,7 +466,7 @@ namespace BelteTroCalculator
                 {
                     // These four attributes share a single calculation, so any one of them
                     // triggers all four.
-                    case TPortfolioAttributeType.NominalWealth:
+                    case TPortfolioAttributeType.e_NominalWealth:
                     case TPortfolioAttributeType.WealthStates:
                     case TPortfolioAttributeType.WealthStateLabels:
                     case TPortfolioAttributeType.InflationStateLabels:
@@ -492,7 +492,7 @@ namespace BelteTroCalculator
                     case TPortfolioAttributeType.WealthPotential:
                         ret = MessageCalculateWealthPotential(m, false);
                         break;
-                    case TPortfolioAttributeType.RealWealth:
+                    case TPortfolioAttributeType.e_RealWealth:
                     case TPortfolioAttributeType.RealWealthStates:
                     case TPortfolioAttributeType.RealWealthStateLabels:
                     case TPortfolioAttributeType.RealWealthInflationStateLabels:
@@ -610,7 +610,7 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
                 { 
                     TScenarioParameterID.WealthValue,
-                    TScenarioParameterID.Frequency, 
+                    TScenarioParameterID.kFrequency, 
                     TScenarioParameterID.PercentileValue
                 }, out wswmkData));
             DoubleData cashFlow = (DoubleData)wswmkData[0];
@@ -721,7 +721,7 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
                 { 
                     TScenarioParameterID.WealthValue, 
-                    TScenarioParameterID.Frequency 
+                    TScenarioParameterID.kFrequency 
                 }, out wswmk));
             DoubleData wealthValue = (DoubleData)wswmk[0];
             EnumData frequency = (EnumData)wswmk[1];
@@ -821,7 +821,7 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
             { 
                     TScenarioParameterID.WealthValue, //wealth value
-                    TScenarioParameterID.Frequency 
+                    TScenarioParameterID.kFrequency 
             }, out wswmk));
             DoubleData wealthValue = (DoubleData)wswmk[0];
             EnumData frequency = (EnumData)wswmk[1];
@@ -919,7 +919,7 @@ namespace BelteTroCalculator
             {
                     TScenarioParameterID.TargetWealthBracketValue,
                     TScenarioParameterID.WealthValue, 
-                    TScenarioParameterID.Frequency
+                    TScenarioParameterID.kFrequency
             }, out swf));
             DoubleData targetValue = (DoubleData)swf[0];
             DoubleData wealthValue = (DoubleData)swf[1];
@@ -1019,7 +1019,7 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
             { 
                     TScenarioParameterID.WealthValue, 
-                    TScenarioParameterID.Frequency, 
+                    TScenarioParameterID.kFrequency, 
                     TScenarioParameterID.PercentileValue
             }, out wswmk));
             DoubleData wealthValue = (DoubleData)wswmk[0];
@@ -1119,7 +1119,7 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
             {
                     TScenarioParameterID.InitialValue,
-                    TScenarioParameterID.Frequency,
+                    TScenarioParameterID.kFrequency,
                     TScenarioParameterID.SpendingMax,
                     TScenarioParameterID.ContributionMin,
                     TScenarioParameterID.WithdrawalRate,
@@ -1243,7 +1243,7 @@ namespace BelteTroCalculator
                     TScenarioParameterID.ContributionIncreasing,
                     TScenarioParameterID.SpendingIncreasing,
                     TScenarioParameterID.InitialValue,
-                    TScenarioParameterID.Frequency,
+                    TScenarioParameterID.kFrequency,
                     TScenarioParameterID.UseRealIncome
             }, out swf));
 
@@ -1367,7 +1367,7 @@ namespace BelteTroCalculator
                     TScenarioParameterID.SpendingIncreasing,
                     TScenarioParameterID.PercentileValue,
                     TScenarioParameterID.InitialValue,
-                    TScenarioParameterID.Frequency,
+                    TScenarioParameterID.kFrequency,
                     TScenarioParameterID.UseRealIncome
             }, out swf));
 

@@ -255,7 +255,7 @@ namespace BelteTroManager
                 // A successful Assets or SelectedAssets message can add or remove assets. Rules
                 // and the ModelObserver register their observers again so that the asset-level
                 // objects are observed too.
-                if ( resultMsg.Subject == TMessageSubject.Assets || resultMsg.Subject == TMessageSubject.SelectedAssets )
+                if ( resultMsg.Subject == TMessageSubject.TAssets || resultMsg.Subject == TMessageSubject.SelectedAssets )
                 {
                     // Each registration comes back into HandleMessage, so this path is re-entrant
                     // while the counter is still above zero.
@@ -291,7 +291,7 @@ namespace BelteTroManager
                             throw new Exception("see Dana - we are expecting only scenario variables...");
                         // Scenario-variable observers are always looked up in the primary
                         // scenario, whatever scenario the child message names.
-                        BelteTro.ScenarioModel.Key key = new BelteTro.ScenarioModel.Key(TScenarioID.Primary, (TScenarioParameterID)childMessage.GetData(TMessageData.ScenarioParameterID));
+                        BelteTro.ScenarioModel.Key key = new BelteTro.ScenarioModel.Key(TScenarioID.Primary, (TScenarioParameterID)childMessage.GetData(TMessageData.ParameterID));
                         if ( m_Model.ScenarioModel.ScenarioVariables.ContainsKey(key) )
                         {
                             objectModelData = m_Model.ScenarioModel.ScenarioVariables[key];
@@ -345,7 +345,7 @@ namespace BelteTroManager
                             case TExternalObserverObject.SelectedAssetCollection:
                                 objectModelData = m_Model.AssetModel.SelectedAssets;
                                 break;
-                            case TExternalObserverObject.PortfolioCollection:
+                            case TExternalObserverObject.kPortfolioCollection:
                                 objectModelData = m_Model.PortfolioModel.Portfolios;
                                 break;
                             case TExternalObserverObject.ConstraintsCollection:
@@ -374,7 +374,7 @@ namespace BelteTroManager
                                     objectModelData = m_Model.PortfolioModel.Portfolios[new BelteTro.Portfolio.Key((int)m.GetData(TMessageData.PortfolioID))].Attributes;
                                 }
                                 break;
-                            case TExternalObserverObject.TimeSeriesCollection:
+                            case TExternalObserverObject.kTimeSeriesCollection:
                                 objectModelData = m_Model.TimeSeriesModel.TimeSeries;
                                 break;
                             // ScenarioVariables leaves the object null on purpose, so it falls to
@@ -490,7 +490,7 @@ namespace BelteTroManager
 
                     resultMessage = m6;
                     break;
-                case TExternalObserverObject.PortfolioCollection:
+                case TExternalObserverObject.kPortfolioCollection:
                     OnPortfolioCollectionExternalObjectChangeMessage m7 = new OnPortfolioCollectionExternalObjectChangeMessage();
                     m7.PortfolioID = (int)data[0];
                     m7.CriticalLoss = (bool)data[1];
@@ -513,7 +513,7 @@ namespace BelteTroManager
                     Message variable = (Message)p.GetData(TMessageData.RegisterWithMyNotifier);
                     OnScenarioVariableExternalObjectChangeMessage m9 =
                         new OnScenarioVariableExternalObjectChangeMessage();
-                    m9.ScenarioVariableID = (TScenarioParameterID)variable.GetData(TMessageData.ScenarioParameterID);
+                    m9.ScenarioVariableID = (TScenarioParameterID)variable.GetData(TMessageData.ParameterID);
 
                     resultMessage = m9;
                     break;
@@ -686,7 +686,7 @@ namespace BelteTroManager
         public void RegisterExternalObservers()
         {
             SetExternalObserver(TGUIElementID.SelectedAssetCollection, TExternalObserverObject.SelectedAssetCollection);
-            SetExternalObserver(TGUIElementID.PortfolioCollection, TExternalObserverObject.PortfolioCollection);
+            SetExternalObserver(TGUIElementID.PortfolioCollection, TExternalObserverObject.kPortfolioCollection);
             SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.SelectedAssetCorrelations);
             SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.GroupDefinitionsCollection);
             SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.ConstraintsCollection);
@@ -738,7 +738,7 @@ namespace BelteTroManager
         private void SetExternalScenarioVariableObserver(TGUIElementID callback, TScenarioParameterID parameterID)
         {
             ScenarioVariableMessage sm = new ScenarioVariableMessage();
-            sm.Action = TMessageAction.Read;
+            sm.Action = TMessageAction.TRead;
             sm.ParameterID = parameterID;
 
             Message m = new Message();

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using BelteTro;
 using BelteTroTypes;
-using BelteTroTypes.DataDependants;
+using static BelteTroTypes.DataDependants;
 using WPA30Messaging;
 
 namespace BelteTroManager
@@ -83,7 +83,7 @@ namespace BelteTroManager
                     Asset[] selectedAssets = ((CollectionData<Asset.Key, Asset>)(m_Rules.MManager.Model.AssetModel.SelectedAssets)).GetSortedList().ToArray();
                     DateTime maxDateStart;
                     DateTime minDateEnd;
-                    LogResult res = Utility.FindMaximumDateRange(selectedAssets, frequency, out maxDateStart, out minDateEnd);
+                    Message res = Utility.FindMaximumDateRange(selectedAssets, frequency, out maxDateStart, out minDateEnd);
                     if (res.Successful)
                     {
                         List<TimeSeries> dateList = new List<TimeSeries>();
@@ -98,7 +98,7 @@ namespace BelteTroManager
                         }
                         DateTime maxDateStart2;
                         DateTime minDateEnd2;
-                        LogResult res2 = Utility.FindCommonDateRange(dateList.ToArray(), frequency, out maxDateStart2, out minDateEnd2);
+                        Message res2 = Utility.FindCommonDateRange(dateList.ToArray(), frequency, out maxDateStart2, out minDateEnd2);
                         if (res2.Successful)
                         {
                             // If the two dates overlap then find the max of the two max dates and the min of the min dates
@@ -352,7 +352,7 @@ namespace BelteTroManager
             BoolData adjustForInf;
             adjustForInf = (BoolData)(m_Rules.MManager.Model.ScenarioModel.ScenarioLookup(TScenarioParameterID.AdjustForInflation));
             bool val = true;
-            if (infType.Value.Value == (int)TInflationAdjustMethod.None)
+            if (infType.Value.Value == (int)TInflationAdjustmentType.None)
             {
                 val = false;
             }

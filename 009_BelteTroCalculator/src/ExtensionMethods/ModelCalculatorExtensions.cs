@@ -5,7 +5,7 @@ using System.Linq;
 using WPA30Messaging;
 using BelteTroTypes;
 
-namespace ExtensionMethods
+namespace BelteTroCalculator.ExtensionMethods
 {
     /// <summary>
     /// Helpers shared by the calculators: array conversion for the numerical engines, merging of
@@ -31,6 +31,20 @@ namespace ExtensionMethods
                     return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// The length of each rank of an array, in rank order, as MatrixData keeps its dimensions:
+        /// a 3 by 4 array gives {3, 4}.
+        /// </summary>
+        public static int[] GetDimensions(this Array array)
+        {
+            int[] dimensions = new int[array.Rank];
+            for (int i = 0; i < array.Rank; i++)
+            {
+                dimensions[i] = array.GetLength(i);
+            }
+            return dimensions;
         }
 
         /// <summary>
@@ -174,7 +188,7 @@ namespace ExtensionMethods
             switch (inputFlag)
             {
                 case TExitFlag.OBJECTIVE_MINIMUM_NOT_MET:
-                case TExitFlag.FIRST_ORDER_OPTIMALITY_SATISFIED:
+                case TExitFlag.FirstOrderOptimalitySatisfied:
                 case TExitFlag.ALGORITHM_TERMINATED_PROGRESS:
                 case TExitFlag.ALGORITHM_TERMINATED_FUNCTION:
                 case TExitFlag.ALGORITHM_TERMINATED_CONSTRAINT:
