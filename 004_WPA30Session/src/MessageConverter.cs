@@ -26,14 +26,14 @@ namespace WPA30Session
             switch (m.Subject)
             {
                 // Scenario variable and rebalance requests share one typed form.
-                case TMessageSubject.TScenarioVariable:
+                case TMessageSubject.ScenarioVariable:
                 case TMessageSubject.TRebalance:
                     m = ConvertFromScenarioVariable(m as ScenarioVariableMessage);
                     break;
                 case TMessageSubject.TAssets:
                     m = ConvertFromAssets(m as AssetsMessage);
                     break;
-                case TMessageSubject.TTimeSeries:
+                case TMessageSubject.TimeSeries:
                     m = ConvertFromTimeSeries(m as TimeSeriesMessage);
                     break;
                 case TMessageSubject.TAssetAttributes:
@@ -84,14 +84,14 @@ namespace WPA30Session
         {
             switch (m.Subject)
             {
-                case TMessageSubject.TScenarioVariable:
+                case TMessageSubject.ScenarioVariable:
                 case TMessageSubject.TRebalance:
                     m = MessageConverter.ConvertMessageToScenarioVariable(m);
                     break;
                 case TMessageSubject.TAssets:
                     m = MessageConverter.ConvertMessageToAssets(m);
                     break;
-                case TMessageSubject.TTimeSeries:
+                case TMessageSubject.TimeSeries:
                     m = MessageConverter.ConvertMessageToTimeSeries(m);
                     break;
                 case TMessageSubject.TAssetAttributes:
@@ -139,8 +139,6 @@ namespace WPA30Session
                 case TMessageSubject.TPreferences:
                     break;
                 case TMessageSubject.TClientOutputRequest:
-                    break;
-                case TMessageSubject.TScenarioVariables:
                     break;
                 case TMessageSubject.TRebalances:
                     break;

@@ -7,7 +7,7 @@ using System.Data.SQLite;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using WPA30Messaging;
-using UserPreferences;
+using static WPA30Session.UserPreferences;
 
 namespace WPA30Session
 {

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using WPA30Messaging;
+using Message = WPA30Messaging.Message;
 using BelteTroManager;
 using BelteTroTypes;
-using BelteTroManager.File_Access;
 
 namespace WPA30Session
 {
@@ -198,11 +198,11 @@ namespace WPA30Session
             {
                 // The old stack entry is removed first so that only one call stack is attached,
                 // the current one. This is done only while recording.
-                if (m.HasData(TMessageData.TCallStack))
+                if (m.HasData(TMessageData.CallStack))
                 {
-                    m.RemoveData(TMessageData.TCallStack);
+                    m.RemoveData(TMessageData.CallStack);
                 }
-                m.AddData(TMessageData.TCallStack, System.Environment.StackTrace);
+                m.AddData(TMessageData.CallStack, System.Environment.StackTrace);
 
                 m_MessageLog.QueueOutgoingMessage(m);
             }
@@ -216,13 +216,13 @@ namespace WPA30Session
 
             // An engine exception produces an extra error notice for the views. It is sent before
             // the response itself, but only when the reply really is an ErrorMessage.
-            if (response.Code == TMessageResponseCode.TException)
+            if (response.Code == TMessageResponseCode.Error)
             {
                 Message mErr = new Message();
                 mErr.Subject = TMessageSubject.TCaseFile;
                 mErr.Action = TMessageAction.TQuery;
                 mErr.CallbackID = TGUIElementID.TClientOnlyMode;
-                mErr.Code = TMessageResponseCode.TError;
+                mErr.Code = TMessageResponseCode.Error;
 
                 ErrorMessage errorMessage = response as ErrorMessage;
                 if (errorMessage != null)
