@@ -117,6 +117,20 @@ public class MatlabCalculatorTests
     }
 
     [Fact]
+    public void HigherMomentsOfTheHistoricalReturns()
+    {
+        double[,] skewness, kurtosis;
+        bool[,] jarqueBera;
+        // Deviations from the mean 0.1: -0.1, -0.1, -0.1, 0.3; central moments 0.03, 0.006 and 0.0021.
+        new MatlabHigherMomentsCalculator().HigherMoments(new double[,] { { 0 }, { 0 }, { 0 }, { 0.4 } }, 1, 1, 1, new[] { 0.1 }, new[] { 1.0 }, 0.05, false,
+            out skewness, out kurtosis, out jarqueBera);
+
+        Assert.Equal(0.006 / Math.Pow(0.03, 1.5), skewness[0, 0], 9);
+        Assert.Equal(0.0021 / 0.0009, kurtosis[0, 0], 9);
+        Assert.False(jarqueBera[0, 0]);
+    }
+
+    [Fact]
     public void FunctionsTheRuntimeDoesNotComputeThrowNamingThem()
     {
         var error = Assert.Throws<MWException>(() => new MatlabUtilityCalculator().SaveToMATFile("file.mat", "x", 1.0));

@@ -20,6 +20,7 @@ namespace MathWorks.MATLAB.NET.Utility
             RegisterOptimization();
             RegisterYahooFetch();
             RegisterExposureToLoss();
+            RegisterHigherMoments();
         }
 
         internal static MatlabFunction Find(string name)
@@ -38,5 +39,6 @@ namespace MathWorks.MATLAB.NET.Utility
         static partial void RegisterOptimization();
         static partial void RegisterYahooFetch();
         static partial void RegisterExposureToLoss();
+        static partial void RegisterHigherMoments();
     }
 }
