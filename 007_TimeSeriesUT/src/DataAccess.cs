@@ -282,7 +282,7 @@ public class DataAccess
                             // It must therefore stay in the format ConvertToDateTime expects for
                             // this frequency.
                             obsr.Time = (string)m_update_dataset_dt.Rows[i][0];
-                            obsr.Value = v;
+                            obsr.Value = (double)v;
                             obsr.ObservationsRow = srows[0];
                             _ds.Observation.AddObservationRow(obsr);
                         }
