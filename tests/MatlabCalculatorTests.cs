@@ -131,6 +131,22 @@ public class MatlabCalculatorTests
     }
 
     [Fact]
+    public void FactorAnalysisRegressesTheManagerOnTheFactors()
+    {
+        var dates = new[] { new DateTime(2020, 1, 31), new DateTime(2020, 2, 29), new DateTime(2020, 3, 31), new DateTime(2020, 4, 30) };
+        double[] loadings, tStats, intercept, tIntercept, rSquared, riskDecomposition, returnAttribution;
+        // Sxy = 0.00095 and Sxx = 0.0005 give beta 1.9, intercept 0.0575 - 1.9 * 0.025, R^2 = 1.9^2 Sxx / Syy.
+        new MatlabFactorAnalysisCalculator().MultipleRegressionFactorAnalysisForOneDependentVariable(dates, new[,] { { 0.03 }, { 0.05 }, { 0.06 }, { 0.09 } },
+            dates, new[,] { { 0.01 }, { 0.02 }, { 0.03 }, { 0.04 } }, 12,
+            out loadings, out tStats, out intercept, out tIntercept, out rSquared, out riskDecomposition, out returnAttribution);
+
+        Assert.Equal(1.9, loadings[0], 9);
+        Assert.Equal(0.01, intercept[0], 9);
+        Assert.Equal(3.61 * 0.0005 / 0.001875, rSquared[0], 9);
+        Assert.Equal(1 - rSquared[0], riskDecomposition[1], 9);
+    }
+
+    [Fact]
     public void FunctionsTheRuntimeDoesNotComputeThrowNamingThem()
     {
         var error = Assert.Throws<MWException>(() => new MatlabUtilityCalculator().SaveToMATFile("file.mat", "x", 1.0));

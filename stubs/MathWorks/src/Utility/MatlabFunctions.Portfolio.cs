@@ -140,19 +140,21 @@ namespace MathWorks.MATLAB.NET.Utility
                 return new[] { Out(rows) };
             });
             // NumDataPoints serial dates (N x 1) from StartDate, one period apart: 250 a year are
-            // weekdays, 52 weeks, 12 months, 4 quarters, 1 years.
+            // weekdays, 52 weeks, 12 months, 4 quarters, 1 years; a start at a month's end stays at
+            // month ends.
             Register("ml_generateDateVector", (n, a) =>
             {
                 const string f = "ml_generateDateVector";
                 double start = Scalar(a, 0, f);
                 int frequency = (int)Scalar(a, 1, f);
                 int count = (int)Scalar(a, 2, f);
-                DateTime date = DateTime.FromOADate(start - SerialOffset);
+                DateTime first = DateTime.FromOADate(start - SerialOffset);
                 var dates = new double[Math.Max(count, 0)];
+                DateTime date = first;
                 for (int i = 0; i < dates.Length; i++)
                 {
                     dates[i] = date.ToOADate() + SerialOffset;
-                    date = NextDate(date, frequency, f);
+                    date = NextDate(first, date, i + 1, frequency, f);
                 }
                 return new[] { OutColumn(dates) };
             });
@@ -271,21 +273,27 @@ namespace MathWorks.MATLAB.NET.Utility
         /// <summary>MATLAB serial date of 30 Dec 1899, the OLE automation date zero.</summary>
         private const double SerialOffset = 693960;
 
-        private static DateTime NextDate(DateTime date, int frequency, string function)
+        /// <summary>The date step periods after the first (weekdays and weeks from the previous date).</summary>
+        private static DateTime NextDate(DateTime first, DateTime previous, int step, int frequency, string function)
         {
+            int months;
             switch (frequency)
             {
                 case 250:
-                    date = date.AddDays(1);
-                    while (date.DayOfWeek == DayOfWeek.Saturday || date.DayOfWeek == DayOfWeek.Sunday)
-                        date = date.AddDays(1);
-                    return date;
-                case 52: return date.AddDays(7);
-                case 12: return date.AddMonths(1);
-                case 4: return date.AddMonths(3);
-                case 1: return date.AddYears(1);
+                    previous = previous.AddDays(1);
+                    while (previous.DayOfWeek == DayOfWeek.Saturday || previous.DayOfWeek == DayOfWeek.Sunday)
+                        previous = previous.AddDays(1);
+                    return previous;
+                case 52: return previous.AddDays(7);
+                case 12: months = 1; break;
+                case 4: months = 3; break;
+                case 1: months = 12; break;
                 default: throw new MWException(function + ": unknown frequency " + frequency);
             }
+            DateTime date = first.AddMonths(step * months);
+            if (first.Day == DateTime.DaysInMonth(first.Year, first.Month))
+                date = new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month)) + first.TimeOfDay;
+            return date;
         }
 
         private static bool IsPositiveSemiDefinite(double[,] m)

@@ -21,6 +21,7 @@ namespace MathWorks.MATLAB.NET.Utility
             RegisterYahooFetch();
             RegisterExposureToLoss();
             RegisterHigherMoments();
+            RegisterFactorAnalysis();
         }
 
         internal static MatlabFunction Find(string name)
@@ -40,5 +41,6 @@ namespace MathWorks.MATLAB.NET.Utility
         static partial void RegisterYahooFetch();
         static partial void RegisterExposureToLoss();
         static partial void RegisterHigherMoments();
+        static partial void RegisterFactorAnalysis();
     }
 }
