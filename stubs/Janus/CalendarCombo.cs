@@ -1,0 +1,27 @@
+// Stands in for the Janus Windows Forms control suite (Janus.Windows.CalendarCombo): the calendar combo,
+// a DateTimePicker whose Value is the chosen date. Its style members only keep their values.
+using System;
+using System.Windows.Forms;
+
+namespace Janus.Windows.CalendarCombo
+{
+	public enum VisualStyle { Standard, Office2003, Office2007, Office2010, VS2005, VS2010 }
+
+	public class DropDownCalendar
+	{
+		public VisualStyle VisualStyle { get; set; }
+	}
+
+	public class CalendarCombo : DateTimePicker
+	{
+		public CalendarCombo()
+		{
+			Format = DateTimePickerFormat.Short;
+			DropDownCalendar = new DropDownCalendar();
+		}
+
+		public DropDownCalendar DropDownCalendar { get; }
+
+		public VisualStyle VisualStyle { get; set; }
+	}
+}
