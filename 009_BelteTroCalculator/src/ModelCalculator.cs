@@ -153,7 +153,7 @@ namespace BelteTroCalculator
                 WPA30MessageAction.Calculate,
                 new WPA30MessageValidator.Triplet[] {
                 	new WPA30MessageValidator.Triplet(WPA30MessageData.AssetAttributeType, typeof(BelteTroTypes.TAssetAttributeType), true),
-                	new WPA30MessageValidator.Triplet(WPA30MessageData.ASSET_NAME,     typeof(string),                              true),
+                	new WPA30MessageValidator.Triplet(WPA30MessageData.AssetID,        typeof(string),                              true),
                     new WPA30MessageValidator.Triplet(WPA30MessageData.SimulationType,     typeof(BelteTroTypes.TSimulationType),     false),
 					new WPA30MessageValidator.Triplet(WPA30MessageData.ScenarioID,         typeof(BelteTroTypes.TScenarioID),         true),
                 });
