@@ -42,7 +42,7 @@ namespace ElbeDex
         private FormStatus m_FormStatus;
         private string m_CustomZenrifenTSCachePath = "";
         private InfoPopup m_InfoPopup;
-        private MRUArrayList arMRUList;
+        private Oli.Utils.MRUArrayList arMRUList;
 
         private System.ComponentModel.IContainer components;
         private Janus.Windows.Ribbon.RibbonTab m_ribbonTab_Home;
