@@ -56,14 +56,21 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler ItemClick;
         protected void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
         public virtual void PerformClick() => PerformClick(null);
-        internal virtual void PerformClick(BarItemLink link) { if (m_enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
+        /// <summary>Raises ItemClick; the sender is the bar manager, whose PressedLink is this item's link.</summary>
+        internal virtual void PerformClick(BarItemLink link)
+        {
+            if (!m_enabled) return;
+            link = link ?? new BarItemLink(this, false);
+            if (Manager != null) Manager.PressedLink = link;
+            ItemClick?.Invoke((object)Manager ?? this, new ItemClickEventArgs(this, link));
+        }
         internal bool Shown => m_visibility == BarItemVisibility.Always || m_visibility == BarItemVisibility.OnlyInRuntime;
     }
 
     public class BarButtonItem : BarItem
     {
         public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
+        public BarButtonItem(BarManager manager, string caption) { Caption = caption; Manager = manager; manager?.Items.Add(this); }
         public BarButtonStyle ButtonStyle { get; set; }
         public bool Down { get; set; }
         public int GroupIndex { get; set; }
@@ -154,10 +161,11 @@ namespace DevExpress.XtraBars
     /// <summary>Builds the Windows Forms items that show bar items.</summary>
     static class BarItemViews
     {
-        public static void Fill(ToolStripItemCollection target, IEnumerable<BarItemLink> links, bool menu)
+        public static void Fill(ToolStripItemCollection target, IEnumerable<BarItemLink> links, bool menu, BarManager manager)
         {
             foreach (var link in links)
             {
+                if (link.Item.Manager == null) link.Item.Manager = manager;
                 if (!link.Visible || !link.Item.Shown) continue;
                 if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
                 target.Add(Create(link, menu));
@@ -170,7 +178,7 @@ namespace DevExpress.XtraBars
             if (item is BarSubItem sub)
             {
                 var dd = menu ? (ToolStripDropDownItem)new ToolStripMenuItem(item.Caption, item.Glyph) : new ToolStripDropDownButton(item.Caption, item.Glyph);
-                dd.DropDownOpening += (s, e) => { sub.RaisePopup(); dd.DropDownItems.Clear(); Fill(dd.DropDownItems, sub.ItemLinks, true); };
+                dd.DropDownOpening += (s, e) => { sub.RaisePopup(); dd.DropDownItems.Clear(); Fill(dd.DropDownItems, sub.ItemLinks, true, item.Manager); };
                 dd.DropDownItems.Add(new ToolStripMenuItem(""));
                 view = dd;
             }
@@ -247,7 +255,7 @@ namespace DevExpress.XtraBars
         {
             if (View == null) return;
             View.Items.Clear();
-            BarItemViews.Fill(View.Items, ItemLinks, false);
+            BarItemViews.Fill(View.Items, ItemLinks, false, Manager);
         }
     }
 
@@ -259,18 +267,22 @@ namespace DevExpress.XtraBars
 
     public class BarManagerItems : Collection<BarItem>
     {
+        readonly BarManager m_manager;
+        public BarManagerItems(BarManager manager) { m_manager = manager; }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
+        protected override void InsertItem(int index, BarItem item) { item.Manager = m_manager; base.InsertItem(index, item); }
     }
 
     /// <summary>Holds the bars, items and dock controls of a form and puts the bars on it.</summary>
     public class BarManager : Component, ISupportInitialize
     {
         readonly Dictionary<Control, PopupMenu> m_contextMenus = new Dictionary<Control, PopupMenu>();
-        public BarManager() { }
-        public BarManager(IContainer container) { container?.Add(this); }
+        public BarManager() { Items = new BarManagerItems(this); }
+        public BarManager(IContainer container) : this() { container?.Add(this); }
         public Control Form { get; set; }
         public Bars Bars { get; } = new Bars();
-        public BarManagerItems Items { get; } = new BarManagerItems();
+        public BarManagerItems Items { get; }
+        public BarItemLink PressedLink { get; set; }
         public List<Control> DockControls { get; } = new List<Control>();
         public object Images { get; set; }
         public object LargeImages { get; set; }
@@ -290,6 +302,7 @@ namespace DevExpress.XtraBars
             foreach (var bar in Bars)
             {
                 if (bar.View != null || !bar.Visible) continue;
+                if (bar.Manager == null) bar.Manager = this;
                 bool status = bar == StatusBar;
                 bar.View = status ? new StatusStrip() : bar == MainMenu ? new MenuStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
                 bar.View.Dock = DockStyle.Top;
@@ -348,7 +361,7 @@ namespace DevExpress.XtraBars
             if (cancel.Cancel) return;
             HidePopup();
             m_strip = new ContextMenuStrip();
-            BarItemViews.Fill(m_strip.Items, ItemLinks, true);
+            BarItemViews.Fill(m_strip.Items, ItemLinks, true, Manager);
             m_strip.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
             Popup?.Invoke(this, EventArgs.Empty);
             m_strip.Show(point);
@@ -360,6 +373,8 @@ namespace DevExpress.XtraBars
     public class PopupControlContainer : Panel
     {
         ToolStripDropDown m_dropDown;
+        public PopupControlContainer() { }
+        public PopupControlContainer(IContainer container) { container?.Add(this); }
         public BarManager Manager { get; set; }
         public new BorderStyles BorderStyle { get; set; }
         public bool ShowCloseButton { get; set; }

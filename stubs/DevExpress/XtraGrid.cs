@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -61,7 +62,7 @@ namespace DevExpress.XtraGrid
         }
         public BaseView DefaultView => MainView;
         public BaseView FocusedView => MainView;
-        public Collection<BaseView> ViewCollection { get; } = new Collection<BaseView>();
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -94,14 +95,23 @@ namespace DevExpress.XtraGrid
         }
     }
 
+    public class ViewRepositoryCollection : Collection<BaseView>
+    {
+        public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
+    }
+
     public class GridLevelNode
     {
         public string RelationName { get; set; }
         public BaseView LevelTemplate { get; set; }
     }
+    public class GridLevelNodeCollection : Collection<GridLevelNode>
+    {
+        public GridLevelNode Add(string relationName, BaseView template) { var n = new GridLevelNode { RelationName = relationName, LevelTemplate = template }; Add(n); return n; }
+    }
     public class GridLevelTree
     {
-        public List<GridLevelNode> Nodes { get; } = new List<GridLevelNode>();
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
 
     public class GridSummaryItem
@@ -116,6 +126,7 @@ namespace DevExpress.XtraGrid
     public class GridColumnSummaryItem : GridSummaryItem
     {
         public GridColumnSummaryItem() { }
+        public GridColumnSummaryItem(SummaryItemType summaryType) { SummaryType = summaryType; }
         public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
     }
 
@@ -163,7 +174,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
+        public DefaultBoolean AllowGroup { get; set; }
         public bool AllowMove { get; set; } = true;
         public bool AllowShowHide { get; set; } = true;
         public bool AllowSize { get; set; } = true;
@@ -283,6 +294,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
         public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) { c.m_view = m_view; base.InsertItem(Count, c); } m_view.Relayout(); }
+        public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
         public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Name = "col" + fieldName }; Add(c); return c; }
         public GridColumn AddVisible(string fieldName, string caption) { var c = AddField(fieldName); c.Caption = caption; c.Visible = true; return c; }
         protected override void InsertItem(int index, GridColumn item) { item.m_view = m_view; base.InsertItem(index, item); m_view.Relayout(); }
@@ -337,6 +349,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BeginDataUpdate() => BeginUpdate();
         public void EndDataUpdate() => EndUpdate();
         public void Focus() => GridControl?.Focus();
+        public bool IsEditing => GridControl?.IsCurrentCellInEditMode ?? false;
+        public void ShowEditor() => GridControl?.BeginEdit(true);
+        public void HideEditor() => GridControl?.CancelEdit();
+        public bool PostEditor() { GridControl?.EndEdit(); return true; }
+        public void CloseEditor() => GridControl?.EndEdit();
         public bool IsFocusedView => GridControl?.MainView == this;
         public bool IsVisible => GridControl?.Visible ?? false;
     }
@@ -378,7 +395,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowMRUFilterList { get; set; } = true;
         public FilterEditorViewMode DefaultFilterEditorView { get; set; }
     }
-    public enum FilterEditorViewMode { Visual, Text, VisualAndText, TextAndVisual }
 
     public class ColumnViewOptionsFind
     {
@@ -389,7 +405,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowCloseButton { get; set; } = true;
         public bool AlwaysVisible { get; set; }
     }
-    public enum FindMode { Default, Always, FindClick }
 
     /// <summary>A view over rows and columns: the grid engine of the stand-in.</summary>
     public abstract class ColumnView : BaseView
@@ -583,7 +598,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- rows ----
         protected DataGridView Grid => GridControl;
-        public int RowCount => Grid?.Rows.Count ?? 0;
+        public int RowCount => Grid?.Rows.Count ?? ((FilteredSource(m_viewSource) as IListSource)?.GetList() ?? FilteredSource(m_viewSource) as IList)?.Count ?? 0;
         public int DataRowCount => RowCount;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
@@ -645,6 +660,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
+        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
@@ -738,11 +754,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         // ---- editing ----
-        public bool IsEditing => Grid?.IsCurrentCellInEditMode ?? false;
-        public void ShowEditor() => Grid?.BeginEdit(true);
-        public void HideEditor() => Grid?.CancelEdit();
-        public bool PostEditor() { Grid?.EndEdit(); return true; }
-        public void CloseEditor() => Grid?.EndEdit();
         public bool UpdateCurrentRow()
         {
             Grid?.EndEdit();
@@ -884,7 +895,8 @@ namespace DevExpress.XtraGrid.Views.Base
     public class RowCellCustomDrawEventArgs : EventArgs
     {
         public RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object cellValue, string displayText)
-        { Graphics = graphics; Bounds = bounds; Appearance = appearance; RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText; }
+        { Graphics = graphics; Bounds = bounds; Appearance = appearance; RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText; Cell = new Grid.ViewInfo.GridCellInfo(rowHandle, column, bounds); }
+        public object Cell { get; }
         public Graphics Graphics { get; }
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
@@ -939,6 +951,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get => m_autoWidth; set { m_autoWidth = value; Changed?.Invoke(); } }
         public NewItemRowPosition NewItemRowPosition { get => m_newRow; set { m_newRow = value; Changed?.Invoke(); } }
         public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowGroupExpandCollapseButtons { get; set; } = true;
         public bool ShowFooter { get; set; }
         public bool ShowPreview { get; set; }
         public bool ShowAutoFilterRow { get; set; }
@@ -950,7 +963,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool RowAutoHeight { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
-        public DefaultBoolean HeaderFilterButtonShowMode { get; set; }
+        public FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
     }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
 
@@ -990,6 +1003,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public string NewItemRowText { get; set; } = "";
+        public string PreviewFieldName { get; set; } = "";
         public int FixedLineWidth { get; set; } = 2;
         public int RowHeight { get; set; } = -1;
         public int ColumnPanelRowHeight { get; set; } = -1;
@@ -1019,6 +1033,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             grid.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
+        }
+
+        /// <summary>Where the rows are drawn: the grid's rows, or for a look-up's view the rows it would show.</summary>
+        public GridViewInfo GetViewInfo()
+        {
+            var info = new GridViewInfo();
+            var g = GridControl;
+            int rowHeight = g?.RowTemplate.Height ?? 22, header = OptionsView.ShowColumnHeaders ? (g?.ColumnHeadersHeight ?? 23) : 0;
+            for (int h = 0; h < RowCount; h++)
+            {
+                Rectangle r = g != null && g.IsHandleCreated ? g.GetRowDisplayRectangle(h, false) : new Rectangle(0, header + h * rowHeight, g?.Width ?? 200, rowHeight);
+                info.RowsInfo.Add(new GridRowInfo(h, r, g == null || !g.IsHandleCreated || !r.IsEmpty));
+            }
+            info.HeaderHeight = header;
+            return info;
         }
 
         public GridHitInfo CalcHitInfo(Point pt)
@@ -1166,6 +1195,36 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
+    public class GridRowInfo
+    {
+        public GridRowInfo(int rowHandle, Rectangle bounds, bool visible) { RowHandle = rowHandle; Bounds = bounds; Visible = visible; }
+        public int RowHandle { get; }
+        public Rectangle Bounds { get; }
+        internal bool Visible { get; }
+    }
+    public class GridRowInfoCollection : Collection<GridRowInfo>
+    {
+        public int GetLastVisibleRowIndex() => this.LastOrDefault(r => r.Visible)?.RowHandle ?? -1;
+        public GridRowInfo GetInfoByHandle(int rowHandle) => this.FirstOrDefault(r => r.RowHandle == rowHandle);
+    }
+    /// <summary>The drawn rows of a grid view.</summary>
+    public class GridViewInfo
+    {
+        public GridRowInfoCollection RowsInfo { get; } = new GridRowInfoCollection();
+        internal int HeaderHeight { get; set; }
+        public int CalcRealViewHeight(Rectangle maxBounds) => Math.Min(maxBounds.Height, RowsInfo.Count == 0 ? HeaderHeight : RowsInfo.Max(r => r.Bounds.Bottom));
+    }
+
+    /// <summary>The drawing state of a cell; an empty CellButtonRect hides the cell's button.</summary>
+    public class GridCellInfo
+    {
+        public GridCellInfo(int rowHandle, GridColumn column, Rectangle bounds) { RowHandle = rowHandle; Column = column; Bounds = bounds; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public Rectangle Bounds { get; }
+        public Rectangle CellButtonRect { get; set; }
+    }
+
     public class GridHitInfo
     {
         public Point HitPoint { get; set; }
@@ -1201,19 +1260,13 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public FixedStyle Fixed { get; set; }
         public GridBandOptions OptionsBand { get; } = new GridBandOptions();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public List<BandedGridColumn> Columns { get; } = new List<BandedGridColumn>();
+        public List<GridColumn> Columns { get; } = new List<GridColumn>();
         public GridBandCollection Children { get; } = new GridBandCollection();
     }
     public class GridBandCollection : Collection<GridBand>
     {
         public void AddRange(GridBand[] bands) { foreach (var b in bands) Add(b); }
         public GridBand AddBand(string caption) { var b = new GridBand { Caption = caption }; Add(b); return b; }
-    }
-    public class BandedGridColumn : GridColumn
-    {
-        public GridBand OwnerBand { get; set; }
-        public int RowIndex { get; set; }
-        public int ColVIndex { get; set; }
     }
 
     /// <summary>A table view whose columns sit under band captions; the stand-in shows the columns.</summary>
