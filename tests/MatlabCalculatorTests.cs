@@ -147,6 +147,21 @@ public class MatlabCalculatorTests
     }
 
     [Fact]
+    public void SimulatedPathsFeedCumulativeReturnsAndTheirValueAtRisk()
+    {
+        double seed = 1;
+        // A one-period sample, shifted to the expected returns, makes every path earn them exactly.
+        TMatrixBinaryFile paths = new MatlabSimulationCalculator().CreateBootstrapSimulationMatrix(5, new[,] { { 0.0, 0.0 } }, new[] { 0.1, 0.05 }, 12, 1, true, ref seed);
+        TMatrixBinaryFile cumulative, rebalanced;
+        new MatlabInvestmentPerformanceMetricsCalculator().CalculateCumulativePortfolioReturns(paths, 12, 1, new[] { 0.5, 0.5 }, 0, 100, out cumulative, out rebalanced);
+
+        Assert.Equal(new[] { 12, 2, 5 }, paths.Dimensions);
+        Assert.Equal(new[] { 12, 5 }, cumulative.Dimensions);
+        // Held for the year: 0.5 * 1.1 + 0.5 * 1.05 - 1 = 0.075 on every path.
+        Assert.Equal(-7.5, new MatlabPortfolioLevelRiskCalculator().CalculateSimulatedPortfolioValueAtRisk(cumulative, 100, 0.95), 9);
+    }
+
+    [Fact]
     public void FunctionsTheRuntimeDoesNotComputeThrowNamingThem()
     {
         var error = Assert.Throws<MWException>(() => new MatlabUtilityCalculator().SaveToMATFile("file.mat", "x", 1.0));

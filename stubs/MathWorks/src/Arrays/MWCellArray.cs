@@ -24,9 +24,10 @@ namespace MathWorks.MATLAB.NET.Arrays
             set { m_Cells[Offset(indices)] = value; }
         }
 
+        /// <summary>An object array of this array's dimensions holding each cell's contents as a .NET array.</summary>
         public override Array ToArray()
         {
-            return ToDotNetArray(i => m_Cells[i]);
+            return ToDotNetArray<object>(i => m_Cells[i].ToArray());
         }
 
         public override string ToString()

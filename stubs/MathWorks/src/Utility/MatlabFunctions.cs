@@ -22,6 +22,7 @@ namespace MathWorks.MATLAB.NET.Utility
             RegisterExposureToLoss();
             RegisterHigherMoments();
             RegisterFactorAnalysis();
+            RegisterSimulation();
         }
 
         internal static MatlabFunction Find(string name)
@@ -42,5 +43,6 @@ namespace MathWorks.MATLAB.NET.Utility
         static partial void RegisterExposureToLoss();
         static partial void RegisterHigherMoments();
         static partial void RegisterFactorAnalysis();
+        static partial void RegisterSimulation();
     }
 }
