@@ -46,6 +46,13 @@ namespace Tests
 			string[] seen = InProgramDomain(r => r.CreateAsTheProgramDoes());
 			Assert.Equal(new[] { "TDesktopSession", "model", "calculator", "preferences", "recording" }, seen);
 		}
+
+		[Fact]
+		public void AssetsAddedAndAPortfolioDefinedThroughTheSessionStandInTheModel()
+		{
+			string[] model = InProgramDomain(r => r.AddAssetsAndDefineAPortfolio());
+			Assert.Equal(new[] { "Bonds", "Stocks", "Bonds=0.4", "Stocks=0.6" }, model);
+		}
 	}
 
 	public class SessionRunner : MarshalByRefObject
@@ -55,6 +62,73 @@ namespace Tests
 		{
 			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
 			return Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
+		}
+
+		/// <summary>A monthly series of the library with the given returns, as the XML browser builds one.</summary>
+		private static void AddLibrarySeries(Model model, string name, TAssetClasses assetClass, double[] values)
+		{
+			TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
+			TimeSeriesUT.TSDocument.SeriesRow series = document.Series.NewSeriesRow();
+			series.SeriesName = name;
+			series.Frequency = "Monthly";
+			series.AssetClass = assetClass.ToString();
+			series.DenominatedCurrency = "USD";
+			document.Series.AddSeriesRow(series);
+			TimeSeriesUT.TSDocument.ObservationsRow observations = document.Observations.NewObservationsRow();
+			observations.SeriesRow = series;
+			document.Observations.AddObservationsRow(observations);
+			for (int i = 0; i < values.Length; i++)
+			{
+				TimeSeriesUT.TSDocument.ObservationRow observation = document.Observation.NewObservationRow();
+				observation.Time = new DateTime(2010, 1, 31).AddMonths(i).ToString("yyyy-MM-dd");
+				observation.Value = values[i];
+				observation.ObservationsRow = observations;
+				document.Observation.AddObservationRow(observation);
+			}
+			TimeSeries timeSeries = new TimeSeries(TTimeSeriesSource.Zenrifen, name);
+			timeSeries.SetData(TFrequency.Monthly, new XMLTimeSeries(series, name, TFrequency.Monthly));
+			timeSeries.AssetClass = assetClass;
+			model.TimeSeriesModel.TimeSeries.Add(timeSeries, timeSeries, false);
+		}
+
+		private static Message Send(Session session, Message m)
+		{
+			Message answer = session.HandleSynchronousMessage(m);
+			if (!answer.Successful)
+				throw new Exception(m.Subject + "/" + m.Action + ": " + answer.Code + " " + (answer is ErrorMessage ? ((ErrorMessage)answer).ErrorDetail : ""));
+			return answer;
+		}
+
+		/// <summary>Assets selected from two library series and a portfolio of them defined, by messages sent through the session.</summary>
+		public string[] AddAssetsAndDefineAPortfolio()
+		{
+			Session session = CreateSessionAsTheProgramDoes();
+			Model model = session.ModelManager.Model;
+			AddLibrarySeries(model, "Bonds", TAssetClasses.Bond, new[] { 100.0, 101, 102, 101.5, 103, 104 });
+			AddLibrarySeries(model, "Stocks", TAssetClasses.Stock, new[] { 100.0, 104, 99, 106, 110, 108 });
+			foreach (string name in new[] { "Bonds", "Stocks" })
+			{
+				Message add = new Message(TMessageSubject.CreateAssetFromTimeSeries, TMessageAction.Load);
+				add.AddData(TMessageData.TSourceIDList, name);
+				add.AddData(TMessageData.TSourcesList, TTimeSeriesSource.Zenrifen);
+				add.AddData(TMessageData.RequestedFrequency, TFrequency.Monthly);
+				Send(session, add);
+			}
+			Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
+			create.AddData(TMessageData.PORTFOLIO_NAME, "Balanced");
+			int portfolioID = (int)Send(session, create).GetData(TMessageData.PortfolioID);
+			foreach (var weight in new[] { Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6) })
+			{
+				Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
+				set.AddData(TMessageData.PortfolioID, portfolioID);
+				set.AddData(TMessageData.PortfolioAssetID, weight.Item1);
+				set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
+				Send(session, set);
+			}
+			Portfolio portfolio = model.PortfolioModel.Portfolios[new Portfolio.Key(portfolioID)];
+			return model.AssetModel.SelectedAssets.Collection.Select(a => a.AssetModelID).OrderBy(n => n)
+				.Concat(portfolio.PortfolioAssets.Collection.OrderBy(pa => pa.Asset.AssetModelID).Select(pa => pa.Asset.AssetModelID + "=" + pa.Weight.Value.Value))
+				.ToArray();
 		}
 
 		public string[] CreateAsTheProgramDoes()

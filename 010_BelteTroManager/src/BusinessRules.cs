@@ -71,7 +71,7 @@ namespace BelteTroManager
         {
             // Registration stores the callback as a boxed int, so unboxing it as int must match
             // that type.
-            int m_callback = (int)m.GetData(TMessageData.Callback); //int type
+            int m_callback = (int)m.GetData(TMessageData.CallbackID); //int type
             bool b = false;
             switch (m_callback)
             {
@@ -79,7 +79,7 @@ namespace BelteTroManager
                     {
                         // An asset change is passed on only when it names a portfolio. A null
                         // PFName is not equal to string.Empty, so it still raises the event.
-                        if ((string)m.GetData(TMessageData.PFName) != string.Empty)
+                        if ((string)m.GetData(TMessageData.AssetID) != string.Empty)
                         {
                             // The cast throws if the message is not the asset collection subtype.
                             // Every case below has the same rule for its own subtype.

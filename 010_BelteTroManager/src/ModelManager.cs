@@ -61,7 +61,7 @@ namespace BelteTroManager
             // Create message validators
             m_MessageValidator = new MessageValidator();
             m_MessageValidator.AddToValidator(TMessageSubject.ExternalObserver, TMessageAction.Create,
-                new MessageValidator.Triplet(TMessageData.GUIElementID, typeof(int), true));
+                new MessageValidator.Triplet(TMessageData.CallbackID, typeof(int), true));
 
             // Create the Model
             m_Model = new Model(HandleMessage, m_MessageValidator);
@@ -118,7 +118,7 @@ namespace BelteTroManager
                 bundle.Code = TMessageResponseCode.Success;
                 bundle.Subject = msg.Subject;
                 bundle.Action = msg.Action;
-                if ( msg.HasData(TMessageData.GUIElementID) )
+                if ( msg.HasData(TMessageData.CallbackID) )
                 {
                     // The presence of a GUIElementID decides whether the callback ID is copied, so
                     // a bundle without that data comes back with no callback ID.
@@ -237,10 +237,10 @@ namespace BelteTroManager
 
             // The caller's GUIElementID is passed on to the result so the reply can be routed back
             // to the element that asked, unless the handler already set one.
-            if ( m.HasData(TMessageData.GUIElementID) && !resultMsg.HasData(TMessageData.GUIElementID) )
+            if ( m.HasData(TMessageData.CallbackID) && !resultMsg.HasData(TMessageData.CallbackID) )
             {
-                resultMsg.AddData(TMessageData.GUIElementID,
-                    (int)m.GetData(TMessageData.GUIElementID));
+                resultMsg.AddData(TMessageData.CallbackID,
+                    (int)m.GetData(TMessageData.CallbackID));
             }
 
             // Every result leaves with TriggeredByBusinessRule set: true if a calculator step ran,
@@ -282,7 +282,7 @@ namespace BelteTroManager
                 {
                     // Both Create and Remove require a GUIElementID. The cast throws if it is
                     // missing, and this path skips the validator.
-                    int callback = (int)m.GetData(TMessageData.GUIElementID);
+                    int callback = (int)m.GetData(TMessageData.CallbackID);
                     ObjectModelData objectModelData = null;
                     if ( m.HasData(TMessageData.RegisterWithMyNotifier) )
                     {
@@ -631,7 +631,7 @@ namespace BelteTroManager
         {
             // Each case below matches a GUI element ID used as a callback in
             // RegisterExternalObservers. Any other ID returns false, so the message is passed on.
-            int callbackID = (int)m.GetData(TMessageData.GUIElementID);
+            int callbackID = (int)m.GetData(TMessageData.CallbackID);
             TScenarioID scenarioID = TScenarioID.Primary;
             if ( m.HasData(TMessageData.ScenarioID) )
             {
@@ -706,7 +706,7 @@ namespace BelteTroManager
             Message m = new Message();
             m.Subject = TMessageSubject.ExternalObserver;
             m.Action = TMessageAction.Create;
-            m.AddData(TMessageData.GUIElementID, (int)callback);
+            m.AddData(TMessageData.CallbackID, (int)callback);
             m.AddData(TMessageData.ExternalObserverObject, objectID);
             m_ModelManager.HandleMessage(m);
         }
@@ -716,7 +716,7 @@ namespace BelteTroManager
             Message m = new Message();
             m.Action = TMessageAction.Create;
             m.Subject = TMessageSubject.ExternalObserver;
-            m.AddData(TMessageData.GUIElementID, (int)callback);
+            m.AddData(TMessageData.CallbackID, (int)callback);
             m.AddData(TMessageData.ExternalObserverObject, externalObserver);
             m.AddData(TMessageData.AssetID, assetID);
 
@@ -728,7 +728,7 @@ namespace BelteTroManager
             Message m = new Message();
             m.Action = TMessageAction.Create;
             m.Subject = TMessageSubject.ExternalObserver;
-            m.AddData(TMessageData.GUIElementID, (int)callback);
+            m.AddData(TMessageData.CallbackID, (int)callback);
             m.AddData(TMessageData.ExternalObserverObject, externalObserver);
             m.AddData(TMessageData.PortfolioID, portfolioID);
 
@@ -744,7 +744,7 @@ namespace BelteTroManager
             Message m = new Message();
             m.Action = TMessageAction.Create;
             m.Subject = TMessageSubject.ExternalObserver;
-            m.AddData(TMessageData.GUIElementID, (int)callback);
+            m.AddData(TMessageData.CallbackID, (int)callback);
             // The child message is kept in the registration. RegisterExternalObserver reads its
             // ParameterID to find the variable, and NotifyExternalObserver reads it again to name
             // the changed variable.
