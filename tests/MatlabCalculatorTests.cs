@@ -162,6 +162,29 @@ public class MatlabCalculatorTests
     }
 
     [Fact]
+    public void CashFlowRulesDriveTheWealthPaths()
+    {
+        double seed = 1;
+        var simulation = new MatlabSimulationCalculator();
+        TMatrixBinaryFile assets = simulation.CreateBootstrapSimulationMatrix(3, new[,] { { 0.0 } }, new[] { 0.1 }, 12, 2, true, ref seed);
+        TMatrixBinaryFile cumulative, portfolio, wealth, contributions, disbursements, net;
+        new MatlabInvestmentPerformanceMetricsCalculator().CalculateCumulativePortfolioReturns(assets, 12, 1, new[] { 1.0 }, 0, 100, out cumulative, out portfolio);
+        string rules = "<CashFlowRules><FixedNominalDollar><ID>1</ID><StartDate>2020-01-01T00:00:00</StartDate><EndDate>2030-01-01T00:00:00</EndDate>"
+            + "<CashFlowDirection>Contribution</CashFlowDirection><CashFlowPeriodicity>Yearly</CashFlowPeriodicity><Amount>10</Amount></FixedNominalDollar></CashFlowRules>";
+
+        var calculator = new MatlabWealthCalculator();
+        calculator.CashFlowRulesToWealth(portfolio, assets, 12, 100, new DateTime(2020, 1, 1), rules, out wealth, out contributions, out disbursements, out net);
+        double[,] confidence;
+        double[,] afterOneYear = calculator.WealthDistribution(wealth, 1, 12, out confidence);
+        double[,] afterTwoYears = calculator.WealthDistribution(wealth, 2, 12, out confidence);
+
+        // 100 grows 10% and receives 10 at each year's end.
+        Assert.Equal(120, afterOneYear[0, 2], 9);
+        Assert.Equal(142, afterTwoYears[0, 2], 9);
+        Assert.Equal(0.95, confidence[0, 0]);
+    }
+
+    [Fact]
     public void FunctionsTheRuntimeDoesNotComputeThrowNamingThem()
     {
         var error = Assert.Throws<MWException>(() => new MatlabUtilityCalculator().SaveToMATFile("file.mat", "x", 1.0));

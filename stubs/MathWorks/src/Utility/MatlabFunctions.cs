@@ -23,6 +23,7 @@ namespace MathWorks.MATLAB.NET.Utility
             RegisterHigherMoments();
             RegisterFactorAnalysis();
             RegisterSimulation();
+            RegisterWealth();
         }
 
         internal static MatlabFunction Find(string name)
@@ -44,5 +45,6 @@ namespace MathWorks.MATLAB.NET.Utility
         static partial void RegisterHigherMoments();
         static partial void RegisterFactorAnalysis();
         static partial void RegisterSimulation();
+        static partial void RegisterWealth();
     }
 }
