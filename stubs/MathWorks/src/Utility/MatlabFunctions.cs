@@ -24,6 +24,7 @@ namespace MathWorks.MATLAB.NET.Utility
             RegisterFactorAnalysis();
             RegisterSimulation();
             RegisterWealth();
+            RegisterPerformance();
         }
 
         internal static MatlabFunction Find(string name)
@@ -46,5 +47,6 @@ namespace MathWorks.MATLAB.NET.Utility
         static partial void RegisterFactorAnalysis();
         static partial void RegisterSimulation();
         static partial void RegisterWealth();
+        static partial void RegisterPerformance();
     }
 }
