@@ -80,6 +80,16 @@ namespace WPA30Session
             IncludeHeaderAndFooter = 1013,
             PostSharpLogsLocation = 1014,
             AlmeRioMode = 1015,
+            // Names the view controllers read that no member above holds.
+            ShowHiddenAssets = 1016,
+            HostedReportPath = 1017,
+            IsGXVersion = 1018,
+            ModeledReturnDefaultMonthlyPath = 1019,
+            ModeledReturnDefaultQuarterlyPath = 1020,
+            UseReportDefaults = 1021,
+            ReportResultsLocationConstant = 1022,
+            ReportResultsLocation = 1023,
+            AllowCrossSourceSelection = 1024,
 
         };
 
@@ -353,6 +363,15 @@ namespace WPA30Session
             m_defaultSystemPreferences.Add(TSystemPreferences.IncludeHeaderAndFooter, true);
             m_defaultSystemPreferences.Add(TSystemPreferences.PostSharpLogsLocation, logsLocation + @"\PostSharp Logs\");
             m_defaultSystemPreferences.Add(TSystemPreferences.AlmeRioMode, false);
+            m_defaultSystemPreferences.Add(TSystemPreferences.ShowHiddenAssets, false);
+            m_defaultSystemPreferences.Add(TSystemPreferences.HostedReportPath, documents + @"\Reports\");
+            m_defaultSystemPreferences.Add(TSystemPreferences.IsGXVersion, false);
+            m_defaultSystemPreferences.Add(TSystemPreferences.ModeledReturnDefaultMonthlyPath, baseDir + @"DataFiles\ModeledReturnsMonthly.xml");
+            m_defaultSystemPreferences.Add(TSystemPreferences.ModeledReturnDefaultQuarterlyPath, baseDir + @"DataFiles\ModeledReturnsQuarterly.xml");
+            m_defaultSystemPreferences.Add(TSystemPreferences.UseReportDefaults, true);
+            m_defaultSystemPreferences.Add(TSystemPreferences.ReportResultsLocationConstant, documents + @"\Reports\");
+            m_defaultSystemPreferences.Add(TSystemPreferences.ReportResultsLocation, documents + @"\Reports\");
+            m_defaultSystemPreferences.Add(TSystemPreferences.AllowCrossSourceSelection, false);
         }
 
         /// <summary>

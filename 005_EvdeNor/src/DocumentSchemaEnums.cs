@@ -242,10 +242,10 @@ public enum AssetLevelRiskAnalysisMethodType {
 public enum CalculationMethodType {
     
     /// <remarks/>
-    Analytic,
+    PARAMETRIC,
     
     /// <remarks/>
-    Simulated,
+    SIMULATION,
 }
 
 /// <remarks/>

@@ -18,6 +18,7 @@ namespace BelteTroTypes
         /// </summary>
         LowFrequency,
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
-        Continuous = 3
+        Continuous = 3,
+        Rolling = 4
     };
 }

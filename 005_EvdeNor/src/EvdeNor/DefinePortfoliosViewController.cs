@@ -17,6 +17,8 @@ namespace EvdeNor
 	/// </summary>
 	public class DefinePortfoliosViewController : ViewController
 	{
+		private static readonly log4net.ILog logger = log4net.LogManager.GetLogger(typeof(DefinePortfoliosViewController));
+
 		#region fields
 
 		private PortfoliosDataSet m_PortfoliosDataSet;

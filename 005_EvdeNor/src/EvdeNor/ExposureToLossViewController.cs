@@ -18,6 +18,8 @@ namespace EvdeNor
     /// </summary>
     public class ExposureToLossViewController : ViewController
     {
+        private readonly log4net.ILog logger = log4net.LogManager.GetLogger(typeof(ExposureToLossViewController));
+
         #region fields
 
         /// <summary>

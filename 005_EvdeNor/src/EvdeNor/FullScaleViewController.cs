@@ -15,6 +15,8 @@ namespace EvdeNor
     /// </summary>
     public class FullScaleViewController : ViewController
     {
+        private static readonly log4net.ILog m_logger = log4net.LogManager.GetLogger(typeof(FullScaleViewController));
+
         #region Fields
 
         /// <summary>

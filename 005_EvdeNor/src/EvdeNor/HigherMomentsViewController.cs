@@ -30,6 +30,8 @@ namespace EvdeNor
     /// </summary>
     public class HigherMomentsViewController : ViewController
     {
+        private static readonly log4net.ILog m_logger = log4net.LogManager.GetLogger(typeof(HigherMomentsViewController));
+
 
         /// <summary>
         /// These data sets stay null until InitializeDataSetsAndTables runs; the constructor does

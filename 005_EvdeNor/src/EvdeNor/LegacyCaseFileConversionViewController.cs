@@ -15,6 +15,8 @@ using WPA30Session;
 using Message = WPA30Messaging.Message;
 
 using EvdeNor;
+using m_root_namespace_here.Data.ModelX;
+using Applications.Objects;
 
 namespace EvdeNor
 {
@@ -598,7 +600,7 @@ namespace EvdeNor
 
             // A parametric calculation has no simulation method in the file, so bootstrapping is
             // stored as the default.
-            if (sc.PortfolioLevelRiskAnalysis.m_calculationMethod == AnalysisTypeType.PARAMETRIC)
+            if (sc.PortfolioLevelRiskAnalysis.m_calculationMethod == CalculationMethodType.PARAMETRIC)
             {
                 toSet[TScenarioParameterID.SIMULATION_METHOD] = new EnumData(typeof(TSimulationType), (int)TSimulationType.Bootstrap);
             }

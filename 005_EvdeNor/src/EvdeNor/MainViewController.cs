@@ -154,7 +154,7 @@ namespace EvdeNor
 
             // This only stores the system preference. The AllowDuplicateAssets property keeps a
             // separate field and is not updated here.
-            m_Session.Preferences.SetSystemPreference(TSystemPreferences.AllowDuplicateAssetsInProfile, allowDuplicates);
+            m_Session.Preferences.SetSystemPreference(TSystemPreferences.AllowDuplicateAssets, allowDuplicates);
         }
 
 
@@ -361,7 +361,7 @@ namespace EvdeNor
 
             // The preference is saved, and the current thread's culture is changed as well, so
             // numbers formatted afterwards on this thread use the new digit count at once.
-            m_Session.Preferences.SetAppearancePreference(TAppearancePreferences.NumberDecimalPlaces, value);
+            m_Session.Preferences.SetAppearancePreference(TAppearancePreferences.DecimalPlaces, value);
 
             // Set Thread default NumberFormatInfo and UI Culture Info instances
             System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalDigits = value;
@@ -401,7 +401,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetShowCents(this = {{{0}}}, {1})", this, value);
 
-            m_Session.Preferences.SetAppearancePreference(TAppearancePreferences.ShowCents, value);
+            m_Session.Preferences.SetAppearancePreference(TAppearancePreferences.ShowCurrencyDecimals, value);
         }
 
 
@@ -429,7 +429,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetZenrifenTimeSeriesLocation(this = {{{0}}}, \"{1}\")", this, value);
 
-            m_Session.Preferences.SetSystemPreference(TSystemPreferences.ZenrifenTimeSeries, value);
+            m_Session.Preferences.SetSystemPreference(TSystemPreferences.ZenrifenTimeSeriesLocation, value);
         }
 
 
@@ -443,7 +443,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetCustomTimeSeriesLocation(this = {{{0}}}, \"{1}\")", this, value);
 
-            m_Session.Preferences.SetSystemPreference(TSystemPreferences.CustomTimeSeries, value);
+            m_Session.Preferences.SetSystemPreference(TSystemPreferences.CustomTimeSeriesLocation, value);
         }
 
 
@@ -457,7 +457,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetReportTemplateLocation(this = {{{0}}}, \"{1}\")", this, value);
 
-            m_Session.Preferences.SetSystemPreference(TSystemPreferences.ReportTemplateLocation, value);
+            m_Session.Preferences.SetSystemPreference(TSystemPreferences.CustomReportTemplateLocation, value);
         }
 
 

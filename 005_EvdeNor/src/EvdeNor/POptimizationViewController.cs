@@ -295,13 +295,13 @@ namespace EvdeNor
             listBox.Items.Clear();
 
             // append the 'Mean-Variance' item 
-            listBox.Items.Add(BelteTroTypes.Utility.OptimizationTypeToString(TOptimizationType.MeanVariance));
+            listBox.Items.Add(Utility.OptimizationTypeToString(TOptimizationType.MeanVariance));
 
             // The two tracking-error types are added only when this feature check returns false.
             if (!isFeatureEnabled)
             {
-                listBox.Items.Add(BelteTroTypes.Utility.OptimizationTypeToString(TOptimizationType.MeanTrackingError));
-                listBox.Items.Add(BelteTroTypes.Utility.OptimizationTypeToString(TOptimizationType.MeanTrackingErrorThetaCombined));
+                listBox.Items.Add(Utility.OptimizationTypeToString(TOptimizationType.MeanTrackingError));
+                listBox.Items.Add(Utility.OptimizationTypeToString(TOptimizationType.MeanTrackingErrorThetaCombined));
             }
 
             #endregion

@@ -15,6 +15,8 @@ namespace EvdeNor
     /// <seealso cref="PortfolioAttributesDataSet">PortfolioAttributesDataSource</seealso>
     public class PortfolioAttributesViewController : ViewController
     {
+        private static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(PortfolioAttributesViewController));
+
         protected double m_absoluteLossThreshold;
         protected double m_relativeLossThreshold;
         protected double m_varThreshold;
@@ -141,7 +143,7 @@ namespace EvdeNor
             }
 
             // Update the user session
-            m_Session.Preferences.SetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.DisplayedPortfolioAttributes, attributeTypes);
+            m_Session.Preferences.SetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.SelectedPortfolioAttributes, attributeTypes);
             // This call passes no list, so it only makes sure the data set exists and does not
             // rebuild the table. Passing a list here would re-enter the table rebuild from inside
             // a change event.
@@ -173,7 +175,7 @@ namespace EvdeNor
             // This cast assumes the preference holds a List<TPortfolioAttributeType>. A null here
             // makes the Contains call below throw.
             List<TPortfolioAttributeType> displayedAttributes = (List<TPortfolioAttributeType>)m_Session.Preferences.GetSystemPreference(
-                WPA30Session.UserPreferences.TSystemPreferences.DisplayedPortfolioAttributes);
+                WPA30Session.UserPreferences.TSystemPreferences.SelectedPortfolioAttributes);
 
             // Order is the position in the attribute list's key order, so the first key gets Order
             // 0. Enumeration order of a Dictionary is not guaranteed, although it follows

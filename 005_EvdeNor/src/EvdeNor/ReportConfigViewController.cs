@@ -10,6 +10,7 @@ using System.Xml.Linq;
 using Microsoft.Win32;
 using WPA30Licensing;
 using WPA30Messaging;
+using Message = WPA30Messaging.Message;
 using BelteTroTypes;
 using log4net;
 using WPA30Session;
@@ -88,8 +89,8 @@ namespace EvdeNor
 			{
 				// Both collections are duplicated so edits here do not touch the objects held by
 				// the session until SetScenarioVariable stores them.
-				currAvailReportPages = ((availReportPagesMessage.GetData(TMessageData.eParameterCollection)) as CollectionData<StringKey, StringData>).Duplicate();
-				currReportPages = ((reportPagesMessage.GetData(TMessageData.eParameterCollection)) as CollectionData<StringKey, StringData>).Duplicate();
+				currAvailReportPages = (CollectionData<StringKey, StringData>)((availReportPagesMessage.GetData(TMessageData.eParameterCollection)) as CollectionData<StringKey, StringData>).Duplicate();
+				currReportPages = (CollectionData<StringKey, StringData>)((reportPagesMessage.GetData(TMessageData.eParameterCollection)) as CollectionData<StringKey, StringData>).Duplicate();
 
 				// update report pages to: either simply update label, or add page to avail list of pages
 				foreach (StringKey key in availReportPages.Dictionary.Keys)
@@ -528,7 +529,7 @@ namespace EvdeNor
         {
 					// optionally add header and footer page
 
-					if ((Boolean)Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.eAddHeaderAndFooter))
+					if ((Boolean)Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.IncludeHeaderAndFooter))
 						reportPages.Add("HeaderAndFooter.xml");
 
 					// add the read pages
@@ -650,7 +651,7 @@ namespace EvdeNor
 		{
       get
       {
-        return (String)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.eHostedReportPath);
+        return (String)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.HostedReportPath);
       }
     }
 
@@ -659,7 +660,7 @@ namespace EvdeNor
 		{
 			get
 			{
-				return (String)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.eCustomReportPath);
+				return (String)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.CustomReportTemplateLocation);
 			}
 		}
 	}

@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using WPA30Session;
-using WPA30;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -19,6 +18,7 @@ using DevExpress.Utils.Win;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Popup;
 using WPA30Licensing;
+using LicenseManager = WPA30Licensing.LicenseManager;
 using PostSharp.Extensibility;
 
 namespace EvdeNor

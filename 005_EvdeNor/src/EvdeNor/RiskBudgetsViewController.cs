@@ -5,7 +5,6 @@ using BelteTroTypes;
 using WPA30Messaging;
 using WPA30Session;
 using EvdeNor.Datasets;
-using SoldaNor.Entities;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

@@ -18,6 +18,8 @@ using Message = WPA30Messaging.Message;
 
     public class RiskViewController : ViewController
     {
+        private static readonly log4net.ILog _log = log4net.LogManager.GetLogger(typeof(RiskViewController));
+
         private RiskDataSet m_RiskDataSet;
         private CorrelationsDataSet m_CorrelationsDataSet;
         protected TAssetRiskEstimates m_activeRiskType;

@@ -9,6 +9,7 @@ using BelteTroTypes;
 using SoldaNor;
 using WPA30Session;
 using WPA30Messaging;
+using Message = WPA30Messaging.Message;
 using EvdeNor.Datasets;
 using log4net;
 
@@ -20,6 +21,8 @@ namespace EvdeNor
     /// </summary>
     public class SelectAssetsViewController : ViewController
     {
+        private static readonly log4net.ILog s_log = log4net.LogManager.GetLogger(typeof(SelectAssetsViewController));
+
         private TimeSeriesDataSet m_TimeSeriesDataSet;
         private TimeSeriesDataSet m_SelectedAssetsDataSet;
         string m_timeSeriesXmlValidationErrors;

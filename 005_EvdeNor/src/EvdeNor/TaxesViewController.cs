@@ -17,6 +17,8 @@ namespace EvdeNor
     /// </summary>
     public class TaxesViewController : ViewController
     {
+        private static readonly log4net.ILog s_log = log4net.LogManager.GetLogger(typeof(TaxesViewController));
+
         /// <summary>
         /// When this is null, both sending and storing tax values do nothing.
         /// </summary>

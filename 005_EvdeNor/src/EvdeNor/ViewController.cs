@@ -23,7 +23,7 @@ namespace EvdeNor
 {
     public class ViewController : IViewController, IMessagingCallback
     {
-        private static readonly ILog log = LogManager.GetLogger(typeof(ViewController));
+        protected static readonly ILog log = LogManager.GetLogger(typeof(ViewController));
 
         private WeakReference m_SessionWeakReference;
         protected Dictionary<CallbackKeyStruct, List<ComponentCallbackStruct>> m_CallbackDictionary;
@@ -334,7 +334,7 @@ namespace EvdeNor
                                                  TExternalObserverObject externalObject,
                                                  Delegate actionCallbackFunction,
                                                  Delegate remoteObjectChangeFunction,
-                                                 Boolean isAbleToSend)
+                                                 Boolean isAbleToSend = true)
         {
             // The initiate-action entry and the observer entry are both populated for the same
             // element. The action entry comes first.

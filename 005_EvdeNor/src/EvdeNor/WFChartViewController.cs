@@ -137,7 +137,7 @@ namespace EvdeNor
             axis.NumericOptions.Format = NumericFormat.Percent;
             // The ProbabilityLevel preference sets how many decimal places the percent labels
             // show, so it has to convert to int.
-            axis.NumericOptions.Precision = (int)p.GetAppearancePreference(UserPreferences.TAppearancePreferences.ProbabilityLevel);
+            axis.NumericOptions.Precision = (int)p.GetAppearancePreference(UserPreferences.TAppearancePreferences.DecimalPlaces);
             axis.Range.AlwaysShowZeroLevel = false;
             axis.Range.Auto = true;
             axis.Range.SideMarginsEnabled = true;
@@ -165,7 +165,7 @@ namespace EvdeNor
 
             // The currency preference becomes a text prefix on each label, while the number itself
             // is formatted with no decimals.
-            axis.Label.BeginText = p.GetAppearancePreference(UserPreferences.TAppearancePreferences.Currency).ToString();
+            axis.Label.BeginText = p.GetAppearancePreference(UserPreferences.TAppearancePreferences.CurrencySymbol).ToString();
             axis.Label.TextColor = Color.Gray;
             axis.NumericOptions.Format = NumericFormat.Number;
             axis.NumericOptions.Precision = 0;

@@ -355,7 +355,7 @@ namespace EvdeNor
                 WFViewController.GetAvailableTimeSeriesGridCallback(control as GridControl,
                                                                     ref timeSeriesDataSet,
                                                                     m,
-                                                                    (bool)(Session.Preferences.GetSystemPreference(TSystemPreferences.kShowHiddenAssets)));
+                                                                    (bool)(Session.Preferences.GetSystemPreference(TSystemPreferences.ShowHiddenAssets)));
                 TimeSeriesDataSet = timeSeriesDataSet;
             }
         }

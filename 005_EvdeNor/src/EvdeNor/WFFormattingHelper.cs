@@ -16,8 +16,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraCharts;
 using EvdeNor.Datasets;
-using EvdeNor.Datasets.AssetsDataSetTableAdapters;
-using EvdeNor.Datasets.PortfoliosDataSetTableAdapters;
 
 
 namespace EvdeNor
@@ -114,22 +112,22 @@ namespace EvdeNor
             // Both branches use NumberedEdits as the precision. For example 3 gives "N3", or "p3"
             // when percent editing is on. The "N" format groups thousands, unlike the "F" format
             // used by BuildFormattingStrings.
-            string formatString = "N" + p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.NumberedEdits);
-            if (Convert.ToBoolean(p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.PercentEdits)))
+            string formatString = "N" + p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.DecimalPlaces);
+            if (Convert.ToBoolean(p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.UsePercentFormatting)))
             {
-                formatString = "p" + p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.NumberedEdits);
+                formatString = "p" + p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.DecimalPlaces);
             }
             return formatString;
         }
 
         public static string GetDecimalValueFormatString(WPA30Session.UserPreferences p)
         {
-            return "N" + p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.NumberedEdits);
+            return "N" + p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.DecimalPlaces);
         }
 
         public static string GetPercentValueFormatString(WPA30Session.UserPreferences p)
         {
-            return "p" + p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.NumberedEdits);
+            return "p" + p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.DecimalPlaces);
         }
 
         public static string GetCurrencyValueFormatString(WPA30Session.UserPreferences p)
@@ -157,7 +155,7 @@ namespace EvdeNor
 
 			// NumberedEdits must be convertible to an int. Every numeric format below appends it,
 			// so 2 gives "F2" or "p2".
-			int decimalPlaces = Convert.ToInt32(p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.NumberedEdits));
+			int decimalPlaces = Convert.ToInt32(p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.DecimalPlaces));
 
 			switch (displayMode)
 			{
@@ -165,7 +163,7 @@ namespace EvdeNor
 				// recurses. cellValue is not passed down, which is harmless because the percent
 				// and decimal branches do not use it.
 				case TDisplayMode.tdmSwitchable:
-					if ((bool)p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.PercentEdits))
+					if ((bool)p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.UsePercentFormatting))
 					{
 						BuildFormattingStrings(p, TDisplayMode.tdmPercent, out displayFormat, out editFormat, out editMask, out maskType);
 						return;
@@ -194,7 +192,7 @@ namespace EvdeNor
 					string cSymbol = "C";
 					// With the CurrencyDecimals preference off, plain "C" uses the culture's
 					// default number of currency decimals.
-					if ((bool)p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.CurrencyDecimals))
+					if ((bool)p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.ShowCurrencyDecimals))
 					{
 						cSymbol = "C2";
 					}
@@ -1111,7 +1109,7 @@ namespace EvdeNor
 		{
 			// This is a direct cast, so NumberedEdits must be stored as a boxed int here, whereas
 			// other methods use Convert.ToInt32.
-			int numDecimals = ((int)p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.NumberedEdits));
+			int numDecimals = ((int)p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.DecimalPlaces));
 			string editMask = "F" + numDecimals;
 
 			switch (displayMode)                                                                         
@@ -1311,7 +1309,7 @@ namespace EvdeNor
 		{
 			series.TopNOptions.Mode = TopNMode.Count;
 			// Pie slices beyond the preference count are grouped into a single "Others" slice.
-			series.TopNOptions.Count = Convert.ToInt32(session.Preferences.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.MaximumLabelsOnPieChart));
+			series.TopNOptions.Count = Convert.ToInt32(session.Preferences.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.NumberOfAssetsToShow));
 			series.TopNOptions.ShowOthers = true;
 			series.TopNOptions.Enabled = true;
 		}

@@ -297,7 +297,7 @@ namespace EvdeNor
 				// Percentage.
 				var mode = TDisplayMode.Percentage2;
 
-				if (m.ParameterID == (int)TScenarioParameterID.WF_FullScale_HorizonYield)
+				if (m.ParameterID == TScenarioParameterID.WF_FullScale_HorizonYield)
 				{
 					mode = TDisplayMode.ePercentage;
 				}
@@ -520,7 +520,7 @@ namespace EvdeNor
 					{
 						case TPortfolioAttributeType.Blank:
 						case TPortfolioAttributeType.YieldDispersion:
-							var precision = (int) Session.Preferences.GetAppearancePreference(TAppearancePreferences.Number_Precision);
+							var precision = (int) Session.Preferences.GetAppearancePreference(TAppearancePreferences.DecimalPlaces);
 							// Blank and YieldDispersion get at least four decimals whatever the
 							// precision preference says, e.g. a preference of 2 gives "N4" and a
 							// preference of 6 gives "N6".

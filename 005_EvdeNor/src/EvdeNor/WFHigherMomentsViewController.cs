@@ -311,7 +311,7 @@ namespace EvdeNor
                         WFFormattingHelper.FormatGridColumn(geometricMeanColumn, m_Session.Preferences, TDisplayMode.kMean, true, false);
 
                         // Geometric Mean is treated specially, because we are using 4 decimals minimum
-                        int preferredDecimalPlaces = (int)Session.Preferences.GetAppearancePreference(TAppearancePreferences.kNumberOfDecimalPointsDisplayed);
+                        int preferredDecimalPlaces = (int)Session.Preferences.GetAppearancePreference(TAppearancePreferences.DecimalPlaces);
                         geometricMeanColumn.DisplayFormat.FormatType = FormatType.Numeric;
                         // Geometric mean always shows at least 4 decimals. With a preference of 2
                         // the format is N4, and with a preference of 6 it is N6.
@@ -709,7 +709,7 @@ namespace EvdeNor
                     xyd.AxisX.Range.MaxValue = maxPoint;
 
                     // Set up axis such that the analytical and emprirical distributions have the same format
-                    if ((bool)(Session.Preferences.GetAppearancePreference(TAppearancePreferences.kDisplayAsPercentage)))
+                    if ((bool)(Session.Preferences.GetAppearancePreference(TAppearancePreferences.UsePercentFormatting)))
                     {
                         // In percent mode the precision is fixed at 0. Otherwise it follows the
                         // preferred number of decimals.
@@ -718,7 +718,7 @@ namespace EvdeNor
                     }
                     else
                     {
-                        xyd.AxisX.NumericOptions.Precision = (int)Session.Preferences.GetAppearancePreference(TAppearancePreferences.kNumberOfDecimalPointsDisplayed);
+                        xyd.AxisX.NumericOptions.Precision = (int)Session.Preferences.GetAppearancePreference(TAppearancePreferences.DecimalPlaces);
                         xyd.AxisX.NumericOptions.Format = DevExpress.XtraCharts.NumericFormat.FixedPoint;
                     }
                 }

@@ -120,7 +120,7 @@ namespace EvdeNor
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.FormTitle, TMessageSubject.Scenario, TMessageAction.Retrieve, TScenarioParameterID.CaseFileName, GetCaseFileNameForFormCallback, OnScenarioVariableExternalObjectChange);
 			// The dirty marker is registered separately from the title text; it only appends or
 			// strips the trailing "*".
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.FormTitleDirty, TMessageSubject.Scenario, TMessageAction.Retrieve, TScenarioParameterID.CaseFileDirty, GetCaseFileDirtyForFormCallback, new OnScenarioVariableExternalObjectChangeMessage(OnScenarioVariableExternalObjectChange));
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.FormTitleDirty, TMessageSubject.Scenario, TMessageAction.Retrieve, TScenarioParameterID.CaseFileDirty, GetCaseFileDirtyForFormCallback, new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
 
 			// Additional GUI controls that need to be initiatlized such the the ViewController pupulates the datasets so we can bind to them

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using WPA30Messaging;
+using Message = WPA30Messaging.Message;
 using BelteTroTypes;
 using WPA30Session;
 using EvdeNor.Datasets;
@@ -41,33 +42,33 @@ namespace EvdeNor
 		{
 			// Registers the GUI element callbacks: the scenario variable triggers the asset
 			// request, the asset list builds the grid, and weight and create replies update it.
-			m_CommonViewController.PopulateScenarioDictionary( Guis.FIRST_GEN_MARKET_PORTFOLIOS_GRID,
+			m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.WFMarket_MarketPortfolioID,
                 TMessageSubject.ScenarioVariable, TMessageAction.INITIATE, TScenarioParameterID.GENERIC_PARAMETER_4,
                 new ScenarioCallbackDelegate(GetMarketPortfolioIdCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 			
-			m_CommonViewController.PopulateInitiateActionDictionary( Guis.FIRST_GEN_MARKET_PORTFOLIOS_ASSET_NAMES,
+			m_CommonViewController.PopulateInitiateActionDictionary( TGUIElementID.WFMarket_SelectedAssets,
 			TMessageSubject.ASSET_LIST, TMessageAction.INITIATE, 
 			new BundledMessageCallbackDelegate(GetSelectedAssetsAndMarketPortfolioIdGridCallback), true);
 
-			m_CommonViewController.PopulateObserverDictionary( Guis.FIRST_GEN_MARKET_PORTFOLIOS_ASSET_NAMES,
+			m_CommonViewController.PopulateObserverDictionary( TGUIElementID.WFMarket_SelectedAssets,
                 TExternalObserverObject.FIRST_GEN_SELECTED_ASSETS,
                 new OnExternalObjectChangeCallbackDelegate(OnExternalSelectedAssetsChange), true);
 
-			m_CommonViewController.PopulateInitiateActionDictionary( Guis.FIRST_GEN_MARKET_PORTFOLIOS_WEIGHTS_GRID,
+			m_CommonViewController.PopulateInitiateActionDictionary( TGUIElementID.WFMarket_MarketPortfolioAssetWeight,
                 TMessageSubject.PORTFOLIO_ASSET_WEIGHT, TMessageAction.INITIATE, 
                 new BaseCallbackDelegate(GetMarketPortfolioAssetWeightCallback), true);
 
 
-			m_CommonViewController.PopulateObserverDictionary(Guis.FIRST_GEN_MARKET_PORTFOLIOS_WEIGHTS_GRID,
+			m_CommonViewController.PopulateObserverDictionary(TGUIElementID.WFMarket_MarketPortfolioAssetWeight,
                 TExternalObserverObject.MARKET, 
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), true);
 
-			m_CommonViewController.PopulateInitiateActionDictionary( Guis.FIRST_GEN_SELECTOR_CREATE_MARKET_PORTFOLIO,
+			m_CommonViewController.PopulateInitiateActionDictionary( TGUIElementID.WFMarket_MarketPortfolioCreated,
 			TMessageSubject.Portfolio, TMessageAction.Create,
 			new PortfoliosCallbackDelegate(CreateMarketPortfolioCallback),false);
 
-			m_CommonViewController.PopulateObserverDictionary(Guis.FIRST_GEN_SELECTOR_CREATE_MARKET_PORTFOLIO,
+			m_CommonViewController.PopulateObserverDictionary(TGUIElementID.WFMarket_MarketPortfolioCreated,
                TExternalObserverObject.MARKET,
                new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), false);
 
@@ -79,8 +80,8 @@ namespace EvdeNor
 		{
 			// Starts the chain: scenario variable, then assets and ID, then one weight request per
 			// asset.
-			m_CommonViewController.InitiateScenarioVariableGUIElementAction( Guis.FIRST_GEN_MARKET_PORTFOLIOS_GRID, 
-				m_GUIElementControlDictionary[Guis.FIRST_GEN_MARKET_PORTFOLIOS_GRID]);
+			m_CommonViewController.InitiateScenarioVariableGUIElementAction( TGUIElementID.WFMarket_MarketPortfolioID, 
+				m_GUIElementControlDictionary[TGUIElementID.WFMarket_MarketPortfolioID]);
 		}
 
 		#endregion 
@@ -88,7 +89,7 @@ namespace EvdeNor
 
 		private void GetMarketPortfolioIdCallback(object control, IScenarioVariableMessage m)
 		{
-			RequestSelectedAssetsAndMarketPortfolioId(Guis.FIRST_GEN_MARKET_PORTFOLIOS_ASSET_NAMES);
+			RequestSelectedAssetsAndMarketPortfolioId(TGUIElementID.WFMarket_SelectedAssets);
 		}
 
 		private void GetSelectedAssetsAndMarketPortfolioIdGridCallback(object control, IBundledMessage bundle)
@@ -163,7 +164,7 @@ namespace EvdeNor
 					// GetMarketPortfolioAssetWeightCallback, in whatever order replies come.
 					foreach(string assetID in msg.AssetNames)
 					{
-						GetPortfolioAssetWeight(portfolioID, assetID, Guis.FIRST_GEN_MARKET_PORTFOLIOS_WEIGHTS_GRID);
+						GetPortfolioAssetWeight(portfolioID, assetID, TGUIElementID.WFMarket_MarketPortfolioAssetWeight);
 					}
 				}
 			}
@@ -207,9 +208,9 @@ namespace EvdeNor
 				// Weights are stored under the new ID before it becomes the active scenario
 				// setting, so views reloading on that change can find them.
 				SetMarketPortfolioWeights(portfolioID);
-				SetScenarioVariable(TScenarioParameterID.GENERIC_PARAMETER_4, Guis.MAINFORM,portfolioID);
+				SetScenarioVariable(TScenarioParameterID.GENERIC_PARAMETER_4, TGUIElementID.Form_MainForm,portfolioID);
 				// GENERIC_PARAMETER_5 is reset to false once the new portfolio is active.
-				SetScenarioVariable(TScenarioParameterID.GENERIC_PARAMETER_5, Guis.MAINFORM,false);
+				SetScenarioVariable(TScenarioParameterID.GENERIC_PARAMETER_5, TGUIElementID.Form_MainForm,false);
 			}
 		}
 
@@ -230,7 +231,7 @@ namespace EvdeNor
 
 		public void OnExternalSelectedAssetsChange(object control, OnExternalObjectChangeMessage m)
 		{
-			RequestSelectedAssetsAndMarketPortfolioId(Guis.FIRST_GEN_MARKET_PORTFOLIOS_ASSET_NAMES);
+			RequestSelectedAssetsAndMarketPortfolioId(TGUIElementID.WFMarket_SelectedAssets);
 		}
 
 		#endregion 

@@ -40,7 +40,7 @@ namespace EvdeNor
             PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimization, TMessageSubject.mstPortfolio, TMessageAction.mactSelect, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfoliosListBoxCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObserverChange), true);
             PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationPortfolioAttributes, TMessageSubject.mstPortfolioAttribute, TMessageAction.mactSelect, TExternalObserverObject.eoPortfolioAttribute,
-                new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForAttributesGridCallback), new EvdeNor.OnPortfolioAttributesExternalObjectChangeMessage(OnPortfolioAttributesExternalObjectChange), false);
+                new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForAttributesGridCallback), OnPortfolioAttributesExternalObjectChange, false);
             PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationConstraints, TMessageSubject.mstMinMaxConstraints, TMessageAction.mactSelect, TExternalObserverObject.eoMinMaxConstraints,
                 new EvdeNor.MinMaxConstraintsCallbackDelegate(GetMinMaxConstraintsCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), true);
             // The weights grid shares the portfolio subject with the list box. Its external change
@@ -55,7 +55,7 @@ namespace EvdeNor
             PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioChart, TMessageSubject.mstPortfolio, TMessageAction.mactSelect, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfoliosForChartCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnEFPortfoliosExternalObserverChange), true);
             PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioAttributes, TMessageSubject.mstPortfolioAttribute, TMessageAction.mactSelect, TExternalObserverObject.eoPortfolioAttribute,
-                new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForChartCallback), new EvdeNor.OnPortfolioAttributesExternalObjectChangeMessage(OnEFPortfolioAttributesExternalObserverChange), false);
+                new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForChartCallback), OnEFPortfolioAttributesExternalObserverChange, false);
             PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationSave, TMessageSubject.mstPortfolio, TMessageAction.Save, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(SaveOptimalPortfolioCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(DummyOnExternalObjectChange), true);
             PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationClear, TMessageSubject.mstPortfolio, TMessageAction.Clear, TExternalObserverObject.eoPortfolioOptimization,
@@ -510,7 +510,7 @@ namespace EvdeNor
 
                     if (selectedPortfolio != null)
                     {
-                        XmlDocument portfolioReturnDoc = selectedPortfolio.EfficientFrontier;
+                        bool isEfficientFrontier = selectedPortfolio.EfficientFrontier;
                     }
 
                     WFFormattingHelper.ShowGridColumn(gridView, PortfolioOptimizationDataSet.AssetWeightsConstraints.WeightColumn.ColumnName,

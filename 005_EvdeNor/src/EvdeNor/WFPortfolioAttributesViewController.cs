@@ -15,8 +15,6 @@ using Janus.Windows.UI.Dock;
 using EvdeNor.Datasets;
 using DevExpress.XtraCharts;
 using Janus.Windows.UI.Tab;
-using EvdeNor.Datasets.PortfoliosDataSetTableAdapters;
-using EvdeNor.Datasets.PortfolioAttributesDataSetTableAdapters;
 using DevExpress.XtraTreeList;
 
 namespace EvdeNor

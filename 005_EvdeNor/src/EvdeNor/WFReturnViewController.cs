@@ -67,7 +67,7 @@ namespace EvdeNor
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.ReturnEstimateGridView, TExternalObserverObject.ReturnEstimate, new OnExternalObjectChangeCallbackDelegate(OnReturnEstimatesGridExternalObjectChange), false);
 
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.AssetBetaGridView, TMessageSubject.TAssetAttributes, TMessageAction.mactSelect, new AssetAttributeCallbackDelegate(GetAssetBetaCallback), false);
-            m_CommonViewController.PopulateObserverDictionary(TGUIElementID.AssetBetaGridView, TExternalObserverObject.AssetAttributeValue, new OnAssetAttributesExternalObjectChangeMessage(OnAssetBetaExternalObjectChange), false);
+            m_CommonViewController.PopulateObserverDictionary(TGUIElementID.AssetBetaGridView, TExternalObserverObject.AssetAttributeValue, OnAssetBetaExternalObjectChange, false);
 
             // Three controls share ActiveReturnType: the grid, the list box and the tab control.
             // Each gets its own callback, so one scenario value updates all three views.
@@ -339,7 +339,7 @@ namespace EvdeNor
             if (m.Successful)
             {
                 ComboBoxEdit combo = control as ComboBoxEdit;
-                if (m.EnumIntValue == (int)TMLECalculation.Rolling)
+                if (m.EnumIntValue == (int)THistoricalEstimationType.Rolling)
                 {
                     combo.Enabled = true;
                 }

@@ -13,12 +13,6 @@ using BelteTroTypes;
 using BelteTro;
 using WPA30Session;
 using EvdeNor.Datasets;
-using EvdeNor.Services.Formatting;
-using EvdeNor.Services.Shared.ViewFrames;
-using EvdeNor.Services.Shared.ViewFrames.Messages;
-using EvdeNor.Services.Shared.ViewFrames.Messages.Base;
-using EvdeNor.Services.Shared.Utilities;
-using EvdeNor.Services.Shared.DataSetObjects;
 #endregion
 
 namespace EvdeNor

@@ -794,10 +794,10 @@ namespace EvdeNor
 
                 switch (enumInt)
                 {
-                    case (int)TOperator.GreaterThanOrEqual:
+                    case (int)TOperators.GreaterThanOrEqual:
                         operatorString = ">=";
                         break;
-                    case (int)TOperator.LessThanOrEqual:
+                    case (int)TOperators.LessThanOrEqual:
                         operatorString = "<=";
                         break;
                     // An unknown operator value selects an empty string, which leaves the combo
@@ -824,10 +824,10 @@ namespace EvdeNor
 
                 switch (enumInt)
                 {
-                    case (int)TRecessionThresholdType.Percentage:
+                    case (int)TSeriesThresholdType.PercentReturns:
                         operatorString = "Percent Returns";
                         break;
-                    case (int)TRecessionThresholdType.StandardDeviation:
+                    case (int)TSeriesThresholdType.StandardDeviation:
                         operatorString = "Standard Deviation";
                         break;
                     default:
@@ -865,10 +865,10 @@ namespace EvdeNor
 
                 switch (enumInt)
                 {
-                    case (int)TRecessionThresholdType.Percentage:
+                    case (int)TSeriesThresholdType.PercentReturns:
                         WFFormattingHelper.FormatSpinEdit(sEditor, m_Session.Preferences, TDisplayMode.Switchable);
                         break;
-                    case (int)TRecessionThresholdType.StandardDeviation:
+                    case (int)TSeriesThresholdType.StandardDeviation:
                         WFFormattingHelper.FormatSpinEdit(sEditor, m_Session.Preferences, TDisplayMode.Decimal);
                         break;
                     default:
@@ -1088,7 +1088,7 @@ namespace EvdeNor
                 ComboBoxEdit combobox = control as ComboBoxEdit;
 
                 // The rolling frequency combo is enabled only for rolling estimates.
-                if (m.EnumIntValue == (int)TVolatilityEstimatesType.Rolling)
+                if (m.EnumIntValue == (int)THistoricalEstimationType.Rolling)
                 {
                     combobox.Enabled = true;                    
                 }

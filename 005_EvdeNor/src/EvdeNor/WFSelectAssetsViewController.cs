@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using EvdeNor.CommonWidgets;
 using System.Data;
 using WPA30Session;
 
@@ -21,7 +20,6 @@ using System.Windows.Forms;
 using Janus.Windows.UI.Dock;
 using DevExpress.XtraGrid.Views.Base;
 
-using EvdeNor.GUIElements;
 
 namespace EvdeNor
 {
@@ -216,7 +214,7 @@ namespace EvdeNor
                 // as an error, but the grid update done by the helper stands.
                 if (alert.Length > 0)
                 {
-                    Session.AlertHandler(TAlertTypes.ERROR, alert);
+                    Session.AlertHandler(TAlertTypes.ERROR, new string[] { alert });
                 }
             }
         }
@@ -254,7 +252,7 @@ namespace EvdeNor
             {
                 // Each message position can match several rows in the available set, and each
                 // match adds its own asset row. Those rows then share the same Order value.
-                DataRow[] drs = GetTimeSeriesRows(m.TimeSeriesNames[index], m.TimeSeriesSources[index].ToString());
+                var drs = GetTimeSeriesRows(m.TimeSeriesNames[index], m.TimeSeriesSources[index].ToString());
                 foreach(DataRow row in drs )
                 {
                     var assetRow = (EvdeNor.Datasets.TimeSeriesDataSet.TimeSeriesRow)SelectedAssetsDataSet.TimeSeries.NewRow();
@@ -275,7 +273,7 @@ namespace EvdeNor
                     // With duplicates disallowed, the source row is flagged Selected. The
                     // available grid filter ([Selected] = false) then hides it, so it cannot be
                     // picked twice.
-                    if ((bool)m_Session.Preferences.GetSystemPreference(UserPreferences.TSystemPreferences.AllowDuplicateSelection) == false)
+                    if ((bool)m_Session.Preferences.GetSystemPreference(UserPreferences.TSystemPreferences.AllowDuplicateAssets) == false)
                     {
                         row[TimeSeriesDataSet.TimeSeries.SelectedColumn.ColumnName] = true;
                     }

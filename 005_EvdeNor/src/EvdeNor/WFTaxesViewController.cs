@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using WPA30Messaging;
 using EvdeNor.Datasets;
 using DevExpress.XtraGrid.Views.Base;
-using EvdeNor.Properties;
 
 namespace EvdeNor
 {

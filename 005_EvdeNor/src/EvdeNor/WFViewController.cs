@@ -51,7 +51,7 @@ namespace EvdeNor
 	/// in progress, Tag is non-null only for that span, so anything reading Tag can tell a value
 	/// set here from a user edit.
 	/// </summary>
-	public static class WFViewController
+	public static partial class WFViewController
 	{
 		/// <summary>
 		/// Callback for BarStaticItem objects on the Ribbon

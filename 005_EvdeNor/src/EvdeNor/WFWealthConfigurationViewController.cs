@@ -185,7 +185,7 @@ namespace EvdeNor
                             switch( mode ) 
                             {
                                 case TDisplayMode.ePercentage:
-                                    if( ((bool)Session.Preferences.GetAppearancePreference( UserPreferences.TAppearancePreferences.XPercent100Basis )) == true )
+                                    if( ((bool)Session.Preferences.GetAppearancePreference( UserPreferences.TAppearancePreferences.UsePercentFormatting )) == true )
                                     {
                                         dVal /= 100;
                                     }

@@ -12,6 +12,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 using WPA30Session;
 using WPA30Messaging;
+using Message = WPA30Messaging.Message;
 using BelteTroTypes;
 
 namespace EvdeNor

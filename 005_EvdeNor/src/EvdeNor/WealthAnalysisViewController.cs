@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 
 using Oli.Utilities;
-using Log4NetProvider;
 
 using WPA30Session;
 using BelteTroTypes;
@@ -34,6 +33,8 @@ namespace EvdeNor
     /// </summary>
     public class WealthAnalysisViewController : ViewController
     {
+        private static readonly log4net.ILog Log = log4net.LogManager.GetLogger(typeof(WealthAnalysisViewController));
+
         private WealthAnalysisDataSet m_wealthAnalysisDataSet;
         private WealthConfigurationDataSet m_wealthConfigDataSet;
         private CashFlowRules m_cashFlowRules;
@@ -702,7 +703,7 @@ namespace EvdeNor
             // with 4 selected and 2 new, the count is 6 and nothing changes.
             if (currentAndNewSelectedPortfolios.Collection.Count > maximumNumberOfSelectedPortfolios)
             {
-                Session.AlertHandler(TAlertTypes.WealthAnalysisSelectdPortfoliosReachedMaximum, maximumNumberOfSelectedPortfolios.ToString());
+                Session.AlertHandler(TAlertTypes.WealthAnalysisSelectdPortfoliosReachedMaximum, new string[] { maximumNumberOfSelectedPortfolios.ToString() });
             }
             else
             {

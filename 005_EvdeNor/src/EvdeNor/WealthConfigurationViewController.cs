@@ -26,6 +26,8 @@ namespace EvdeNor
     /// </summary>
     public class WealthConfigurationViewController : ViewController
     {
+        private static readonly log4net.ILog Log = log4net.LogManager.GetLogger(typeof(WealthConfigurationViewController));
+
         #region Private Variables
         private WealthConfigurationDataSet m_wealthConfigurationDataSet;
         private CashFlowRules m_cashFlowRules;
@@ -990,7 +992,7 @@ namespace EvdeNor
                                 switch (displayMode)
                                 {
                                     case TDisplayMode.Percentagedout:
-                                        if ((bool)Session.Preferences.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.PercentageValueMode))
+                                        if ((bool)Session.Preferences.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.UsePercentFormatting))
                                         {
                                             value = value / 100d;
                                         }

@@ -33,7 +33,7 @@ namespace EvdeNor.Datasets {
         public partial class AssetWeightsConstraintsDataTable : TypedTable<AssetWeightsConstraintsRow> {
             
             public AssetWeightsConstraintsDataTable() : base("AssetWeightsConstraints", b => new AssetWeightsConstraintsRow(b)) {
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.Columns.Add("SeriesName", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
                 this.Columns.Add("Min", typeof(double));
@@ -56,7 +56,7 @@ namespace EvdeNor.Datasets {
             public AssetWeightsConstraintsRow NewAssetWeightsConstraintsRow() { return (AssetWeightsConstraintsRow)this.NewRow(); }
             public void AddAssetWeightsConstraintsRow(AssetWeightsConstraintsRow row) { this.Rows.Add(row); }
             public void RemoveAssetWeightsConstraintsRow(AssetWeightsConstraintsRow row) { this.Rows.Remove(row); }
-            public AssetWeightsConstraintsRow AddAssetWeightsConstraintsRow(int order, string seriesName, string displayName, double min, double max, double weight, double transactionCost) {
+            public AssetWeightsConstraintsRow AddAssetWeightsConstraintsRow(decimal order, string seriesName, string displayName, double min, double max, double weight, double transactionCost) {
                 AssetWeightsConstraintsRow row = this.NewAssetWeightsConstraintsRow();
                 row["Order"] = order;
                 row["SeriesName"] = seriesName;
@@ -75,7 +75,7 @@ namespace EvdeNor.Datasets {
             
             internal AssetWeightsConstraintsRow(DataRowBuilder rb) : base(rb) { }
             
-            public int Order { get { return TypedTable<AssetWeightsConstraintsRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<AssetWeightsConstraintsRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
             public string SeriesName { get { return TypedTable<AssetWeightsConstraintsRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
             public string DisplayName { get { return TypedTable<AssetWeightsConstraintsRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
             public double Min { get { return TypedTable<AssetWeightsConstraintsRow>.Get<double>(this, "Min"); } set { this["Min"] = value; } }
@@ -88,7 +88,7 @@ namespace EvdeNor.Datasets {
         public partial class AssetsForGroupsDataTable : TypedTable<AssetsForGroupsRow> {
             
             public AssetsForGroupsDataTable() : base("AssetsForGroups", b => new AssetsForGroupsRow(b)) {
-                this.Columns.Add("GroupID", typeof(int));
+                this.Columns.Add("GroupID", typeof(long));
                 this.Columns.Add("AssetID", typeof(string));
                 this.Columns.Add("AssetDisplayName", typeof(string));
                 this.Columns.Add("Selected", typeof(bool));
@@ -110,7 +110,7 @@ namespace EvdeNor.Datasets {
             
             internal AssetsForGroupsRow(DataRowBuilder rb) : base(rb) { }
             
-            public int GroupID { get { return TypedTable<AssetsForGroupsRow>.Get<int>(this, "GroupID"); } set { this["GroupID"] = value; } }
+            public long GroupID { get { return TypedTable<AssetsForGroupsRow>.Get<long>(this, "GroupID"); } set { this["GroupID"] = value; } }
             public string AssetID { get { return TypedTable<AssetsForGroupsRow>.Get<string>(this, "AssetID"); } set { this["AssetID"] = value; } }
             public string AssetDisplayName { get { return TypedTable<AssetsForGroupsRow>.Get<string>(this, "AssetDisplayName"); } set { this["AssetDisplayName"] = value; } }
             public bool Selected { get { return TypedTable<AssetsForGroupsRow>.Get<bool>(this, "Selected"); } set { this["Selected"] = value; } }
@@ -145,11 +145,11 @@ namespace EvdeNor.Datasets {
         public partial class GroupsDataTable : TypedTable<GroupsRow> {
             
             public GroupsDataTable() : base("Groups", b => new GroupsRow(b)) {
-                this.Columns.Add("GroupID", typeof(int));
+                this.Columns.Add("GroupID", typeof(long));
                 this.Columns.Add("Name", typeof(string));
-                this.Columns.Add("Assets", typeof(string));
-                this.Columns.Add("SelectedAssets", typeof(string));
-                this.Columns.Add("Weights", typeof(string));
+                this.Columns.Add("Assets", typeof(string[]));
+                this.Columns.Add("SelectedAssets", typeof(bool[]));
+                this.Columns.Add("Weights", typeof(double[]));
                 this.PrimaryKey = new DataColumn[] { this.Columns["GroupID"] };
             }
             
@@ -162,18 +162,18 @@ namespace EvdeNor.Datasets {
             public GroupsRow NewGroupsRow() { return (GroupsRow)this.NewRow(); }
             public void AddGroupsRow(GroupsRow row) { this.Rows.Add(row); }
             public void RemoveGroupsRow(GroupsRow row) { this.Rows.Remove(row); }
-            public GroupsRow FindByGroupID(int groupID) { return (GroupsRow)this.Rows.Find(new object[] { groupID }); }
+            public GroupsRow FindByGroupID(long groupID) { return (GroupsRow)this.Rows.Find(new object[] { groupID }); }
         }
         
         public partial class GroupsRow : DataRow {
             
             internal GroupsRow(DataRowBuilder rb) : base(rb) { }
             
-            public int GroupID { get { return TypedTable<GroupsRow>.Get<int>(this, "GroupID"); } set { this["GroupID"] = value; } }
+            public long GroupID { get { return TypedTable<GroupsRow>.Get<long>(this, "GroupID"); } set { this["GroupID"] = value; } }
             public string Name { get { return TypedTable<GroupsRow>.Get<string>(this, "Name"); } set { this["Name"] = value; } }
-            public string Assets { get { return TypedTable<GroupsRow>.Get<string>(this, "Assets"); } set { this["Assets"] = value; } }
-            public string SelectedAssets { get { return TypedTable<GroupsRow>.Get<string>(this, "SelectedAssets"); } set { this["SelectedAssets"] = value; } }
-            public string Weights { get { return TypedTable<GroupsRow>.Get<string>(this, "Weights"); } set { this["Weights"] = value; } }
+            public string[] Assets { get { return TypedTable<GroupsRow>.Get<string[]>(this, "Assets"); } set { this["Assets"] = value; } }
+            public bool[] SelectedAssets { get { return TypedTable<GroupsRow>.Get<bool[]>(this, "SelectedAssets"); } set { this["SelectedAssets"] = value; } }
+            public double[] Weights { get { return TypedTable<GroupsRow>.Get<double[]>(this, "Weights"); } set { this["Weights"] = value; } }
         }
         
         public partial class ConstraintsDataTable : TypedTable<ConstraintsRow> {
@@ -183,13 +183,13 @@ namespace EvdeNor.Datasets {
                 this.Columns.Add("Name", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
                 this.Columns.Add("Description", typeof(string));
-                this.Columns.Add("ConstraintType", typeof(string));
-                this.Columns.Add("ActsOn", typeof(string));
-                this.Columns.Add("ActsOnTwo", typeof(string));
-                this.Columns.Add("Operator", typeof(string));
+                this.Columns.Add("ConstraintType", typeof(int));
+                this.Columns.Add("ActsOn", typeof(object));
+                this.Columns.Add("ActsOnTwo", typeof(object));
+                this.Columns.Add("Operator", typeof(int));
                 this.Columns.Add("Value", typeof(double));
-                this.Columns.Add("ValueType", typeof(string));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("ValueType", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.Columns.Add("AssetID", typeof(string));
                 this.Columns.Add("AssetDisplayName", typeof(string));
                 this.Columns.Add("SeriesName", typeof(string));
@@ -237,13 +237,13 @@ namespace EvdeNor.Datasets {
             public string Name { get { return TypedTable<ConstraintsRow>.Get<string>(this, "Name"); } set { this["Name"] = value; } }
             public string DisplayName { get { return TypedTable<ConstraintsRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
             public string Description { get { return TypedTable<ConstraintsRow>.Get<string>(this, "Description"); } set { this["Description"] = value; } }
-            public string ConstraintType { get { return TypedTable<ConstraintsRow>.Get<string>(this, "ConstraintType"); } set { this["ConstraintType"] = value; } }
-            public string ActsOn { get { return TypedTable<ConstraintsRow>.Get<string>(this, "ActsOn"); } set { this["ActsOn"] = value; } }
-            public string ActsOnTwo { get { return TypedTable<ConstraintsRow>.Get<string>(this, "ActsOnTwo"); } set { this["ActsOnTwo"] = value; } }
-            public string Operator { get { return TypedTable<ConstraintsRow>.Get<string>(this, "Operator"); } set { this["Operator"] = value; } }
+            public int ConstraintType { get { return TypedTable<ConstraintsRow>.Get<int>(this, "ConstraintType"); } set { this["ConstraintType"] = value; } }
+            public object ActsOn { get { return TypedTable<ConstraintsRow>.Get<object>(this, "ActsOn"); } set { this["ActsOn"] = value; } }
+            public object ActsOnTwo { get { return TypedTable<ConstraintsRow>.Get<object>(this, "ActsOnTwo"); } set { this["ActsOnTwo"] = value; } }
+            public int Operator { get { return TypedTable<ConstraintsRow>.Get<int>(this, "Operator"); } set { this["Operator"] = value; } }
             public double Value { get { return TypedTable<ConstraintsRow>.Get<double>(this, "Value"); } set { this["Value"] = value; } }
-            public string ValueType { get { return TypedTable<ConstraintsRow>.Get<string>(this, "ValueType"); } set { this["ValueType"] = value; } }
-            public int Order { get { return TypedTable<ConstraintsRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public int ValueType { get { return TypedTable<ConstraintsRow>.Get<int>(this, "ValueType"); } set { this["ValueType"] = value; } }
+            public decimal Order { get { return TypedTable<ConstraintsRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
             public string AssetID { get { return TypedTable<ConstraintsRow>.Get<string>(this, "AssetID"); } set { this["AssetID"] = value; } }
             public string AssetDisplayName { get { return TypedTable<ConstraintsRow>.Get<string>(this, "AssetDisplayName"); } set { this["AssetDisplayName"] = value; } }
             public string SeriesName { get { return TypedTable<ConstraintsRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
@@ -259,7 +259,7 @@ namespace EvdeNor.Datasets {
             
             public ParametersDataTable() : base("Parameters", b => new ParametersRow(b)) {
                 this.Columns.Add("ParameterLabel", typeof(string));
-                this.Columns.Add("ParameterType", typeof(string));
+                this.Columns.Add("ParameterType", typeof(object));
                 this.Columns.Add("ParameterValue", typeof(object));
             }
             
@@ -277,7 +277,7 @@ namespace EvdeNor.Datasets {
             internal ParametersRow(DataRowBuilder rb) : base(rb) { }
             
             public string ParameterLabel { get { return TypedTable<ParametersRow>.Get<string>(this, "ParameterLabel"); } set { this["ParameterLabel"] = value; } }
-            public string ParameterType { get { return TypedTable<ParametersRow>.Get<string>(this, "ParameterType"); } set { this["ParameterType"] = value; } }
+            public object ParameterType { get { return TypedTable<ParametersRow>.Get<object>(this, "ParameterType"); } set { this["ParameterType"] = value; } }
             public object ParameterValue { get { return TypedTable<ParametersRow>.Get<object>(this, "ParameterValue"); } set { this["ParameterValue"] = value; } }
         }
         

@@ -21,7 +21,7 @@ namespace EvdeNor.Datasets {
         public partial class QuickSummaryTableDataTable : TypedTable<QuickSummaryTableRow> {
             
             public QuickSummaryTableDataTable() : base("QuickSummaryTable", b => new QuickSummaryTableRow(b)) {
-                this.Columns.Add("CallbackID", typeof(int));
+                this.Columns.Add("CallbackID", typeof(string));
                 this.Columns.Add("Label", typeof(string));
                 this.Columns.Add("Value", typeof(string));
                 this.Columns.Add("Show", typeof(bool));
@@ -41,7 +41,7 @@ namespace EvdeNor.Datasets {
             
             internal QuickSummaryTableRow(DataRowBuilder rb) : base(rb) { }
             
-            public int CallbackID { get { return TypedTable<QuickSummaryTableRow>.Get<int>(this, "CallbackID"); } set { this["CallbackID"] = value; } }
+            public string CallbackID { get { return TypedTable<QuickSummaryTableRow>.Get<string>(this, "CallbackID"); } set { this["CallbackID"] = value; } }
             public string Label { get { return TypedTable<QuickSummaryTableRow>.Get<string>(this, "Label"); } set { this["Label"] = value; } }
             public string Value { get { return TypedTable<QuickSummaryTableRow>.Get<string>(this, "Value"); } set { this["Value"] = value; } }
             public bool Show { get { return TypedTable<QuickSummaryTableRow>.Get<bool>(this, "Show"); } set { this["Show"] = value; } }

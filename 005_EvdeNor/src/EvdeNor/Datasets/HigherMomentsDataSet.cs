@@ -55,9 +55,9 @@ namespace EvdeNor.Datasets {
         public partial class DistributionMetricsDataTable : TypedTable<DistributionMetricsRow> {
             
             public DistributionMetricsDataTable() : base("DistributionMetrics", b => new DistributionMetricsRow(b)) {
-                this.Columns.Add("Attribute", typeof(int));
+                this.Columns.Add("Attribute", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.Columns.Add("SeriesName", typeof(string));
                 this.Columns.Add("Value", typeof(double));
             }
@@ -77,9 +77,9 @@ namespace EvdeNor.Datasets {
             
             internal DistributionMetricsRow(DataRowBuilder rb) : base(rb) { }
             
-            public int Attribute { get { return TypedTable<DistributionMetricsRow>.Get<int>(this, "Attribute"); } set { this["Attribute"] = value; } }
+            public string Attribute { get { return TypedTable<DistributionMetricsRow>.Get<string>(this, "Attribute"); } set { this["Attribute"] = value; } }
             public string DisplayName { get { return TypedTable<DistributionMetricsRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
-            public int Order { get { return TypedTable<DistributionMetricsRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<DistributionMetricsRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
             public string SeriesName { get { return TypedTable<DistributionMetricsRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
             public double Value { get { return TypedTable<DistributionMetricsRow>.Get<double>(this, "Value"); } set { this["Value"] = value; } }
             public bool IsValueNull() { return this.IsNull("Value"); }
@@ -137,7 +137,7 @@ namespace EvdeNor.Datasets {
             public HigherMomentsAssetAttributesDataTable() : base("HigherMomentsAssetAttributes", b => new HigherMomentsAssetAttributesRow(b)) {
                 this.Columns.Add("SeriesName", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.PrimaryKey = new DataColumn[] { this.Columns["SeriesName"] };
             }
             
@@ -157,7 +157,7 @@ namespace EvdeNor.Datasets {
             
             public string SeriesName { get { return TypedTable<HigherMomentsAssetAttributesRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
             public string DisplayName { get { return TypedTable<HigherMomentsAssetAttributesRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
-            public int Order { get { return TypedTable<HigherMomentsAssetAttributesRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<HigherMomentsAssetAttributesRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
         }
         
     }

@@ -24,7 +24,7 @@ namespace EvdeNor.Datasets {
         public partial class AssetWeightsConstraintsDataTable : TypedTable<AssetWeightsConstraintsRow> {
             
             public AssetWeightsConstraintsDataTable() : base("AssetWeightsConstraints", b => new AssetWeightsConstraintsRow(b)) {
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.Columns.Add("AssetID", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
                 this.Columns.Add("Weight", typeof(double));
@@ -43,7 +43,7 @@ namespace EvdeNor.Datasets {
             public AssetWeightsConstraintsRow NewAssetWeightsConstraintsRow() { return (AssetWeightsConstraintsRow)this.NewRow(); }
             public void AddAssetWeightsConstraintsRow(AssetWeightsConstraintsRow row) { this.Rows.Add(row); }
             public void RemoveAssetWeightsConstraintsRow(AssetWeightsConstraintsRow row) { this.Rows.Remove(row); }
-            public AssetWeightsConstraintsRow AddAssetWeightsConstraintsRow(int order, string assetID, string displayName, double weight, double min, double max) {
+            public AssetWeightsConstraintsRow AddAssetWeightsConstraintsRow(decimal order, string assetID, string displayName, double weight, double min, double max) {
                 AssetWeightsConstraintsRow row = this.NewAssetWeightsConstraintsRow();
                 row["Order"] = order;
                 row["AssetID"] = assetID;
@@ -61,7 +61,7 @@ namespace EvdeNor.Datasets {
             
             internal AssetWeightsConstraintsRow(DataRowBuilder rb) : base(rb) { }
             
-            public int Order { get { return TypedTable<AssetWeightsConstraintsRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<AssetWeightsConstraintsRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
             public string AssetID { get { return TypedTable<AssetWeightsConstraintsRow>.Get<string>(this, "AssetID"); } set { this["AssetID"] = value; } }
             public string DisplayName { get { return TypedTable<AssetWeightsConstraintsRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
             public double Weight { get { return TypedTable<AssetWeightsConstraintsRow>.Get<double>(this, "Weight"); } set { this["Weight"] = value; } }

@@ -34,7 +34,7 @@ namespace EvdeNor.Datasets {
                 this.Columns.Add("DisplayName", typeof(string));
                 this.Columns.Add("Displayed", typeof(bool));
                 this.Columns.Add("Legend", typeof(string));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.PrimaryKey = new DataColumn[] { this.Columns["Attribute"] };
             }
             
@@ -58,7 +58,7 @@ namespace EvdeNor.Datasets {
             public string DisplayName { get { return TypedTable<PortfolioAttributesRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
             public bool Displayed { get { return TypedTable<PortfolioAttributesRow>.Get<bool>(this, "Displayed"); } set { this["Displayed"] = value; } }
             public string Legend { get { return TypedTable<PortfolioAttributesRow>.Get<string>(this, "Legend"); } set { this["Legend"] = value; } }
-            public int Order { get { return TypedTable<PortfolioAttributesRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<PortfolioAttributesRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
         }
         
         public partial class AbsoluteAttributesDisplayDataTable : TypedTable<AbsoluteAttributesDisplayRow> {
@@ -68,7 +68,7 @@ namespace EvdeNor.Datasets {
                 this.Columns.Add("Legend", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
                 this.Columns.Add("Displayed", typeof(bool));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.Columns.Add("PortfolioDisplayName", typeof(string));
                 this.PrimaryKey = new DataColumn[] { this.Columns["Attribute"], this.Columns["Legend"] };
             }
@@ -94,7 +94,7 @@ namespace EvdeNor.Datasets {
             public string Legend { get { return TypedTable<AbsoluteAttributesDisplayRow>.Get<string>(this, "Legend"); } set { this["Legend"] = value; } }
             public string DisplayName { get { return TypedTable<AbsoluteAttributesDisplayRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
             public bool Displayed { get { return TypedTable<AbsoluteAttributesDisplayRow>.Get<bool>(this, "Displayed"); } set { this["Displayed"] = value; } }
-            public int Order { get { return TypedTable<AbsoluteAttributesDisplayRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<AbsoluteAttributesDisplayRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
             public string PortfolioDisplayName { get { return TypedTable<AbsoluteAttributesDisplayRow>.Get<string>(this, "PortfolioDisplayName"); } set { this["PortfolioDisplayName"] = value; } }
         }
         
@@ -104,7 +104,7 @@ namespace EvdeNor.Datasets {
                 this.Columns.Add("Attribute", typeof(int));
                 this.Columns.Add("Legend", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
-                this.Columns.Add("Value", typeof(double));
+                this.Columns.Add("Value", typeof(string));
                 this.PrimaryKey = new DataColumn[] { this.Columns["Attribute"], this.Columns["Legend"] };
             }
             
@@ -126,7 +126,7 @@ namespace EvdeNor.Datasets {
             public int Attribute { get { return TypedTable<SelectedPortfolioAttributesDisplayRow>.Get<int>(this, "Attribute"); } set { this["Attribute"] = value; } }
             public string Legend { get { return TypedTable<SelectedPortfolioAttributesDisplayRow>.Get<string>(this, "Legend"); } set { this["Legend"] = value; } }
             public string DisplayName { get { return TypedTable<SelectedPortfolioAttributesDisplayRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
-            public double Value { get { return TypedTable<SelectedPortfolioAttributesDisplayRow>.Get<double>(this, "Value"); } set { this["Value"] = value; } }
+            public string Value { get { return TypedTable<SelectedPortfolioAttributesDisplayRow>.Get<string>(this, "Value"); } set { this["Value"] = value; } }
         }
         
         public partial class RelativeAttributesDisplayDataTable : TypedTable<RelativeAttributesDisplayRow> {
@@ -136,7 +136,7 @@ namespace EvdeNor.Datasets {
                 this.Columns.Add("Legend", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
                 this.Columns.Add("SeriesName", typeof(string));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.PrimaryKey = new DataColumn[] { this.Columns["Attribute"], this.Columns["Legend"] };
             }
             
@@ -160,32 +160,38 @@ namespace EvdeNor.Datasets {
             public string Legend { get { return TypedTable<RelativeAttributesDisplayRow>.Get<string>(this, "Legend"); } set { this["Legend"] = value; } }
             public string DisplayName { get { return TypedTable<RelativeAttributesDisplayRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
             public string SeriesName { get { return TypedTable<RelativeAttributesDisplayRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
-            public int Order { get { return TypedTable<RelativeAttributesDisplayRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<RelativeAttributesDisplayRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
         }
         
         public partial class RelativePortfoliosDataTable : TypedTable<RelativePortfoliosRow> {
             
             public RelativePortfoliosDataTable() : base("RelativePortfolios", b => new RelativePortfoliosRow(b)) {
-                this.Columns.Add("PortfolioID", typeof(int));
-                this.Columns.Add("PortfolioDisplayName", typeof(string));
-                this.PrimaryKey = new DataColumn[] { this.Columns["PortfolioID"] };
+                this.Columns.Add("SeriesName", typeof(string));
+                this.Columns.Add("DisplayName", typeof(string));
+                this.Columns.Add("Order", typeof(decimal));
+                this.Columns.Add("SelectedPortfolio", typeof(double));
+                this.PrimaryKey = new DataColumn[] { this.Columns["SeriesName"] };
             }
             
-            public DataColumn PortfolioIDColumn { get { return this.Columns["PortfolioID"]; } }
-            public DataColumn PortfolioDisplayNameColumn { get { return this.Columns["PortfolioDisplayName"]; } }
+            public DataColumn SeriesNameColumn { get { return this.Columns["SeriesName"]; } }
+            public DataColumn DisplayNameColumn { get { return this.Columns["DisplayName"]; } }
+            public DataColumn OrderColumn { get { return this.Columns["Order"]; } }
+            public DataColumn SelectedPortfolioColumn { get { return this.Columns["SelectedPortfolio"]; } }
             
             public RelativePortfoliosRow NewRelativePortfoliosRow() { return (RelativePortfoliosRow)this.NewRow(); }
             public void AddRelativePortfoliosRow(RelativePortfoliosRow row) { this.Rows.Add(row); }
             public void RemoveRelativePortfoliosRow(RelativePortfoliosRow row) { this.Rows.Remove(row); }
-            public RelativePortfoliosRow FindByPortfolioID(int portfolioID) { return (RelativePortfoliosRow)this.Rows.Find(new object[] { portfolioID }); }
+            public RelativePortfoliosRow FindBySeriesName(string seriesName) { return (RelativePortfoliosRow)this.Rows.Find(new object[] { seriesName }); }
         }
         
         public partial class RelativePortfoliosRow : DataRow {
             
             internal RelativePortfoliosRow(DataRowBuilder rb) : base(rb) { }
             
-            public int PortfolioID { get { return TypedTable<RelativePortfoliosRow>.Get<int>(this, "PortfolioID"); } set { this["PortfolioID"] = value; } }
-            public string PortfolioDisplayName { get { return TypedTable<RelativePortfoliosRow>.Get<string>(this, "PortfolioDisplayName"); } set { this["PortfolioDisplayName"] = value; } }
+            public string SeriesName { get { return TypedTable<RelativePortfoliosRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
+            public string DisplayName { get { return TypedTable<RelativePortfoliosRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
+            public decimal Order { get { return TypedTable<RelativePortfoliosRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
+            public double SelectedPortfolio { get { return TypedTable<RelativePortfoliosRow>.Get<double>(this, "SelectedPortfolio"); } set { this["SelectedPortfolio"] = value; } }
         }
         
     }

@@ -70,7 +70,7 @@ namespace EvdeNor.Datasets {
                 this.Columns.Add("SeriesName", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
                 this.Columns.Add("AssetType", typeof(string));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.PrimaryKey = new DataColumn[] { this.Columns["SeriesName"] };
             }
             
@@ -92,7 +92,7 @@ namespace EvdeNor.Datasets {
             public string SeriesName { get { return TypedTable<PortfoliosRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
             public string DisplayName { get { return TypedTable<PortfoliosRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
             public string AssetType { get { return TypedTable<PortfoliosRow>.Get<string>(this, "AssetType"); } set { this["AssetType"] = value; } }
-            public int Order { get { return TypedTable<PortfoliosRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<PortfoliosRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
         }
         
         public partial class PortfolioAssetWeightsDataTable : TypedTable<PortfolioAssetWeightsRow> {
@@ -100,7 +100,7 @@ namespace EvdeNor.Datasets {
             public PortfolioAssetWeightsDataTable() : base("PortfolioAssetWeights", b => new PortfolioAssetWeightsRow(b)) {
                 this.Columns.Add("SeriesName", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.PrimaryKey = new DataColumn[] { this.Columns["SeriesName"] };
             }
             
@@ -120,7 +120,7 @@ namespace EvdeNor.Datasets {
             
             public string SeriesName { get { return TypedTable<PortfolioAssetWeightsRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
             public string DisplayName { get { return TypedTable<PortfolioAssetWeightsRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
-            public int Order { get { return TypedTable<PortfolioAssetWeightsRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<PortfolioAssetWeightsRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
         }
         
         public partial class PortfolioTrackRecordsDataTable : TypedTable<PortfolioTrackRecordsRow> {

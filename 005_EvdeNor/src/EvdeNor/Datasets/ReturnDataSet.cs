@@ -26,7 +26,7 @@ namespace EvdeNor.Datasets {
             public AssetReturnDataTable() : base("AssetReturn", b => new AssetReturnRow(b)) {
                 this.Columns.Add("SeriesName", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.Columns.Add("Beta", typeof(double));
                 this.Columns.Add("Confidence", typeof(double));
                 this.PrimaryKey = new DataColumn[] { this.Columns["SeriesName"] };
@@ -50,7 +50,7 @@ namespace EvdeNor.Datasets {
             
             public string SeriesName { get { return TypedTable<AssetReturnRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
             public string DisplayName { get { return TypedTable<AssetReturnRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
-            public int Order { get { return TypedTable<AssetReturnRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<AssetReturnRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
             public double Beta { get { return TypedTable<AssetReturnRow>.Get<double>(this, "Beta"); } set { this["Beta"] = value; } }
             public double Confidence { get { return TypedTable<AssetReturnRow>.Get<double>(this, "Confidence"); } set { this["Confidence"] = value; } }
         }
@@ -94,8 +94,8 @@ namespace EvdeNor.Datasets {
         public partial class BlackLittermanViewsDataTable : TypedTable<BlackLittermanViewsRow> {
             
             public BlackLittermanViewsDataTable() : base("BlackLittermanViews", b => new BlackLittermanViewsRow(b)) {
-                this.Columns.Add("ID", typeof(int));
-                this.Columns.Add("Views", typeof(string));
+                this.Columns.Add("ID", typeof(long));
+                this.Columns.Add("Views", typeof(double));
                 this.Columns.Add("Confidence", typeof(double));
                 this.PrimaryKey = new DataColumn[] { this.Columns["ID"] };
             }
@@ -107,15 +107,15 @@ namespace EvdeNor.Datasets {
             public BlackLittermanViewsRow NewBlackLittermanViewsRow() { return (BlackLittermanViewsRow)this.NewRow(); }
             public void AddBlackLittermanViewsRow(BlackLittermanViewsRow row) { this.Rows.Add(row); }
             public void RemoveBlackLittermanViewsRow(BlackLittermanViewsRow row) { this.Rows.Remove(row); }
-            public BlackLittermanViewsRow FindByID(int iD) { return (BlackLittermanViewsRow)this.Rows.Find(new object[] { iD }); }
+            public BlackLittermanViewsRow FindByID(long iD) { return (BlackLittermanViewsRow)this.Rows.Find(new object[] { iD }); }
         }
         
         public partial class BlackLittermanViewsRow : DataRow {
             
             internal BlackLittermanViewsRow(DataRowBuilder rb) : base(rb) { }
             
-            public int ID { get { return TypedTable<BlackLittermanViewsRow>.Get<int>(this, "ID"); } set { this["ID"] = value; } }
-            public string Views { get { return TypedTable<BlackLittermanViewsRow>.Get<string>(this, "Views"); } set { this["Views"] = value; } }
+            public long ID { get { return TypedTable<BlackLittermanViewsRow>.Get<long>(this, "ID"); } set { this["ID"] = value; } }
+            public double Views { get { return TypedTable<BlackLittermanViewsRow>.Get<double>(this, "Views"); } set { this["Views"] = value; } }
             public double Confidence { get { return TypedTable<BlackLittermanViewsRow>.Get<double>(this, "Confidence"); } set { this["Confidence"] = value; } }
             public bool IsViewsNull() { return this.IsNull("Views"); }
             public void SetViewsNull() { this["Views"] = Convert.DBNull; }

@@ -26,7 +26,7 @@ namespace EvdeNor.Datasets {
             public AssetRiskDataTable() : base("AssetRisk", b => new AssetRiskRow(b)) {
                 this.Columns.Add("SeriesName", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.PrimaryKey = new DataColumn[] { this.Columns["SeriesName"] };
             }
             
@@ -46,7 +46,7 @@ namespace EvdeNor.Datasets {
             
             public string SeriesName { get { return TypedTable<AssetRiskRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
             public string DisplayName { get { return TypedTable<AssetRiskRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
-            public int Order { get { return TypedTable<AssetRiskRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<AssetRiskRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
         }
         
         public partial class RiskTypesDataTable : TypedTable<RiskTypesRow> {

@@ -20,7 +20,7 @@ namespace EvdeNor.Datasets {
             public AssetTaxDataTable() : base("AssetTax", b => new AssetTaxRow(b)) {
                 this.Columns.Add("SeriesName", typeof(string));
                 this.Columns.Add("DisplayName", typeof(string));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.Columns.Add("FederalTaxRates", typeof(double));
                 this.Columns.Add("StateTaxRates", typeof(double));
                 this.Columns.Add("QualifiedDividends", typeof(double));
@@ -56,7 +56,7 @@ namespace EvdeNor.Datasets {
             
             public string SeriesName { get { return TypedTable<AssetTaxRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
             public string DisplayName { get { return TypedTable<AssetTaxRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
-            public int Order { get { return TypedTable<AssetTaxRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<AssetTaxRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
             public double FederalTaxRates { get { return TypedTable<AssetTaxRow>.Get<double>(this, "FederalTaxRates"); } set { this["FederalTaxRates"] = value; } }
             public double StateTaxRates { get { return TypedTable<AssetTaxRow>.Get<double>(this, "StateTaxRates"); } set { this["StateTaxRates"] = value; } }
             public double QualifiedDividends { get { return TypedTable<AssetTaxRow>.Get<double>(this, "QualifiedDividends"); } set { this["QualifiedDividends"] = value; } }

@@ -28,7 +28,7 @@ namespace EvdeNor.Datasets {
                 this.Columns.Add("EndDate", typeof(System.DateTime));
                 this.Columns.Add("AssetClass", typeof(string));
                 this.Columns.Add("Country", typeof(string));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.PrimaryKey = new DataColumn[] { this.Columns["SeriesName"], this.Columns["Source"], this.Columns["Frequency"] };
             }
             
@@ -68,7 +68,7 @@ namespace EvdeNor.Datasets {
             public System.DateTime EndDate { get { return TypedTable<TimeSeriesRow>.Get<System.DateTime>(this, "EndDate"); } set { this["EndDate"] = value; } }
             public string AssetClass { get { return TypedTable<TimeSeriesRow>.Get<string>(this, "AssetClass"); } set { this["AssetClass"] = value; } }
             public string Country { get { return TypedTable<TimeSeriesRow>.Get<string>(this, "Country"); } set { this["Country"] = value; } }
-            public int Order { get { return TypedTable<TimeSeriesRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<TimeSeriesRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
         }
         
     }

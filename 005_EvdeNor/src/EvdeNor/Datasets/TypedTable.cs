@@ -10,12 +10,13 @@ namespace EvdeNor.Datasets
     /// that class, copied and cloned as the same table class.
     /// </summary>
     [Serializable]
-    public class TypedTable<TRow> : DataTable, IEnumerable<TRow> where TRow : DataRow
+    public class TypedTable<TRow> : TypedTableBase<TRow> where TRow : DataRow
     {
         private readonly Func<DataRowBuilder, TRow> m_RowFactory;
 
-        protected TypedTable(string tableName, Func<DataRowBuilder, TRow> rowFactory) : base(tableName)
+        protected TypedTable(string tableName, Func<DataRowBuilder, TRow> rowFactory)
         {
+            this.TableName = tableName;
             m_RowFactory = rowFactory;
         }
 
@@ -28,13 +29,6 @@ namespace EvdeNor.Datasets
         protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return m_RowFactory(builder); }
 
         protected override Type GetRowType() { return typeof(TRow); }
-
-        public IEnumerator<TRow> GetEnumerator()
-        {
-            foreach (DataRow row in this.Rows) yield return (TRow)row;
-        }
-
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
         /// <summary>A column's value as its type; a null value gives the type's default.</summary>
         internal static T Get<T>(DataRow row, string column)

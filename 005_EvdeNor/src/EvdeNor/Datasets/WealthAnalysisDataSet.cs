@@ -125,6 +125,7 @@ namespace EvdeNor.Datasets {
             
             public WealthDistributionTulipDataTable() : base("WealthDistributionTulip", b => new WealthDistributionTulipRow(b)) {
                 this.Columns.Add("PortfolioID", typeof(int));
+                this.Columns.Add("Date", typeof(System.DateTime));
                 this.Columns.Add("Five", typeof(double));
                 this.Columns.Add("TwentyFive", typeof(double));
                 this.Columns.Add("Fifty", typeof(double));
@@ -134,6 +135,7 @@ namespace EvdeNor.Datasets {
             }
             
             public DataColumn PortfolioIDColumn { get { return this.Columns["PortfolioID"]; } }
+            public DataColumn DateColumn { get { return this.Columns["Date"]; } }
             public DataColumn FiveColumn { get { return this.Columns["Five"]; } }
             public DataColumn TwentyFiveColumn { get { return this.Columns["TwentyFive"]; } }
             public DataColumn FiftyColumn { get { return this.Columns["Fifty"]; } }
@@ -151,6 +153,7 @@ namespace EvdeNor.Datasets {
             internal WealthDistributionTulipRow(DataRowBuilder rb) : base(rb) { }
             
             public int PortfolioID { get { return TypedTable<WealthDistributionTulipRow>.Get<int>(this, "PortfolioID"); } set { this["PortfolioID"] = value; } }
+            public System.DateTime Date { get { return TypedTable<WealthDistributionTulipRow>.Get<System.DateTime>(this, "Date"); } set { this["Date"] = value; } }
             public double Five { get { return TypedTable<WealthDistributionTulipRow>.Get<double>(this, "Five"); } set { this["Five"] = value; } }
             public double TwentyFive { get { return TypedTable<WealthDistributionTulipRow>.Get<double>(this, "TwentyFive"); } set { this["TwentyFive"] = value; } }
             public double Fifty { get { return TypedTable<WealthDistributionTulipRow>.Get<double>(this, "Fifty"); } set { this["Fifty"] = value; } }

@@ -47,7 +47,7 @@ namespace EvdeNor.Datasets {
             
             public WealthRulesDataTable() : base("WealthRules", b => new WealthRulesRow(b)) {
                 this.Columns.Add("ID", typeof(int));
-                this.Columns.Add("Order", typeof(int));
+                this.Columns.Add("Order", typeof(decimal));
                 this.Columns.Add("Description", typeof(string));
                 this.Columns.Add("CashFlowRuleType", typeof(int));
                 this.PrimaryKey = new DataColumn[] { this.Columns["ID"] };
@@ -61,7 +61,7 @@ namespace EvdeNor.Datasets {
             public WealthRulesRow NewWealthRulesRow() { return (WealthRulesRow)this.NewRow(); }
             public void AddWealthRulesRow(WealthRulesRow row) { this.Rows.Add(row); }
             public void RemoveWealthRulesRow(WealthRulesRow row) { this.Rows.Remove(row); }
-            public WealthRulesRow AddWealthRulesRow(int iD, int order, string description, int cashFlowRuleType) {
+            public WealthRulesRow AddWealthRulesRow(int iD, decimal order, string description, int cashFlowRuleType) {
                 WealthRulesRow row = this.NewWealthRulesRow();
                 row["ID"] = iD;
                 row["Order"] = order;
@@ -78,7 +78,7 @@ namespace EvdeNor.Datasets {
             internal WealthRulesRow(DataRowBuilder rb) : base(rb) { }
             
             public int ID { get { return TypedTable<WealthRulesRow>.Get<int>(this, "ID"); } set { this["ID"] = value; } }
-            public int Order { get { return TypedTable<WealthRulesRow>.Get<int>(this, "Order"); } set { this["Order"] = value; } }
+            public decimal Order { get { return TypedTable<WealthRulesRow>.Get<decimal>(this, "Order"); } set { this["Order"] = value; } }
             public string Description { get { return TypedTable<WealthRulesRow>.Get<string>(this, "Description"); } set { this["Description"] = value; } }
             public int CashFlowRuleType { get { return TypedTable<WealthRulesRow>.Get<int>(this, "CashFlowRuleType"); } set { this["CashFlowRuleType"] = value; } }
         }
@@ -88,7 +88,7 @@ namespace EvdeNor.Datasets {
             public WealthRuleParameterConfigDataTable() : base("WealthRuleParameterConfig", b => new WealthRuleParameterConfigRow(b)) {
                 this.Columns.Add("ParameterName", typeof(string));
                 this.Columns.Add("Value", typeof(object));
-                this.Columns.Add("ValueDisplayText", typeof(string));
+                this.Columns.Add("ValueDisplayText", typeof(object));
                 this.PrimaryKey = new DataColumn[] { this.Columns["ParameterName"] };
             }
             
@@ -99,7 +99,7 @@ namespace EvdeNor.Datasets {
             public WealthRuleParameterConfigRow NewWealthRuleParameterConfigRow() { return (WealthRuleParameterConfigRow)this.NewRow(); }
             public void AddWealthRuleParameterConfigRow(WealthRuleParameterConfigRow row) { this.Rows.Add(row); }
             public void RemoveWealthRuleParameterConfigRow(WealthRuleParameterConfigRow row) { this.Rows.Remove(row); }
-            public WealthRuleParameterConfigRow AddWealthRuleParameterConfigRow(string parameterName, object value, string valueDisplayText) {
+            public WealthRuleParameterConfigRow AddWealthRuleParameterConfigRow(string parameterName, object value, object valueDisplayText) {
                 WealthRuleParameterConfigRow row = this.NewWealthRuleParameterConfigRow();
                 row["ParameterName"] = parameterName;
                 row["Value"] = value;
@@ -116,7 +116,7 @@ namespace EvdeNor.Datasets {
             
             public string ParameterName { get { return TypedTable<WealthRuleParameterConfigRow>.Get<string>(this, "ParameterName"); } set { this["ParameterName"] = value; } }
             public object Value { get { return TypedTable<WealthRuleParameterConfigRow>.Get<object>(this, "Value"); } set { this["Value"] = value; } }
-            public string ValueDisplayText { get { return TypedTable<WealthRuleParameterConfigRow>.Get<string>(this, "ValueDisplayText"); } set { this["ValueDisplayText"] = value; } }
+            public object ValueDisplayText { get { return TypedTable<WealthRuleParameterConfigRow>.Get<object>(this, "ValueDisplayText"); } set { this["ValueDisplayText"] = value; } }
         }
         
     }
