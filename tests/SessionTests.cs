@@ -48,6 +48,18 @@ namespace Tests
 		}
 
 		[Fact]
+		public void PortfolioReturnCalculatedThroughTheModelManagerIsTheWeightedAssetReturn()
+		{
+			Assert.Equal(0.4 * 0.04 + 0.6 * 0.09, InProgramDomain(r => r.CalculatePortfolioReturnThroughTheModelManager()), 12);
+		}
+
+		[Fact]
+		public void UserPreferenceWrittenIsReadBackFromItsStore()
+		{
+			Assert.Equal(new object[] { 5, true }, InProgramDomain(r => r.WriteAndReadBackPreferences()));
+		}
+
+		[Fact]
 		public void AssetsAddedAndAPortfolioDefinedThroughTheSessionStandInTheModel()
 		{
 			string[] model = InProgramDomain(r => r.AddAssetsAndDefineAPortfolio());
@@ -104,6 +116,16 @@ namespace Tests
 		{
 			Session session = CreateSessionAsTheProgramDoes();
 			Model model = session.ModelManager.Model;
+			Portfolio portfolio = model.PortfolioModel.Portfolios[new Portfolio.Key(DefineBalancedPortfolio(session))];
+			return model.AssetModel.SelectedAssets.Collection.Select(a => a.AssetModelID).OrderBy(n => n)
+				.Concat(portfolio.PortfolioAssets.Collection.OrderBy(pa => pa.Asset.AssetModelID).Select(pa => pa.Asset.AssetModelID + "=" + pa.Weight.Value.Value))
+				.ToArray();
+		}
+
+		/// <summary>Bonds and Stocks selected as assets and a portfolio of 40% and 60% defined, through the session; returns its ID.</summary>
+		private static int DefineBalancedPortfolio(Session session)
+		{
+			Model model = session.ModelManager.Model;
 			AddLibrarySeries(model, "Bonds", TAssetClasses.Bond, new[] { 100.0, 101, 102, 101.5, 103, 104 });
 			AddLibrarySeries(model, "Stocks", TAssetClasses.Stock, new[] { 100.0, 104, 99, 106, 110, 108 });
 			foreach (string name in new[] { "Bonds", "Stocks" })
@@ -125,10 +147,67 @@ namespace Tests
 				set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
 				Send(session, set);
 			}
+			return portfolioID;
+		}
+
+		/// <summary>
+		/// The expected return of the balanced portfolio, asked of the ModelManager as a calculate
+		/// request, from historical return estimates of 4% and 9% that the model holds for its assets.
+		/// </summary>
+		public double CalculatePortfolioReturnThroughTheModelManager()
+		{
+			Session session = CreateSessionAsTheProgramDoes();
+			Model model = session.ModelManager.Model;
+			int portfolioID = DefineBalancedPortfolio(session);
+			TScenarioID scenario = ObjectModelData.PrimaryScenarioID;
+			model.ScenarioModel.AddScenarioVariable(scenario, TScenarioParameterID.BaseFrequency, new EnumData(typeof(TFrequency), TFrequency.Monthly));
+			model.ScenarioModel.AddScenarioVariable(scenario, TScenarioParameterID.ReturnEstimateAttribute, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.Historical));
+			AssetReturnEstimates.Key historical = new AssetReturnEstimates.Key(scenario, TFrequency.Monthly, TAssetReturnEstimates.Historical);
+			model.AssetModel.SelectedAssets[new Asset.Key("Bonds", 0)].ReturnEstimates[historical] = new DoubleData(0.04);
+			model.AssetModel.SelectedAssets[new Asset.Key("Stocks", 0)].ReturnEstimates[historical] = new DoubleData(0.09);
+
+			Message calculate = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
+			calculate.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.Return);
+			calculate.AddData(TMessageData.PortfolioID, portfolioID);
+			calculate.AddData(TMessageData.ExecutionFrequency, TFrequency.Monthly);
+			calculate.ScenarioID = scenario;
+			Message answer = session.ModelManager.HandleMessage(calculate);
+			if (!answer.Successful)
+				throw new Exception("Calculate: " + answer.Code + " " + (answer is ErrorMessage ? ((ErrorMessage)answer).ErrorDetail : ""));
 			Portfolio portfolio = model.PortfolioModel.Portfolios[new Portfolio.Key(portfolioID)];
-			return model.AssetModel.SelectedAssets.Collection.Select(a => a.AssetModelID).OrderBy(n => n)
-				.Concat(portfolio.PortfolioAssets.Collection.OrderBy(pa => pa.Asset.AssetModelID).Select(pa => pa.Asset.AssetModelID + "=" + pa.Weight.Value.Value))
-				.ToArray();
+			return ((DoubleData)portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenario, TPortfolioAttributeType.Return)]).Value.Value;
+		}
+
+		/// <summary>
+		/// Two preferences set on the session's preferences and saved; a new UserPreferences reads
+		/// them from the preferences file. The values held before are saved back afterwards.
+		/// </summary>
+		public object[] WriteAndReadBackPreferences()
+		{
+			Session session = CreateSessionAsTheProgramDoes();
+			UserPreferences preferences = session.Preferences;
+			object decimals = preferences.GetAppearancePreference(UserPreferences.TAppearancePreferences.DecimalPlaces);
+			object saveLog = preferences.GetSystemPreference(UserPreferences.TSystemPreferences.SaveMessageLog);
+			try
+			{
+				preferences.SetAppearancePreference(UserPreferences.TAppearancePreferences.DecimalPlaces, 5);
+				preferences.SetSystemPreference(UserPreferences.TSystemPreferences.SaveMessageLog, true);
+				preferences.SaveToDatabase();
+				using (UserPreferences readBack = new UserPreferences(false))
+				{
+					return new[]
+					{
+						readBack.GetAppearancePreference(UserPreferences.TAppearancePreferences.DecimalPlaces),
+						readBack.GetSystemPreference(UserPreferences.TSystemPreferences.SaveMessageLog),
+					};
+				}
+			}
+			finally
+			{
+				preferences.SetAppearancePreference(UserPreferences.TAppearancePreferences.DecimalPlaces, decimals);
+				preferences.SetSystemPreference(UserPreferences.TSystemPreferences.SaveMessageLog, saveLog);
+				preferences.SaveToDatabase();
+			}
 		}
 
 		public string[] CreateAsTheProgramDoes()

@@ -24,7 +24,7 @@ namespace BelteTroCalculator
                 msg = p(m);
                 // Handlers run in registration order; the first answer that isn't not-handled wins
                 // and later handlers never see the message.
-                if (msg.Code != TMessageResponseCode.NotHandledMessage)
+                if (msg.Code != TMessageResponseCode.NotHandled)
                     break;
             }
             return msg;

@@ -160,19 +160,19 @@ namespace BelteTroCalculator
 
             // attribute type mapping
             m_Model.MessageValidator.AddToValidator(
-                WPA30MessageSubject.PortfolioAttribute,
+                WPA30MessageSubject.Portfolio,
                 WPA30MessageAction.Calculate,
                 new WPA30MessageValidator.Triplet[] {
-                	new WPA30MessageValidator.Triplet(WPA30MessageData.AssetAttributeType, typeof(BelteTroTypes.TPortfolioAttributeType), true),
+                	new WPA30MessageValidator.Triplet(WPA30MessageData.PortfolioAttributeType, typeof(BelteTroTypes.TPortfolioAttributeType), true),
 					new WPA30MessageValidator.Triplet(WPA30MessageData.PortfolioID,         typeof(System.Int32),                        true),
                 });
                 
             // boolean mapping
             m_Model.MessageValidator.AddToValidator(
-                WPA30MessageSubject.PortfolioAttribute,
+                WPA30MessageSubject.Portfolio,
                 WPA30MessageAction.Write,
                 new WPA30MessageValidator.Triplet[] {
-                	new WPA30MessageValidator.Triplet(WPA30MessageData.AssetAttributeType, typeof(BelteTroTypes.TPortfolioAttributeType), true),
+                	new WPA30MessageValidator.Triplet(WPA30MessageData.PortfolioAttributeType, typeof(BelteTroTypes.TPortfolioAttributeType), true),
 					new WPA30MessageValidator.Triplet(WPA30MessageData.PortfolioID,         typeof(System.Int32),                        true),
                 });
         }

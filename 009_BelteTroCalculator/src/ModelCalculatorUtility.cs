@@ -134,7 +134,7 @@ namespace BelteTroCalculator
 			{
 				// Copied so the shared success message instance is not modified.
 				message = new Message(message);
-				message.Code = TMessageResponseCode.Success_NoOutputs;
+				message.Code = TMessageResponseCode.Success;
 			}
 			return message;
         }
@@ -629,7 +629,7 @@ namespace BelteTroCalculator
 			TFrequency tf = (TFrequency)m.GetData(TMessageData.ExecutionFrequency);
 			List<Asset.Key> SortedAssetKeys;
 			assets = m_Model.AssetModel.SelectedAssets.GetSortedList(out SortedAssetKeys).ToArray();
-			return new Message(TMessageResponseCode.Success_Outputs);
+			return new Message(TMessageResponseCode.Success);
 		}
 
 		/// <summary>
@@ -667,7 +667,7 @@ namespace BelteTroCalculator
         public Message GetAssetConfidence(Asset[] assets, TScenarioID sID, out DoubleData[] confidences)
         {
             confidences = new DoubleData[assets.Length];
-            Message message = new Message(TMessageResponseCode.Success_Outputs);
+            Message message = new Message(TMessageResponseCode.Success);
             for (int i = 0; i < assets.Length; i++)
             {
                 confidences[i] = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.Confidence)];
@@ -692,7 +692,7 @@ namespace BelteTroCalculator
         /// <returns></returns>
         public Message GetAssetBeta(Asset[] assets, TScenarioID sID, out double[] betas)
         {
-            Message message = new Message(TMessageResponseCode.Success_Outputs);
+            Message message = new Message(TMessageResponseCode.Success);
             betas = new double[assets.Length];
             AttributesCollection<TAssetAttributeType>.Key key = new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.Beta);
             for (int i = 0; i < assets.Length; i++)
@@ -1042,7 +1042,7 @@ namespace BelteTroCalculator
         /// <returns></returns>
         public Message GetReturnEstimatesWithRecalculation(Asset[] assets, TScenarioID sID, TFrequency freq, TAssetReturnEstimates returnType, out DoubleData[] estimates)
         {
-            Message message = new Message(TMessageResponseCode.Success_Outputs);
+            Message message = new Message(TMessageResponseCode.Success);
             estimates = new DoubleData[assets.Length];
             for (int i = 0; i < assets.Length; i++)
             {
@@ -1187,7 +1187,7 @@ namespace BelteTroCalculator
         /// <returns></returns>
         public Message GetRiskEstimatesWithRecalculation(Asset[] assets, TScenarioID sID, TFrequency freq, TAssetRiskEstimates riskType, out DoubleData[] estimates)
         {
-            Message message = new Message(TMessageResponseCode.Success_Outputs);
+            Message message = new Message(TMessageResponseCode.Success);
             estimates = new DoubleData[assets.Length];
             for (int i = 0; i < assets.Length; i++)
             {
@@ -1295,12 +1295,12 @@ namespace BelteTroCalculator
             EnumData riskEstimate;
             TAssetRiskEstimates risk;
             message = m_Model.ScenarioModel.GetActiveRiskEstimation(sID, out riskEstimate, out risk);
-            // Only Success_Outputs counts as success here, not other successful codes.
-            if (message.Code == TMessageResponseCode.Success_Outputs)
+            // Only the Success code counts here.
+            if (message.Code == TMessageResponseCode.Success)
             {
                 double[] standarddev;
                 message = GetRiskEstimatesWithRecalculation(assets, sID, freq, risk, out standarddev);
-                if (message.Code == TMessageResponseCode.Success_Outputs)
+                if (message.Code == TMessageResponseCode.Success)
                 {
                     // which correlation matrix do we use based on the risk type.
                     switch (risk)
@@ -1344,7 +1344,7 @@ namespace BelteTroCalculator
                     MatrixData correlations;
                     message = GetFullCorrelationsMatrixWithRecalculation(sID, freq, risk, out correlations);
 
-                    if (message.Code == TMessageResponseCode.Success_Outputs)
+                    if (message.Code == TMessageResponseCode.Success)
                     {
                         Double[,] corValue = (Double[,])correlations.Value;
 
