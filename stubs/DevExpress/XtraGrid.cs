@@ -166,6 +166,128 @@ namespace DevExpress.XtraGrid
     }
 }
 
+namespace DevExpress.XtraGrid
+{
+    /// <summary>A grid cell edited in place by its repository item's editor (a plain cell: a text box cell brings its own editor).</summary>
+    internal class RepositoryCell : DataGridViewCell
+    {
+        internal RepositoryItem Item;
+        /// <summary>The editor's type; for a grid cell the view first picks the cell's repository item.</summary>
+        public override Type EditType
+        {
+            get
+            {
+                if (RowIndex >= 0 && DataGridView is GridControl g && g.MainView is ColumnView v && OwningColumn?.Tag is GridColumn column)
+                    Item = v.ResolveCellEditor(RowIndex, column, GetValue(RowIndex));
+                return Item is RepositoryItemComboBox ? typeof(GridComboBoxEditor) : typeof(GridTextEditor);
+            }
+        }
+        public override Type FormattedValueType => typeof(string);
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle style)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, style);
+            (DataGridView.EditingControl as IGridEditor)?.Attach(Item, GetValue(rowIndex), DataGridView);
+        }
+        public override object Clone() { var c = (RepositoryCell)base.Clone(); c.Item = Item; return c; }
+        /// <summary>Draws the background, border and display text.</summary>
+        protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+        {
+            bool selected = (cellState & DataGridViewElementStates.Selected) != 0;
+            using (var back = new SolidBrush(selected ? cellStyle.SelectionBackColor : cellStyle.BackColor)) graphics.FillRectangle(back, cellBounds);
+            PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
+            var a = cellStyle.Alignment;
+            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine
+                | (a == DataGridViewContentAlignment.MiddleRight || a == DataGridViewContentAlignment.TopRight || a == DataGridViewContentAlignment.BottomRight ? TextFormatFlags.Right
+                : a == DataGridViewContentAlignment.MiddleCenter || a == DataGridViewContentAlignment.TopCenter || a == DataGridViewContentAlignment.BottomCenter ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+            TextRenderer.DrawText(graphics, formattedValue?.ToString() ?? "", cellStyle.Font, Rectangle.Inflate(cellBounds, -2, 0), selected ? cellStyle.SelectionForeColor : cellStyle.ForeColor, flags);
+        }
+        /// <summary>Reads the edited text as the column's type; a percent text ("12.5 %") is the fraction it shows.</summary>
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            Type t = Nullable.GetUnderlyingType(ValueType ?? typeof(object)) ?? ValueType ?? typeof(object);
+            if (formattedValue is string text)
+            {
+                if (text.Length == 0 && t != typeof(string)) return DBNull.Value;
+                bool percent = text.TrimEnd().EndsWith("%");
+                if ((t == typeof(double) || t == typeof(decimal) || t == typeof(float)) && double.TryParse(text.Trim().TrimEnd('%'), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out double v))
+                    return Convert.ChangeType(percent ? v / 100 : v, t);
+                if (t == typeof(object) || t == typeof(string)) return text;
+            }
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+    }
+
+    internal interface IGridEditor { void Attach(RepositoryItem item, object value, DataGridView grid); }
+
+    /// <summary>The in-place text editor: a TextEdit with the cell's repository item, showing the value in its edit format.</summary>
+    internal class GridTextEditor : XtraEditors.TextEdit, IDataGridViewEditingControl, IGridEditor
+    {
+        bool m_attaching;
+        public void Attach(RepositoryItem item, object value, DataGridView grid)
+        {
+            m_attaching = true;
+            m_host = grid;
+            AssignProperties(item as RepositoryItemTextEdit ?? new RepositoryItemTextEdit());
+            var fmt = Properties.EditFormat;
+            Text = value == null || value == DBNull.Value ? "" : fmt.FormatType != FormatType.None && fmt.FormatString.Length > 0 ? fmt.GetDisplayText(value) : Convert.ToString(value);
+            m_attaching = false;
+        }
+        public DataGridView EditingControlDataGridView { get; set; }
+        public object EditingControlFormattedValue { get => Text; set => Text = value?.ToString() ?? ""; }
+        public int EditingControlRowIndex { get; set; }
+        public bool EditingControlValueChanged { get; set; }
+        public Cursor EditingPanelCursor => Cursors.IBeam;
+        public bool RepositionEditingControlOnValueChange => false;
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle style) { Font = style.Font; }
+        public bool EditingControlWantsInputKey(Keys key, bool dataGridViewWantsInputKey)
+        {
+            switch (key & Keys.KeyCode) { case Keys.Left: case Keys.Right: case Keys.Home: case Keys.End: case Keys.Delete: return true; default: return !dataGridViewWantsInputKey; }
+        }
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) => Text;
+        public void PrepareEditingControlForEdit(bool selectAll) { if (selectAll) SelectAll(); }
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (m_attaching) return;
+            EditingControlValueChanged = true;
+            EditingControlDataGridView?.NotifyCurrentCellDirty(true);
+        }
+    }
+
+    /// <summary>The in-place list editor: a ComboBoxEdit with the cell's repository item.</summary>
+    internal class GridComboBoxEditor : XtraEditors.ComboBoxEdit, IDataGridViewEditingControl, IGridEditor
+    {
+        bool m_attaching;
+        public void Attach(RepositoryItem item, object value, DataGridView grid)
+        {
+            m_attaching = true;
+            AssignProperties((RepositoryItemComboBox)item);
+            EditValue = value == DBNull.Value ? null : value;
+            m_attaching = false;
+        }
+        public DataGridView EditingControlDataGridView { get; set; }
+        public object EditingControlFormattedValue { get => Text; set => EditValue = value; }
+        public int EditingControlRowIndex { get; set; }
+        public bool EditingControlValueChanged { get; set; }
+        public Cursor EditingPanelCursor => Cursors.Default;
+        public bool RepositionEditingControlOnValueChange => false;
+        public void ApplyCellStyleToEditingControl(DataGridViewCellStyle style) { Font = style.Font; }
+        public bool EditingControlWantsInputKey(Keys key, bool dataGridViewWantsInputKey)
+        {
+            switch (key & Keys.KeyCode) { case Keys.Up: case Keys.Down: case Keys.PageUp: case Keys.PageDown: case Keys.F4: return true; default: return !dataGridViewWantsInputKey; }
+        }
+        public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) => Text;
+        public void PrepareEditingControlForEdit(bool selectAll) { }
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (m_attaching) return;
+            EditingControlValueChanged = true;
+            EditingControlDataGridView?.NotifyCurrentCellDirty(true);
+        }
+    }
+}
+
 namespace DevExpress.XtraGrid.Columns
 {
     public enum FixedStyle { None, Left, Right }
@@ -477,11 +599,12 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal object FilteredSource(object source)
         {
-            string filter = RowFilter();
+            string filter = RowFilter(), sort = SortString();
             DataTable table = source as DataTable ?? (source as DataView)?.Table;
-            if (table == null) return source;
-            var dv = new DataView(table) { RowFilter = filter, Sort = SortString() };
-            return dv;
+            if (table == null || (source is DataView && filter.Length == 0 && sort.Length == 0)) return source;
+            if (source is DataView given && !string.IsNullOrEmpty(given.RowFilter)) filter = filter.Length == 0 ? given.RowFilter : "(" + given.RowFilter + ") AND " + filter;
+            if (sort.Length == 0 && source is DataView sorted) sort = sorted.Sort;
+            return new DataView(table) { RowFilter = filter, Sort = sort };
         }
         string SortString() => string.Join(", ", SortInfo.Where(s => s.SortOrder != ColumnSortOrder.None).Select(s => "[" + s.Column.FieldName + "]" + (s.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")));
         public string ActiveFilterString { get => m_activeFilter; set { m_activeFilter = value ?? ""; OnColumnFilterChanged(); } }
@@ -526,7 +649,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 ((DataGridView)grid).DataSource = shown;
                 ApplyOptions();
                 ApplyRowFilter();
-                ApplyCellEditors();
                 DataSourceChanged?.Invoke(this, EventArgs.Empty);
             }
             finally { m_binding = false; }
@@ -536,7 +658,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (GridControl == null || m_update > 0 || m_binding) return;
             m_binding = true;
-            try { BuildColumns(); ApplyOptions(); ApplyCellEditors(); }
+            try { BuildColumns(); ApplyOptions(); }
             finally { m_binding = false; }
         }
         void BuildColumns()
@@ -548,7 +670,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 DataGridViewColumn dc;
                 if (c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && (FieldType(c.FieldName) == typeof(bool)))) dc = new DataGridViewCheckBoxColumn();
-                else dc = new DataGridViewTextBoxColumn();
+                else dc = new DataGridViewColumn(new RepositoryCell { Item = c.ColumnEdit });
                 dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
                 dc.DataPropertyName = c.FieldName;
                 dc.HeaderText = c.GetCaption();
@@ -593,8 +715,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             cm?.ResumeBinding();
         }
-        /// <summary>Lets CustomRowCellEdit choose each cell's editor; a combo box editor becomes a drop-down cell.</summary>
-        protected virtual void ApplyCellEditors() { }
+        /// <summary>The editor of a cell: its column's ColumnEdit (a GridView lets CustomRowCellEdit choose).</summary>
+        protected virtual RepositoryItem CellEditor(int rowHandle, GridColumn column, object value) => column?.ColumnEdit;
+        internal RepositoryItem ResolveCellEditor(int rowHandle, GridColumn column, object value) => CellEditor(rowHandle, column, value);
 
         // ---- rows ----
         protected DataGridView Grid => GridControl;
@@ -816,7 +939,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 (grid.Rows[e.RowIndex].DataBoundItem as IEditableObject)?.EndEdit();
                 CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
             };
-            grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.CurrentCell is DataGridViewCheckBoxCell || grid.CurrentCell is DataGridViewComboBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.IsCurrentCellDirty && (grid.CurrentCell is DataGridViewCheckBoxCell || grid.EditingControl is XtraEditors.ComboBoxEdit)) grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             grid.CellFormatting += (s, e) =>
             {
                 if (grid.MainView != this || e.RowIndex < 0 || !(grid.Columns[e.ColumnIndex].Tag is GridColumn col) || grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
@@ -826,7 +949,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 FormatCell(col, e.RowIndex, e.CellStyle);
             };
             grid.UserDeletedRow += (s, e) => RaiseFocusedRowChangedIfMoved();
-            grid.DataBindingComplete += (s, e) => { if (grid.MainView == this && !m_binding && e.ListChangedType == ListChangedType.Reset) { ApplyRowFilter(); ApplyCellEditors(); } };
+            grid.DataBindingComplete += (s, e) => { if (grid.MainView == this && !m_binding && e.ListChangedType == ListChangedType.Reset) { ApplyRowFilter(); } };
         }
         protected virtual void FormatCell(GridColumn column, int rowHandle, DataGridViewCellStyle style)
         {
@@ -1113,36 +1236,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (app.Font != null) style.Font = app.Font;
         }
 
-        /// <summary>Each cell's editor: the column's ColumnEdit, or what CustomRowCellEdit picks; lists become drop-down cells.</summary>
-        protected override void ApplyCellEditors()
+        protected override RepositoryItem CellEditor(int rowHandle, GridColumn column, object value)
         {
-            var g = GridControl;
-            if (g == null || g.Rows.Count == 0) return;
-            bool anyList = Columns.Any(c => c.ColumnEdit is RepositoryItemComboBox);
-            if (CustomRowCellEdit == null && !anyList) return;
-            foreach (DataGridViewRow row in g.Rows)
-            {
-                foreach (var col in VisibleColumns)
-                {
-                    if (col.m_gridColumn == null || col.m_gridColumn is DataGridViewCheckBoxColumn) continue;
-                    var cell = row.Cells[col.m_gridColumn.Index];
-                    if (cell.IsInEditMode) continue;
-                    var args = new CustomRowCellEditEventArgs(row.Index, col, cell.Value, col.ColumnEdit);
-                    CustomRowCellEdit?.Invoke(this, args);
-                    DataGridViewCell wanted = null;
-                    if (args.RepositoryItem is RepositoryItemComboBox combo)
-                    {
-                        var cc = new DataGridViewComboBoxCell { FlatStyle = FlatStyle.Flat };
-                        foreach (var item in combo.Items) cc.Items.Add(item?.ToString());
-                        string v = cell.Value == null || cell.Value == DBNull.Value ? null : cell.Value.ToString();
-                        if (v != null && !cc.Items.Contains(v)) cc.Items.Add(v);
-                        wanted = cell is DataGridViewComboBoxCell old && old.Items.Cast<object>().SequenceEqual(cc.Items.Cast<object>()) ? null : cc;
-                    }
-                    else if (cell is DataGridViewComboBoxCell) wanted = new DataGridViewTextBoxCell();
-                    if (wanted == null) continue;
-                    try { row.Cells[col.m_gridColumn.Index] = wanted; } catch (InvalidOperationException) { }
-                }
-            }
+            var args = new CustomRowCellEditEventArgs(rowHandle, column, value, column?.ColumnEdit);
+            CustomRowCellEdit?.Invoke(this, args);
+            return args.RepositoryItem;
         }
     }
 
