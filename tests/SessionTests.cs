@@ -60,6 +60,12 @@ namespace Tests
 		}
 
 		[Fact]
+		public void MessageSentThroughTheSessionComesBackAnsweredToTheViewsAndIsLogged()
+		{
+			Assert.Equal(new[] { "Success", "Portfolio", "I", "O" }, InProgramDomain(r => r.SendThroughTheSessionWhileRecording()));
+		}
+
+		[Fact]
 		public void AssetsAddedAndAPortfolioDefinedThroughTheSessionStandInTheModel()
 		{
 			string[] model = InProgramDomain(r => r.AddAssetsAndDefineAPortfolio());
@@ -208,6 +214,39 @@ namespace Tests
 				preferences.SetSystemPreference(UserPreferences.TSystemPreferences.SaveMessageLog, saveLog);
 				preferences.SaveToDatabase();
 			}
+		}
+
+		private class View : IMessagingCallback
+		{
+			public readonly System.Collections.Generic.List<Message> Answers = new System.Collections.Generic.List<Message>();
+			public void HandleCallback(Message m) { Answers.Add(m); }
+		}
+
+		/// <summary>
+		/// A portfolio created by a message sent through the session while the message log
+		/// records: the answer that reaches the registered view, and the directions of the
+		/// messages that the log's SQLite file holds afterwards.
+		/// </summary>
+		public string[] SendThroughTheSessionWhileRecording()
+		{
+			Session session = CreateSessionAsTheProgramDoes();
+			View view = new View();
+			session.CallBackHandlers.Add(view);
+			session.StartRecording();
+			Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
+			create.AddData(TMessageData.PORTFOLIO_NAME, "Logged");
+			session.HandleMessage(create);
+			MessageLogDataSet logged = null;
+			for (int i = 0; i < 100 && (logged == null || logged.AllMessages.Rows.Count < 2); i++)
+			{
+				System.Threading.Thread.Sleep(50);
+				int total, calculations;
+				logged = session.MessageLog.BuildDataSet(10, out total, out calculations);
+			}
+			session.StopRecording();
+			return new[] { view.Answers.Single().Code.ToString(), view.Answers.Single().Subject.ToString() }
+				.Concat(logged.AllMessages.Rows.Cast<MessageLogDataSet.AllMessagesRow>().Select(r => r.Direction).OrderBy(d => d))
+				.ToArray();
 		}
 
 		public string[] CreateAsTheProgramDoes()

@@ -444,8 +444,11 @@ namespace WPA30Session
                         Message m = (Message)formatter.Deserialize(readStream);
                         DateTime t = output.GetDateTime(1);
                         int id = output.GetInt32(2);
-                        char dir = output.GetChar(3);
-                        char reqCalc = output.GetChar(4);
+                        // A char parameter is stored as its code in text ('I' as "73", 'T' as
+                        // "84", which the calculation count above relies on), so the code is read
+                        // back as the text it is and turned into the character.
+                        char dir = (char)Convert.ToInt32(output.GetValue(3));
+                        char reqCalc = (char)Convert.ToInt32(output.GetValue(4));
                         MessageLogDataSet.AllMessagesRow newMessageDisplayRow = MessageData.AllMessages.NewAllMessagesRow();
                         newMessageDisplayRow.TimeStamp = t;
                         newMessageDisplayRow.Subject = m.Subject.ToString();
