@@ -54,6 +54,12 @@ namespace Tests
 		}
 
 		[Fact]
+		public void CalculateRequestWithoutItsPortfolioIsAnsweredWithTheValidatorsError()
+		{
+			Assert.Equal("Error ValidationError", InProgramDomain(r => r.CalculateWithoutAPortfolio()));
+		}
+
+		[Fact]
 		public void UserPreferenceWrittenIsReadBackFromItsStore()
 		{
 			Assert.Equal(new object[] { 5, true }, InProgramDomain(r => r.WriteAndReadBackPreferences()));
@@ -214,6 +220,16 @@ namespace Tests
 				preferences.SetSystemPreference(UserPreferences.TSystemPreferences.SaveMessageLog, saveLog);
 				preferences.SaveToDatabase();
 			}
+		}
+
+		/// <summary>A portfolio calculate request that names no portfolio, asked of the ModelManager.</summary>
+		public string CalculateWithoutAPortfolio()
+		{
+			Session session = CreateSessionAsTheProgramDoes();
+			Message calculate = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
+			calculate.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.Return);
+			ErrorMessage answer = (ErrorMessage)session.ModelManager.HandleMessage(calculate);
+			return answer.Code + " " + answer.ErrorCode;
 		}
 
 		private class View : IMessagingCallback
