@@ -149,8 +149,8 @@ namespace DevExpress.XtraLayout
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
 
     /// <summary>An item of a layout: keeps its place, size and caption settings.</summary>
-    public class BaseLayoutItem : Component
-    {
+    public class BaseLayoutItem : Component, System.ComponentModel.ISupportInitialize
+    { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string Name { get; set; }
         public string Text { get; set; } = "";
         public string CustomizationFormText { get; set; } = "";

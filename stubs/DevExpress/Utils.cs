@@ -2,6 +2,7 @@
 // appearance, format, image and look-and-feel types that keep their values, written from the callers.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -91,19 +92,37 @@ namespace DevExpress.Utils
         public ImageList.ImageCollection Images => m_list.Images;
         public ImageCollectionStreamer ImageStream
         {
-            get => new ImageCollectionStreamer(m_list.ImageStream);
-            set { if (value?.Stream != null) m_list.ImageStream = value.Stream; }
+            get => new ImageCollectionStreamer(Images.Cast<Image>());
+            set { Images.Clear(); if (value != null) foreach (var i in value.Images) Images.Add(i); }
         }
         public void BeginInit() { }
         public void EndInit() { }
     }
 
-    /// <summary>Serialized images of an ImageCollection (a resource value).</summary>
-    [Serializable]
+    /// <summary>
+    /// The stored images of an ImageCollection (a resource value). A resource gives it as the bytes of one image
+    /// holding the pictures side by side, each as wide as the strip is high; no bytes give no images.
+    /// </summary>
+    [TypeConverter(typeof(ImageCollectionStreamerConverter))]
     public class ImageCollectionStreamer
     {
-        public ImageCollectionStreamer(ImageListStreamer stream) { Stream = stream; }
-        public ImageListStreamer Stream { get; }
+        public ImageCollectionStreamer(IEnumerable<Image> images) { Images = images.ToList(); }
+        public List<Image> Images { get; }
+    }
+
+    public class ImageCollectionStreamerConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) => sourceType == typeof(byte[]) || base.CanConvertFrom(context, sourceType);
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            if (!(value is byte[] bytes)) return base.ConvertFrom(context, culture, value);
+            var images = new List<Image>();
+            if (bytes.Length > 0)
+                using (var strip = new Bitmap(new System.IO.MemoryStream(bytes)))
+                    for (int x = 0; x + strip.Height <= strip.Width && strip.Height > 0; x += strip.Height)
+                        images.Add(strip.Clone(new Rectangle(x, 0, strip.Height, strip.Height), strip.PixelFormat));
+            return new ImageCollectionStreamer(images);
+        }
     }
 
     public class ToolTipControllerShowEventArgs : EventArgs

@@ -337,8 +337,8 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu of bar items, shown as a ContextMenuStrip.</summary>
-    public class PopupMenu : Component
-    {
+    public class PopupMenu : Component, System.ComponentModel.ISupportInitialize
+    { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
         ContextMenuStrip m_strip;
         public PopupMenu() { ItemLinks = new BarItemLinkCollection(); LinksPersistInfo = new LinksInfo(ItemLinks); }
         public PopupMenu(IContainer container) : this() { container?.Add(this); }
@@ -370,8 +370,8 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A panel of controls shown as a drop-down at a point.</summary>
-    public class PopupControlContainer : Panel
-    {
+    public class PopupControlContainer : Panel, System.ComponentModel.ISupportInitialize
+    { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
         ToolStripDropDown m_dropDown;
         public PopupControlContainer() { }
         public PopupControlContainer(IContainer container) { container?.Add(this); }

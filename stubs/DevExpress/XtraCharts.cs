@@ -154,8 +154,8 @@ namespace DevExpress.XtraCharts
     }
     public class ConstantLineCollection : Collection<ConstantLine> { public void AddRange(ConstantLine[] lines) { foreach (var l in lines) Add(l); } }
 
-    public class AxisBase
-    {
+    public class AxisBase : System.ComponentModel.ISupportInitialize
+    { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string Name { get; set; }
         public Color Color { get; set; }
         public bool Visible { get; set; } = true;
@@ -209,7 +209,7 @@ namespace DevExpress.XtraCharts
     public class SecondaryAxisXCollection : Collection<SecondaryAxisX> { public void AddRange(SecondaryAxisX[] axes) { foreach (var a in axes) Add(a); } }
     public class SecondaryAxisYCollection : Collection<SecondaryAxisY> { public void AddRange(SecondaryAxisY[] axes) { foreach (var a in axes) Add(a); } }
 
-    public class XYDiagramPaneBase { public string Name { get; set; } public bool BorderVisible { get; set; } = true; public bool Visible { get; set; } = true; public Color BackColor { get; set; } }
+    public class XYDiagramPaneBase : System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } public string Name { get; set; } public bool BorderVisible { get; set; } = true; public bool Visible { get; set; } = true; public Color BackColor { get; set; } }
     public class XYDiagramDefaultPane : XYDiagramPaneBase { }
     public class XYDiagramPane : XYDiagramPaneBase
     {
@@ -219,7 +219,7 @@ namespace DevExpress.XtraCharts
     }
     public class XYDiagramPaneCollection : Collection<XYDiagramPane> { public void AddRange(XYDiagramPane[] panes) { foreach (var p in panes) Add(p); } }
 
-    public class Diagram { }
+    public class Diagram : System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } }
     public class SimpleDiagram : Diagram { public int Dimension { get; set; } = 3; }
     public class XYDiagram2D : Diagram
     {
@@ -240,7 +240,7 @@ namespace DevExpress.XtraCharts
     }
 
     // ---- series views and labels ----
-    public abstract class SeriesViewBase { public Color Color { get; set; } = Color.Empty; }
+    public abstract class SeriesViewBase : System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } public Color Color { get; set; } = Color.Empty; }
     public abstract class SeriesViewColorEachSupportBase : SeriesViewBase { public bool ColorEach { get; set; } }
     public abstract class XYDiagramSeriesViewBase : SeriesViewColorEachSupportBase
     {
@@ -280,8 +280,8 @@ namespace DevExpress.XtraCharts
         public BorderOptions Border { get; } = new BorderOptions();
     }
 
-    public class SeriesLabelBase
-    {
+    public class SeriesLabelBase : System.ComponentModel.ISupportInitialize
+    { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
         public bool Visible { get; set; } = true;
         public bool LineVisible { get; set; } = true;
         public BorderOptions Border { get; } = new BorderOptions();
@@ -394,8 +394,8 @@ namespace DevExpress.XtraCharts
     }
 
     /// <summary>A named list of points and how they are drawn.</summary>
-    public class Series : SeriesBase, ICloneable
-    {
+    public class Series : SeriesBase, ICloneable, System.ComponentModel.ISupportInitialize
+    { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
         public Series() { }
         public Series(string name, ViewType viewType) { Name = name; View = CreateView(viewType); }
         public string Name { get; set; } = "";

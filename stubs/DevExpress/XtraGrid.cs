@@ -98,6 +98,7 @@ namespace DevExpress.XtraGrid
     public class ViewRepositoryCollection : Collection<BaseView>
     {
         public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
+        protected override void InsertItem(int index, BaseView item) { if (!Contains(item)) base.InsertItem(index, item); }
     }
 
     public class GridLevelNode
@@ -911,7 +912,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public override void RefreshData() { if (GridControl != null) { GridControl.Refresh(); if (CustomRowFilter != null) ApplyRowFilter(); } }
         public void RefreshRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.InvalidateRow(rowHandle); }
         public override void LayoutChanged() => Relayout();
-        public override void EndInit() => Relayout();
+        public override void BeginInit() => m_update++;
+        public override void EndInit()
+        {
+            m_update = Math.Max(0, m_update - 1);
+            if (m_update > 0 || GridControl == null) return;
+            if (GridControl.ResolvedSource() != null) BindToGrid(); else Relayout();
+        }
+        protected void RaiseInitNewRow(int rowHandle) => InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle));
 
         protected override void Attach(GridControl grid)
         {
@@ -1221,9 +1229,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             grid.ColumnWidthChanged += (s, e) => { if (grid.MainView == this && e.Column.Tag is GridColumn c) ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(c)); };
             grid.Scroll += (s, e) => { if (grid.MainView != this) return; if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll) LeftCoordChanged?.Invoke(this, EventArgs.Empty); else TopRowChanged?.Invoke(this, EventArgs.Empty); };
-            grid.UserAddedRow += (s, e) => { if (grid.MainView == this) InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index - 1)); };
+            grid.UserAddedRow += (s, e) => { if (grid.MainView == this) RaiseInitNewRow(e.Row.Index - 1); };
         }
-        public new event InitNewRowEventHandler InitNewRow;
 
         protected override void FormatCell(GridColumn column, int rowHandle, DataGridViewCellStyle style)
         {
