@@ -15,6 +15,14 @@ namespace Tests
 	/// through the ModelManager. Each test runs in a domain configured by ElbeDex's App.config,
 	/// which the session's preferences read.
 	/// </summary>
+	[CollectionDefinition("SessionUserFiles", DisableParallelization = true)]
+	public class SessionUserFilesCollection { }
+
+	/// <remarks>
+	/// The session's preferences and message log live in the user's files folder, so these tests
+	/// run apart from the others that create sessions.
+	/// </remarks>
+	[Collection("SessionUserFiles")]
 	public class SessionTests
 	{
 		private static T InProgramDomain<T>(Func<SessionRunner, T> run)
