@@ -23,5 +23,18 @@ namespace Janus.Windows.CalendarCombo
 		public DropDownCalendar DropDownCalendar { get; }
 
 		public VisualStyle VisualStyle { get; set; }
+
+		/// <summary>Whether the combo shows no date: the picker's check box is cleared and the text is blank.</summary>
+		public bool IsNullDate
+		{
+			get { return ShowCheckBox && !Checked; }
+			set
+			{
+				ShowCheckBox = true;
+				Checked = !value;
+				CustomFormat = value ? " " : null;
+				Format = value ? DateTimePickerFormat.Custom : DateTimePickerFormat.Short;
+			}
+		}
 	}
 }

@@ -14,7 +14,6 @@ using WPA30Session;
 using Janus.Windows.UI.Dock;
 using EvdeNor.Datasets;
 using DevExpress.XtraCharts;
-using Janus.Windows.UI.Tab;
 using DevExpress.XtraTreeList;
 
 namespace EvdeNor

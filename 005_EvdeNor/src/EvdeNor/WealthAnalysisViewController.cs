@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using Oli.Utilities;
 
 using WPA30Session;
 using BelteTroTypes;
