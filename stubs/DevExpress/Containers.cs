@@ -88,9 +88,8 @@ namespace DevExpress.XtraTab
         public DefaultBoolean ShowTabHeader
         {
             get => m_showHeader ? DefaultBoolean.True : DefaultBoolean.False;
-            set { m_showHeader = value != DefaultBoolean.False; if (m_showHeader) { Appearance_ = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; ItemSize = Size.Empty; } else { SizeMode = TabSizeMode.Fixed; ItemSize = new Size(0, 1); } }
+            set { m_showHeader = value != DefaultBoolean.False; if (m_showHeader) { SizeMode = TabSizeMode.Normal; ItemSize = Size.Empty; } else { SizeMode = TabSizeMode.Fixed; ItemSize = new Size(0, 1); } }
         }
-        TabAppearance Appearance_ { get => base.Appearance; set => base.Appearance = value; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
 
