@@ -941,13 +941,13 @@ namespace EvdeNor
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.CreateAsset(this = {{{0}}}, \"{1}\", \"{2}\")", this, timeSeriesID, source);
 
             Message m = new Message();
-            m.Subject = TMessageSubject.AssetsSubject;
-            // Initialize on AssetsSubject creates the asset from the time series. Enum.Parse
+            m.Subject = TMessageSubject.CreateAssetFromTimeSeries;
+            // Load on CreateAssetFromTimeSeries creates the asset from the time series. Enum.Parse
             // throws ArgumentException if source is not a TTimeSeriesSource name; the match is
             // case-sensitive.
-            m.Action = TMessageAction.Initialize;
-            m.AddData(TMessageData.AssetID, timeSeriesID);
-            m.AddData(TMessageData.TIME_SERIES_SOURCE, Enum.Parse(typeof(TTimeSeriesSource), source));
+            m.Action = TMessageAction.Load;
+            m.AddData(TMessageData.TSourceIDList, timeSeriesID);
+            m.AddData(TMessageData.TSourcesList, Enum.Parse(typeof(TTimeSeriesSource), source));
             HandleMessage(m);
         }
 
@@ -962,12 +962,12 @@ namespace EvdeNor
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.CreateAsset(this = {{{0}}}, \"{1}\", \"{2}\", {3})", this, timeSeriesID, source, displayOrder);
 
             Message m = new Message();
-            m.Subject = TMessageSubject.AssetsSubject;
-            m.Action = TMessageAction.Initialize;
-            m.AddData(TMessageData.AssetID, timeSeriesID);
-            m.AddData(TMessageData.TIME_SERIES_SOURCE, Enum.Parse(typeof(TTimeSeriesSource), source));
+            m.Subject = TMessageSubject.CreateAssetFromTimeSeries;
+            m.Action = TMessageAction.Load;
+            m.AddData(TMessageData.TSourceIDList, timeSeriesID);
+            m.AddData(TMessageData.TSourcesList, Enum.Parse(typeof(TTimeSeriesSource), source));
             // Order carries the display position of the new asset.
-            m.AddData(TMessageData.Order, displayOrder);
+            m.AddData(TMessageData.SelectedAssetOrder, displayOrder);
             HandleMessage(m);
         }
 
@@ -982,11 +982,11 @@ namespace EvdeNor
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.CreateAssetSynchronous(this = {{{0}}}, \"{1}\", \"{2}\", {3})", this, timeSeriesID, source, displayOrder);
 
             Message m = new Message();
-            m.Subject = TMessageSubject.AssetsSubject;
-            m.Action = TMessageAction.Initialize;
-            m.AddData(TMessageData.AssetID, timeSeriesID);
-            m.AddData(TMessageData.TIME_SERIES_SOURCE, Enum.Parse(typeof(TTimeSeriesSource), source));
-            m.AddData(TMessageData.Order, displayOrder);
+            m.Subject = TMessageSubject.CreateAssetFromTimeSeries;
+            m.Action = TMessageAction.Load;
+            m.AddData(TMessageData.TSourceIDList, timeSeriesID);
+            m.AddData(TMessageData.TSourcesList, Enum.Parse(typeof(TTimeSeriesSource), source));
+            m.AddData(TMessageData.SelectedAssetOrder, displayOrder);
             // Unlike the other CreateAsset overloads, this waits for the core's reply, so the
             // caller can check whether the asset was created.
             Message message = HandleMessageSynchronous(m);
@@ -1236,28 +1236,27 @@ namespace EvdeNor
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.CreatePortfolio(this = {{{0}}}, \"{1}\")", this, displayName);
 
             PortfoliosMessage m = new PortfoliosMessage();
-            m.Action = TMessageAction.Initialize;
+            m.Action = TMessageAction.Create;
             if (displayName != null)
             {
-                m.AddData(TMessageData.Order, displayName);
+                m.AddData(TMessageData.PORTFOLIO_NAME, displayName);
             }
             HandleMessage(m);
         }
 
         /// <summary>
-        /// The display name, if given, travels under the Order key, as it does for
-        /// DuplicatePortfolio.
+        /// The display name, if given, travels under the PORTFOLIO_NAME key.
         /// </summary>
         public void CreatePortfolio(TGUIElementID callbackID, string displayName = null)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.CreatePortfolio(this = {{{0}}}, {{{1}}}, \"{2}\")", this, callbackID, displayName);
 
             PortfoliosMessage m = new PortfoliosMessage();
-            m.Action = TMessageAction.Initialize;
+            m.Action = TMessageAction.Create;
             m.CallbackID = callbackID;
             if (displayName != null)
             {
-                m.AddData(TMessageData.Order, displayName);
+                m.AddData(TMessageData.PORTFOLIO_NAME, displayName);
             }
             HandleMessage(m);
         }
