@@ -101,11 +101,18 @@ namespace DevExpress.XtraTab
                 int pos = 0;
                 foreach (var p in TabPages.m_pages) { if (p == page) break; if (base.TabPages.Contains(p)) pos++; }
                 base.TabPages.Insert(pos, page);
+                if (page == m_pendingSelection) SelectedTabPage = page;
             }
             else if (!page.PageVisible && shown) base.TabPages.Remove(page);
         }
         internal void RemoveShown(XtraTabPage page) { if (base.TabPages.Contains(page)) base.TabPages.Remove(page); }
-        public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set { if (value != null && base.TabPages.Contains(value)) SelectedTab = value; } }
+        XtraTabPage m_pendingSelection;
+        /// <summary>The page shown; a page chosen before it is added is shown once it is.</summary>
+        public XtraTabPage SelectedTabPage
+        {
+            get => SelectedTab as XtraTabPage;
+            set { if (value != null && base.TabPages.Contains(value)) { m_pendingSelection = null; SelectedTab = value; } else m_pendingSelection = value; }
+        }
         public int SelectedTabPageIndex { get => SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {

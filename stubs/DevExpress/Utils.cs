@@ -2,6 +2,7 @@
 // appearance, format, image and look-and-feel types that keep their values, written from the callers.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
@@ -85,18 +86,32 @@ namespace DevExpress.Utils
     /// <summary>Image list kept for the bar manager, buttons and editors.</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
-        readonly ImageList m_list = new ImageList();
-        public ImageCollection() { }
-        public ImageCollection(IContainer container) { container?.Add(this); }
-        public Size ImageSize { get => m_list.ImageSize; set => m_list.ImageSize = value; }
-        public ImageList.ImageCollection Images => m_list.Images;
+        public ImageCollection() { Images = new Images(this); }
+        public ImageCollection(IContainer container) : this() { container?.Add(this); }
+        public Size ImageSize { get; set; } = new Size(16, 16);
+        public Images Images { get; }
         public ImageCollectionStreamer ImageStream
         {
-            get => new ImageCollectionStreamer(Images.Cast<Image>());
+            get => new ImageCollectionStreamer(Images);
             set { Images.Clear(); if (value != null) foreach (var i in value.Images) Images.Add(i); }
         }
         public void BeginInit() { }
         public void EndInit() { }
+    }
+
+    /// <summary>The images of an ImageCollection, each with an optional key.</summary>
+    public class Images : Collection<Image>
+    {
+        readonly ImageCollection m_owner;
+        readonly Dictionary<int, string> m_keys = new Dictionary<int, string>();
+        internal Images(ImageCollection owner) { m_owner = owner; }
+        public Image this[string key] => m_keys.Where(k => k.Value == key).Select(k => this[k.Key]).FirstOrDefault();
+        /// <summary>Names the image at the index; an index past the stored images gets a blank image.</summary>
+        public void SetKeyName(int index, string key)
+        {
+            while (Count <= index) Add(new Bitmap(Math.Max(1, m_owner.ImageSize.Width), Math.Max(1, m_owner.ImageSize.Height)));
+            m_keys[index] = key;
+        }
     }
 
     /// <summary>

@@ -215,6 +215,12 @@ namespace DevExpress.XtraBars
                 b.Click += (s, e) => item.PerformClick(link);
                 view = b;
             }
+            if (view.Image == null && item.ImageIndex >= 0)
+            {
+                var images = item.Manager?.Images;
+                if (images is ImageCollection ic && item.ImageIndex < ic.Images.Count) view.Image = ic.Images[item.ImageIndex];
+                else if (images is ImageList il && item.ImageIndex < il.Images.Count) view.Image = il.Images[item.ImageIndex];
+            }
             view.Enabled = item.Enabled;
             view.Tag = item;
             return view;

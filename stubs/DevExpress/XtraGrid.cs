@@ -605,7 +605,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (table == null || (source is DataView && filter.Length == 0 && sort.Length == 0)) return source;
             if (source is DataView given && !string.IsNullOrEmpty(given.RowFilter)) filter = filter.Length == 0 ? given.RowFilter : "(" + given.RowFilter + ") AND " + filter;
             if (sort.Length == 0 && source is DataView sorted) sort = sorted.Sort;
-            return new DataView(table) { RowFilter = filter, Sort = sort };
+            var view = new DataView(table);
+            // a filter or sort naming a field the table lacks is left out, as the grid shows no such rows order
+            try { view.Sort = sort; } catch (Exception ex) when (ex is IndexOutOfRangeException || ex is ArgumentException) { }
+            try { view.RowFilter = filter; } catch (Exception ex) when (ex is EvaluateException || ex is SyntaxErrorException) { }
+            return view;
         }
         string SortString() => string.Join(", ", SortInfo.Where(s => s.SortOrder != ColumnSortOrder.None).Select(s => "[" + s.Column.FieldName + "]" + (s.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")));
         public string ActiveFilterString { get => m_activeFilter; set { m_activeFilter = value ?? ""; OnColumnFilterChanged(); } }
