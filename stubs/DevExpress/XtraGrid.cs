@@ -643,6 +643,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var grid = GridControl;
             if (grid == null || m_binding) return;
+            int keep = grid.CurrentCell?.RowIndex ?? -1;
             m_binding = true;
             try
             {
@@ -657,7 +658,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 DataSourceChanged?.Invoke(this, EventArgs.Empty);
             }
             finally { m_binding = false; }
-            RaiseFocusedRowChangedIfMoved();
+            // the focused row stays where it was when the new data still has it
+            if (keep > 0 && keep < RowCount) FocusedRowHandle = keep; else RaiseFocusedRowChangedIfMoved();
         }
         internal void Relayout()
         {
