@@ -90,6 +90,11 @@ namespace WPA30Session
             ReportResultsLocationConstant = 1022,
             ReportResultsLocation = 1023,
             AllowCrossSourceSelection = 1024,
+            // Names the main window reads that no member above holds.
+            DemoMode = 1025,
+            UserCaseFile = 1026,
+            CapitalMarketDataPath = 1027,
+            EconomicModelPath = 1028,
 
         };
 
@@ -372,6 +377,10 @@ namespace WPA30Session
             m_defaultSystemPreferences.Add(TSystemPreferences.ReportResultsLocationConstant, documents + @"\Reports\");
             m_defaultSystemPreferences.Add(TSystemPreferences.ReportResultsLocation, documents + @"\Reports\");
             m_defaultSystemPreferences.Add(TSystemPreferences.AllowCrossSourceSelection, false);
+            m_defaultSystemPreferences.Add(TSystemPreferences.DemoMode, false);
+            m_defaultSystemPreferences.Add(TSystemPreferences.UserCaseFile, "");
+            m_defaultSystemPreferences.Add(TSystemPreferences.CapitalMarketDataPath, "");
+            m_defaultSystemPreferences.Add(TSystemPreferences.EconomicModelPath, "");
         }
 
         /// <summary>

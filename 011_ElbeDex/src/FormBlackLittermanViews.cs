@@ -68,6 +68,22 @@ namespace ElbeDex
 
 
 
+        /// <summary>
+        /// Fits the window's height to the grid's visible rows, so the views show without a
+        /// vertical scroll bar; the form's MinimumSize and MaximumSize bound the result.
+        /// </summary>
+        public void ResizeFormToRows( )
+        {
+            int rowsHeight = 0;
+            foreach ( DevExpress.XtraVerticalGrid.Rows.BaseRow row in this.m_vGrid_BlackLittermanViews.Rows )
+            {
+                if ( row.Visible )
+                    rowsHeight += row.Height;
+            }
+            // Everything outside the grid keeps its size; the grid gets the rows' height.
+            this.Height += rowsHeight - this.m_vGrid_BlackLittermanViews.ClientSize.Height;
+        }
+
         public void OnFormExit( )
         {
             // Deregister self with the view controller

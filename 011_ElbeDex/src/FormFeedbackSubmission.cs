@@ -241,7 +241,7 @@ namespace ElbeDex
             string logFileLocation = ((log4net.Appender.FileAppender)appender).File;
             string postSharpLogDestination;
             //Create a copy with the current system time
-            postSharpLogDestination = (String)session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.PostSharpLogPath);
+            postSharpLogDestination = (String)session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.PostSharpLogsLocation);
             if (!Directory.Exists(postSharpLogDestination))
             {
                 Directory.CreateDirectory(postSharpLogDestination);
@@ -284,7 +284,7 @@ namespace ElbeDex
             String domainName = RegistryHelper.GetValueAsString("DomainName", null);
             if (domainName == null || domainName == String.Empty)
             {
-                domainName = Utility.GetComputerDomainName();
+                domainName = EvdeNor.Utility.GetComputerDomainName();
             }
             using (StreamWriter sw = File.CreateText(exceptionTxtPath))
             {

@@ -12,6 +12,7 @@ using Futureware.MantisConnect;
 using Janus.Windows.UI.Dock;
 using PostSharp.ImplementationDetails_299fde6a;
 using WPA30Licensing;
+using LicenseManager = WPA30Licensing.LicenseManager;
 using EvdeNor;
 
 namespace ElbeDex

@@ -160,18 +160,18 @@ namespace ElbeDex
 		{
 			// The casts assume that each preference holds the matching type; a missing or mistyped
 			// value throws here.
-			m_check_UsePercentFormatting.Checked = (bool)m_Session.Preferences.GetAppearancePreference(TAppearancePreferences.TAP_ShowPercent);
-			m_spinEdit_NumberDecimalPlaces.Value = Convert.ToInt32(m_Session.Preferences.GetAppearancePreference(TAppearancePreferences.TAP_Precision));
-			m_textEdit_CurrencySymbol.Text = (string)m_Session.Preferences.GetAppearancePreference(TAppearancePreferences.TAP_MoneyCharacter);
-			m_check_AllowDuplicateAssets.Checked = (bool)m_Session.Preferences.GetSystemPreference(TSystemPreferences.TSP_AllowDuplicateAssetsSelect);
-			m_comboBox_ZenrifenTimeSeriesLocation.Tag = m_Session.Preferences.GetSystemPreference(TSystemPreferences.TSP_ZenrifenTimeSeriesDirDefault);
-			m_comboBox_ZenrifenTimeSeriesLocation.Text = (string)m_Session.Preferences.GetSystemPreference(TSystemPreferences.TSP_ZenrifenTimeSeriesDirDefault);
-			m_comboBox_CustomTimeSeriesLocation.Tag = m_Session.Preferences.GetSystemPreference(TSystemPreferences.TSP_CustomTimeSeriesDefault);
-			m_comboBox_CustomTimeSeriesLocation.Text = (string)m_Session.Preferences.GetSystemPreference(TSystemPreferences.TSP_CustomTimeSeriesDefault);
-			m_comboBox_ReportTemplateLocation.Text = (string)m_Session.Preferences.GetSystemPreference(TSystemPreferences.TSP_ReportDependenciesDir);
-			m_checkEdit_SaveMessageLog.Checked = (bool)m_Session.Preferences.GetSystemPreference(TSystemPreferences.TSP_SaveMessageLog);
-			m_checkEdit_ShowCents.Checked = (bool)m_Session.Preferences.GetAppearancePreference(TAppearancePreferences.TAP_ShowCents);
-			m_spinEdit_NumberOfAssetsToDisplay.Value = Convert.ToInt32(m_Session.Preferences.GetAppearancePreference(TAppearancePreferences.TAP_NumberOfAssetsToDisplay));
+			m_check_UsePercentFormatting.Checked = (bool)m_Session.Preferences.GetAppearancePreference(TAppearancePreferences.UsePercentFormatting);
+			m_spinEdit_NumberDecimalPlaces.Value = Convert.ToInt32(m_Session.Preferences.GetAppearancePreference(TAppearancePreferences.DecimalPlaces));
+			m_textEdit_CurrencySymbol.Text = (string)m_Session.Preferences.GetAppearancePreference(TAppearancePreferences.CurrencySymbol);
+			m_check_AllowDuplicateAssets.Checked = (bool)m_Session.Preferences.GetSystemPreference(TSystemPreferences.AllowDuplicateAssets);
+			m_comboBox_ZenrifenTimeSeriesLocation.Tag = m_Session.Preferences.GetSystemPreference(TSystemPreferences.ZenrifenTimeSeriesLocation);
+			m_comboBox_ZenrifenTimeSeriesLocation.Text = (string)m_Session.Preferences.GetSystemPreference(TSystemPreferences.ZenrifenTimeSeriesLocation);
+			m_comboBox_CustomTimeSeriesLocation.Tag = m_Session.Preferences.GetSystemPreference(TSystemPreferences.CustomTimeSeriesLocation);
+			m_comboBox_CustomTimeSeriesLocation.Text = (string)m_Session.Preferences.GetSystemPreference(TSystemPreferences.CustomTimeSeriesLocation);
+			m_comboBox_ReportTemplateLocation.Text = (string)m_Session.Preferences.GetSystemPreference(TSystemPreferences.CustomReportTemplateLocation);
+			m_checkEdit_SaveMessageLog.Checked = (bool)m_Session.Preferences.GetSystemPreference(TSystemPreferences.SaveMessageLog);
+			m_checkEdit_ShowCents.Checked = (bool)m_Session.Preferences.GetAppearancePreference(TAppearancePreferences.ShowCurrencyDecimals);
+			m_spinEdit_NumberOfAssetsToDisplay.Value = Convert.ToInt32(m_Session.Preferences.GetAppearancePreference(TAppearancePreferences.NumberOfAssetsToShow));
 
 			// Without the feature, the directory remains visible but cannot be typed in or browsed
 			// to.
@@ -283,7 +283,7 @@ namespace ElbeDex
 			bool returnValue = true;
 
 			ScenarioVariableMessage analysisMessage = new ScenarioVariableMessage();
-			analysisMessage.Action = TMessageAction.TMA_Get;
+			analysisMessage.Action = TMessageAction.Get;
 			analysisMessage.ParameterID = TScenarioParameterID.ParameterId_AnalysisRun;
 			ScenarioVariableMessage analysisResponse = new ScenarioVariableMessage(m_viewController.HandleMessageSynchronous(analysisMessage));
 			// The save prompt appears only when the model reports that an analysis has been run; a
@@ -392,7 +392,7 @@ namespace ElbeDex
 			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_ShowPortfolio3, TGUIElementID.CheckEdit_ShowPortfolio1, 2, TScenarioID.TSID_BaseScenario);
 			// Force Factor to Select Assets page to be updated with displayable columns
 			TimeSeriesMessage tsMsg = new TimeSeriesMessage();
-			tsMsg.Action = TMessageAction.TMA_Get;
+			tsMsg.Action = TMessageAction.Get;
 			tsMsg.AddData(TMessageData.TMD_TSType, "Factor");
 			TimeSeriesMessage assetMessage = (TimeSeriesMessage)m_viewController.HandleMessageSynchronous(tsMsg);
 
@@ -406,7 +406,7 @@ namespace ElbeDex
 			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_SelectAssets_ColumnsToShow, TGUIElementID.Grid_SelectAssets_AssetsSelected, columnsToDisplay, TScenarioID.TSID_BaseScenario);
 
 			// Demo mode licensee details
-			if ((bool)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.TSP_DemoMode))
+			if ((bool)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.DemoMode))
 			{
 				WPA30Messaging.Message stateGetMessage = m_viewController.GetScenarioVariableSynchronous(TScenarioParameterID.ParameterId_IXDEVIOPackage_MetaData);
 				CollectionData<LongKey, StringData> metaData = (CollectionData<LongKey, StringData>)stateGetMessage.GetData(TMessageData.TMD_Text);
@@ -419,7 +419,7 @@ namespace ElbeDex
 			}
 
 			// Default Return Constraint
-			m_viewController.CreateConstraint(TConstraintType.TCT_Return, null, TConstraintOperator.TCO_GreaterThanOrEqualTo, null, 1, TConstraintValueType.TCV_Relative);
+			m_viewController.CreateConstraint(TConstraintType.TCT_Return, null, TConstraintOperator.eGreaterThanOrEqualTo, null, 1, TConstraintValueType.TCV_Relative);
 
 			// Default Analysis run
 			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_AnalysisRun, TGUIElementID.Menu_Analysis, false, TScenarioID.TSID_BaseScenario);
@@ -559,7 +559,7 @@ namespace ElbeDex
 			if (FormFeedbackSubmission.ExceptionOccurred)
 			{
 				string argument = string.Empty;
-				if ((bool)ViewController.Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.TSP_DemoMode))
+				if ((bool)ViewController.Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.DemoMode))
 				{
                     argument = "almeRio=true";
 				}

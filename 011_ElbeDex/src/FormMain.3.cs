@@ -588,8 +588,8 @@ namespace ElbeDex
 			// cache path and release flag come from system preferences and are cast directly, so
 			// those preferences must hold a string and a bool.
 			FormUpdateTimeSeries updater = FormUpdateTimeSeries.GetInstance(true, 
-							this, (string)Session.Preferences.GetSystemPreference(TSystemPreferences.INTERNALSYSTEM_TSCACHEFILEPATH),
-                            (bool)Session.Preferences.GetSystemPreference(TSystemPreferences.SYSTE_ISREFINEDRELEASE));
+							this, (string)Session.Preferences.GetSystemPreference(TSystemPreferences.ZenrifenTimeSeriesLocation),
+                            (bool)Session.Preferences.GetSystemPreference(TSystemPreferences.AlmeRioMode));
 			updater.Show();
         }
         /*
@@ -607,8 +607,8 @@ namespace ElbeDex
         private void m_button_UpdateTSFromFile_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
         {
 			FormUpdateTimeSeries updater = FormUpdateTimeSeries.GetInstance(false, 
-							this, (string)Session.Preferences.GetSystemPreference(TSystemPreferences.INTERNALSYSTEM_TSCACHEFILEPATH),
-                            (bool)Session.Preferences.GetSystemPreference(TSystemPreferences.SYSTE_ISREFINEDRELEASE));
+							this, (string)Session.Preferences.GetSystemPreference(TSystemPreferences.ZenrifenTimeSeriesLocation),
+                            (bool)Session.Preferences.GetSystemPreference(TSystemPreferences.AlmeRioMode));
 			updater.Show();
         }
 
@@ -848,7 +848,7 @@ namespace ElbeDex
             defaultDiagnosticFileName = "WPADiagnosticFile ";
             // A refined release uses a different default file name prefix; both prefixes end in a
             // space that separates them from the timestamp.
-            if ((bool)this.ViewController.Session.Preferences.GetSystemPreference(TSystemPreferences.SYSTE_ISREFINEDRELEASE))
+            if ((bool)this.ViewController.Session.Preferences.GetSystemPreference(TSystemPreferences.AlmeRioMode))
             {
                 defaultDiagnosticFileName = "GXPortfolioLabDiagnosticFile ";
             }
@@ -873,7 +873,7 @@ namespace ElbeDex
                 this.m_FormStatus.ShowStatusWait("Creating diagnostic file... Please wait...", mainFormCenterLocation);
                 try
                 {
-                    bool isRefined = (bool)this.ViewController.Session.Preferences.GetSystemPreference(TSystemPreferences.SYSTE_ISREFINEDRELEASE);
+                    bool isRefined = (bool)this.ViewController.Session.Preferences.GetSystemPreference(TSystemPreferences.AlmeRioMode);
                     List<string> directoryList = new List<string>();
                     // Each temporary folder name ends with DateTime.Now.ToBinary(), so repeated
                     // runs get separate folders instead of colliding with leftovers from an
@@ -882,20 +882,20 @@ namespace ElbeDex
                     // The time series files are copied into this folder under fixed names so both
                     // land together in the archive, whatever their source names are.
                     Directory.CreateDirectory(zenrifenTSpath);
-                    string tempTSPath = (string)this.m_Session.Preferences.GetSystemPreference(TSystemPreferences.USERASSET_TIMESERIESFILE);
+                    string tempTSPath = (string)this.m_Session.Preferences.GetSystemPreference(TSystemPreferences.ZenrifenTimeSeriesLocation);
                     // Either time series file may be absent; a missing one is skipped and the
                     // folder is still added to the archive, even if it ends up empty.
                     if (File.Exists(tempTSPath))
                     {
                         File.Copy(tempTSPath, Path.Combine(zenrifenTSpath, "zenrifenTS.xml"));
                     }
-                    tempTSPath = (string)this.m_Session.Preferences.GetSystemPreference(TSystemPreferences.USERASSET_CUSTOMTIMESERIESFILE);
+                    tempTSPath = (string)this.m_Session.Preferences.GetSystemPreference(TSystemPreferences.CustomTimeSeriesLocation);
                     if (File.Exists(tempTSPath))
                     {
                         File.Copy(tempTSPath, Path.Combine(zenrifenTSpath, "customTS.xml"));
                     }
                     directoryList.Add(zenrifenTSpath);
-                    tempTSPath = (string)this.m_Session.Preferences.GetSystemPreference(TSystemPreferences.USERASSET_CAPITALMARKETDATAPATH);
+                    tempTSPath = (string)this.m_Session.Preferences.GetSystemPreference(TSystemPreferences.CapitalMarketDataPath);
                     if (Directory.Exists(tempTSPath))
                     {
                         // Directory.GetParent of a path without a trailing separator returns the
@@ -905,7 +905,7 @@ namespace ElbeDex
                         DirectoryInfo diInfo = Directory.GetParent(tempTSPath);
                         directoryList.Add(diInfo.Parent.FullName);
                     }
-                    tempTSPath = (string)this.m_Session.Preferences.GetSystemPreference(TSystemPreferences.USERASSET_ECONOMICMODELPATH);
+                    tempTSPath = (string)this.m_Session.Preferences.GetSystemPreference(TSystemPreferences.EconomicModelPath);
                     if (Directory.Exists(tempTSPath))
                     {
                         DirectoryInfo diInfo = Directory.GetParent(tempTSPath);

@@ -14,6 +14,7 @@ using WPA30Licensing;
 using BelteTroTypes;
 using WPA30Session;
 using EvdeNor;
+using PostSharp.ImplementationDetails_299fde6a;
 
 #endregion
 
@@ -224,7 +225,7 @@ namespace ElbeDex
                 if (textInBox.CompareTo(previousValue) != 0)
                 {
                     // Validate new location during DB initialization. Revert to previous time series location in DB if new location fails validation.
-                    if(!m_viewController.ProceedWithTimeSeriesLoad(textInBox, TTimeSeriesSource.TS_ZENRIFEN))
+                    if(!m_viewController.ProceedWithTimeSeriesLoad(textInBox, TTimeSeriesSource.Zenrifen))
                     {
                         (sender as ComboBoxEdit).Text = previousValue;
                     }
@@ -259,19 +260,19 @@ namespace ElbeDex
             // The watcher raises events on a worker thread, so only Changed events for exactly the
             // configured cache path are passed on, and Invoke moves the prompt onto the UI thread.
             // Invoke blocks the watcher thread until the dialog is closed.
-            if(e.ChangeType == WatcherChangeTypes.Changed && e.FullPath == (string)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.TIME_SERIES_ZENRIFEN_CACHE_PATH))
+            if(e.ChangeType == WatcherChangeTypes.Changed && e.FullPath == (string)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.ZenrifenTimeSeriesLocation))
             {
                 var d = new TimeSeriesFileChangedCallback(ZenrifenTimeSeriesFileChangedDialog);
-                this.Invoke(d, (string)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.TIME_SERIES_ZENRIFEN_CACHE_PATH));
+                this.Invoke(d, (string)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.ZenrifenTimeSeriesLocation));
             }
         }
 
         private void OnCustomTimeSeriesFileWatcherFileChanged(object sender, FileSystemEventArgs e)
         {
-            if(e.ChangeType == WatcherChangeTypes.Changed && e.FullPath == (string)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.TIME_SERIES_CUSTOM_PATH))
+            if(e.ChangeType == WatcherChangeTypes.Changed && e.FullPath == (string)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.CustomTimeSeriesLocation))
             {
                 var d = new TimeSeriesFileChangedCallback(CustomTimeSeriesFileChangedDialog);
-                this.Invoke(d, (string)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.TIME_SERIES_CUSTOM_PATH));
+                this.Invoke(d, (string)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.CustomTimeSeriesLocation));
             }
         }
 
@@ -330,7 +331,7 @@ namespace ElbeDex
                 if (textInBox.CompareTo(previousValue) != 0)
                 {
                     // Validate new location during DB initialization. Revert to previous time series location in DB if new location fails validation.
-                    if(!m_viewController.ProceedWithTimeSeriesLoad(textInBox, TTimeSeriesSource.TS_CUSTOM))
+                    if(!m_viewController.ProceedWithTimeSeriesLoad(textInBox, TTimeSeriesSource.Custom))
                     {
                         (sender as ComboBoxEdit).Text = previousValue;
                     }
@@ -404,7 +405,7 @@ namespace ElbeDex
             DialogResult result = m_Session.AlertHandler(TAlertTypes.LOGS_DELETE, null);
             if (result == DialogResult.Yes)
             {
-                string path = (string)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.FEEDBACK_SUBMISSION_LOGS_PATH);
+                string path = (string)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.LogsLocation);
                 // This deletes recursively. Any failure, including a missing folder, is ignored.
                 try { Directory.Delete(path, true); }
                 catch { } // No problem here. Just try deleting if we can and move on

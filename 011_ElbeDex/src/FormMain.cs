@@ -246,7 +246,7 @@ namespace ElbeDex
             , bool almeRioMode
         )
         {
-            session.Preferences.SetSystemPreference(TSystemPreferences.ColophonEnabled, almeRioMode);
+            session.Preferences.SetSystemPreference(TSystemPreferences.AlmeRioMode, almeRioMode);
 
             StatusUtility<FormThreadedStatus>.SetParentForm(this);
             StatusUtility<FormFullScaleFeedback>.SetParentForm(this);
@@ -365,7 +365,7 @@ namespace ElbeDex
 
             // file watcher for Zenrifen TS cache
             string zenrifenPath = (string)Session.Preferences.GetSystemPreference(
-                TSystemPreferences.ZenrifenTSCacheFilePath);
+                TSystemPreferences.ZenrifenTimeSeriesLocation);
             m_ZenrifenTimeSeriesFileWatcher = new FileSystemWatcher();
             m_ZenrifenTimeSeriesFileWatcher.Filter = "*.xml";
             m_ZenrifenTimeSeriesFileWatcher.Changed += new FileSystemEventHandler(OnZenrifenTimeSeriesFileWatcherFileChanged);
@@ -377,7 +377,7 @@ namespace ElbeDex
 
             // file watcher for Custom TS cache
             string customPath = (string)session.Preferences.GetSystemPreference(
-                TSystemPreferences.CustomZenrifenTSCacheFilePath);
+                TSystemPreferences.CustomTimeSeriesLocation);
             m_CustomTimeSeriesFileWatcher = new FileSystemWatcher();
             m_CustomTimeSeriesFileWatcher.Filter = "*.xml";
             m_CustomTimeSeriesFileWatcher.Changed += new FileSystemEventHandler(OnCustomTimeSeriesFileWatcherFileChanged);
@@ -399,7 +399,7 @@ namespace ElbeDex
 
 		public void OnFormStart()
 		{
-            if (log.IsDebugEnabled) log.DebugFormat("Entering: FormMain.OnFormStart(this = {{{0}}})", this);
+            if (s_methodTraceLog.IsDebugEnabled) s_methodTraceLog.DebugFormat("Entering: FormMain.OnFormStart(this = {{{0}}})", this);
             this.MinimumSize = new Size(1152, 768);
             this.Size = new Size(1152, 768);
 
@@ -409,7 +409,7 @@ namespace ElbeDex
 		
 		public void OnFormExit()
 		{
-            if (log.IsDebugEnabled) log.DebugFormat("Entering: FormMain.OnFormExit(this = {{{0}}})", this);
+            if (s_methodTraceLog.IsDebugEnabled) s_methodTraceLog.DebugFormat("Entering: FormMain.OnFormExit(this = {{{0}}})", this);
             WPA30Messaging.Message message = new WPA30Messaging.Message();
             message.Action = TMessageAction.SaveSimulationMatrixToDB;
             m_viewController.HandleMessage(message);

@@ -112,7 +112,7 @@ namespace ElbeDex
 
 			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePortfoliosListSelectedPortfolio, this.m_listBox_Portfolios);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.geOptimizationType, new object[]{this.m_listBox_OptimizationType, this.m_check_MVTrackingError, this.m_check_MTVariance});
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.OptimizationType, new object[]{this.m_listBox_OptimizationType, this.m_check_MVTrackingError, this.m_check_MTVariance});
 
 			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinReturn, this.m_panel_ReturnFilter);
 
@@ -314,11 +314,11 @@ namespace ElbeDex
 
 					// Only the two base types are changed by a check box. The other types pass
 					// through unchanged.
-					case TOptimizationType.geMeanVariance:
+					case TOptimizationType.MeanVariance:
 						if (m_check_MVTrackingError.Checked)
 							val = TOptimizationType.geMeanVarianceTrackingErrorPort;
 						break;
-					case TOptimizationType.geMeanTrackingError:
+					case TOptimizationType.MeanTrackingError:
 						if (m_check_MTVariance.Checked)
 							val = TOptimizationType.geMeanTrackingErrorTwoPort;
 						break;
@@ -332,7 +332,7 @@ namespace ElbeDex
 						break;
 				}
 
-				m_ViewController.SetOptimizationType(TGUIElementID.geOptimizationType, val);
+				m_ViewController.SetOptimizationType(TGUIElementID.OptimizationType, val);
 			}
 		}
 
@@ -361,7 +361,7 @@ namespace ElbeDex
 					// The warning caption depends on the lab-mode system preference. The
 					// preference value is unboxed straight to bool, so it must be stored as a
 					// bool.
-					if ((bool)m_ViewController.Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.gpbpLabMode))
+					if ((bool)m_ViewController.Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.AlmeRioMode))
 						caption = "GALLERA Portfolio Lab";
 					MessageBox.Show(String.Format("This license does not permit more than {0} assets to be included during optimization.",maxAssets), caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}

@@ -16,7 +16,6 @@ using SoldaNor;
 
 using EvdeNor;
 using EvdeNor.Datasets;
-using EvdeNor.Events;
 
 using DevExpress.XtraBars;
 

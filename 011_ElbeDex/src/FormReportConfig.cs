@@ -120,7 +120,7 @@ namespace ElbeDex
 		{
             // The stored preference is unboxed as bool, so it must hold a boolean value. Setting
             // Checked here also raises CheckedChanged, which writes the same value back.
-            m_check_IncludeHeaderAndFooter.Checked = (bool)m_ViewController.Session.Preferences.GetSystemPreference(UserPreferences.TSystemPreferences.ReportConfigIncludeFooterChecked);
+            m_check_IncludeHeaderAndFooter.Checked = (bool)m_ViewController.Session.Preferences.GetSystemPreference(UserPreferences.TSystemPreferences.IncludeHeaderAndFooter);
 
 			// The tab headers are hidden, so the option tabs change only through code in
 			// OnSelectedPagesListBoxSelectedValueChanged.
@@ -247,7 +247,7 @@ namespace ElbeDex
                 // The alert caption depends on the branding preference. The caption is used only
                 // by the two error handlers below.
                 string productName = @"Zenrifen Portfolio Advisor";
-                if ((bool)m_ViewController.Session.Preferences.GetSystemPreference(UserPreferences.TSystemPreferences.CustomBranding))
+                if ((bool)m_ViewController.Session.Preferences.GetSystemPreference(UserPreferences.TSystemPreferences.AlmeRioMode))
                 {
                     productName = @"GALLERA Portfolio Lab";
                 }
@@ -824,7 +824,7 @@ namespace ElbeDex
 				s_log.DebugFormat( " Entering: {0}.OnIncludeHeaderAndFooterCheckedChanged( this = {{{1}}}, {{{2}}}, {{{3}}})", GetType(), this, sender, e );
 			}
 
-			m_ViewController.Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.ReportConfigIncludeFooterChecked, (sender as CheckEdit).Checked );
+			m_ViewController.Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.IncludeHeaderAndFooter, (sender as CheckEdit).Checked );
 		}
 
 		/// <summary>

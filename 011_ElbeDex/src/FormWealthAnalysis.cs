@@ -639,7 +639,7 @@ namespace ElbeDex
         /// </summary>
         private void OnDistributionChartCustomDrawAxisLabel(object sender, CustomDrawAxisLabelEventArgs e)
         {
-            WFFormattingHelper.DrawCustomChartLabel(sender, e, (string)m_ViewController.Session.Preferences.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.kapGraphsFontBaseFamily));
+            WFFormattingHelper.DrawCustomChartLabel(sender, e, (string)m_ViewController.Session.Preferences.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.CurrencySymbol));
         }
         
         #endregion
@@ -647,7 +647,7 @@ namespace ElbeDex
         #region Wealth Potential
         private void OnPotentialChartCustomDrawAxisLabel(object sender, CustomDrawAxisLabelEventArgs e)
         {
-            WFFormattingHelper.DrawCustomChartLabel(sender, e, (string)m_ViewController.Session.Preferences.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.kapGraphsFontBaseFamily));
+            WFFormattingHelper.DrawCustomChartLabel(sender, e, (string)m_ViewController.Session.Preferences.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.CurrencySymbol));
         }
         #endregion
 

@@ -48,7 +48,7 @@ namespace ElbeDex
 
 			//	Adjust the images displayed on the form to reflect
 			//	the current brand.  If the partner brand is enabled then replace the images.
-			if ( (bool)m_MainForm.ViewController.Session.Preferences.GetSystemPreference( WPA30Session.UserPreferences.TSystemPreferences.uint_BrandAlmeRio ) )
+			if ( (bool)m_MainForm.ViewController.Session.Preferences.GetSystemPreference( WPA30Session.UserPreferences.TSystemPreferences.AlmeRioMode ) )
 			{
 				#region Heading Title, Image and location
 

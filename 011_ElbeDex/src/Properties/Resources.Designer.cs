@@ -65,5 +65,29 @@ namespace ElbeDex.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap LANVETIA_splash_final
+        {
+            get
+            {
+                object obj = ElbeDex.Properties.Resources.ResourceManager.GetObject("LANVETIA_splash_final", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Color.
+        /// </summary>
+        internal static System.Drawing.Color NavigationPanelColor
+        {
+            get
+            {
+                object obj = ElbeDex.Properties.Resources.ResourceManager.GetObject("NavigationPanelColor", resourceCulture);
+                return ((System.Drawing.Color)(obj));
+            }
+        }
     }
 }
