@@ -10,15 +10,6 @@ using Nevron.Chart.WinForm;
 
 namespace WPA30FormStatus
 {
-    public interface IStatusForm
-    {
-        IAsyncResult BeginInvoke(Delegate method);
-        DialogResult ShowDialog(IWin32Window owner);
-        void Show(IWin32Window owner);
-        void Close();
-    }
-
-
     /// <summary>
     /// Feedback form for the full-scale optimisation.
     /// </summary>
