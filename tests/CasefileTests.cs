@@ -15,15 +15,29 @@ namespace Tests
             return new Model(m => Message.NotHandledMessage, new MessageValidator());
         }
 
+        static void LoadSeries(Model model, string xml)
+        {
+            var source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
+            source.ScenarioID = ObjectModelData.PrimaryScenarioID;
+            source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
+            source.AddData(TMessageData.Value, xml + "|" + Path.Combine(Path.GetDirectoryName(xml), "tsdocument.xsd"));
+            source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
+            Message answer = model.HandleMessage(source);
+            Assert.True(answer.Code == TMessageResponseCode.Success, answer.HasData(TMessageData.Message) ? (string)answer.GetData(TMessageData.Message) : answer.Code.ToString());
+        }
+
         [Fact]
         public void CaseFileWrittenAndReadBackKeepsAssetsPortfoliosAndWeights()
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".casefile");
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string path = Path.Combine(folder, "case.casefile");
             try
             {
                 Model model = NewModel();
-                Asset bonds = new Asset(0, "Bonds", "Bonds", "Bonds", "Bonds", "Bonds");
-                Asset stocks = new Asset(1, "Stocks", "Stocks", "Stocks", "Stocks", "Stocks");
+                string xml = TimeSeriesFile.Write(folder, "Bonds", "Stocks");
+                LoadSeries(model, xml);
+                Asset bonds = model.TimeSeriesModel.SelectTimeSeriesAsAsset(model.TimeSeriesModel.TimeSeries.Collection.Where(t => t.TimeSeriesModelID.StartsWith("Bonds")).Select(t => new TimeSeries.Key(t.TimeSeriesModelID, t.Source)).First());
+                Asset stocks = model.TimeSeriesModel.SelectTimeSeriesAsAsset(model.TimeSeriesModel.TimeSeries.Collection.Where(t => t.TimeSeriesModelID.StartsWith("Stocks")).Select(t => new TimeSeries.Key(t.TimeSeriesModelID, t.Source)).First());
                 model.AssetModel.AddAsset(bonds);
                 model.AssetModel.AddAsset(stocks);
                 Portfolio portfolio = new Portfolio(5);
@@ -31,18 +45,25 @@ namespace Tests
                 portfolio.AddPortfolioAsset(stocks, 0.6);
                 model.PortfolioModel.AddPortfolio(portfolio);
 
-                new Casefile(TCasefileProvider.SQLite, path, true, false, model).SaveModelToCasefile(model);
+                var save = new Message(TMessageSubject.SaveToCasefile, TMessageAction.e_Request);
+                save.AddData(TMessageData.kFileName, path);
+                save.ScenarioID = ObjectModelData.PrimaryScenarioID;
+                Assert.Equal(TMessageResponseCode.Success, model.HandleMessage(save).Code);
 
                 Model loaded = NewModel();
-                string error;
-                Assert.True(new Casefile(TCasefileProvider.SQLite, path, false, false, loaded).LoadFromCasefile(loaded, out error), error);
-                Assert.Equal(new[] { "Bonds", "Stocks" }, loaded.AssetModel.SelectedAssets.Collection.Select(a => a.AssetModelID).OrderBy(s => s));
+                LoadSeries(loaded, xml);
+                var load = new Message(TMessageSubject.kLoadFromCasefile, TMessageAction.e_Request);
+                load.AddData(TMessageData.kFileName, path);
+                load.ScenarioID = ObjectModelData.PrimaryScenarioID;
+                Message answer = loaded.HandleMessage(load);
+                Assert.True(answer.Code == TMessageResponseCode.Success, answer.HasData(TMessageData.kUserReadableMessage) ? (string)answer.GetData(TMessageData.kUserReadableMessage) : answer.Code.ToString());
+                Assert.Equal(new[] { bonds.AssetModelID, stocks.AssetModelID }, loaded.AssetModel.SelectedAssets.Collection.Select(a => a.AssetModelID).OrderBy(s => s));
                 Portfolio back = loaded.PortfolioModel.Portfolios[new Portfolio.Key(5)];
                 Assert.Equal(new[] { 0.4, 0.6 }, back.PortfolioAssets.Collection.OrderBy(pa => pa.Asset.AssetModelID).Select(pa => pa.Weight.Value.Value));
             }
             finally
             {
-                File.Delete(path);
+                Directory.Delete(folder, true);
             }
         }
     }

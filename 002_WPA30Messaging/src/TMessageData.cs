@@ -146,7 +146,6 @@ namespace WPA30Messaging
         LagCorrelation = 530,
         Rsquared = 531,
         RawTrackingError = 532,
-        ScenarioParameterID = 533,
         ConstraintType = 534,
         ConstraintOperator = 535,
         ConstraintValue = 536,

@@ -88,7 +88,6 @@ namespace WPA30Messaging
         TClearModel = 374,
         TPreferences = 375,
         TClientOutputRequest = 376,
-        TScenarioVariables = 377,
         TRebalances = 378,
         TTestResult = 379,
         TPortfolios = 380,

@@ -46,7 +46,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
             TGUIElementID.TGUIElementID_ReportPage,
             WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-            WPA30Messaging.TMessageAction.TMessageAction_Get,
+            WPA30Messaging.TMessageAction.Get,
             BelteTroTypes.TExternalObserverObject.DerivedReportComponent,
             new BaseCallbackDelegate(SubReportCompleteCallback),
             new OnExternalObjectChangeCallbackDelegate(DummyExternalObjectChange),
@@ -56,7 +56,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_PortfolioAttribute
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute,
-                WPA30Messaging.TMessageSubject.TMessageSubject_PortfolioAttribute,
+                WPA30Messaging.TMessageSubject.PortfolioAttribute,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new PortfolioAttributeCallbackDelegate(GetPortfolioAttributeSingleValueCallback),
@@ -67,7 +67,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_ClientInformation
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_ClientInformation,
-                WPA30Messaging.TMessageSubject.TMessageSubject_ScenarioVariable,
+                WPA30Messaging.TMessageSubject.ScenarioVariable,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.DerivedReportComponent,
                 new ScenarioCallbackDelegate(GetClientInformationSingleValueCallback),
@@ -78,7 +78,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_ReportParameter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_ReportParameter,
-                WPA30Messaging.TMessageSubject.TMessageSubject_ScenarioVariable,
+                WPA30Messaging.TMessageSubject.ScenarioVariable,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.DerivedReportComponent,
                 new ScenarioCallbackDelegate(GetScenarioVariableSingleValueCallback),
@@ -100,7 +100,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_PortfoliosPieChart
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfoliosPieChart,
-                WPA30Messaging.TMessageSubject.TMessageSubject_Portfolios,
+                WPA30Messaging.TMessageSubject.TPortfolios,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetPortfoliosPieChartCallback),
@@ -111,7 +111,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_IPSPortfolioPieChart
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_IPSPortfolioPieChart,
-                WPA30Messaging.TMessageSubject.TMessageSubject_Portfolios,
+                WPA30Messaging.TMessageSubject.TPortfolios,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetIPSPortfolioPieChartCallback),
@@ -276,7 +276,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_Portfolios_PortfolioColumnsTable
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioColumnsTable,
-                WPA30Messaging.TMessageSubject.TMessageSubject_Portfolios,
+                WPA30Messaging.TMessageSubject.TPortfolios,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetPortfolioColumnsTableCallback),
@@ -287,7 +287,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_Portfolios_PortfolioRowsTable
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioRowsTable,
-                WPA30Messaging.TMessageSubject.TMessageSubject_Portfolios,
+                WPA30Messaging.TMessageSubject.TPortfolios,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetPortfolioRowsTableCallback),
@@ -298,7 +298,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_Portfolios_PortfolioAllocationsTable
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioAllocationsTable,
-                WPA30Messaging.TMessageSubject.TMessageSubject_Portfolios,
+                WPA30Messaging.TMessageSubject.TPortfolios,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetPortfolioAllocationsTableCallback),
@@ -320,7 +320,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_IPSPortfolios_PortfolioAllocationsTable
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_IPSPortfolios_PortfolioAllocationsTable,
-                WPA30Messaging.TMessageSubject.TMessageSubject_Portfolios,
+                WPA30Messaging.TMessageSubject.TPortfolios,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetIPSPortfolioAllocationsTableCallback),
@@ -331,7 +331,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_Assets_AssetsTable
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Assets_AssetsTable,
-                WPA30Messaging.TMessageSubject.TMessageSubject_Assets,
+                WPA30Messaging.TMessageSubject.SubjectAssets,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.Assets,
                 new AssetsCallbackDelegate(GetAssetsTableCallback),
@@ -353,7 +353,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_Assets_AssetKeyTable
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Assets_AssetKeyTable,
-                WPA30Messaging.TMessageSubject.TMessageSubject_Assets,
+                WPA30Messaging.TMessageSubject.SubjectAssets,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.Assets,
                 new AssetsCallbackDelegate(GetAssetKeyTableCallback),
@@ -475,7 +475,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_PortfolioAttribute_Row_Insert
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute_Row_Insert,
-                WPA30Messaging.TMessageSubject.TMessageSubject_PortfolioAttribute,
+                WPA30Messaging.TMessageSubject.PortfolioAttribute,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new PortfolioAttributeCallbackDelegate(GetPortfolioAttributeRowInsertCallback),
@@ -497,7 +497,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_PortfolioAttribute_Column_Insert
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute_Column_Insert,
-                WPA30Messaging.TMessageSubject.TMessageSubject_PortfolioAttribute,
+                WPA30Messaging.TMessageSubject.PortfolioAttribute,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new PortfolioAttributeCallbackDelegate(GetPortfolioAttributeColumnInsertCallback),
@@ -520,7 +520,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_AssetAttribute_Row_Insert
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetReturnEstimate_Row_Insert,
-                WPA30Messaging.TMessageSubject.TMessageSubject_ReturnEstimate,
+                WPA30Messaging.TMessageSubject.ReturnEstimate,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.ReturnEstimates,
                 new ReturnEstimateCallbackDelegate(GetAssetAttributeColumnInsertCallback),
@@ -530,7 +530,7 @@ namespace WPA30ReportInterpreter
 
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetRiskEstimate_Row_Insert,
-                WPA30Messaging.TMessageSubject.TMessageSubject_RiskEstimate,
+                WPA30Messaging.TMessageSubject.RiskEstimate,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.RiskEstimates,
                 new RiskEstimateCallbackDelegate(GetAssetAttributeColumnInsertCallback),
@@ -540,7 +540,7 @@ namespace WPA30ReportInterpreter
 
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetAttribute_Row_Insert,
-                WPA30Messaging.TMessageSubject.TMessageSubject_AssetAttribute,
+                WPA30Messaging.TMessageSubject.AssetAttribute,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.AssetAttributeComponent,
                 new AssetAttributeCallbackDelegate(GetAssetAttributeColumnInsertCallback),
@@ -551,7 +551,7 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_AssetAttribute_Column_Insert
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetReturnEstimate_Column_Insert,
-                WPA30Messaging.TMessageSubject.TMessageSubject_ReturnEstimate,
+                WPA30Messaging.TMessageSubject.ReturnEstimate,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.ReturnEstimates,
                 new ReturnEstimateCallbackDelegate(GetAssetAttributeRowInsertCallback),
@@ -561,7 +561,7 @@ namespace WPA30ReportInterpreter
 
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetRiskEstimate_Column_Insert,
-                WPA30Messaging.TMessageSubject.TMessageSubject_RiskEstimate,
+                WPA30Messaging.TMessageSubject.RiskEstimate,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.RiskEstimates,
                 new RiskEstimateCallbackDelegate(GetAssetAttributeRowInsertCallback),
@@ -571,7 +571,7 @@ namespace WPA30ReportInterpreter
 
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetAttribute_Column_Insert,
-                WPA30Messaging.TMessageSubject.TMessageSubject_AssetAttribute,
+                WPA30Messaging.TMessageSubject.AssetAttribute,
                 WPA30Messaging.TMessageAction.TMessageAction_List,
                 BelteTroTypes.TExternalObserverObject.AssetAttributeComponent,
                 new AssetAttributeCallbackDelegate(GetAssetAttributeRowInsertCallback),
@@ -619,7 +619,7 @@ namespace WPA30ReportInterpreter
                 Message saveRequest = new Message
                 {
                     Subject = WPA30Messaging.TMessageSubject.TMessageSubject_ScenarioPortfolio,
-                    Action = WPA30Messaging.TMessageAction.TMessageAction_Save
+                    Action = WPA30Messaging.TMessageAction.Save
                 };
                 saveRequest.AddData(TMessageData.OriginalData, true);
                 response = HandleMessageSynchronous(saveRequest);
@@ -664,7 +664,7 @@ namespace WPA30ReportInterpreter
         {
             Message report_message = new Message
             {
-                Action = WPA30Messaging.TMessageAction.TMessageAction_Get,
+                Action = WPA30Messaging.TMessageAction.Get,
                 Subject = WPA30Messaging.TMessageSubject.TMessageSubject_Report
             };
             report_message.AddData(TMessageData.CallbackID, TGUIElementID.TGUIElementID_ReportPage);
@@ -738,7 +738,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void SubReportCompleteCallback(Object outputStruct, IBaseMessage m)
         {
-            if (m.Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ReportInterpreter.SubreportOutputStruct subreportOutputStruct = (ReportInterpreter.SubreportOutputStruct)outputStruct;
                 subreportOutputStruct.m_OutputFunction.DynamicInvoke(subreportOutputStruct);
@@ -752,7 +752,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfolioAttributeRowInsertCallback(Object someStruct, IPortfolioAttributeMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct tableValueInsertStruct = (ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct)someStruct;
                 if (tableValueInsertStruct.m_AttributeTypes[0] == m.AttributeType)
@@ -780,7 +780,7 @@ namespace WPA30ReportInterpreter
                                 case TPortfolioAttributeType.TPortfolioAttributeType_TrailingOneYearStart:
                                 case TPortfolioAttributeType.TPortfolioAttributeType_TrailingOneYearEnd:
                                     ScenarioVariableMessage scenarioVariableMessage = new ScenarioVariableMessage();
-                                    scenarioVariableMessage.Subject = TMessageSubject.TMessageSubject_ScenarioVariable;
+                                    scenarioVariableMessage.Subject = TMessageSubject.ScenarioVariable;
                                     scenarioVariableMessage.Action = TMessageAction.TMessageAction_List;
                                     scenarioVariableMessage.ParameterID = TScenarioParameterID.TScenarioParameterID_PortfolioDateRange;
                                     Message scenarioVariableUpdate_Message = scenarioVariableMessage;
@@ -863,7 +863,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfolioAttributeColumnInsertCallback(Object someStruct, IPortfolioAttributeMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct tableValueInsertStruct = (ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct)someStruct;
                 if (tableValueInsertStruct.m_AttributeTypes[0] == m.AttributeType)
@@ -934,8 +934,8 @@ namespace WPA30ReportInterpreter
                 int cols = bundle.MessageArray.GetLength(1);
                 if (rows > 0 &&
                     cols > 0 &&
-                    bundle.MessageArray[0, 0].Code == TMessageResponseCode.TMessageResponseCode_Success &&
-                    bundle.MessageArray[1, 0].Code == TMessageResponseCode.TMessageResponseCode_Success)
+                    bundle.MessageArray[0, 0].Code == TMessageResponseCode.Success &&
+                    bundle.MessageArray[1, 0].Code == TMessageResponseCode.Success)
                 {
                     double numerator = (double)(DoubleData)bundle.MessageArray[0, 0].GetData(TMessageData.OriginalData);
                     double denominator = (double)(DoubleData)bundle.MessageArray[1, 0].GetData(TMessageData.OriginalData);
@@ -984,8 +984,8 @@ namespace WPA30ReportInterpreter
                 int cols = bundle.MessageArray.GetLength(1);
                 if (rows > 0 &&
                     cols > 0 &&
-                    bundle.MessageArray[0, 0].Code == TMessageResponseCode.TMessageResponseCode_Success &&
-                    bundle.MessageArray[1, 0].Code == TMessageResponseCode.TMessageResponseCode_Success)
+                    bundle.MessageArray[0, 0].Code == TMessageResponseCode.Success &&
+                    bundle.MessageArray[1, 0].Code == TMessageResponseCode.Success)
                 {
                     double numerator = (double)(DoubleData)bundle.MessageArray[0, 0].GetData(TMessageData.OriginalData);
                     double denominator = (double)(DoubleData)bundle.MessageArray[1, 0].GetData(TMessageData.OriginalData);
@@ -1272,7 +1272,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfolioAttributeSingleValueCallback(Object someStruct, IPortfolioAttributeMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 ZenrifenNodeInterpreter.AttributeSingleValueStruct attributeSingleValueStruct = (ZenrifenNodeInterpreter.AttributeSingleValueStruct)someStruct;
                 if (attributeSingleValueStruct.m_AttributeType == m.AttributeType &&
@@ -1312,7 +1312,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetClientInformationSingleValueCallback(Object insertStruct, IScenarioVariableMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 TReportClientInformationType informationType = ((ZenrifenNodeInterpreter.ClientInformationSingleValueStruct)insertStruct).m_InformationType;
                 CollectionData<LongKey, StringData> clientEntries =
@@ -1336,7 +1336,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetScenarioVariableSingleValueCallback(Object insertStruct, IScenarioVariableMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 XPathNavigator nodeNavigator = ((ZenrifenNodeInterpreter.ScenarioVariableSingleValueStruct)insertStruct).m_NodeNavigator;
                 string formatString = ((ZenrifenNodeInterpreter.ScenarioVariableSingleValueStruct)insertStruct).m_Format;
@@ -1400,7 +1400,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetAssetAttributeRowInsertCallback(Object someStruct, IBaseMessage m)
         {
-            if (m.Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ZenrifenNodeInterpreter.TableAssetValueInsertStruct tableValueInsertStruct = (ZenrifenNodeInterpreter.TableAssetValueInsertStruct)someStruct;
 
@@ -1443,7 +1443,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetAssetAttributeColumnInsertCallback(Object someStruct, IBaseMessage m)
         {
-            if (m.Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ZenrifenNodeInterpreter.TableAssetValueInsertStruct tableValueInsertStruct = (ZenrifenNodeInterpreter.TableAssetValueInsertStruct)someStruct;
 
@@ -1481,7 +1481,7 @@ namespace WPA30ReportInterpreter
 
         public void GetPortfolioAllocationsTableCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
                 dataTable.Clear();
@@ -1500,7 +1500,7 @@ namespace WPA30ReportInterpreter
 
         public void GetPortfolioAllocationsValueTableCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)bundle).Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
                 dataTable.Clear();
@@ -1522,7 +1522,7 @@ namespace WPA30ReportInterpreter
 
         public void GetPortfolioColumnsTableCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 //Beginning of the callback
                 XPathNavigator nav = navigator as XPathNavigator;
@@ -1542,7 +1542,7 @@ namespace WPA30ReportInterpreter
 
         public void GetPortfolioRowsTableCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 XPathNavigator nav = navigator as XPathNavigator;
                 DataTable dataTable = new DataTable();
@@ -1572,7 +1572,7 @@ namespace WPA30ReportInterpreter
 
         public void GetAssetsTableCallback(Object navigator, IAssetsMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 XPathNavigator nav = navigator as XPathNavigator;
                 DataTable dataTable = new DataTable();
@@ -1599,7 +1599,7 @@ namespace WPA30ReportInterpreter
         }
         public void GetAssetKeyTableCallback(Object navigator, IAssetsMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 //Beginning of the callback
                 XPathNavigator nav = navigator as XPathNavigator;
@@ -1697,7 +1697,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         public void GetEffectiveTaxRatesTableCallback(Object navigator, IBundledMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
                 dataTable.Clear();
@@ -1757,7 +1757,7 @@ namespace WPA30ReportInterpreter
         #region Charts
         private void GetPortfoliosPieChartCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
                 Utility.SetupPortfolioAllocationsReportDataTable(dataTable, m, m_IncludedPortfolioIDs, 1);
@@ -1784,7 +1784,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetIPSPortfolioPieChartCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
 
@@ -1808,7 +1808,7 @@ namespace WPA30ReportInterpreter
         }
         public void GetIPSPortfolioAllocationsTableCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.TMessageResponseCode_Success)
+            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
 
@@ -1897,7 +1897,7 @@ namespace WPA30ReportInterpreter
                 {
                     switch (message.Subject)
                     {
-                        case TMessageSubject.TMessageSubject_ScenarioVariable:
+                        case TMessageSubject.ScenarioVariable:
                             monthlyDateCollection = (CollectionData<LongKey, DateData>)message.GetData(TMessageData.OriginalData);
                             break;
                     }
@@ -1932,7 +1932,7 @@ namespace WPA30ReportInterpreter
                 {
                     switch (message.Subject)
                     {
-                        case TMessageSubject.TMessageSubject_PortfolioAttribute:
+                        case TMessageSubject.PortfolioAttribute:
                             MatrixData matrix = (MatrixData)message.GetData(TMessageData.OriginalData);
                             int currentPortfolioID = (int)message.GetData(TMessageData.PortfolioID);
                             for (int i = 0; i < matrix.Value.Length; i++)
@@ -2042,11 +2042,11 @@ namespace WPA30ReportInterpreter
 
                 foreach (Message message in bundle.MessageArray)
                 {
-                    if (message.Subject == TMessageSubject.TMessageSubject_ScenarioVariable)
+                    if (message.Subject == TMessageSubject.ScenarioVariable)
                     {
                         switch ((TScenarioParameterID)message.GetData(TMessageData.DataID))
                         {
-                            case TScenarioParameterID.TScenarioParameterID_Frequency:
+                            case TScenarioParameterID.ActiveFrequency:
                                 TFrequency frequency = (TFrequency)((EnumData)message.GetData(TMessageData.OriginalData)).Value.Value;
                                 break;
                                 
@@ -2367,7 +2367,7 @@ namespace WPA30ReportInterpreter
                 
                 ScenarioVariableMessage dates_Request = new ScenarioVariableMessage
                     {
-                        Subject = TMessageSubject.TMessageSubject_ScenarioVariable,
+                        Subject = TMessageSubject.ScenarioVariable,
                         Action = TMessageAction.TMessageAction_List,
                         ParameterID = TScenarioParameterID.TScenarioParameterID_PortfolioDateRange
                     };
@@ -2375,7 +2375,7 @@ namespace WPA30ReportInterpreter
                 
                 ScenarioVariableMessage reinvestment_Request = new ScenarioVariableMessage
                     {
-                        Subject = TMessageSubject.TMessageSubject_ScenarioVariable,
+                        Subject = TMessageSubject.ScenarioVariable,
                         Action = TMessageAction.TMessageAction_List,
                         ParameterID = TScenarioParameterID.TScenarioParameterID_ReinvestIncome
                     };
@@ -2628,7 +2628,7 @@ namespace WPA30ReportInterpreter
             this.GetPortfolioAttribute(portfolioAttributeDetails.AttributeType,
                                         portfolioAttributeDetails.CallbackID,
                                         portfolioAttributeDetails.PortfolioID,
-                                        TScenarioID.TScenarioID_Current);
+                                        TScenarioID.Current);
         }
 
         public void OnAssetReturnEstimateExternalObjectChange(Object navigator, OnExternalObjectChangeMessage m)

@@ -90,7 +90,7 @@ namespace WPA30ReportInterpreter
                 //Send a message throught the view controller
                 AttributeSingleValueStruct attStruct = new AttributeSingleValueStruct(nodeNavigator.Clone(), attrType, portfolioID);
                 m_ViewController.RegisterComponent(callbackID, attStruct);
-                m_ViewController.GetPortfolioAttribute(attrType, callbackID, portfolioID, TScenarioID.e_CurrentScenario);
+                m_ViewController.GetPortfolioAttribute(attrType, callbackID, portfolioID, TScenarioID.CurrentScenario);
             }
             else
             {
@@ -383,7 +383,7 @@ namespace WPA30ReportInterpreter
                 case TReportTableTypes.CashFlowContributions:
                     TGUIElementID callbackIDContributions = TGUIElementID.e_ReportPortfolioContributionsTable;
                     methodTypes = new List<TPortfolioAttributeType>();
-                    methodTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.e_RealContributions : TPortfolioAttributeType.e_NominalContributions);
+                    methodTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.RealContributions : TPortfolioAttributeType.NominalContributions);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDContributions, methodTypes, nodeNavigator.Clone());
                     break;
                 case TReportTableTypes.CashFlowDisbursements:
@@ -499,7 +499,7 @@ namespace WPA30ReportInterpreter
                     }
                     insertStruct = new TablePortfolioValueInsertStruct(parentNavigator.Clone(), attributeTypes, includedPortfolios[i], index, caption, formatString);
                     m_ViewController.RegisterComponent(callbackID, insertStruct);
-                    m_ViewController.GetPortfolioAttribute(attributeTypes[0], callbackID, includedPortfolios[i], TScenarioID.e_CurrentScenario);
+                    m_ViewController.GetPortfolioAttribute(attributeTypes[0], callbackID, includedPortfolios[i], TScenarioID.CurrentScenario);
                 }
             }
             else if (Enum.TryParse<TPortfolioAttributeType>((m_ViewController.ShowRealWealth ? "Real" : "Nominal") + elementName, out type))
@@ -515,7 +515,7 @@ namespace WPA30ReportInterpreter
                     }
                     insertStruct = new TablePortfolioValueInsertStruct(parentNavigator.Clone(), attributeTypes, includedPortfolios[i], index, caption, formatString);
                     m_ViewController.RegisterComponent(callbackID, insertStruct);
-                    m_ViewController.GetPortfolioAttribute(attributeTypes[0], callbackID, includedPortfolios[i], TScenarioID.e_CurrentScenario);
+                    m_ViewController.GetPortfolioAttribute(attributeTypes[0], callbackID, includedPortfolios[i], TScenarioID.CurrentScenario);
                 }
             }
             else
@@ -639,7 +639,7 @@ namespace WPA30ReportInterpreter
                     Message assetNameMessage = new Message();
                     assetNameMessage.Subject = TMessageSubject.e_ReportViewController;
                     assetNameMessage.Action = TMessageAction.e_Request;
-                    assetNameMessage.AddData(TMessageData.e_AssetName, m_ViewController.Assets.Keys.ElementAt(i));
+                    assetNameMessage.AddData(TMessageData.ASSET_NAME, m_ViewController.Assets.Keys.ElementAt(i));
                     // The two taxable estimation-method attributes go to their own message
                     // subjects and carry the scenario's current method as the enum value. Every
                     // other attribute carries its own type as the enum value.
@@ -813,7 +813,7 @@ namespace WPA30ReportInterpreter
                 case TReportChartTypes.WealthPotential:
                     TGUIElementID callbackIDWealthPotential = TGUIElementID.e_ReportPortfolioWealthPotentialChart;
                     attributeTypes = new List<TPortfolioAttributeType>();
-                    attributeTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.e_RealWealthPotential : TPortfolioAttributeType.e_NominalWealthPotential);
+                    attributeTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.RealWealthPotential : TPortfolioAttributeType.NominalWealthPotential);
                     HelperGetMultipleAttributesPerPortfolioWithSimulationDateVector(callbackIDWealthPotential, attributeTypes, nodeNavigator.Clone());
                     return;
                 case TReportChartTypes.WealthTulip:
@@ -829,7 +829,7 @@ namespace WPA30ReportInterpreter
                 case TReportChartTypes.TargetWealthProbability:
                     TGUIElementID callbackIDTargetWealthProb = TGUIElementID.e_ReportPortfolioWealthProbabilityChart;
                     attributeTypes = new List<TPortfolioAttributeType>();
-                    attributeTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.e_RealTargetWealthProbability : TPortfolioAttributeType.e_NominalTargetWealthProbability);
+                    attributeTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.RealTargetWealthProbability : TPortfolioAttributeType.NominalTargetWealthProbability);
                     HelperGetMultipleAttributesPerPortfolioWithSimulationDateVector(callbackIDTargetWealthProb, attributeTypes, nodeNavigator.Clone());
                     return;
                 case TReportChartTypes.EfficientFrontier:
@@ -1003,7 +1003,7 @@ namespace WPA30ReportInterpreter
             // the time axis that the per-portfolio series are drawn against.
             ScenarioVariableMessage primerMessage = new ScenarioVariableMessage();
             primerMessage.Action = TMessageAction.e_Request;
-            primerMessage.ParameterID = TScenarioParameterID.e_SimulationDateVector;
+            primerMessage.ParameterID = TScenarioParameterID.SimulationDateVector;
             bundleMessage.PrimerMessage = primerMessage;
             int portfolioCount = m_ViewController.IncludedPortfolioIDs.Count;
             bundleMessage.MessageArray = new Message[attributes.Count, portfolioCount];
@@ -1037,7 +1037,7 @@ namespace WPA30ReportInterpreter
             bundleMessage.CallbackID = callbackID;
             ScenarioVariableMessage primerMessage = new ScenarioVariableMessage();
             primerMessage.Action = TMessageAction.e_Request;
-            primerMessage.ParameterID = TScenarioParameterID.e_SimulationDateVector;
+            primerMessage.ParameterID = TScenarioParameterID.SimulationDateVector;
             bundleMessage.PrimerMessage = primerMessage;
 
             ScenarioVariableMessage highlightMessage = new ScenarioVariableMessage();
@@ -1079,7 +1079,7 @@ namespace WPA30ReportInterpreter
             includedPorts.AddRange(m_ViewController.IncludedPortfolioIDs);
             for (int i = 0; i < retMessage.PortfolioIDs.Count; i++)
             {
-                if (retMessage.EfficientFrontier[i] == TPortfolioType.e_Regular)
+                if (retMessage.EfficientFrontier[i] == TPortfolioType.Regular)
                 {
                     includedPorts.Add(retMessage.PortfolioIDs[i]);
                 }

@@ -285,7 +285,7 @@ namespace BelteTro
                 else
                 {
                     EnumData data;
-                    this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ReturnFrequency, out data);
+                    this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ActiveFrequency, out data);
                     freq = (TFrequency)(int)(data.Value);
                 }
 
@@ -560,7 +560,7 @@ namespace BelteTro
             bool noDefaultMarketAssetFound = false;
             // The scenario's default market asset ID is used as a time-series ID under the GSAB
             // source.
-            StringData assetModelID = (StringData)this.m_Model.ScenarioModel.ScenarioLookup(TScenarioParameterID.DefaultMarketAssetID);
+            StringData assetModelID = (StringData)this.m_Model.ScenarioModel.ScenarioLookup(TScenarioParameterID.MarketProxyAsset);
             new Asset.Key((string)assetModelID, 0);
             TimeSeries.Key tsKey = new TimeSeries.Key((string)assetModelID, TTimeSeriesSource.GSAB);
             if (m_Model.TimeSeriesModel.TimeSeries.Contains(tsKey))
@@ -584,7 +584,7 @@ namespace BelteTro
                 m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.StartDate, out startDateData);
                 m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.EndDate, out endDateData);
                 EnumData retFreqData;
-                m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.ReturnFrequency, out retFreqData);
+                m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.ActiveFrequency, out retFreqData);
                 TFrequency retFreq = (TFrequency)(int)(retFreqData.Value);
                 // With no selected assets there is no common range, and the dates are left
                 // unchanged.
@@ -1239,7 +1239,7 @@ namespace BelteTro
                     // The schema is expected in a DataFiles folder next to the application's base
                     // directory.
                     String schemaFilename = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataFiles", "tsdocument.xsd");
-                    TFrequency freq = (TFrequency)((EnumData)m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.ReturnFrequency)).Value.Value;
+                    TFrequency freq = (TFrequency)((EnumData)m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.ActiveFrequency)).Value.Value;
 
                     try
                     {

@@ -15,7 +15,7 @@ namespace BelteTro
         {
             m_Name = "";
             m_Type = "".GetType();
-            m_EnumType = TBrowserAttribute.REAL_TS_NAME;
+            m_EnumType = TBrowserAttribute.SeriesName;
         }
 
         public BrowserAttribute(TBrowserAttribute attType)

@@ -149,7 +149,7 @@ namespace BelteTro
                     #region Build the Track Record Date Series
                     // The primary return frequency read here decides which time series count as
                     // usable track records below.
-                    TFrequency primaryFrequency = (TFrequency)((EnumData)model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.PrimaryAssetReturnFrequency)).Value.Value;
+                    TFrequency primaryFrequency = (TFrequency)((EnumData)model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.ActiveFrequency)).Value.Value;
 
                     CollectionData<LongKey, StringData> timestampStringCollection = (CollectionData<LongKey, StringData>)model.ScenarioModel.ScenarioLookup(SystemDefinedScenarios.CasefileSystemInformation, TScenarioParameterID.TrackRecordTimeseriesAvailableIDs);
                     CollectionData<LongKey, StringData> newTimestampStringCollection = new CollectionData<LongKey, StringData>();
@@ -306,7 +306,7 @@ namespace BelteTro
             #endregion
 
             EnumData freq;
-            model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.PrimaryAssetReturnFrequency, out freq);
+            model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.ActiveFrequency, out freq);
 
             #region write AssetModel data to casefile
             // have to write all the time series first, or we'll violate a constraint!

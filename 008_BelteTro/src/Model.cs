@@ -146,7 +146,7 @@ namespace BelteTro
 
                 if (System.IO.File.Exists(filename))
                 {
-                    Casefile    load_file=new Casefile(TCasefileProvider.kSQLLite,filename,false,wshcf_only,this);
+                    Casefile    load_file=new Casefile(TCasefileProvider.SQLite,filename,false,wshcf_only,this);
 
                     load_file.BeginLoad();
                     loaded=load_file.LoadFromCasefile(this,out error_string);
@@ -209,7 +209,7 @@ namespace BelteTro
                     include_wshcf=(bool)m.GetData(TMessageData.kCasefileIncludesWSHCF);
                 }
 
-                Casefile    save_file=new Casefile(TCasefileProvider.kSQLLite,filename,include_scenarios,include_wshcf,this);
+                Casefile    save_file=new Casefile(TCasefileProvider.SQLite,filename,include_scenarios,include_wshcf,this);
 
                 save_file.BeginSave();
                 save_file.SaveModelToCasefile(this);

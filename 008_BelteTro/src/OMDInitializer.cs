@@ -232,6 +232,11 @@ namespace BelteTro
             // 2000 months is about 166.7 years.
             m_scenarioVariables.Add(TScenarioParameterID.HorizonMonths, new IntData(2000));
             m_scenarioVariables.Add(TScenarioParameterID.NumRandomPaths, new IntData(3));
+            m_scenarioVariables.Add(TScenarioParameterID.kCoinFlipValue, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.ActiveFrequency, new EnumData(typeof(TFrequency), TFrequency.Monthly));
+            m_scenarioVariables.Add(TScenarioParameterID.kCasefileVersion, new StringData(String.Empty));
+            m_scenarioVariables.Add(TScenarioParameterID.kIsCasefileFlag, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.TrackRecordTimeseriesAvailableIDs, new CollectionData<LongKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.CalculateForH1, new BoolData(false));
             m_scenarioVariables.Add(TScenarioParameterID.InitialPortfolioValue, new DoubleData(2097879d));
             m_scenarioVariables.Add(TScenarioParameterID.EnableCashPool,new BoolData(false)); //sign management - cash pooling of dependents

@@ -455,7 +455,7 @@ namespace BelteTro
             StringBuilder invalidITSOLines = new StringBuilder();
 
             // need to load the selected frequency as this is where the time series data are stored.
-            EnumData eFreq = LoadSingleScenarioVariableFromCasefile<EnumData>(TScenarioParameterID.SelectedFrequency);
+            EnumData eFreq = LoadSingleScenarioVariableFromCasefile<EnumData>(TScenarioParameterID.ActiveFrequency);
             // Annual is assumed when the file has no stored SelectedFrequency.
             TFrequency frequency = TFrequency.Yearly;
             if (eFreq != null)
@@ -507,7 +507,7 @@ namespace BelteTro
             StringBuilder invalidFactorLines = new StringBuilder();
 
             // need to load the selected frequency as this is where the time series data are stored.
-            EnumData eFreq = LoadSingleScenarioVariableFromCasefile<EnumData>(TScenarioParameterID.SelectedFrequency);
+            EnumData eFreq = LoadSingleScenarioVariableFromCasefile<EnumData>(TScenarioParameterID.ActiveFrequency);
             TFrequency frequency = TFrequency.Yearly;
             if (eFreq != null)
                 frequency = (TFrequency)eFreq.Value;

@@ -88,7 +88,7 @@ namespace BelteTro
             {
                 using (SQLiteCommand command = new SQLiteCommand("INSERT INTO 'DerivedData' Values(@DBKEy,@Dirty);", m_MainConnection))
                 {
-                    SQLiteParameter param = new SQLiteParameter("@DBKey");
+                    SQLiteParameter param = new SQLiteParameter("@DBKEy");
                     SQLiteParameter param2 = new SQLiteParameter("@Dirty");
 
                     param.Value = obj.LongKey;

@@ -31,7 +31,7 @@ namespace BelteTro
                     "INSERT INTO 'ScenarioVariables' Values(@Modelkey, @TableKey, @DBKey)",
                      m_MainConnection);
 
-                m_Parameter_WriteScenarioVariableModelKey = new System.Data.SQLite.SQLiteParameter("@ModelKey");
+                m_Parameter_WriteScenarioVariableModelKey = new System.Data.SQLite.SQLiteParameter("@Modelkey");
                 m_Parameter_WriteScenarioVariableTableKey = new System.Data.SQLite.SQLiteParameter("@TableKey");
                 m_Parameter_WriteScenarioVariableDBKey = new System.Data.SQLite.SQLiteParameter("@DBKey");
 

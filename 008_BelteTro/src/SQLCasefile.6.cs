@@ -16,7 +16,7 @@ namespace BelteTro
             // object. Later calls only change the parameter's value.
             if ( null == m_Command_LoadIntData ) {
               m_Command_LoadIntData = new SQLiteCommand( "SELECT Value,Dependents FROM IntData WHERE DBKey =@DBKey;", m_MainConnection );
-                m_Parameter_LoadIntDataDBKey = new SQLiteParameter( "@DBkey" );
+                m_Parameter_LoadIntDataDBKey = new SQLiteParameter( "@DBKey" );
                 m_Command_LoadIntData.Parameters.Add( m_Parameter_LoadIntDataDBKey );
             }
             m_Parameter_LoadIntDataDBKey.Value = valueDBKey;

@@ -47,7 +47,7 @@ namespace BelteTro
                         (TFrequency)(
                         (EnumData)M.ScenarioModel.ScenarioLookup(
                         BelteTroTypes.ObjectModelData.PrimaryScenarioID,
-                        TScenarioParameterID.Financial_Parameters_Frequency)).Value.Value;
+                        TScenarioParameterID.ActiveFrequency)).Value.Value;
 
                     while (reader.Read())
                     {

@@ -52,12 +52,12 @@ namespace BelteTro
                 m_Attributes[0] = new BrowserAttribute();
                 m_Attributes[0].Name = "SeriesName";
                 m_Attributes[0].Type = StringType;
-                m_Attributes[0].EnumType = TBrowserAttribute.REAL_TS_NAME;
+                m_Attributes[0].EnumType = TBrowserAttribute.SeriesName;
 
                 m_Attributes[1] = new BrowserAttribute();
                 m_Attributes[1].Name = "SeriesShortName";
                 m_Attributes[1].Type = StringType;
-                m_Attributes[1].EnumType = TBrowserAttribute.TIME_SERIES_SHORT_NAME;
+                m_Attributes[1].EnumType = TBrowserAttribute.SeriesShortName;
 
                 m_Attributes[2] = new BrowserAttribute();
                 m_Attributes[2].Name = "AssetClass";
@@ -101,7 +101,7 @@ namespace BelteTro
                 m_Attributes[9] = new BrowserAttribute();
                 m_Attributes[9].Name = "NumObservations";
                 m_Attributes[9].Type = I64.GetType();
-                m_Attributes[9].EnumType = TBrowserAttribute.TOTAL_NUM_OBSERVATIONS;
+                m_Attributes[9].EnumType = TBrowserAttribute.NumObservations;
 
                 m_Attributes[10] = new BrowserAttribute();
                 m_Attributes[10].Name = "FirstTime";
@@ -118,12 +118,12 @@ namespace BelteTro
                 m_Attributes[12] = new BrowserAttribute();
                 m_Attributes[12].Name = "Blob_ID";
                 m_Attributes[12].Type = I64.GetType();
-                m_Attributes[12].EnumType = TBrowserAttribute.BLOB_ID;
+                m_Attributes[12].EnumType = TBrowserAttribute.SQLiteBlobID;
 
                 m_Attributes[13] = new BrowserAttribute();
                 m_Attributes[13].Name = "Date_ID";
                 m_Attributes[13].Type = I64.GetType();
-                m_Attributes[13].EnumType = TBrowserAttribute.DATE_ID;
+                m_Attributes[13].EnumType = TBrowserAttribute.SQLiteDateID;
 
                 // Built once; later calls return the same array, so callers that change an element
                 // change it for every caller.

@@ -263,7 +263,7 @@ namespace BelteTro
             Close();
 
             // Now initiate Meta-data dictionary
-            m_Metadata.Add(TTimeSeriesMetadata.SERIES_CODE, m_SeriesName);
+            m_Metadata.Add(TTimeSeriesMetadata.DatabaseID, m_SeriesName);
             m_Metadata.Add(TTimeSeriesMetadata.Frequency, Utility.IntToFrequency(m_Frequency));
             m_Metadata.Add(TTimeSeriesMetadata.StartDate, m_StartDate);
             m_Metadata.Add(TTimeSeriesMetadata.EndDate, m_EndDate);

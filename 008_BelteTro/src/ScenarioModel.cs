@@ -96,10 +96,10 @@ namespace BelteTro {
             // Each registration tells the shared validator which data fields a subject and action
             // pair needs and of what type. The third Triplet argument appears to mark a field as
             // required; for example Min and Max pass false.
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.TScenarioVariables, TMessageAction.Get, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ScenarioParameterID, typeof(TScenarioParameterID), true));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioVariable, TMessageAction.Get, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true));
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetScenarioVariable));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.TScenarioVariables, TMessageAction.Set, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ScenarioParameterID, typeof(TScenarioParameterID), true), new MessageValidator.Triplet(TMessageData.Data, typeof(ObjectModelData), true));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioVariable, TMessageAction.Set, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true), new MessageValidator.Triplet(TMessageData.Data, typeof(ObjectModelData), true));
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageCreateOrSetConstraint));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.Constraint, TMessageAction.Create, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ConstraintType, typeof(TConstraintType), true), new MessageValidator.Triplet(TMessageData.ConstraintOperator, typeof(TConstraintOperator), true), new MessageValidator.Triplet(TMessageData.ConstraintValue, typeof(double), true), new MessageValidator.Triplet(TMessageData.ConstraintValueType, typeof(TConstraintValueType), true));
@@ -505,14 +505,14 @@ namespace BelteTro {
         private Message MessageGetScenarioVariable(Message m) {
             Message rc = Message.NotHandledMessage;
             ObjectModelData omd;
-            if (m.Subject == TMessageSubject.TScenarioVariables && m.Action == TMessageAction.Get) {
+            if (m.Subject == TMessageSubject.ScenarioVariable && m.Action == TMessageAction.Get) {
                 rc = new Message();
                 rc.Action = m.Action;
                 rc.Subject = m.Subject;
 
-                rc.AddData(TMessageData.ScenarioParameterID, m.GetData(TMessageData.ScenarioParameterID));
+                rc.AddData(TMessageData.ParameterID, m.GetData(TMessageData.ParameterID));
 
-                omd = ScenarioLookup((TScenarioID)m.GetData(TMessageData.ScenarioID), (TScenarioParameterID)m.GetData(TMessageData.ScenarioParameterID));
+                omd = ScenarioLookup((TScenarioID)m.GetData(TMessageData.ScenarioID), (TScenarioParameterID)m.GetData(TMessageData.ParameterID));
                 // The lookup used here never fails outright. It falls back to the primary
                 // scenario, or creates the entry there. So a null result only comes from the
                 // lookup returning no object.
@@ -535,9 +535,9 @@ namespace BelteTro {
         public Message MessageSetScenarioVariable(Message m) {
             Message rc = Message.NotHandledMessage;
 
-            if (m.Subject == TMessageSubject.TScenarioVariables && m.Action == TMessageAction.Set) {
+            if (m.Subject == TMessageSubject.ScenarioVariable && m.Action == TMessageAction.Set) {
 
-                TScenarioParameterID pid = (TScenarioParameterID)m.GetData(TMessageData.ScenarioParameterID);
+                TScenarioParameterID pid = (TScenarioParameterID)m.GetData(TMessageData.ParameterID);
                 // Validation comes before any change, so a rejected value leaves the catalog
                 // untouched. The reply for an accepted value copies the request and marks it
                 // Successful.
@@ -546,7 +546,7 @@ namespace BelteTro {
                     rc = new Message(m);
                     rc.Code = TMessageResponseCode.Success;
                     TScenarioID s = (TScenarioID)m.GetData(TMessageData.ScenarioID);
-                    TScenarioParameterID id = (TScenarioParameterID)m.GetData(TMessageData.ScenarioParameterID);
+                    TScenarioParameterID id = (TScenarioParameterID)m.GetData(TMessageData.ParameterID);
 
                     // If the scenario variable catalog doesn't have the lookup or the scenario yet
                     if (!m_ScenarioVariables.ContainsKey(new Key(s, id))) {
@@ -1188,7 +1188,7 @@ namespace BelteTro {
         }
 
         public Message GetActiveFrequency(TScenarioID sID, out EnumData activeFrequency, out TFrequency freq) {
-            Message rc = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.DataFreq, out activeFrequency);
+            Message rc = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ActiveFrequency, out activeFrequency);
 
             // Monthly is the frequency returned when the lookup fails or the stored enum is of
             // another type.

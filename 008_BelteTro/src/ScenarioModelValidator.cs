@@ -202,6 +202,16 @@ namespace BelteTro
             // A StringKey collection of EnumData. The individual enum values are not inspected
             // here.
             m_ValidationDictionary.Add(TScenarioParameterID.INPUT_DATA_PERIODICITY, ValidateEnumCollectionDataWithStringKey);  
+
+            // Every other parameter with a default takes values of its default's type.
+            foreach (KeyValuePair<TScenarioParameterID, ObjectModelData> kvp in OMDInitializer.GetScenarioVariablesDictionary())
+            {
+                if (!m_ValidationDictionary.ContainsKey(kvp.Key))
+                {
+                    System.Type defaultType = kvp.Value == null ? typeof(ObjectModelData) : kvp.Value.GetType();
+                    m_ValidationDictionary.Add(kvp.Key, data => defaultType.IsInstanceOfType(data));
+                }
+            }
         }
 
         #region PUBLIC METHODS

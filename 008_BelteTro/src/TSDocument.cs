@@ -57,7 +57,7 @@ namespace TimeSeriesUT
             public SeriesDataTable()
             {
                 TableName = "Series";
-                foreach (string name in new[] { "SeriesName", "SeriesShortName", "Frequency", "AssetClass", "DenominatedCurrency", "DataProvider", "DataProviderCode", "ZenrifenSupplied", "Country" })
+                foreach (string name in new[] { "SeriesName", "SeriesShortName", "Frequency", "AssetClass", "DenominatedCurrency", "DataProvider", "DataProviderCode", "ZenrifenSupplied", "Country", "Currency", "CountryBlock", "CurrencyBlock" })
                 {
                     AddColumn(this, name, typeof(string), MappingType.Attribute);
                 }

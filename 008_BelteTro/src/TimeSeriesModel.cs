@@ -242,7 +242,7 @@ namespace BelteTro
                 EnumData freq_enum;
                 // Factor results are kept only when their frequency equals the scenario frequency;
                 // the unfiltered branch keeps every frequency.
-                m_Model.ScenarioModel.ScenarioLookup(m.ScenarioID, TScenarioParameterID.kFrequency, out freq_enum);
+                m_Model.ScenarioModel.ScenarioLookup(m.ScenarioID, TScenarioParameterID.ActiveFrequency, out freq_enum);
                 TFrequency freq = (TFrequency)freq_enum.Value.Value;
 
                 TBrowserAttribute? attKey = null;
@@ -251,7 +251,7 @@ namespace BelteTro
                 // The match with "Factor" is ordinal and case-sensitive.
                 if (m.HasData(TMessageData.Type) && ((object)m.GetData(TMessageData.Type)).ToString().CompareTo("Factor") == 0)
                 {
-                    attKey = TBrowserAttribute.TimeSeriesModelID;
+                    attKey = TBrowserAttribute.AssetClass;
                     attValue = "Factor";
                     includeFactors = true;
                 }
@@ -268,9 +268,9 @@ namespace BelteTro
                         // Column order here fixes the row indexes read below: 0 long name, 1
                         // descriptive name, 2 model ID, 3 start, 4 end, 5 category, 6 source, 7
                         // frequency.
-                        List<object[]> atts_loop = browser.GetAttributeValuesByColumn(new IBrowserAttribute[] { new BrowserAttribute(TBrowserAttribute.LongName), new BrowserAttribute(TBrowserAttribute.DescriptiveName),
-                                                                                                                new BrowserAttribute(TBrowserAttribute.TimeSeriesModelID), new BrowserAttribute(TBrowserAttribute.StartDate),
-                                                                                                                new BrowserAttribute(TBrowserAttribute.EndDate), new BrowserAttribute(TBrowserAttribute.CategoryFormula),
+                        List<object[]> atts_loop = browser.GetAttributeValuesByColumn(new IBrowserAttribute[] { new BrowserAttribute(TBrowserAttribute.SeriesName), new BrowserAttribute(TBrowserAttribute.SeriesShortName),
+                                                                                                                new BrowserAttribute(TBrowserAttribute.AssetClass), new BrowserAttribute(TBrowserAttribute.FirstTime),
+                                                                                                                new BrowserAttribute(TBrowserAttribute.LastTime), new BrowserAttribute(TBrowserAttribute.SeriesShortName),
                                                                                                                 new BrowserAttribute(TBrowserAttribute.Source), new BrowserAttribute(TBrowserAttribute.Frequency)}, attKey, attValue);
                         atts.AddRange(atts_loop);
                     }
@@ -525,10 +525,10 @@ namespace BelteTro
                 // but <source_location_1> must be present if the source exists.
                 switch (source.m_SourceType)
                 {
-                    case TTimeSeriesSourceType.SQLDatabase:
+                    case TTimeSeriesSourceType.SQLite:
                         m_TimeSeriesBrowsers[source] = new SQLDatabaseBrowser(source_location, source.m_Source);
                         break;
-                    case TTimeSeriesSourceType.XMLDatabase:
+                    case TTimeSeriesSourceType.XML:
                         // XML locations take the form "dbPath|filesPath". A value with no "|" has
                         // no locations[1] and throws. A missing database file removes that
                         // source's browser, so its series vanish in the reload below.
@@ -579,10 +579,10 @@ namespace BelteTro
                     {
                         switch (attributes[i].GetAttributeNameEnum())
                         {
-                            case TBrowserAttribute.LongName: attributesToGet[0] = attributes[i]; break;
+                            case TBrowserAttribute.SeriesName: attributesToGet[0] = attributes[i]; break;
                             case TBrowserAttribute.Frequency: attributesToGet[1] = attributes[i]; break;
-                            case TBrowserAttribute.TimeSeriesModelID: attributesToGet[2] = attributes[i]; break;
-                            case TBrowserAttribute.CategoryFormula: attributesToGet[3] = attributes[i]; break;
+                            case TBrowserAttribute.AssetClass: attributesToGet[2] = attributes[i]; break;
+                            case TBrowserAttribute.SeriesShortName: attributesToGet[3] = attributes[i]; break;
                             default: break;
                         }
                     }
@@ -592,7 +592,7 @@ namespace BelteTro
                     for (int i = 0; i < attributeValuesFlat.Count; i++)
                     {
                         ITimeSeriesData data = browser.GetITimeSeriesData((string)attributeValuesFlat[i][0], (TFrequency)attributeValuesFlat[i][1]);
-                        TimeSeries.Key tsKey = new TimeSeries.Key((string)data.GetMetadata()[TTimeSeriesMetadata.Name], kp2.Key.m_Source);
+                        TimeSeries.Key tsKey = new TimeSeries.Key((string)data.GetMetadata()[TTimeSeriesMetadata.DatabaseID], kp2.Key.m_Source);
 
 
                         // One series may arrive once per frequency. Later rows add a frequency to
@@ -604,7 +604,7 @@ namespace BelteTro
                         }
                         else
                         {
-                            m_TimeSeries.Add(tsKey, new TimeSeries(kp2.Key.m_Source, (string)data.GetMetadata()[TTimeSeriesMetadata.Name]), false);
+                            m_TimeSeries.Add(tsKey, new TimeSeries(kp2.Key.m_Source, (string)data.GetMetadata()[TTimeSeriesMetadata.DatabaseID]), false);
                             m_TimeSeries[tsKey].SetData((TFrequency)data.GetMetadata()[TTimeSeriesMetadata.Frequency], data);
                             TAssetClasses aClass = TAssetClasses.Loads;
 

@@ -380,8 +380,8 @@ namespace BelteTro
 
             foreach (ITimeSeriesData item in time_series)
             {
-                Key indexKey = new Key (item.GetMetadata()[TTimeSeriesMetadata.SeriesName].ToString(), 
-                                        (TFrequency)item.GetMetadata()[TTimeSeriesMetadata.SeriesFrequency]);
+                Key indexKey = new Key (item.GetMetadata()[TTimeSeriesMetadata.DatabaseID].ToString(), 
+                                        (TFrequency)item.GetMetadata()[TTimeSeriesMetadata.Frequency]);
                 if (m_XMLIndex.ContainsKey(indexKey))
                 {
                     // Copying ItemArray also copies key and parent-id columns. SetParentRow below

@@ -41,8 +41,8 @@ namespace BelteTro
         /// </summary>
         private void InitXMLTimeSeries ()
         {
-            m_Metadata.Add(TTimeSeriesMetadata.SeriesName, m_SeriesName);
-            m_Metadata.Add(TTimeSeriesMetadata.SeriesFrequency, m_Frequency);
+            m_Metadata.Add(TTimeSeriesMetadata.DatabaseID, m_SeriesName);
+            m_Metadata.Add(TTimeSeriesMetadata.Frequency, m_Frequency);
 
             m_Metadata.Add(TTimeSeriesMetadata.DenominatedCurrency, m_SeriesRow.DenominatedCurrency);
 

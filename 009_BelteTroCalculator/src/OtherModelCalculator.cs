@@ -203,7 +203,7 @@ namespace BelteTroCalculator
                             TScenarioParameterID.MeanLog
                         }, out omds);
                     m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID,
-                        TScenarioParameterID.kFrequency, out EnumData freq_data);
+                        TScenarioParameterID.ActiveFrequency, out EnumData freq_data);
                     TFrequency freq = (TFrequency)freq_data.Value;
 
                     if (ret_msg.Successful)
@@ -401,7 +401,7 @@ namespace BelteTroCalculator
                                 {
                                     TScenarioParameterID.UserDefinedStartDate,
                                     TScenarioParameterID.UserDefinedEndDate,
-                                    TScenarioParameterID.kFrequency,
+                                    TScenarioParameterID.ActiveFrequency,
                                     TScenarioParameterID.TimeSeriesChecksum
                                 }, out omds));
 
@@ -502,7 +502,7 @@ namespace BelteTroCalculator
                     TScenarioParameterID.UserDefinedEndDate,
                     TScenarioParameterID.BaseCurrency, 
                     TScenarioParameterID.AdjustForInflation,
-                    TScenarioParameterID.kFrequency,
+                    TScenarioParameterID.ActiveFrequency,
                     TScenarioParameterID.AssetCollectionChecksumSaved
                 }, out omds));
 
@@ -667,7 +667,7 @@ namespace BelteTroCalculator
             Message msg = m_Model.ScenarioModel.MultipleScenarioVariableLookup(sid,
                 new TScenarioParameterID[]
                 {
-                    TScenarioParameterID.kFrequency,
+                    TScenarioParameterID.ActiveFrequency,
                     TScenarioParameterID.AssetReturnEstimates,
                     TScenarioParameterID.AssetRiskEstimates
                 }, out omds);

@@ -106,7 +106,7 @@ namespace BelteTroCalculator
                      if (!m.HasData(TMessageData.Frequency))
                      {
                          EnumData frequencyScenarioParameter;
-                         this.m_Model.ScenarioModel.ScenarioLookup((TScenarioID)m.GetData(TMessageData.ScenarioID), TScenarioParameterID.BaseFrequency, out frequencyScenarioParameter);
+                         this.m_Model.ScenarioModel.ScenarioLookup((TScenarioID)m.GetData(TMessageData.ScenarioID), TScenarioParameterID.ActiveFrequency, out frequencyScenarioParameter);
                          m.AddData(TMessageData.Frequency, (TFrequency)frequencyScenarioParameter.Value);
                      }
 
@@ -1147,7 +1147,7 @@ namespace BelteTroCalculator
                     {
                         EnumData frequency_scenarioParameterEnumData;
                         Message scenarioLookupMessage = this.m_Model.ScenarioModel.ScenarioLookup((TScenarioID)m.GetData(TMessageData.ScenarioID),
-                            TScenarioParameterID.BaseFrequency, out frequency_scenarioParameterEnumData);
+                            TScenarioParameterID.ActiveFrequency, out frequency_scenarioParameterEnumData);
 
                         if (scenarioLookupMessage.Successful)
                         {
@@ -1256,7 +1256,7 @@ namespace BelteTroCalculator
             messages.Add(this.m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                 {
                     //  Return specific
-                      TScenarioParameterID.BaseFrequency
+                      TScenarioParameterID.ActiveFrequency
                     // param for return
                     , TScenarioParameterID.ReturnEstimateAttribute
                 }, out scenarios));
@@ -1392,7 +1392,7 @@ namespace BelteTroCalculator
             messages.Add(this.m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                 {
                     //  Return specific
-                      TScenarioParameterID.BaseFrequency
+                      TScenarioParameterID.ActiveFrequency
                     // param for return
                     , TScenarioParameterID.ReturnEstimateAttribute
                 }, out scenarios));
@@ -1557,7 +1557,7 @@ namespace BelteTroCalculator
             DoubleData portfolioHistoricalGeometricReturn = new DoubleData();
 
             EnumData scenarioFrequency;
-            messages.Add(this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.BaseFrequency, out scenarioFrequency));
+            messages.Add(this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ActiveFrequency, out scenarioFrequency));
 
             scenarioVariables.Add(scenarioFrequency);
 
@@ -1617,7 +1617,7 @@ namespace BelteTroCalculator
                     if (!m.HasData(TMessageData.Frequency))
                     {
                         EnumData frequencyScenarioParameter;
-                        this.m_Model.ScenarioModel.ScenarioLookup((TScenarioID)m.GetData(TMessageData.ScenarioID), TScenarioParameterID.BaseFrequency, out frequencyScenarioParameter);
+                        this.m_Model.ScenarioModel.ScenarioLookup((TScenarioID)m.GetData(TMessageData.ScenarioID), TScenarioParameterID.ActiveFrequency, out frequencyScenarioParameter);
                         m.AddData(TMessageData.Frequency, (TFrequency)frequencyScenarioParameter.Value);
                     }
 
@@ -1818,7 +1818,7 @@ namespace BelteTroCalculator
                     , TScenarioParameterID.DataSeriesEndDate
                     , TScenarioParameterID.MarketPortfolioReturnType
                     , TScenarioParameterID.UseExcessReturns
-                    , TScenarioParameterID.BaseFrequency
+                    , TScenarioParameterID.ActiveFrequency
                     // Factor scenario Param
                     , TScenarioParameterID.FactorSelectionType
                     , TScenarioParameterID.FactorDataStartDate

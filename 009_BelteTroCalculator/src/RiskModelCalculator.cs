@@ -159,7 +159,7 @@ namespace BelteTroCalculator
 					// The lookup result becomes the return value, but it is replaced by whichever
 					// handler runs in the switch.
 					returnMessage = m_Model.ScenarioModel.ScenarioLookup((TScenarioID)m.GetData(TMessageData.ScenarioID),
-						TScenarioParameterID.CalculationFrequency, out EnumData scenarioFreq);
+						TScenarioParameterID.ActiveFrequency, out EnumData scenarioFreq);
 					if (returnMessage.Successful)
 					{
 						m.AddData(TMessageData.Frequency, (TFrequency)scenarioFreq.Value.Value);
@@ -267,7 +267,7 @@ namespace BelteTroCalculator
 						{
 							returnMessage = m_Model.ScenarioModel.ScenarioLookup(
 								(TScenarioID)m.GetData(TMessageData.ScenarioID),
-								TScenarioParameterID.CalculationFrequency, out EnumData data);
+								TScenarioParameterID.ActiveFrequency, out EnumData data);
 							// The frequency from the scenario always replaces any supplied one
 							// here, and the lookup result is overwritten by the calculation
 							// result, so a failed lookup is not reported on its own.
@@ -315,7 +315,7 @@ namespace BelteTroCalculator
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID,
 				new[] { (useCommonDates ? TScenarioParameterID.ReturnDataSeriesCommonStartDate : TScenarioParameterID.ReturnDataSeriesStartDate),
 					        (useCommonDates ? TScenarioParameterID.ReturnDataSeriesCommonEndDate : TScenarioParameterID.ReturnDataSeriesEndDate),
-							TScenarioParameterID.CalculationFrequency
+							TScenarioParameterID.ActiveFrequency
 						}, out ObjectModelData[] datas));
 			// The lookup fills the output in the order the parameters were requested: start, end,
 			// then frequency.
@@ -1283,7 +1283,7 @@ namespace BelteTroCalculator
 					{
 						Message lookupMessage =
 							m_Model.ScenarioModel.ScenarioLookup((TScenarioID)m.GetData(TMessageData.ScenarioID),
-								TScenarioParameterID.CalculationFrequency, out EnumData scenarioFreq);
+								TScenarioParameterID.ActiveFrequency, out EnumData scenarioFreq);
 						if (lookupMessage.Successful)
 						{
 							m.AddData(TMessageData.Frequency, (TFrequency)scenarioFreq.Value.Value);
@@ -1364,7 +1364,7 @@ namespace BelteTroCalculator
 			DoubleData portfolioRiskData = new DoubleData();
 
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {
-				TScenarioParameterID.CalculationFrequency,
+				TScenarioParameterID.ActiveFrequency,
 				TScenarioParameterID.RiskModelPrimaryRiskEstimationMethod }, out ObjectModelData[] modelData));
 			EnumData freq = (EnumData)modelData[0];
 			EnumData meth = (EnumData)modelData[1];
@@ -1467,7 +1467,7 @@ namespace BelteTroCalculator
 				new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.historicalStandardDeviationWithRebalancing);
 			DoubleData portfolioRiskData = new DoubleData();
 
-			returnMessageList.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.CalculationFrequency, out EnumData freq));
+			returnMessageList.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ActiveFrequency, out EnumData freq));
 			l.Add(freq);
 			Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
 			MatrixData rebalancedPortfolioReturns;
@@ -1602,7 +1602,7 @@ namespace BelteTroCalculator
 			DoubleData trackingErrorData = new DoubleData();
 
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {
-				TScenarioParameterID.CalculationFrequency,
+				TScenarioParameterID.ActiveFrequency,
 				TScenarioParameterID.RiskModelPrimaryRiskEstimationMethod }, out ObjectModelData[] modelData));
 			EnumData freq = (EnumData)modelData[0];
 			EnumData meth = (EnumData)modelData[1];

@@ -104,7 +104,7 @@ namespace BelteTroCalculator
             { 
                     TScenarioParameterID.WealthStartDate, 
                     TScenarioParameterID.PortfolioValue,
-                    TScenarioParameterID.kFrequency,
+                    TScenarioParameterID.ActiveFrequency,
                     TScenarioParameterID.InflationAssetName,
                     TScenarioParameterID.SimulationType
             }, out sdata));
@@ -294,7 +294,7 @@ namespace BelteTroCalculator
             // here as the deterministic cost of living rate.
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
             { 
-                    TScenarioParameterID.kFrequency,
+                    TScenarioParameterID.ActiveFrequency,
                     TScenarioParameterID.ContributionMin,
                     TScenarioParameterID.InflationAdjustmentType,
                     TScenarioParameterID.InflationIndexName,
@@ -610,7 +610,7 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
                 { 
                     TScenarioParameterID.WealthValue,
-                    TScenarioParameterID.kFrequency, 
+                    TScenarioParameterID.ActiveFrequency, 
                     TScenarioParameterID.PercentileValue
                 }, out wswmkData));
             DoubleData cashFlow = (DoubleData)wswmkData[0];
@@ -721,7 +721,7 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
                 { 
                     TScenarioParameterID.WealthValue, 
-                    TScenarioParameterID.kFrequency 
+                    TScenarioParameterID.ActiveFrequency 
                 }, out wswmk));
             DoubleData wealthValue = (DoubleData)wswmk[0];
             EnumData frequency = (EnumData)wswmk[1];
@@ -821,7 +821,7 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
             { 
                     TScenarioParameterID.WealthValue, //wealth value
-                    TScenarioParameterID.kFrequency 
+                    TScenarioParameterID.ActiveFrequency 
             }, out wswmk));
             DoubleData wealthValue = (DoubleData)wswmk[0];
             EnumData frequency = (EnumData)wswmk[1];
@@ -919,7 +919,7 @@ namespace BelteTroCalculator
             {
                     TScenarioParameterID.TargetWealthBracketValue,
                     TScenarioParameterID.WealthValue, 
-                    TScenarioParameterID.kFrequency
+                    TScenarioParameterID.ActiveFrequency
             }, out swf));
             DoubleData targetValue = (DoubleData)swf[0];
             DoubleData wealthValue = (DoubleData)swf[1];
@@ -1019,7 +1019,7 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
             { 
                     TScenarioParameterID.WealthValue, 
-                    TScenarioParameterID.kFrequency, 
+                    TScenarioParameterID.ActiveFrequency, 
                     TScenarioParameterID.PercentileValue
             }, out wswmk));
             DoubleData wealthValue = (DoubleData)wswmk[0];
@@ -1119,7 +1119,7 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
             {
                     TScenarioParameterID.InitialValue,
-                    TScenarioParameterID.kFrequency,
+                    TScenarioParameterID.ActiveFrequency,
                     TScenarioParameterID.SpendingMax,
                     TScenarioParameterID.ContributionMin,
                     TScenarioParameterID.WithdrawalRate,
@@ -1243,7 +1243,7 @@ namespace BelteTroCalculator
                     TScenarioParameterID.ContributionIncreasing,
                     TScenarioParameterID.SpendingIncreasing,
                     TScenarioParameterID.InitialValue,
-                    TScenarioParameterID.kFrequency,
+                    TScenarioParameterID.ActiveFrequency,
                     TScenarioParameterID.UseRealIncome
             }, out swf));
 
@@ -1367,7 +1367,7 @@ namespace BelteTroCalculator
                     TScenarioParameterID.SpendingIncreasing,
                     TScenarioParameterID.PercentileValue,
                     TScenarioParameterID.InitialValue,
-                    TScenarioParameterID.kFrequency,
+                    TScenarioParameterID.ActiveFrequency,
                     TScenarioParameterID.UseRealIncome
             }, out swf));
 

@@ -10,6 +10,5 @@ namespace BelteTroTypes
         /// </summary>
         SQLite = 1175,
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
-        kSQLLite = 1176
     }
 }

@@ -12,9 +12,5 @@ namespace BelteTroTypes
         EndDate,
         DenominatedCurrency,
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
-        SERIES_CODE = 1005,
-        Name = 1006,
-        SeriesName = 1007,
-        SeriesFrequency = 1008
     }
 }

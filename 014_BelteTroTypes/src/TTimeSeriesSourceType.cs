@@ -8,8 +8,6 @@ namespace BelteTroTypes
         XML = 1151,
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
         ExpectedReturnDataset = 1152,
-        ExpectedReturn = 1153,
-        SQLDatabase = 1154,
-        XMLDatabase = 1155
+        ExpectedReturn = 1153
     }
 }

@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using TimeSeriesUT;
+
+namespace Tests
+{
+    /// <summary>
+    /// Writes a small monthly time-series file (TSDocument XML and its schema) for the tests.
+    /// </summary>
+    static class TimeSeriesFile
+    {
+        public static string Write(string folder, params string[] names)
+        {
+            var doc = new TSDocument();
+            var random = new Random(names.Length);
+            foreach (string name in names)
+            {
+                var series = doc.Series.NewSeriesRow();
+                series.SeriesName = name;
+                series.SeriesShortName = name;
+                series.Frequency = "Monthly";
+                series.AssetClass = "Other";
+                series.DenominatedCurrency = "USD";
+                doc.Series.AddSeriesRow(series);
+                var observations = doc.Observations.NewObservationsRow();
+                observations.SeriesRow = series;
+                doc.Observations.AddObservationsRow(observations);
+                double level = 100;
+                for (int month = 0; month < 36; month++)
+                {
+                    var row = doc.Observation.NewObservationRow();
+                    DateTime date = new DateTime(2020, 1, 1).AddMonths(month);
+                    row.Time = new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month)).ToString("yyyy-MM-dd");
+                    level *= 1 + (random.NextDouble() - 0.45) / 10;
+                    row.Value = level;
+                    row.ObservationsRow = observations;
+                    doc.Observation.AddObservationRow(row);
+                }
+            }
+            string xml = Path.Combine(folder, "series.xml");
+            doc.WriteXml(xml);
+            doc.WriteXmlSchema(Path.Combine(folder, "tsdocument.xsd"));
+            return xml;
+        }
+    }
+}
