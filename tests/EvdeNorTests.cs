@@ -102,7 +102,7 @@ namespace Tests
 			AddLibrarySeries(model, "Stocks", new[] { 100.0, 104, 99, 106, 110, 108 });
 			// The model reads the data frequency of new assets from its scenario (DataFreq), which
 			// its initial catalogue does not hold.
-			model.ScenarioModel.AddScenarioVariable(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.DataFreq, new EnumData(typeof(TFrequency), TFrequency.Monthly));
+			model.ScenarioModel.AddScenarioVariable(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.ActiveFrequency, new EnumData(typeof(TFrequency), TFrequency.Monthly));
 			WFSelectAssetsViewController controller = new WFSelectAssetsViewController(session);
 			string source = TTimeSeriesSource.Zenrifen.ToString();
 			controller.SelectMultipleAssets(new List<string> { "Bonds", "Stocks" }, new List<string> { source, source });

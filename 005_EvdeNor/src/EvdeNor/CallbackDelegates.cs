@@ -15,6 +15,7 @@ namespace EvdeNor
     public delegate void PortfoliosCallbackDelegate(object control, IPortfoliosMessage m);
     public delegate void PortfolioAttributeCallbackDelegate(object control, IPortfolioAttributeMessage m);
     public delegate void ReturnEstimateCallbackDelegate(object control, IReturnEstimateMessage m);
+    public delegate void RiskEstimateCallbackDelegate(object control, IRiskEstimateMessage m);
     public delegate void TimeSeriesCallbackDelegate(object control, ITimeSeriesMessage m);
 
     /// <summary>Whether a point of the efficient frontier (the patOptimalityPoint attribute) is efficient.</summary>

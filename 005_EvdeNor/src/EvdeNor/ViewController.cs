@@ -328,7 +328,7 @@ namespace EvdeNor
         /// <param name="externalObject">The external observer the view should register to.</param>
         /// <param name="actionCallbackFunction">The action callback function to register.</param>
         /// <param name="remoteObjectChangeFunction">The remote object callback function to register.</param>
-        protected void PopulateCommonObserverDictionary(TGUIElementID id,
+        protected bool PopulateCommonObserverDictionary(TGUIElementID id,
                                                  TMessageSubject subject,
                                                  TMessageAction action,
                                                  TExternalObserverObject externalObject,
@@ -338,8 +338,8 @@ namespace EvdeNor
         {
             // The initiate-action entry and the observer entry are both populated for the same
             // element. The action entry comes first.
-            m_CommonViewController.PopulateInitiateActionDictionary(id, subject, action, actionCallbackFunction, isAbleToSend);
-            m_CommonViewController.PopulateObserverDictionary(id, externalObject, remoteObjectChangeFunction, isAbleToSend);
+            bool actionAdded = m_CommonViewController.PopulateInitiateActionDictionary(id, subject, action, actionCallbackFunction, isAbleToSend);
+            return m_CommonViewController.PopulateObserverDictionary(id, externalObject, remoteObjectChangeFunction, isAbleToSend) && actionAdded;
         }
 
         /// <summary>

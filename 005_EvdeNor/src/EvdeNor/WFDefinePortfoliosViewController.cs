@@ -109,7 +109,7 @@ namespace EvdeNor
                                                 GetSelectedPortfolioIDForTimeSeriesGridCallback,
                                                 OnScenarioVariableExternalObjectChange);
             PopulateCommonScenarioDictionary(TGUIElementID.kTimeSeries_GridFrequency,
-                                                TScenarioParameterID.kFrequency,
+                                                TScenarioParameterID.ActiveFrequency,
                                                 GetActiveFrequencyForTimeSeriesGrid,
                                                 OnScenarioVariableExternalObjectChange);
             #endregion
