@@ -208,7 +208,7 @@ namespace BelteTro {
             if (output.Dirty) {
                 if (output.DerivedData) {
                     ScenarioVariableMessage compute = new ScenarioVariableMessage();
-                    compute.Action = TMessageAction.Compute;
+                    compute.Action = TMessageAction.Calculate;
                     compute.ScenarioID = s;
                     compute.ParameterID = p;
                     m = m_Model.ModelManagerMessageHandler(compute);

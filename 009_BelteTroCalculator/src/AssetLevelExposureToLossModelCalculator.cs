@@ -61,15 +61,14 @@ namespace BelteTroCalculator
         private Message MessageCalculatePortfolioAttributes(Message m)
         {
             Message rMessage = Message.NotHandledMessage;
-            // Only Request and Recalculate are answered. Any other action returns
+            // Only Calculate and Write are answered. Any other action returns
             // NotHandledMessage so the message can go to another handler.
-            if (m.Action != TMessageAction.e_Request && m.Action != TMessageAction.Recalculate)
+            if (m.Action != TMessageAction.Calculate && m.Action != TMessageAction.Write)
             {
                 return rMessage;
             }
-            // The subject must equal this exact combination of client, scenario and portfolio
-            // flags. A message that carries only some of them, or extra ones, is left unhandled.
-            if (m.Subject != (TMessageSubject)(TMessageSubject.UMClients | TMessageSubject.UMScenario | TMessageSubject.DMPortfolio))
+            // Only portfolio calculate requests are taken; any other subject is left unhandled.
+            if (m.Subject != TMessageSubject.Portfolio)
             {
                 return rMessage;
             }
@@ -219,7 +218,7 @@ namespace BelteTroCalculator
             // On Request, fresh estimates and weights are computed and the calculator runs. On
             // Recalculate, the stored result is copied unchanged and the inputs are only gathered
             // again so the dependant links can be rebuilt.
-            if (m.Action == TMessageAction.e_Request)
+            if (m.Action == TMessageAction.Calculate)
             {
                 // Step 7.
                 double[] weights;
@@ -255,7 +254,7 @@ namespace BelteTroCalculator
                     }
                 }
             }
-            else // TMessageAction.Recalculate
+            else // TMessageAction.Write
             {
                 // Step 7.
                 messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, calcTypeReturnsEnum, out returns));
@@ -351,7 +350,7 @@ namespace BelteTroCalculator
             inputs.Add(portfolio);
             inputs.Add(matrix);
 
-            if (m.Action == TMessageAction.e_Request)
+            if (m.Action == TMessageAction.Calculate)
             {
                 // Step 8.
                 double[] weights;
@@ -391,7 +390,7 @@ namespace BelteTroCalculator
                     }
                 }
             }
-            else // TMessageAction.Recalculate
+            else // TMessageAction.Write
             {
                 // Step 9.
                 outputValues.CopyValue(portfolio.Attributes[outputKey]);
@@ -519,7 +518,7 @@ namespace BelteTroCalculator
             DoubleData[] returns;
             DoubleData[] risks;
             MatrixData matrix;
-            if (m.Action == TMessageAction.e_Request)
+            if (m.Action == TMessageAction.Calculate)
             {
                 // Step 7.
                 double[] weights;
@@ -575,7 +574,7 @@ namespace BelteTroCalculator
                     }
                 }
             }
-            else // TMessageAction.Recalculate
+            else // TMessageAction.Write
             {
                 // Step 7.
                 messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, (TAssetReturnEstimates)calcTypeReturnsEnum.Value.Value, out returns));
@@ -753,7 +752,7 @@ namespace BelteTroCalculator
             DoubleData[] returns;
             DoubleData[] risks;
             MatrixData matrix;
-            if (m.Action == TMessageAction.e_Request)
+            if (m.Action == TMessageAction.Calculate)
             {
                 // Step 8.
                 double[] weights;
@@ -913,7 +912,7 @@ namespace BelteTroCalculator
             inputs.Add(portfolio);
             inputs.Add(matrix);
 
-            if (m.Action == TMessageAction.e_Request)
+            if (m.Action == TMessageAction.Calculate)
             {
                 // Step 8.
                 double[] weights;
@@ -955,7 +954,7 @@ namespace BelteTroCalculator
                     }
                 }
             }
-            else // TMessageAction.Recalculate
+            else // TMessageAction.Write
             {
                 // Step 9.
                 outputValues.CopyValue(portfolio.Attributes[outputKey]);

@@ -56,8 +56,8 @@ namespace BelteTroCalculator
 
             // Only eCalculate and eRecalc are handled. eCalculate runs the regression; eRecalc
             // rebuilds the attributes from the values already stored.
-            if(m.Subject == TMessageSubject.ePortfolioCalc && 
-               (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.eRecalc))
+            if(m.Subject == TMessageSubject.Portfolio && 
+               (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write))
             {
                 switch ((TPortfolioAttributeType)m.GetData(TMessageData.AttributeType))
                 {
@@ -112,8 +112,8 @@ namespace BelteTroCalculator
         {
             Message returnMessage = Message.NotHandledMessage; 
 
-            if(m.Subject == TMessageSubject.eAssetCalc && 
-               (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.eRecalc))
+            if(m.Subject == TMessageSubject.AssetAttribute && 
+               (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write))
             {
                 switch ((TAssetAttributeType)m.GetData(TMessageData.AttributeType))
                 {

@@ -53,11 +53,11 @@ namespace BelteTroCalculator
 
             // The subject is compared as an int because the message subject and the enum come from
             // different types.
-            if( (int)m.Subject == (int)TMessageSubject.F_PORTFOLIO_MODEL_ATTRIBUTE )
+            if( (int)m.Subject == (int)TMessageSubject.Portfolio )
             {
                 // Any other action leaves NotHandledMessage in place, so another registered
                 // handler can take the message.
-                if( m.Action == TMessageAction.COMMAND_CALCULATE || m.Action == TMessageAction.COMMAND_CALCULATE_PRESERVE )
+                if( m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write )
                 {
                     // Paired attribute types are routed to the same method because one calculation
                     // produces all of them at once.
@@ -198,7 +198,7 @@ namespace BelteTroCalculator
             DoubleData[] retEstParams;            // parameter return estimates for the requested estimation type
             // Any action other than COMMAND_CALCULATE falls to the preserve branch. The dispatcher
             // only routes the two calculate actions here.
-            if( m.Action == TMessageAction.COMMAND_CALCULATE )
+            if( m.Action == TMessageAction.Calculate )
             {
                 // get clean return estimates
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
@@ -238,7 +238,7 @@ namespace BelteTroCalculator
                     jbStat.Value   = jbTest[0, 0];
                 }
             }
-            else // (m.Action == TMessageAction.COMMAND_CALCULATE_PRESERVE)
+            else // (m.Action == TMessageAction.Write)
             {
                 // Preserve keeps the stored values but still loads the return estimates. Without
                 // them the dependants below would be incomplete and retEstParams would be
@@ -383,7 +383,7 @@ namespace BelteTroCalculator
 
             // Portfolio weights are fetched before the branch here, so preserve mode also needs a
             // successful weights lookup to record a complete result.
-            if( m.Action == TMessageAction.COMMAND_CALCULATE )
+            if( m.Action == TMessageAction.Calculate )
             {
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
 
@@ -413,7 +413,7 @@ namespace BelteTroCalculator
                     isValid.Value  = sampleQuantile;
                 }
             }
-            else //  (m.Action == TMessageAction.COMMAND_CALCULATE_PRESERVE)
+            else //  (m.Action == TMessageAction.Write)
             {
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
                 pLoss.CopyValue( (DoubleData)portfolio.Attributes[pLossKey] );
@@ -534,7 +534,7 @@ namespace BelteTroCalculator
             // Get the parameter (i.e. double[]) return estimates for the requested estimation type
             DoubleData[] retEstParams;
 
-            if( m.Action == TMessageAction.COMMAND_CALCULATE )
+            if( m.Action == TMessageAction.Calculate )
             {
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
 
@@ -566,7 +566,7 @@ namespace BelteTroCalculator
                 }
 
             }
-            else //  (m.Action == TMessageAction.COMMAND_CALCULATE_PRESERVE)
+            else //  (m.Action == TMessageAction.Write)
             {
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
                 // The VaR key variable is named var. Both attributes are copied together so that
@@ -696,7 +696,7 @@ namespace BelteTroCalculator
             double[] portfolioWeights;
 
             // if Recalculate then Calculate....
-            if( m.Action == TMessageAction.COMMAND_CALCULATE )
+            if( m.Action == TMessageAction.Calculate )
             {
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
                 messages.Add( m_ModelCalculatorUtility.GetPortfolioWeights( assets, sID, pID, out portfolioWeights ) );
@@ -750,7 +750,7 @@ namespace BelteTroCalculator
                 }
 
             }
-            else //  (m.Action == TMessageAction.COMMAND_CALCULATE_PRESERVE)
+            else //  (m.Action == TMessageAction.Write)
             {
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
                 observations.CopyValue( (CollectionData<DoubleKey, DoubleData>)portfolio.Attributes[obsKey] );
@@ -794,9 +794,9 @@ namespace BelteTroCalculator
 
 			// Only asset subjects are handled here. Portfolio attributes go to the other
 			// registered handler.
-			if( m.Action == TMessageAction.COMMAND_CALCULATE || m.Action == TMessageAction.COMMAND_CALCULATE_PRESERVE )
+			if( m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write )
 			{
-                if( (int)m.Subject == (int)TMessageSubject.F_ASSET_MODEL_ATTRIBUTE )
+                if( (int)m.Subject == (int)TMessageSubject.AssetAttribute )
 				{
 					switch( (TAssetAttributeType)m.GetData( TMessageData.AssetAttributeType ) )
 					{
@@ -895,7 +895,7 @@ namespace BelteTroCalculator
             // if recalculate
             //***************************
             DoubleData[] retEstParams;            // parameter return estimates for the requested estimation type
-            if( m.Action == TMessageAction.COMMAND_CALCULATE )
+            if( m.Action == TMessageAction.Calculate )
             {
                 // get clean return estimates
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
@@ -953,7 +953,7 @@ namespace BelteTroCalculator
                 }
 
             }
-            else // else m.Action == TMessageAction.COMMAND_CALCULATE_PRESERVE)
+            else // else m.Action == TMessageAction.Write)
             {
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
 
@@ -1143,7 +1143,7 @@ namespace BelteTroCalculator
 			//****************
 			// Do Recalc
 			//****************
-            if( m.Action == TMessageAction.COMMAND_CALCULATE )
+            if( m.Action == TMessageAction.Calculate )
             {
         		// Return estimates use the distribution frequency, perfData, which has the same
         		// meaning as prStreamFreq in the other methods.
@@ -1178,7 +1178,7 @@ namespace BelteTroCalculator
 			//****************
 			// Do Preserve
 			//****************
-			else // else m.Action == TMessageAction.COMMAND_CALCULATE_PRESERVE)
+			else // else m.Action == TMessageAction.Write)
             {
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation( assets, sID, (TFrequency)perfData.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
                 // Constraints are loaded in preserve mode too, so their dependants are recorded in
@@ -1237,7 +1237,7 @@ namespace BelteTroCalculator
 			//****************
 			// Do Recalc
 			//****************
-			if( m.Action == TMessageAction.COMMAND_CALCULATE )
+			if( m.Action == TMessageAction.Calculate )
 			{
                 // Both utility scores are fetched with recalculation, so a stale stored score on
                 // either the portfolio or the benchmark cannot feed the difference. The benchmark
@@ -1257,7 +1257,7 @@ namespace BelteTroCalculator
 			//****************
 			// Do Preserve
 			//****************
-			else // else m.Action == TMessageAction.COMMAND_CALCULATE_PRESERVE)
+			else // else m.Action == TMessageAction.Write)
 			{
                 // In preserve mode the stored utility scores are read only so they can be recorded
                 // as dependants. The relative score itself is copied, not recomputed from them.
@@ -1396,7 +1396,7 @@ namespace BelteTroCalculator
             DoubleData[] retEstParams;
 
             // if Recalculate then Calculate....
-            if( m.Action == TMessageAction.COMMAND_CALCULATE )
+            if( m.Action == TMessageAction.Calculate )
             {
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
 
@@ -1424,7 +1424,7 @@ namespace BelteTroCalculator
                 }
 
             }
-            else // (m.Action == TMessageAction.COMMAND_CALCULATE_PRESERVE)
+            else // (m.Action == TMessageAction.Write)
             {
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
                 value.CopyValue( (DoubleData)portfolio.Attributes[valueAtRisk] );

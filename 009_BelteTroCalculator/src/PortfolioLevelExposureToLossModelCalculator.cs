@@ -57,8 +57,8 @@ namespace BelteTroCalculator
             // Both Calculate and CalculateWithObservers reach the calculators. Inside them, only
             // Calculate recomputes a value. CalculateWithObservers re-reads the cached attributes
             // and rebuilds the dependency list around the value already stored.
-            if ((m.Action == TMessageAction.Calculate || m.Action == TMessageAction.CalculateWithObservers)
-                && m.Subject == TMessageSubject.PortfolioAttributeChanged)
+            if ((m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write)
+                && m.Subject == TMessageSubject.Portfolio)
             {
                 // The cast assumes the message always carries a PortfolioAttributeType entry for
                 // this subject.

@@ -43,11 +43,11 @@ namespace BelteTroCalculator
     private Message MessageCalculateTaxEstimates(Message m)
     {
       Message ret = Message.NotHandledMessage;
-      // Only Create and Read of asset model data are handled; anything else returns
+      // Only Calculate and Write of asset attributes are handled; anything else returns
       // NotHandledMessage so other handlers can take it.
-      if ((m.Action == TMessageAction.Create || m.Action == TMessageAction.TRead) && m.Subject == TMessageSubject.AssetModelData)
+      if ((m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write) && m.Subject == TMessageSubject.AssetAttribute)
       {
-        switch ((TAssetAttributeType)m.GetData(TMessageData.kAttribute))
+        switch ((TAssetAttributeType)m.GetData(TMessageData.AssetAttributeType))
         {
           case TAssetAttributeType.ctRetained:
           case TAssetAttributeType.ctDispositive : 
@@ -127,14 +127,14 @@ namespace BelteTroCalculator
         oTxEst[i].AddDependant(dependants);
         effTx[i].DerivedData = true;
         effTx[i].AddDependant(effTxOnlyDependants);
-        if (m.Action == TMessageAction.Create)
+        if (m.Action == TMessageAction.Calculate)
         {
           // Other tax is what remains after the marital, GST and embedded shares, e.g. 1.0 - 0.3 -
           // 0.1 - 0.2 = 0.4. Inputs are not clamped, so the result can be negative.
           oTxEst[i].Value = 1.0 - (double)ctMarFactor - (double)ctGSTFactor - (double)txEmbedFactor;
           assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.OtherTax)] = oTxEst[i];
         }
-        else if (m.Action == TMessageAction.TRead && (TAssetAttributeType)m.GetData(TMessageData.kAttribute) == TAssetAttributeType.OtherTax)
+        else if (m.Action == TMessageAction.Write && (TAssetAttributeType)m.GetData(TMessageData.AssetAttributeType) == TAssetAttributeType.OtherTax)
         {
           // On Read the freshly built object with its current dependants replaces the stored one,
           // but its value is copied from the stored attribute instead of being recomputed.
@@ -144,7 +144,7 @@ namespace BelteTroCalculator
 
       }
 
-      if (m.Action == TMessageAction.Create)
+      if (m.Action == TMessageAction.Calculate)
       {
         // Only when the scenario switch lookup succeeded; otherwise effective rates stay NaN and
         // are not stored, while other-tax values were already written above.
@@ -162,7 +162,7 @@ namespace BelteTroCalculator
           }
         }
       }
-      else if (m.Action == TMessageAction.TRead && (TAssetAttributeType)m.GetData(TMessageData.kAttribute) == TAssetAttributeType.CalculatedTaxEstimate)
+      else if (m.Action == TMessageAction.Write && (TAssetAttributeType)m.GetData(TMessageData.AssetAttributeType) == TAssetAttributeType.CalculatedTaxEstimate)
       {
         for (int i = 0; i < assets.Count; i++)
         {

@@ -460,7 +460,7 @@ namespace BelteTroCalculator
         private Message MessageCalculatePortfolioAttributes(Message m)
         {
             Message ret = Message.NotHandledMessage;
-            if ((m.Action == TMessageAction.Calculate || m.Action == TMessageAction.ReadFile) && m.Subject == TMessageSubject.Portfolio)
+            if ((m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write) && m.Subject == TMessageSubject.Portfolio)
             {
                 switch ((TPortfolioAttributeType)m.GetData(TMessageData.PortfolioAttributeType))
                 {
