@@ -10,6 +10,7 @@ namespace Janus.Windows.CalendarCombo
 	public class DropDownCalendar
 	{
 		public VisualStyle VisualStyle { get; set; }
+		public DateTime FirstMonth { get; set; }
 	}
 
 	public class CalendarCombo : DateTimePicker
@@ -21,6 +22,27 @@ namespace Janus.Windows.CalendarCombo
 		}
 
 		public DropDownCalendar DropDownCalendar { get; }
+
+		/// <summary>Days the up and down keys move the date by.</summary>
+		public int DayIncrement { get; set; } = 1;
+
+		/// <summary>Whether the combo may hold no date (IsNullDate); the null button's text only keeps its value.</summary>
+		public bool Nullable { get => ShowCheckBox; set => ShowCheckBox = value; }
+		public string NullButtonText { get; set; }
+		public Janus.Windows.Common.VisualStyleManager VisualStyleManager { get; set; }
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (DayIncrement != 1 && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down))
+			{
+				DateTime next = Value.AddDays(e.KeyCode == Keys.Up ? DayIncrement : -DayIncrement);
+				if (next >= MinDate && next <= MaxDate)
+					Value = next;
+				e.Handled = true;
+				return;
+			}
+			base.OnKeyDown(e);
+		}
 
 		public VisualStyle VisualStyle { get; set; }
 

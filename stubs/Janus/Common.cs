@@ -17,6 +17,8 @@ namespace Janus.Windows.Common
 	{
 		public string Name { get; set; }
 		public VisualStyle VisualStyle { get; set; }
+		public System.Drawing.Color HighlightTextColor { get; set; }
+		public System.Drawing.Color OfficeCustomColor { get; set; }
 	}
 
 	/// <summary>Keeps a list of colour schemes; controls keep a reference to it.</summary>

@@ -46,6 +46,11 @@ namespace Janus.Windows.UI.Dock
 		public bool CaptionVisible { get; set; } = true;
 		public bool CloseButtonVisible { get; set; } = true;
 		public CaptionDoubleClickAction CaptionDoubleClickAction { get; set; }
+		public bool BorderCaption { get; set; } = true;
+		public bool BorderPanel { get; set; } = true;
+		public PanelInnerAreaStyle InnerAreaStyle { get; set; }
+		public Size MinimumSize { get; set; }
+		public TabAlignment TabAlignment { get; set; }
 		public PanelFormatStyle InnerContainerFormatStyle { get; } = new PanelFormatStyle();
 	}
 
@@ -78,6 +83,8 @@ namespace Janus.Windows.UI.Dock
 		}
 
 		public UIPanelBase this[string key] => this.FirstOrDefault(p => p.Key == key || p.Name == key);
+
+		public void AddRange(UIPanelBase[] panels) { foreach (UIPanelBase p in panels) Add(p); }
 
 		protected override void InsertItem(int index, UIPanelBase item)
 		{
@@ -133,7 +140,11 @@ namespace Janus.Windows.UI.Dock
 		public Size FloatingSize { get; set; }
 		public Point FloatingLocation { get; set; }
 		public int ImageIndex { get; set; } = -1;
-		public bool TabIndexGroup { get; set; }
+		public int TabIndexGroup { get; set; }
+		public InheritableBoolean AllowPanelDrag { get; set; }
+		public InheritableBoolean AllowPanelDrop { get; set; }
+		public InheritableBoolean AutoHideButtonVisible { get; set; }
+		public InheritableBoolean CloseButtonVisible { get; set; }
 		public bool AutoHide { get; set; }
 		public AutoSizeMode AutoSizeMode { get; set; }
 		/// <summary>Kept apart from the control's own limits: -1 leaves a side free. Read by the group layout.</summary>
@@ -296,9 +307,16 @@ namespace Janus.Windows.UI.Dock
 				m_selected = value;
 				PerformLayout();
 				Invalidate();
+				SelectedPanelChanged?.Invoke(this, new PanelActionEventArgs(value));
 				PanelManager?.OnSelectedPanelChanged(value);
 			}
 		}
+
+		/// <summary>Raised when the group shows another of its panels.</summary>
+		public event PanelActionEventHandler SelectedPanelChanged;
+
+		/// <summary>Shows the panel; the flag (focus the panel) is not used.</summary>
+		public void SelectPanel(UIPanelBase panel, bool activate) { SelectedPanel = panel; }
 
 		protected override void OnLayout(LayoutEventArgs e)
 		{

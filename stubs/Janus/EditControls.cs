@@ -40,7 +40,7 @@ namespace Janus.Windows.EditControls
 	{
 		private FrameStyle m_frameStyle;
 		public FrameStyle FrameStyle { get => m_frameStyle; set { m_frameStyle = value; Invalidate(); } }
-		public Janus.Windows.UI.VisualStyle VisualStyle { get; set; }
+		public Janus.Windows.UI.Dock.PanelVisualStyle VisualStyle { get; set; }
 		public Janus.Windows.Common.VisualStyleManager VisualStyleManager { get; set; }
 
 		protected override void OnPaint(PaintEventArgs e)

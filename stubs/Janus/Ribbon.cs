@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Linq;
 using Janus.Windows.EditControls;
 
 namespace Janus.Windows.Ribbon
@@ -136,14 +135,7 @@ namespace Janus.Windows.Ribbon
 		}
 	}
 
-	public class ButtonCommand : CommandBase
-	{
-		/// <summary>A click toggles Checked before Click is raised.</summary>
-		public bool CheckOnClick { get; set; }
-		public Icon LargeIcon { get; set; }
-		public System.Windows.Forms.Shortcut Shortcut { get; set; }
-		public string SupertipSettingsData { get; set; }
-	}
+	public class ButtonCommand : CommandBase { }
 
 	public class SeparatorCommand : CommandBase
 	{

@@ -65,6 +65,7 @@ namespace Nevron.Chart
 
 	public class NWatermark : NDockPanel
 	{
+		public bool UseAutomaticSize { get; set; } = true;
 	}
 
 	public class NTextStyle

@@ -187,10 +187,12 @@ namespace Nevron.Chart.WinForm
 		}
 
 		/// <summary>Draws the whole control into a bitmap of its size.</summary>
-		public Bitmap RenderToBitmap()
+		public Bitmap RenderToBitmap() => RenderToBitmap(Width, Height);
+
+		internal Bitmap RenderToBitmap(int width, int height)
 		{
 			DataBindingManager.Update();
-			Bitmap bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
+			Bitmap bmp = new Bitmap(Math.Max(1, width), Math.Max(1, height));
 			using (Graphics g = Graphics.FromImage(bmp))
 				NChartRenderer.Render(g, new Rectangle(0, 0, bmp.Width, bmp.Height), this);
 			return bmp;
@@ -542,6 +544,16 @@ namespace Nevron.Chart.WinForm.Export
 		{
 			using (Bitmap bmp = m_control.RenderToBitmap())
 				bmp.Save(fileName, format.ImageFormat);
+		}
+
+		/// <summary>Draws the chart at the given pixel size and saves it with the given resolution.</summary>
+		public void SaveToFile(string fileName, NSize size, NResolution resolution, NImageFormat format)
+		{
+			using (Bitmap bmp = m_control.RenderToBitmap(size.Width, size.Height))
+			{
+				bmp.SetResolution(resolution.DpiX, resolution.DpiY);
+				bmp.Save(fileName, format.ImageFormat);
+			}
 		}
 
 		public void SaveToStream(Stream stream, NImageFormat format)
