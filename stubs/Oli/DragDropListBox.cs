@@ -17,6 +17,13 @@ namespace Oli.Controls
     {
         public event EventHandler<DroppedEventArgs> Dropped;
 
+        /// <summary>Items dragged within the list move to where they are dropped.</summary>
+        public bool AllowReorder { get; set; } = true;
+        /// <summary>Lists exchange items only with lists of the same group.</summary>
+        public string DragDropGroup { get; set; } = "";
+        /// <summary>A drag from this list copies its items instead of moving them.</summary>
+        public bool IsDragDropCopySource { get; set; }
+
         public DragDropListBox()
         {
             AllowDrop = true;
@@ -27,20 +34,35 @@ namespace Oli.Controls
         {
             base.OnMouseDown(e);
             if (e.Button == MouseButtons.Left && SelectedItems.Count > 0 && IndexFromPoint(e.Location) != NoMatches)
-                DoDragDrop(this, DragDropEffects.Move);
+                DoDragDrop(this, IsDragDropCopySource ? DragDropEffects.Copy : DragDropEffects.Move);
         }
 
         protected override void OnDragOver(DragEventArgs e)
         {
             base.OnDragOver(e);
-            e.Effect = e.Data.GetDataPresent(typeof(DragDropListBox)) ? DragDropEffects.Move : DragDropEffects.None;
+            DragDropListBox source = e.Data.GetData(typeof(DragDropListBox)) as DragDropListBox;
+            bool accepted = source != null && (source == this ? AllowReorder : source.DragDropGroup == DragDropGroup);
+            e.Effect = !accepted ? DragDropEffects.None : source.IsDragDropCopySource ? DragDropEffects.Copy : DragDropEffects.Move;
         }
 
         protected override void OnDragDrop(DragEventArgs e)
         {
             base.OnDragDrop(e);
             DragDropListBox source = e.Data.GetData(typeof(DragDropListBox)) as DragDropListBox;
-            if (source == null || source == this) return;
+            if (source == null) return;
+            if (source == this)
+            {
+                // A drop inside the list moves the selected items to the drop position.
+                if (!AllowReorder || DataSource != null) return;
+                int index = IndexFromPoint(PointToClient(new System.Drawing.Point(e.X, e.Y)));
+                object[] moved = new object[SelectedItems.Count];
+                SelectedItems.CopyTo(moved, 0);
+                foreach (object item in moved) Items.Remove(item);
+                if (index < 0 || index > Items.Count) index = Items.Count;
+                foreach (object item in moved) Items.Insert(index++, item);
+                return;
+            }
+            if (source.DragDropGroup != DragDropGroup) return;
             object[] items = new object[source.SelectedItems.Count];
             source.SelectedItems.CopyTo(items, 0);
             Dropped?.Invoke(source, new DroppedEventArgs(source, items));
