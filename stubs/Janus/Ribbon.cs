@@ -321,6 +321,7 @@ namespace Janus.Windows.Ribbon
 				return;
 			if (m_view == null || m_view.Parent != host)
 				Build(host);
+			m_view.Bounds = host.ClientRectangle;
 			if (m_selectedTab == null)
 				m_selectedTab = m_ribbon.BackstageCommands.OfType<BackstageTab>().FirstOrDefault(t => t.Visible);
 			ShowPage();
@@ -337,7 +338,7 @@ namespace Janus.Windows.Ribbon
 
 		private void Build(Control host)
 		{
-			m_view = new Panel { Dock = DockStyle.Fill, BackColor = SystemColors.Window };
+			m_view = new Panel { Bounds = host.ClientRectangle, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, BackColor = SystemColors.Window };
 			m_page = new Panel { Dock = DockStyle.Fill };
 			FlowLayoutPanel list = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 160, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = SystemColors.Control };
 			Button back = new Button { Text = "<", Width = 150 };
@@ -399,12 +400,12 @@ namespace Janus.Windows.Ribbon
 
 		public Ribbon()
 		{
+			m_groups = new FlowLayoutPanel { Dock = DockStyle.Bottom, WrapContents = false, AutoScroll = true };
+			Controls.Add(m_groups);
 			Dock = DockStyle.Top;
 			Height = 144;
 			BackstageCommands = new CommandCollection();
 			BackstageMenu = new BackstageMenu(this);
-			m_groups = new FlowLayoutPanel { Dock = DockStyle.Bottom, WrapContents = false, AutoScroll = true };
-			Controls.Add(m_groups);
 			SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
 		}
 
@@ -449,7 +450,8 @@ namespace Janus.Windows.Ribbon
 
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
-			m_groups.Height = Math.Max(0, Height - StripHeight);
+			if (m_groups != null)
+				m_groups.Height = Math.Max(0, Height - StripHeight);
 			base.OnLayout(levent);
 		}
 
@@ -485,9 +487,13 @@ namespace Janus.Windows.Ribbon
 				{
 					Panel box = new Panel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = new Padding(2), Padding = new Padding(0, 0, 4, 0) };
 					Label caption = new Label { Text = group.Text, Dock = DockStyle.Bottom, TextAlign = ContentAlignment.MiddleCenter, Height = 16, ForeColor = SystemColors.GrayText };
-					FlowLayoutPanel commands = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = true, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, MaximumSize = new Size(0, Math.Max(40, Height - StripHeight - 24)) };
+					// Commands fill columns top to bottom; the group is as wide as its columns.
+					FlowLayoutPanel commands = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = true, Size = new Size(2000, Math.Max(40, Height - StripHeight - 24)) };
 					foreach (CommandBase command in group.Commands)
 						commands.Controls.Add(ViewOf(command));
+					commands.PerformLayout();
+					int width = commands.Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Right + c.Margin.Right).DefaultIfEmpty(40).Max();
+					commands.Width = Math.Max(width, TextRenderer.MeasureText(group.Text ?? string.Empty, Font).Width + 8);
 					box.Controls.Add(commands);
 					box.Controls.Add(caption);
 					m_groups.Controls.Add(box);
