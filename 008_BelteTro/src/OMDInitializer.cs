@@ -94,7 +94,7 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.CorrelationViewSelection, corrViewSelection);
             m_scenarioVariables.Add(TScenarioParameterID.RollingFrequency, new EnumData(typeof(TRollingFrequency), TRollingFrequency.Monthly));
 
-            m_scenarioVariables.Add(TScenarioParameterID.ReturnEstimationMethod, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.HistoricalAverage));
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnEstimateAttribute, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.HistoricalAverage));
             m_scenarioVariables.Add(TScenarioParameterID.ReturnsConfidence, new DoubleData(0.035));
             m_scenarioVariables.Add(TScenarioParameterID.ReturnsStrength, new DoubleData(0.075));
             
@@ -201,6 +201,8 @@ namespace BelteTro
             derivedMatrixData.DerivedData = true;
             derivedMatrixData.Dirty = true;
             m_scenarioVariables.Add(TScenarioParameterID.BestFitEquilibriumRiskAversion, derivedMatrixData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnDataAdjusted, derivedMatrixData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnDataAdjustedDates, derivedMatrixData.Duplicate());
 
             m_scenarioVariables.Add(TScenarioParameterID.NumberOfSimulations, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.RiskMonitoringPeriodRealizedCGsAccountingMethod, new IntData());             
@@ -213,9 +215,9 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossAnswerToVaRDollarQuestion, new DoubleData(0.05d));
             m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossLifetimeOfPortfolio, new DoubleData(0.05d));
             m_scenarioVariables.Add(TScenarioParameterID.SampleProbabilityOfLossThreshold, new DoubleData(0.05, "Sample Probability of Loss Threshold"));
-            m_scenarioVariables.Add(TScenarioParameterID.SampleVaRThreshold, new DoubleData(0.05, "Sample VaR Threshold"));
-            m_scenarioVariables.Add(TScenarioParameterID.SampleProbabilityTimeFrequency, new EnumData(typeof(TFrequency), TFrequency.Monthly));
-            m_scenarioVariables.Add(TScenarioParameterID.SampleNumberOfBins, new IntData(10, "Number of bins for Histogram Chart"));
+            m_scenarioVariables.Add(TScenarioParameterID.SampleValueAtRiskThreshold, new DoubleData(0.05, "Sample VaR Threshold"));
+            m_scenarioVariables.Add(TScenarioParameterID.UtilityPeriodicity, new EnumData(typeof(TFrequency), TFrequency.Monthly));
+            m_scenarioVariables.Add(TScenarioParameterID.HistogramBinCount, new IntData(10, "Number of bins for Histogram Chart"));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallMoments, new EnumData(typeof(THigherMomentsAnalysisType), THigherMomentsAnalysisType.Degenerate));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallDegenerateUtilityType, new EnumData(typeof(TUtilityType), TUtilityType.PowerSeries));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallProbabilityDifferentOutcomes, new DoubleData(0.01d));
@@ -238,7 +240,7 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.kIsCasefileFlag, new BoolData(false));
             m_scenarioVariables.Add(TScenarioParameterID.TrackRecordTimeseriesAvailableIDs, new CollectionData<LongKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.CalculateForH1, new BoolData(false));
-            m_scenarioVariables.Add(TScenarioParameterID.InitialPortfolioValue, new DoubleData(2097879d));
+            m_scenarioVariables.Add(TScenarioParameterID.PortfolioValue, new DoubleData(2097879d));
             m_scenarioVariables.Add(TScenarioParameterID.EnableCashPool,new BoolData(false)); //sign management - cash pooling of dependents
             m_scenarioVariables.Add(TScenarioParameterID.CalculationType, new EnumData(typeof(TCalculationType), TCalculationType.Simulation)); // let the UI set this on load and mode change from sim to opt.
 

@@ -174,7 +174,7 @@ namespace BelteTroCalculator
             ObjectModelData[] utilParams;
             // The lookup returns values in the same order as the parameter ids requested. The
             // casts below depend on that order, so reordering one list means reordering the other.
-            messages.Add( m_Model.ScenarioModel.MultipleScenarioVariableLookup( sID, new TScenarioParameterID[] { TScenarioParameterID.MeanVarDistribution, TScenarioParameterID.ReturnEstimateType, TScenarioParameterID.Tolerance }, out utilParams ) );
+            messages.Add( m_Model.ScenarioModel.MultipleScenarioVariableLookup( sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.ReturnEstimateAttribute, TScenarioParameterID.ReturnDataAdjusted }, out utilParams ) );
             EnumData   prStreamFreq = (EnumData)utilParams[0];   // what is the frequency of the return streams?  (Monthly, for example)
             EnumData   retEstType   = (EnumData)utilParams[1];   // return estimate Arithmetic or Geometric?
             MatrixData targetRet    = (MatrixData)utilParams[2]; 
@@ -352,11 +352,11 @@ namespace BelteTroCalculator
 			messages.Add(
 				m_Model.ScenarioModel.MultipleScenarioVariableLookup(
 					sID,
-					new TScenarioParameterID[] { TScenarioParameterID.MeanVarDistribution, 
-                                                 TScenarioParameterID.MeanVarSampleEstimationFrequency,
-                                                 TScenarioParameterID.MeanVarRiskMinimum,
-						                         TScenarioParameterID.ReturnEstimateType, 
-						                         TScenarioParameterID.Tolerance },
+					new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, 
+                                                 TScenarioParameterID.UtilityPeriodicity,
+                                                 TScenarioParameterID.SampleProbabilityOfLossThreshold,
+						                         TScenarioParameterID.ReturnEstimateAttribute, 
+						                         TScenarioParameterID.ReturnDataAdjusted },
 					out utilParams )
 			);
 
@@ -500,12 +500,12 @@ namespace BelteTroCalculator
 			messages.Add( 
 				m_Model.ScenarioModel.MultipleScenarioVariableLookup( 
 						sID,
-						new TScenarioParameterID[] { TScenarioParameterID.MeanVarDistribution, 
-						                             TScenarioParameterID.MeanVarSampleEstimationFrequency,
-						                             TScenarioParameterID.MeanVarRiskAversion, 
-						                             TScenarioParameterID.MeanVarInvestmentTarget, 
-						                             TScenarioParameterID.ReturnEstimateType, 
-						                             TScenarioParameterID.Tolerance },
+						new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, 
+						                             TScenarioParameterID.UtilityPeriodicity,
+						                             TScenarioParameterID.SampleValueAtRiskThreshold, 
+						                             TScenarioParameterID.PortfolioValue, 
+						                             TScenarioParameterID.ReturnEstimateAttribute, 
+						                             TScenarioParameterID.ReturnDataAdjusted },
 						out utilParams )
 			);
 
@@ -666,11 +666,11 @@ namespace BelteTroCalculator
 			messages.Add(
 			m_Model.ScenarioModel.MultipleScenarioVariableLookup( 
 						sID,
-						new TScenarioParameterID[] { TScenarioParameterID.MeanVarDistribution, 
-						                             TScenarioParameterID.ReturnEstimateType, 
-						                             TScenarioParameterID.MeanVarSampleEstimationFrequency,
-													 TScenarioParameterID.MeanVarHistogramBinCount,
-                                                     TScenarioParameterID.Tolerance
+						new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, 
+						                             TScenarioParameterID.ReturnEstimateAttribute, 
+						                             TScenarioParameterID.UtilityPeriodicity,
+													 TScenarioParameterID.HistogramBinCount,
+                                                     TScenarioParameterID.ReturnDataAdjusted
                         },
 						out Params )
 			);
@@ -878,9 +878,9 @@ namespace BelteTroCalculator
             messages.Add( 
                 m_Model.ScenarioModel.MultipleScenarioVariableLookup(
                         sID,
-                        new TScenarioParameterID[] { TScenarioParameterID.MeanVarDistribution, 
-						                             TScenarioParameterID.ReturnEstimateType, 
-						                             TScenarioParameterID.Tolerance },
+                        new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, 
+						                             TScenarioParameterID.ReturnEstimateAttribute, 
+						                             TScenarioParameterID.ReturnDataAdjusted },
                         out utilParams )
             );
             EnumData   prStreamFreq = (EnumData)utilParams[0];   // what is the frequency of the return streams?  (Monthly, for example)
@@ -1095,11 +1095,11 @@ namespace BelteTroCalculator
             messages.Add(
                 m_Model.ScenarioModel.MultipleScenarioVariableLookup(
                         sID,
-                        new TScenarioParameterID[] { TScenarioParameterID.MeanVarUtilityType, 
-						                             TScenarioParameterID.MeanVarDistribution, 
-						                             TScenarioParameterID.MeanVarSampleEstimationFrequency,
-						                             TScenarioParameterID.ReturnEstimateType, 
-						                             TScenarioParameterID.Tolerance },
+                        new TScenarioParameterID[] { TScenarioParameterID.UtilityType, 
+						                             TScenarioParameterID.ActiveFrequency, 
+						                             TScenarioParameterID.UtilityPeriodicity,
+						                             TScenarioParameterID.ReturnEstimateAttribute, 
+						                             TScenarioParameterID.ReturnDataAdjusted },
                         out utilParams )
             );
 
@@ -1345,11 +1345,11 @@ namespace BelteTroCalculator
 			messages.Add( 
 			m_Model.ScenarioModel.MultipleScenarioVariableLookup(
 						sID,
-						new TScenarioParameterID[] { TScenarioParameterID.MeanVarUtilityType, 
-						                             TScenarioParameterID.MeanVarDistribution, 
-						                             TScenarioParameterID.MeanVarSampleEstimationFrequency,
-						                             TScenarioParameterID.ReturnEstimateType, 
-						                             TScenarioParameterID.Tolerance },
+						new TScenarioParameterID[] { TScenarioParameterID.UtilityType, 
+						                             TScenarioParameterID.ActiveFrequency, 
+						                             TScenarioParameterID.UtilityPeriodicity,
+						                             TScenarioParameterID.ReturnEstimateAttribute, 
+						                             TScenarioParameterID.ReturnDataAdjusted },
 						out utilParams )
 			);
 

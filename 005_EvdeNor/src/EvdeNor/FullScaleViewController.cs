@@ -170,9 +170,9 @@ namespace EvdeNor
             // whichever TFrequency has value 2; an unparsable string changes nothing.
             if (Enum.TryParse(value, out utilityPeriodicity))
             {
-                // The utility periodicity is stored under the PortfolioPeriodicity parameter.
+                // The utility periodicity is stored under the UtilityPeriodicity parameter.
                 SetScenarioVariable(
-                    TScenarioParameterID.PortfolioPeriodicity,
+                    TScenarioParameterID.UtilityPeriodicity,
                     callback,
                     typeof(TFrequency),
                     (int)utilityPeriodicity

@@ -277,7 +277,7 @@ namespace EvdeNor
 
             // The analysis type is sent as the enum type plus its integer value, like the other
             // enum-valued scenario variables.
-            SetScenarioVariable(TScenarioParameterID.HigherMomentsAnalyisType, callback, typeof(THigherMomentsAnalysisType), (int)analysisType);
+            SetScenarioVariable(TScenarioParameterID.HigherMomentsAnalysisType, callback, typeof(THigherMomentsAnalysisType), (int)analysisType);
         }
 
         /// <summary>
@@ -314,7 +314,7 @@ namespace EvdeNor
             }
 
             // set the varaible on the session object
-            SetScenarioVariable(TScenarioParameterID.SampleParameterPoL, callback, value);
+            SetScenarioVariable(TScenarioParameterID.SampleProbabilityOfLossThreshold, callback, value);
 
         }
 
@@ -333,7 +333,7 @@ namespace EvdeNor
             }
 
             // set the variable on the session object
-            SetScenarioVariable(TScenarioParameterID.PortfolioPeriodicity, callback, typeof(TFrequency), (int)value);
+            SetScenarioVariable(TScenarioParameterID.UtilityPeriodicity, callback, typeof(TFrequency), (int)value);
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace EvdeNor
             }
 
             // set the variable on the session object
-            SetScenarioVariable(TScenarioParameterID.SampleQuantileVaR, callback, value);
+            SetScenarioVariable(TScenarioParameterID.SampleValueAtRiskThreshold, callback, value);
 
         }
 
