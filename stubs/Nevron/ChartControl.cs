@@ -82,7 +82,7 @@ namespace Nevron.Chart.WinForm
 			NLabel label = new NLabel(text)
 			{
 				Location = new NPointL(new NLength(50, NRelativeUnit.ParentPercentage), new NLength(2, NRelativeUnit.ParentPercentage)),
-				ContentAlignment = ContentAlignment.BottomCenter
+				ContentAlignment = ContentAlignment.TopCenter
 			};
 			label.TextStyle.FontStyle = new NFontStyle("Arial", 12);
 			m_panels.Add(label);
@@ -213,15 +213,32 @@ namespace Nevron.Chart.WinForm
 			if (control.BackgroundStyle.FrameStyle.Visible)
 				g.DrawRectangle(Pens.Gray, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
 
+			// Docked sides first, then free labels (a title near the top keeps the charts below it), then
+			// the filling panels in what is left.
 			Rectangle rest = bounds;
-			foreach (NDockPanel panel in control.Panels.ToList())
+			List<NDockPanel> panels = control.Panels.Where(p => p.VisibilityMode != VisibilityMode.HideElement).ToList();
+			List<NDockPanel> sides = panels.Where(p => p.Dock == DockStyle.Top || p.Dock == DockStyle.Bottom || p.Dock == DockStyle.Left || p.Dock == DockStyle.Right).ToList();
+			List<NDockPanel> labels = panels.Where(p => p is NLabel && !sides.Contains(p)).ToList();
+			List<Tuple<NDockPanel, Rectangle>> placed = new List<Tuple<NDockPanel, Rectangle>>();
+			foreach (NDockPanel panel in sides)
+				placed.Add(Tuple.Create(panel, Place(g, panel, bounds, ref rest, control)));
+			foreach (NDockPanel panel in labels)
 			{
-				if (panel.VisibilityMode == VisibilityMode.HideElement)
-					continue;
 				Rectangle r = Place(g, panel, bounds, ref rest, control);
-				if (r.Width <= 0 || r.Height <= 0)
-					continue;
-				DrawPanel(g, panel, r, control);
+				placed.Add(Tuple.Create(panel, r));
+				if (r.Top < bounds.Top + bounds.Height / 5 && r.Bottom > rest.Top)
+				{
+					rest.Height -= r.Bottom - rest.Top;
+					rest.Y = r.Bottom;
+				}
+			}
+			foreach (NDockPanel panel in panels.Except(sides).Except(labels))
+				placed.Add(Tuple.Create(panel, Place(g, panel, bounds, ref rest, control)));
+			foreach (NDockPanel panel in panels)
+			{
+				Rectangle r = placed.First(t => t.Item1 == panel).Item2;
+				if (r.Width > 0 && r.Height > 0)
+					DrawPanel(g, panel, r, control);
 			}
 		}
 

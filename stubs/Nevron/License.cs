@@ -1,4 +1,4 @@
-// Stands in for the Nevron chart suite (Nevron, Nevron.Dom, Nevron.UI): the licence only keeps its key.
+// Stands in for the Nevron chart suite (Nevron, Nevron.Dom): the licence only keeps its key; chart elements share a base.
 namespace Nevron
 {
 	public class NLicense
