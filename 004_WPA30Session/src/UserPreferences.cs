@@ -95,6 +95,8 @@ namespace WPA30Session
             UserCaseFile = 1026,
             CapitalMarketDataPath = 1027,
             EconomicModelPath = 1028,
+            // The folder the report interpreter's chart layouts (Charts\*.xml) are read from.
+            RootPath = 1029,
 
         };
 
@@ -381,6 +383,7 @@ namespace WPA30Session
             m_defaultSystemPreferences.Add(TSystemPreferences.UserCaseFile, "");
             m_defaultSystemPreferences.Add(TSystemPreferences.CapitalMarketDataPath, "");
             m_defaultSystemPreferences.Add(TSystemPreferences.EconomicModelPath, "");
+            m_defaultSystemPreferences.Add(TSystemPreferences.RootPath, baseDir);
         }
 
         /// <summary>

@@ -269,7 +269,7 @@ namespace WPA30ReportInterpreter
 
             lineChartControl.Legend.Visible = showLegend;
             XYDiagram chartDiagram = (XYDiagram)lineChartControl.Diagram;
-            // Currency labels are drawn by the handler using the user's date-format preference. In
+            // Currency labels are drawn by the handler using the user's currency symbol preference. In
             // this branch the axis's NumericOptions keep whatever the template defines, and
             // precision is not applied.
             if (numericFormat == NumericFormat.Currency)
@@ -292,7 +292,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void OnPotentialChartCustomDrawAxisLabel(object sender, CustomDrawAxisLabelEventArgs e)
         {
-            WFFormattingHelper.DrawCustomChartLabel(sender, e, (string) m_Preferences.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.DatesFormat));
+            WFFormattingHelper.DrawCustomChartLabel(sender, e, (string) m_Preferences.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.CurrencySymbol));
         }
 
         /// <summary>

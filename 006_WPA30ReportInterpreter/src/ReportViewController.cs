@@ -12,7 +12,7 @@ using WPA30Session;
 using EvdeNor;
 using EvdeNor.Datasets;
 using SoldaNor;
-using WPA30Session.UserPreferences;
+using static WPA30Session.UserPreferences;
 
 namespace WPA30ReportInterpreter
 {
@@ -1276,7 +1276,7 @@ namespace WPA30ReportInterpreter
             {
                 ZenrifenNodeInterpreter.AttributeSingleValueStruct attributeSingleValueStruct = (ZenrifenNodeInterpreter.AttributeSingleValueStruct)someStruct;
                 if (attributeSingleValueStruct.m_AttributeType == m.AttributeType &&
-                    attributeSingleValueStruct.m_Identifier == m.PortfolioID)
+                    (int)attributeSingleValueStruct.m_Identifier == m.PortfolioID)
                 {
                     XPathNavigator nodeNavigator = attributeSingleValueStruct.m_NodeNavigator;
                     string formatString = Utility.GetFormatString(nodeNavigator.Clone());
@@ -2718,12 +2718,12 @@ namespace WPA30ReportInterpreter
 
         public String CustomReportsPath
         {
-            get { return (String)m_Session.Preferences.GetSystemPreference(TSystemPreferences.CustomReportsPath); }
+            get { return (String)m_Session.Preferences.GetSystemPreference(TSystemPreferences.CustomReportTemplateLocation); }
         }
 
         public String ZenrifenReportsPath
         {
-            get { return (String)m_Session.Preferences.GetSystemPreference(TSystemPreferences.ZenrifenReportsPath); }
+            get { return (String)m_Session.Preferences.GetSystemPreference(TSystemPreferences.ZenrifenReportTemplateLocation); }
         }
 
         public String CurrentSubReport { get { return m_CurrentSubReport; } }

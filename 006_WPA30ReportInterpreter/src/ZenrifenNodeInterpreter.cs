@@ -53,13 +53,13 @@ namespace WPA30ReportInterpreter
             switch (reportValueType)
             {
             case TReportValueTypes.ClientInfo:
-                HandleClientInformation(nodeNavigator, elementName, TGUIElementID.e_ReportClientInformationSingle);
+                HandleClientInformation(nodeNavigator, elementName, TGUIElementID.TGUIElementID_ReportPage_ClientInformation);
                 break;
             case TReportValueTypes.ScenarioVariable:
-                HandleScenarioVariable(nodeNavigator, elementName, TGUIElementID.e_ReportScenarioVariable);
+                HandleScenarioVariable(nodeNavigator, elementName, TGUIElementID.TGUIElementID_ReportPage_ReportParameter);
                 break;
             case TReportValueTypes.IPSPortfolioAttribute:
-                HandleSinglePortfolioAttribute(nodeNavigator, elementName, m_ViewController.IPSPortfolioID, TGUIElementID.e_ReportPortfolioAttributeSingle);
+                HandleSinglePortfolioAttribute(nodeNavigator, elementName, m_ViewController.IPSPortfolioID, TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute);
                 break;
             case TReportValueTypes.Table:
                 HandleTable(nodeNavigator, elementName, formatString);
@@ -154,7 +154,7 @@ namespace WPA30ReportInterpreter
                     //The wealth over time vector at 50% probability does not respond since in the GUI it is calculated on the
                     //fly with the deriveProbabilityVector() method. No other items in the interpreter call back under this structure,
                     //so they can be easily redirected.
-                    callbackID = TGUIElementID.e_ReportScenarioVariableMultiple;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_PortfolioLossValue;
                     BundledMessage pvlMessage = new BundledMessage();
                     pvlMessage.Subject = TMessageSubject.e_ViewController;
                     pvlMessage.Action = TMessageAction.e_Request;
@@ -212,7 +212,7 @@ namespace WPA30ReportInterpreter
                 switch (tableType)
                 {
                 case TReportTableTypes.PortfolioAllocations:
-                    callbackID = TGUIElementID.e_ReportPortfolioAllocations;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioAllocationsTable;
                     // The component is registered before the request is sent, so a reply arriving
                     // during the call already has a target. The same order is kept throughout this
                     // class.
@@ -220,12 +220,12 @@ namespace WPA30ReportInterpreter
                     m_ViewController.GetPortfolios(callbackID);
                     break;
                 case TReportTableTypes.IPSAllocations:
-                    callbackID = TGUIElementID.e_ReportPortfolioAllocationsIPS;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_IPSPortfolios_PortfolioAllocationsTable;
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     m_ViewController.GetPortfolios(callbackID);
                     break;
                 case TReportTableTypes.PortfolioAllocationsValue:
-                    callbackID = TGUIElementID.e_ReportPortfolioAllocationsValue;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioAllocationsValueTable;
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     bundleMessage = new BundledMessage();
                     bundleMessage.Subject = TMessageSubject.e_ViewController;
@@ -243,17 +243,17 @@ namespace WPA30ReportInterpreter
                     m_ViewController.HandleMessage(bundleMessage);
                     break;
                 case TReportTableTypes.PortfolioColumns:
-                    callbackID = TGUIElementID.e_ReportPortfolioColumns;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioColumnsTable;
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     m_ViewController.GetPortfolios(callbackID);
                     break;
                 case TReportTableTypes.PortfolioRows:
-                    callbackID = TGUIElementID.e_ReportPortfolioRows;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioRowsTable;
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     m_ViewController.GetPortfolios(callbackID);
                     break;
                 case TReportTableTypes.EffectiveTaxRates:
-                    callbackID = TGUIElementID.e_ReportAssetTaxableEstimates;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_Assets_EffectiveTaxRatesTable;
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     // The client's tax status is read synchronously, before the bundle is built.
                     // It decides how many columns each asset row gets.
@@ -306,12 +306,12 @@ namespace WPA30ReportInterpreter
                     m_ViewController.HandleMessage(bundleMessage);
                     break;
                 case TReportTableTypes.AssetRows:
-                    callbackID = TGUIElementID.e_ReportAssetRows;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_Assets_AssetsTable;
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     m_ViewController.GetAssets(callbackID);
                     break;
                 case TReportTableTypes.AssetCorrelations:
-                    callbackID = TGUIElementID.e_ReportAssetCorrelations;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_Assets_CorrelationsMatrixTable;
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
 
                     // The asset list is the primer and the single [0,0] slot holds the correlation
@@ -339,12 +339,12 @@ namespace WPA30ReportInterpreter
                     m_ViewController.HandleMessage(bundleMessage);
                     break;
                 case TReportTableTypes.AssetCorrelationsKey:
-                    callbackID = TGUIElementID.e_ReportAssetCorrelationsKey;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_Assets_AssetKeyTable;
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     m_ViewController.GetAssets(callbackID);
                     break;
                 case TReportTableTypes.MaximumDrawdown:
-                    TGUIElementID callbackIDMinReturn = TGUIElementID.e_ReportPortfolioToDValues;
+                    TGUIElementID callbackIDMinReturn = TGUIElementID.TGUIElementID_ReportPage_PortfolioStatisticsTable;
                     methodTypes = new List<TPortfolioAttributeType>();
                         methodTypes.Add(TPortfolioAttributeType.e_RegressionAdjustedTurnoverBasedMinimumReturn);
                         methodTypes.Add(TPortfolioAttributeType.e_RegressionAdjustedReturnBasedMinimumReturn);
@@ -352,28 +352,28 @@ namespace WPA30ReportInterpreter
                     HelperGetMultipleAttributesPerPortfolio(callbackIDMinReturn, methodTypes, nodeNavigator.Clone());
                     break;
                 case TReportTableTypes.TrailingReturns:
-                    TGUIElementID callbackIDTrailing = TGUIElementID.e_ReportPortfolioTrailingReturns;
+                    TGUIElementID callbackIDTrailing = TGUIElementID.TGUIElementID_ReportPage_PortfolioAttributionsTable;
                     methodTypes = new List<TPortfolioAttributeType>();
                     methodTypes.Add(TPortfolioAttributeType.e_TrailingGrossReturn);
                     methodTypes.Add(TPortfolioAttributeType.e_TrailingNetReturn);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDTrailing, methodTypes, nodeNavigator.Clone());
                     break;
                 case TReportTableTypes.BestPeriods:
-                    TGUIElementID callbackIDBest = TGUIElementID.e_ReportPortfolioBestReturns;
+                    TGUIElementID callbackIDBest = TGUIElementID.TGUIElementID_ReportPage_PercentileContributionsTable;
                     methodTypes = new List<TPortfolioAttributeType>();
                     methodTypes.Add(TPortfolioAttributeType.e_BestHoldingPeriodReturn);
                     methodTypes.Add(TPortfolioAttributeType.e_BestHoldingPeriodReturnDate);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDBest, methodTypes, nodeNavigator.Clone());
                     break;
                 case TReportTableTypes.WorstPeriods:
-                    TGUIElementID callbackIDWorst = TGUIElementID.e_ReportPortfolioWorstReturns;
+                    TGUIElementID callbackIDWorst = TGUIElementID.TGUIElementID_ReportPage_MonthlyAnnualizedReturnsTable;
                     methodTypes = new List<TPortfolioAttributeType>();
                     methodTypes.Add(TPortfolioAttributeType.e_WorstHoldingPeriodReturn);
                     methodTypes.Add(TPortfolioAttributeType.e_BestHoldingPeriodReturnDate);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDWorst, methodTypes, nodeNavigator.Clone());
                     break;
                 case TReportTableTypes.WealthDistribution:
-                    TGUIElementID callbackIDWealth = TGUIElementID.e_ReportPortfolioWealthTable;
+                    TGUIElementID callbackIDWealth = TGUIElementID.TGUIElementID_ReportPage_WealthDistributionTable;
                     methodTypes = new List<TPortfolioAttributeType>();
                     // The real or nominal variant is chosen once from ShowRealWealth, at the time
                     // the node is interpreted.
@@ -381,25 +381,25 @@ namespace WPA30ReportInterpreter
                     HelperGetMultipleAttributesPerPortfolio(callbackIDWealth, methodTypes, nodeNavigator.Clone());
                     break;
                 case TReportTableTypes.CashFlowContributions:
-                    TGUIElementID callbackIDContributions = TGUIElementID.e_ReportPortfolioContributionsTable;
+                    TGUIElementID callbackIDContributions = TGUIElementID.TGUIElementID_ReportPage_CashInflowsTable;
                     methodTypes = new List<TPortfolioAttributeType>();
                     methodTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.RealContributions : TPortfolioAttributeType.NominalContributions);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDContributions, methodTypes, nodeNavigator.Clone());
                     break;
                 case TReportTableTypes.CashFlowDisbursements:
-                    TGUIElementID callbackIDDisbursements = TGUIElementID.e_ReportPortfolioDisbursementsTable;
+                    TGUIElementID callbackIDDisbursements = TGUIElementID.TGUIElementID_ReportPage_CashOutflowsTable;
                     methodTypes = new List<TPortfolioAttributeType>();
                     methodTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.e_RealNetDisbursements : TPortfolioAttributeType.e_NominalNetDisbursements);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDDisbursements, methodTypes, nodeNavigator.Clone());
                     break;
                 case TReportTableTypes.NetCashFlows:
-                    TGUIElementID callbackIDNetCashFlows = TGUIElementID.e_ReportPortfolioNetCashFlowsTable;
+                    TGUIElementID callbackIDNetCashFlows = TGUIElementID.TGUIElementID_ReportPage_CashFlowsTable;
                     methodTypes = new List<TPortfolioAttributeType>();
                     methodTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.e_RealGrowthFromNetCashFlows : TPortfolioAttributeType.e_NominalGrowthFromNetCashFlows);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDNetCashFlows, methodTypes, nodeNavigator.Clone());
                     break;
                 case TReportTableTypes.PortfolioFactorAnalysis:
-                    TGUIElementID callbackIDFactorAnalysis = TGUIElementID.e_ReportPortfolioFactorAnalysisTable;
+                    TGUIElementID callbackIDFactorAnalysis = TGUIElementID.TGUIElementID_ReportPage_PortfolioFactorAnalysisTable;
                     HelperFactorAnalysisTable(callbackIDFactorAnalysis, nodeNavigator.Clone());
                     break;
                 }
@@ -490,12 +490,12 @@ namespace WPA30ReportInterpreter
                     // for its own portfolio.
                     attributeTypes.Clear();
                     attributeTypes.Add(type);
-                    callbackID = TGUIElementID.e_ReportPortfolioAttributeTable;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute_Row_Insert;
                     // Column inserts use the Alt callback IDs so that their replies are kept apart
                     // from row inserts.
                     if (!rowInsert)
                     {
-                        callbackID = TGUIElementID.e_ReportPortfolioAttributeTableAlt;
+                        callbackID = TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute_Column_Insert;
                     }
                     insertStruct = new TablePortfolioValueInsertStruct(parentNavigator.Clone(), attributeTypes, includedPortfolios[i], index, caption, formatString);
                     m_ViewController.RegisterComponent(callbackID, insertStruct);
@@ -508,10 +508,10 @@ namespace WPA30ReportInterpreter
                 {
                     attributeTypes.Clear();
                     attributeTypes.Add(type);
-                    callbackID = TGUIElementID.e_ReportPortfolioAttributeTable;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute_Row_Insert;
                     if (!rowInsert)
                     {
-                        callbackID = TGUIElementID.e_ReportPortfolioAttributeTableAlt;
+                        callbackID = TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute_Column_Insert;
                     }
                     insertStruct = new TablePortfolioValueInsertStruct(parentNavigator.Clone(), attributeTypes, includedPortfolios[i], index, caption, formatString);
                     m_ViewController.RegisterComponent(callbackID, insertStruct);
@@ -535,10 +535,10 @@ namespace WPA30ReportInterpreter
                         attributeTypes.Clear();
                         attributeTypes.Add(TPortfolioAttributeType.e_GrossReturnOnInitWealth);
                         attributeTypes.Add(TPortfolioAttributeType.e_RiskOfInitWealth);
-                        callbackID = TGUIElementID.e_ReportPortfolioRatioAttributeTable;
+                        callbackID = TGUIElementID.TGUIElementID_ReportPage_ReturnRiskRatio_Row_Insert;
                         if (!rowInsert)
                         {
-                            callbackID = TGUIElementID.e_ReportPortfolioRatioAttributeTableAlt;
+                            callbackID = TGUIElementID.TGUIElementID_ReportPage_ReturnRiskRatio_Column_Insert;
                         }
                         insertStruct = new TablePortfolioValueInsertStruct(parentNavigator.Clone(), attributeTypes, includedPortfolios[i], index, caption, formatString);
                         m_ViewController.RegisterComponent(callbackID, insertStruct);
@@ -555,10 +555,10 @@ namespace WPA30ReportInterpreter
                         {
                             attributeTypes.Clear();
                             attributeTypes.Add(type);
-                            callbackID = TGUIElementID.e_ReportPortfolioAttributeTable;
+                            callbackID = TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute_Row_Insert;
                             if (!rowInsert)
                             {
-                                callbackID = TGUIElementID.e_ReportPortfolioAttributeTableAlt;
+                                callbackID = TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute_Column_Insert;
                             }
                             // These scenario settings are sent before the attribute request, so
                             // the request runs against that scenario's risk-estimate method. Any
@@ -646,10 +646,10 @@ namespace WPA30ReportInterpreter
                     switch(type)
                     {
                     case TAssetAttributeType.e_TaxableReturnEstimationMethod:
-                        callbackID = TGUIElementID.e_ReportAssetAttributeTable;
+                        callbackID = TGUIElementID.TGUIElementID_ReportPage_AssetReturnEstimate_Row_Insert;
                         if (!rowInsert)
                         {
-                            callbackID = TGUIElementID.e_ReportAssetAttributeTableAlt;
+                            callbackID = TGUIElementID.TGUIElementID_ReportPage_AssetReturnEstimate_Column_Insert;
                         }
                         // The subject is replaced after the asset name is added, so these messages
                         // no longer go to the report view controller subject.
@@ -657,19 +657,19 @@ namespace WPA30ReportInterpreter
                         assetNameMessage.AddData(TMessageData.e_EnumIntValue, methodType);
                         break;
                     case TAssetAttributeType.e_TaxableRiskEstimationMethod:
-                        callbackID = TGUIElementID.e_ReportAssetAttributeTableRisk;
+                        callbackID = TGUIElementID.TGUIElementID_ReportPage_AssetRiskEstimate_Row_Insert;
                         if (!rowInsert)
                         {
-                            callbackID = TGUIElementID.e_ReportAssetAttributeTableRiskAlt;
+                            callbackID = TGUIElementID.TGUIElementID_ReportPage_AssetRiskEstimate_Column_Insert;
                         }
                         assetNameMessage.Subject = TMessageSubject.e_AssetTaxableRisk;
                         assetNameMessage.AddData(TMessageData.e_EnumIntValue, probabilityType);
                         break;
                     default:
-                        callbackID = TGUIElementID.e_ReportAssetAttributeInst;
+                        callbackID = TGUIElementID.TGUIElementID_ReportPage_AssetAttribute_Row_Insert;
                         if (!rowInsert)
                         {
-                            callbackID = TGUIElementID.e_ReportAssetAttributeInstAlt;
+                            callbackID = TGUIElementID.TGUIElementID_ReportPage_AssetAttribute_Column_Insert;
                         }
                     assetNameMessage.AddData(TMessageData.e_EnumIntValue,type);
                     break;
@@ -736,47 +736,47 @@ namespace WPA30ReportInterpreter
                 switch (chartType)
                 {
                 case TReportChartTypes.PortfolioAllocations:
-                    callbackID = TGUIElementID.e_ReportPortfolioAllocationChart;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_PortfoliosPieChart;
                     // Each chart case returns straight away. Execution never continues past the
                     // switch for a recognised chart type.
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     m_ViewController.GetPortfolios(callbackID);
                     return;
                 case TReportChartTypes.IPSAllocations:
-                    callbackID = TGUIElementID.e_ReportPortfolioAllocationsIPSChart;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_IPSPortfolioPieChart;
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     m_ViewController.GetPortfolios(callbackID);
                     return;
                 case TReportChartTypes.Portfolios:
-                    HelperPortfoliosChart(TGUIElementID.e_ReportPortfolioChart, nodeNavigator.Clone());
+                    HelperPortfoliosChart(TGUIElementID.TGUIElementID_ReportPage_PortfoliosChart, nodeNavigator.Clone());
                     return;
                 case TReportChartTypes.PortfolioTrackRecord:
-                    TGUIElementID callbackIDTrack = TGUIElementID.e_ReportPortfolioTrackRecords;
+                    TGUIElementID callbackIDTrack = TGUIElementID.TGUIElementID_ReportPage_PortfolioTrackRecordChart;
                     attributeTypes = new List<TPortfolioAttributeType>();
                     attributeTypes.Add(TPortfolioAttributeType.e_PortfolioSimulatedTrackRecord);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDTrack, attributeTypes, nodeNavigator.Clone());
                     return;
                 case TReportChartTypes.Turbulence:
-                    callbackID = TGUIElementID.e_ReportAssetTurbulenceOverTimeChart;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_TurbulenceChart;
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     HelperTurbulenceChart(callbackID);
                     return;
                 case TReportChartTypes.CumulativeReturn:
-                    callbackID = TGUIElementID.e_ReportPortfolioCumulativeReturnsChart;
+                    callbackID = TGUIElementID.TGUIElementID_ReportPage_PortfolioCumulativeReturnsChart;
                     // Only the nominal cumulative-returns series is requested here, whatever
                     // ShowRealWealth holds.
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     HelperPortfolioCumulativeReturnsChart(callbackID, TPortfolioAttributeType.e_NominalCumulativeReturnsChart);
                     return;
                 case TReportChartTypes.ExpectedReturnAndRisk:
-                    TGUIElementID callbackIDExpectedRiskAndReturn = TGUIElementID.e_ReportPortfolioExpectedRiskReturnTable;
+                    TGUIElementID callbackIDExpectedRiskAndReturn = TGUIElementID.TGUIElementID_ReportPage_PortfolioExpectedReturnAndRiskChart;
                     attributeTypes = new List<TPortfolioAttributeType>();
                     attributeTypes.Add(TPortfolioAttributeType.e_GrossReturnOnInitWealth);
                     attributeTypes.Add(TPortfolioAttributeType.e_RiskOfInitWealth);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDExpectedRiskAndReturn, attributeTypes, nodeNavigator.Clone());
                     return;
                 case TReportChartTypes.MaximumDrawdown:
-                    TGUIElementID callbackIDMinReturn = TGUIElementID.e_ReportPortfolioDrawdownChart;
+                    TGUIElementID callbackIDMinReturn = TGUIElementID.TGUIElementID_ReportPage_PortfolioStatisticsChart;
                     attributeTypes = new List<TPortfolioAttributeType>();
                     attributeTypes.Add(TPortfolioAttributeType.e_RegressionAdjustedTurnoverBasedMinimumReturn);
                     attributeTypes.Add(TPortfolioAttributeType.e_RegressionAdjustedReturnBasedMinimumReturn);
@@ -784,34 +784,34 @@ namespace WPA30ReportInterpreter
                     HelperGetMultipleAttributesPerPortfolio(callbackIDMinReturn, attributeTypes, nodeNavigator.Clone());
                     return;
                 case TReportChartTypes.TrailingReturns:
-                    TGUIElementID callbackIDTrailing = TGUIElementID.e_ReportPortfolioTrailingReturnsChart;
+                    TGUIElementID callbackIDTrailing = TGUIElementID.TGUIElementID_ReportPage_PortfolioAttributionsChart;
                     attributeTypes = new List<TPortfolioAttributeType>();
                     attributeTypes.Add(TPortfolioAttributeType.e_TrailingGrossReturn);
                     attributeTypes.Add(TPortfolioAttributeType.e_TrailingNetReturn);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDTrailing, attributeTypes, nodeNavigator.Clone());
                     return;
                 case TReportChartTypes.BestPeriods:
-                    TGUIElementID callbackIDBest = TGUIElementID.e_ReportPortfolioBest;
+                    TGUIElementID callbackIDBest = TGUIElementID.TGUIElementID_ReportPage_PercentileContributionsChart;
                     attributeTypes = new List<TPortfolioAttributeType>();
                     attributeTypes.Add(TPortfolioAttributeType.e_BestHoldingPeriodReturn);
                     attributeTypes.Add(TPortfolioAttributeType.e_BestHoldingPeriodReturnDate);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDBest, attributeTypes, nodeNavigator.Clone());
                     return;
                 case TReportChartTypes.WorstPeriods:
-                    TGUIElementID callbackIDWorst = TGUIElementID.e_ReportPortfolioWorst;
+                    TGUIElementID callbackIDWorst = TGUIElementID.TGUIElementID_ReportPage_MonthlyAnnualizedReturnsChart;
                     attributeTypes = new List<TPortfolioAttributeType>();
                     attributeTypes.Add(TPortfolioAttributeType.e_WorstHoldingPeriodReturn);
                     attributeTypes.Add(TPortfolioAttributeType.e_BestHoldingPeriodReturnDate);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDWorst, attributeTypes, nodeNavigator.Clone());
                     return;
                 case TReportChartTypes.WealthDistribution:
-                    TGUIElementID callbackIDWealthDist = TGUIElementID.e_ReportPortfolioWealthDistributionChart;
+                    TGUIElementID callbackIDWealthDist = TGUIElementID.TGUIElementID_ReportPage_WealthDistributionChart;
                     attributeTypes = new List<TPortfolioAttributeType>();
                     attributeTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.e_RealWealth : TPortfolioAttributeType.e_NominalWealth);
                     HelperGetMultipleAttributesPerPortfolioWithSimulationDateVector(callbackIDWealthDist, attributeTypes, nodeNavigator.Clone());
                     return;
                 case TReportChartTypes.WealthPotential:
-                    TGUIElementID callbackIDWealthPotential = TGUIElementID.e_ReportPortfolioWealthPotentialChart;
+                    TGUIElementID callbackIDWealthPotential = TGUIElementID.TGUIElementID_ReportPage_WealthPotentialChart;
                     attributeTypes = new List<TPortfolioAttributeType>();
                     attributeTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.RealWealthPotential : TPortfolioAttributeType.NominalWealthPotential);
                     HelperGetMultipleAttributesPerPortfolioWithSimulationDateVector(callbackIDWealthPotential, attributeTypes, nodeNavigator.Clone());
@@ -823,17 +823,17 @@ namespace WPA30ReportInterpreter
                     // nothing is registered. ValueAsInt throws if the attribute is not an integer.
                     if (portAttrClone.MoveToAttribute("portfolioID", string.Empty))
                     {
-                        HelperWealthTulipChart(TGUIElementID.e_ReportWealthTulipChart, nodeNavigator.Clone(), portAttrClone.ValueAsInt);
+                        HelperWealthTulipChart(TGUIElementID.TGUIElementID_ReportPage_WealthDistributionTulipChart, nodeNavigator.Clone(), portAttrClone.ValueAsInt);
                     }
                     return;
                 case TReportChartTypes.TargetWealthProbability:
-                    TGUIElementID callbackIDTargetWealthProb = TGUIElementID.e_ReportPortfolioWealthProbabilityChart;
+                    TGUIElementID callbackIDTargetWealthProb = TGUIElementID.TGUIElementID_ReportPage_WealthChart;
                     attributeTypes = new List<TPortfolioAttributeType>();
                     attributeTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.RealTargetWealthProbability : TPortfolioAttributeType.NominalTargetWealthProbability);
                     HelperGetMultipleAttributesPerPortfolioWithSimulationDateVector(callbackIDTargetWealthProb, attributeTypes, nodeNavigator.Clone());
                     return;
                 case TReportChartTypes.EfficientFrontier:
-                    HelperEfficientFrontierChart(TGUIElementID.e_ReportPortfolioEfficientFrontierChart, nodeNavigator.Clone());
+                    HelperEfficientFrontierChart(TGUIElementID.TGUIElementID_ReportPage_EfficientFrontierChart, nodeNavigator.Clone());
                     return;
                 }
             }
