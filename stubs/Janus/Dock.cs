@@ -348,14 +348,11 @@ namespace Janus.Windows.UI.Dock
 				page.Height = Math.Max(0, area.Height - TabHeight);
 			}
 			int x = strip.Left;
-			using (Graphics g = CreateGraphics())
+			foreach (UIPanelBase p in open)
 			{
-				foreach (UIPanelBase p in open)
-				{
-					int w = TextRenderer.MeasureText(g, p.Text ?? string.Empty, Font).Width + 16;
-					m_tabRects.Add(new Rectangle(x, strip.Top, w, strip.Height));
-					x += w;
-				}
+				int w = TextRenderer.MeasureText(p.Text ?? string.Empty, Font).Width + 16;
+				m_tabRects.Add(new Rectangle(x, strip.Top, w, strip.Height));
+				x += w;
 			}
 			UIPanelBase selected = SelectedPanel;
 			foreach (UIPanelBase p in open)
