@@ -14,9 +14,9 @@ namespace Janus.Windows.ButtonBar
 
 	public enum ButtonBarView { Default, Auto, SmallIcons, LargeIcons, List }
 
-	public enum DragMode { None, Group, Item }
+	public enum DragMode { None, Group, Item, WindowsDefault }
 
-	public enum SelectionArea { Default, SelectedItemOnly, Full }
+	public enum SelectionArea { Default, SelectedItemOnly, Full, Background }
 
 	public enum VisualStyle { Standard, Office2003, Office2007, Office2010 }
 
