@@ -76,8 +76,10 @@ namespace Janus.Windows.ButtonBar
 	}
 
 	/// <summary>Draws each visible group's header and its visible items; a click selects an item.</summary>
-	public class ButtonBar : Control
+	public class ButtonBar : Control, System.ComponentModel.ISupportInitialize
 	{
+		public void BeginInit() { }
+		public void EndInit() { Invalidate(); }
 		private const int RowHeight = 22;
 		private ButtonBarItem m_selected;
 		private readonly List<KeyValuePair<Rectangle, ButtonBarItem>> m_itemRects = new List<KeyValuePair<Rectangle, ButtonBarItem>>();

@@ -36,8 +36,10 @@ namespace Janus.Windows.EditControls
 	}
 
 	/// <summary>A group box; with no frame it is a plain container.</summary>
-	public class UIGroupBox : GroupBox
+	public class UIGroupBox : GroupBox, System.ComponentModel.ISupportInitialize
 	{
+		public void BeginInit() { SuspendLayout(); }
+		public void EndInit() { ResumeLayout(true); }
 		private FrameStyle m_frameStyle;
 		public FrameStyle FrameStyle { get => m_frameStyle; set { m_frameStyle = value; Invalidate(); } }
 		public Janus.Windows.UI.Dock.PanelVisualStyle VisualStyle { get; set; }
