@@ -181,7 +181,7 @@ namespace Tests
 			int portfolioID = DefineBalancedPortfolio(session);
 			TScenarioID scenario = ObjectModelData.PrimaryScenarioID;
 			model.ScenarioModel.AddScenarioVariable(scenario, TScenarioParameterID.ActiveFrequency, new EnumData(typeof(TFrequency), TFrequency.Monthly));
-			model.ScenarioModel.AddScenarioVariable(scenario, TScenarioParameterID.ReturnEstimateAttribute, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.Historical));
+			model.ScenarioModel.AddScenarioVariable(scenario, TScenarioParameterID.ActiveReturnEstimationType, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.Historical));
 			AssetReturnEstimates.Key historical = new AssetReturnEstimates.Key(scenario, TFrequency.Monthly, TAssetReturnEstimates.Historical);
 			model.AssetModel.SelectedAssets[new Asset.Key("Bonds", 0)].ReturnEstimates[historical] = new DoubleData(0.04);
 			model.AssetModel.SelectedAssets[new Asset.Key("Stocks", 0)].ReturnEstimates[historical] = new DoubleData(0.09);

@@ -11,6 +11,18 @@ namespace Tests
     {
         public static string Write(string folder, params string[] names)
         {
+            return Write(folder, false, names);
+        }
+
+        /// <summary>The same series as periodic returns (the change of the level each month), as the
+        /// time-series utility stores a series it downloads.</summary>
+        public static string WriteReturns(string folder, params string[] names)
+        {
+            return Write(folder, true, names);
+        }
+
+        private static string Write(string folder, bool returns, string[] names)
+        {
             var doc = new TSDocument();
             var random = new Random(names.Length);
             foreach (string name in names)
@@ -31,8 +43,9 @@ namespace Tests
                     var row = doc.Observation.NewObservationRow();
                     DateTime date = new DateTime(2020, 1, 1).AddMonths(month);
                     row.Time = new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month)).ToString("yyyy-MM-dd");
-                    level *= 1 + (random.NextDouble() - 0.45) / 10;
-                    row.Value = level;
+                    double change = (random.NextDouble() - 0.45) / 10;
+                    level *= 1 + change;
+                    row.Value = returns ? change : level;
                     row.ObservationsRow = observations;
                     doc.Observation.AddObservationRow(row);
                 }

@@ -184,7 +184,7 @@ namespace BelteTro
 
             #region CommonDates
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetDatesToMaximum));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.SetDatesToMaximum, TMessageAction.MODIFY,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.SetDatesToMaximum, TMessageAction.Set,
                 new MessageValidator.Triplet[] { } );
             #endregion
 
@@ -299,7 +299,7 @@ namespace BelteTro
                 else
                 {
                     EnumData data;
-                    returnMessage = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ReturnEstimate, out data);
+                    returnMessage = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ActiveReturnEstimationType, out data);
                     type = (TAssetReturnEstimates)data.Value;
                 }
 
@@ -578,7 +578,7 @@ namespace BelteTro
         Message MessageSetDatesToMaximum(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.SetDatesToMaximum && m.Action == TMessageAction.MODIFY)
+            if (m.Subject == TMessageSubject.SetDatesToMaximum && m.Action == TMessageAction.Set)
             {
                 DateData startDateData, endDateData;
                 m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.StartDate, out startDateData);
@@ -1166,7 +1166,7 @@ namespace BelteTro
                     Asset asset = m_AssetCollection[assetKey];
                     // The rate is stored for the given scenario only. Other scenarios keep their
                     // own values.
-                    AttributesCollection<TAssetAttributeType>.Key attrKey = new AttributesCollection<TAssetAttributeType>.Key((TScenarioID)m.GetData(TMessageData.ScenarioID), TAssetAttributeType.EffectiveTaxRate);
+                    AttributesCollection<TAssetAttributeType>.Key attrKey = new AttributesCollection<TAssetAttributeType>.Key((TScenarioID)m.GetData(TMessageData.ScenarioID), TAssetAttributeType.TaxEffective);
                     DoubleData effTaxRate = (DoubleData)m.GetData(TMessageData.DataValue);
                     // Clearing DerivedData marks the rate as a value entered by the user rather
                     // than one computed from scenario defaults.

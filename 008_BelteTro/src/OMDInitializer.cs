@@ -94,7 +94,7 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.CorrelationViewSelection, corrViewSelection);
             m_scenarioVariables.Add(TScenarioParameterID.RollingFrequency, new EnumData(typeof(TRollingFrequency), TRollingFrequency.Monthly));
 
-            m_scenarioVariables.Add(TScenarioParameterID.ReturnEstimateAttribute, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.HistoricalAverage));
+            m_scenarioVariables.Add(TScenarioParameterID.ActiveReturnEstimationType, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.Historical));
             m_scenarioVariables.Add(TScenarioParameterID.ReturnsConfidence, new DoubleData(0.035));
             m_scenarioVariables.Add(TScenarioParameterID.ReturnsStrength, new DoubleData(0.075));
             
@@ -203,6 +203,21 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.BestFitEquilibriumRiskAversion, derivedMatrixData.Duplicate());
             m_scenarioVariables.Add(TScenarioParameterID.ReturnDataAdjusted, derivedMatrixData.Duplicate());
             m_scenarioVariables.Add(TScenarioParameterID.ReturnDataAdjustedDates, derivedMatrixData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnDataAdjustedUseMLE, derivedMatrixData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnDataAdjustedDatesUseMLE, derivedMatrixData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnDataAdjustedFactor, derivedMatrixData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnDataAdjustedDatesFactor, derivedMatrixData.Duplicate());
+            // Historical return estimation settings and the data window the adjusted returns are read over
+            m_scenarioVariables.Add(TScenarioParameterID.UseHistoricalMLE, new EnumData(typeof(THistoricalEstimationType), THistoricalEstimationType.Arithmetic));
+            m_scenarioVariables.Add(TScenarioParameterID.HistoricalCalculationType, new EnumData(typeof(TFrequency), TFrequency.Quarterly));
+            m_scenarioVariables.Add(TScenarioParameterID.BaseCurrency, new StringData(TCurrency.None.ToString()));
+            m_scenarioVariables.Add(TScenarioParameterID.AdjustReturnsForInflation, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.FactorSelectionType, new CollectionData<LongKey, StringData>());
+            m_scenarioVariables.Add(TScenarioParameterID.FactorDataStartDate, new DateData(DateTime.MinValue));
+            m_scenarioVariables.Add(TScenarioParameterID.FactorDataEndDate, new DateData(DateTime.MaxValue));
+            m_scenarioVariables.Add(TScenarioParameterID.RebalancedPortfolioReturnsAdjustedDates, new StringData(String.Empty));
+            m_scenarioVariables.Add(TScenarioParameterID.RebalancedPortfolioReturnsAdjusted, new StringData(String.Empty));
+            m_scenarioVariables.Add(TScenarioParameterID.CorrelationProcedure, new StringData(String.Empty));
 
             m_scenarioVariables.Add(TScenarioParameterID.NumberOfSimulations, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.RiskMonitoringPeriodRealizedCGsAccountingMethod, new IntData());             

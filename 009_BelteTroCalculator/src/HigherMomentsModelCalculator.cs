@@ -174,7 +174,7 @@ namespace BelteTroCalculator
             ObjectModelData[] utilParams;
             // The lookup returns values in the same order as the parameter ids requested. The
             // casts below depend on that order, so reordering one list means reordering the other.
-            messages.Add( m_Model.ScenarioModel.MultipleScenarioVariableLookup( sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.ReturnEstimateAttribute, TScenarioParameterID.ReturnDataAdjusted }, out utilParams ) );
+            messages.Add( m_Model.ScenarioModel.MultipleScenarioVariableLookup( sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.ActiveReturnEstimationType, TScenarioParameterID.ReturnDataAdjusted }, out utilParams ) );
             EnumData   prStreamFreq = (EnumData)utilParams[0];   // what is the frequency of the return streams?  (Monthly, for example)
             EnumData   retEstType   = (EnumData)utilParams[1];   // return estimate Arithmetic or Geometric?
             MatrixData targetRet    = (MatrixData)utilParams[2]; 
@@ -355,7 +355,7 @@ namespace BelteTroCalculator
 					new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, 
                                                  TScenarioParameterID.UtilityPeriodicity,
                                                  TScenarioParameterID.SampleProbabilityOfLossThreshold,
-						                         TScenarioParameterID.ReturnEstimateAttribute, 
+						                         TScenarioParameterID.ActiveReturnEstimationType, 
 						                         TScenarioParameterID.ReturnDataAdjusted },
 					out utilParams )
 			);
@@ -504,7 +504,7 @@ namespace BelteTroCalculator
 						                             TScenarioParameterID.UtilityPeriodicity,
 						                             TScenarioParameterID.SampleValueAtRiskThreshold, 
 						                             TScenarioParameterID.PortfolioValue, 
-						                             TScenarioParameterID.ReturnEstimateAttribute, 
+						                             TScenarioParameterID.ActiveReturnEstimationType, 
 						                             TScenarioParameterID.ReturnDataAdjusted },
 						out utilParams )
 			);
@@ -667,7 +667,7 @@ namespace BelteTroCalculator
 			m_Model.ScenarioModel.MultipleScenarioVariableLookup( 
 						sID,
 						new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, 
-						                             TScenarioParameterID.ReturnEstimateAttribute, 
+						                             TScenarioParameterID.ActiveReturnEstimationType, 
 						                             TScenarioParameterID.UtilityPeriodicity,
 													 TScenarioParameterID.HistogramBinCount,
                                                      TScenarioParameterID.ReturnDataAdjusted
@@ -879,7 +879,7 @@ namespace BelteTroCalculator
                 m_Model.ScenarioModel.MultipleScenarioVariableLookup(
                         sID,
                         new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, 
-						                             TScenarioParameterID.ReturnEstimateAttribute, 
+						                             TScenarioParameterID.ActiveReturnEstimationType, 
 						                             TScenarioParameterID.ReturnDataAdjusted },
                         out utilParams )
             );
@@ -1098,7 +1098,7 @@ namespace BelteTroCalculator
                         new TScenarioParameterID[] { TScenarioParameterID.UtilityType, 
 						                             TScenarioParameterID.ActiveFrequency, 
 						                             TScenarioParameterID.UtilityPeriodicity,
-						                             TScenarioParameterID.ReturnEstimateAttribute, 
+						                             TScenarioParameterID.ActiveReturnEstimationType, 
 						                             TScenarioParameterID.ReturnDataAdjusted },
                         out utilParams )
             );
@@ -1348,7 +1348,7 @@ namespace BelteTroCalculator
 						new TScenarioParameterID[] { TScenarioParameterID.UtilityType, 
 						                             TScenarioParameterID.ActiveFrequency, 
 						                             TScenarioParameterID.UtilityPeriodicity,
-						                             TScenarioParameterID.ReturnEstimateAttribute, 
+						                             TScenarioParameterID.ActiveReturnEstimationType, 
 						                             TScenarioParameterID.ReturnDataAdjusted },
 						out utilParams )
 			);

@@ -199,7 +199,7 @@ namespace BelteTroCalculator
                             TScenarioParameterID.UserDefinedStartDate,
                             TScenarioParameterID.UserDefinedEndDate,
                             TScenarioParameterID.BaseCurrency,
-                            TScenarioParameterID.AdjustForInflation,
+                            TScenarioParameterID.AdjustReturnsForInflation,
                             TScenarioParameterID.MeanLog
                         }, out omds);
                     m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID,
@@ -501,7 +501,7 @@ namespace BelteTroCalculator
                     TScenarioParameterID.UserDefinedStartDate, 
                     TScenarioParameterID.UserDefinedEndDate,
                     TScenarioParameterID.BaseCurrency, 
-                    TScenarioParameterID.AdjustForInflation,
+                    TScenarioParameterID.AdjustReturnsForInflation,
                     TScenarioParameterID.ActiveFrequency,
                     TScenarioParameterID.AssetCollectionChecksumSaved
                 }, out omds));

@@ -68,17 +68,17 @@ namespace BelteTroCalculator
 
             // calculate adjusted dates and returns scenario parameters
             m_Model.MessageValidator.AddToValidator(
-                TMessageSubject.Scenario,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Calculate,
-                new MessageValidator.Triplet(TMessageData.ReturnEstimateAttribute, typeof(TScenarioParameterID), true),
+                new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true),
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                 new MessageValidator.Triplet(TMessageData.Frequency, typeof(TFrequency), false));
 
             // validate the data required to calculate scenario parameters
             m_Model.MessageValidator.AddToValidator(
-                TMessageSubject.Scenario,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.GetCalculatingData,
-                new MessageValidator.Triplet(TMessageData.ReturnEstimateAttribute, typeof(TScenarioParameterID), true),
+                new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true),
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                 new MessageValidator.Triplet(TMessageData.Frequency, typeof(TFrequency), false));
         }
@@ -119,7 +119,7 @@ namespace BelteTroCalculator
                      // listed here leaves ret as NotHandledMessage so another handler may answer.
                      switch (returnType)
                      {
-                         case TAssetReturnEstimates.HistoricalReturns:
+                         case TAssetReturnEstimates.Historical:
                              ret = this.MessageCalculateHistoricalReturns(m);
                              break;
                          case TAssetReturnEstimates.AnalystViews:
@@ -129,20 +129,20 @@ namespace BelteTroCalculator
                          case TAssetReturnEstimates.DefaultQuantitativeViews:
                              ret = this.MessageCalculateViews(m, returnType);
                              break;
-                         case TAssetReturnEstimates.EquilibriumReturns:
+                         case TAssetReturnEstimates.Equilibrium:
                              ret = this.MessageCalculateEquilibriumReturns(m);
                              break;
-                         case TAssetReturnEstimates.BlackLittermanReturns:
+                         case TAssetReturnEstimates.BlackLitterman:
                              ret = this.MessageCalculateBlackLittermanReturns(m);
                              break;
-                         case TAssetReturnEstimates.HistoricalBlendReturns:
+                         case TAssetReturnEstimates.Blend:
                              ret = this.MessageCalculateBlendedReturns(m);
                              break;
-                         case TAssetReturnEstimates.ImpliedReturns:
+                         case TAssetReturnEstimates.Implied:
                              ret = this.MessageCalculateImpliedReturns(m);
                              break;
-                         case TAssetReturnEstimates.AfterTaxHistoricalReturns:
-                             ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.HistoricalReturns, returnType);
+                         case TAssetReturnEstimates.HistoricalAfterTax:
+                             ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.Historical, returnType);
                              break;
                          case TAssetReturnEstimates.AfterTaxAnalystViews:
                              ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.AnalystViews, returnType);
@@ -159,17 +159,17 @@ namespace BelteTroCalculator
                          case TAssetReturnEstimates.AfterTaxDefaultQuantitativeViews:
                              ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.DefaultQuantitativeViews, returnType);
                              break;
-                         case TAssetReturnEstimates.AfterTaxHistoricalBlendReturns:
-                             ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.HistoricalBlendReturns, returnType);
+                         case TAssetReturnEstimates.BlendAfterTax:
+                             ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.Blend, returnType);
                              break;
-                         case TAssetReturnEstimates.AfterTaxBlackLittermanReturns:
-                             ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.BlackLittermanReturns, returnType);
+                         case TAssetReturnEstimates.BlackLittermanAfterTax:
+                             ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.BlackLitterman, returnType);
                              break;
-                         case TAssetReturnEstimates.AfterTaxImpliedReturns:
-                             ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.ImpliedReturns, returnType);
+                         case TAssetReturnEstimates.ImpliedAfterTax:
+                             ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.Implied, returnType);
                              break;
-                         case TAssetReturnEstimates.AfterTaxEquilibriumReturns:
-                             ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.EquilibriumReturns, returnType);
+                         case TAssetReturnEstimates.EquilibriumAfterTax:
+                             ret = this.MessageCalculateAfterTaxReturns(m, TAssetReturnEstimates.Equilibrium, returnType);
                              break;
                      }
                  }
@@ -207,7 +207,7 @@ namespace BelteTroCalculator
              List<ObjectModelData> scenarioVariables = new List<ObjectModelData>();
              List<Message> messages = new List<Message>();
 
-             AssetReturnEstimates.Key historReturnKey = new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.HistoricalReturns);
+             AssetReturnEstimates.Key historReturnKey = new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.Historical);
 
              DoubleData[] assetHistoric = new DoubleData[assets.Length];
              for (int i = 0; i < assets.Length; i++)
@@ -217,7 +217,7 @@ namespace BelteTroCalculator
              }
 
              EnumData scenarioUseMLE;
-             messages.Add(this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.UseMaximumLikelihoodEstimation, out scenarioUseMLE));
+             messages.Add(this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.UseHistoricalMLE, out scenarioUseMLE));
 
              MatrixData assetMonthlyReturns;
              // Yes selects the MLE-adjusted return matrix; No and LowFrequency both read the plain
@@ -338,7 +338,7 @@ namespace BelteTroCalculator
              List<ObjectModelData> scenarioVariables = new List<ObjectModelData>();
              List<Message> messages = new List<Message>();
 
-             AssetReturnEstimates.Key historicalBlendKey = new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.HistoricalBlendReturns);
+             AssetReturnEstimates.Key historicalBlendKey = new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.Blend);
 
              DoubleData[] assetHistoricalBlendReturn = new DoubleData[assets.Length];
              for (int i = 0; i < assets.Length; i++)
@@ -472,7 +472,7 @@ namespace BelteTroCalculator
                     // The store runs even when the calculation failed, so returns and betas hold
                     // defaults or NaN while the error goes back in ret.
                     List<ObjectModelData> oldReturns = new List<ObjectModelData>();
-                    AssetReturnEstimates.Key returnKey = new AssetReturnEstimates.Key(scenarioID, frequency, TAssetReturnEstimates.EquilibriumReturns);
+                    AssetReturnEstimates.Key returnKey = new AssetReturnEstimates.Key(scenarioID, frequency, TAssetReturnEstimates.Equilibrium);
                     AttributesCollection<TAssetAttributeType>.Key returnBetaKey = new AttributesCollection<TAssetAttributeType>.Key(scenarioID, TAssetAttributeType.Beta);
                     for (int i = 0; i < assets.Length; i++)
                     {
@@ -509,9 +509,9 @@ namespace BelteTroCalculator
              ObjectModelData[] scenarios;
              messages.Add(this.m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                 {
-                      TScenarioParameterID.DataSeriesStartDate
-                    , TScenarioParameterID.DataSeriesEndDate
-                    , TScenarioParameterID.MarketPortfolioReturnType
+                      TScenarioParameterID.StartDate
+                    , TScenarioParameterID.EndDate
+                    , TScenarioParameterID.BaseCurrency
                     , TScenarioParameterID.RiskFreeRate
                     , TScenarioParameterID.InverseRiskAversion
                     , TScenarioParameterID.MarketPortfolioID
@@ -550,7 +550,7 @@ namespace BelteTroCalculator
 
             if (action == TMessageAction.Calculate)
             {
-                messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, freq, TAssetReturnEstimates.HistoricalReturns, out assetReturns));
+                messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, freq, TAssetReturnEstimates.Historical, out assetReturns));
                 messages.Add(this.m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out assetRisk));
                 messages.Add(this.m_ModelCalculatorUtility.GetFullCorrelationsMatrixWithRecalculation(sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out corrMatrix));
 
@@ -584,7 +584,7 @@ namespace BelteTroCalculator
             }
             else
             {
-                messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, freq, TAssetReturnEstimates.HistoricalReturns, out assetReturns));
+                messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, freq, TAssetReturnEstimates.Historical, out assetReturns));
                 messages.Add(this.m_ModelCalculatorUtility.GetRiskEstimatesNoRecalculation(assets, sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out assetRisk));
 
                 // Without recalculation the stored correlation matrix is used directly so it can
@@ -594,7 +594,7 @@ namespace BelteTroCalculator
                 for (int i = 0; i < assets.Length; ++i)
                 {
                     assetBeta[i].CopyValue(assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.Beta)]);
-                    returns[i].CopyValue(assets[i].ReturnEstimates[new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.EquilibriumReturns)]);
+                    returns[i].CopyValue(assets[i].ReturnEstimates[new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.Equilibrium)]);
                 }
             }
 
@@ -642,10 +642,10 @@ namespace BelteTroCalculator
             ObjectModelData[] scenarios;
             messages.Add(this.m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                 {
-                      TScenarioParameterID.DataSeriesStartDate
-                    , TScenarioParameterID.DataSeriesEndDate
-                    , TScenarioParameterID.MarketPortfolioReturnType
-                    , TScenarioParameterID.UseExcessReturns
+                      TScenarioParameterID.StartDate
+                    , TScenarioParameterID.EndDate
+                    , TScenarioParameterID.BaseCurrency
+                    , TScenarioParameterID.AdjustReturnsForInflation
                     , TScenarioParameterID.RiskFreeRate
                     , TScenarioParameterID.InverseRiskAversion
                     , TScenarioParameterID.MarketPortfolioAssetID
@@ -748,7 +748,7 @@ namespace BelteTroCalculator
                 for (int i = 0; i < assets.Length; ++i)
                 {
                     assetBeta[i].CopyValue(assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.Beta)]);
-                    returns[i].CopyValue(assets[i].ReturnEstimates[new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.EquilibriumReturns)]);
+                    returns[i].CopyValue(assets[i].ReturnEstimates[new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.Equilibrium)]);
                 }
             }
 
@@ -813,7 +813,7 @@ namespace BelteTroCalculator
             List<Message> messages = new List<Message>();
 
             // get scenario data
-            AssetReturnEstimates.Key blackLReturnKey = new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.BlackLittermanReturns);
+            AssetReturnEstimates.Key blackLReturnKey = new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.BlackLitterman);
             DoubleData[] assetBLReturn = new DoubleData[assets.Length];
             for (int i = 0; i < assets.Length; ++i)
             {
@@ -824,8 +824,8 @@ namespace BelteTroCalculator
             ObjectModelData[] scenarios;
             messages.Add(this.m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                 {
-                      TScenarioParameterID.DataSeriesStartDate
-                    , TScenarioParameterID.DataSeriesEndDate
+                      TScenarioParameterID.StartDate
+                    , TScenarioParameterID.EndDate
                     , TScenarioParameterID.BlackLittermanInverseRiskAversion
                     , TScenarioParameterID.BlackLittermanViews
                     ,TScenarioParameterID.RiskModel
@@ -874,7 +874,7 @@ namespace BelteTroCalculator
 
             if (m.Action == TMessageAction.Calculate)
             {
-                messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, freq, TAssetReturnEstimates.EquilibriumReturns, out returns));
+                messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, freq, TAssetReturnEstimates.Equilibrium, out returns));
                 messages.Add(this.m_ModelCalculatorUtility.GetFullCorrelationsMatrixWithRecalculation(sID, freq, (TAssetRiskEstimates)riskModel.Value, out corrMatrix));
                 messages.Add(this.m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, freq, (TAssetRiskEstimates)riskModel.Value, out riskArray));
 
@@ -900,7 +900,7 @@ namespace BelteTroCalculator
             }
             else // otherwise we are just retrieving/copying
             {
-                messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, freq, TAssetReturnEstimates.EquilibriumReturns, out returns));
+                messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, freq, TAssetReturnEstimates.Equilibrium, out returns));
                 corrMatrix = m_Model.AssetModel.AssetCorrelations[new AssetCorrelations.Key(sID, freq, (TAssetRiskEstimates)riskModel.Value)];
                 for (int i = 0; i < assets.Length; ++i)
                 {
@@ -1006,7 +1006,7 @@ namespace BelteTroCalculator
              List<Message> messages = new List<Message>();
 
              // get scenario data
-             AssetReturnEstimates.Key impliedReturnKey = new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.ImpliedReturns);
+             AssetReturnEstimates.Key impliedReturnKey = new AssetReturnEstimates.Key(sID, freq, TAssetReturnEstimates.Implied);
              DoubleData[] assetImpliedReturn = new DoubleData[assets.Length];
              for (int i = 0; i < assets.Length; ++i)
              {
@@ -1258,7 +1258,7 @@ namespace BelteTroCalculator
                     //  Return specific
                       TScenarioParameterID.ActiveFrequency
                     // param for return
-                    , TScenarioParameterID.ReturnEstimateAttribute
+                    , TScenarioParameterID.ActiveReturnEstimationType
                 }, out scenarios));
 
             EnumData scenarioFrequency = (EnumData)scenarios[0];
@@ -1394,7 +1394,7 @@ namespace BelteTroCalculator
                     //  Return specific
                       TScenarioParameterID.ActiveFrequency
                     // param for return
-                    , TScenarioParameterID.ReturnEstimateAttribute
+                    , TScenarioParameterID.ActiveReturnEstimationType
                 }, out scenarios));
             EnumData scenarioFrequency = (EnumData)scenarios[0];
             EnumData scenarioReturnType = (EnumData)scenarios[1];
@@ -1751,11 +1751,11 @@ namespace BelteTroCalculator
             // always produces both.
             Message ret = Message.NotHandledMessage;
 
-            if (m.Subject == TMessageSubject.Scenario)
+            if (m.Subject == TMessageSubject.ScenarioVariable)
             {
                 if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.GetCalculatingData)
                 {
-                    switch ((TScenarioParameterID)m.GetData(TMessageData.ReturnEstimateAttribute))
+                    switch ((TScenarioParameterID)m.GetData(TMessageData.ParameterID))
                     {
                         case TScenarioParameterID.ReturnDataAdjusted:
                         case TScenarioParameterID.ReturnDataAdjustedDates:
@@ -1814,10 +1814,10 @@ namespace BelteTroCalculator
             ObjectModelData[] scenarios;
             messages.Add(this.m_Model.ScenarioModel.MultipleScenarioVariableLookup(scenarioID, new TScenarioParameterID[]
                 {
-                     TScenarioParameterID.DataSeriesStartDate
-                    , TScenarioParameterID.DataSeriesEndDate
-                    , TScenarioParameterID.MarketPortfolioReturnType
-                    , TScenarioParameterID.UseExcessReturns
+                     TScenarioParameterID.StartDate
+                    , TScenarioParameterID.EndDate
+                    , TScenarioParameterID.BaseCurrency
+                    , TScenarioParameterID.AdjustReturnsForInflation
                     , TScenarioParameterID.ActiveFrequency
                     // Factor scenario Param
                     , TScenarioParameterID.FactorSelectionType

@@ -120,14 +120,14 @@ namespace BelteTroCalculator
 			m_Model.MessageValidator.AddToValidator(
 				TMessageSubject.ScenarioVariable, TMessageAction.Calculate,
 					new MessageValidator.Triplet[] {
-						new MessageValidator.Triplet(TMessageData.ScenarioVariableID, typeof(TScenarioParameterID), true),
+						new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true),
 						new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
 						new MessageValidator.Triplet(TMessageData.Frequency, typeof(TFrequency), false) }
 			);
 			m_Model.MessageValidator.AddToValidator(
 				TMessageSubject.ScenarioVariable, TMessageAction.UPDATE,
 					new MessageValidator.Triplet[] {
-						new MessageValidator.Triplet(TMessageData.ScenarioVariableID, typeof(TScenarioParameterID), true),
+						new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true),
 						new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
 						new MessageValidator.Triplet(TMessageData.Frequency, typeof(TFrequency), false) }
 			);
@@ -257,7 +257,7 @@ namespace BelteTroCalculator
 			{
 				if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.UPDATE)
 				{
-					switch ((TScenarioParameterID)m.GetData(TMessageData.ScenarioVariableID))
+					switch ((TScenarioParameterID)m.GetData(TMessageData.ParameterID))
 					{
 						// Both quiet-turbulent side products are produced by running the full
 						// quiet-turbulent calculation, which also rewrites the asset estimates and

@@ -52,8 +52,8 @@ namespace BelteTroCalculator
 
             //message handlers for calculating simulation date vector
             m_MessageHandlers.Add(MessageCalculateDateVector);
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioVariable, TMessageAction.Calculate, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ScenarioParameter, typeof(TScenarioParameterID), true));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioVariable, TMessageAction.Recalculate, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ScenarioParameter, typeof(TScenarioParameterID), true));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioVariable, TMessageAction.Calculate, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioVariable, TMessageAction.Recalculate, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true));
         }
 
         /// <summary>

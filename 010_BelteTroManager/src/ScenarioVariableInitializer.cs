@@ -350,7 +350,7 @@ namespace BelteTroManager
             EnumData infType;
             infType = (EnumData)(m_Rules.MManager.Model.ScenarioModel.ScenarioLookup(TScenarioParameterID.InflationAdjustmentMethod));
             BoolData adjustForInf;
-            adjustForInf = (BoolData)(m_Rules.MManager.Model.ScenarioModel.ScenarioLookup(TScenarioParameterID.AdjustForInflation));
+            adjustForInf = (BoolData)(m_Rules.MManager.Model.ScenarioModel.ScenarioLookup(TScenarioParameterID.AdjustReturnsForInflation));
             bool val = true;
             if (infType.Value.Value == (int)TInflationAdjustmentType.None)
             {

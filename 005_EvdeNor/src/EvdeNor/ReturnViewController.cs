@@ -98,7 +98,7 @@ namespace EvdeNor
 
         public void SetActiveReturnType(TAssetReturnEstimates returnType, TGUIElementID id)
         {
-            SetScenarioVariable(TScenarioParameterID.SelectedReturnViewType, id, typeof(TAssetReturnEstimates), (int)returnType);
+            SetScenarioVariable(TScenarioParameterID.ActiveReturnEstimationType, id, typeof(TAssetReturnEstimates), (int)returnType);
         }
 
         /// <summary>
@@ -158,10 +158,10 @@ namespace EvdeNor
 
                 if (m_UseAfterTax)
                 {
-                    newSelectedReturn = TAssetReturnEstimates.AfterTaxHistorical;
+                    newSelectedReturn = TAssetReturnEstimates.HistoricalAfterTax;
                 }
 
-                SetScenarioVariable(TScenarioParameterID.SelectedReturnViewType, TGUIElementID.ReturnViewsSelectView, typeof(TAssetReturnEstimates), (int)newSelectedReturn);
+                SetScenarioVariable(TScenarioParameterID.ActiveReturnEstimationType, TGUIElementID.ReturnViewsSelectView, typeof(TAssetReturnEstimates), (int)newSelectedReturn);
             }
         }
 
@@ -345,7 +345,7 @@ namespace EvdeNor
                         // EquilibriumBenchmarkBasedReturn is filtered out, so AfterTaxBlend is the
                         // only anchor and the custom rows are added once either way.
                         if ((returnType.Equals(TAssetReturnEstimates.EquilibriumBenchmarkBasedReturn)) ||
-                            (returnType.Equals(TAssetReturnEstimates.AfterTaxBlend) && featureEnabled != false))
+                            (returnType.Equals(TAssetReturnEstimates.BlendAfterTax) && featureEnabled != false))
                         {
                             returnTypesDataTable.AddReturnTypesRow(TAssetReturnEstimates.CustomBlend.ToString(), Utility.ReturnTypeToString(TAssetReturnEstimates.CustomBlend), true);
                             returnTypesDataTable.AddReturnTypesRow(TAssetReturnEstimates.CustomReturn.ToString(), Utility.ReturnTypeToString(TAssetReturnEstimates.CustomReturn), true);

@@ -86,7 +86,7 @@ using Message = WPA30Messaging.Message;
         protected void GetDecayHalfLifeLabelData()
         {
             BundledMessage msg = new BundledMessage();
-            msg.Subject = TMessageSubject.Scenario;
+            msg.Subject = TMessageSubject.ScenarioVariable;
             msg.Action = TMessageAction.Subscribe;
             msg.CallbackID = TGUIElementID.eTurbulenceIndexCurve;
             // The slots are [0,0] for the risk-view decay rate and [0,1] for the general decay
@@ -115,7 +115,7 @@ using Message = WPA30Messaging.Message;
             }
 
             BundledMessage msg = new BundledMessage();
-            msg.Subject = TMessageSubject.Scenario;
+            msg.Subject = TMessageSubject.ScenarioVariable;
             msg.Action = TMessageAction.Subscribe;
             msg.CallbackID = TGUIElementID.eCopyTurbulenceChartDataButton;
             // There is one row of four slots. Readers index the slots by position, so changing the

@@ -294,7 +294,7 @@ namespace EvdeNor
             // The message carries no data; the receiver works out the widest date range common to
             // the selected assets.
             Message msg = new Message();
-            msg.Subject = TMessageSubject.MaximumDates;
+            msg.Subject = TMessageSubject.SetDatesToMaximum;
             msg.Action = TMessageAction.Set;
             this.HandleMessage(msg);
         }

@@ -94,40 +94,40 @@ namespace EvdeNor
             // Every scenario entry below reads the same selected portfolio parameter. A change of
             // selection therefore refreshes each of these elements.
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioListBoxSelection,
-                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForListBoxCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioPanel,
-                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioPanelCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGridSelection,
-                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForWeightsGridCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridSelection,
-                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioAttributesGridCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationChart,
-                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                              new ScenarioCallbackDelegate( GetSelectedPortfolioIDForChartCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioDataGrid,
-                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForGenericGridCallback ),
@@ -136,7 +136,7 @@ namespace EvdeNor
             // The absolute data grid shares the generic callback, so the selected portfolio's
             // column is shown in bold there as well.
             m_CommonViewController.PopulateScenarioDictionary(              TGUIElementID.kPortfoliosConfigurationAbsoluteDataGrid,
-                                                                                 TMessageSubject.Scenario,
+                                                                                 TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
                                                                                  TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForGenericGridCallback ),
@@ -194,21 +194,21 @@ namespace EvdeNor
             // Other stuff:
             #region Scenario variables / Shared stuff
             m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.kPortfoliosConfigurationAbsoluteLossThresholdTextBox,
-                                                                                  TMessageSubject.Scenario,
+                                                                                  TMessageSubject.ScenarioVariable,
                                                                                   TMessageAction.Get,
                                                                                   TScenarioParameterID.kViewAbsoluteLoss,
                                                                                   new ScenarioCallbackDelegate( GetThresholdScenarioParametersCallback ),
                                                                                   new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.kPortfoliosConfigurationRelativeLossThresholdTextBox,
-                                                                                   TMessageSubject.Scenario,
+                                                                                   TMessageSubject.ScenarioVariable,
                                                                                    TMessageAction.Get,
                                                                                    TScenarioParameterID.kViewRelativeLoss,
                                                                                    new ScenarioCallbackDelegate( GetThresholdScenarioParametersCallback ),
                                                                                    new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.kPortfoliosConfigurationConfidenceTextBox,
-                                                                                   TMessageSubject.Scenario,
+                                                                                   TMessageSubject.ScenarioVariable,
                                                                                    TMessageAction.Get,
                                                                                    TScenarioParameterID.kViewVar,
                                                                                    new ScenarioCallbackDelegate( GetThresholdScenarioParametersCallback ),

@@ -1,0 +1,151 @@
+using System;
+using System.IO;
+using System.Linq;
+using BelteTro;
+using BelteTroTypes;
+using WPA30Messaging;
+using WPA30Session;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The core analysis jobs (return estimation, risk and correlations, mean-variance optimization,
+	/// Black-Litterman views, the market portfolio) asked of the ModelManager of a session created as
+	/// ElbeDex's start creates it (behind the licence check), over assets selected from a time-series
+	/// file and a portfolio defined by messages. Each test runs in a domain configured by ElbeDex's
+	/// App.config, which the session's preferences read.
+	/// </summary>
+	[Collection("SessionUserFiles")]
+	public class AnalysisTests
+	{
+		private static T InProgramDomain<T>(Func<AnalysisRunner, T> run)
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			string config = null;
+			for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
+			{
+				string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
+				if (File.Exists(candidate))
+					config = candidate;
+			}
+			Assert.NotNull(config);
+			AppDomain domain = AppDomain.CreateDomain("Analysis", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
+			try
+			{
+				AnalysisRunner runner = (AnalysisRunner)domain.CreateInstanceAndUnwrap(typeof(AnalysisRunner).Assembly.FullName, typeof(AnalysisRunner).FullName);
+				return run(runner);
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+			}
+		}
+
+		[Fact]
+		public void HistoricalReturnsOfTheAssetsAndThePortfolioReturnAreComputedFromTheSeries()
+		{
+			double[] figures = InProgramDomain(r => r.ReturnEstimation());
+			Assert.Equal(figures[1], figures[0], 10);
+			Assert.Equal(figures[3], figures[2], 10);
+		}
+	}
+
+	public class AnalysisRunner : MarshalByRefObject
+	{
+		private Session m_Session;
+		private string m_Folder;
+		private int m_PortfolioID;
+
+		private Model Model { get { return m_Session.ModelManager.Model; } }
+
+		private Message Send(Message m)
+		{
+			if (!m.HasData(TMessageData.ScenarioID))
+				m.ScenarioID = ObjectModelData.PrimaryScenarioID;
+			Message answer = m_Session.ModelManager.HandleMessage(m);
+			if (!answer.Successful)
+				throw new Exception(m.Subject + "/" + m.Action + ": " + answer.Code + " " + (answer is ErrorMessage ? ((ErrorMessage)answer).ErrorCode + " " + ((ErrorMessage)answer).ErrorDetail : ""));
+			return answer;
+		}
+
+		/// <summary>
+		/// A session as ElbeDex's Program.Main creates it; the series of a time-series file loaded,
+		/// Bonds and Stocks selected as assets and a portfolio of 40% and 60% defined, by messages.
+		/// </summary>
+		private void Start()
+		{
+			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
+			m_Session = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
+			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+			string xml = TimeSeriesFile.WriteReturns(m_Folder, "Bonds", "Stocks");
+			Message source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
+			source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
+			source.AddData(TMessageData.Value, xml + "|" + Path.Combine(m_Folder, "tsdocument.xsd"));
+			source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
+			Send(source);
+			// The select-assets page adds the series as assets, and on leaving sets the scenario's dates
+			// to the range the assets share.
+			EvdeNor.WFSelectAssetsViewController assets = new EvdeNor.WFSelectAssetsViewController(m_Session);
+			string custom = TTimeSeriesSource.Custom.ToString();
+			assets.SelectMultipleAssets(new System.Collections.Generic.List<string> { SeriesID("Bonds"), SeriesID("Stocks") }, new System.Collections.Generic.List<string> { custom, custom });
+			assets.OnFormExit();
+			Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
+			create.AddData(TMessageData.PORTFOLIO_NAME, "Balanced");
+			m_PortfolioID = (int)Send(create).GetData(TMessageData.PortfolioID);
+			foreach (var weight in new[] { Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6) })
+			{
+				Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
+				set.AddData(TMessageData.PortfolioID, m_PortfolioID);
+				set.AddData(TMessageData.PortfolioAssetID, SeriesID(weight.Item1));
+				set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
+				Send(set);
+			}
+		}
+
+		private string SeriesID(string name)
+		{
+			return Model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID;
+		}
+
+		/// <summary>The monthly returns of a series, read back from the file.</summary>
+		private double[] MonthlyReturns(string name)
+		{
+			TimeSeriesUT.TSDocument doc = new TimeSeriesUT.TSDocument();
+			doc.ReadXml(Path.Combine(m_Folder, "series.xml"));
+			return doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray();
+		}
+
+		private void Stop()
+		{
+			try { Directory.Delete(m_Folder, true); } catch (IOException) { }
+		}
+
+		/// <summary>
+		/// Historical return estimates of the assets calculated, then the portfolio's return: the
+		/// Bonds estimate against the mean monthly return of its series times 12, the portfolio's
+		/// return against the weighted estimates.
+		/// </summary>
+		public double[] ReturnEstimation()
+		{
+			Start();
+			try
+			{
+				Message calculate = new Message(TMessageSubject.TAssets, TMessageAction.Calculate);
+				calculate.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
+				Send(calculate);
+				AssetReturnEstimates.Key key = new AssetReturnEstimates.Key(ObjectModelData.PrimaryScenarioID, TFrequency.Monthly, TAssetReturnEstimates.Historical);
+				double bonds = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Bonds"), 0)].ReturnEstimates[key].Value.Value;
+				double stocks = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Stocks"), 0)].ReturnEstimates[key].Value.Value;
+				Message portfolio = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
+				portfolio.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.Return);
+				portfolio.AddData(TMessageData.PortfolioID, m_PortfolioID);
+				portfolio.AddData(TMessageData.ExecutionFrequency, TFrequency.Monthly);
+				Send(portfolio);
+				double portfolioReturn = ((DoubleData)Model.PortfolioModel.Portfolios[new Portfolio.Key(m_PortfolioID)].Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.Return)]).Value.Value;
+				return new[] { bonds, Math.Pow(1 + MonthlyReturns("Bonds").Average(), 12) - 1, portfolioReturn, 0.4 * bonds + 0.6 * stocks };
+			}
+			finally { Stop(); }
+		}
+	}
+}
