@@ -64,6 +64,8 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.GAccelerator, new DoubleData(0.20));
 
             m_scenarioVariables.Add(TScenarioParameterID.EffectiveTaxRateType, new EnumData(typeof(TEffectiveTaxRate), TEffectiveTaxRate.Avg));
+            m_scenarioVariables.Add(TScenarioParameterID.TaxDividendRate, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.TaxLongTermRate, new DoubleData(0d));
             
             // ViewParameters (EstimationMethod, views, ConfidenceLevel, Strengths, Scaling, Additional Payload)
             m_scenarioVariables.Add(TScenarioParameterID.RiskEstimationMethod, new EnumData(typeof(TAssetRiskEstimates), TAssetRiskEstimates.HistoricalAverage));
@@ -456,6 +458,12 @@ namespace BelteTro
             // A new asset defaults to the Cash class.
             EnumData tEnumData = new EnumData(typeof(TAssetClasses), TAssetClasses.Cash);
             m_assetAttributes.Add(TAssetAttributeType.AttributeAssetClass, tEnumData);
+            // Tax rates and the shares of the return taxed at each, until the taxes page imports them.
+            m_assetAttributes.Add(TAssetAttributeType.TaxFederal, new DoubleData(0d));
+            m_assetAttributes.Add(TAssetAttributeType.TaxState, new DoubleData(0d));
+            m_assetAttributes.Add(TAssetAttributeType.TaxIncomeWeight, new DoubleData(0d));
+            m_assetAttributes.Add(TAssetAttributeType.TaxDividendWeight, new DoubleData(0d));
+            m_assetAttributes.Add(TAssetAttributeType.TaxLongTermGainsWeight, new DoubleData(0d));
 
             DoubleData derivedDoubleData = new DoubleData();
             derivedDoubleData.DerivedData = true;

@@ -35,6 +35,9 @@ namespace BelteTroCalculator
       m_UtilityCalculator = util;
       m_ModelCalculatorUtility = modelUtil;
       m_MessageHandlers.Add(MessageCalculateTaxEstimates);
+      m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetModelData, TMessageAction.Calculate,
+        new MessageValidator.Triplet(TMessageData.kAttribute, typeof(TAssetAttributeType), true),
+        new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true));
     }
     #endregion constructors
 
@@ -43,19 +46,19 @@ namespace BelteTroCalculator
     private Message MessageCalculateTaxEstimates(Message m)
     {
       Message ret = Message.NotHandledMessage;
-      // Only Calculate and Write of asset attributes are handled; anything else returns
+      // Only Calculate and Write of asset model data are handled; anything else returns
       // NotHandledMessage so other handlers can take it.
-      if ((m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write) && m.Subject == TMessageSubject.AssetAttribute)
+      if ((m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write) && m.Subject == TMessageSubject.AssetModelData)
       {
-        switch ((TAssetAttributeType)m.GetData(TMessageData.AssetAttributeType))
+        switch ((TAssetAttributeType)m.GetData(TMessageData.kAttribute))
         {
-          case TAssetAttributeType.ctRetained:
-          case TAssetAttributeType.ctDispositive : 
-          case TAssetAttributeType.ctMarital :
-          case TAssetAttributeType.ctGST :
-          case TAssetAttributeType.TaxEmbeddedness:
+          case TAssetAttributeType.TaxFederal:
+          case TAssetAttributeType.TaxState : 
+          case TAssetAttributeType.TaxIncomeWeight :
+          case TAssetAttributeType.TaxDividendWeight :
+          case TAssetAttributeType.TaxLongTermGainsWeight:
           case TAssetAttributeType.OtherTax:
-          case TAssetAttributeType.CalculatedTaxEstimate:
+          case TAssetAttributeType.TaxEffective:
             ret = MessageCalculateAssetEffectiveTaxRate(m);
             break;
         }
@@ -83,9 +86,9 @@ namespace BelteTroCalculator
         effTx[i] = new DoubleData(Double.NaN);
       }
       ObjectModelData[] data;
-      retList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ConsiderTransferTaxes, TScenarioParameterID.ConsiderTaxEmbeddedness }, out data));
-      // Order of data follows the requested parameter order: transfer-tax switch first,
-      // embeddedness switch second.
+      retList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.TaxDividendRate, TScenarioParameterID.TaxLongTermRate }, out data));
+      // Order of data follows the requested parameter order: qualified-dividend rate first,
+      // long-term gains rate second.
       DoubleData taxConsiderationFlag  = (DoubleData)data[0];
       DoubleData considerTaxEmbedded = (DoubleData)data[1];
       effTxOnlyDependants.Add(taxConsiderationFlag);
@@ -98,27 +101,27 @@ namespace BelteTroCalculator
       for (int i = 0; i < assets.Count; i++)
       {
         // dependants is cleared and refilled per asset, so the other-tax estimate depends only on
-        // this asset's marital, GST and embeddedness factors; dispositive and retained feed only
+        // this asset's income, dividend and long-term gains shares; the federal and state rates feed only
         // the effective rate.
         dependants.Clear();
-        DoubleData ctMarFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.ctMarital)];
+        DoubleData ctMarFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxIncomeWeight)];
         ctMar[i] = (double)ctMarFactor;
         dependants.Add(ctMarFactor);
         // effTxOnlyDependants is never cleared, so each asset's effective rate depends on the two
-        // scenario switches plus every factor of this asset and all earlier assets in sorted
+        // scenario rates plus every factor of this asset and all earlier assets in sorted
         // order; the last asset depends on all of them.
         effTxOnlyDependants.Add(ctMarFactor);
-        DoubleData ctDispFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.ctDispositive)];
+        DoubleData ctDispFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxState)];
         ctDisp[i] = (double)ctDispFactor;
         effTxOnlyDependants.Add(ctDispFactor);
-        DoubleData ctRetFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.ctRetained)];
+        DoubleData ctRetFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxFederal)];
         ctRet[i] = (double)ctRetFactor;
         effTxOnlyDependants.Add(ctRetFactor);
-        DoubleData ctGSTFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.ctGST)];
+        DoubleData ctGSTFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxDividendWeight)];
         ctGST[i] = (double)ctGSTFactor;
         dependants.Add(ctGSTFactor);
         effTxOnlyDependants.Add(ctGSTFactor);
-        DoubleData txEmbedFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxEmbeddedness)];
+        DoubleData txEmbedFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxLongTermGainsWeight)];
         txEmbed[i] = (double)txEmbedFactor;
         dependants.Add(txEmbedFactor);
         effTxOnlyDependants.Add(txEmbedFactor);
@@ -129,12 +132,12 @@ namespace BelteTroCalculator
         effTx[i].AddDependant(effTxOnlyDependants);
         if (m.Action == TMessageAction.Calculate)
         {
-          // Other tax is what remains after the marital, GST and embedded shares, e.g. 1.0 - 0.3 -
+          // Other tax is what remains after the income, dividend and long-term gains shares, e.g. 1.0 - 0.3 -
           // 0.1 - 0.2 = 0.4. Inputs are not clamped, so the result can be negative.
           oTxEst[i].Value = 1.0 - (double)ctMarFactor - (double)ctGSTFactor - (double)txEmbedFactor;
           assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.OtherTax)] = oTxEst[i];
         }
-        else if (m.Action == TMessageAction.Write && (TAssetAttributeType)m.GetData(TMessageData.AssetAttributeType) == TAssetAttributeType.OtherTax)
+        else if (m.Action == TMessageAction.Write && (TAssetAttributeType)m.GetData(TMessageData.kAttribute) == TAssetAttributeType.OtherTax)
         {
           // On Read the freshly built object with its current dependants replaces the stored one,
           // but its value is copied from the stored attribute instead of being recomputed.
@@ -146,7 +149,7 @@ namespace BelteTroCalculator
 
       if (m.Action == TMessageAction.Calculate)
       {
-        // Only when the scenario switch lookup succeeded; otherwise effective rates stay NaN and
+        // Only when the scenario rate lookup succeeded; otherwise effective rates stay NaN and
         // are not stored, while other-tax values were already written above.
         if (retList.AllSuccessful())
         {
@@ -158,16 +161,16 @@ namespace BelteTroCalculator
           for (int i = 0; i < assets.Count; i++)
           {
             effTx[i].Value = newCombinedEffTx[0, i];
-            assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.CalculatedTaxEstimate)] = effTx[i];
+            assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxEffective)] = effTx[i];
           }
         }
       }
-      else if (m.Action == TMessageAction.Write && (TAssetAttributeType)m.GetData(TMessageData.AssetAttributeType) == TAssetAttributeType.CalculatedTaxEstimate)
+      else if (m.Action == TMessageAction.Write && (TAssetAttributeType)m.GetData(TMessageData.kAttribute) == TAssetAttributeType.TaxEffective)
       {
         for (int i = 0; i < assets.Count; i++)
         {
-          effTx[i].CopyValue(assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.CalculatedTaxEstimate)]);
-          assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.CalculatedTaxEstimate)] = effTx[i];
+          effTx[i].CopyValue(assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxEffective)]);
+          assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxEffective)] = effTx[i];
         }
       }
       return retList.ConstructReturnMessage(m);

@@ -61,30 +61,30 @@ namespace EvdeNor
         /// </summary>
         public void SetFederalTaxRates()
         {
-            SetTaxAttribute(TAssetAttributeType.AssetFederalTaxRate, TGUIElementID.ImportTaxRates);
+            SetTaxAttribute(TAssetAttributeType.TaxFederal, TGUIElementID.ImportTaxRates);
         }
 
         public void SetStateTaxRates()
         {
-            SetTaxAttribute(TAssetAttributeType.AssetStateTaxRate, TGUIElementID.ImportTaxRates);
+            SetTaxAttribute(TAssetAttributeType.TaxState, TGUIElementID.ImportTaxRates);
         }
 
         public void SetRealizedShortTermGains()
         {
-            SetTaxAttribute(TAssetAttributeType.UnrealizedShortTermGains, TGUIElementID.ImportTaxRates);
+            SetTaxAttribute(TAssetAttributeType.TaxIncomeWeight, TGUIElementID.ImportTaxRates);
         }
 
         public void SetQualifiedDividends()
         {
-            SetTaxAttribute(TAssetAttributeType.QualifiedDividends, TGUIElementID.ImportTaxRates);
+            SetTaxAttribute(TAssetAttributeType.TaxDividendWeight, TGUIElementID.ImportTaxRates);
         }
         public void SetRealizedLongTermGains()
         {
-            SetTaxAttribute(TAssetAttributeType.UnrealizedLongTermGains, TGUIElementID.ImportTaxRates);
+            SetTaxAttribute(TAssetAttributeType.TaxLongTermGainsWeight, TGUIElementID.ImportTaxRates);
         }
         public void SetCustomEffectiveTaxRate()
         {
-            SetTaxAttribute(TAssetAttributeType.CustomEffectiveTaxRate, TGUIElementID.ImportTaxRates);
+            SetTaxAttribute(TAssetAttributeType.TaxCustomEffective, TGUIElementID.ImportTaxRates);
         }
         #endregion
 
@@ -99,7 +99,7 @@ namespace EvdeNor
 
             // The rate is stored as given; no range check is made here.
             this.SetScenarioVariable(
-                TScenarioParameterID.EstimatedTaxRateOnQualifiedDividends,
+                TScenarioParameterID.TaxDividendRate,
                 TGUIElementID.SelectAssetEstimatedQualifiedDividendsTaxRate,
                 value, TScenarioID.Active);
         }
@@ -114,7 +114,7 @@ namespace EvdeNor
             }
 
             this.SetScenarioVariable(
-                TScenarioParameterID.EstimatedTaxRateOnLongTermCapitalGains,
+                TScenarioParameterID.TaxLongTermRate,
                 TGUIElementID.SelectAssetEstimatedLongtermtaxrate,
                 value, TScenarioID.Active);
         }
@@ -161,25 +161,25 @@ namespace EvdeNor
 
                     switch (attribType)
                     {
-                        case TAssetAttributeType.AssetFederalTaxRate:
+                        case TAssetAttributeType.TaxFederal:
                             if (!row.IsFederalTaxRatesNull()) { value = row.FederalTaxRates; }
                             break;
-                        case TAssetAttributeType.AssetStateTaxRate:
+                        case TAssetAttributeType.TaxState:
                             if (!row.IsStateTaxRatesNull()) { value = row.StateTaxRates; }
                             break;
-                        case TAssetAttributeType.UnrealizedShortTermGains:
+                        case TAssetAttributeType.TaxIncomeWeight:
                             if (!row.IsUnrealizedShortTermGainsNull()) { value = row.UnrealizedShortTermGains; }
                             break;
-                        case TAssetAttributeType.QualifiedDividends:
+                        case TAssetAttributeType.TaxDividendWeight:
                             if (!row.IsQualifiedDividendsNull()) { value = row.QualifiedDividends; }
                             break;
-                        case TAssetAttributeType.UnrealizedLongTermGains:
+                        case TAssetAttributeType.TaxLongTermGainsWeight:
                             if (!row.IsUnrealizedLongTermGainsNull()) { value = row.UnrealizedLongTermGains; }
                             break;
-                        case TAssetAttributeType.UnrealizedGains:
+                        case TAssetAttributeType.TaxUnrealizedGainsWeight:
                             if (!row.IsUnrealizedGainsNull()) { value = row.UnrealizedGains; }
                             break;
-                        case TAssetAttributeType.CustomEffectiveTaxRate:
+                        case TAssetAttributeType.TaxCustomEffective:
                             if (!row.IsCustomEffectiveTaxRatesNull()) { value = row.CustomEffectiveTaxRates; }
                             break;
                     }
@@ -217,28 +217,28 @@ namespace EvdeNor
                     {
                         switch (attribType)
                         {
-                            case TAssetAttributeType.EffectiveTaxRate:
+                            case TAssetAttributeType.TaxEffective:
                                 row.EffectiveTaxRates = value;
                                 break;
-                            case TAssetAttributeType.AssetFederalTaxRate:
+                            case TAssetAttributeType.TaxFederal:
                                 row.FederalTaxRates = value;
                                 break;
-                            case TAssetAttributeType.AssetStateTaxRate:
+                            case TAssetAttributeType.TaxState:
                                 row.StateTaxRates = value;
                                 break;
-                            case TAssetAttributeType.UnrealizedLongTermGains:
+                            case TAssetAttributeType.TaxLongTermGainsWeight:
                                 row.UnrealizedLongTermGains = value;
                                 break;
-                            case TAssetAttributeType.UnrealizedShortTermGains:
+                            case TAssetAttributeType.TaxIncomeWeight:
                                 row.UnrealizedShortTermGains = value;
                                 break;
-                            case TAssetAttributeType.QualifiedDividends:
+                            case TAssetAttributeType.TaxDividendWeight:
                                 row.QualifiedDividends = value;
                                 break;
-                            case TAssetAttributeType.UnrealizedGains:
+                            case TAssetAttributeType.TaxUnrealizedGainsWeight:
                                 row.UnrealizedGains = value;
                                 break;
-                            case TAssetAttributeType.CustomEffectiveTaxRate:
+                            case TAssetAttributeType.TaxCustomEffective:
                                 row.CustomEffectiveTaxRates = value;
                                 break;
                         }

@@ -80,6 +80,26 @@ namespace MathWorks.MATLAB.NET.Utility
             // After-tax figures: r (1 - t) and sigma (1 - t).
             Register("ml_aftertaxreturns", (n, a) => new[] { OutRow(AfterTax(a, "ml_aftertaxreturns")) });
             Register("ml_aftertaxrisk", (n, a) => new[] { OutRow(AfterTax(a, "ml_aftertaxrisk")) });
+            // OrdinaryIncome, FederalRates, StateRates, QualifiedDivs, QualifiedFedRate, CapitalGains,
+            // CGTRate, Weights: the effective tax rate of each asset's return (1 x N), the shares of it
+            // taxed as ordinary income, as qualified dividends and as capital gains each at its rate,
+            // the state rate on all three: o (f + s) + q (qf + s) + g (cg + s); one row per weight,
+            // scaled by it.
+            Register("ml_effectivetaxrate", (n, a) =>
+            {
+                const string f = "ml_effectivetaxrate";
+                double[] ordinary = Vector(a, 0, f), federal = Vector(a, 1, f), state = Vector(a, 2, f), dividends = Vector(a, 3, f), gains = Vector(a, 5, f), weights = Vector(a, 7, f);
+                double dividendRate = Scalar(a, 4, f), gainsRate = Scalar(a, 6, f);
+                CheckLength(federal, ordinary.Length, "FederalRates", f);
+                CheckLength(state, ordinary.Length, "StateRates", f);
+                CheckLength(dividends, ordinary.Length, "QualifiedDivs", f);
+                CheckLength(gains, ordinary.Length, "CapitalGains", f);
+                var rates = new double[weights.Length, ordinary.Length];
+                for (int k = 0; k < weights.Length; k++)
+                    for (int i = 0; i < ordinary.Length; i++)
+                        rates[k, i] = weights[k] * (ordinary[i] * (federal[i] + state[i]) + dividends[i] * (dividendRate + state[i]) + gains[i] * (gainsRate + state[i]));
+                return new[] { Out(rates) };
+            });
             // Real returns: (1 + r) / (1 + inflation of the period) - 1.
             Register("ml_nominaltoreal", (n, a) =>
             {
