@@ -34,52 +34,52 @@ namespace ElbeDex
 		private void RegisterRibbonTabSimulationCallbacks()
 		{
 			// Setup Tab Callbacks
-			m_viewController.RegisterScenarioComponent(TGUIElementID.ComboBox_CalculationType, m_comboBox_CalulationType);
-			m_viewController.RegisterComponent(TGUIElementID.Button_SimuateOptimize, m_button_Simulate);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.CalculationType, m_comboBox_CalulationType);
+			m_viewController.RegisterComponent(TGUIElementID.SimulationRunSimulation, m_button_Simulate);
 
 			// Simulate Tab Callbacks
-			m_viewController.RegisterScenarioComponent(TGUIElementID.ComboBox_SimulationMethod, m_comboBox_SimulationMethod);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.CheckEdit_LockSimulationSeed, m_checkBox_LockSimulationSeed);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.SpinEdit_NumberOfPaths, m_spinEdit_NumberOfPaths);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.SpinEdit_TimeHorizon, m_spinEdit_TimeHorizon);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.SimulationScenarioTypeDropdown, m_comboBox_SimulationMethod);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.SimulationLockSimulation, m_checkBox_LockSimulationSeed);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.SimulationNumberOfPaths, m_spinEdit_NumberOfPaths);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.SimulationZenrifenPenalty, m_spinEdit_TimeHorizon);
 
 			// Several element IDs are mapped to the same control, so single-period and
 			// multi-period updates both drive one shared editor.
-			m_viewController.RegisterScenarioComponent(TGUIElementID.Button_RunSimulationAndOptimization, m_button_Simulate);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.ComboBox_MultiPeriodSimulationMethod, m_comboBox_SimulationMethod);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.CheckEdit_LockSimulationSeedMultiPeriod, m_checkBox_LockSimulationSeed);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.ContainerControl_NumberOfPaths, m_containerControl_NumberOfPaths);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.SpinEdit_NumberOfMultiPeriodPaths, m_spinEdit_NumberOfPaths);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.ContainerControl_PathLength, m_containerControl_SimulationTimeHorizon);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.SpinEdit_PathLength, m_spinEdit_TimeHorizon);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.SpinEdit_BlockSize, m_spinEdit_BlockSize);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.ContainerControl_BlockSizeMultiPeriod, m_containerControl_SimulationBlockSize);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.ContainerControl_BlockSize, m_containerControl_SimulationBlockSize);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.SimulationBlockSizeFrequencyLabel, m_button_Simulate);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.OutputAnalyticsAllocationByAsset, m_comboBox_SimulationMethod);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.SimulationBlockSize, m_checkBox_LockSimulationSeed);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.OutputAnalyticsAssetAllocationAndExpenseRatio, m_containerControl_NumberOfPaths);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.OutputAnalyticsPortfolioReturns, m_spinEdit_NumberOfPaths);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.SimulationBlockSizeGroup, m_containerControl_SimulationTimeHorizon);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.SimulationBlockSizeLabel, m_spinEdit_TimeHorizon);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.SimulationBlockSizeSpinEdit, m_spinEdit_BlockSize);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.SimulationBlockSizeDescription, m_containerControl_SimulationBlockSize);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.SimulationBlockSizeSpinEditLabel, m_containerControl_SimulationBlockSize);
 		}
 
 		private void RegisterRibbonTabReportsCallbacks()
 		{
-			m_viewController.RegisterScenarioComponent(TGUIElementID.CheckEdit_PrintPageNumbers, m_checkBox_PrintPageNumbers);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.ScenarioMarketDescriptionVision, m_checkBox_PrintPageNumbers);
 		}
 
 		private void RegisterQuickSummaryCallbacks()
 		{
 			// Quick Summary Tab Callbacks
-			m_viewController.RegisterComponent(TGUIElementID.Text_TimeSeriesStatus, m_labelCommand_Status);
+			m_viewController.RegisterComponent(TGUIElementID.BarStatus, m_labelCommand_Status);
             // The main summary and the four portfolio IDs all target the one summary grid.
-            m_viewController.RegisterScenarioComponent(TGUIElementID.Grid_QuickSummaryMain, m_grid_QuickSummary);
-            m_viewController.RegisterScenarioComponent(TGUIElementID.Grid_QuickSummaryPortfolio01, m_grid_QuickSummary);
-            m_viewController.RegisterScenarioComponent(TGUIElementID.Grid_QuickSummaryPortfolio02, m_grid_QuickSummary);
-            m_viewController.RegisterScenarioComponent(TGUIElementID.Grid_QuickSummaryPortfolio03, m_grid_QuickSummary);
-            m_viewController.RegisterScenarioComponent(TGUIElementID.Grid_QuickSummaryPortfolio04, m_grid_QuickSummary);
+            m_viewController.RegisterScenarioComponent(TGUIElementID.OutputAnalyticsQuickSummaryStartDate, m_grid_QuickSummary);
+            m_viewController.RegisterScenarioComponent(TGUIElementID.OutputAnalyticsQuickSummaryEndDate, m_grid_QuickSummary);
+            m_viewController.RegisterScenarioComponent(TGUIElementID.OutputAnalyticsQuickSummaryRiskEstimatesMetric, m_grid_QuickSummary);
+            m_viewController.RegisterScenarioComponent(TGUIElementID.OutputAnalyticsQuickSummaryReturnEstimatesMetric, m_grid_QuickSummary);
+            m_viewController.RegisterScenarioComponent(TGUIElementID.OutputAnalyticsQuickSummaryOptimizationType, m_grid_QuickSummary);
 		}
 
 		private void RegisterCaseFileCallbacks()
 		{
 			// The form itself receives both the case file location updates and the main-form
 			// updates.
-			m_viewController.RegisterScenarioComponent(TGUIElementID.Text_CaseFileLocation, this);
-			m_viewController.RegisterScenarioComponent(TGUIElementID.Form_MainForm, this);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.FormTitleDirty, this);
+			m_viewController.RegisterScenarioComponent(TGUIElementID.FormTitle, this);
 		}
 
 		#endregion
@@ -480,7 +480,7 @@ namespace ElbeDex
 
 				m_currentCaseFile = fileName;
 
-				((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.ParameterId_LastSaveLocation, BelteTroTypes.TGUIElementID.Text_CaseFileLocation, m_currentCaseFile, BelteTroTypes.TScenarioID.TSID_BaseScenario);
+				((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.ParameterId_LastSaveLocation, BelteTroTypes.TGUIElementID.FormTitleDirty, m_currentCaseFile, BelteTroTypes.TScenarioID.TSID_BaseScenario);
 			}
 			else if (fileName.ToLower().EndsWith(".wpa"))
 			{
@@ -501,7 +501,7 @@ namespace ElbeDex
 					m_currentCaseFile = fileName.Remove((fileName.Length - 4));
 					m_currentCaseFile += ".wpax";
 
-					((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.ParameterId_LastSaveLocation, BelteTroTypes.TGUIElementID.Text_CaseFileLocation, m_currentCaseFile, BelteTroTypes.TScenarioID.TSID_BaseScenario);
+					((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.ParameterId_LastSaveLocation, BelteTroTypes.TGUIElementID.FormTitleDirty, m_currentCaseFile, BelteTroTypes.TScenarioID.TSID_BaseScenario);
 				}
 			}
 			else

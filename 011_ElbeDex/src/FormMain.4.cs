@@ -46,7 +46,7 @@ namespace ElbeDex
             // The change is forwarded only while Tag is null, so code can set Tag first and then
             // update the box without pushing the value back to the view controller.
             if (c.Tag == null)
-                m_viewController.SetLockSimulationSeed(c.Checked, TGUIElementID.GUIMAIN_FILE_LOCKSIMULATION);
+                m_viewController.SetLockSimulationSeed(c.Checked, TGUIElementID.SimulationLockSimulation);
         }
 
         private void OnCalculationTypeSelectedItemChanged(object sender, EventArgs e)
@@ -59,7 +59,7 @@ namespace ElbeDex
             {
                 m_viewController.SetCalculationType(
                     uicb.Text,
-                    TGUIElementID.GUIMAIN_VIEWPREFS_CALCULATIONTYPE);
+                    TGUIElementID.CalculationType);
             }
         }
 
