@@ -321,7 +321,7 @@ namespace ElbeDex
                             switch (optionType)
                             {
                                 // Factor Analysis Report
-                                case TReportPageOptionsTypes.eFactorComposition:
+                                case TReportPageOptionsTypes.FactorAnalysis:
                                     {
                                         m_tabControl_PageOptions.SelectedTabPage = m_tab_Factors;
                                         break;
