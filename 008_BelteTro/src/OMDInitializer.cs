@@ -372,6 +372,10 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.ReportTitle, derivedStringData.Duplicate());
             m_scenarioVariables.Add(TScenarioParameterID.ReportSubtitle, derivedStringData.Duplicate());
             m_scenarioVariables.Add(TScenarioParameterID.ReportFootnote, derivedStringData.Duplicate());
+            // Whether the report shows real (inflation-adjusted) wealth; the report view reads it as a flag.
+            m_scenarioVariables.Add(TScenarioParameterID.TScenarioParameterID_ReportInflationAdjusted, new BoolData(false));
+            // The portfolio an optimization works on, left out of the portfolio list; none (-1) until one is named.
+            m_scenarioVariables.Add(TScenarioParameterID.OptimizationPortfolio, new IntData(-1));
 
             // Portfolio file name
             m_scenarioVariables.Add(TScenarioParameterID.PortfolioFileName, new StringData("New Case.wpax"));

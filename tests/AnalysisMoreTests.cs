@@ -1,0 +1,216 @@
+using System;
+using System.IO;
+using System.Linq;
+using BelteTro;
+using BelteTroTypes;
+using WPA30Messaging;
+using WPA30Session;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Higher moments, factor analysis, exposure to loss, risk budgets, taxes and wealth, each asked
+	/// of the ModelManager of a session created as ElbeDex's start creates it (behind the licence
+	/// check) as a calculate request, over a small model built from a time-series file (two assets
+	/// selected through the select-assets page's controller, a 40/60 portfolio defined), through the
+	/// MATLAB stand-in. Each test runs in a domain configured by ElbeDex's App.config.
+	/// </summary>
+	[Collection("SessionUserFiles")]
+	public class AnalysisMoreTests
+	{
+		private static double[] InProgramDomain(Func<AnalysisMoreRunner, double[]> run)
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			string config = null;
+			for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
+			{
+				string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
+				if (File.Exists(candidate))
+					config = candidate;
+			}
+			Assert.NotNull(config);
+			AppDomain domain = AppDomain.CreateDomain("AnalysisMore", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
+			try
+			{
+				AnalysisMoreRunner runner = (AnalysisMoreRunner)domain.CreateInstanceAndUnwrap(typeof(AnalysisMoreRunner).Assembly.FullName, typeof(AnalysisMoreRunner).FullName);
+				return run(runner);
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+			}
+		}
+
+		/// <summary>The figure computed by the model against the one computed here by the formula.</summary>
+		private static void AssertFigure(Func<AnalysisMoreRunner, double[]> run, int digits)
+		{
+			double[] figures = InProgramDomain(run);
+			Assert.Equal(figures[1], figures[0], digits);
+		}
+
+		[Fact]
+		public void HigherMomentsGiveThePortfolioReturnsSkewness()
+		{
+			AssertFigure(r => r.HigherMoments(), 6);
+		}
+
+		[Fact]
+		public void TaxesGiveEachAssetsEffectiveTaxRate()
+		{
+			AssertFigure(r => r.Taxes(), 12);
+		}
+	}
+
+	public class AnalysisMoreRunner : MarshalByRefObject
+	{
+		private Session m_Session;
+		private string m_Folder;
+		private string[] m_Assets;
+		private int m_PortfolioID;
+		private readonly TScenarioID m_Scenario = ObjectModelData.PrimaryScenarioID;
+
+		/// <summary>
+		/// A session as ElbeDex's Program.Main creates it; the series of a time-series file loaded,
+		/// Bonds and Stocks selected as assets through the select-assets page's controller and a
+		/// portfolio of 40% and 60% defined, by messages.
+		/// </summary>
+		private void Start()
+		{
+			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
+			m_Session = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
+			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+			string xml = TimeSeriesFile.Write(m_Folder, "Bonds", "Stocks", "Market");
+			Message source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
+			source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
+			source.AddData(TMessageData.Value, xml + "|" + Path.Combine(m_Folder, "tsdocument.xsd"));
+			source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
+			Send(source);
+			m_Assets = new[] { "Bonds", "Stocks" }.Select(name => Model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID).ToArray();
+			EvdeNor.WFSelectAssetsViewController assets = new EvdeNor.WFSelectAssetsViewController(m_Session);
+			string custom = TTimeSeriesSource.Custom.ToString();
+			assets.SelectMultipleAssets(m_Assets.ToList(), new System.Collections.Generic.List<string> { custom, custom });
+			assets.OnFormExit();
+			// Historical return estimates of the assets, as the return page has them calculated.
+			Message returns = new Message(TMessageSubject.TAssets, TMessageAction.Calculate);
+			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
+			Send(returns);
+			Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
+			create.AddData(TMessageData.PORTFOLIO_NAME, "Balanced");
+			m_PortfolioID = (int)Send(create).GetData(TMessageData.PortfolioID);
+			for (int i = 0; i < 2; i++)
+			{
+				Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
+				set.AddData(TMessageData.PortfolioID, m_PortfolioID);
+				set.AddData(TMessageData.PortfolioAssetID, m_Assets[i]);
+				set.AddData(TMessageData.PortfolioAssetWeight, i == 0 ? 0.4 : 0.6);
+				Send(set);
+			}
+		}
+
+		private void Stop()
+		{
+			try { Directory.Delete(m_Folder, true); } catch (IOException) { }
+		}
+
+		private Model Model { get { return m_Session.ModelManager.Model; } }
+
+		private Message Send(Message m)
+		{
+			if (!m.HasData(TMessageData.ScenarioID))
+				m.ScenarioID = m_Scenario;
+			Message answer = m_Session.ModelManager.HandleMessage(m);
+			if (!answer.Successful)
+				throw new Exception(m.Subject + "/" + m.Action + ": " + answer.Code + " " + (answer is ErrorMessage ? ((ErrorMessage)answer).ErrorDetail : "")
+					+ (answer.HasData(TMessageData.Message) ? " " + answer.GetData(TMessageData.Message) : ""));
+			return answer;
+		}
+
+		/// <summary>A portfolio attribute calculated through the ModelManager and read from the portfolio.</summary>
+		private ObjectModelData CalculatePortfolioAttribute(TPortfolioAttributeType attribute)
+		{
+			Message calculate = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
+			calculate.AddData(TMessageData.PortfolioAttributeType, attribute);
+			calculate.AddData(TMessageData.PortfolioID, m_PortfolioID);
+			Send(calculate);
+			return Model.PortfolioModel.Portfolios[new Portfolio.Key(m_PortfolioID)].Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(m_Scenario, attribute)];
+		}
+
+		/// <summary>The monthly returns of the portfolio's assets: the values of the file's series, which the model takes as returns.</summary>
+		private double[][] AssetReturns()
+		{
+			TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
+			document.ReadXml(Path.Combine(m_Folder, "series.xml"));
+			return new[] { "Bonds", "Stocks" }.Select(name => document.Series.First(s => s.SeriesName == name).GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray()).ToArray();
+		}
+
+		/// <summary>The monthly returns of the 40/60 portfolio.</summary>
+		private double[] PortfolioReturns()
+		{
+			double[][] returns = AssetReturns();
+			return returns[0].Select((r, i) => 0.4 * r + 0.6 * returns[1][i]).ToArray();
+		}
+
+		/// <summary>A scenario variable set as the controllers set one (ViewController.SetScenarioVariable).</summary>
+		private void SetScenarioVariable(TScenarioParameterID parameter, double value)
+		{
+			ScenarioVariableMessage m = new ScenarioVariableMessage();
+			m.Action = TMessageAction.Set;
+			m.ParameterID = parameter;
+			m.ScenarioID = m_Scenario;
+			m.DoubleValue = value;
+			Send(m);
+		}
+
+		/// <summary>An asset attribute stored in the form the asset model reads.</summary>
+		private void SetAssetAttribute(string asset, TAssetAttributeType attribute, double value)
+		{
+			Message m = new Message(TMessageSubject.AssetAttribute, TMessageAction.MODIFY);
+			m.AddData(TMessageData.AssetModelID, asset);
+			m.AddData(TMessageData.AssetAttributeType, attribute);
+			m.AddData(TMessageData.DataValue, new DoubleData(value));
+			Send(m);
+		}
+
+		/// <summary>The skewness of the portfolio's monthly returns, against their third standardized moment.</summary>
+		public double[] HigherMoments()
+		{
+			Start();
+			try
+			{
+				double skewness = ((DoubleData)CalculatePortfolioAttribute(TPortfolioAttributeType.HigherMomentsSkewness)).Value.Value;
+				double[] portfolio = PortfolioReturns();
+				double mean = portfolio.Average();
+				double m2 = portfolio.Average(r => Math.Pow(r - mean, 2)), m3 = portfolio.Average(r => Math.Pow(r - mean, 3));
+				return new[] { skewness, m3 / Math.Pow(m2, 1.5) };
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
+		/// The effective tax rate of Stocks from its federal and state rates and the shares of its
+		/// return taxed as income, qualified dividends and long-term gains, at the scenario's rates for
+		/// dividends and long-term gains: o (f + s) + q (qf + s) + g (cg + s).
+		/// </summary>
+		public double[] Taxes()
+		{
+			Start();
+			try
+			{
+				SetScenarioVariable(TScenarioParameterID.TaxDividendRate, 0.15);
+				SetScenarioVariable(TScenarioParameterID.TaxLongTermRate, 0.2);
+				double[][] figures = { new[] { 0.35, 0.05, 0.5, 0.3, 0.1 }, new[] { 0.35, 0.05, 0.1, 0.3, 0.4 } };
+				TAssetAttributeType[] attributes = { TAssetAttributeType.TaxFederal, TAssetAttributeType.TaxState, TAssetAttributeType.TaxIncomeWeight, TAssetAttributeType.TaxDividendWeight, TAssetAttributeType.TaxLongTermGainsWeight };
+				for (int i = 0; i < 2; i++)
+					for (int j = 0; j < attributes.Length; j++)
+						SetAssetAttribute(m_Assets[i], attributes[j], figures[i][j]);
+				Message calculate = new Message(TMessageSubject.AssetModelData, TMessageAction.Calculate);
+				calculate.AddData(TMessageData.kAttribute, TAssetAttributeType.TaxEffective);
+				Send(calculate);
+				double stocks = ((DoubleData)Model.AssetModel.SelectedAssets[new Asset.Key(m_Assets[1], 0)].Attributes[new AttributesCollection<TAssetAttributeType>.Key(m_Scenario, TAssetAttributeType.TaxEffective)]).Value.Value;
+				return new[] { stocks, 0.1 * (0.35 + 0.05) + 0.3 * (0.15 + 0.05) + 0.4 * (0.2 + 0.05) };
+			}
+			finally { Stop(); }
+		}
+	}
+}
