@@ -107,14 +107,14 @@ namespace BelteTroManager
                 Asset a = m_Rules.MManager.Model.AssetModel.SelectedAssets[new Asset.Key(assetID, 0)];
                 if (a != null)
                 {
-                    if (!((AttributesCollection<TAssetAttributeType>)a.Attributes).HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.AssetType_1200)))
+                    if (!((AttributesCollection<TAssetAttributeType>)a.Attributes).HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.AssetType)))
                     {
                         EnumData r = new EnumData();
                         // The enum type is stored with the value so the int can be read back as a
                         // TAssetType.
                         r.Type = typeof(TAssetType);
-                        r.Value = (int)TAssetType.Unknown_800;
-                        a.Attributes[new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.AssetType_1200)] = r;
+                        r.Value = (int)TAssetType.Asset;
+                        a.Attributes[new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.AssetType)] = r;
                     }
                 }
             }

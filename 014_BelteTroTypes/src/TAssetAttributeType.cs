@@ -268,7 +268,6 @@ namespace BelteTroTypes
         OtherTax = 1457,
         EstBetaValue_1213 = 1459,
         EstConfidence_1212 = 1460,
-        AssetType_1200 = 1461,
         TransactionCost_1216 = 1462,
         InvestmentExpense = 1463,
         InvestmentExpenseType = 1464,

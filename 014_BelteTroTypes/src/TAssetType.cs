@@ -16,7 +16,6 @@ namespace BelteTroTypes
         Index = 804,
         ModelPortfolio = 805,
         MutualFund = 806,
-        cash_shell = 807,
-        Unknown_800 = 808
+        cash_shell = 807
     }
 }

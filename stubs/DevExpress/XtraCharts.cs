@@ -58,7 +58,7 @@ namespace DevExpress.XtraCharts
     {
         public string Text { get; set; } = "";
         public bool Visible { get; set; } = true;
-        public Font Font { get; set; }
+        public Font Font { get; set; } = new Font(FontFamily.GenericSansSerif, 12f);
         public Color TextColor { get; set; }
         public bool Antialiasing { get; set; } = true;
         public StringAlignment Alignment { get; set; } = StringAlignment.Center;
@@ -240,7 +240,7 @@ namespace DevExpress.XtraCharts
     }
 
     // ---- series views and labels ----
-    public abstract class SeriesViewBase : System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } public Color Color { get; set; } = Color.Empty; }
+    public abstract class SeriesViewBase : System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } public Color Color { get; set; } = Color.Empty; internal SeriesViewBase CloneView() => (SeriesViewBase)MemberwiseClone(); }
     public abstract class SeriesViewColorEachSupportBase : SeriesViewBase { public bool ColorEach { get; set; } }
     public abstract class XYDiagramSeriesViewBase : SeriesViewColorEachSupportBase
     {
@@ -381,7 +381,7 @@ namespace DevExpress.XtraCharts
         public PointOptions LegendPointOptions { get; set; } = new PointOptions();
         public bool SynchronizePointOptions { get; set; } = true;
         public string ArgumentDataMember { get; set; } = "";
-        public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
+        public ValueDataMemberCollection ValueDataMembers { get; internal set; } = new ValueDataMemberCollection();
         public string ValueDataMembersSerializable { get => string.Join(";", ValueDataMembers); set { ValueDataMembers.Clear(); ValueDataMembers.AddRange((value ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)); } }
         public DataFilterCollection DataFilters { get; } = new DataFilterCollection();
         public ConjunctionTypes DataFiltersConjunctionMode { get; set; }
@@ -405,6 +405,10 @@ namespace DevExpress.XtraCharts
         public object Clone()
         {
             var s = (Series)MemberwiseClone();
+            // A clone binds its own value members and keeps its own view settings.
+            s.ValueDataMembers = new ValueDataMemberCollection();
+            s.ValueDataMembers.AddRange(ValueDataMembers.ToArray());
+            s.View = View?.CloneView();
             s.Points = new SeriesPointCollection();
             foreach (var p in Points) s.Points.Add(p);
             return s;
@@ -620,7 +624,7 @@ namespace DevExpress.XtraCharts
             return p != null && p.Count > 0 ? p.Select(e => e.Color).ToArray() : s_defaultColors;
         }
 
-        public void ExportToImage(string fileName, ImageFormat format) { using (var b = Render()) b.Save(fileName, format); }
+        public void ExportToImage(string fileName, ImageFormat format) { using (var b = Render()) b.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), format); }
         public void ExportToImage(Stream stream, ImageFormat format) { using (var b = Render()) b.Save(stream, format); }
         Bitmap Render()
         {

@@ -569,7 +569,7 @@ namespace Nevron.Chart.WinForm.Export
 			using (Bitmap bmp = m_control.RenderToBitmap(size.Width, size.Height))
 			{
 				bmp.SetResolution(resolution.DpiX, resolution.DpiY);
-				bmp.Save(fileName, format.ImageFormat);
+				bmp.Save(fileName.Replace('\\', Path.DirectorySeparatorChar), format.ImageFormat);
 			}
 		}
 
