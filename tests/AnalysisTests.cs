@@ -49,6 +49,15 @@ namespace Tests
 			Assert.Equal(figures[1], figures[0], 10);
 			Assert.Equal(figures[3], figures[2], 10);
 		}
+
+		[Fact]
+		public void RisksCorrelationsOfTheAssetsAndThePortfolioRiskAreComputedFromTheSeries()
+		{
+			double[] figures = InProgramDomain(r => r.RiskEstimation());
+			Assert.Equal(figures[1], figures[0], 10);
+			Assert.Equal(figures[3], figures[2], 10);
+			Assert.Equal(figures[5], figures[4], 10);
+		}
 	}
 
 	public class AnalysisRunner : MarshalByRefObject
@@ -138,12 +147,59 @@ namespace Tests
 				double bonds = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Bonds"), 0)].ReturnEstimates[key].Value.Value;
 				double stocks = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Stocks"), 0)].ReturnEstimates[key].Value.Value;
 				Message portfolio = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
-				portfolio.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.Return);
+				portfolio.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.PortfolioReturn);
 				portfolio.AddData(TMessageData.PortfolioID, m_PortfolioID);
 				portfolio.AddData(TMessageData.ExecutionFrequency, TFrequency.Monthly);
 				Send(portfolio);
-				double portfolioReturn = ((DoubleData)Model.PortfolioModel.Portfolios[new Portfolio.Key(m_PortfolioID)].Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.Return)]).Value.Value;
+				double portfolioReturn = ((DoubleData)Model.PortfolioModel.Portfolios[new Portfolio.Key(m_PortfolioID)].Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.PortfolioReturn)]).Value.Value;
 				return new[] { bonds, Math.Pow(1 + MonthlyReturns("Bonds").Average(), 12) - 1, portfolioReturn, 0.4 * bonds + 0.6 * stocks };
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
+		/// The periodic mean and covariance of two columns of monthly returns compounded over a year,
+		/// the periods independent: 1 + mu_a = (1 + mu)^12, cov_a = (cov + (1 + mu_i)(1 + mu_j))^12 - ((1 + mu_i)(1 + mu_j))^12.
+		/// </summary>
+		private static double AnnualCovariance(double[] x, double[] y)
+		{
+			double mx = x.Average(), my = y.Average();
+			double cov = x.Zip(y, (a, b) => (a - mx) * (b - my)).Sum() / (x.Length - 1);
+			return Math.Pow(cov + (1 + mx) * (1 + my), 12) - Math.Pow((1 + mx) * (1 + my), 12);
+		}
+
+		/// <summary>
+		/// Historical risks and correlations of the assets calculated, then the portfolio's risk: the
+		/// Bonds risk and the correlation against the annual covariances of the series, the
+		/// portfolio's risk against the weights, risks and correlation the model holds.
+		/// </summary>
+		public double[] RiskEstimation()
+		{
+			Start();
+			try
+			{
+				Message calculate = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
+				calculate.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
+				Send(calculate);
+				AssetRiskEstimates.Key key = new AssetRiskEstimates.Key(ObjectModelData.PrimaryScenarioID, TFrequency.Monthly, TAssetRiskEstimates.Historical);
+				double bonds = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Bonds"), 0)].RiskEstimates[key].Value.Value;
+				double stocks = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Stocks"), 0)].RiskEstimates[key].Value.Value;
+				Message get = new Message(TMessageSubject.AssetCorrelations, TMessageAction.Get);
+				get.AddData(TMessageData.AssetCurve, TAssetRiskEstimates.Historical);
+				double[,] correlations = (double[,])((MatrixData)Send(get).GetData(TMessageData.DataValue)).Value;
+				Message portfolio = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
+				portfolio.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.PortfolioRisk);
+				portfolio.AddData(TMessageData.PortfolioID, m_PortfolioID);
+				portfolio.AddData(TMessageData.ExecutionFrequency, TFrequency.Monthly);
+				Send(portfolio);
+				double portfolioRisk = ((DoubleData)Model.PortfolioModel.Portfolios[new Portfolio.Key(m_PortfolioID)].Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.PortfolioRisk)]).Value.Value;
+				double[] b = MonthlyReturns("Bonds"), s = MonthlyReturns("Stocks");
+				return new[]
+				{
+					bonds, Math.Sqrt(AnnualCovariance(b, b)),
+					correlations[0, 1], AnnualCovariance(b, s) / Math.Sqrt(AnnualCovariance(b, b) * AnnualCovariance(s, s)),
+					portfolioRisk, Math.Sqrt(0.16 * bonds * bonds + 0.36 * stocks * stocks + 2 * 0.24 * bonds * stocks * correlations[0, 1]),
+				};
 			}
 			finally { Stop(); }
 		}

@@ -187,7 +187,7 @@ namespace Tests
 			model.AssetModel.SelectedAssets[new Asset.Key("Stocks", 0)].ReturnEstimates[historical] = new DoubleData(0.09);
 
 			Message calculate = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
-			calculate.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.Return);
+			calculate.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.PortfolioReturn);
 			calculate.AddData(TMessageData.PortfolioID, portfolioID);
 			calculate.AddData(TMessageData.ExecutionFrequency, TFrequency.Monthly);
 			calculate.ScenarioID = scenario;
@@ -195,7 +195,7 @@ namespace Tests
 			if (!answer.Successful)
 				throw new Exception("Calculate: " + answer.Code + " " + (answer is ErrorMessage ? ((ErrorMessage)answer).ErrorDetail : ""));
 			Portfolio portfolio = model.PortfolioModel.Portfolios[new Portfolio.Key(portfolioID)];
-			return ((DoubleData)portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenario, TPortfolioAttributeType.Return)]).Value.Value;
+			return ((DoubleData)portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenario, TPortfolioAttributeType.PortfolioReturn)]).Value.Value;
 		}
 
 		/// <summary>
@@ -235,7 +235,7 @@ namespace Tests
 		{
 			Session session = CreateSessionAsTheProgramDoes();
 			Message calculate = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
-			calculate.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.Return);
+			calculate.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.PortfolioReturn);
 			ErrorMessage answer = (ErrorMessage)session.ModelManager.HandleMessage(calculate);
 			return answer.Code + " " + answer.ErrorCode;
 		}

@@ -168,7 +168,6 @@ namespace WPA30Messaging
         PortfolioAttributeType = 553,
         MESSAGE_STRING = 554,
         AttributeType = 555,
-        PortfolioAttribute = 556,
         ExecutionFrequency = 557,
         PortfolioTrackRecordLongKey = 558,
         PortfolioTrackRecordSource = 559,

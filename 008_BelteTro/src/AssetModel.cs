@@ -373,7 +373,7 @@ namespace BelteTro
                 else
                 {
                     EnumData data;
-                    returnMessage = this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.RiskEstimate, out data);
+                    returnMessage = this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ActiveRiskEstimationType, out data);
                     type = (TAssetRiskEstimates)(int)(data.Value);
                 }
 

@@ -220,6 +220,10 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.RebalancedPortfolioReturnsAdjustedDates, new StringData(String.Empty));
             m_scenarioVariables.Add(TScenarioParameterID.RebalancedPortfolioReturnsAdjusted, new StringData(String.Empty));
             m_scenarioVariables.Add(TScenarioParameterID.CorrelationProcedure, new StringData(String.Empty));
+            // Historical risk estimation: plain, MLE or low-frequency estimates, and the low frequency
+            m_scenarioVariables.Add(TScenarioParameterID.RiskViewsUseHistoricalMLE, new EnumData(typeof(THistoricalEstimationType), THistoricalEstimationType.Arithmetic));
+            m_scenarioVariables.Add(TScenarioParameterID.RiskModelInversionDevelopmentLag, new EnumData(typeof(TFrequency), TFrequency.Quarterly));
+            m_scenarioVariables.Add(TScenarioParameterID.ActiveRiskEstimationType, new EnumData(typeof(TAssetRiskEstimates), TAssetRiskEstimates.Historical));
 
             m_scenarioVariables.Add(TScenarioParameterID.NumberOfSimulations, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.RiskMonitoringPeriodRealizedCGsAccountingMethod, new IntData());             

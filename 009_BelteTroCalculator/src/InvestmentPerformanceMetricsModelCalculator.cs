@@ -76,7 +76,7 @@ namespace BelteTroCalculator
             if (((m.Action == TMessageAction.Calculate) || (m.Action == TMessageAction.CalculateOld))
                 && (m.Subject == TMessageSubject.Portfolio))
             {
-                switch ((TPortfolioAttributeType)m.GetData(TMessageData.PortfolioAttribute))
+                switch ((TPortfolioAttributeType)m.GetData(TMessageData.PortfolioAttributeType))
                 {
                     // Type and Path are recognised but not handled, so the result stays
                     // NotHandledMessage.

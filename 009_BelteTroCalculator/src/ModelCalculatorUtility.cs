@@ -1251,10 +1251,10 @@ namespace BelteTroCalculator
             parameters.RiskType = riskEstimateType;
             parameters.AddData(TMessageData.ExecutionFrequency, freq);
 
-            message = m_Model.ModelManagerMessageHandler(parameters);
-            if (message.Successful)
+            Message response = m_Model.ModelManagerMessageHandler(parameters);
+            if (response.Successful)
             {
-                correlations = (MatrixData)message.GetData(TMessageData.ModelData);
+                correlations = (MatrixData)response.GetData(TMessageData.ModelData);
             }
             else
             {

@@ -582,7 +582,7 @@ namespace BelteTroCalculator
                             p.PortfolioAssets[new Asset.Key(fundBlockModels[j].AssetModelID)].Weight.Modify(xcalc[i, j]);
                         }
 
-                        p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sc, TPortfolioAttributeType.Return)]
+                        p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sc, TPortfolioAttributeType.PortfolioReturn)]
                             = new DoubleData(fcalc[i, 0]);
 
                         EnumData optFlag = new EnumData
@@ -745,9 +745,9 @@ namespace BelteTroCalculator
                         X.PortfolioAssets[new Asset.Key(fundBlockModels[i].AssetModelID)].Weight.Modify(weightsXCalc[0, i]);
                     }
 
-                    A.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sc, TPortfolioAttributeType.Return)]
+                    A.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sc, TPortfolioAttributeType.PortfolioReturn)]
                         = new DoubleData(retACalc);
-                    X.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sc, TPortfolioAttributeType.Return)]
+                    X.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sc, TPortfolioAttributeType.PortfolioReturn)]
                         = new DoubleData(retXCalc);
 
                     A.ResumeUpdating();

@@ -1162,7 +1162,7 @@ namespace BelteTroCalculator
                     TPortfolioAttributeType portfolioAttributeType = (TPortfolioAttributeType)m.GetData(TMessageData.PortfolioAttributeType);
                     switch (portfolioAttributeType)
                     {
-                        case TPortfolioAttributeType.Return:
+                        case TPortfolioAttributeType.PortfolioReturn:
                             ret = this.MessageCalculatePortfolioReturn(m);
                             break;
 
@@ -1249,7 +1249,7 @@ namespace BelteTroCalculator
             List<Message> messages = new List<Message>();
 
             // get scenario data
-            AttributesCollection<TPortfolioAttributeType>.Key portReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.Return);
+            AttributesCollection<TPortfolioAttributeType>.Key portReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioReturn);
             DoubleData portfolioReturn = new DoubleData();
 
             ObjectModelData[] scenarios;
@@ -1525,7 +1525,7 @@ namespace BelteTroCalculator
                         portfolioRisk = (DoubleData)portfolioOfInt.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeRiskCB)];
                         break;
                     default:
-                        portfolioReturn = (DoubleData)portfolioOfInt.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.Return)];
+                        portfolioReturn = (DoubleData)portfolioOfInt.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioReturn)];
                         portfolioRisk = (DoubleData)portfolioOfInt.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.risk)];
                         break;
                 }

@@ -418,7 +418,7 @@ namespace BelteTroCalculator
 				riskData[i] = new DoubleData();
 			}
 
-			returnMessageList.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.DesiredObservationFrequency,
+			returnMessageList.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.RiskViewsUseHistoricalMLE,
 				out EnumData observationFreq));
 			
 			int observationFreqValue = observationFreq.Value.Value;
@@ -427,7 +427,7 @@ namespace BelteTroCalculator
 			// low-frequency calculator with the inversion lag.
 			bool maximumLikelihood = observationFreqValue==1;
 			returnMessageList.Add(m_Model.ScenarioModel.ScenarioLookup(sID,
-				maximumLikelihood ? TScenarioParameterID.RiskModelMaxLikelihoodSeries : TScenarioParameterID.RiskModelSelectedSeries,
+				maximumLikelihood ? TScenarioParameterID.ReturnDataAdjustedUseMLE : TScenarioParameterID.ReturnDataAdjusted,
 				out MatrixData selectedSeries));
 			// The lag is looked up for every frequency setting, so a failed lookup fails the
 			// calculation even when the lag is not used.
@@ -608,7 +608,7 @@ namespace BelteTroCalculator
 
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {
 				TScenarioParameterID.RiskModelExponentialDecayFactor,
-				TScenarioParameterID.RiskModelSelectedSeries }, out ObjectModelData[] modelData)
+				TScenarioParameterID.ReturnDataAdjusted }, out ObjectModelData[] modelData)
 			);
 			DoubleData decayFactor = (DoubleData)modelData[0];
 			MatrixData selectedSeries = (MatrixData)modelData[1];
@@ -767,7 +767,7 @@ namespace BelteTroCalculator
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {
 				TScenarioParameterID.RiskModelQuietTurbulentBlend,
 				TScenarioParameterID.RiskModelOutlier,
-				TScenarioParameterID.RiskModelSelectedSeries }, out ObjectModelData[] modelData)
+				TScenarioParameterID.ReturnDataAdjusted }, out ObjectModelData[] modelData)
 			);
 			DoubleData blendAlpha = (DoubleData)modelData[0];
 			DoubleData outlier = (DoubleData)modelData[1];
@@ -1023,7 +1023,7 @@ namespace BelteTroCalculator
 				TScenarioParameterID.RiskModelThresholdOperator,
 				TScenarioParameterID.RiskModelThresholdValueType,
 				TScenarioParameterID.RiskModelThresholdValue,
-				TScenarioParameterID.RiskModelSelectedSeries }, out ObjectModelData[] modelData)
+				TScenarioParameterID.ReturnDataAdjusted }, out ObjectModelData[] modelData)
 			);
 			StringData assetMnemonic = (StringData)modelData[0];
 			EnumData operatorType = (EnumData)modelData[1]; 
@@ -1275,7 +1275,7 @@ namespace BelteTroCalculator
 
 			if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.UPDATE)
 			{
-				if (m.Subject == TMessageSubject.PortfolioAttribute)
+				if (m.Subject == TMessageSubject.Portfolio)
 				{
 					// Some portfolio parameters depend on the frequency, so one is always added; a
 					// failed lookup adds 'unknown' instead of leaving it out.
@@ -1296,15 +1296,15 @@ namespace BelteTroCalculator
 					}
 
 					// Route Portfolio Attribute Calculate/Update messages to proper calculation method
-					switch ((TPortfolioAttributeType)m.GetData(TMessageData.PortfolioAttribute))
+					switch ((TPortfolioAttributeType)m.GetData(TMessageData.PortfolioAttributeType))
 					{
-						case TPortfolioAttributeType.STANDARD_DEVIATION:
+						case TPortfolioAttributeType.PortfolioRisk:
 							returnMessage = MessageCalculatePortfolioRisk(m);
 							break;
-						case TPortfolioAttributeType.trackingErrorOne:
+						case TPortfolioAttributeType.PortfolioTrackingErrorOne:
 							returnMessage = MessageCalculatePortfolioTrackingError(m, true);
 							break;
-						case TPortfolioAttributeType.trackingErrorTwo:
+						case TPortfolioAttributeType.PortfolioTrackingErrorTwo:
 							returnMessage = MessageCalculatePortfolioTrackingError(m, false);
 							break;
 						case TPortfolioAttributeType.historicalStandardDeviationWithRebalancing:
@@ -1360,12 +1360,12 @@ namespace BelteTroCalculator
 			List<Message> returnMessageList = new List<Message>();
 
 			AttributesCollection<TPortfolioAttributeType>.Key key =
-				new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.STANDARD_DEVIATION);
+				new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioRisk);
 			DoubleData portfolioRiskData = new DoubleData();
 
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {
 				TScenarioParameterID.ActiveFrequency,
-				TScenarioParameterID.RiskModelPrimaryRiskEstimationMethod }, out ObjectModelData[] modelData));
+				TScenarioParameterID.ActiveRiskEstimationType }, out ObjectModelData[] modelData));
 			EnumData freq = (EnumData)modelData[0];
 			EnumData meth = (EnumData)modelData[1];
 			l.Add(freq);
@@ -1593,17 +1593,17 @@ namespace BelteTroCalculator
 			AttributesCollection<TPortfolioAttributeType>.Key key;
 			if (isTrackingErrorOne)
 			{
-				key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.trackingErrorOne);
+				key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioTrackingErrorOne);
 			}
 			else
 			{
-				key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.trackingErrorTwo);
+				key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioTrackingErrorTwo);
 			}
 			DoubleData trackingErrorData = new DoubleData();
 
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {
 				TScenarioParameterID.ActiveFrequency,
-				TScenarioParameterID.RiskModelPrimaryRiskEstimationMethod }, out ObjectModelData[] modelData));
+				TScenarioParameterID.ActiveRiskEstimationType }, out ObjectModelData[] modelData));
 			EnumData freq = (EnumData)modelData[0];
 			EnumData meth = (EnumData)modelData[1];
 			l.Add(freq);

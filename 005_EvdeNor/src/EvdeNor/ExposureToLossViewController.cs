@@ -43,7 +43,7 @@ namespace EvdeNor
             {
                 TPortfolioAttributeType.ARITHMETIC_MEAN,
                 TPortfolioAttributeType.GEOMETRIC_MEAN,
-                TPortfolioAttributeType.STANDARD_DEVIATION,
+                TPortfolioAttributeType.PortfolioRisk,
                 TPortfolioAttributeType.DOWNWARD_DEVIATION,
                 TPortfolioAttributeType.RETURN_SKEWNESS,
                 TPortfolioAttributeType.RANGE_OF_LIKELY_EXPERIENCE,

@@ -442,7 +442,7 @@ using Message = WPA30Messaging.Message;
             {
                 _log.DebugFormat("Entering: RiskViewController.SetActiveRiskType(this = {{{0}}}, {{{1}}}, {{{2}}})", this, riskType, id);
             }
-            SetScenarioVariable(TScenarioParameterID.RiskViewsActiveRiskType, id, typeof(TAssetRiskEstimates), (int)riskType, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.ActiveRiskEstimationType, id, typeof(TAssetRiskEstimates), (int)riskType, TScenarioID.RiskViewRetrospective);
         }
 
         // copies the correlations 2D table from source to dest
@@ -559,7 +559,7 @@ using Message = WPA30Messaging.Message;
                 {
                     defaultRiskType = TAssetRiskEstimates.HistoricAfterTax;
                 }
-                SetScenarioVariable(TScenarioParameterID.RiskViewsActiveRiskType, TGUIElementID.eCorrelationViewsRetrospectiveGrid, typeof(TAssetRiskEstimates), (int)defaultRiskType, TScenarioID.RiskViewRetrospective);
+                SetScenarioVariable(TScenarioParameterID.ActiveRiskEstimationType, TGUIElementID.eCorrelationViewsRetrospectiveGrid, typeof(TAssetRiskEstimates), (int)defaultRiskType, TScenarioID.RiskViewRetrospective);
             }
         }
 

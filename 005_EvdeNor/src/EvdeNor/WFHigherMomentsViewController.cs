@@ -301,9 +301,9 @@ namespace EvdeNor
                     {
                         WFFormattingHelper.FormatGridColumn(gridView.Columns[TPortfolioAttributeType.ARITHMETIC_MEAN.ToString()], m_Session.Preferences, TDisplayMode.kMean, true, false);
                     }
-                    if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.STANDARD_DEVIATION))
+                    if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.PortfolioRisk))
                     {
-                        WFFormattingHelper.FormatGridColumn(gridView.Columns[TPortfolioAttributeType.STANDARD_DEVIATION.ToString()], m_Session.Preferences, TDisplayMode.kMean, true, false);
+                        WFFormattingHelper.FormatGridColumn(gridView.Columns[TPortfolioAttributeType.PortfolioRisk.ToString()], m_Session.Preferences, TDisplayMode.kMean, true, false);
                     }
                     if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.kMean))
                     {
