@@ -7,6 +7,7 @@ using System.Xml;
 using BelteTroTypes;
 using WPA30Messaging;
 using WPA30ReportInterpreter;
+using SoldaNor;
 using WPA30Session;
 using Xunit;
 
@@ -23,6 +24,11 @@ namespace Tests
 	{
 		private static ReportPageResult RunAllocationsPage()
 		{
+			return InProgramDomain(r => r.RunAllocationsPage());
+		}
+
+		private static T InProgramDomain<T>(Func<ReportInterpreterRunner, T> run)
+		{
 			string config = null;
 			for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null && config == null; d = d.Parent)
 			{
@@ -35,7 +41,7 @@ namespace Tests
 			try
 			{
 				ReportInterpreterRunner runner = (ReportInterpreterRunner)domain.CreateInstanceAndUnwrap(typeof(ReportInterpreterRunner).Assembly.FullName, typeof(ReportInterpreterRunner).FullName);
-				return runner.RunAllocationsPage();
+				return run(runner);
 			}
 			finally
 			{
@@ -56,6 +62,14 @@ namespace Tests
 			// The pie of the one featured portfolio: its asset slices drawn in the first two colours of the page's Colors.css.
 			Assert.True(result.FirstColourPixels > 1000 && result.SecondColourPixels > 1000);
 			Assert.InRange(result.FirstColourPixels / (double)(result.FirstColourPixels + result.SecondColourPixels), 0.37, 0.43);
+		}
+
+		[Fact]
+		public void PagesThatCannotBeInterpretedStopTheReportNamingThePage()
+		{
+			string[] errors = InProgramDomain(r => r.RunFaultyPages());
+			// What the report configuration shows: the WPAException's message, and the file name of an XmlException's SourceUri.
+			Assert.Equal(new[] { "An error occurred on page \"Unknown.xml\". The value 'NoSuchTable' is not recognized.", "Broken.xml" }, errors);
 		}
 	}
 
@@ -80,6 +94,40 @@ namespace Tests
 				view.HandleCallback(answer);
 		}
 
+		/// <summary>The session as the program creates it, reading report pages from the templates folder and writing results below it.</summary>
+		private static Session CreateSession(string templates)
+		{
+			Session session = Session.CreateSession(Session.TSessionType.TDesktopSession, Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]));
+			session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.CustomReportTemplateLocation, templates + Path.DirectorySeparatorChar);
+			session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.ReportResultsLocation, Path.Combine(templates, "Results") + Path.DirectorySeparatorChar);
+			// The chart layouts ship in the program folder (a stored preference may name another one).
+			session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);
+			return session;
+		}
+
+		/// <summary>A page naming a table type that does not exist, and a page that is not well-formed XML, each run as a report.</summary>
+		public string[] RunFaultyPages()
+		{
+			string templates = Path.Combine(Path.GetTempPath(), "ReportInterpreterTests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(templates);
+			try
+			{
+				File.WriteAllText(Path.Combine(templates, "Unknown.xml"), "<page><div type=\"Table\" element=\"NoSuchTable\" /></page>");
+				File.WriteAllText(Path.Combine(templates, "Broken.xml"), "<page><div type=\"Table\" element=\"PortfolioAllocations\"></page>");
+				ReportInterpreter interpreter = new ReportInterpreter(CreateSession(templates));
+				List<string> errors = new List<string>();
+				try { interpreter.RunReport(new List<string> { "Unknown.xml" }, new List<int> { 7 }, new Dictionary<int, string> { { 7, "Balanced" } }, 0, new Dictionary<string, string>(), false); }
+				catch (WPAException e) { errors.Add(e.Message); }
+				try { interpreter.RunReport(new List<string> { "Broken.xml" }, new List<int> { 7 }, new Dictionary<int, string> { { 7, "Balanced" } }, 0, new Dictionary<string, string>(), false); }
+				catch (XmlException e) { errors.Add(Path.GetFileName(e.SourceUri)); }
+				return errors.ToArray();
+			}
+			finally
+			{
+				Directory.Delete(templates, true);
+			}
+		}
+
 		/// <summary>
 		/// A page with an allocations table and an allocations pie chart, run for a portfolio of Bonds
 		/// 40% and Stocks 60%; returns the written page's table rows (cell texts
@@ -99,11 +147,7 @@ namespace Tests
 					"<div type=\"Chart\" element=\"PortfolioAllocations\" chartWidth=\"400\" chartHeight=\"300\" showLegend=\"false\" />" +
 					"</page>");
 
-				Session session = Session.CreateSession(Session.TSessionType.TDesktopSession, Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]));
-				session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.CustomReportTemplateLocation, templates + Path.DirectorySeparatorChar);
-				session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.ReportResultsLocation, results + Path.DirectorySeparatorChar);
-				// The chart layouts ship in the program folder (a stored preference may name another one).
-				session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);
+				Session session = CreateSession(templates);
 
 				const int portfolioID = 7;
 				ReportInterpreter interpreter = new ReportInterpreter(session);
