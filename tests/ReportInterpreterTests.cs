@@ -99,6 +99,7 @@ namespace Tests
 		{
 			Session session = Session.CreateSession(Session.TSessionType.TDesktopSession, Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]));
 			session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.CustomReportTemplateLocation, templates + Path.DirectorySeparatorChar);
+			session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.UseReportDefaults, true);
 			session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.ReportResultsLocation, Path.Combine(templates, "Results") + Path.DirectorySeparatorChar);
 			// The chart layouts ship in the program folder (a stored preference may name another one).
 			session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);

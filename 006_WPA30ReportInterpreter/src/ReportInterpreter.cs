@@ -4,7 +4,6 @@ using System.IO;
 using System.Xml;
 using System.Xml.XPath;
 using WPA30Session;
-using static WPA30Session.UserPreferences;
 
 namespace WPA30ReportInterpreter
 {
@@ -41,11 +40,9 @@ namespace WPA30ReportInterpreter
         public void RunReport(List<string> reportPageNames, List<int> portfolioIDs, Dictionary<int, string> portfolioLabels, int ipsPortfolioID,
             Dictionary<string, string> assets, bool secondClient)
         {
-            string outputPath = (string)m_ViewController.Session.Preferences.GetSystemPreference(TSystemPreferences.ReportResultsLocation);
-            Directory.CreateDirectory(outputPath);
-            m_ViewController.OutputFilePath = outputPath;
-
             m_ViewController.StartNewReport(portfolioIDs, portfolioLabels, ipsPortfolioID, assets, secondClient);
+            string outputPath = m_ViewController.OutputFilePath;
+            Directory.CreateDirectory(outputPath);
             foreach (string pageName in reportPageNames)
             {
                 // A page in the custom templates folder takes the place of the Zenrifen page of the same name.

@@ -593,8 +593,8 @@ namespace WPA30ReportInterpreter
         }
 
         /// <summary>
-        /// Stores the report-wide inputs that later callbacks read, and clears any sub-report
-        /// callback dictionaries left from a previous report.
+        /// Stores the report-wide inputs that later callbacks read, and the folder the report is
+        /// written to, and clears any sub-report callback dictionaries left from a previous report.
         /// </summary>
         public void StartNewReport(List<Int32> includedPortfolios, Dictionary<Int32, String> allPortfolios, Int32 IPSportfolioID, Dictionary<String, String> assets,
             Boolean secondClient)
@@ -604,6 +604,7 @@ namespace WPA30ReportInterpreter
             m_IPSPortfolioID = IPSportfolioID;
             m_Assets = assets;
             m_SecondClient = secondClient;
+            m_OutputFilePath = GetReportLocation();
             Message response;
             Message request = new Message {
                                         Subject = WPA30Messaging.TMessageSubject.TMessageSubject_ScenarioPortfolio,
