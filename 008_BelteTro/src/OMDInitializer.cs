@@ -232,6 +232,13 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.SDPCurrency, new IntData()); // Currency preference
             m_scenarioVariables.Add(TScenarioParameterID.SDPNumberFormat, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossAnalysisType, new EnumData(typeof(TExposureToLossAnalysisType), TExposureToLossAnalysisType.BasicAnalysis));
+            // Exposure to loss: the horizon in years, the VaR confidence level, the loss thresholds (absolute, relative)
+            m_scenarioVariables.Add(TScenarioParameterID.TimeHorizon, new DoubleData(1d));
+            m_scenarioVariables.Add(TScenarioParameterID.VALUE_AT_RISK, new DoubleData(0.95d));
+            m_scenarioVariables.Add(TScenarioParameterID.ABSOLUTE_THRESHOLD, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.RELATIVE_THRESHOLD, new DoubleData(0d));
+            // Risk budgets: the probability of the value at risk they are measured at
+            m_scenarioVariables.Add(TScenarioParameterID.ProbabilityThreshold, new DoubleData(0.95d));
             m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossAnswerToLossProbabilityQuestion, new DoubleData(0.05d));
             m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossAnswerToVaRDollarQuestion, new DoubleData(0.05d));
             m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossLifetimeOfPortfolio, new DoubleData(0.05d));

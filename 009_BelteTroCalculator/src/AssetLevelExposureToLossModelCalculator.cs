@@ -141,7 +141,7 @@ namespace BelteTroCalculator
                 // Each step runs only if the previous one succeeded, and the last failure message
                 // is the one returned.
                 if (rMessage.Successful == true)
-                    rMessage = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.RiskBudgetCalculationMethod, out calcType);
+                    rMessage = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.CalculationType, out calcType);
                 if (rMessage.Successful == true)
                 {
                     // Any method other than Analytical is treated as simulation.
@@ -186,12 +186,12 @@ namespace BelteTroCalculator
             // Step 4. Retrieve additional info from scenario
             ObjectModelData[] scenarioInputs;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] {
-                        TScenarioParameterID.ConfidenceLevel,
-                        TScenarioParameterID.HoldingPeriod,
-                        TScenarioParameterID.BinomialConfidenceLevel,
-                        TScenarioParameterID.ReturnCalculationMethod,
-                        TScenarioParameterID.UseMeanReturns,
-                        TScenarioParameterID.UseVaRRiskEstimates
+                        TScenarioParameterID.PortfolioValue,
+                        TScenarioParameterID.TimeHorizon,
+                        TScenarioParameterID.ProbabilityThreshold,
+                        TScenarioParameterID.ActiveFrequency,
+                        TScenarioParameterID.ActiveReturnEstimationType,
+                        TScenarioParameterID.ActiveRiskEstimationType
                     }, out scenarioInputs));
             DoubleData confLevel = (DoubleData)scenarioInputs[0];
             DoubleData holdPer = (DoubleData)scenarioInputs[1];
@@ -315,10 +315,10 @@ namespace BelteTroCalculator
             // Step 4. Retrieve additional info from scenario
             ObjectModelData[] scenarioInputs;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] {
-                        TScenarioParameterID.ReturnCalculationMethod,
+                        TScenarioParameterID.ActiveFrequency,
                         TScenarioParameterID.RiskBudgetSimulationNumberOfCategoricalVariables,
-                        TScenarioParameterID.ConfidenceLevel,
-                        TScenarioParameterID.BinomialConfidenceLevel,
+                        TScenarioParameterID.PortfolioValue,
+                        TScenarioParameterID.ProbabilityThreshold,
                         TScenarioParameterID.RiskBudgetSimulationCategoricalVariableName
                     }, out scenarioInputs));
             EnumData paramFrequency = (EnumData)scenarioInputs[0];
@@ -487,12 +487,12 @@ namespace BelteTroCalculator
             // Step 4. Retrieve additional info from scenario
             ObjectModelData[] scenarioInputs;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] {
-                        TScenarioParameterID.ConfidenceLevel,
-                        TScenarioParameterID.HoldingPeriod,
-                        TScenarioParameterID.BinomialConfidenceLevel,
-                        TScenarioParameterID.ReturnCalculationMethod,
-                        TScenarioParameterID.UseMeanReturns,
-                        TScenarioParameterID.UseVaRRiskEstimates
+                        TScenarioParameterID.PortfolioValue,
+                        TScenarioParameterID.TimeHorizon,
+                        TScenarioParameterID.ProbabilityThreshold,
+                        TScenarioParameterID.ActiveFrequency,
+                        TScenarioParameterID.ActiveReturnEstimationType,
+                        TScenarioParameterID.ActiveRiskEstimationType
                     }, out scenarioInputs));
             DoubleData confLevel = (DoubleData)scenarioInputs[0];
             DoubleData holdPer = (DoubleData)scenarioInputs[1];
@@ -643,7 +643,7 @@ namespace BelteTroCalculator
                 // Sensitivity reads the method from the RiskBudgetCalculationMethod parameter, the
                 // same setting the risk budget uses.
                 if (rMessage.Successful == true)
-                    rMessage = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.RiskBudgetCalculationMethod, out calcType);
+                    rMessage = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.CalculationType, out calcType);
                 if (rMessage.Successful == true)
                 {
                     // Check if portfolio is not empty
@@ -693,12 +693,12 @@ namespace BelteTroCalculator
             // Step 4. Retrieve additional info from scenario
             ObjectModelData[] scenarioInputs;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] {
-                        TScenarioParameterID.ConfidenceLevel,
-                        TScenarioParameterID.HoldingPeriod,
-                        TScenarioParameterID.BinomialConfidenceLevel,
-                        TScenarioParameterID.ReturnCalculationMethod,
-                        TScenarioParameterID.UseMeanReturns,
-                        TScenarioParameterID.UseVaRRiskEstimates,
+                        TScenarioParameterID.PortfolioValue,
+                        TScenarioParameterID.TimeHorizon,
+                        TScenarioParameterID.ProbabilityThreshold,
+                        TScenarioParameterID.ActiveFrequency,
+                        TScenarioParameterID.ActiveReturnEstimationType,
+                        TScenarioParameterID.ActiveRiskEstimationType,
                         TScenarioParameterID.ProposedPositionDelta
                     }, out scenarioInputs));
             DoubleData confLevel = (DoubleData)scenarioInputs[0];
@@ -858,10 +858,10 @@ namespace BelteTroCalculator
             // Step 4. Retrieve additional info from scenario
             ObjectModelData[] scenarioInputs;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] {
-                        TScenarioParameterID.ConfidenceLevel,
-                        TScenarioParameterID.ReturnCalculationMethod,
+                        TScenarioParameterID.PortfolioValue,
+                        TScenarioParameterID.ActiveFrequency,
                         TScenarioParameterID.RiskBudgetSimulationNumberOfCategoricalVariables,
-                        TScenarioParameterID.BinomialConfidenceLevel,
+                        TScenarioParameterID.ProbabilityThreshold,
                         TScenarioParameterID.ProposedPositionDelta,
                         TScenarioParameterID.RiskBudgetSimulationCategoricalVariableName
                     }, out scenarioInputs));

@@ -132,7 +132,7 @@ namespace BelteTroCalculator
             EnumData calcType;
             // ret holds this lookup's result. If the lookup fails, that failure message is
             // returned unchanged and no calculation runs.
-            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.ModelCalcType, out calcType);
+            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.CalculationType, out calcType);
 
             // A missing portfolio is reported even if the calculation-type lookup also failed,
             // because this check replaces ret.
@@ -172,7 +172,7 @@ namespace BelteTroCalculator
 
             //lookup the simulation vs. historical flag
             EnumData calcType;
-            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.ModelCalcType, out calcType);
+            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.CalculationType, out calcType);
 
             if (m_Model.PortfolioModel.Portfolios.Dictionary.ContainsKey(portfolioID))
             {
@@ -233,7 +233,7 @@ namespace BelteTroCalculator
             DoubleData value = new DoubleData();
 
             //determining the confidence level
-            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.OneMinusSignificanceLevel, TScenarioParameterID.ProbabilityMultiplierMonteCarloSimulations, TScenarioParameterID.RiskFreeRate };
+            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.TimeHorizon, TScenarioParameterID.VALUE_AT_RISK, TScenarioParameterID.PortfolioValue };
             ObjectModelData[] scenarioVariables;
             // The lookup result is only queued here. The casts below run whether or not it
             // succeeded, and any failure is reported through the returned message.
@@ -358,7 +358,7 @@ namespace BelteTroCalculator
             DoubleData value = new DoubleData();
 
             //look up the scenario parameters
-            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.RiskFreeRate, TScenarioParameterID.ProbabilityMultiplierMonteCarloSimulations };
+            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.PortfolioValue, TScenarioParameterID.VALUE_AT_RISK };
             ObjectModelData[] scenarioVariables;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarioVariables));
             DoubleData riskFreeRate = (DoubleData)scenarioVariables[0];
@@ -422,7 +422,7 @@ namespace BelteTroCalculator
 
             //lookup the simulation vs. historical flag
             EnumData calcType;
-            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.ModelCalcType, out calcType);
+            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.CalculationType, out calcType);
 
             if (m_Model.PortfolioModel.Portfolios.Contains(portfolioID))
             {
@@ -459,7 +459,7 @@ namespace BelteTroCalculator
 
             //lookup the simulation vs. historical flag
             EnumData calcType;
-            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.ModelCalcType, out calcType);
+            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.CalculationType, out calcType);
 
             if (m_Model.PortfolioModel.Portfolios.Contains(portfolioID))
             {
@@ -520,7 +520,7 @@ namespace BelteTroCalculator
             DoubleData value = new DoubleData();
 
             //determining the confidence level
-            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.OneMinusSignificanceLevel, TScenarioParameterID.ProbabilityMultiplierMonteCarloSimulations, TScenarioParameterID.RiskFreeRate };
+            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.TimeHorizon, TScenarioParameterID.VALUE_AT_RISK, TScenarioParameterID.PortfolioValue };
             ObjectModelData[] scenarioVariables;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarioVariables));
             DoubleData cLevel = (DoubleData)scenarioVariables[0];
@@ -631,7 +631,7 @@ namespace BelteTroCalculator
             DoubleData value = new DoubleData();
 
             //look up the scenario parameters
-            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.RiskFreeRate, TScenarioParameterID.ProbabilityMultiplierMonteCarloSimulations };
+            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.PortfolioValue, TScenarioParameterID.VALUE_AT_RISK };
             ObjectModelData[] scenarioVariables;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarioVariables));
             DoubleData riskFreeRate = (DoubleData)scenarioVariables[0];
@@ -696,7 +696,7 @@ namespace BelteTroCalculator
 
             //lookup the simulation vs. historical flag
             EnumData calcType;
-            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.ModelCalcType, out calcType);
+            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.CalculationType, out calcType);
 
             if (m_Model.PortfolioModel.Portfolios.Dictionary.ContainsKey(portfolioID))
             {
@@ -733,7 +733,7 @@ namespace BelteTroCalculator
 
             //lookup the simulation vs. historical flag
             EnumData calcType;
-            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.ModelCalcType, out calcType);
+            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.CalculationType, out calcType);
 
             if (m_Model.PortfolioModel.Portfolios.Dictionary.ContainsKey(portfolioID))
             {
@@ -793,7 +793,7 @@ namespace BelteTroCalculator
             DoubleData value = new DoubleData();
 
             //look up the confidence level and the break even return
-            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.OneMinusSignificanceLevel, isRelative ? TScenarioParameterID.BreakEvenExcessReturn : TScenarioParameterID.BreakEvenReturn };
+            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.TimeHorizon, isRelative ? TScenarioParameterID.RELATIVE_THRESHOLD : TScenarioParameterID.ABSOLUTE_THRESHOLD };
             ObjectModelData[] scenarios;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarios));
             DoubleData cLevel = (DoubleData)scenarios[0];
@@ -900,7 +900,7 @@ namespace BelteTroCalculator
             DoubleData breakEvenReturn;
             // The excess break-even goes with relative cumulative returns and the plain break-even
             // with absolute ones. Mixing them would compare against the wrong threshold.
-            TScenarioParameterID scenarioParam = isRelative ? TScenarioParameterID.BreakEvenExcessReturn : TScenarioParameterID.BreakEvenReturn;
+            TScenarioParameterID scenarioParam = isRelative ? TScenarioParameterID.RELATIVE_THRESHOLD : TScenarioParameterID.ABSOLUTE_THRESHOLD;
             
             // A single-parameter lookup, since only the break-even value is needed on this path.
             messages.Add(m_Model.ScenarioModel.ScenarioLookup(sID, scenarioParam, out breakEvenReturn));
@@ -966,7 +966,7 @@ namespace BelteTroCalculator
     
             //lookup the simulation vs. historical flag
             EnumData calcType;
-            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.ModelCalcType, out calcType);
+            WPA30Messaging.Message ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.CalculationType, out calcType);
 
             if (m_Model.PortfolioModel.Portfolios.Contains(portfolioID))
             {
@@ -1019,7 +1019,7 @@ namespace BelteTroCalculator
             DoubleData value = new DoubleData();        
 
             //look up the frequency, confidence level and break even returns
-            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.TimeHorizon, TScenarioParameterID.OneMinusSignificanceLevel, TScenarioParameterID.BreakEvenReturn, TScenarioParameterID.BreakEvenExcessReturn };
+            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.TimeHorizon, TScenarioParameterID.TimeHorizon, TScenarioParameterID.ABSOLUTE_THRESHOLD, TScenarioParameterID.RELATIVE_THRESHOLD };
             ObjectModelData[] scenarios;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarios));
             EnumData frequency = (EnumData)scenarios[0];
@@ -1110,7 +1110,7 @@ namespace BelteTroCalculator
             DoubleData value = new DoubleData();       
 
             //look up the break even returns
-            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.BreakEvenReturn, TScenarioParameterID.BreakEvenExcessReturn };
+            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.ABSOLUTE_THRESHOLD, TScenarioParameterID.RELATIVE_THRESHOLD };
             ObjectModelData[] scenarios;
 
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarios));

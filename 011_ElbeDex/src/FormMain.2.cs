@@ -394,7 +394,7 @@ namespace ElbeDex
 			TimeSeriesMessage tsMsg = new TimeSeriesMessage();
 			tsMsg.Action = TMessageAction.Get;
 			tsMsg.AddData(TMessageData.TMD_TSType, "Factor");
-			TimeSeriesMessage assetMessage = (TimeSeriesMessage)m_viewController.HandleMessageSynchronous(tsMsg);
+			TimeSeriesMessage assetMessage = new TimeSeriesMessage(m_viewController.HandleMessageSynchronous(tsMsg));
 
 			CollectionData<LongKey, StringData> columnsToDisplay = new CollectionData<LongKey, StringData>();
 			for (int i = 0; i < assetMessage.TimeSeriesNames.Count; i++)

@@ -1,0 +1,135 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using ElbeDex;
+using WPA30Session;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// ElbeDex.exe: its start up to the licence form, and behind the licence check the jobs that run
+	/// without the main window. Each test runs in an application domain of its own that reads the
+	/// program's App.config, as the program does.
+	/// </summary>
+	public class ElbeDexTests
+	{
+		private static T InProgramDomain<T>(Func<ElbeDexRunner, T> run)
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			string config = null;
+			for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
+			{
+				string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
+				if (File.Exists(candidate))
+					config = candidate;
+			}
+			Assert.NotNull(config);
+			AppDomain domain = AppDomain.CreateDomain("ElbeDex", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
+			try
+			{
+				ElbeDexRunner runner = (ElbeDexRunner)domain.CreateInstanceAndUnwrap(typeof(ElbeDexRunner).Assembly.FullName, typeof(ElbeDexRunner).FullName);
+				return run(runner);
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+			}
+		}
+
+		[Fact]
+		public void StartShowsTheLicenceFormAndEndsWhenItIsCancelled()
+		{
+			string[] seen = InProgramDomain(r => r.RunMainCancellingTheLicenceForm());
+			Assert.Contains("FormLicensing", seen);
+			Assert.DoesNotContain("FormMain", seen);
+		}
+
+		[Fact]
+		public void FeedbackSubmittedBehindTheCheckIsStoredWithItsReport()
+		{
+			string[] issue = InProgramDomain(r => r.SubmitFeedback("user@example.com"));
+			Assert.Equal("Exception report from " + Environment.UserName, issue[0]);
+			Assert.Contains("test failure", issue[1]);
+			Assert.StartsWith("Client email: user@example.com", issue[2]);
+			Assert.EndsWith(".zip", issue[3]);
+		}
+	}
+
+	/// <summary>Runs in the program's domain; every call works on a thread of its own.</summary>
+	public class ElbeDexRunner : MarshalByRefObject
+	{
+		private static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+		private static T OnStaThread<T>(Func<T> work)
+		{
+			T result = default(T);
+			Exception error = null;
+			Thread thread = new Thread(() =>
+			{
+				try { result = work(); }
+				catch (Exception e) { error = e; }
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			thread.Join();
+			if (error != null)
+				throw new Exception(error.ToString());
+			return result;
+		}
+
+		/// <summary>Program.Main, with a timer that cancels the licence form once it is shown.</summary>
+		public string[] RunMainCancellingTheLicenceForm() => OnStaThread(() =>
+		{
+			var seen = new System.Collections.Generic.List<string>();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+				{
+					seen.Add(form.GetType().Name);
+					if (form is FormLicensing)
+					{
+						timer.Stop();
+						form.DialogResult = DialogResult.Cancel;
+					}
+				}
+			};
+			timer.Start();
+			MethodInfo main = typeof(FormMain).Assembly.GetType("ElbeDex.Program").GetMethod("Main", Any);
+			main.Invoke(null, new object[] { new string[0] });
+			timer.Stop();
+			return seen.Distinct().ToArray();
+		});
+
+		/// <summary>
+		/// Behind the check: the session as Program.Main creates it, logging as the main window
+		/// configures it, then an exception report submitted from the feedback form. Returns the
+		/// stored issue's summary, description and additional information, and its attachment.
+		/// </summary>
+		public string[] SubmitFeedback(string email) => OnStaThread(() =>
+		{
+			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
+			FormFeedbackSubmission.WPASession = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
+			log4net.Config.XmlConfigurator.Configure();
+			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings["MantisConnectFolder"]);
+			if (Directory.Exists(folder))
+				Directory.Delete(folder, true);
+
+			FormFeedbackSubmission form = FormFeedbackSubmission.GetInstance(new InvalidOperationException("test failure"));
+			Control emailEdit = (Control)typeof(FormFeedbackSubmission).GetField("m_textEdit_Email", Any).GetValue(form);
+			emailEdit.Text = email;
+			typeof(FormFeedbackSubmission).GetMethod("OnSubmitButtonClick", Any).Invoke(form, new object[] { form, EventArgs.Empty });
+
+			XElement issue = XElement.Load(Path.Combine(folder, "1.xml"));
+			string attachment = Directory.GetFiles(folder, "1_*").Single();
+			return new[] { (string)issue.Element("Summary"), (string)issue.Element("Description"), (string)issue.Element("AdditionalInformation"), attachment };
+		});
+	}
+}
