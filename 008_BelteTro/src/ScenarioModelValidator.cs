@@ -19,6 +19,15 @@ namespace BelteTro
             m_ValidationDictionary = new Dictionary<TScenarioParameterID, DataValidator>();
             
             // Add new validation methods below...
+            // The scenario variables the main window sets for a new case, an analysis and a save.
+            m_ValidationDictionary.Add(TScenarioParameterID.ParameterId_ShowPortfolio1, ValidateIntData);
+            m_ValidationDictionary.Add(TScenarioParameterID.ParameterId_ShowPortfolio2, ValidateIntData);
+            m_ValidationDictionary.Add(TScenarioParameterID.ParameterId_ShowPortfolio3, ValidateIntData);
+            m_ValidationDictionary.Add(TScenarioParameterID.ParameterId_SelectAssets_ColumnsToShow, ValidateStringCollectionDataWithLongKey);
+            m_ValidationDictionary.Add(TScenarioParameterID.ParameterId_AnalysisRun, ValidateBoolData);
+            m_ValidationDictionary.Add(TScenarioParameterID.SimulationCalcMethod, ValidateBoolData);
+            m_ValidationDictionary.Add(TScenarioParameterID.ParameterId_LastSaveLocation, ValidateStringData);
+            m_ValidationDictionary.Add(TScenarioParameterID.ParameterId_IXDEVIOPackage_MetaData, ValidateStringCollectionDataWithLongKey);
             m_ValidationDictionary.Add(TScenarioParameterID.AVERSION_COEFFICIENT_A, ValidateDoubleDataRange_Zero2One);
             m_ValidationDictionary.Add(TScenarioParameterID.AVERSION_COEFFICIENT_B, ValidateDoubleData_GreaterOrEqualTo_Zero);
             m_ValidationDictionary.Add(TScenarioParameterID.AVERSION_COEFFICIENT_D, ValidateDoubleData);

@@ -392,16 +392,19 @@ namespace ElbeDex
 			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_ShowPortfolio3, TGUIElementID.CheckEdit_ShowPortfolio1, 2, TScenarioID.TSID_BaseScenario);
 			// Force Factor to Select Assets page to be updated with displayable columns
 			TimeSeriesMessage tsMsg = new TimeSeriesMessage();
-			tsMsg.Action = TMessageAction.Get;
-			tsMsg.AddData(TMessageData.TMD_TSType, "Factor");
+			tsMsg.Subject = TMessageSubject.View;
+			tsMsg.Action = TMessageAction.TRead;
+			tsMsg.AddData(TMessageData.Type, "Factor");
 			TimeSeriesMessage assetMessage = new TimeSeriesMessage(m_viewController.HandleMessageSynchronous(tsMsg));
 
 			CollectionData<LongKey, StringData> columnsToDisplay = new CollectionData<LongKey, StringData>();
-			for (int i = 0; i < assetMessage.TimeSeriesNames.Count; i++)
+			List<string> factorNames = (List<string>)assetMessage.GetData(TMessageData.TimeSeriesModelIDs);
+			List<TTimeSeriesSource> factorSources = (List<TTimeSeriesSource>)assetMessage.GetData(TMessageData.TIME_SERIES_SOURCE);
+			for (int i = 0; i < factorNames.Count; i++)
 			{
 				// Each column key is the series name and its source joined by "^^", for example
 				// "Bonds^^Custom"; the two lists are assumed to have the same length.
-				columnsToDisplay.Add(new LongKey(i), new StringData(assetMessage.TimeSeriesNames[i] + "^^" + assetMessage.TimeSeriesSources[i]), false);
+				columnsToDisplay.Add(new LongKey(i), new StringData(factorNames[i] + "^^" + factorSources[i]), false);
 			}
 			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_SelectAssets_ColumnsToShow, TGUIElementID.Grid_SelectAssets_AssetsSelected, columnsToDisplay, TScenarioID.TSID_BaseScenario);
 
