@@ -56,6 +56,12 @@ namespace Tests
 		}
 
 		[Fact]
+		public void RiskBudgetsGiveEachAssetsValueAtRisk()
+		{
+			AssertFigure(r => r.RiskBudgets(), 4);
+		}
+
+		[Fact]
 		public void TaxesGiveEachAssetsEffectiveTaxRate()
 		{
 			AssertFigure(r => r.Taxes(), 12);
@@ -71,7 +77,7 @@ namespace Tests
 		private readonly TScenarioID m_Scenario = ObjectModelData.PrimaryScenarioID;
 
 		/// <summary>
-		/// A session as ElbeDex's Program.Main creates it; the series of a time-series file loaded,
+		/// A session as ElbeDex's Program.Main creates it; the series of a time-series file of monthly returns loaded,
 		/// Bonds and Stocks selected as assets through the select-assets page's controller and a
 		/// portfolio of 40% and 60% defined, by messages.
 		/// </summary>
@@ -80,7 +86,7 @@ namespace Tests
 			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
 			m_Session = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
 			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-			string xml = TimeSeriesFile.Write(m_Folder, "Bonds", "Stocks", "Market");
+			string xml = TimeSeriesFile.WriteReturns(m_Folder, "Bonds", "Stocks", "Market");
 			Message source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
 			source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
 			source.AddData(TMessageData.Value, xml + "|" + Path.Combine(m_Folder, "tsdocument.xsd"));
@@ -91,10 +97,13 @@ namespace Tests
 			string custom = TTimeSeriesSource.Custom.ToString();
 			assets.SelectMultipleAssets(m_Assets.ToList(), new System.Collections.Generic.List<string> { custom, custom });
 			assets.OnFormExit();
-			// Historical return estimates of the assets, as the return page has them calculated.
+			// Historical return and risk estimates of the assets, as the return and risk pages have them calculated.
 			Message returns = new Message(TMessageSubject.TAssets, TMessageAction.Calculate);
 			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
 			Send(returns);
+			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
+			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
+			Send(risks);
 			Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
 			create.AddData(TMessageData.PORTFOLIO_NAME, "Balanced");
 			m_PortfolioID = (int)Send(create).GetData(TMessageData.PortfolioID);
@@ -132,11 +141,12 @@ namespace Tests
 			Message calculate = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
 			calculate.AddData(TMessageData.PortfolioAttributeType, attribute);
 			calculate.AddData(TMessageData.PortfolioID, m_PortfolioID);
+			calculate.AddData(TMessageData.ExecutionFrequency, TFrequency.Monthly);
 			Send(calculate);
 			return Model.PortfolioModel.Portfolios[new Portfolio.Key(m_PortfolioID)].Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(m_Scenario, attribute)];
 		}
 
-		/// <summary>The monthly returns of the portfolio's assets: the values of the file's series, which the model takes as returns.</summary>
+		/// <summary>The monthly returns of the portfolio's assets, read back from the file.</summary>
 		private double[][] AssetReturns()
 		{
 			TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
@@ -166,9 +176,9 @@ namespace Tests
 		private void SetAssetAttribute(string asset, TAssetAttributeType attribute, double value)
 		{
 			Message m = new Message(TMessageSubject.AssetAttribute, TMessageAction.MODIFY);
-			m.AddData(TMessageData.AssetModelID, asset);
+			m.AddData(TMessageData.AssetID, asset);
 			m.AddData(TMessageData.AssetAttributeType, attribute);
-			m.AddData(TMessageData.DataValue, new DoubleData(value));
+			m.AddData(TMessageData.Data, new DoubleData(value));
 			Send(m);
 		}
 
@@ -183,6 +193,40 @@ namespace Tests
 				double mean = portfolio.Average();
 				double m2 = portfolio.Average(r => Math.Pow(r - mean, 2)), m3 = portfolio.Average(r => Math.Pow(r - mean, 3));
 				return new[] { skewness, m3 / Math.Pow(m2, 1.5) };
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>A scenario variable set as the controllers set an enum-valued one.</summary>
+		private void SetScenarioVariable(TScenarioParameterID parameter, Type enumType, int value)
+		{
+			ScenarioVariableMessage m = new ScenarioVariableMessage();
+			m.Action = TMessageAction.Set;
+			m.ParameterID = parameter;
+			m.ScenarioID = m_Scenario;
+			m.EnumType = enumType;
+			m.EnumIntValue = value;
+			Send(m);
+		}
+
+		/// <summary>
+		/// The risk budget of Stocks in the portfolio, analytic, over a horizon of 2 years at 95%, for a
+		/// portfolio of 1000: V w (z sigma sqrt(H) - mu H) with its historical return and risk estimates.
+		/// </summary>
+		public double[] RiskBudgets()
+		{
+			Start();
+			try
+			{
+				SetScenarioVariable(TScenarioParameterID.CalculationType, typeof(TCalculationType), (int)TCalculationType.Analytic);
+				SetScenarioVariable(TScenarioParameterID.PortfolioValue, 1000);
+				SetScenarioVariable(TScenarioParameterID.TimeHorizon, 2);
+				SetScenarioVariable(TScenarioParameterID.ProbabilityThreshold, 0.95);
+				CollectionData<Asset.Key, DoubleData> budgets = (CollectionData<Asset.Key, DoubleData>)CalculatePortfolioAttribute(TPortfolioAttributeType.RiskBudget);
+				Asset stocks = Model.AssetModel.SelectedAssets[new Asset.Key(m_Assets[1], 0)];
+				double mu = stocks.ReturnEstimates[new AssetReturnEstimates.Key(m_Scenario, TFrequency.Monthly, TAssetReturnEstimates.Historical)].Value.Value;
+				double sigma = stocks.RiskEstimates[new AssetRiskEstimates.Key(m_Scenario, TFrequency.Monthly, TAssetRiskEstimates.Historical)].Value.Value;
+				return new[] { budgets[new Asset.Key(m_Assets[1], 0)].Value.Value, 1000 * 0.6 * (1.6448536269514722 * sigma * Math.Sqrt(2) - mu * 2) };
 			}
 			finally { Stop(); }
 		}
