@@ -26,7 +26,7 @@ namespace BelteTro
             m_ValidationDictionary.Add(TScenarioParameterID.ParameterId_SelectAssets_ColumnsToShow, ValidateStringCollectionDataWithLongKey);
             m_ValidationDictionary.Add(TScenarioParameterID.ParameterId_AnalysisRun, ValidateBoolData);
             m_ValidationDictionary.Add(TScenarioParameterID.SimulationCalcMethod, ValidateBoolData);
-            m_ValidationDictionary.Add(TScenarioParameterID.ParameterId_LastSaveLocation, ValidateStringData);
+            m_ValidationDictionary.Add(TScenarioParameterID.CaseFilePath, ValidateStringData);
             m_ValidationDictionary.Add(TScenarioParameterID.ParameterId_IXDEVIOPackage_MetaData, ValidateStringCollectionDataWithLongKey);
             m_ValidationDictionary.Add(TScenarioParameterID.AVERSION_COEFFICIENT_A, ValidateDoubleDataRange_Zero2One);
             m_ValidationDictionary.Add(TScenarioParameterID.AVERSION_COEFFICIENT_B, ValidateDoubleData_GreaterOrEqualTo_Zero);
