@@ -16,8 +16,11 @@ namespace Tests
     /// <summary>
     /// TimeSeriesUT behind its licence check: the main window (DlgSeriesList) and the dialogs it
     /// opens, on a time series file that each test makes. DataAccess keeps the open file in static
-    /// state, so the tests of this class run one after the other.
+    /// state, so the tests of this class run one after the other, and apart from other tests, as
+    /// they answer the message boxes their windows open.
     /// </summary>
+    [CollectionDefinition("TimeSeriesUT", DisableParallelization = true)]
+    [Collection("TimeSeriesUT")]
     public class TimeSeriesUTTests : IDisposable
     {
         private static readonly string s_BaseDir = AppDomain.CurrentDomain.BaseDirectory;
@@ -90,8 +93,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs action while every message box that it opens is answered with answer; the
-        /// captions of the boxes are kept in m_MessageBoxCaptions.
+        /// Runs action while every message box that it opens (on this thread) is answered with
+        /// answer; the captions of the boxes are kept in m_MessageBoxCaptions.
         /// </summary>
         private void AnsweringMessageBoxes(DialogResult answer, Action action)
         {
@@ -101,7 +104,7 @@ namespace Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                     {
-                        if (form.GetType().Name == "MessageBoxForm" && form.Visible)
+                        if (form.GetType().Name == "MessageBoxForm" && form.Visible && !form.InvokeRequired)
                         {
                             m_MessageBoxCaptions.Add(form.Text);
                             form.DialogResult = answer;
