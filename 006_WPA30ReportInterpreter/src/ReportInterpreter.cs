@@ -11,8 +11,8 @@ namespace WPA30ReportInterpreter
     /// Runs a report: each selected report page (an XML file from the custom report templates folder,
     /// or else from the Zenrifen one) is read, its Zenrifen nodes are handed to the node interpreter,
     /// which asks the model for their values through the report view controller, and once the model
-    /// has answered the page's closing Report/Get message the interpreted page is written to the
-    /// report results folder.
+    /// has answered the page's closing Report/Get message the interpreted page is written, as
+    /// &lt;page name&gt;.html, to the report location the view controller reads.
     /// A Zenrifen node is any element carrying both a 'type' (a TReportValueTypes name) and an
     /// 'element' attribute, other than the attributeRow and attributeColumn inserts that the table
     /// handler reads under its own node.
