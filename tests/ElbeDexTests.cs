@@ -52,6 +52,27 @@ namespace Tests
 		}
 
 		[Fact]
+		public void BehindTheCheckTheMainWindowOpensAndItsNavigationShowsTheSetupPages()
+		{
+			string[] pages = InProgramDomain(r => r.OpenSetupPages());
+			Assert.Equal(new[] { "FormWelcome", "FormSelectAssets", "FormDefinePortfolios" }, pages);
+		}
+
+		[Fact]
+		public void MainWindowStartsANewCaseWithItsThreePortfolios()
+		{
+			string[] portfolios = InProgramDomain(r => r.NewCaseFile(false));
+			Assert.Equal(new[] { "Benchmark", "Benchmark 2", "Current" }, portfolios);
+		}
+
+		[Fact(Skip = "The model is not reset: EvdeNor's ViewController.ResetModel sends ApplicationExit/Rebuild where BelteTro's Model resets on ResetModel/e_Request, so the second case holds the first one's portfolios too")]
+		public void NewCaseFileCommandStartsACaseWithItsThreePortfolios()
+		{
+			string[] portfolios = InProgramDomain(r => r.NewCaseFile(true));
+			Assert.Equal(new[] { "Benchmark", "Benchmark 2", "Current" }, portfolios);
+		}
+
+		[Fact]
 		public void FeedbackSubmittedBehindTheCheckIsStoredWithItsReport()
 		{
 			string[] issue = InProgramDomain(r => r.SubmitFeedback("user@example.com"));
@@ -106,6 +127,54 @@ namespace Tests
 			main.Invoke(null, new object[] { new string[0] });
 			timer.Stop();
 			return seen.Distinct().ToArray();
+		});
+
+		/// <summary>The steps of Program.Main that follow the licence check, up to the main window shown.</summary>
+		private static FormMain CreateMainWindowAsMainDoes()
+		{
+			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
+			StartupExceptionHandler sh = new StartupExceptionHandler();
+			sh.StartupLogging(sh, Application.ProductVersion);
+			new FormSplash("v " + Application.ProductVersion, isAlmeRio).Show();
+			Session session = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
+			WPA30FormStatus.WPAStatusUtility.IsDesktopSession = true;
+			FormFeedbackSubmission.WPASession = session;
+			WPA30MatlabCalculator.MatlabUtilityCalculator.TestMatlabCalculatorInitialization();
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+			Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+			FormMain formMain = new FormMain(session, sh, isAlmeRio);
+			formMain.Show();
+			Application.DoEvents();
+			return formMain;
+		}
+
+		private static object Field(object target, string name) => target.GetType().GetField(name, Any).GetValue(target);
+
+		/// <summary>Clicks the Setup group's navigation items; returns the page shown after each.</summary>
+		public string[] OpenSetupPages() => OnStaThread(() =>
+		{
+			using (FormMain formMain = CreateMainWindowAsMainDoes())
+			{
+				Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
+				WFFlowControl flow = (WFFlowControl)Field(formMain, "m_flowControl");
+				return bar.Groups["Setup"].Items.Where(i => i.Key != "Define Taxes").Select(item =>
+				{
+					bar.PerformItemClick(item);
+					Application.DoEvents();
+					return flow.CurrentSubForm.GetType().Name;
+				}).ToArray();
+			}
+		});
+
+		/// <summary>The main window's new case (and the File menu's New command); returns the names of the model's portfolios.</summary>
+		public string[] NewCaseFile(bool newCommand) => OnStaThread(() =>
+		{
+			using (FormMain formMain = CreateMainWindowAsMainDoes())
+			{
+				if (newCommand)
+					((Janus.Windows.Ribbon.ButtonCommand)Field(formMain, "m_button_New")).PerformClick();
+				return formMain.Session.ModelManager.Model.PortfolioModel.Portfolios.Collection.Select(p => p.DisplayName).OrderBy(n => n).ToArray();
+			}
 		});
 
 		/// <summary>
