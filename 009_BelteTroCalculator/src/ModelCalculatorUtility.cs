@@ -1134,7 +1134,7 @@ namespace BelteTroCalculator
                 returnEstimateType = TPortfolioAttributeType.expected_excess_return_against_benchmark2;
                 break;
             default:
-                returnEstimateType = TPortfolioAttributeType.expected_return;
+                returnEstimateType = TPortfolioAttributeType.PortfolioReturn;
                 break;
             }
             
@@ -1382,7 +1382,7 @@ namespace BelteTroCalculator
                     riskEstimateType = TPortfolioAttributeType.benchmark_relative_risk_against_benchmark2;
                     break;
                 default:
-                    riskEstimateType = TPortfolioAttributeType.risk;
+                    riskEstimateType = TPortfolioAttributeType.PortfolioRisk;
                     break;
             }
 

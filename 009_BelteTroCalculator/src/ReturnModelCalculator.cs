@@ -1526,7 +1526,7 @@ namespace BelteTroCalculator
                         break;
                     default:
                         portfolioReturn = (DoubleData)portfolioOfInt.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioReturn)];
-                        portfolioRisk = (DoubleData)portfolioOfInt.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.risk)];
+                        portfolioRisk = (DoubleData)portfolioOfInt.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioRisk)];
                         break;
                 }
                 portfolioGeometricReturn.CopyValue(portfolioOfInt.Attributes[portfolioGeometricReturnKey]);

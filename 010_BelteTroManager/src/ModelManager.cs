@@ -148,6 +148,14 @@ namespace BelteTroManager
                 pos_msg_rtrn = false;
             }
 
+            // A calculator's read of a portfolio attribute it depends on is answered with the
+            // attribute, calculated first when the portfolio holds none or a stale one.
+            if ( pos_msg_rtrn && m.Subject == TMessageSubject.DataHandlerPortfolioGetAttributes && m.Action == TMessageAction.TRead )
+            {
+                resultMsg = ReadPortfolioAttribute(m);
+                pos_msg_rtrn = false;
+            }
+
             if ( pos_msg_rtrn )
             {
                 if ( !m.HasData(TMessageData.ScenarioID) )
@@ -264,6 +272,43 @@ namespace BelteTroManager
             }
 
             return resultMsg;
+        }
+
+        /// <summary>
+        /// Answers a read of a portfolio attribute (PortfolioID, EstimateType the attribute type,
+        /// ScenarioID) with the attribute under ModelData. A missing or dirty attribute is calculated
+        /// first through the ModelCalculator, at the scenario's active frequency.
+        /// </summary>
+        private Message ReadPortfolioAttribute(Message m)
+        {
+            TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
+            int portfolioID = (int)m.GetData(TMessageData.PortfolioID);
+            TPortfolioAttributeType attribute = (TPortfolioAttributeType)m.GetData(TMessageData.EstimateType);
+            Portfolio.Key pID = new Portfolio.Key(portfolioID);
+            if ( !m_Model.PortfolioModel.Portfolios.Contains(pID) )
+                return new ErrorMessage(TMessageErrorCode.IDNotFound, "There is no portfolio with id " + portfolioID);
+            Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
+            AttributesCollection<TPortfolioAttributeType>.Key key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, attribute);
+            if ( !portfolio.Attributes.Contains(key) || portfolio.Attributes[key].Dirty )
+            {
+                EnumData frequency;
+                Message lookup = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ActiveFrequency, out frequency);
+                if ( !lookup.Successful )
+                    return lookup;
+                Message calculate = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
+                calculate.AddData(TMessageData.ScenarioID, sID);
+                calculate.AddData(TMessageData.PortfolioID, portfolioID);
+                calculate.AddData(TMessageData.PortfolioAttributeType, attribute);
+                calculate.AddData(TMessageData.ExecutionFrequency, (TFrequency)frequency.Value.Value);
+                Message calculated = m_ModelCalculator.HandleMessage(calculate);
+                if ( !calculated.Successful )
+                    return calculated;
+            }
+            Message answer = new Message(TMessageResponseCode.Success);
+            answer.Subject = m.Subject;
+            answer.Action = m.Action;
+            answer.AddData(TMessageData.ModelData, portfolio.Attributes[key]);
+            return answer;
         }
 
         public void CopyTimeSeriesModel(ModelManager source)
