@@ -55,7 +55,7 @@ namespace Tests
 		public void BehindTheCheckTheMainWindowOpensAndItsNavigationShowsTheSetupPages()
 		{
 			string[] pages = InProgramDomain(r => r.OpenSetupPages());
-			Assert.Equal(new[] { "FormWelcome", "FormSelectAssets", "FormDefinePortfolios" }, pages);
+			Assert.Equal(new[] { "FormWelcome", "FormSelectAssets", "FormDefinePortfolios", "FormTaxes" }, pages);
 		}
 
 		[Fact]
@@ -157,7 +157,7 @@ namespace Tests
 			{
 				Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
 				WFFlowControl flow = (WFFlowControl)Field(formMain, "m_flowControl");
-				return bar.Groups["Setup"].Items.Where(i => i.Key != "Define Taxes").Select(item =>
+				return bar.Groups["Setup"].Items.Select(item =>
 				{
 					bar.PerformItemClick(item);
 					Application.DoEvents();

@@ -97,15 +97,15 @@ namespace ElbeDex
         {
             // Both the unrealized gains and effective tax rate elements map to the one grid, so
             // updates for either of them refresh this same control.
-            m_ViewController.RegisterComponent(TGUIElementID.gui_colUnrealizedGains, m_grid_Taxes);
-            m_ViewController.RegisterComponent(TGUIElementID.gui_colEffectiveTaxRates, m_grid_Taxes);
+            m_ViewController.RegisterComponent(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, m_grid_Taxes);
+            m_ViewController.RegisterComponent(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, m_grid_Taxes);
 
             // These are registered as scenario components, apart from the two result columns
             // above.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gui_SpnQualifiedDividendsTaxRate, m_spinEdit_QualifiedDividendsTaxRate);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gui_SpnLongTermGainsTaxRate, m_spinEdit_LongTermGainsTaxRate);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gui_listBox_TaxTypes, m_listBox_TaxTypes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gui_gridView_Taxes, m_grid_Taxes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GID_TAXES_CUSTOM_QUALIFIED_DIVIDENDS_TAX_RATE_SPINEDIT, m_spinEdit_QualifiedDividendsTaxRate);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GID_TAXES_CUSTOM_LONG_TERM_CAPITAL_GAINS_TAX_RATE_SPINEDIT, m_spinEdit_LongTermGainsTaxRate);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GID_TAXES_TAX_RATE_TYPE_SELECTOR, m_listBox_TaxTypes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GID_TAXES_TAXWORKSHEET_GRID, m_grid_Taxes);
         }
 
         private void m_SpnQualifiedDividendsTaxRate_OnEditValueChanged(object sender, EventArgs e)
@@ -212,7 +212,7 @@ namespace ElbeDex
                 // The list shows tax types as text, so the selected item is parsed back into a
                 // TEffectiveTaxRate before it is passed on.
                 Utility.StringToTaxType(listTaxTypes.SelectedItem.ToString(), out taxType);
-                m_ViewController.SetActiveEffectiveTaxRateType(TGUIElementID.gui_listBox_TaxTypes, taxType);
+                m_ViewController.SetActiveEffectiveTaxRateType(TGUIElementID.GID_TAXES_TAX_RATE_TYPE_SELECTOR, taxType);
             }
         }
 
