@@ -89,33 +89,33 @@ namespace ElbeDex
 
         private void RegisterExternalObserverCallbacks()
         {
-            m_ViewController.RegisterComponent(TGUIElementID.kguiePortfolioAttributesPortfolioList, this.m_listBox_Portfolios);
+            m_ViewController.RegisterComponent(TGUIElementID.kPortfoliosConfigurationPortfolioListBox, this.m_listBox_Portfolios);
 
-            m_ViewController.RegisterComponent(TGUIElementID.kguiePortfolioAttributesWeightsGrid, this.m_grid_PortfolioWeights);
-            m_ViewController.RegisterComponent(TGUIElementID.kguiePortfolioAttributesGrid, this.m_grid_PortfolioAttributes);
+            m_ViewController.RegisterComponent(TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGrid, this.m_grid_PortfolioWeights);
+            m_ViewController.RegisterComponent(TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridPortfolios, this.m_grid_PortfolioAttributes);
 
-            m_ViewController.RegisterComponent(TGUIElementID.kguiePortfolioAttributesSummaryWeightsGrid, this.m_grid_AbsoluteAllocations);
-            m_ViewController.RegisterComponent(TGUIElementID.kguiePortfolioAttributesSummaryGrid, this.m_grid_AbsoluteAttributes);
+            m_ViewController.RegisterComponent(TGUIElementID.kPortfoliosConfigurationAbsoluteWeightsGrid, this.m_grid_AbsoluteAllocations);
+            m_ViewController.RegisterComponent(TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridPortfolios, this.m_grid_AbsoluteAttributes);
 
             // The scenario registrations below sit alongside the component registrations above.
             // Several controls are registered under more than one element ID, and three IDs are
             // registered with no control at all.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiePortfolioAttributesAvailablePortfolioList, m_listBox_Portfolios);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiePortfolioAttributesSelectedPortfolioPanel, m_panel_SelectedPortfolio);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiePortfolioAttributesAssetWeightsGrid, m_grid_PortfolioWeights);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiePortfolioAttributesPortfolioAttributesGrid, m_grid_PortfolioAttributes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiePortfolioAttributesWeightsChart, m_chart_PortfolioWeights);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiePortfolioAttributesAbsoluteAssetWeightsGrid, m_grid_AbsoluteAllocations);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiePortfolioAttributesAbsoluteAttributesGrid, m_grid_AbsoluteAttributes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kPortfoliosConfigurationPortfolioListBoxSelection, m_listBox_Portfolios);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kPortfoliosConfigurationPortfolioPanel, m_panel_SelectedPortfolio);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGridSelection, m_grid_PortfolioWeights);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridSelection, m_grid_PortfolioAttributes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kPortfoliosConfigurationChart, m_chart_PortfolioWeights);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kPortfoliosConfigurationPortfolioDataGrid, m_grid_AbsoluteAllocations);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kPortfoliosConfigurationAbsoluteDataGrid, m_grid_AbsoluteAttributes);
             // The displayed- and available-attribute IDs for each grid map to that same grid
             // control.
-            m_ViewController.RegisterComponent(TGUIElementID.kguiePortfolioAttributesPortfolioAttributesDisplayedAttributesGrid, this.m_grid_PortfolioAttributes);
-            m_ViewController.RegisterComponent(TGUIElementID.kguiePortfolioAttributesPortfolioAttributesAvailableAttributesGrid, this.m_grid_PortfolioAttributes);
-            m_ViewController.RegisterComponent(TGUIElementID.kguiePortfolioAttributesAbsoluteDisplayedAttributesGrid, this.m_grid_AbsoluteAttributes);
-            m_ViewController.RegisterComponent(TGUIElementID.kguiePortfolioAttributesAbsoluteAvailableAttributesGrid, this.m_grid_AbsoluteAttributes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiePortfolioAttributesCustomizeAttributesPanel, null);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiePortfolioAttributesAvailableAttributesGrid, null);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiePortfolioAttributesShowAttributeCheckbox, null);
+            m_ViewController.RegisterComponent(TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGrid, this.m_grid_PortfolioAttributes);
+            m_ViewController.RegisterComponent(TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridWithLegend, this.m_grid_PortfolioAttributes);
+            m_ViewController.RegisterComponent(TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGrid, this.m_grid_AbsoluteAttributes);
+            m_ViewController.RegisterComponent(TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridWithLegend, this.m_grid_AbsoluteAttributes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kPortfoliosConfigurationAbsoluteLossThresholdTextBox, null);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kPortfoliosConfigurationRelativeLossThresholdTextBox, null);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kPortfoliosConfigurationConfidenceTextBox, null);
 
          }
         #endregion
@@ -307,7 +307,7 @@ namespace ElbeDex
                     if (row != null)
                     {
                         int selectedId = row.PortfolioID;
-                        m_ViewController.SetSelectedPortfolioID(selectedId, TGUIElementID.kguiePortfolioAttributesAvailablePortfolioList);
+                        m_ViewController.SetSelectedPortfolioID(selectedId, TGUIElementID.kPortfoliosConfigurationPortfolioListBoxSelection);
                     }
                 }
             }
@@ -489,7 +489,7 @@ namespace ElbeDex
                 // In the summary grids every column except the name and attribute columns is named
                 // after a portfolio ID, so the field name is parsed as that ID. Any other column
                 // name would make Convert.ToInt32 throw.
-                m_ViewController.SetSelectedPortfolioID(Convert.ToInt32(hitInfo.Column.FieldName), TGUIElementID.kguiePortfolioAttributesAvailablePortfolioList);
+                m_ViewController.SetSelectedPortfolioID(Convert.ToInt32(hitInfo.Column.FieldName), TGUIElementID.kPortfoliosConfigurationPortfolioListBoxSelection);
             }            
         }
 
