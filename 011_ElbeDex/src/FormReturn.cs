@@ -79,36 +79,36 @@ namespace ElbeDex
         /// </summary>
         private void RegisterExternalObserverCallbacks()
         {
-            m_ViewController.RegisterComponent(TGUIElementID.ID_OptimizationAssetsHeader, m_grid_ExpectedReturn);
-            m_ViewController.RegisterComponent(TGUIElementID.ID_OptimizationAssetsList, m_comboBox_AnchorInstrument);
-            m_ViewController.RegisterComponent(TGUIElementID.ID_OptimizationBetaHeader, m_grid_ExpectedReturn);
-            m_ViewController.RegisterComponent(TGUIElementID.ID_BLViewReturns, m_grid_ExpectedReturn);
+            m_ViewController.RegisterComponent(TGUIElementID.AssetReturnGridView, m_grid_ExpectedReturn);
+            m_ViewController.RegisterComponent(TGUIElementID.AssetReturnsListControl, m_comboBox_AnchorInstrument);
+            m_ViewController.RegisterComponent(TGUIElementID.AssetBetaGridView, m_grid_ExpectedReturn);
+            m_ViewController.RegisterComponent(TGUIElementID.ReturnEstimateGridView, m_grid_ExpectedReturn);
             
             // Scenario:
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_OptimizationExpectedReturnsHeader, m_grid_ExpectedReturn);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_OptimizationExpectedReturnsTypesHeader, m_listBox_ReturnTypes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_OptimizationExpectedReturnsParametersHeader, m_tabControl_Parameters);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_HistoricalReturnType, m_radioGroup_Historical);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_BlendedReturnFrequency, m_comboBox_RollingFrequency);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_ReturnSeriesFrequency, m_comboBox_RollingFrequency);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_BlendedReturnTypeOne, m_gridLookUp_BlendOne);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_BlendedReturnTypeTwo, m_gridLookUp_BlendTwo);
-            m_ViewController.RegisterComponent(TGUIElementID.ID_BLViewConfidence, m_grid_ExpectedReturn);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_BlendedReturnTypeOneOLD, m_gridLookUp_BlendOne);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_BlendedReturnTypeTwoOLD, m_gridLookUp_BlendTwo);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_EquilibriumAnchorInstrument, m_comboBox_AnchorInstrument);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_RiskAversionAversion, m_spinEdit_RiskAversion);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_RiskAversionExpectedReturn, m_spinEdit_ExpectedReturn);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_EquilibriumRiskFreeRate, m_spinEdit_RiskFreeRate);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_EquilibriumMarketReturn, m_spinEdit_MarketReturn);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_ReturnsViewsConfidence, m_grid_ExpectedReturn);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_OptimizationExpectedReturnsShortLabel, m_listBox_ReturnTypes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_OptimizationExpectedReturnsRowColor, m_listBox_ReturnTypes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_ReturnsViews, m_grid_ExpectedReturn);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_OptimizationExpectedReturnsDeleteAssetsFlag, m_listBox_ReturnTypes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_ReturnsPriors, m_grid_ExpectedReturn);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_HistoricalReturnFrequency, m_radioGroup_Historical);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ID_HistoricalLowFrequency, m_radioGroup_Historical);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ActiveReturnTypeGridView, m_grid_ExpectedReturn);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ReturnTypeListBox, m_listBox_ReturnTypes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ActiveReturnTypeTabControl, m_tabControl_Parameters);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.UseHistoricalMLERadioGroup, m_radioGroup_Historical);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.RollingFrequencyComboBox, m_comboBox_RollingFrequency);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.UseHistoricalMLEComboBox, m_comboBox_RollingFrequency);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.BlendReturnTypeOneCombo, m_gridLookUp_BlendOne);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.BlendReturnTypeTwoCombo, m_gridLookUp_BlendTwo);
+            m_ViewController.RegisterComponent(TGUIElementID.BlendWeightConfidenceGridControl, m_grid_ExpectedReturn);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.BlendReturnTypeOneCheckBox, m_gridLookUp_BlendOne);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.BlendReturnTypeTwoCheckBox, m_gridLookUp_BlendTwo);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ImpliedAnchorInstrumentCombo, m_comboBox_AnchorInstrument);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.PooledRegressionMaximumGridSpin, m_spinEdit_RiskAversion);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.PooledRegressionMinimumGridSpin, m_spinEdit_ExpectedReturn);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.PooledRegressionInertiaGridSpin, m_spinEdit_RiskFreeRate);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.PooledRegressionInertiaListSpin, m_spinEdit_MarketReturn);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.UseAfterTaxReturnTypesCheckBoxGridView, m_grid_ExpectedReturn);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.UseAfterTaxReturnTypesCheckBoxListControl, m_listBox_ReturnTypes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ReturnViewsCustomLabelsListBox, m_listBox_ReturnTypes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ReturnViewsCustomLabelsGrid, m_grid_ExpectedReturn);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ReturnViewsVisibilityListBox, m_listBox_ReturnTypes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ReturnViewsVisibilityGrid, m_grid_ExpectedReturn);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ReturnViewsCommonMinDateRadioGroup, m_radioGroup_Historical);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ReturnViewsCommonMaxDateRadioGroup, m_radioGroup_Historical);
         }
         #endregion
 
@@ -136,7 +136,7 @@ namespace ElbeDex
                 // Rows whose ReturnType string does not parse as a TAssetReturnEstimates value are
                 // ignored.
                 if (Enum.TryParse<TAssetReturnEstimates>(returnTypesRow.ReturnType, out returnType))
-                    m_ViewController.SetActiveReturnType(returnType, TGUIElementID.ID_OptimizationExpectedReturnsTypesHeader);
+                    m_ViewController.SetActiveReturnType(returnType, TGUIElementID.ReturnTypeListBox);
             }
         }
 
@@ -158,7 +158,7 @@ namespace ElbeDex
                 // is not one of the list items.
                 m_ViewController.SetImpliedAnchorInstrument(
                     comboBox.SelectedIndex,
-                    TGUIElementID.ID_EquilibriumAnchorInstrument);
+                    TGUIElementID.ImpliedAnchorInstrumentCombo);
             }
         }
 
@@ -180,7 +180,7 @@ namespace ElbeDex
                 // controller.
                 m_ViewController.SetImpliedRiskAversion(
                     (double)spinEdit.Value,
-                    TGUIElementID.ID_RiskAversionAversion);
+                    TGUIElementID.PooledRegressionMaximumGridSpin);
             }
         }
 
@@ -200,7 +200,7 @@ namespace ElbeDex
             {
                 m_ViewController.SetImpliedExpectedReturn(
                     (double)spinEdit.Value,
-                    TGUIElementID.ID_RiskAversionExpectedReturn);
+                    TGUIElementID.PooledRegressionMinimumGridSpin);
             }
         }
 
@@ -220,7 +220,7 @@ namespace ElbeDex
             {
                 m_ViewController.SetEquilibriumRiskFreeRate(
                     (double)spinEdit.Value,
-                    TGUIElementID.ID_EquilibriumRiskFreeRate);
+                    TGUIElementID.PooledRegressionInertiaGridSpin);
             }
         }
 
@@ -240,7 +240,7 @@ namespace ElbeDex
             {
                 m_ViewController.SetEquilibriumMarketReturn(
                     (double)spinEdit.Value,
-                    TGUIElementID.ID_EquilibriumMarketReturn);
+                    TGUIElementID.PooledRegressionInertiaListSpin);
             }
         }
 
@@ -265,7 +265,7 @@ namespace ElbeDex
             if ((sender as RadioGroup).Tag == null)
                 m_ViewController.SetUseHistoricalMLE(
                     (sender as RadioGroup).SelectedIndex,
-                    TGUIElementID.ID_HistoricalReturnType);
+                    TGUIElementID.UseHistoricalMLERadioGroup);
         }
 
 
@@ -302,7 +302,7 @@ namespace ElbeDex
             {
                 TAssetReturnEstimates returnType = TAssetReturnEstimates.BadParameter;
                 if (Utility.EnumStringToReturnType(hitInfo.Column.FieldName, out returnType))
-                    m_ViewController.SetActiveReturnType(returnType, TGUIElementID.ID_OptimizationExpectedReturnsTypesHeader);
+                    m_ViewController.SetActiveReturnType(returnType, TGUIElementID.ReturnTypeListBox);
             }
         }
 
@@ -533,7 +533,7 @@ namespace ElbeDex
 
             GridLookUpEdit editor = sender as GridLookUpEdit;
             if (editor.Tag == null)
-                m_ViewController.SetBlendTypeOne(editor.EditValue.ToString(), TGUIElementID.ID_BlendedReturnTypeOne);
+                m_ViewController.SetBlendTypeOne(editor.EditValue.ToString(), TGUIElementID.BlendReturnTypeOneCombo);
         }
 
         private void OnBlendTwoGridLookUpEditValueChanged(object sender, EventArgs e)
@@ -548,7 +548,7 @@ namespace ElbeDex
 
             GridLookUpEdit editor = sender as GridLookUpEdit;
             if (editor.Tag == null)
-                m_ViewController.SetBlendTypeTwo(editor.EditValue.ToString(), TGUIElementID.ID_BlendedReturnTypeTwo);
+                m_ViewController.SetBlendTypeTwo(editor.EditValue.ToString(), TGUIElementID.BlendReturnTypeTwoCombo);
 
         }
 
@@ -573,7 +573,7 @@ namespace ElbeDex
                 // must be TRollingFrequency values.
                 m_ViewController.SetRollingFrequency(
                     (TRollingFrequency)comboBox.SelectedItem,
-                    TGUIElementID.ID_ReturnSeriesFrequency);
+                    TGUIElementID.UseHistoricalMLEComboBox);
             }
         }
         #endregion
