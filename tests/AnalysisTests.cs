@@ -58,6 +58,20 @@ namespace Tests
 			Assert.Equal(figures[3], figures[2], 10);
 			Assert.Equal(figures[5], figures[4], 10);
 		}
+
+		[Fact]
+		public void EfficientFrontierPortfoliosAreFullyInvestedAndReturnTheirWeightedAssetReturns()
+		{
+			double[][] frontier = InProgramDomain(r => r.EfficientFrontier());
+			Assert.NotEmpty(frontier);
+			foreach (double[] point in frontier)
+			{
+				Assert.Equal(1, point[0], 8);
+				Assert.Equal(point[2], point[1], 8);
+			}
+			// The frontier starts at the minimum-variance portfolio.
+			Assert.Equal(frontier[0][4], frontier[0][3], 6);
+		}
 	}
 
 	public class AnalysisRunner : MarshalByRefObject
@@ -110,6 +124,8 @@ namespace Tests
 				set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
 				Send(set);
 			}
+			// The portfolio the optimizer starts from
+			assets.SetScenarioVariable(TScenarioParameterID.CurrentPortfolioID, m_PortfolioID, ObjectModelData.PrimaryScenarioID);
 		}
 
 		private string SeriesID(string name)
@@ -123,6 +139,17 @@ namespace Tests
 			TimeSeriesUT.TSDocument doc = new TimeSeriesUT.TSDocument();
 			doc.ReadXml(Path.Combine(m_Folder, "series.xml"));
 			return doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray();
+		}
+
+		/// <summary>The historical return and risk estimates of the assets, calculated.</summary>
+		private void CalculateEstimates()
+		{
+			Message returns = new Message(TMessageSubject.TAssets, TMessageAction.Calculate);
+			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
+			Send(returns);
+			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
+			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
+			Send(risks);
 		}
 
 		private void Stop()
@@ -185,8 +212,8 @@ namespace Tests
 				double bonds = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Bonds"), 0)].RiskEstimates[key].Value.Value;
 				double stocks = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Stocks"), 0)].RiskEstimates[key].Value.Value;
 				Message get = new Message(TMessageSubject.AssetCorrelations, TMessageAction.Get);
-				get.AddData(TMessageData.AssetCurve, TAssetRiskEstimates.Historical);
-				double[,] correlations = (double[,])((MatrixData)Send(get).GetData(TMessageData.DataValue)).Value;
+				get.AddData(TMessageData.Type, TAssetRiskEstimates.Historical);
+				double[,] correlations = (double[,])((MatrixData)Send(get).GetData(TMessageData.Data)).Value;
 				Message portfolio = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
 				portfolio.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.PortfolioRisk);
 				portfolio.AddData(TMessageData.PortfolioID, m_PortfolioID);
@@ -200,6 +227,44 @@ namespace Tests
 					correlations[0, 1], AnnualCovariance(b, s) / Math.Sqrt(AnnualCovariance(b, b) * AnnualCovariance(s, s)),
 					portfolioRisk, Math.Sqrt(0.16 * bonds * bonds + 0.36 * stocks * stocks + 2 * 0.24 * bonds * stocks * correlations[0, 1]),
 				};
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
+		/// The efficient frontier of the assets optimized (mean-variance, on the historical return
+		/// and risk estimates): for each optimal portfolio the model gains, the sum of its weights,
+		/// its return, the return its weights give the assets' estimates, its Bonds weight, and the
+		/// Bonds weight of the two assets' minimum-variance portfolio worked out from the series.
+		/// </summary>
+		public double[][] EfficientFrontier()
+		{
+			Start();
+			try
+			{
+				CalculateEstimates();
+				foreach (string name in new[] { "Bonds", "Stocks" })
+				{
+					Message limits = new Message(TMessageSubject.MinMaxConstraint, TMessageAction.Create);
+					limits.AddData(TMessageData.AssetID, SeriesID(name));
+					limits.AddData(TMessageData.Min, 0.0);
+					limits.AddData(TMessageData.Max, 1.0);
+					Send(limits);
+				}
+				int before = Model.PortfolioModel.Portfolios.Collection.Count();
+				Send(new Message(TMessageSubject.ParametricOptimization, TMessageAction.Calculate));
+				double[] b = MonthlyReturns("Bonds"), s = MonthlyReturns("Stocks");
+				double bb = AnnualCovariance(b, b), ss = AnnualCovariance(s, s), bs = AnnualCovariance(b, s);
+				double minimumVariance = (ss - bs) / (bb + ss - 2 * bs);
+				AssetReturnEstimates.Key key = new AssetReturnEstimates.Key(ObjectModelData.PrimaryScenarioID, TFrequency.Monthly, TAssetReturnEstimates.Historical);
+				return Model.PortfolioModel.Portfolios.Collection.Skip(before).Select(p => new[]
+				{
+					p.PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value),
+					((DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.PortfolioReturn)]).Value.Value,
+					p.PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value * pa.Asset.ReturnEstimates[key].Value.Value),
+					p.PortfolioAssets.Collection.OrderBy(pa => pa.Asset.AssetModelID).First().Weight.Value.Value,
+					minimumVariance,
+				}).ToArray();
 			}
 			finally { Stop(); }
 		}

@@ -60,23 +60,23 @@ namespace BelteTro
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetReturnEstimate));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetReturnEstimates, TMessageAction.Get,
                 new MessageValidator.Triplet[]{
-                new MessageValidator.Triplet(TMessageData.AssetCurve, typeof(TAssetReturnEstimates), false),
+                new MessageValidator.Triplet(TMessageData.Type, typeof(TAssetReturnEstimates), false),
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                 new MessageValidator.Triplet(TMessageData.RequestedFrequency, typeof(TFrequency), false),
-                new MessageValidator.Triplet(TMessageData.AssetModelID, typeof(string), true)});
+                new MessageValidator.Triplet(TMessageData.AssetID, typeof(string), true)});
 
             //Asset Risk Estimates
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetRiskEstimate));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetRiskEstimates, TMessageAction.Get,
-                new MessageValidator.Triplet[]{new MessageValidator.Triplet(TMessageData.AssetCurve, typeof(TAssetRiskEstimates), false),
+                new MessageValidator.Triplet[]{new MessageValidator.Triplet(TMessageData.Type, typeof(TAssetRiskEstimates), false),
                                                new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                                                new MessageValidator.Triplet(TMessageData.RequestedFrequency, typeof(TFrequency), false),
-                                               new MessageValidator.Triplet(TMessageData.AssetModelID, typeof(string), true)});
+                                               new MessageValidator.Triplet(TMessageData.AssetID, typeof(string), true)});
 
             //Intra Asset Correlations
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetCorrelations));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetCorrelations, TMessageAction.Get,
-                new MessageValidator.Triplet[]{new MessageValidator.Triplet(TMessageData.AssetCurve, typeof(TAssetRiskEstimates), true),
+                new MessageValidator.Triplet[]{new MessageValidator.Triplet(TMessageData.Type, typeof(TAssetRiskEstimates), true),
                                                new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                                                new MessageValidator.Triplet(TMessageData.RequestedFrequency, typeof(TFrequency), false)});
 
@@ -89,14 +89,14 @@ namespace BelteTro
             //Get Asset Info
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetAssetInfo));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.GetAssetsInfo, TMessageAction.Get,
-                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.AssetModelID, typeof(string), true) });
+                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.AssetID, typeof(string), true) });
 
             #region GroupDefinitions
             //GroupDefinitions
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageCreateGroupDefinition));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.Groups, TMessageAction.Load,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ParentID, typeof(bool), false),
-                                                 new MessageValidator.Triplet(TMessageData.AssetModelID, typeof(string[]), false),
+                                                 new MessageValidator.Triplet(TMessageData.AssetID, typeof(string[]), false),
                                                  new MessageValidator.Triplet(TMessageData.IndependantDataValue, typeof(double[]), false),
                                                  new MessageValidator.Triplet(TMessageData.DependencyType, typeof(bool[]), false),
                                                  new MessageValidator.Triplet(TMessageData.GroupName, typeof(string), false)
@@ -112,7 +112,7 @@ namespace BelteTro
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetGroupDefinitionAsset));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.Groups, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ChildSeriesID, typeof(long), true),
-                                                 new MessageValidator.Triplet(TMessageData.AssetModelID, typeof(string), false),
+                                                 new MessageValidator.Triplet(TMessageData.AssetID, typeof(string), false),
                                                  new MessageValidator.Triplet(TMessageData.IndependantDataValue, typeof(double), false),
                                                  new MessageValidator.Triplet(TMessageData.DependencyType, typeof(bool), false),
                                                  new MessageValidator.Triplet(TMessageData.AssetAttributeType, typeof(TAssetAttributeType), false)
@@ -129,7 +129,7 @@ namespace BelteTro
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetAssetAttribute));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetAttribute, TMessageAction.Get,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID , typeof(TScenarioID) , true),
-                                        new MessageValidator.Triplet(TMessageData.AssetModelID , typeof(string) , true),
+                                        new MessageValidator.Triplet(TMessageData.AssetID , typeof(string) , true),
                                         new MessageValidator.Triplet(TMessageData.AssetAttributeType , typeof(TAssetAttributeType), true),
                                         new MessageValidator.Triplet(TMessageData.SimulationType , typeof(TSimulationType), false)
                                         } );
@@ -137,37 +137,37 @@ namespace BelteTro
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetAssetAttribute));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetAttribute, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID , typeof(TScenarioID) , true),
-                                        new MessageValidator.Triplet(TMessageData.AssetModelID , typeof(string) , true),
+                                        new MessageValidator.Triplet(TMessageData.AssetID , typeof(string) , true),
                                         new MessageValidator.Triplet(TMessageData.AssetAttributeType , typeof(TAssetAttributeType), true),
                                         new MessageValidator.Triplet(TMessageData.SimulationType , typeof(TSimulationType), false),
-                                        new MessageValidator.Triplet(TMessageData.DataValue , typeof(object), true)
+                                        new MessageValidator.Triplet(TMessageData.Data , typeof(object), true)
                                         } );
             #endregion
 
             //Clear Assets
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageClearAsset));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetModel, TMessageAction.Clear,
-                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.AssetModelID , typeof(List<string>) , true)
+                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.AssetID , typeof(List<string>) , true)
                                         } );
 
             #region Asset Effective Tax Rate
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetAssetEffectiveTaxRate));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetEffectiveTaxRate, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID , typeof(TScenarioID) , true),
-                                        new MessageValidator.Triplet(TMessageData.AssetModelID , typeof(string) , true),
-                                        new MessageValidator.Triplet(TMessageData.DataValue , typeof(DoubleData), true)} );
+                                        new MessageValidator.Triplet(TMessageData.AssetID , typeof(string) , true),
+                                        new MessageValidator.Triplet(TMessageData.Data , typeof(DoubleData), true)} );
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetAssetTaxRatesToDefault));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetTaxRatesToDefault, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID , typeof(TScenarioID) , true),
-                                        new MessageValidator.Triplet(TMessageData.AssetModelID , typeof(string) , true)} );
+                                        new MessageValidator.Triplet(TMessageData.AssetID , typeof(string) , true)} );
             #endregion
 
             #region OrderedAssets
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageReorderAssets));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.ReorderSelectedAssets, TMessageAction.MODIFY,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
-                                                 new MessageValidator.Triplet(TMessageData.AssetModelID , typeof(string[]) , true) } );
+                                                 new MessageValidator.Triplet(TMessageData.AssetID , typeof(string[]) , true) } );
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetAssetList));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetModel, TMessageAction.Get,
@@ -177,7 +177,7 @@ namespace BelteTro
             #region AssetDisplayNames
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetAssetDisplayName));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.SetAssetDisplayName, TMessageAction.MODIFY,
-                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.AssetModelID , typeof( string ) , true),
+                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.AssetID , typeof( string ) , true),
                                                  new MessageValidator.Triplet(TMessageData.DisplayName , typeof( string ) , true)
                                                } );
             #endregion
@@ -192,7 +192,7 @@ namespace BelteTro
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(GetFactorAnalysisAssetAttributes));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetFactorAnalysisDataAttributes, TMessageAction.Get,
                 new MessageValidator.Triplet[] {new MessageValidator.Triplet(TMessageData.ScenarioID , typeof(TScenarioID) , true),
-                                                new MessageValidator.Triplet(TMessageData.AssetModelID , typeof( string ) , true),
+                                                new MessageValidator.Triplet(TMessageData.AssetID , typeof( string ) , true),
                                                 new MessageValidator.Triplet(TMessageData.RegressionTypeList , typeof(TRegressionType) , true)
                                                 } );
             #endregion
@@ -200,7 +200,7 @@ namespace BelteTro
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageDoSelectedAssetsExistInNewDatabase));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetModel, TMessageAction.RequestSelectedAssetDataInNewDB,
             new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
-                                                    new MessageValidator.Triplet(TMessageData.DataValue, typeof(string), true),
+                                                    new MessageValidator.Triplet(TMessageData.Data, typeof(string), true),
                                                     new MessageValidator.Triplet(TMessageData.TSourceID, typeof(TTimeSeriesSource), true)} );
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetAttribute, TMessageAction.RequestAttributeDataInNewDB,
             new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
@@ -289,12 +289,12 @@ namespace BelteTro
                     freq = (TFrequency)(int)(data.Value);
                 }
 
-                Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
+                Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                 TAssetReturnEstimates type = TAssetReturnEstimates.None;
                 // Without AssetCurve, the scenario's configured return estimate type is used.
-                if (m.HasData(TMessageData.AssetCurve))
+                if (m.HasData(TMessageData.Type))
                 {
-                    type = (TAssetReturnEstimates)m.GetData(TMessageData.AssetCurve);
+                    type = (TAssetReturnEstimates)m.GetData(TMessageData.Type);
                 }
                 else
                 {
@@ -328,9 +328,9 @@ namespace BelteTro
                     returnMessage = new Message();
                     returnMessage.Subject = m.Subject;
                     returnMessage.Action = m.Action;
-                    returnMessage.AddData(TMessageData.DataValue, ret);
-                    returnMessage.AddData(TMessageData.AssetModelID, key.m_AssetModelID);
-                    returnMessage.AddData(TMessageData.AssetCurve, type);
+                    returnMessage.AddData(TMessageData.Data, ret);
+                    returnMessage.AddData(TMessageData.AssetID, key.m_AssetModelID);
+                    returnMessage.AddData(TMessageData.Type, type);
 
                     // Dirty data is still returned, but with the DirtyData code so callers know it
                     // needs recomputing.
@@ -362,13 +362,13 @@ namespace BelteTro
                     m_Model.ScenarioModel.GetActiveFrequency(sID, out days, out freq);
                 }
 
-                Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
+                Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                 // PERCENTILE_99 is only the initial value. It is overwritten either by the
                 // message's AssetCurve or by the scenario's risk estimate setting.
                 TAssetRiskEstimates type = TAssetRiskEstimates.PERCENTILE_99;
-                if (m.HasData(TMessageData.AssetCurve))
+                if (m.HasData(TMessageData.Type))
                 {
-                    type = (TAssetRiskEstimates)m.GetData(TMessageData.AssetCurve);
+                    type = (TAssetRiskEstimates)m.GetData(TMessageData.Type);
                 }
                 else
                 {
@@ -394,9 +394,9 @@ namespace BelteTro
                     returnMessage = new Message();
                     returnMessage.Subject = m.Subject;
                     returnMessage.Action = m.Action;
-                    returnMessage.AddData(TMessageData.DataValue, returnData);
-                    returnMessage.AddData(TMessageData.AssetModelID, key.m_AssetModelID);
-                    returnMessage.AddData(TMessageData.AssetCurve, type);
+                    returnMessage.AddData(TMessageData.Data, returnData);
+                    returnMessage.AddData(TMessageData.AssetID, key.m_AssetModelID);
+                    returnMessage.AddData(TMessageData.Type, type);
 
                     returnMessage.Code = returnData.Dirty ? TMessageResponseCode.Dirty : TMessageResponseCode.Success;
                 }
@@ -428,7 +428,7 @@ namespace BelteTro
 
                 // AssetCurve is required here, unlike the estimate handlers, because correlations
                 // have no scenario default to fall back on.
-                TAssetRiskEstimates type = (TAssetRiskEstimates)m.GetData(TMessageData.AssetCurve);
+                TAssetRiskEstimates type = (TAssetRiskEstimates)m.GetData(TMessageData.Type);
 
                 AssetCorrelations.Key key = new AssetCorrelations.Key(sID, freq, type);
                 AssetCorrelations.Key primKey = new AssetCorrelations.Key(TScenarioID.Primary, freq, type);
@@ -444,8 +444,8 @@ namespace BelteTro
                 returnMessage = new Message();
                 returnMessage.Subject = m.Subject;
                 returnMessage.Action = m.Action;
-                returnMessage.AddData(TMessageData.AssetCurve, type);
-                returnMessage.AddData(TMessageData.DataValue, returnData);
+                returnMessage.AddData(TMessageData.Type, type);
+                returnMessage.AddData(TMessageData.Data, returnData);
 
                 returnMessage.Code = returnData.Dirty ? TMessageResponseCode.Dirty : TMessageResponseCode.Success;
 
@@ -483,7 +483,7 @@ namespace BelteTro
                             AddAsset(this.m_Model.TimeSeriesModel.SelectTimeSeriesAsAsset(tsKey));
                         }
                         returnMessage = Message.GenericSuccessMessage(m);
-                        returnMessage.AddData(TMessageData.AssetModelID, tsKey.m_TimeSeriesModelID);
+                        returnMessage.AddData(TMessageData.AssetID, tsKey.m_TimeSeriesModelID);
                     }
                     else
                     {
@@ -511,7 +511,7 @@ namespace BelteTro
                             AddAsset(newIntermediaryAssetCalledAsset);
                         }
                         returnMessage = Message.GenericSuccessMessage(m);
-                        returnMessage.AddData(TMessageData.AssetModelID, key.m_AssetModelID);
+                        returnMessage.AddData(TMessageData.AssetID, key.m_AssetModelID);
                     }
                     // The key list is read again after the insert, so it has one more entry than
                     // orderKeys. Every views risk matrix is then remapped from orderKeys to this
@@ -620,7 +620,7 @@ namespace BelteTro
                 //Get Keys before removal
                 List<Asset.Key> orgKeys = m_AssetCollection.GetSortedKeyList();
 
-                List<string> names = (List<string>)m.GetData(TMessageData.AssetModelID);
+                List<string> names = (List<string>)m.GetData(TMessageData.AssetID);
                 // Removal stops at the first name that is not found. Names before it have already
                 // been destroyed, and the reply is the error for that name.
                 for (int i = 0; i < names.Count && returnMessage.Code != TMessageResponseCode.Error; ++i)
@@ -698,7 +698,7 @@ namespace BelteTro
             {
                 #region ReoderAssets
                 //Extract Keys and Keys before Reordering
-                string[] newKeyStrings = (string[])(m.GetData(TMessageData.AssetModelID));
+                string[] newKeyStrings = (string[])(m.GetData(TMessageData.AssetID));
                 List<Asset.Key> newKeys = new List<Asset.Key>();
                 for (int i = 0; i < newKeyStrings.Length; i++)
                 {
@@ -756,7 +756,7 @@ namespace BelteTro
             Message returnMessage = Message.NotHandledMessage;
             // Only the literal ID "ALL" is handled. Any other ID leaves the message unhandled, so
             // later handlers can still take it.
-            if (m.Subject == TMessageSubject.GetAssetsInfo && m.Action == TMessageAction.Get && (string)m.GetData(TMessageData.AssetModelID) == "ALL")
+            if (m.Subject == TMessageSubject.GetAssetsInfo && m.Action == TMessageAction.Get && (string)m.GetData(TMessageData.AssetID) == "ALL")
             {
                 string[] names = new string[m_AssetCollection.Collection.Count];
                 object[] info = new object[m_AssetCollection.Collection.Count];
@@ -773,7 +773,7 @@ namespace BelteTro
                 }
 
                 returnMessage = new Message();
-                returnMessage.AddData(TMessageData.AssetModelID, names);
+                returnMessage.AddData(TMessageData.AssetID, names);
                 // The DirtyData slot carries each asset's available frequencies, at the same index
                 // as the matching name.
                 returnMessage.AddData(TMessageData.DirtyData, info);
@@ -827,7 +827,7 @@ namespace BelteTro
             Message returnMessage = Message.NotHandledMessage;
             if (m.Subject == TMessageSubject.SetAssetDisplayName && m.Action == TMessageAction.MODIFY)
             {
-                string name = m.GetData(TMessageData.AssetModelID) as string;
+                string name = m.GetData(TMessageData.AssetID) as string;
 
                 string displayName = m.GetData(TMessageData.DisplayName) as string;
 
@@ -886,11 +886,11 @@ namespace BelteTro
                 // AssetModelID, IndependantDataValue and DependencyType are parallel arrays: entry
                 // i of each describes the same asset. The value and flag arrays must be at least
                 // as long as the ID array.
-                if (m.HasData(TMessageData.AssetModelID))
+                if (m.HasData(TMessageData.AssetID))
                 {
-                    for (int i = 0; i < ((string[])m.GetData(TMessageData.AssetModelID)).Length; i++)
+                    for (int i = 0; i < ((string[])m.GetData(TMessageData.AssetID)).Length; i++)
                     {
-                        Asset.Key tempKey = new Asset.Key(((string[])m.GetData(TMessageData.AssetModelID))[i] , 0);
+                        Asset.Key tempKey = new Asset.Key(((string[])m.GetData(TMessageData.AssetID))[i] , 0);
                         // IDs that are not among the selected assets are skipped silently, and
                         // their values are ignored.
                         if (m_AssetCollection.Contains(tempKey))
@@ -938,9 +938,9 @@ namespace BelteTro
                 // This handler has two modes. If an asset ID is present, it sets that asset's
                 // value and contributing flag within the group. If instead the attribute type is
                 // FactorAnalysisName, it renames the group.
-                if (m.HasData(TMessageData.AssetModelID))
+                if (m.HasData(TMessageData.AssetID))
                 {
-                    Asset.Key tempKey = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
+                    Asset.Key tempKey = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                     long GID = (long)m.GetData(TMessageData.ChildSeriesID);
                     double value = (double)m.GetData(TMessageData.IndependantDataValue);
 
@@ -1014,7 +1014,7 @@ namespace BelteTro
                 returnMessage.Code = TMessageResponseCode.Success;
                 returnMessage.Action = m.Action;
                 returnMessage.Subject = m.Subject;
-                returnMessage.AddData(TMessageData.AssetModelID, assetNames);
+                returnMessage.AddData(TMessageData.AssetID, assetNames);
                 returnMessage.AddData(TMessageData.ChildSeriesID, key);
                 returnMessage.AddData(TMessageData.IndependantDataValue, assetValues);
                 returnMessage.AddData(TMessageData.DependencyType, assetContributings);
@@ -1035,7 +1035,7 @@ namespace BelteTro
             {
                 // If the asset does not exist, the message stays NotHandled rather than returning
                 // an error, as the earlier comment says.
-                Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
+                Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                 if (m_AssetCollection.Contains(key))
                 {
 
@@ -1062,8 +1062,8 @@ namespace BelteTro
                     returnMessage = new Message();
                     returnMessage.Subject = m.Subject;
                     returnMessage.Action = m.Action;
-                    returnMessage.AddData(TMessageData.DataValue, returnData);
-                    returnMessage.AddData(TMessageData.AssetModelID, key.m_AssetModelID);
+                    returnMessage.AddData(TMessageData.Data, returnData);
+                    returnMessage.AddData(TMessageData.AssetID, key.m_AssetModelID);
                     returnMessage.AddData(TMessageData.AssetAttributeType, m.GetData(TMessageData.AssetAttributeType));
 
                     returnMessage.Code = returnData.Dirty ? TMessageResponseCode.Dirty : TMessageResponseCode.Success;
@@ -1079,7 +1079,7 @@ namespace BelteTro
             Message returnMessage = Message.NotHandledMessage;
             if (m.Subject == TMessageSubject.AssetAttribute && m.Action == TMessageAction.MODIFY)
             {
-                Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
+                Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                 TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                 // If the asset is missing, the message is left NotHandled, the same as in the
                 // getter.
@@ -1090,14 +1090,14 @@ namespace BelteTro
                     // becomes the asset's display name instead.
                     if ((TAssetAttributeType)(m.GetData(TMessageData.AssetAttributeType)) == TAssetAttributeType.FactorAnalysisName)
                     {
-                        asset.AssetModelDisplayName = (string)((StringData)m.GetData(TMessageData.DataValue));
+                        asset.AssetModelDisplayName = (string)((StringData)m.GetData(TMessageData.Data));
                     }
                     else
                     {
                         AttributesCollection<TAssetAttributeType>.Key atKey = new AttributesCollection<TAssetAttributeType>.Key(sID, (TAssetAttributeType)m.GetData(TMessageData.AssetAttributeType)); ;
                         // The supplied object is stored directly, so the caller's data object
                         // becomes the attribute.
-                        asset.Attributes[atKey] = (ObjectModelData)m.GetData(TMessageData.DataValue);
+                        asset.Attributes[atKey] = (ObjectModelData)m.GetData(TMessageData.Data);
                     }
                     returnMessage = new Message(TMessageResponseCode.Success);
                 }
@@ -1111,7 +1111,7 @@ namespace BelteTro
             Message returnMessage = Message.NotHandledMessage;
             if (m.Subject == TMessageSubject.AssetFactorAnalysisDataAttributes && m.Action == TMessageAction.Get)
             {
-                Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
+                Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                 if (m_AssetCollection.Contains(key))
                 {
                     TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
@@ -1132,8 +1132,8 @@ namespace BelteTro
                     out alphaK, out betaK, out rSquareK, out stderrorK, out initialReturnsDateK, out finalReturnsDateK);
                     returnMessage = new FactorAnalysisAttributesMessage(false,type);
                     returnMessage.AddData(TMessageData.RegressionTypeList, type);
-                    returnMessage.AddData(TMessageData.AssetModelID, key.m_AssetModelID);
-                    returnMessage.AddData(TMessageData.DataValue, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, gsabFK)]);
+                    returnMessage.AddData(TMessageData.AssetID, key.m_AssetModelID);
+                    returnMessage.AddData(TMessageData.Data, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, gsabFK)]);
                     returnMessage.AddData(TMessageData.IndependantDataValue, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,groupIDK)]);
                     returnMessage.AddData(TMessageData.AssetFactorAnalysisInitialReturnsDate, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,factorDataDateK)]);
                     returnMessage.AddData(TMessageData.AssetFactorAnalysisFinalReturnsDate, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, alphaK)]);
@@ -1160,14 +1160,14 @@ namespace BelteTro
             Message returnMessage = Message.NotHandledMessage;
             if (m.Subject == TMessageSubject.AssetEffectiveTaxRate && m.Action == TMessageAction.MODIFY)
             {
-                Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
+                Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                 if (m_AssetCollection.Contains(assetKey))
                 {
                     Asset asset = m_AssetCollection[assetKey];
                     // The rate is stored for the given scenario only. Other scenarios keep their
                     // own values.
                     AttributesCollection<TAssetAttributeType>.Key attrKey = new AttributesCollection<TAssetAttributeType>.Key((TScenarioID)m.GetData(TMessageData.ScenarioID), TAssetAttributeType.TaxEffective);
-                    DoubleData effTaxRate = (DoubleData)m.GetData(TMessageData.DataValue);
+                    DoubleData effTaxRate = (DoubleData)m.GetData(TMessageData.Data);
                     // Clearing DerivedData marks the rate as a value entered by the user rather
                     // than one computed from scenario defaults.
                     effTaxRate.DerivedData = false;
@@ -1185,7 +1185,7 @@ namespace BelteTro
             Message returnMessage = Message.NotHandledMessage;
             if (m.Subject == TMessageSubject.AssetTaxRatesToDefault && m.Action == TMessageAction.MODIFY)
             {
-                Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
+                Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                 TScenarioID scenID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                 if (m_AssetCollection.Contains(assetKey))
                 {
@@ -1216,7 +1216,7 @@ namespace BelteTro
             if (m.Subject == TMessageSubject.AssetModel && m.Action == TMessageAction.RequestSelectedAssetDataInNewDB)
             {
                 TScenarioID scenarioID = m.ScenarioID;
-                String fileName = (String)m.GetData(TMessageData.DataValue);
+                String fileName = (String)m.GetData(TMessageData.Data);
                 TTimeSeriesSource databaseSource = (TTimeSeriesSource)m.GetData(TMessageData.TSourceID);
                 List<TimeSeries.Key> notFoundTS = new List<TimeSeries.Key>();
 
@@ -1301,7 +1301,7 @@ namespace BelteTro
                         }
                     }
                 }
-                returnMessage.AddData(TMessageData.DataValue, notFoundTS);
+                returnMessage.AddData(TMessageData.Data, notFoundTS);
             }
             return returnMessage;
         }

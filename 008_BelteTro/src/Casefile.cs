@@ -261,7 +261,7 @@ namespace BelteTro
                 // If the current portfolio is an efficient-frontier portfolio, it is swapped for
                 // the first portfolio that is not on the frontier. Only that replacement ID is
                 // written. If no such portfolio exists, the value is left as it is.
-                if (kvpScenarioData.Key.m_ParameterID == TScenarioParameterID.CURRENT_PORTFOLIO && kvpScenarioData.Value.IsValidData())
+                if (kvpScenarioData.Key.m_ParameterID == TScenarioParameterID.CurrentPortfolioID && kvpScenarioData.Value.IsValidData())
                 {
                     DoubleData temp = new DoubleData();
                     int? IntValue = (kvpScenarioData.Value as IntData).Value;

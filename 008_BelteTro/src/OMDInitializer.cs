@@ -224,6 +224,32 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.RiskViewsUseHistoricalMLE, new EnumData(typeof(THistoricalEstimationType), THistoricalEstimationType.Arithmetic));
             m_scenarioVariables.Add(TScenarioParameterID.RiskModelInversionDevelopmentLag, new EnumData(typeof(TFrequency), TFrequency.Quarterly));
             m_scenarioVariables.Add(TScenarioParameterID.ActiveRiskEstimationType, new EnumData(typeof(TAssetRiskEstimates), TAssetRiskEstimates.Historical));
+            // Mean-variance optimization: the special portfolios (none until chosen), the account type, the frontier's size
+            m_scenarioVariables.Add(TScenarioParameterID.CurrentPortfolioID, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.BenchmarkOnePortfolioID, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.BenchmarkTwoPortfolioID, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.DefaultAccountType, new IntData((int)TOptimizationType.MeanVariance));
+            m_scenarioVariables.Add(TScenarioParameterID.AccountType, new EnumData(typeof(TOptimizationType), TOptimizationType.MeanVariance));
+            m_scenarioVariables.Add(TScenarioParameterID.OptimalPortfolioCount, new IntData(10));
+            m_scenarioVariables.Add(TScenarioParameterID.BenchmarkWeightColumnChoice, new CollectionData<LongKey, IntData>());
+            m_scenarioVariables.Add(TScenarioParameterID.LastOptFlag, new EnumData(typeof(TOptimizationFlag), TOptimizationFlag.ValuesAreInvalid));
+            // Return, risk and tracking-error limits on the frontier and the frontier's end points: none set (NaN)
+            m_scenarioVariables.Add(TScenarioParameterID.upper_risk, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.lower_risk, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.upper_te, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.lower_te, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.upper_te_long, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.lower_te_long, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.lower_risk_endpoint, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.upper_risk_endpoint, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.lower_te_endpoint, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.upper_te_endpoint, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.lower_te_long_endpoint, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.upper_te_long_endpoint, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.upper_exp_ret, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.lower_exp_ret, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.lower_exp_ret_endpoint, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.upper_exp_ret_endpoint, new DoubleData(double.NaN));
 
             m_scenarioVariables.Add(TScenarioParameterID.NumberOfSimulations, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.RiskMonitoringPeriodRealizedCGsAccountingMethod, new IntData());             
@@ -479,6 +505,8 @@ namespace BelteTro
             m_assetAttributes.Add(TAssetAttributeType.TaxIncomeWeight, new DoubleData(0d));
             m_assetAttributes.Add(TAssetAttributeType.TaxDividendWeight, new DoubleData(0d));
             m_assetAttributes.Add(TAssetAttributeType.TaxLongTermGainsWeight, new DoubleData(0d));
+            // The cost of trading the asset, which the optimizer charges on the turnover from the current portfolio
+            m_assetAttributes.Add(TAssetAttributeType.TransactionCost, new DoubleData(0d));
 
             DoubleData derivedDoubleData = new DoubleData();
             derivedDoubleData.DerivedData = true;

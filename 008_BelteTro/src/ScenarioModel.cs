@@ -116,10 +116,10 @@ namespace BelteTro {
             m_Model.MessageValidator.AddToValidator(TMessageSubject.SimulationMatrix, TMessageAction.Get, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.SimulationType, typeof(TSimulationType), false), new MessageValidator.Triplet(TMessageData.Data, typeof(bool), true));
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageCreateMinMaxConstraint));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.MinMaxConstraint, TMessageAction.Create, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.AssetModelID, typeof(string), true), new MessageValidator.Triplet(TMessageData.Min, typeof(double), false), new MessageValidator.Triplet(TMessageData.Max, typeof(double), false));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.MinMaxConstraint, TMessageAction.Create, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.AssetID, typeof(string), true), new MessageValidator.Triplet(TMessageData.Min, typeof(double), false), new MessageValidator.Triplet(TMessageData.Max, typeof(double), false));
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetMinMaxConstraint));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.MinMaxConstraint, TMessageAction.Set, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.AssetModelID, typeof(string), true), new MessageValidator.Triplet(TMessageData.Min, typeof(double), false), new MessageValidator.Triplet(TMessageData.Max, typeof(double), false));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.MinMaxConstraint, TMessageAction.Set, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.AssetID, typeof(string), true), new MessageValidator.Triplet(TMessageData.Min, typeof(double), false), new MessageValidator.Triplet(TMessageData.Max, typeof(double), false));
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetMinMaxConstraints));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.MinMaxConstraint, TMessageAction.Get, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true));
@@ -900,7 +900,7 @@ namespace BelteTro {
 
             if (m.Subject == TMessageSubject.MinMaxConstraint && m.Action == TMessageAction.Create) {
                 TScenarioID scID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
-                Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
+                Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
 
                 MinMaxConstraint.Key minMaxKey = new MinMaxConstraint.Key(scID, assetKey);
 
@@ -945,7 +945,7 @@ namespace BelteTro {
 
             if (m.Subject == TMessageSubject.MinMaxConstraint && m.Action == TMessageAction.Set) {
                 TScenarioID scID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
-                Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.AssetModelID), 0);
+                Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
 
                 MinMaxConstraint.Key minMaxKey = new MinMaxConstraint.Key(scID, assetKey);
 

@@ -218,7 +218,7 @@ namespace BelteTroCalculator
             }
 
             ObjectModelData[] objs;
-            resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.PortfoliosCumulativePeriodicity, TScenarioParameterID.PortfoliosReturnType, TScenarioParameterID.PortfoliosReturnSimulation }, out objs));
+            resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.RebalancingFrequency, TScenarioParameterID.SimulationType }, out objs));
 
             // The values in objs follow the order of the parameter IDs in the lookup.
             EnumData PortfolioPeriod = (EnumData)objs[0];
@@ -344,7 +344,7 @@ namespace BelteTroCalculator
             MatrixData perRebalancingMatrix = new MatrixData();
 
             ObjectModelData[] objs;
-            resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.PortfoliosCumulativePeriodicity, TScenarioParameterID.PortfoliosReturnType, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
+            resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.RebalancingFrequency, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
 
             EnumData PortfolioPeriod = (EnumData)objs[0];
             EnumData PortfolioType = (EnumData)objs[1];
@@ -474,7 +474,7 @@ namespace BelteTroCalculator
             DoubleData maximumDrawdownDuration = new DoubleData();
 
             ObjectModelData[] objs;
-            resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.PortfoliosCumulativePeriodicity, TScenarioParameterID.PortfoliosReturnType, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
+            resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.RebalancingFrequency, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
 
             EnumData PortfolioPeriod = (EnumData)objs[0];
             EnumData PortfolioType = (EnumData)objs[1];
@@ -624,7 +624,7 @@ namespace BelteTroCalculator
             
 
             ObjectModelData[] objs;
-            resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.PortfoliosCumulativePeriodicity, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
+            resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
 
             EnumData PortfolioPeriod = (EnumData)objs[0];
             MatrixData returnHistorical = (MatrixData)objs[1];
@@ -755,7 +755,7 @@ namespace BelteTroCalculator
             CollectionData<LongKey, StringData> dateRange = new CollectionData<LongKey, StringData>();
 
             ObjectModelData[] objs;
-            resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.PortfoliosCumulativePeriodicity, TScenarioParameterID.PortfoliosReturnType, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
+            resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.RebalancingFrequency, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
 
             EnumData PortfolioPeriod = (EnumData)objs[0];
             EnumData PortfolioType = (EnumData)objs[1];
@@ -891,7 +891,7 @@ namespace BelteTroCalculator
                 ScenarioModel.Key scenarioVariableKey = new ScenarioModel.Key(scenarioID, TScenarioParameterID.PortfoliosCumulativeDatesVector);
                 CollectionData<LongKey, DateData> dateVector = new CollectionData<LongKey, DateData>();
 
-                resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(scenarioID, new TScenarioParameterID[] { TScenarioParameterID.PortfoliosCumulativePeriodicity, TScenarioParameterID.PortfoliosReturnHistorical, TScenarioParameterID.PortfoliosReturnHistoricalsDateVector }, out objs));
+                resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(scenarioID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.PortfoliosReturnHistorical, TScenarioParameterID.PortfoliosReturnHistoricalsDateVector }, out objs));
 
                 EnumData frequency = (EnumData)objs[0];
                 MatrixData returnsHistoricalvalues = (MatrixData)objs[1];

@@ -911,11 +911,11 @@ namespace BelteTroCalculator
             IntData bmPortfolioID;
             if (isBenchmarkTwo)
             {
-                message = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.benchmark2_portfolio_id, out bmPortfolioID);
+                message = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.BenchmarkTwoPortfolioID, out bmPortfolioID);
             }
             else
             {
-                message = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.BenchmarkPortfolioID, out bmPortfolioID);
+                message = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.BenchmarkOnePortfolioID, out bmPortfolioID);
             }
             if (message.Successful)
             {
@@ -1677,7 +1677,7 @@ namespace BelteTroCalculator
 
                 // The optimization type decides which of the risk, tracking error and long
                 // tracking error endpoint pairs are applied.
-                this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.opt_type, out optMode);
+                this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.AccountType, out optMode);
                 optType = (TOptimizationType)optMode.Value.Value;
 
                 // grab the regulator bounds and the endpoints from the model.
@@ -2093,7 +2093,7 @@ namespace BelteTroCalculator
             if (optimalPortfolioID == null || !optimalPortfolioID.IsValidData())
             {
                 Message optParameters = new Message();
-                optParameters.Subject = TMessageSubject.DataHandlerPortfolioName;
+                optParameters.Subject = TMessageSubject.Portfolio;
                 optParameters.Action = TMessageAction.Create;
                 optParameters.AddData(TMessageData.ModelData, "Optimal");
                 message = m_Model.ModelManagerMessageHandler(optParameters);
@@ -2152,7 +2152,7 @@ namespace BelteTroCalculator
                     Message optParameters = new Message();
                     optParameters.AddData(TMessageData.ScenarioID, sID);
                     optParameters.Action = TMessageAction.Create;
-                    optParameters.Subject = TMessageSubject.DataHandlerPortfolioName;
+                    optParameters.Subject = TMessageSubject.Portfolio;
 
                     // Created directly through the portfolio model rather than the message handler
                     // used in SetUpOptimalPortfolio.
@@ -2221,9 +2221,9 @@ namespace BelteTroCalculator
                 sID,
                 new TScenarioParameterID[]
                     {
-                        TScenarioParameterID.execution_frequency,
-                        TScenarioParameterID.return_estimation_active,
-                        TScenarioParameterID.risk_estimation_active,
+                        TScenarioParameterID.ActiveFrequency,
+                        TScenarioParameterID.ActiveReturnEstimationType,
+                        TScenarioParameterID.ActiveRiskEstimationType,
                     }
                 , out scenarioValues));
 
@@ -2279,8 +2279,8 @@ namespace BelteTroCalculator
                 transactionCosts = new double[assets.Length];
                 for (int i = 0; i < assets.Length; ++i)
                 {
-                    transactionCosts[i] = (double)(DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.transaction_costs)];
-                    dependencies.Add(assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.transaction_costs)]);
+                    transactionCosts[i] = (double)(DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TransactionCost)];
+                    dependencies.Add(assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TransactionCost)]);
                 }
                 // Linear constraints are built only when everything so far succeeded, because they
                 // use the returns vector.
@@ -2585,22 +2585,22 @@ namespace BelteTroCalculator
             {
                 if (isRelative)
                 {
-                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.relative_simulated_rebalanced_portfolio_returns);
+                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeSimulatedPeriodicReturnsWithRebalancing);
                 }
                 else
                 {
-                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.simulated_rebalanced_portfolio_returns);
+                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.SimulatedPeriodicReturnsWithRebalancing);
                 }
             }
             else
             {
                 if (isRelative)
                 {
-                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.relative_base_rebalanced_portfolio_returns);
+                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativePeriodicReturnsWithRebalancing);
                 }
                 else
                 {
-                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.absolute_base_rebalanced_portfolio_returns);
+                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PeriodicReturnsWithRebalancing);
                 }
             }
 

@@ -523,7 +523,7 @@ namespace BelteTroCalculator
                 new TScenarioParameterID[] 
                 { 
                     TScenarioParameterID.AccountType,
-                    TScenarioParameterID.NumberOfEFPortfolios,
+                    TScenarioParameterID.OptimalPortfolioCount,
                     TScenarioParameterID.BenchmarkWeightColumnChoice
                 }, out scenarioLookups));
 

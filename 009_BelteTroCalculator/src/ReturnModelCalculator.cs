@@ -952,7 +952,7 @@ namespace BelteTroCalculator
                 {
                     if (m.HasData(TMessageData.Value))
                     {
-                        string assetModelID = (string)m.GetData(TMessageData.AssetModelID);
+                        string assetModelID = (string)m.GetData(TMessageData.AssetID);
                         double value = (double)m.GetData(TMessageData.Value);
 
                         // The asset is looked up with key index 0 in SelectedAssets, not from the
@@ -1331,7 +1331,7 @@ namespace BelteTroCalculator
                 IntData cbid;
                 if (isRelativeOne)
                 {
-                    ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.BenchmarkPortfolioID, out cbid);
+                    ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.BenchmarkOnePortfolioID, out cbid);
                 }
                 else
                 {

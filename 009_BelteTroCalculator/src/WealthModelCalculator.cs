@@ -102,10 +102,10 @@ namespace BelteTroCalculator
             // parameter means changing the sdata indices to match.
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
             { 
-                    TScenarioParameterID.WealthStartDate, 
+                    TScenarioParameterID.CashFlowStartDate, 
                     TScenarioParameterID.PortfolioValue,
                     TScenarioParameterID.ActiveFrequency,
-                    TScenarioParameterID.InflationAssetName,
+                    TScenarioParameterID.CashFlowRules,
                     TScenarioParameterID.SimulationType
             }, out sdata));
             DateData startDate = (DateData)sdata[0];

@@ -150,7 +150,7 @@ namespace BelteTroManager
 
             // A calculator's read of a portfolio attribute it depends on is answered with the
             // attribute, calculated first when the portfolio holds none or a stale one.
-            if ( pos_msg_rtrn && m.Subject == TMessageSubject.DataHandlerPortfolioGetAttributes && m.Action == TMessageAction.TRead )
+            if ( pos_msg_rtrn && (m.Subject == TMessageSubject.DataHandlerPortfolioGetAttributes || m.Subject == TMessageSubject.PortfolioAttribute) && m.Action == TMessageAction.TRead )
             {
                 resultMsg = ReadPortfolioAttribute(m);
                 pos_msg_rtrn = false;
@@ -275,15 +275,15 @@ namespace BelteTroManager
         }
 
         /// <summary>
-        /// Answers a read of a portfolio attribute (PortfolioID, EstimateType the attribute type,
-        /// ScenarioID) with the attribute under ModelData. A missing or dirty attribute is calculated
+        /// Answers a read of a portfolio attribute (PortfolioID, the attribute type as EstimateType or,
+        /// from a PortfolioAttributeMessage, Type, ScenarioID) with the attribute under ModelData. A missing or dirty attribute is calculated
         /// first through the ModelCalculator, at the scenario's active frequency.
         /// </summary>
         private Message ReadPortfolioAttribute(Message m)
         {
             TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
             int portfolioID = (int)m.GetData(TMessageData.PortfolioID);
-            TPortfolioAttributeType attribute = (TPortfolioAttributeType)m.GetData(TMessageData.EstimateType);
+            TPortfolioAttributeType attribute = (TPortfolioAttributeType)m.GetData(m.HasData(TMessageData.EstimateType) ? TMessageData.EstimateType : TMessageData.Type);
             Portfolio.Key pID = new Portfolio.Key(portfolioID);
             if ( !m_Model.PortfolioModel.Portfolios.Contains(pID) )
                 return new ErrorMessage(TMessageErrorCode.IDNotFound, "There is no portfolio with id " + portfolioID);

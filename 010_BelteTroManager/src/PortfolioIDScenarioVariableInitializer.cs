@@ -25,7 +25,7 @@ namespace BelteTroManager
             {
                 int portfolioID = m.PortfolioID;
                 // Indices 0 to 2 of data1 follow this order: current, benchmark, target.
-                TScenarioParameterID[] params1 = { TScenarioParameterID.CurrentPortfolio_676, TScenarioParameterID.BenchmarkPortfolio_677, TScenarioParameterID.TargetPortfolio_678 };
+                TScenarioParameterID[] params1 = { TScenarioParameterID.CurrentPortfolioID, TScenarioParameterID.BenchmarkOnePortfolioID, TScenarioParameterID.BenchmarkTwoPortfolioID };
                 ObjectModelData[] data1;
                 Message msg = m_Rules.MManager.Model.ScenarioModel.MultipleScenarioVariableLookup(ObjectModelData.PrimaryScenarioID, params1, out data1);
                 if (msg.Successful)
@@ -44,7 +44,7 @@ namespace BelteTroManager
                 int portfolioID = m.PortfolioID;
                 // Indices 3 and 4 are the original portfolio and the efficient frontier portfolio
                 // to display.
-                TScenarioParameterID[] params1 = { TScenarioParameterID.CurrentPortfolio_676, TScenarioParameterID.BenchmarkPortfolio_677, TScenarioParameterID.TargetPortfolio_678, TScenarioParameterID.OriginalPortfolio_715, TScenarioParameterID.EFPortfolioToDisplay_679 }; 
+                TScenarioParameterID[] params1 = { TScenarioParameterID.CurrentPortfolioID, TScenarioParameterID.BenchmarkOnePortfolioID, TScenarioParameterID.BenchmarkTwoPortfolioID, TScenarioParameterID.OriginalPortfolio_715, TScenarioParameterID.EFPortfolioToDisplay_679 }; 
                 ObjectModelData[] data1;
                 Message msg = m_Rules.MManager.Model.ScenarioModel.MultipleScenarioVariableLookup(ObjectModelData.PrimaryScenarioID, params1, out data1);
                 // The else chain clears at most one of current, benchmark and target, the first

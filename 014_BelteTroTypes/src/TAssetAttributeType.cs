@@ -260,7 +260,6 @@ namespace BelteTroTypes
         HigherMomentSkewness = 1444,
         HigherMomentExcessKurtosis = 1445,
         HigherMomentJarqueBeraStatistic = 1446,
-        transaction_costs = 1447,
         IncomeTaxLongTerm = 1448,
         IncomeTaxShortTerm = 1449,
         grossTaxReturns = 1450,

@@ -342,7 +342,7 @@ namespace EvdeNor
 
                     if (portfolioType.m_portfolioType == PortfolioAnalysisSelectedPortfolioType.Current)
                     {
-                        SetScenarioVariableNoCallback(TScenarioParameterID.CURRENT_PORTFOLIO, new IntData(id));
+                        SetScenarioVariableNoCallback(TScenarioParameterID.CurrentPortfolioID, new IntData(id));
                     }
                     else if (portfolioType.m_portfolioType == PortfolioAnalysisSelectedPortfolioType.Benchmark)
                     {
@@ -350,11 +350,11 @@ namespace EvdeNor
                         // created but not assigned.
                         if (Convert.ToInt32(portfolioType.m_portfolioID) == 1)
                         {
-                            SetScenarioVariableNoCallback(TScenarioParameterID.BENCHMARK1_PORTFOLIO, new IntData(id));
+                            SetScenarioVariableNoCallback(TScenarioParameterID.BenchmarkOnePortfolioID, new IntData(id));
                         }
                         else if (Convert.ToInt32(portfolioType.m_portfolioID) == 2)
                         {
-                            SetScenarioVariableNoCallback(TScenarioParameterID.BENCHMARK2_PORTFOLIO, new IntData(id));
+                            SetScenarioVariableNoCallback(TScenarioParameterID.BenchmarkTwoPortfolioID, new IntData(id));
                         }
                     }
                     else if (portfolioType.m_portfolioType == PortfolioAnalysisSelectedPortfolioType.Optimal)

@@ -659,7 +659,7 @@ namespace EvdeNor
                 int benchmarkPortfolioID = -1;
                 ScenarioVariableMessage msg_efficient_frontier = new ScenarioVariableMessage();
                 msg_efficient_frontier.Action = TMessageAction.Retrieve;
-                msg_efficient_frontier.ParameterID = TScenarioParameterID.BenchmarkPortfolioID;
+                msg_efficient_frontier.ParameterID = TScenarioParameterID.BenchmarkOnePortfolioID;
                 msg_efficient_frontier = (ScenarioVariableMessage)m_Session.HandleSynchronousMessage(msg_efficient_frontier);
                 if (msg_efficient_frontier.Code == TMessageResponseCode.Success)
                 {

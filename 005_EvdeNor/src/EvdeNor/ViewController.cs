@@ -1412,7 +1412,7 @@ namespace EvdeNor
         {
             Message m = new Message();
             m.Action = TMessageAction.Get;
-            m.Subject = TMessageSubject.MinMaxConstraintSubject;
+            m.Subject = TMessageSubject.MinMaxConstraint;
             m.CallbackID = callbackID;
 
             HandleMessage(m);
@@ -1422,7 +1422,7 @@ namespace EvdeNor
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetMinMaxConstraint(this = {{{0}}}, {{{1}}}, \"{2}\", {3}, {4})", this, callbackID, assetID, lowerBound, upperBound);
             MinMaxConstraintsMessage m = new MinMaxConstraintsMessage();
-            m.Subject = TMessageSubject.MinMaxConstraintSubject;
+            m.Subject = TMessageSubject.MinMaxConstraint;
             m.Action = TMessageAction.Set;
             m.CallbackID = callbackID;
             m.AssetID = assetID;
@@ -1438,7 +1438,7 @@ namespace EvdeNor
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetMinConstraint(this = {{{0}}}, {{{1}}}, \"{2}\", {3})", this, callbackID, assetID, lowerBound);
             MinMaxConstraintsMessage m = new MinMaxConstraintsMessage();
-            m.Subject = TMessageSubject.MinMaxConstraintSubject;
+            m.Subject = TMessageSubject.MinMaxConstraint;
             m.Action = TMessageAction.Set;
             m.CallbackID = callbackID;
             m.AssetID = assetID;
@@ -1450,7 +1450,7 @@ namespace EvdeNor
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetMaxConstraint(this = {{{0}}}, {{{1}}}, \"{2}\", {3})", this, callbackID, assetID, upperBound);
             MinMaxConstraintsMessage m = new MinMaxConstraintsMessage();
-            m.Subject = TMessageSubject.MinMaxConstraintSubject;
+            m.Subject = TMessageSubject.MinMaxConstraint;
             m.Action = TMessageAction.Set;
             m.CallbackID = callbackID;
             m.AssetID = assetID;

@@ -164,19 +164,19 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CURRENT_PORTFOLIO_ID,
                                                 TMessageSubject.ScenarioVariable,
                                                 TMessageAction.Set,
-                                                TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CURRENT_PORTFOLIO_ID,
+                                                TScenarioParameterID.CurrentPortfolioID,
                                                 GetCurrentPortfolioIDCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_BENCHMARK_ONE_PORTFOLIO_ID,
                                                 TMessageSubject.ScenarioVariable,
                                                 TMessageAction.Set,
-                                                TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_BENCHMARK_ONE_PORTFOLIO_ID,
+                                                TScenarioParameterID.BenchmarkOnePortfolioID,
                                                 GetBenchmarkOnePortfolioIDCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_BENCHMARK_TWO_PORTFOLIO_ID,
                                                 TMessageSubject.ScenarioVariable,
                                                 TMessageAction.Set,
-                                                TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_BENCHMARK_TWO_PORTFOLIO_ID,
+                                                TScenarioParameterID.BenchmarkTwoPortfolioID,
                                                 GetBenchmarkTwoPortfolioIDCallback,
                                                 OnScenarioVariableExternalObjectChange);
 
@@ -273,7 +273,7 @@ namespace EvdeNor
             // Each portfolio ID reply only sets a flag that says whether that portfolio exists;
             // the flags later decide which parameter choices the edit cell offers. Failed replies
             // leave the last flag unchanged.
-            if ((m.ParameterID == TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CURRENT_PORTFOLIO_ID)
+            if ((m.ParameterID == TScenarioParameterID.CurrentPortfolioID)
                 && (m.Successful))
             {
                 IntData i = (IntData)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE);
@@ -290,7 +290,7 @@ namespace EvdeNor
 
         private void GetBenchmarkOnePortfolioIDCallback(object control, IScenarioVariableMessage m)
         {
-            if ((m.ParameterID == TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_BENCHMARK_ONE_PORTFOLIO_ID)
+            if ((m.ParameterID == TScenarioParameterID.BenchmarkOnePortfolioID)
                 && (m.Successful))
             {
                 IntData i = (IntData)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE);
@@ -307,7 +307,7 @@ namespace EvdeNor
 
         private void GetBenchmarkTwoPortfolioIDCallback(object control, IScenarioVariableMessage m)
         {
-            if ((m.ParameterID == TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_BENCHMARK_TWO_PORTFOLIO_ID)
+            if ((m.ParameterID == TScenarioParameterID.BenchmarkTwoPortfolioID)
                 && (m.Successful))
             {
                 IntData i = (IntData)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE);

@@ -93,7 +93,7 @@ namespace EvdeNor
 
             #region Define Callbacks for ScenarioVariables
             PopulateCommonScenarioDictionary(TGUIElementID.kDefinePortfolios_GridCurrentPortfolio,
-                                                TScenarioParameterID.kActivePortfolioIDSP,
+                                                TScenarioParameterID.CurrentPortfolioID,
                                                 GetCurrentPortfolioIDCallback,
                                                 OnCurrentPortfolioIDExternalObjectChange);
             PopulateCommonScenarioDictionary(TGUIElementID.kDefinePortfolios_GridBenchmarkOne,
