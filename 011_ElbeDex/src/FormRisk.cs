@@ -188,58 +188,58 @@ namespace ElbeDex
         /// </summary>
         private void RegisterExternalObserverCallbacks()
         {
-            m_ViewController.RegisterComponent(TGUIElementID.kUIElementRiskDataGrid, m_grid_ExpectedRisk);
-            m_ViewController.RegisterComponent(TGUIElementID.kUIElementRiskCorrelationDataGrid, m_grid_AssetCorrelation);
-            m_ViewController.RegisterComponent(TGUIElementID.kUIElementRiskSeriesThresholdAssetList, m_comboBox_SeriesAsset);
+            m_ViewController.RegisterComponent(TGUIElementID.GUIElementIdRiskViewAssetsGrid, m_grid_ExpectedRisk);
+            m_ViewController.RegisterComponent(TGUIElementID.GUIElementIdRiskViewCorrelationsAssetsGrid, m_grid_AssetCorrelation);
+            m_ViewController.RegisterComponent(TGUIElementID.GUIElementIdRiskViewOBAssetCombo, m_comboBox_SeriesAsset);
 
-            m_ViewController.RegisterComponent(TGUIElementID.kUIElementRiskDataNotFound, m_grid_ExpectedRisk);
-            m_ViewController.RegisterComponent(TGUIElementID.kUIElementRiskCorrelationDataNotFound, m_grid_AssetCorrelation);
+            m_ViewController.RegisterComponent(TGUIElementID.GUIElementIdRiskAssetRiskEstimateGrid, m_grid_ExpectedRisk);
+            m_ViewController.RegisterComponent(TGUIElementID.GUIElementIdRiskIBCorrelationsGrid, m_grid_AssetCorrelation);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskScenarioDataGrid, m_grid_ExpectedRisk);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskDataType, m_listBox_RiskTypes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskMethodology, m_tabControl_Parameters);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskScenarioCorrelationDataGrid, m_grid_AssetCorrelation);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskViewRiskType, m_grid_ExpectedRisk);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskViewRiskTypeList, m_listBox_RiskTypes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskViewRiskTypeTab, m_tabControl_Parameters);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskViewCorrelationsGrid, m_grid_AssetCorrelation);
             // Both the label and the error provider are handed over so the controller can show
             // matrix-validity text and an error icon together.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskPSD, new Object[] {m_label_CorrelationPSD, m_ErrorProvider});
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskViewCorrelationsPSDLabel, new Object[] {m_label_CorrelationPSD, m_ErrorProvider});
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskExponentialDecayRate, m_spinEdit_ExponentialDecay);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskExponentialRegime, null);
-            m_ViewController.RegisterComponent(TGUIElementID.kUIElementRiskExponentialHalfLife, m_label_ExponentialHalfLife);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskDecayFactorSpinEditor, m_spinEdit_ExponentialDecay);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskHalfLifeFrequencyCombo, null);
+            m_ViewController.RegisterComponent(TGUIElementID.GUIElementIdRiskDecayFactorHalflifeLabel, m_label_ExponentialHalfLife);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskUseHistoricalMLE, m_radioGroup_Historical);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskVolHistMLERadioGroup, m_radioGroup_Historical);
             // Both historical IDs share the rolling-frequency combo. Its change handler reports
             // under the Nondurable ID only.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskHistoricalDurable, m_comboBox_RollingFrequency);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskHistoricalNondurable, m_comboBox_RollingFrequency);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskVolRollingFrequencyCombo, m_comboBox_RollingFrequency);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskVolHistMLERollingFrequencyCombo, m_comboBox_RollingFrequency);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskQuietThreshold, m_spinEdit_TurbulenceThresholdForQuiet);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskBlendRegimeThreshold, m_spinEdit_TurbulenceThresholdForQuietTurbulentBlend);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskBlendRegimeProbability, m_spinEdit_QuietTurbulentBlendProbability);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskTurbulentThreshold, m_spinEdit_TurbulenceThreshold);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskVolRollingTimeSpinEditor, m_spinEdit_TurbulenceThresholdForQuiet);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskHalfLifeTimeSpinEditor, m_spinEdit_TurbulenceThresholdForQuietTurbulentBlend);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskVolHistPreEWMATimeSpinEditor, m_spinEdit_QuietTurbulentBlendProbability);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskVolHistTimeSpinEditor, m_spinEdit_TurbulenceThreshold);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskSeriesThresholdSecurityName, m_comboBox_SeriesAsset);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskSeriesThresholdOperator, m_comboBox_SeriesThresholdOperator);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskSeriesThresholdValue, m_spinEdit_SeriesThresholdValue);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskSeriesThresholdValueType, m_comboBox_SeriesThresholdValueType);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskSeriesThresholdValueLimit, m_spinEdit_SeriesThresholdValue);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskOBAssetCombo, m_comboBox_SeriesAsset);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskOBOperatorCombo, m_comboBox_SeriesThresholdOperator);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskOBThresholdSpinEditor, m_spinEdit_SeriesThresholdValue);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskOBRecessionsCombo, m_comboBox_SeriesThresholdValueType);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskOBCombo, m_spinEdit_SeriesThresholdValue);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskDataTypeSelector, m_grid_ExpectedRisk);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskMethodologyType, m_listBox_RiskTypes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskShowAfterTaxGrid, m_grid_ExpectedRisk);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskShowAfterTaxList, m_listBox_RiskTypes);
             
-            m_ViewController.RegisterComponent(TGUIElementID.kUIElementRiskTurbulence, m_ChartControl);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskNoData, null);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskQuietRegimeSelector, null);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskBlendRegimeSelector, null);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskTurbulentRegimeSelector, null);
+            m_ViewController.RegisterComponent(TGUIElementID.GUIElementIdRiskTurbulenceChart, m_ChartControl);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskTurbulencePercentileSpinEditor, null);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskTurbulenceConsecutiveSpinEditor, null);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskTurbulenceMinPerSpinEditor, null);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskTurbulenceFrequencyCombo, null);
 
-            m_ViewController.RegisterComponent(TGUIElementID.kUIElementRiskOverrideCorrelationPanel, new object[] { m_button_CorrectCorrelation, m_ErrorProvider});
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskOverrideMethodologyType, m_listBox_RiskTypes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskPasteRiskDataToViews, m_grid_ExpectedRisk);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskPasteCorrelationDataToViews, m_listBox_RiskTypes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskPasteRiskAndCorrelationDataToViews, m_grid_ExpectedRisk);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskEMWAAverageOption, m_radioGroup_Historical);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.kUIElementRiskLowFreqDecayOption, m_radioGroup_Historical);
+            m_ViewController.RegisterComponent(TGUIElementID.GUIElementIdRiskAssetCorrelationsGrid, new object[] { m_button_CorrectCorrelation, m_ErrorProvider});
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskViewsCustomLabelsListBox, m_listBox_RiskTypes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskViewsCustomLabelsGrid, m_grid_ExpectedRisk);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskViewsVisibilityListBox, m_listBox_RiskTypes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskViewsVisibilityGrid, m_grid_ExpectedRisk);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskStatTestDateRadioButtonGroup, m_radioGroup_Historical);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUIElementIdRiskStatTestDateMaxDateEditor, m_radioGroup_Historical);
         }
 
         #endregion Observer Registration
@@ -266,7 +266,7 @@ namespace ElbeDex
             // TAssetRiskEstimates is silently ignored.
             if (Enum.TryParse(activeRow.RiskType, out activeRiskType))
             {
-                m_ViewController.SetActiveRiskType(activeRiskType, TGUIElementID.kUIElementRiskDataType);    
+                m_ViewController.SetActiveRiskType(activeRiskType, TGUIElementID.GUIElementIdRiskViewRiskTypeList);    
             }
         }
 
@@ -278,7 +278,7 @@ namespace ElbeDex
             if (tempSpinEdit.Tag != null) return;
 
             // Spin edits hold decimals. The value is narrowed to double for the controller.
-            m_ViewController.SetExponentialDecayRate((double)tempSpinEdit.Value, TGUIElementID.kUIElementRiskExponentialDecayRate);
+            m_ViewController.SetExponentialDecayRate((double)tempSpinEdit.Value, TGUIElementID.GUIElementIdRiskDecayFactorSpinEditor);
         }
 
         private void m_radioGroup_Historical_OnSelectedIndexChanged(object sender, EventArgs e)
@@ -291,7 +291,7 @@ namespace ElbeDex
             // The index is passed as is, so it follows the item order in the radio group: 0
             // longest common period, 1 MLE, 2 low-frequency. Reordering those items changes what
             // is sent.
-            m_ViewController.SetUseHistoricalMLE(tempRadioGroup.SelectedIndex, TGUIElementID.kUIElementRiskUseHistoricalMLE);
+            m_ViewController.SetUseHistoricalMLE(tempRadioGroup.SelectedIndex, TGUIElementID.GUIElementIdRiskVolHistMLERadioGroup);
         }
 
         private void m_spinEdit_TurbulentThresholdForQuiet_OnEditValueChanged(object sender, EventArgs e)
@@ -303,7 +303,7 @@ namespace ElbeDex
             // EditValue is a boxed decimal. It must be unboxed as decimal before converting to
             // double, because a direct (double) unbox of a boxed decimal throws
             // InvalidCastException.
-            m_ViewController.SetTurbulentThreshold((double)(decimal)(tempSpinEdit.EditValue), TGUIElementID.kUIElementRiskQuietThreshold);
+            m_ViewController.SetTurbulentThreshold((double)(decimal)(tempSpinEdit.EditValue), TGUIElementID.GUIElementIdRiskVolRollingTimeSpinEditor);
 
         }
 
@@ -313,7 +313,7 @@ namespace ElbeDex
             SpinEdit tempSpinEdit = (sender as SpinEdit);
             if (tempSpinEdit.Tag != null) return;
 
-            m_ViewController.SetTurbulentThreshold((double)(decimal)(tempSpinEdit.EditValue), TGUIElementID.kUIElementRiskTurbulentThreshold);
+            m_ViewController.SetTurbulentThreshold((double)(decimal)(tempSpinEdit.EditValue), TGUIElementID.GUIElementIdRiskVolHistTimeSpinEditor);
 
         }
 
@@ -323,7 +323,7 @@ namespace ElbeDex
             SpinEdit tempSpinEdit = (sender as SpinEdit);
             if (tempSpinEdit.Tag != null) return;
 
-            m_ViewController.SetTurbulentThreshold((double)(decimal)(tempSpinEdit.EditValue), TGUIElementID.kUIElementRiskBlendRegimeThreshold);
+            m_ViewController.SetTurbulentThreshold((double)(decimal)(tempSpinEdit.EditValue), TGUIElementID.GUIElementIdRiskHalfLifeTimeSpinEditor);
 
         }
 
@@ -334,7 +334,7 @@ namespace ElbeDex
             if (tempSpinEdit.Tag != null) return;
 
             // The spin edit's MaxValue caps the probability at 1. Each step changes it by 0.01.
-            m_ViewController.SetTurbulentBlendProbability((double)(decimal)(tempSpinEdit.EditValue), TGUIElementID.kUIElementRiskBlendRegimeProbability);
+            m_ViewController.SetTurbulentBlendProbability((double)(decimal)(tempSpinEdit.EditValue), TGUIElementID.GUIElementIdRiskVolHistPreEWMATimeSpinEditor);
 
         }
 
@@ -346,7 +346,7 @@ namespace ElbeDex
 
             // An index, not a name, is sent. It must line up with the asset list the controller
             // put into this combo.
-            m_ViewController.SetSeriesThresholdAsset(tempComboBoxEdit.SelectedIndex, TGUIElementID.kUIElementRiskSeriesThresholdSecurityName);
+            m_ViewController.SetSeriesThresholdAsset(tempComboBoxEdit.SelectedIndex, TGUIElementID.GUIElementIdRiskOBAssetCombo);
         }
 
         private void m_comboBox_SeriesThresholdOperator_OnSelectedIndexChanged(object sender, EventArgs e)
@@ -357,7 +357,7 @@ namespace ElbeDex
 
             // SelectedItem is one of the designer strings "<=" or ">=". The controller receives
             // the symbol text itself.
-            m_ViewController.SetSeriesThresholdOperator((string)tempComboBoxEdit.SelectedItem, TGUIElementID.kUIElementRiskSeriesThresholdOperator);
+            m_ViewController.SetSeriesThresholdOperator((string)tempComboBoxEdit.SelectedItem, TGUIElementID.GUIElementIdRiskOBOperatorCombo);
         }
 
         private void m_spinEdit_SeriesThresholdValue_OnValueChanged(object sender, EventArgs e)
@@ -366,7 +366,7 @@ namespace ElbeDex
             SpinEdit tempSpinEdit = (sender as SpinEdit);
             if (tempSpinEdit.Tag != null) return;
 
-            m_ViewController.SetSeriesThresholdValue((double)tempSpinEdit.Value, TGUIElementID.kUIElementRiskSeriesThresholdValue);
+            m_ViewController.SetSeriesThresholdValue((double)tempSpinEdit.Value, TGUIElementID.GUIElementIdRiskOBThresholdSpinEditor);
         }
 
         private void m_comboBox_SeriesThresholdValueType_OnSelectedIndexChanged(object sender, EventArgs e)
@@ -377,7 +377,7 @@ namespace ElbeDex
 
             // The value type is sent as its display text, "Percent Returns" or "Standard
             // Deviation".
-            m_ViewController.SetSeriesThresholdValueType((string)tempComboBoxEdit.SelectedItem, TGUIElementID.kUIElementRiskSeriesThresholdValueType);
+            m_ViewController.SetSeriesThresholdValueType((string)tempComboBoxEdit.SelectedItem, TGUIElementID.GUIElementIdRiskOBRecessionsCombo);
         }
 
         private void m_comboBox_RollingFrequency_SelectedValueChanged(object sender, EventArgs e)
@@ -389,7 +389,7 @@ namespace ElbeDex
             }
 
             // The cast assumes every item in this combo is a TRollingFrequency.
-            m_ViewController.SetRollingFrequency((TRollingFrequency)tempComboBoxEdit.SelectedItem, TGUIElementID.kUIElementRiskHistoricalNondurable);
+            m_ViewController.SetRollingFrequency((TRollingFrequency)tempComboBoxEdit.SelectedItem, TGUIElementID.GUIElementIdRiskVolHistMLERollingFrequencyCombo);
         }
 
         /// <summary>
@@ -447,7 +447,7 @@ namespace ElbeDex
                 TAssetRiskEstimates activeRiskType = TAssetRiskEstimates.kAssetRiskEstimateTypeUndef;
                 if (EvdeNor.Utility.EnumStringToRiskType(hitInfo.Column.FieldName, out activeRiskType))
                 {
-                    m_ViewController.SetActiveRiskType(activeRiskType, TGUIElementID.kUIElementRiskDataType);    
+                    m_ViewController.SetActiveRiskType(activeRiskType, TGUIElementID.GUIElementIdRiskViewRiskTypeList);    
                 }
             }
         }
