@@ -181,38 +181,38 @@ namespace ElbeDex
             // m_listBox_HigherMomentsMethods as both PanelVarAnalysisType and
             // ParameterVarUtilityFunctionType. Each ID stands for a different kind of update the
             // controller can push to that control.
-            m_ViewController.RegisterComponent(TGUIElementID.PortfolioListbox, m_listBox_Portfolios);
-            m_ViewController.RegisterComponent(TGUIElementID.SummarySelectedPortfolioGrid, m_grid_Summary);
-            m_ViewController.RegisterComponent(TGUIElementID.SummarySelectedPortfolioGridColumns, m_grid_Summary);
-            m_ViewController.RegisterComponent(TGUIElementID.SummaryAllPortfolioGridColumns, m_grid_AllPortfolioWeights);
-            m_ViewController.RegisterComponent(TGUIElementID.SummaryAllPortfolioAttributeColumns, m_grid_AllPortfolioAttributes);
-            m_ViewController.RegisterComponent(TGUIElementID.SummaryAllPortfolioAttributeEditColumns, m_grid_AllPortfolioAttributes);
-            m_ViewController.RegisterComponent(TGUIElementID.HigherMomentsGridColumns, m_grid_HigherMomentsAssetAttributes);
-            m_ViewController.RegisterComponent(TGUIElementID.HigherMomentsGridEditColumns, m_grid_HigherMomentsAssetAttributes);
-            m_ViewController.RegisterComponent(TGUIElementID.ChartGridColumns, m_chart_DistributionMetrics);
-            m_ViewController.RegisterComponent(TGUIElementID.ChartGridSeries, m_chart_DistributionMetrics);
+            m_ViewController.RegisterComponent(TGUIElementID.kHigherMomentsPortfoliosList, m_listBox_Portfolios);
+            m_ViewController.RegisterComponent(TGUIElementID.kHigherMomentsPortfoliosSummaryGrid, m_grid_Summary);
+            m_ViewController.RegisterComponent(TGUIElementID.kHigherMomentsPortfoliosSummaryGridDisplayPortfolioAttributes, m_grid_Summary);
+            m_ViewController.RegisterComponent(TGUIElementID.kHigherMomentsAssetAttributesPortfoliosWeightsGrid, m_grid_AllPortfolioWeights);
+            m_ViewController.RegisterComponent(TGUIElementID.kHigherMomentsPortfolioAttributesGrid, m_grid_AllPortfolioAttributes);
+            m_ViewController.RegisterComponent(TGUIElementID.kHigherMomentsPortfolioAttributesGridDisplayPortfolioAttributes, m_grid_AllPortfolioAttributes);
+            m_ViewController.RegisterComponent(TGUIElementID.kHigherMomentsPortfolioSummaryAssetsGrid, m_grid_HigherMomentsAssetAttributes);
+            m_ViewController.RegisterComponent(TGUIElementID.kHigherMomentsAssetAttributesGrid, m_grid_HigherMomentsAssetAttributes);
+            m_ViewController.RegisterComponent(TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, m_chart_DistributionMetrics);
+            m_ViewController.RegisterComponent(TGUIElementID.kDistribution_Chart_Histogram_Analytical_SeriesPoint, m_chart_DistributionMetrics);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ChartVarBinCount, m_spinEdit_HistogramBinCount);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ChartVarHorizonFrequency, m_label_HorizonFrequency);
-            m_ViewController.RegisterComponent(TGUIElementID.ChartGridSeriesSettings, m_grid_SelectedPortfolioDistributionMetrics);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kDistribution_BinInputPanel_SpinEdit, m_spinEdit_HistogramBinCount);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kDistribution_BinInputPanel_CashFlowFrequencyLabel, m_label_HorizonFrequency);
+            m_ViewController.RegisterComponent(TGUIElementID.kHigherMomentsPortfolioDistributionMetricsValues, m_grid_SelectedPortfolioDistributionMetrics);
             
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.PanelVarUtilPeriodicityProb, m_combo_UtilPeriodicityProb);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.PanelVarUtilPeriodicityVaR, m_combo_UtilPeriodicityVaR);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.PortfolioListboxSelected, m_listBox_Portfolios);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.SummarySelectedPortfolioGridScenario, m_grid_Summary);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.SummarySelectedPortfolio, m_panel_SelectedPortfolioSummary);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.SummaryAllPortfolio, m_grid_AllPortfolioWeights);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.SummaryAllPortfolioAttributes, m_grid_AllPortfolioAttributes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ChartAttributes, m_chart_DistributionMetrics);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ChartAttributesPanel, m_panel_DistributionMetrics);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.PanelVarAnalysisType, m_listBox_HigherMomentsMethods);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.PanelVarParameters, m_tabControl_Parameters);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ParameterVarSamplePoLThresh, m_spinEdit_SamplePoLThresh);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ParameterVarUtilPeriodicityProb, m_combo_UtilPeriodicityProb);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ParameterVarUtilityFunctionType, m_listBox_HigherMomentsMethods);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ParameterVarSampleVaRThresh, m_spinEdit_SampleVaRThresh);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ParameterVarUtilPeriodicityVaR, m_combo_UtilPeriodicityVaR);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ParameterVarPortfolioValue, m_spinEdit_PortfolioValue);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsAssetAttributesComboboxEstimationFrequencies, m_combo_UtilPeriodicityProb);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsAssetAttributesEstimationFrequency, m_combo_UtilPeriodicityVaR);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsPortfoliosListbox, m_listBox_Portfolios);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsPortfoliosSummaryGridSelectedPortfolio, m_grid_Summary);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kDistribution_PortfolioSummaryPanel, m_panel_SelectedPortfolioSummary);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsAssetAttributesPortfoliosWeightsGridSelectedPortfolio, m_grid_AllPortfolioWeights);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsPortfolioAttributesGridSelectedPortfolio, m_grid_AllPortfolioAttributes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kDistribution_Chart, m_chart_DistributionMetrics);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kDistribution_DistributionMetricsGrid, m_panel_DistributionMetrics);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsUtilityChoicesListbox, m_listBox_HigherMomentsMethods);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsUtilityType, m_tabControl_Parameters);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsAssetAttributesSpinEditLiabilityRiskSigmaTarget, m_spinEdit_SamplePoLThresh);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityFrequency, m_combo_UtilPeriodicityProb);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsAssetAttributesListboxLiabilityType, m_listBox_HigherMomentsMethods);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsLibrarySpinEditMinimumUtility, m_spinEdit_SampleVaRThresh);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityPeriodicities, m_combo_UtilPeriodicityVaR);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.kHigherMomentsAssetAttributesSpinEditInputPeriodicCashflowPerFrequency, m_spinEdit_PortfolioValue);
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace ElbeDex
                 THigherMomentsAnalysisType est_type;
                 if (V.Utility.StringToHigherMomentsAnalysisType(est_type_str, out est_type))
                 {
-                    (m_ViewController as V.HigherMomentsViewController).SetHigherMomentsAnalysisType(est_type, TGUIElementID.PanelVarAnalysisType);
+                    (m_ViewController as V.HigherMomentsViewController).SetHigherMomentsAnalysisType(est_type, TGUIElementID.kHigherMomentsUtilityChoicesListbox);
                 }
             }
         }
@@ -270,7 +270,7 @@ namespace ElbeDex
                     // The bound rows must carry a "PortfolioID" column holding a boxed Int32. The
                     // unboxing cast throws if that column holds any other numeric type.
                     Int32 portfolioID = (Int32)selectedPortfolio.Row["PortfolioID"];
-                    (m_ViewController as V.HigherMomentsViewController).SetSelectedPortfolioID(portfolioID, TGUIElementID.PortfolioListboxSelected);
+                    (m_ViewController as V.HigherMomentsViewController).SetSelectedPortfolioID(portfolioID, TGUIElementID.kHigherMomentsPortfoliosListbox);
                 }
             }
         }
@@ -283,7 +283,7 @@ namespace ElbeDex
             DevExpress.XtraEditors.SpinEdit spinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (spinEdit.Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetSamplePoLThreshold((double)spinEdit.Value, TGUIElementID.ParameterVarSamplePoLThresh);
+                (m_ViewController as V.HigherMomentsViewController).SetSamplePoLThreshold((double)spinEdit.Value, TGUIElementID.kHigherMomentsAssetAttributesSpinEditLiabilityRiskSigmaTarget);
             }
         }
         /// <summary>
@@ -295,7 +295,7 @@ namespace ElbeDex
         {
             if ((sender as DevExpress.XtraEditors.ComboBoxEdit).Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetUtilityPeriodicity((TFrequency)Enum.Parse(typeof(TFrequency), ((sender as DevExpress.XtraEditors.ComboBoxEdit).EditValue).ToString()), TGUIElementID.ParameterVarUtilPeriodicityProb);
+                (m_ViewController as V.HigherMomentsViewController).SetUtilityPeriodicity((TFrequency)Enum.Parse(typeof(TFrequency), ((sender as DevExpress.XtraEditors.ComboBoxEdit).EditValue).ToString()), TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityFrequency);
             }
         }
         /// <summary>
@@ -307,7 +307,7 @@ namespace ElbeDex
             DevExpress.XtraEditors.SpinEdit spinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (spinEdit.Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetSampleVaRThreshold((double)spinEdit.Value, TGUIElementID.ParameterVarSampleVaRThresh);
+                (m_ViewController as V.HigherMomentsViewController).SetSampleVaRThreshold((double)spinEdit.Value, TGUIElementID.kHigherMomentsLibrarySpinEditMinimumUtility);
             }
         }
         /// <summary>
@@ -317,7 +317,7 @@ namespace ElbeDex
         {
             if ((sender as DevExpress.XtraEditors.ComboBoxEdit).Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetUtilityPeriodicity((TFrequency)Enum.Parse(typeof(TFrequency), ((sender as DevExpress.XtraEditors.ComboBoxEdit).EditValue).ToString()), TGUIElementID.ParameterVarUtilPeriodicityVaR);
+                (m_ViewController as V.HigherMomentsViewController).SetUtilityPeriodicity((TFrequency)Enum.Parse(typeof(TFrequency), ((sender as DevExpress.XtraEditors.ComboBoxEdit).EditValue).ToString()), TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityPeriodicities);
             }
         }
         /// <summary>
@@ -329,7 +329,7 @@ namespace ElbeDex
             DevExpress.XtraEditors.SpinEdit spinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (spinEdit.Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetPortfolioValue((double)spinEdit.Value, TGUIElementID.ParameterVarPortfolioValue);
+                (m_ViewController as V.HigherMomentsViewController).SetPortfolioValue((double)spinEdit.Value, TGUIElementID.kHigherMomentsAssetAttributesSpinEditInputPeriodicCashflowPerFrequency);
             }
         }
 
@@ -351,7 +351,7 @@ namespace ElbeDex
             DevExpress.XtraEditors.SpinEdit spinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (spinEdit.Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetHistogramBinCount(Convert.ToInt32(spinEdit.EditValue), TGUIElementID.ChartVarBinCount);
+                (m_ViewController as V.HigherMomentsViewController).SetHistogramBinCount(Convert.ToInt32(spinEdit.EditValue), TGUIElementID.kDistribution_BinInputPanel_SpinEdit);
             }
         }
 
@@ -393,7 +393,7 @@ namespace ElbeDex
             // if the user clicks on an allocation weighting on the portfolio weights panel, then the form highlight changes to that portfolio
             if (gridHitInfo.InColumn && gridHitInfo.Column.FieldName != ((V.WFHigherMomentsViewController)m_ViewController).PortfoliosDataSet.PortfolioAssetWeights.DisplayNameColumn.ColumnName)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetSelectedPortfolioID(Convert.ToInt32(gridHitInfo.Column.FieldName), TGUIElementID.PortfolioListboxSelected);
+                (m_ViewController as V.HigherMomentsViewController).SetSelectedPortfolioID(Convert.ToInt32(gridHitInfo.Column.FieldName), TGUIElementID.kHigherMomentsPortfoliosListbox);
             }
         }
 
@@ -408,7 +408,7 @@ namespace ElbeDex
             // if the user clicks on a portfolio column on the portfolio attributes panel, then the form highlight changes to that portfolio
             if (gridHitInfo.InColumn && gridHitInfo.Column.FieldName != ((V.WFHigherMomentsViewController)m_ViewController).PortfolioAttributesDataSet.AbsoluteAttributesDisplay.DisplayNameColumn.ColumnName)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetSelectedPortfolioID(Convert.ToInt32(gridHitInfo.Column.FieldName), TGUIElementID.PortfolioListboxSelected);
+                (m_ViewController as V.HigherMomentsViewController).SetSelectedPortfolioID(Convert.ToInt32(gridHitInfo.Column.FieldName), TGUIElementID.kHigherMomentsPortfoliosListbox);
             }
         }
 
