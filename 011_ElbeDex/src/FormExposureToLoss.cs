@@ -90,32 +90,32 @@ namespace ElbeDex
             // the data, a custom updating function is defined and registered.  Not all graphical 
             // elements require updating following changes in the view controller's data sets.  Such 
             // elements are not registered here.
-            m_ViewController.RegisterComponent(TGUIElementID.TGUI_ETLPORTFOLIO_NAVIGATION_LIST         , m_listBox_Portfolios);
+            m_ViewController.RegisterComponent(TGUIElementID.ListOfPortfolios_ControllableItem         , m_listBox_Portfolios);
             // A control may appear under several element IDs. The weights grid, for example, is
             // also registered as STATICWEIGHTS, so it reacts to each of them.
-            m_ViewController.RegisterComponent(TGUIElementID.TGUI_ETLPORTFOLIO_WEIGHTS                  , m_grid_PortfolioWeights);
-            m_ViewController.RegisterComponent(TGUIElementID.TGUI_ETLPORTFOLIO_SELECTEDETL              , m_grid_SelectedExposureToLoss);  
-            m_ViewController.RegisterComponent(TGUIElementID.TGUI_ETLPORTFOLIO_ALLETL                   , m_grid_ExposureToLoss);          
-            m_ViewController.RegisterComponent(TGUIElementID.TGUI_ETLPORTFOLIO_RISKMEASUREMENTMETHODS   , m_grid_ExposureToLoss);          
+            m_ViewController.RegisterComponent(TGUIElementID.PortfolioAssetWeightsETLDetailsGrid_ControllableItem                  , m_grid_PortfolioWeights);
+            m_ViewController.RegisterComponent(TGUIElementID.SelectedPortfolioExposureToLossGrid_ControllableItem              , m_grid_SelectedExposureToLoss);  
+            m_ViewController.RegisterComponent(TGUIElementID.AllPortfolioExposureToLossGrid_ControllableItem                   , m_grid_ExposureToLoss);          
+            m_ViewController.RegisterComponent(TGUIElementID.AllPortfolioExposureToLossGridAttributes_ControllableItem   , m_grid_ExposureToLoss);          
             // The chart is registered under three IDs, once as a component and twice as a scenario
             // component.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_STATICUPDATE     , m_chart_ExposureToLoss); 
-            m_ViewController.RegisterComponent(TGUIElementID.TGUI_ETLPORTFOLIO_UPDATE                   , m_chart_ExposureToLoss);         
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_SUBUPDATE        , m_chart_ExposureToLoss);         
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_METHODS          , m_listBox_ExposureToLossMethods);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_METHODPARAMETERS, m_tabControl_parameters);        
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_SELECTEDDISPLAY , m_grid_SelectedExposureToLoss);   
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_PORTFOLIOVALUE  , m_spinEdit_PortfolioValue);      
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_VHORIZON        , m_spinEdit_HorizonVaR);          
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_PHORIZON        , m_spinEdit_HorizonPoL);          
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_VTHRESHOLD      , m_spinEdit_VaRThreshold);        
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_ATHRESHOLD      , m_spinEdit_AbsoluteLossThreshold);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_RTHRESHOLD      , m_spinEdit_RelativeLossThreshold);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_PORTFOLIOS      , m_listBox_Portfolios);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_STATICETL       , m_grid_SelectedExposureToLoss);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_STATICWEIGHTS   , m_grid_PortfolioWeights);     
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_STATICOTHERETLS , m_grid_ExposureToLoss);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.TGUI_ETLPORTFOLIO_SELECTEDPORTFOLIO, m_panel_SelectedPortfolio);   
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ExposureToLossAnalysisType_Chart_ControllableItem     , m_chart_ExposureToLoss); 
+            m_ViewController.RegisterComponent(TGUIElementID.SelectedPortfolioExposureToLossChart_ControllableItem                   , m_chart_ExposureToLoss);         
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.SelectedPortfolioExposureToLossChartSelectedPortfolio_ControllableItem        , m_chart_ExposureToLoss);         
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ExposureToLossAnalysisType_ListBox_ControllableItem          , m_listBox_ExposureToLossMethods);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ExposureToLossAnalysisType_TabControl_ControllableItem, m_tabControl_parameters);        
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ExposureToLossAnalysisType_Grid_ControllableItem , m_grid_SelectedExposureToLoss);   
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WealthSpinEdit_ControllableItem  , m_spinEdit_PortfolioValue);      
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.HorizonSpinEdit_ControllableItem        , m_spinEdit_HorizonVaR);          
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.EndpointHorizonSpinEdit_ControllableItem        , m_spinEdit_HorizonPoL);          
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.VaRConfidenceLevelSpinEdit_ControllableItem      , m_spinEdit_VaRThreshold);        
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.PBigLossSpinEdit_ControllableItem      , m_spinEdit_AbsoluteLossThreshold);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.CVaRConfidenceLevelSpinEdit_ControllableItem      , m_spinEdit_RelativeLossThreshold);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ListOfPortfoliosForEvaluation_ControllableItem      , m_listBox_Portfolios);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.SelectedPortfolioExposureToLossGridSelectedPortfolio_ControllableItem       , m_grid_SelectedExposureToLoss);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.PortfolioAssetWeightsETLDetailsGridSelectedPortfolio_ControllableItem   , m_grid_PortfolioWeights);     
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.AllPortfolioExposureToLossGridSelectedPortfolio_ControllableItem , m_grid_ExposureToLoss);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.PortfolioExposureToLossMainPanel_ControllableItem, m_panel_SelectedPortfolio);   
         }
 
         //
@@ -141,7 +141,7 @@ namespace ElbeDex
             // value came from.
             if (spinEdit.Tag == null)
             {
-                m_ViewController.SetInvestmentHorizon(Convert.ToDouble(spinEdit.Value), TGUIElementID.TGUI_ETLPORTFOLIO_VHORIZON);
+                m_ViewController.SetInvestmentHorizon(Convert.ToDouble(spinEdit.Value), TGUIElementID.HorizonSpinEdit_ControllableItem);
             }
         }
 
@@ -156,7 +156,7 @@ namespace ElbeDex
             // source.
             if (spinEdit.Tag == null)
             {
-                m_ViewController.SetInvestmentHorizon(Convert.ToDouble(spinEdit.Value), TGUIElementID.TGUI_ETLPORTFOLIO_PHORIZON);
+                m_ViewController.SetInvestmentHorizon(Convert.ToDouble(spinEdit.Value), TGUIElementID.EndpointHorizonSpinEdit_ControllableItem);
             }
         }
 
@@ -169,7 +169,7 @@ namespace ElbeDex
             // value is cast to double before it is passed on.
             if (m_spinEdit_VaRThreshold.Tag == null)
             {
-                m_ViewController.SetValueAtRiskThreshold((double)m_spinEdit_VaRThreshold.Value, TGUIElementID.TGUI_ETLPORTFOLIO_VTHRESHOLD);
+                m_ViewController.SetValueAtRiskThreshold((double)m_spinEdit_VaRThreshold.Value, TGUIElementID.VaRConfidenceLevelSpinEdit_ControllableItem);
             }
         }
 
@@ -180,7 +180,7 @@ namespace ElbeDex
 
             if (m_spinEdit_PortfolioValue.Tag == null)
             {
-                m_ViewController.SetPortfolioValue((double)m_spinEdit_PortfolioValue.Value, TGUIElementID.TGUI_ETLPORTFOLIO_PORTFOLIOVALUE);
+                m_ViewController.SetPortfolioValue((double)m_spinEdit_PortfolioValue.Value, TGUIElementID.WealthSpinEdit_ControllableItem);
             }
         }
 
@@ -191,7 +191,7 @@ namespace ElbeDex
 
             if (m_spinEdit_AbsoluteLossThreshold.Tag == null)
             {
-                m_ViewController.SetAbsoluteLossThreshold((double)m_spinEdit_AbsoluteLossThreshold.Value, TGUIElementID.TGUI_ETLPORTFOLIO_ATHRESHOLD);
+                m_ViewController.SetAbsoluteLossThreshold((double)m_spinEdit_AbsoluteLossThreshold.Value, TGUIElementID.PBigLossSpinEdit_ControllableItem);
             }
         }
 
@@ -202,7 +202,7 @@ namespace ElbeDex
 
             if (m_spinEdit_RelativeLossThreshold.Tag == null)
             {
-                m_ViewController.SetRelativeLossThreshold((double)m_spinEdit_RelativeLossThreshold.Value, TGUIElementID.TGUI_ETLPORTFOLIO_RTHRESHOLD);
+                m_ViewController.SetRelativeLossThreshold((double)m_spinEdit_RelativeLossThreshold.Value, TGUIElementID.CVaRConfidenceLevelSpinEdit_ControllableItem);
             }
         }
 
@@ -223,7 +223,7 @@ namespace ElbeDex
 
                 if (Utility.StringToExposureToLossAnalysisType(stSelectedLabelText, out type))
                 {
-                    m_ViewController.SetExposureToLossAnalysisType(type, TGUIElementID.TGUI_ETLPORTFOLIO_METHODS);
+                    m_ViewController.SetExposureToLossAnalysisType(type, TGUIElementID.ExposureToLossAnalysisType_ListBox_ControllableItem);
                 }
             }
         }
@@ -246,7 +246,7 @@ namespace ElbeDex
                     // The PortfolioID column must hold a boxed int, or this unboxing cast throws.
                     int iPortfolioID = (int)oView.Row["PortfolioID"];
 
-                    m_ViewController.SetSelectedPortfolioID(iPortfolioID, TGUIElementID.TGUI_ETLPORTFOLIO_NAVIGATION_LIST);
+                    m_ViewController.SetSelectedPortfolioID(iPortfolioID, TGUIElementID.ListOfPortfolios_ControllableItem);
                 }
             }
         }
@@ -378,7 +378,7 @@ namespace ElbeDex
                     // Every column except the row-name column must have a field name that is an
                     // integer portfolio ID. Any other field name makes Convert.ToInt32 throw
                     // FormatException.
-                    m_ViewController.SetSelectedPortfolioID(Convert.ToInt32(info.Column.FieldName), TGUIElementID.TGUI_ETLPORTFOLIO_PORTFOLIOS);
+                    m_ViewController.SetSelectedPortfolioID(Convert.ToInt32(info.Column.FieldName), TGUIElementID.ListOfPortfoliosForEvaluation_ControllableItem);
                 }
             }
         }
