@@ -142,36 +142,36 @@ namespace ElbeDex
         private void RegisterExternalObserverCallbacks()
         {
             //General
-            m_ViewController.RegisterComponent(TGUIElementID.eGUIObject_Portfolio_ListBox, m_listBox_Portfolios);
+            m_ViewController.RegisterComponent(TGUIElementID.eWPARBPortfolioList, m_listBox_Portfolios);
             // Scenario components receive per-scenario updates, unlike the general
             // RegisterComponent entries; each control may be registered under several element IDs
             // so it reacts to each of those update messages.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_RiskBudgetsMethod,		m_listBox_RiskBudgetMethod);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_RiskBudgets_IncrementGroup, m_group_Increment);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_RiskBudgetGrid_FactorLevelResults, m_grid_RiskBudgets);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_RiskBudgetChart_FactorLevelResults, m_chart_RiskBudgets);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_AttributeSummaryGrid_FactorLevelResults, m_grid_AttributeSummary);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBReportTypeList,		m_listBox_RiskBudgetMethod);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBReportTypeGroup, m_group_Increment);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBRiskGrid, m_grid_RiskBudgets);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBChart, m_chart_RiskBudgets);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBSummaryGrid, m_grid_AttributeSummary);
 
             #region External Callbacks
             // The same grids, chart and list box are registered again under the IDs other forms
             // send, so changes made elsewhere refresh this screen.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_RiskBudgets_PortfolioListBox, m_listBox_Portfolios);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_RiskBudgets_AttributeSummaryGrid, m_grid_AttributeSummary);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_RiskBudgets_FactorLevelGrid, m_grid_RiskBudgets);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_RiskBudgets_FactorLevelChart, m_chart_RiskBudgets);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBSelectedPortfolioList, m_listBox_Portfolios);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBSelectedPortfolioSummaryGrid, m_grid_AttributeSummary);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBSelectedPortfolioRiskGrid, m_grid_RiskBudgets);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBSelectedPortfolioChart, m_chart_RiskBudgets);
 
-            m_ViewController.RegisterComponent(TGUIElementID.eGUIObject_AttributeSummary_SummaryGrid, m_grid_AttributeSummary);
-            m_ViewController.RegisterComponent(TGUIElementID.eGUIObject_RiskBudgetsResults_FactorLevelGrid, m_grid_RiskBudgets);
-            m_ViewController.RegisterComponent(TGUIElementID.eGUIObject_RiskBudgetResults_FactorLevelChart, m_chart_RiskBudgets);
+            m_ViewController.RegisterComponent(TGUIElementID.eWPAAttribGrid, m_grid_AttributeSummary);
+            m_ViewController.RegisterComponent(TGUIElementID.eWPARiskBudgetGrid, m_grid_RiskBudgets);
+            m_ViewController.RegisterComponent(TGUIElementID.eWPAChart, m_chart_RiskBudgets);
             #endregion
 
             // Register parameter components
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_Parameters_TimeHorizon, m_spinEdit_TimeHorizon);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBThresholdTimeHorizon, m_spinEdit_TimeHorizon);
             // Registering the parameter spin edits lets the controller write values back into
             // them, which is why their handlers check Tag.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_Parameters_ProbabilityThreshold, m_spinEdit_ProbabilityThreshold);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_Parameters_PortfolioValue, m_spinEdit_PortfolioValue);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGUIObject_Parameters_Increment, m_spinEdit_Increment);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBThresholdProbability, m_spinEdit_ProbabilityThreshold);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBPortfolioValue, m_spinEdit_PortfolioValue);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eWPARBIncrement, m_spinEdit_Increment);
         }
 
         #region Control Callbacks
@@ -189,7 +189,7 @@ namespace ElbeDex
                 if (listBoxControl.SelectedValue is DataRowView)
                 {
                     var selectedPortfolio = (listBoxControl.SelectedValue as DataRowView).Row as PortfoliosDataSet.PortfoliosListRow;
-                    m_ViewController.SetSelectedPortfolioID(selectedPortfolio.PortfolioID, TGUIElementID.eGUIObject_Portfolio_ListBox);
+                    m_ViewController.SetSelectedPortfolioID(selectedPortfolio.PortfolioID, TGUIElementID.eWPARBPortfolioList);
                 }
             }
         }
@@ -207,7 +207,7 @@ namespace ElbeDex
                 // The displayed item text is the key used to look up the risk budget type, so list
                 // entries must match the strings that StringToRiskBudgetsType accepts.
                 EvdeNor.Utility.StringToRiskBudgetsType(listBoxControl.SelectedItem.ToString(), out type);
-                m_ViewController.SetActiveRiskBudgetsType(type, TGUIElementID.eGUIObject_RiskBudgetsMethod);
+                m_ViewController.SetActiveRiskBudgetsType(type, TGUIElementID.eWPARBReportTypeList);
             }
         }
 
@@ -220,7 +220,7 @@ namespace ElbeDex
             // would loop the change back to the controller.
             if (spinEdit.Tag == null)
             {
-                m_ViewController.SetTimeHorizon(Convert.ToDouble(spinEdit.EditValue), TGUIElementID.eGUIObject_Parameters_TimeHorizon);
+                m_ViewController.SetTimeHorizon(Convert.ToDouble(spinEdit.EditValue), TGUIElementID.eWPARBThresholdTimeHorizon);
             }
         }
 
@@ -233,7 +233,7 @@ namespace ElbeDex
             // re-enter SetProbabilityThreshold.
             if (spinEdit.Tag == null)
             {
-                m_ViewController.SetProbabilityThreshold(Convert.ToDouble(spinEdit.EditValue), TGUIElementID.eGUIObject_Parameters_ProbabilityThreshold);
+                m_ViewController.SetProbabilityThreshold(Convert.ToDouble(spinEdit.EditValue), TGUIElementID.eWPARBThresholdProbability);
             }
         }
 
@@ -246,7 +246,7 @@ namespace ElbeDex
             // value.
             if (spinEdit.Tag == null)
             {
-                m_ViewController.SetPortfolioValue(Convert.ToDouble(spinEdit.EditValue), TGUIElementID.eGUIObject_Parameters_PortfolioValue);
+                m_ViewController.SetPortfolioValue(Convert.ToDouble(spinEdit.EditValue), TGUIElementID.eWPARBPortfolioValue);
             }
 
         }
@@ -259,7 +259,7 @@ namespace ElbeDex
             // Same Tag guard; the increment is forwarded only when the user changes it.
             if (spinEdit.Tag == null)
             {
-                m_ViewController.SetIncrement(Convert.ToDouble(spinEdit.EditValue), TGUIElementID.eGUIObject_Parameters_Increment);
+                m_ViewController.SetIncrement(Convert.ToDouble(spinEdit.EditValue), TGUIElementID.eWPARBIncrement);
             }
         }
 
