@@ -310,7 +310,7 @@ namespace BelteTro
                     AssetReturnEstimates.Key retKey = new AssetReturnEstimates.Key(sID, freq, type);
                     // The primary-scenario key is built up front so that the fallback check below
                     // can test both keys in one condition.
-                    AssetReturnEstimates.Key primKey = new AssetReturnEstimates.Key(TScenarioID.Primary, freq, type);
+                    AssetReturnEstimates.Key primKey = new AssetReturnEstimates.Key(TScenarioID.Default, freq, type);
                     // When a views-type estimate has no entry for the requested scenario but the
                     // primary scenario has one, the lookup falls back to the primary scenario's
                     // value. Non-views types never fall back, so they read the requested
@@ -321,7 +321,7 @@ namespace BelteTro
                         // Only the scenario ID is replaced. The frequency and estimate type stay
                         // as requested, so the fallback reads the primary value at the same
                         // frequency.
-                        retKey.m_ScenarioID = TScenarioID.Primary;
+                        retKey.m_ScenarioID = TScenarioID.Default;
                     }
                     DoubleData ret = this.SelectedAssets[key].ReturnEstimates[retKey];
 
@@ -380,14 +380,14 @@ namespace BelteTro
                 if (m_AssetCollection.Contains(key))
                 {
                     AssetRiskEstimates.Key riskKey = new AssetRiskEstimates.Key(sID, freq, type);
-                    AssetRiskEstimates.Key primKey = new AssetRiskEstimates.Key(TScenarioID.Primary, freq, type);
+                    AssetRiskEstimates.Key primKey = new AssetRiskEstimates.Key(TScenarioID.Default, freq, type);
                     // This applies the same rule as for return estimates: views risk types fall
                     // back to the primary scenario only when the requested scenario has no entry
                     // and the primary one does.
                     if (Utility.IsRiskTypeViews(type, false) && !this.SelectedAssets[key].RiskEstimates.HasRiskEstimate(riskKey)
                         && this.SelectedAssets[key].RiskEstimates.HasRiskEstimate(primKey))
                     {
-                        riskKey.m_ScenarioID = TScenarioID.Primary;
+                        riskKey.m_ScenarioID = TScenarioID.Default;
                     }
                     DoubleData returnData = this.SelectedAssets[key].RiskEstimates[riskKey];
 
@@ -431,13 +431,13 @@ namespace BelteTro
                 TAssetRiskEstimates type = (TAssetRiskEstimates)m.GetData(TMessageData.Type);
 
                 AssetCorrelations.Key key = new AssetCorrelations.Key(sID, freq, type);
-                AssetCorrelations.Key primKey = new AssetCorrelations.Key(TScenarioID.Primary, freq, type);
+                AssetCorrelations.Key primKey = new AssetCorrelations.Key(TScenarioID.Default, freq, type);
                 // Correlation matrices follow the same fallback: a views risk type with no matrix
                 // for the scenario reuses the primary scenario's matrix at the same frequency.
                 if (Utility.IsRiskTypeViews(type, false) && !this.AssetCorrelations.CorrelationsDictionary.ContainsKey(key)
                     && this.AssetCorrelations.CorrelationsDictionary.ContainsKey(primKey))
                 {
-                    key.m_ScenarioID = TScenarioID.Primary;
+                    key.m_ScenarioID = TScenarioID.Default;
                 }
                 MatrixData returnData = this.AssetCorrelations[key];
 
@@ -518,7 +518,7 @@ namespace BelteTro
                     // new order.
                     List<Asset.Key> tempKeys = this.m_AssetCollection.GetSortedKeyList();
                     //Reorder ALL AssetRiskEstimate Types.
-                    TScenarioID scenId = TScenarioID.Primary;
+                    TScenarioID scenId = TScenarioID.Default;
                     if (m.HasData(TMessageData.ScenarioID))
                     {
                         scenId = m.ScenarioID;
@@ -651,7 +651,7 @@ namespace BelteTro
                                 }
                             }
 
-                            TScenarioID scenId = TScenarioID.Primary;
+                            TScenarioID scenId = TScenarioID.Default;
                             if (m.HasData(TMessageData.ScenarioID))
                             {
                                 scenId = m.ScenarioID;
@@ -719,7 +719,7 @@ namespace BelteTro
                 #endregion
 
                 #region ReorderCorrelationMatrix
-                TScenarioID scenId = TScenarioID.Primary;
+                TScenarioID scenId = TScenarioID.Default;
                 if (m.HasData(TMessageData.ScenarioID))
                 {
                     scenId = m.ScenarioID;

@@ -86,7 +86,7 @@ namespace BelteTro {
             m_Model = m;
             m_OMDValidator = OMDValidator;
 
-            m_PrimaryScenarioID = TScenarioID.Base;
+            m_PrimaryScenarioID = TScenarioID.Default;
             // The static primary-scenario value must be set before any Key is built from a
             // parameter alone, since that constructor reads it.
             ObjectModelData.PrimaryScenarioID = m_PrimaryScenarioID;
@@ -421,7 +421,7 @@ namespace BelteTro {
                 msg.ParameterID = kvp.Key;
                 // Defaults always go into the Base scenario, even if PrimaryScenarioID has been
                 // changed.
-                msg.ScenarioID = TScenarioID.Base;
+                msg.ScenarioID = TScenarioID.Default;
 
                 // The descriptive string is written onto the initializer's own object before
                 // duplicating, so that shared instance is changed too. The Set message then

@@ -144,7 +144,7 @@ namespace BelteTroCalculator
                     PortfoliosMessage portfolios_msg = new PortfoliosMessage();
                     portfolios_msg.Subject = TMessageSubject.Portfolio;
                     portfolios_msg.Action = TMessageAction.GetAllPortfolios;
-                    portfolios_msg.ScenarioID = TScenarioID.PrimaryScenario;
+                    portfolios_msg.ScenarioID = TScenarioID.Default;
                     Message pm = m_Model.ModelManagerMessageHandler(portfolios_msg);
                     // The names, IDs and weights are read back from the request object itself,
                     // which the handler fills in place. Index i refers to the same portfolio in
@@ -645,7 +645,7 @@ namespace BelteTroCalculator
             EnumData freq_data = new EnumData();
             TAssetReturnEstimates ret_est = TAssetReturnEstimates.FiveYRolling;
             TAssetRiskEstimates risk_est = TAssetRiskEstimates.FiveYRolling;
-            TScenarioID sid = TScenarioID.PrimaryScenario;                
+            TScenarioID sid = TScenarioID.Default;                
 
             List<Asset.Key> ks;
             Asset[] assets = assets = m_Model.AssetModel.SelectedAssets.GetSortedList(out ks).ToArray();

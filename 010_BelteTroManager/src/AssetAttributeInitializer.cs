@@ -33,7 +33,7 @@ namespace BelteTroManager
                 Asset a = m_Rules.MManager.Model.AssetModel.SelectedAssets[new Asset.Key(assetID, 0)];
                 if (a != null)
                 {
-                    TScenarioID keyScenarioID = TScenarioID.kCurrentProgramAtBasePeriodView_300;
+                    TScenarioID keyScenarioID = TScenarioID.Default;
                     // Walks every estimate type and frequency pair, but only the view return types
                     // get a slot under the base-period view scenario.
                     foreach (TAssetReturnEstimates arEst in Enum.GetValues(typeof(TAssetReturnEstimates)))

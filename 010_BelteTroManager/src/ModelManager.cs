@@ -336,7 +336,7 @@ namespace BelteTroManager
                             throw new Exception("see Dana - we are expecting only scenario variables...");
                         // Scenario-variable observers are always looked up in the primary
                         // scenario, whatever scenario the child message names.
-                        BelteTro.ScenarioModel.Key key = new BelteTro.ScenarioModel.Key(TScenarioID.Primary, (TScenarioParameterID)childMessage.GetData(TMessageData.ParameterID));
+                        BelteTro.ScenarioModel.Key key = new BelteTro.ScenarioModel.Key(TScenarioID.Default, (TScenarioParameterID)childMessage.GetData(TMessageData.ParameterID));
                         if ( m_Model.ScenarioModel.ScenarioVariables.ContainsKey(key) )
                         {
                             objectModelData = m_Model.ScenarioModel.ScenarioVariables[key];
@@ -677,7 +677,7 @@ namespace BelteTroManager
             // Each case below matches a GUI element ID used as a callback in
             // RegisterExternalObservers. Any other ID returns false, so the message is passed on.
             int callbackID = (int)m.GetData(TMessageData.CallbackID);
-            TScenarioID scenarioID = TScenarioID.Primary;
+            TScenarioID scenarioID = TScenarioID.Default;
             if ( m.HasData(TMessageData.ScenarioID) )
             {
                 scenarioID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
@@ -799,7 +799,7 @@ namespace BelteTroManager
             m_ModelManager.HandleMessage(m);
         }
 
-        private void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, bool value, TScenarioID scenarioID = TScenarioID.Primary)
+        private void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, bool value, TScenarioID scenarioID = TScenarioID.Default)
         {
             ScenarioVariableMessage sm = new ScenarioVariableMessage();
             // This goes to the Model as a Create carrying the PortfolioType callback ID, so its

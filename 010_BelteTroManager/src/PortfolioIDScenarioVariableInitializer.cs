@@ -85,7 +85,7 @@ namespace BelteTroManager
                 foreach (TScenarioParameterID pType in parameters)
                 {
                     CollectionData<LongKey, IntData> pData = new CollectionData<LongKey, IntData>();
-                    if (m_Rules.MManager.Model.ScenarioModel.ScenarioLookup(TScenarioID.kCurrentProgramAtBasePeriodView_300, pType, out pData).Successful)
+                    if (m_Rules.MManager.Model.ScenarioModel.ScenarioLookup(TScenarioID.Default, pType, out pData).Successful)
                     {
                         bool foundData = false;
                         LongKey rowKey = new LongKey();

@@ -387,9 +387,9 @@ namespace ElbeDex
 
 			// The three show flags use indexes 0 to 2, matching the three portfolios created above
 			// in the same order.
-			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_ShowPortfolio1, TGUIElementID.CheckEdit_ShowPortfolio1, 0, TScenarioID.Base);
-			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_ShowPortfolio2, TGUIElementID.CheckEdit_ShowPortfolio1, 1, TScenarioID.Base);
-			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_ShowPortfolio3, TGUIElementID.CheckEdit_ShowPortfolio1, 2, TScenarioID.Base);
+			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_ShowPortfolio1, TGUIElementID.CheckEdit_ShowPortfolio1, 0, TScenarioID.Default);
+			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_ShowPortfolio2, TGUIElementID.CheckEdit_ShowPortfolio1, 1, TScenarioID.Default);
+			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_ShowPortfolio3, TGUIElementID.CheckEdit_ShowPortfolio1, 2, TScenarioID.Default);
 			// Force Factor to Select Assets page to be updated with displayable columns
 			TimeSeriesMessage tsMsg = new TimeSeriesMessage();
 			tsMsg.Subject = TMessageSubject.View;
@@ -406,7 +406,7 @@ namespace ElbeDex
 				// "Bonds^^Custom"; the two lists are assumed to have the same length.
 				columnsToDisplay.Add(new LongKey(i), new StringData(factorNames[i] + "^^" + factorSources[i]), false);
 			}
-			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_SelectAssets_ColumnsToShow, TGUIElementID.Grid_SelectAssets_AssetsSelected, columnsToDisplay, TScenarioID.Base);
+			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_SelectAssets_ColumnsToShow, TGUIElementID.Grid_SelectAssets_AssetsSelected, columnsToDisplay, TScenarioID.Default);
 
 			// Demo mode licensee details
 			if ((bool)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.DemoMode))
@@ -425,7 +425,7 @@ namespace ElbeDex
 			m_viewController.CreateConstraint(TConstraintType.TCT_Return, null, TConstraintOperator.eGreaterThanOrEqualTo, null, 1, TConstraintValueType.TCV_Relative);
 
 			// Default Analysis run
-			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_AnalysisRun, TGUIElementID.Menu_Analysis, false, TScenarioID.Base);
+			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_AnalysisRun, TGUIElementID.Menu_Analysis, false, TScenarioID.Default);
 
 			if (proceedToSelectAssets)
 				m_flowControl.SetCurrentForm(WFFlowControl.TWPA30GUIForms.SelectAssets);
@@ -483,7 +483,7 @@ namespace ElbeDex
 
 				m_currentCaseFile = fileName;
 
-				((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.CaseFilePath, BelteTroTypes.TGUIElementID.FormTitleDirty, m_currentCaseFile, BelteTroTypes.TScenarioID.Base);
+				((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.CaseFilePath, BelteTroTypes.TGUIElementID.FormTitleDirty, m_currentCaseFile, BelteTroTypes.TScenarioID.Default);
 			}
 			else if (fileName.ToLower().EndsWith(".wpa"))
 			{
@@ -504,7 +504,7 @@ namespace ElbeDex
 					m_currentCaseFile = fileName.Remove((fileName.Length - 4));
 					m_currentCaseFile += ".wpax";
 
-					((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.CaseFilePath, BelteTroTypes.TGUIElementID.FormTitleDirty, m_currentCaseFile, BelteTroTypes.TScenarioID.Base);
+					((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.CaseFilePath, BelteTroTypes.TGUIElementID.FormTitleDirty, m_currentCaseFile, BelteTroTypes.TScenarioID.Default);
 				}
 			}
 			else
@@ -523,7 +523,7 @@ namespace ElbeDex
 			if (fileName.ToLower().EndsWith(".wpax"))
 			{
 				// Set Analysis Run back to false, but only for WPAX files!
-				((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.ParameterId_AnalysisRun, BelteTroTypes.TGUIElementID.Menu_Analysis, false, BelteTroTypes.TScenarioID.Base);
+				((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.ParameterId_AnalysisRun, BelteTroTypes.TGUIElementID.Menu_Analysis, false, BelteTroTypes.TScenarioID.Default);
 			}
 		}
 

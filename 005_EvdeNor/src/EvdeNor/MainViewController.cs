@@ -75,7 +75,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetAdjustReturnsForInflation(this = {{{0}}}, {1}, {{{2}}})", this, adjustReturnsForInflation, callbackID);
             
-            this.SetScenarioVariable(TScenarioParameterID.AdjustReturnsForInflation, callbackID, adjustReturnsForInflation, TScenarioID.DefaultDataScenario);
+            this.SetScenarioVariable(TScenarioParameterID.AdjustReturnsForInflation, callbackID, adjustReturnsForInflation, TScenarioID.Default);
         }
 
 
@@ -86,7 +86,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetBaseCurrency(this = {{{0}}}, \"{1}\", {{{2}}})", this, denominatedFX, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.BaseCurrency, callbackID, denominatedFX, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.BaseCurrency, callbackID, denominatedFX, TScenarioID.Default);
         }
 
 
@@ -97,7 +97,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetStartDate(this = {{{0}}}, {{{1}}}, {{{2}}})", this, date, callbackID);
 
-            this.SetScenarioVariable(TScenarioParameterID.StartDate, callbackID, date, TScenarioID.DefaultDataScenario);
+            this.SetScenarioVariable(TScenarioParameterID.StartDate, callbackID, date, TScenarioID.Default);
         }
 
 
@@ -108,7 +108,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetEndDate(this = {{{0}}}, {{{1}}}, {{{2}}})", this, date, callbackID);
 
-            this.SetScenarioVariable(TScenarioParameterID.EndDate, callbackID, date, TScenarioID.DefaultDataScenario);
+            this.SetScenarioVariable(TScenarioParameterID.EndDate, callbackID, date, TScenarioID.Default);
         }
 
 
@@ -123,7 +123,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetUseZenrifenMarketPortfolio(this = {{{0}}}, {1}, {{{2}}})", this, value, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.UseZenrifenMarketPortfolio, callbackID, value, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.UseZenrifenMarketPortfolio, callbackID, value, TScenarioID.Default);
         }
 
 
@@ -138,7 +138,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetUseAfterTax(this = {{{0}}}, {1}, {{{2}}})", this, useAfterTax, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.UseAfterTax, callbackID, useAfterTax, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.UseAfterTax, callbackID, useAfterTax, TScenarioID.Default);
         }
 
 
@@ -168,7 +168,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetRiskFreeRate(this = {{{0}}}, {1}, {{{2}}})", this, rate, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.RiskFreeRate, callbackID, rate, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.RiskFreeRate, callbackID, rate, TScenarioID.Default);
         }
 
 
@@ -182,7 +182,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetInflationRate(this = {{{0}}}, {1}, {{{2}}})", this, rate, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.InflationRate, callbackID, rate, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.InflationRate, callbackID, rate, TScenarioID.Default);
         }
 
 
@@ -196,7 +196,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetMarketReturnRate(this = {{{0}}}, {1}, {{{2}}})", this, rate, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.MarketReturnRate, callbackID, rate, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.MarketReturnRate, callbackID, rate, TScenarioID.Default);
         }
 
 
@@ -210,7 +210,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetAnnuityHorizon(this = {{{0}}}, {1}, {{{2}}})", this, horizon, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.AnnuityHorizon, callbackID, horizon, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.AnnuityHorizon, callbackID, horizon, TScenarioID.Default);
         }
 
 
@@ -224,7 +224,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetPortfolioValue(this = {{{0}}}, {1}, {{{2}}})", this, value, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.PortfolioValue, callbackID, value, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.PortfolioValue, callbackID, value, TScenarioID.Default);
         }
 
 
@@ -240,7 +240,7 @@ namespace EvdeNor
 
             // The enum is sent as an int together with its type, so the scenario can store it as
             // an enum value.
-            SetScenarioVariable(TScenarioParameterID.SimulationType, callbackID, typeof(TSimulationType), (int) simType, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.SimulationType, callbackID, typeof(TSimulationType), (int) simType, TScenarioID.Default);
         }
 
 
@@ -272,7 +272,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetNumberOfPaths(this = {{{0}}}, {1}, {{{2}}})", this, numPaths, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.NumPaths, callbackID, numPaths, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.NumPaths, callbackID, numPaths, TScenarioID.Default);
         }
 
 
@@ -286,7 +286,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetTimeHorizon(this = {{{0}}}, {1}, {{{2}}})", this, horizon, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.TimeHorizon, callbackID, horizon, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.TimeHorizon, callbackID, horizon, TScenarioID.Default);
         }
 
 
@@ -298,7 +298,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetBlockSize(this = {{{0}}}, {1}, {{{2}}})", this, blockSize, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.BlockSize, callbackID, blockSize, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.BlockSize, callbackID, blockSize, TScenarioID.Default);
         }
 
 
@@ -312,7 +312,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetLockSimulationSeed(this = {{{0}}}, {1}, {{{2}}})", this, lockSeed, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.LockSimulationSeed, callbackID, lockSeed, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.LockSimulationSeed, callbackID, lockSeed, TScenarioID.Default);
         }
 
 
@@ -331,7 +331,7 @@ namespace EvdeNor
             // The return value is ignored here as well, so an unknown string leaves calcType as
             // the converter sets it.
             Utility.EnumStringToCalculationType(enumString, out calcType);
-            SetScenarioVariable(TScenarioParameterID.CalculationType, callbackID, typeof(TCalculationType), (int)calcType, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.CalculationType, callbackID, typeof(TCalculationType), (int)calcType, TScenarioID.Default);
         }
 
 
@@ -471,7 +471,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled)
                 log.DebugFormat("Entering: MainViewController.SetPrintPageNumbers(this = {{{0}}}, {1}, {{{2}}})", this, flag, callbackID);
 
-            SetScenarioVariable(TScenarioParameterID.PrintPageNumbers, callbackID, flag, TScenarioID.DefaultDataScenario);
+            SetScenarioVariable(TScenarioParameterID.PrintPageNumbers, callbackID, flag, TScenarioID.Default);
         }
 
 
@@ -564,7 +564,7 @@ namespace EvdeNor
                     TScenarioParameterID.CaseFilePath,
                     TGUIElementID.MainView,
                     casefilePath,
-                    TScenarioID.DefaultDataScenario);
+                    TScenarioID.Default);
             }
 
             // Create save message with callback from Main
