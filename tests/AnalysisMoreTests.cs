@@ -46,7 +46,8 @@ namespace Tests
 		private static void AssertFigure(Func<AnalysisMoreRunner, double[]> run, int digits)
 		{
 			double[] figures = InProgramDomain(run);
-			Assert.Equal(figures[1], figures[0], digits);
+			for (int i = 0; i < figures.Length; i += 2)
+				Assert.Equal(figures[i + 1], figures[i], digits);
 		}
 
 		[Fact]
@@ -56,9 +57,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ExposureToLossGivesThePortfoliosValueAtRisk()
+		{
+			AssertFigure(r => r.ExposureToLoss(), 4);
+		}
+
+		[Fact]
 		public void RiskBudgetsGiveEachAssetsValueAtRisk()
 		{
 			AssertFigure(r => r.RiskBudgets(), 4);
+		}
+
+		[Fact]
+		public void WealthConfigurationSetsTheCashFlowRulesInTheModel()
+		{
+			AssertFigure(r => r.WealthConfiguration(), 12);
 		}
 
 		[Fact]
@@ -210,6 +223,29 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The value at risk of the portfolio, analytic, over 2 years at 95% for a portfolio of 1000, as
+		/// the exposure-to-loss page sets them: V (z sigma sqrt(H) - mu H) with the portfolio's return
+		/// and risk, which the calculation reads (and has calculated) through the ModelManager.
+		/// </summary>
+		public double[] ExposureToLoss()
+		{
+			Start();
+			try
+			{
+				SetScenarioVariable(TScenarioParameterID.CalculationType, typeof(TCalculationType), (int)TCalculationType.Analytic);
+				SetScenarioVariable(TScenarioParameterID.PortfolioValue, 1000);
+				SetScenarioVariable(TScenarioParameterID.TimeHorizon, 2);
+				SetScenarioVariable(TScenarioParameterID.VALUE_AT_RISK, 0.95);
+				double valueAtRisk = ((DoubleData)CalculatePortfolioAttribute(TPortfolioAttributeType.ValueAtRiskPortfolioProportional)).Value.Value;
+				Portfolio portfolio = Model.PortfolioModel.Portfolios[new Portfolio.Key(m_PortfolioID)];
+				double mu = ((DoubleData)portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(m_Scenario, TPortfolioAttributeType.PortfolioReturn)]).Value.Value;
+				double sigma = ((DoubleData)portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(m_Scenario, TPortfolioAttributeType.PortfolioRisk)]).Value.Value;
+				return new[] { valueAtRisk, 1000 * (1.6448536269514722 * sigma * Math.Sqrt(2) - mu * 2) };
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
 		/// The risk budget of Stocks in the portfolio, analytic, over a horizon of 2 years at 95%, for a
 		/// portfolio of 1000: V w (z sigma sqrt(H) - mu H) with its historical return and risk estimates.
 		/// </summary>
@@ -227,6 +263,33 @@ namespace Tests
 				double mu = stocks.ReturnEstimates[new AssetReturnEstimates.Key(m_Scenario, TFrequency.Monthly, TAssetReturnEstimates.Historical)].Value.Value;
 				double sigma = stocks.RiskEstimates[new AssetRiskEstimates.Key(m_Scenario, TFrequency.Monthly, TAssetRiskEstimates.Historical)].Value.Value;
 				return new[] { budgets[new Asset.Key(m_Assets[1], 0)].Value.Value, 1000 * 0.6 * (1.6448536269514722 * sigma * Math.Sqrt(2) - mu * 2) };
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
+		/// A yearly contribution of 250 from the start date set on the wealth configuration page, saved to
+		/// the scenario as the page saves its rules: the amount and start date the model's rules XML holds.
+		/// </summary>
+		public double[] WealthConfiguration()
+		{
+			Start();
+			try
+			{
+				EvdeNor.WealthConfigurationViewController page = new EvdeNor.WealthConfigurationViewController(m_Session);
+				DateTime start = new DateTime(2021, 1, 31);
+				page.SetEffectiveStartDate(TGUIElementID.eDateTimePickerDateSelector, start);
+				page.WealthRules.Items = new EvdeNor.CashFlowRuleType[]
+				{
+					new EvdeNor.FixedNominalDollarType { ID = 1, StartDate = start, EndDate = start.AddYears(2), CashFlowDirection = CashFlowDirectionType.Contribution, CashFlowPeriodicity = CashFlowPeriodicityType.Yearly, Amount = 250 },
+				};
+				page.SaveCashFlowRulesToScenarioModel(TGUIElementID.eGridControlDefinedRules);
+				// The page sets its variables in the scenario it names (the active one).
+				StringData xml = (StringData)Model.ScenarioModel.ScenarioVariables[new ScenarioModel.Key(TScenarioID.Default, TScenarioParameterID.CashFlowRules)];
+				EvdeNor.CashFlowRules rules = (EvdeNor.CashFlowRules)new System.Xml.Serialization.XmlSerializer(typeof(EvdeNor.CashFlowRules)).Deserialize(new StringReader(xml.Value));
+				DateData startDate = (DateData)Model.ScenarioModel.ScenarioVariables[new ScenarioModel.Key(TScenarioID.Default, TScenarioParameterID.CashFlowStartDate)];
+				EvdeNor.FixedNominalDollarType rule = (EvdeNor.FixedNominalDollarType)rules.Items.Single();
+				return new[] { rule.Amount, 250, ((DateTime)startDate).ToOADate(), start.ToOADate() };
 			}
 			finally { Stop(); }
 		}

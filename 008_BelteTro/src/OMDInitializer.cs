@@ -66,6 +66,9 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.EffectiveTaxRateType, new EnumData(typeof(TEffectiveTaxRate), TEffectiveTaxRate.Avg));
             m_scenarioVariables.Add(TScenarioParameterID.TaxDividendRate, new DoubleData(0d));
             m_scenarioVariables.Add(TScenarioParameterID.TaxLongTermRate, new DoubleData(0d));
+            // The investment fee (and its type) a new asset starts with
+            m_scenarioVariables.Add(TScenarioParameterID.DefaultInvestmentFee, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.DefaultInvestmentFeeType, new IntData(0));
             
             // ViewParameters (EstimationMethod, views, ConfidenceLevel, Strengths, Scaling, Additional Payload)
             m_scenarioVariables.Add(TScenarioParameterID.RiskEstimationMethod, new EnumData(typeof(TAssetRiskEstimates), TAssetRiskEstimates.HistoricalAverage));

@@ -71,9 +71,9 @@ namespace BelteTroManager
                         stateAndLocalTaxRate = 0.80;
                         break;
                     default:
-                        // Any asset class not listed here throws, so adding a class means adding
-                        // its split here.
-                        throw new System.NotImplementedException();
+                        // An asset class not listed here has no default split; its three
+                        // percentages stay NaN.
+                        break;
                 }
 
                 anAsset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.DefaultCorporateTaxPercentage)] = new DoubleData(corporateTaxRate);
