@@ -72,6 +72,22 @@ namespace Tests
 			// The frontier starts at the minimum-variance portfolio.
 			Assert.Equal(frontier[0][4], frontier[0][3], 6);
 		}
+
+		[Fact]
+		public void EquilibriumReturnsOverTheMarketPortfolioAreTheCapitalAssetPricingReturns()
+		{
+			double[] figures = InProgramDomain(r => r.MarketPortfolio());
+			Assert.Equal(figures[1], figures[0], 10);
+			Assert.Equal(figures[3], figures[2], 10);
+		}
+
+		[Fact]
+		public void BlackLittermanReturnsMoveTheEquilibriumTowardsAViewByItsConfidence()
+		{
+			double[] figures = InProgramDomain(r => r.BlackLittermanViews());
+			Assert.Equal(figures[1], figures[0], 8);
+			Assert.Equal(figures[3], figures[2], 8);
+		}
 	}
 
 	public class AnalysisRunner : MarshalByRefObject
@@ -125,7 +141,7 @@ namespace Tests
 				Send(set);
 			}
 			// The portfolio the optimizer starts from
-			assets.SetScenarioVariable(TScenarioParameterID.CurrentPortfolioID, m_PortfolioID, ObjectModelData.PrimaryScenarioID);
+			assets.SetScenarioVariable(TScenarioParameterID.CurrentPortfolioID, m_PortfolioID);
 		}
 
 		private string SeriesID(string name)
@@ -150,6 +166,102 @@ namespace Tests
 			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
 			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
 			Send(risks);
+		}
+
+		/// <summary>
+		/// A market portfolio of Bonds and Stocks (30% and 70%) as the market page defines one, the
+		/// equilibrium's risk-free rate and market return as the return page sets them (1% and 6%),
+		/// and the equilibrium returns calculated.
+		/// </summary>
+		private void DefineTheMarket()
+		{
+			CalculateEstimates();
+			Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
+			create.AddData(TMessageData.PORTFOLIO_NAME, "Market");
+			int market = (int)Send(create).GetData(TMessageData.PortfolioID);
+			foreach (var weight in new[] { Tuple.Create("Bonds", 0.3), Tuple.Create("Stocks", 0.7) })
+			{
+				Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
+				set.AddData(TMessageData.PortfolioID, market);
+				set.AddData(TMessageData.PortfolioAssetID, SeriesID(weight.Item1));
+				set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
+				Send(set);
+			}
+			EvdeNor.WFMarketPortfolioViewController page = new EvdeNor.WFMarketPortfolioViewController(m_Session);
+			page.SetScenarioVariable(TScenarioParameterID.MarketPortfolioID, TGUIElementID.Form_MainForm, market);
+			page.SetScenarioVariable(TScenarioParameterID.UseZenrifenMarketPortfolio, TGUIElementID.Form_MainForm, false);
+			EvdeNor.WFReturnViewController returns = new EvdeNor.WFReturnViewController(m_Session);
+			returns.SetEquilibriumRiskFreeRate(0.01, TGUIElementID.ReturnViewsTable);
+			returns.SetEquilibriumMarketReturn(0.06, TGUIElementID.ReturnViewsTable);
+			Message equilibrium = new Message(TMessageSubject.TAssets, TMessageAction.Calculate);
+			equilibrium.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Equilibrium);
+			Send(equilibrium);
+		}
+
+		private double Estimate(string name, TAssetReturnEstimates type)
+		{
+			return Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID(name), 0)].ReturnEstimates[new AssetReturnEstimates.Key(ObjectModelData.PrimaryScenarioID, TFrequency.Monthly, type)].Value.Value;
+		}
+
+		/// <summary>
+		/// The equilibrium returns of the assets over the market portfolio, against the capital asset
+		/// pricing returns worked out from the series: rf + beta (rm - rf), beta = (Sigma w)_i / w' Sigma w.
+		/// </summary>
+		public double[] MarketPortfolio()
+		{
+			Start();
+			try
+			{
+				DefineTheMarket();
+				double[] b = MonthlyReturns("Bonds"), s = MonthlyReturns("Stocks");
+				double bb = AnnualCovariance(b, b), ss = AnnualCovariance(s, s), bs = AnnualCovariance(b, s);
+				double bondsMarket = 0.3 * bb + 0.7 * bs, stocksMarket = 0.3 * bs + 0.7 * ss;
+				double marketVariance = 0.3 * bondsMarket + 0.7 * stocksMarket;
+				return new[]
+				{
+					Estimate("Bonds", TAssetReturnEstimates.Equilibrium), 0.01 + bondsMarket / marketVariance * 0.05,
+					Estimate("Stocks", TAssetReturnEstimates.Equilibrium), 0.01 + stocksMarket / marketVariance * 0.05,
+				};
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
+		/// A view that Bonds return 5%, held with 50% confidence, added and set as the views page
+		/// sends them; the Black-Litterman returns against the posterior worked out by hand for one
+		/// view on one asset: Bonds move by the confidence towards the view, Stocks by the confidence
+		/// times their covariance with Bonds over the Bonds variance.
+		/// </summary>
+		public double[] BlackLittermanViews()
+		{
+			Start();
+			try
+			{
+				DefineTheMarket();
+				Message add = new Message(TMessageSubject.BlackLittermanViews, TMessageAction.Create);
+				BelteTro.BlackLittermanViewCollection views = (BelteTro.BlackLittermanViewCollection)Send(add).GetData(TMessageData.Data);
+				long id = views.Dictionary.Keys.Single().m_Value;
+				BelteTro.BlackLittermanView view = new BelteTro.BlackLittermanView();
+				view.View.Modify(0.05);
+				view.Confidence.Modify(0.5);
+				view.SetAssetViewIndicator(SeriesID("Bonds"), BelteTro.BlackLittermanView.ViewIndicator.Long);
+				Message set = new Message(TMessageSubject.BlackLittermanViews, TMessageAction.Set);
+				set.AddData(TMessageData.Data, id);
+				set.AddData(TMessageData.BlackLittermanView, view);
+				Send(set);
+				Message calculate = new Message(TMessageSubject.TAssets, TMessageAction.Calculate);
+				calculate.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.BlackLitterman);
+				Send(calculate);
+				double[] b = MonthlyReturns("Bonds"), s = MonthlyReturns("Stocks");
+				double bb = AnnualCovariance(b, b), bs = AnnualCovariance(b, s);
+				double bonds = Estimate("Bonds", TAssetReturnEstimates.Equilibrium), stocks = Estimate("Stocks", TAssetReturnEstimates.Equilibrium);
+				return new[]
+				{
+					Estimate("Bonds", TAssetReturnEstimates.BlackLitterman), bonds + 0.5 * (0.05 - bonds),
+					Estimate("Stocks", TAssetReturnEstimates.BlackLitterman), stocks + 0.5 * bs / bb * (0.05 - bonds),
+				};
+			}
+			finally { Stop(); }
 		}
 
 		private void Stop()
@@ -242,15 +354,8 @@ namespace Tests
 			Start();
 			try
 			{
+				// Each asset's weight limits (0 to 1) come from the business rule that sets them when the asset is added.
 				CalculateEstimates();
-				foreach (string name in new[] { "Bonds", "Stocks" })
-				{
-					Message limits = new Message(TMessageSubject.MinMaxConstraint, TMessageAction.Create);
-					limits.AddData(TMessageData.AssetID, SeriesID(name));
-					limits.AddData(TMessageData.Min, 0.0);
-					limits.AddData(TMessageData.Max, 1.0);
-					Send(limits);
-				}
 				int before = Model.PortfolioModel.Portfolios.Collection.Count();
 				Send(new Message(TMessageSubject.ParametricOptimization, TMessageAction.Calculate));
 				double[] b = MonthlyReturns("Bonds"), s = MonthlyReturns("Stocks");

@@ -44,7 +44,6 @@ namespace WPA30Messaging
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
         MSG_DATA_ONO_RESULT = 429,
         TErrorString = 430,
-        ASSET_ALLOCATION_VIEWS = 431,
         TIME_SERIES_IDENTIFIER = 432,
         TIME_SERIES_SOURCE = 433,
         TimeSeriesComponent = 434,
@@ -72,7 +71,6 @@ namespace WPA30Messaging
         Weights = 456,
         Selected = 457,
         DisplayName = 458,
-        eBlackLittermanViews = 459,
         GUIElement = 460,
         External_Object = 461,
         Changed_Data = 462,

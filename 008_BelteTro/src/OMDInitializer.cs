@@ -253,6 +253,13 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.lower_exp_ret, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.lower_exp_ret_endpoint, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.upper_exp_ret_endpoint, new DoubleData(double.NaN));
+            // Equilibrium returns (CAPM over the market portfolio the market page defines) and Black-Litterman views
+            m_scenarioVariables.Add(TScenarioParameterID.MarketPortfolioID, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.UseZenrifenMarketPortfolio, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.RiskFreeRate, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.MarketReturnRate, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.BlackLittermanCovarianceWeight, new DoubleData(0.05d));
+            m_scenarioVariables.Add(TScenarioParameterID.BlackLittermanViews, new BlackLittermanViewCollection());
 
             m_scenarioVariables.Add(TScenarioParameterID.NumberOfSimulations, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.RiskMonitoringPeriodRealizedCGsAccountingMethod, new IntData());             
@@ -510,6 +517,11 @@ namespace BelteTro
             m_assetAttributes.Add(TAssetAttributeType.TaxLongTermGainsWeight, new DoubleData(0d));
             // The cost of trading the asset, which the optimizer charges on the turnover from the current portfolio
             m_assetAttributes.Add(TAssetAttributeType.TransactionCost, new DoubleData(0d));
+            // The asset's beta to the market portfolio, which the equilibrium returns work out
+            DoubleData derivedBeta = new DoubleData();
+            derivedBeta.DerivedData = true;
+            derivedBeta.Dirty = true;
+            m_assetAttributes.Add(TAssetAttributeType.Beta, derivedBeta);
 
             DoubleData derivedDoubleData = new DoubleData();
             derivedDoubleData.DerivedData = true;

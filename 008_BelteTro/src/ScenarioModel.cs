@@ -134,9 +134,9 @@ namespace BelteTro {
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageHandleBlackLittermanView));
             // One handler serves all three Black-Litterman actions, so it is registered once while
             // the validator gets an entry for each action.
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.BlackLittermanView, TMessageAction.Create, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.BlackLittermanView, TMessageAction.Clear, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.Data, typeof(long), true));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.BlackLittermanView, TMessageAction.Set, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.Data, typeof(long), true), new MessageValidator.Triplet(TMessageData.BlackLittermanView, typeof(BlackLittermanView), true));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.BlackLittermanViews, TMessageAction.Create, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.BlackLittermanViews, TMessageAction.Clear, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.Data, typeof(long), true));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.BlackLittermanViews, TMessageAction.Set, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.Data, typeof(long), true), new MessageValidator.Triplet(TMessageData.BlackLittermanView, typeof(BlackLittermanView), true));
         }
 
         /// <summary>
@@ -1099,7 +1099,7 @@ namespace BelteTro {
         public Message MessageHandleBlackLittermanView(Message m) {
             Message rc = Message.NotHandledMessage;
 
-            if (m.Subject == TMessageSubject.BlackLittermanView) {
+            if (m.Subject == TMessageSubject.BlackLittermanViews) {
                 TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                 // Views are read through the scenario lookup, so a scenario without its own view
                 // collection works on the one it falls back to.

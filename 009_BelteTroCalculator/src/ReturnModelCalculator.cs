@@ -513,9 +513,9 @@ namespace BelteTroCalculator
                     , TScenarioParameterID.EndDate
                     , TScenarioParameterID.BaseCurrency
                     , TScenarioParameterID.RiskFreeRate
-                    , TScenarioParameterID.InverseRiskAversion
+                    , TScenarioParameterID.MarketReturnRate
                     , TScenarioParameterID.MarketPortfolioID
-                    , TScenarioParameterID.RiskModel
+                    , TScenarioParameterID.ActiveRiskEstimationType
                 }, out scenarios));
              DateData dataStart = (DateData)scenarios[0];
              DateData dataEnd = (DateData)scenarios[1];
@@ -647,7 +647,7 @@ namespace BelteTroCalculator
                     , TScenarioParameterID.BaseCurrency
                     , TScenarioParameterID.AdjustReturnsForInflation
                     , TScenarioParameterID.RiskFreeRate
-                    , TScenarioParameterID.InverseRiskAversion
+                    , TScenarioParameterID.MarketReturnRate
                     , TScenarioParameterID.MarketPortfolioAssetID
                     , TScenarioParameterID.ReturnDataAdjusted
                     , TScenarioParameterID.ReturnDataAdjustedDates
@@ -826,9 +826,9 @@ namespace BelteTroCalculator
                 {
                       TScenarioParameterID.StartDate
                     , TScenarioParameterID.EndDate
-                    , TScenarioParameterID.BlackLittermanInverseRiskAversion
+                    , TScenarioParameterID.BlackLittermanCovarianceWeight
                     , TScenarioParameterID.BlackLittermanViews
-                    ,TScenarioParameterID.RiskModel
+                    ,TScenarioParameterID.ActiveRiskEstimationType
                 }, out scenarios));
             DateData start = (DateData)scenarios[0];
             DateData stop = (DateData)scenarios[1];
@@ -1020,7 +1020,7 @@ namespace BelteTroCalculator
                     , TScenarioParameterID.ImpliedInverseRiskAversion
                     , TScenarioParameterID.ActivenessFactor
                     , TScenarioParameterID.CurrentAssetWeightsPortfolio
-                    , TScenarioParameterID.RiskModel
+                    , TScenarioParameterID.ActiveRiskEstimationType
                     , TScenarioParameterID.ReturnDataAdjusted
                 }, out scenarios));
 

@@ -108,7 +108,6 @@ namespace BelteTroTypes
         CAPITAL_GAINS_RATE = 1284,
         USER_EFFECTIVE_TAX_RATE = 1285,
         VIEW_CONFIDENCE = 1286,
-        AssetBeta = 1287,
         BlendConfidence = 1288,
         kAssetDisplayNames = 1297,
         kAssetTypes = 1298,

@@ -23,8 +23,8 @@ namespace EvdeNor
             Message request = new Message();
 
             // Add Asset Allocation Views
-            request.Subject = TMessageSubject.ASSET_ALLOCATION_VIEWS;
-            request.Action = TMessageAction.ADD;
+            request.Subject = TMessageSubject.BlackLittermanViews;
+            request.Action = TMessageAction.Create;
             HandleMessage(request);
         }
 
@@ -41,9 +41,9 @@ namespace EvdeNor
             Message request = new Message();
 
             // Delete Asset Allocation Views
-            request.Subject = TMessageSubject.ASSET_ALLOCATION_VIEWS;
-            request.Action = TMessageAction.DELETE;
-            request.AddData(TMessageData.AssetID, row.ID);
+            request.Subject = TMessageSubject.BlackLittermanViews;
+            request.Action = TMessageAction.Clear;
+            request.AddData(TMessageData.Data, row.ID);
             HandleMessage(request);
         }
 
@@ -89,10 +89,10 @@ namespace EvdeNor
             Message request = new Message();
 
             // Modify Asset Allocation Views
-            request.Subject = TMessageSubject.ASSET_ALLOCATION_VIEWS;
-            request.Action = TMessageAction.MODIFY;
-            request.AddData(TMessageData.AssetID, row.ID);
-            request.AddData(TMessageData.ASSET_ALLOCATION_VIEWS, view);
+            request.Subject = TMessageSubject.BlackLittermanViews;
+            request.Action = TMessageAction.Set;
+            request.AddData(TMessageData.Data, row.ID);
+            request.AddData(TMessageData.BlackLittermanView, view);
 
             HandleMessage(request);
         }

@@ -88,12 +88,12 @@ namespace EvdeNor
 
         public void SetEquilibriumRiskFreeRate(double value, TGUIElementID id)
         {
-            SetScenarioVariable(TScenarioParameterID.EquilibriumRiskFreeRate, id, value);
+            SetScenarioVariable(TScenarioParameterID.RiskFreeRate, id, value);
         }
 
         public void SetEquilibriumMarketReturn(double value, TGUIElementID id)
         {
-            SetScenarioVariable(TScenarioParameterID.EquilibriumMarketReturn, id, value);
+            SetScenarioVariable(TScenarioParameterID.MarketReturnRate, id, value);
         }
 
         public void SetActiveReturnType(TAssetReturnEstimates returnType, TGUIElementID id)
@@ -268,7 +268,7 @@ namespace EvdeNor
         {
             foreach (ReturnDataSet.AssetReturnRow assetReturnRow in ReturnDataSet.AssetReturn.Rows)
             {
-                GetAssetAttribute(assetReturnRow.SeriesName, TAssetAttributeType.AssetBeta, id);
+                GetAssetAttribute(assetReturnRow.SeriesName, TAssetAttributeType.Beta, id);
 
                 RegisterToMonitorExternalAssetObserver(assetReturnRow.SeriesName, id, TExternalObserverObject.ReturnBlendEstimateVariance);
             }

@@ -134,7 +134,7 @@ namespace EvdeNor
                 // The table is cleared and refilled, so it holds only the views in the latest
                 // message.
                 table.Clear();
-                BlackLittermanViewCollection collection = (BlackLittermanViewCollection) m.GetData(TMessageData.eBlackLittermanViews);
+                BlackLittermanViewCollection collection = (BlackLittermanViewCollection) m.GetData(TMessageData.Data);
                 foreach( System.Collections.Generic.KeyValuePair<LongKey, BlackLittermanView> pair in collection.Dictionary )
                 {
                     ReturnDataSet.BlackLittermanViewsRow row = table.NewBlackLittermanViewsRow();

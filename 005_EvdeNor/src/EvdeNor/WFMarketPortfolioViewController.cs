@@ -43,7 +43,7 @@ namespace EvdeNor
 			// Registers the GUI element callbacks: the scenario variable triggers the asset
 			// request, the asset list builds the grid, and weight and create replies update it.
 			m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.WFMarket_MarketPortfolioID,
-                TMessageSubject.ScenarioVariable, TMessageAction.INITIATE, TScenarioParameterID.GENERIC_PARAMETER_4,
+                TMessageSubject.ScenarioVariable, TMessageAction.INITIATE, TScenarioParameterID.MarketPortfolioID,
                 new ScenarioCallbackDelegate(GetMarketPortfolioIdCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 			
@@ -99,7 +99,7 @@ namespace EvdeNor
 				ScenarioVariableMessage primerMsg = new ScenarioVariableMessage(bundle.PrimerMessage);
 				// Only replies primed with GENERIC_PARAMETER_4, the market portfolio ID, rebuild
 				// the grid.
-				if(primerMsg.ParameterID == TScenarioParameterID.GENERIC_PARAMETER_4)
+				if(primerMsg.ParameterID == TScenarioParameterID.MarketPortfolioID)
 				{
 					AssetsMessage msg = new AssetsMessage(bundle.MessageArray[0,0]);
 					// Int32.MinValue marks that the scenario variable held no portfolio ID; weight
@@ -208,9 +208,9 @@ namespace EvdeNor
 				// Weights are stored under the new ID before it becomes the active scenario
 				// setting, so views reloading on that change can find them.
 				SetMarketPortfolioWeights(portfolioID);
-				SetScenarioVariable(TScenarioParameterID.GENERIC_PARAMETER_4, TGUIElementID.Form_MainForm,portfolioID);
+				SetScenarioVariable(TScenarioParameterID.MarketPortfolioID, TGUIElementID.Form_MainForm,portfolioID);
 				// GENERIC_PARAMETER_5 is reset to false once the new portfolio is active.
-				SetScenarioVariable(TScenarioParameterID.GENERIC_PARAMETER_5, TGUIElementID.Form_MainForm,false);
+				SetScenarioVariable(TScenarioParameterID.UseZenrifenMarketPortfolio, TGUIElementID.Form_MainForm,false);
 			}
 		}
 
@@ -252,7 +252,7 @@ namespace EvdeNor
 			bundledMessage.MessageArray = new Message[1, 1];
 			ScenarioVariableMessage primeMsg = new ScenarioVariableMessage();
 			primeMsg.Action = TMessageAction.INITIATE;
-			primeMsg.ParameterID = TScenarioParameterID.GENERIC_PARAMETER_4;
+			primeMsg.ParameterID = TScenarioParameterID.MarketPortfolioID;
 			AssetsMessage dataMsg = new AssetsMessage();
 			dataMsg.Action = TMessageAction.INITIATE;
 			bundledMessage.PrimerMessage = primeMsg;
