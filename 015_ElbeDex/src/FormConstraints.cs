@@ -98,7 +98,7 @@ namespace ElbeDex
             //
             // Reset the Constraints Form
             //
-            m_ViewController.SetConstraintActionType(TConstraintActionType.eNone, TGUIElementID.eListBox_ConstraintsActions);
+            m_ViewController.SetConstraintActionType(TConstraintActionType.None, TGUIElementID.eListBox_ConstraintsActions);
         }
 
         /// <summary>
@@ -178,13 +178,13 @@ namespace ElbeDex
             // than parsing a null value.
             if (listbox.SelectedIndex == -1)
             {
-                m_ViewController.SetConstraintActionType(TConstraintActionType.eNone, TGUIElementID.eListBox_ConstraintsActions);
+                m_ViewController.SetConstraintActionType(TConstraintActionType.None, TGUIElementID.eListBox_ConstraintsActions);
                 return;
             }
             //
             // Find the type of Policies to work with
             //
-            TConstraintActionType cat = TConstraintActionType.eNone;
+            TConstraintActionType cat = TConstraintActionType.None;
             // If the text does not map to a known action, cat stays eNone, which the view
             // controller receives as the reset state.
             Utility.StringToConstraintActionType((string)listbox.SelectedValue, out cat);
@@ -203,7 +203,7 @@ namespace ElbeDex
             //
             // Remove all controls from the new rule panel
             // 
-            m_ViewController.SetConstraintActionType(TConstraintActionType.eNone, TGUIElementID.eListBox_ConstraintsActions);
+            m_ViewController.SetConstraintActionType(TConstraintActionType.None, TGUIElementID.eListBox_ConstraintsActions);
             //
             // open the output panel
             //

@@ -216,7 +216,7 @@ namespace ElbeDex
             m_ViewController.RegisterScenarioComponent(TGUIElementID.eUseAsRiskFactorScenario, m_grid_RiskFactors);
 
             m_ViewController.RegisterComponent(TGUIElementID.eFactorAnalysisPortfoliosList, m_grid_AllPortfolios);
-            m_ViewController.RegisterComponent(TGUIElementID.ePortfolios, m_grid_AllPortfolios);
+            m_ViewController.RegisterComponent(TGUIElementID.Portfolios, m_grid_AllPortfolios);
             m_ViewController.RegisterScenarioComponent(TGUIElementID.eFactorAnalysisIntColumnScenario, m_grid_AllPortfolios);
             m_ViewController.RegisterScenarioComponent(TGUIElementID.eFactorAnalysisStringColumnScenario, m_grid_AllPortfolios);
             m_ViewController.RegisterScenarioComponent(TGUIElementID.eFactorAnalysisAddPortfolioScenario, m_grid_AllPortfolios);

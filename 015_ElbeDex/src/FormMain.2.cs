@@ -243,7 +243,7 @@ namespace ElbeDex
 			// Only these three simulation types are offered, in this order, using their display
 			// strings.
 			simulationTypes.Add(new Janus.Windows.EditControls.UIComboBoxItem(Utility.SimulationTypeToString(TSimulationType.MonteCarlo)));
-			simulationTypes.Add(new Janus.Windows.EditControls.UIComboBoxItem(Utility.SimulationTypeToString(TSimulationType.Bootstrapping)));
+			simulationTypes.Add(new Janus.Windows.EditControls.UIComboBoxItem(Utility.SimulationTypeToString(TSimulationType.Bootstrap)));
 			simulationTypes.Add(new Janus.Windows.EditControls.UIComboBoxItem(Utility.SimulationTypeToString(TSimulationType.Unnormalized)));
 
 			m_comboBox_SimulationMethod.ComboBox.Items.AddRange(simulationTypes.ToArray());

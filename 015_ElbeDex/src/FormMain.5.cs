@@ -87,7 +87,7 @@ namespace ElbeDex
                 if (textInTimeSeriesLocationComboBox.CompareTo(originalTimeSeriesLocationComboText) != 0)
                 {
                     // Let the user cancel the action after they warned as to the ramifications
-                    if (!m_viewController.ProceedWithTimeSeriesLoad(textInTimeSeriesLocationComboBox, TTimeSeriesSource.TTimeSeriesSource_Zenrifen))
+                    if (!m_viewController.ProceedWithTimeSeriesLoad(textInTimeSeriesLocationComboBox, TTimeSeriesSource.Zenrifen))
                     {
                         (sender as ComboBoxEdit).Text = originalTimeSeriesLocationComboText;
                         // Putting the old text back raises TextChanged again. That nested call

@@ -331,7 +331,7 @@ namespace ElbeDex
             m_viewController.SetScenarioVariable(
                 TScenarioParameterID.PARAM_SIM_ID_TIMESTEP,
                 TGUIElementID.GUICOMBOBOX_BOXWHISKER_TIMESTEP,
-                false, TScenarioID.SCENARIOID_DEFAULT);
+                false, TScenarioID.Default);
 
             m_StartupExceptionHandler.SetStartupState(TStartUpStates.STARTUPEXCEPTION_AFTER_CLEANUP);
 

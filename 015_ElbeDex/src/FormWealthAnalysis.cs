@@ -231,7 +231,7 @@ namespace ElbeDex
         {
             // The four chart IDs map to the single shared chart control.
             m_ViewController.RegisterComponent(
-                TGUIElementID.GuiElementID_DistributionChart, nChartControl);
+                TGUIElementID.kDistribution_Chart, nChartControl);
             m_ViewController.RegisterComponent(
                 TGUIElementID.GuiElementID_ProbabilityChart, nChartControl);
             m_ViewController.RegisterComponent(
@@ -596,7 +596,7 @@ namespace ElbeDex
                         // Only the focused row's ID is sent, even when several rows are selected.
                         int portfolioID = portfoliosListRow.PortfolioID;
                         (m_ViewController as WealthAnalysisViewController).SetSelectedPortfolioID(
-                            TGUIElementID.GuiElementID_PortfoliosListbox, portfolioID);
+                            TGUIElementID.gEPortfoliosListBox, portfolioID);
                     }
                 }
             }
