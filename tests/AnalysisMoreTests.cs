@@ -75,6 +75,12 @@ namespace Tests
 		}
 
 		[Fact]
+		public void WealthAnalysisGivesTheWealthTheCashFlowRulesLeave()
+		{
+			AssertFigure(r => r.WealthAnalysis(), 6);
+		}
+
+		[Fact]
 		public void TaxesGiveEachAssetsEffectiveTaxRate()
 		{
 			AssertFigure(r => r.Taxes(), 12);
@@ -94,12 +100,21 @@ namespace Tests
 		/// Bonds and Stocks selected as assets through the select-assets page's controller and a
 		/// portfolio of 40% and 60% defined, by messages.
 		/// </summary>
-		private void Start()
+		private void Start(double[] constantReturns = null)
 		{
 			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
 			m_Session = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
 			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 			string xml = TimeSeriesFile.WriteReturns(m_Folder, "Bonds", "Stocks", "Market");
+			if (constantReturns != null)
+			{
+				// The same return every month, so that any path drawn from the series is the series itself.
+				TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
+				document.ReadXml(xml);
+				foreach (TimeSeriesUT.TSDocument.ObservationRow row in document.Observation)
+					row.Value = constantReturns[row.ObservationsRow.SeriesRow.SeriesName == "Bonds" ? 0 : 1];
+				document.WriteXml(xml);
+			}
 			Message source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
 			source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
 			source.AddData(TMessageData.Value, xml + "|" + Path.Combine(m_Folder, "tsdocument.xsd"));
@@ -290,6 +305,38 @@ namespace Tests
 				DateData startDate = (DateData)Model.ScenarioModel.ScenarioVariables[new ScenarioModel.Key(TScenarioID.Default, TScenarioParameterID.CashFlowStartDate)];
 				EvdeNor.FixedNominalDollarType rule = (EvdeNor.FixedNominalDollarType)rules.Items.Single();
 				return new[] { rule.Amount, 250, ((DateTime)startDate).ToOADate(), start.ToOADate() };
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
+		/// Assets returning 0.5% and 1% every month, bootstrapped as the main page's simulation button
+		/// asks, the 40/60 portfolio rebalanced monthly, 1000 at the start and 250 contributed at the end
+		/// of each year by the rules the wealth configuration page saves: the median wealth after two
+		/// years, 1000 g^24 + 250 g^12 + 250 with g = 1 + 0.4 * 0.005 + 0.6 * 0.01.
+		/// </summary>
+		public double[] WealthAnalysis()
+		{
+			Start(new[] { 0.005, 0.01 });
+			try
+			{
+				DateTime start = new DateTime(2023, 1, 31);
+				SetScenarioVariable(TScenarioParameterID.SimulationType, typeof(TSimulationType), (int)TSimulationType.Bootstrap);
+				Send(new ScenarioVariableMessage { Action = TMessageAction.Set, ParameterID = TScenarioParameterID.NumPaths, ScenarioID = m_Scenario, IntValue = 5 });
+				SetScenarioVariable(TScenarioParameterID.TimeHorizon, 2);
+				SetScenarioVariable(TScenarioParameterID.PortfolioValue, 1000);
+				SetScenarioVariable(TScenarioParameterID.WealthAnalysisTargetHorizon, 2);
+				Send(new Message(TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Calculate));
+				EvdeNor.WealthConfigurationViewController page = new EvdeNor.WealthConfigurationViewController(m_Session);
+				page.SetEffectiveStartDate(TGUIElementID.eDateTimePickerDateSelector, start);
+				page.WealthRules.Items = new EvdeNor.CashFlowRuleType[]
+				{
+					new EvdeNor.FixedNominalDollarType { ID = 1, StartDate = start, EndDate = start.AddYears(5), CashFlowDirection = CashFlowDirectionType.Contribution, CashFlowPeriodicity = CashFlowPeriodicityType.Yearly, Amount = 250 },
+				};
+				page.SaveCashFlowRulesToScenarioModel(TGUIElementID.eGridControlDefinedRules);
+				double[,] distribution = (double[,])((MatrixData)CalculatePortfolioAttribute(TPortfolioAttributeType.WealthDistribution)).Value;
+				double g = 1 + 0.4 * 0.005 + 0.6 * 0.01;
+				return new[] { distribution[0, 2], 1000 * Math.Pow(g, 24) + 250 * Math.Pow(g, 12) + 250 };
 			}
 			finally { Stop(); }
 		}

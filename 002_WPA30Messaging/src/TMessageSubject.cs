@@ -120,7 +120,6 @@ namespace WPA30Messaging
         ListOfPortfolios = 411,
         ExposureToLossAttributes = 412,
         System = 413,
-        Simulation = 414,
         SimulationStatus = 415,
         ASSET_LIST = 416,
         PORTFOLIO_ASSET_WEIGHT = 417,

@@ -261,7 +261,10 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.BlackLittermanCovarianceWeight, new DoubleData(0.05d));
             m_scenarioVariables.Add(TScenarioParameterID.BlackLittermanViews, new BlackLittermanViewCollection());
 
-            m_scenarioVariables.Add(TScenarioParameterID.NumberOfSimulations, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.NumPaths, new IntData());
+            // The simulation's seed and whether it stays fixed from one run to the next
+            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterSimSeed, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.LockSimulationSeed, new BoolData(false));
             m_scenarioVariables.Add(TScenarioParameterID.RiskMonitoringPeriodRealizedCGsAccountingMethod, new IntData());             
             m_scenarioVariables.Add(TScenarioParameterID.Disable_PortfolioConstructWpa30Percentiles, new IntData()); // Monte Carlo simulation analysis percentiles dialog, introduced mostly for HC-10405
             m_scenarioVariables.Add(TScenarioParameterID.SDPLanguage, new IntData());
@@ -312,6 +315,12 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.EnableLiabilityDrivenInvesting, new BoolData(false));
             m_scenarioVariables.Add(TScenarioParameterID.CashFlowRuleType,new EnumData(typeof(TCashFlowRuleType), TCashFlowRuleType.Fixed));
             m_scenarioVariables.Add(TScenarioParameterID.CustomCashFlowRule, new StringData(String.Empty));
+            // The cash-flow rules the wealth configuration page sets (their XML) and the date they start from
+            m_scenarioVariables.Add(TScenarioParameterID.CashFlowRules, new StringData(String.Empty));
+            m_scenarioVariables.Add(TScenarioParameterID.CashFlowStartDate, new DateData());
+            // Wealth analysis: the horizon (years) the distribution is read at and the target wealth
+            m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisTargetHorizon, new DoubleData(1d));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisTargetWealthAmount, new DoubleData(0d));
             m_scenarioVariables.Add(TScenarioParameterID.LiabilityExcludeCashFlowAdjustment, new BoolData(false));
             m_scenarioVariables.Add(TScenarioParameterID.InflationAdjustmentRule, new EnumData(typeof(TInflationAdjustmentType), TInflationAdjustmentType.Nominal));
             m_scenarioVariables.Add(TScenarioParameterID.InflationIndexDropDown, new StringData(String.Empty));

@@ -2631,11 +2631,11 @@ namespace BelteTroCalculator
             AttributesCollection<TPortfolioAttributeType>.Key wKey;
             if (isInflationAdjusted)
             {
-                wKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.inflation_adjusted_base_portfolio_daily_values);
+                wKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.e_RealWealth);
             }
             else
             {
-                wKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.base_portfolio_daily_values);
+                wKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.e_NominalWealth);
             }
             // Success requires the attribute to exist and hold valid data.
             if (portfolio.Attributes.Contains(wKey) && portfolio.Attributes[wKey].IsValidData())
@@ -2666,11 +2666,11 @@ namespace BelteTroCalculator
             AttributesCollection<TPortfolioAttributeType>.Key wKey;
             if (isInflationAdjusted)
             {
-                wKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.inflation_adjusted_base_portfolio_daily_values);
+                wKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.e_RealWealth);
             }
             else
             {
-                wKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.base_portfolio_daily_values);
+                wKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.e_NominalWealth);
             }
 
             PortfolioAttributeMessage parameters = new PortfolioAttributeMessage();

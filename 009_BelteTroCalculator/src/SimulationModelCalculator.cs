@@ -75,7 +75,7 @@ namespace BelteTroCalculator
                     EnumData simTypeData;
                     // This fallback reads the scenario's configured type, so a message without a
                     // SimulationType always rebuilds the type the scenario is set to.
-                    m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ScenarioParameterSimulationMatrixType, out simTypeData);
+                    m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.SimulationType, out simTypeData);
                     simType = (TSimulationType)(simTypeData).Value.Value;
                 }
 
@@ -115,7 +115,7 @@ namespace BelteTroCalculator
             {
                 TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                 EnumData simTypeData;
-                m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ScenarioParameterSimulationMatrixType, out simTypeData);
+                m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.SimulationType, out simTypeData);
 
                 string filePath = (string)m.GetData(TMessageData.StringValue);
 
@@ -126,8 +126,8 @@ namespace BelteTroCalculator
                 ObjectModelData[] dependants;
                 returnMessage = m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                                                                                           {
-                                                                                              TScenarioParameterID.ScenarioParameterHorizonFrequency,
-                                                                                              TScenarioParameterID.ScenarioParameterHorizon
+                                                                                              TScenarioParameterID.ActiveFrequency,
+                                                                                              TScenarioParameterID.TimeHorizon
                                                                                           }, out dependants);
                 if(returnMessage.Code == TMessageResponseCode.Success)
                 {
@@ -296,7 +296,7 @@ namespace BelteTroCalculator
             messages.Add(PrepareCommonSimulationInputs(sID, out simMatrixDependants, out assets, out assetExpectedReturns, out frequency, out horizon, out nPaths, out simSeed, out lockSeed));
 
             MatrixData riskHorizon;
-            messages.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ScenarioParameterPercentReturnMatrix, out riskHorizon));
+            messages.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ReturnDataAdjusted, out riskHorizon));
             // The historical return matrix and each asset's time series are dependants, so changed
             // history triggers a rebuild.
             simMatrixDependants.Add(riskHorizon);
@@ -374,7 +374,7 @@ namespace BelteTroCalculator
                 }
 
                 MatrixData riskHorizon;
-                messages.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ScenarioParameterPercentReturnMatrix, out riskHorizon));
+                messages.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ReturnDataAdjusted, out riskHorizon));
                 simMatrixDependants.Add(riskHorizon);
                 if (messages.AllSuccessful())
                 {
@@ -425,7 +425,7 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                                                                                       {
                                                                                           TScenarioParameterID.ScenarioParameterBlockSize,
-                                                                                          TScenarioParameterID.ScenarioParameterPercentReturnMatrix
+                                                                                          TScenarioParameterID.ReturnDataAdjusted
                                                                                       }, out dependants));
 
             // The values come back in request order: block size first, then the percent-return
@@ -487,12 +487,12 @@ namespace BelteTroCalculator
             ObjectModelData[] dependants;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                                                                                   {
-                                                                                      TScenarioParameterID.ScenarioParameterHorizonFrequency,
-                                                                                      TScenarioParameterID.ScenarioParameterAnnualReturnAssumptions,
-                                                                                      TScenarioParameterID.ScenarioParameterHorizon,
-                                                                                      TScenarioParameterID.ScenarioParameterSimulationPaths,
+                                                                                      TScenarioParameterID.ActiveFrequency,
+                                                                                      TScenarioParameterID.ActiveReturnEstimationType,
+                                                                                      TScenarioParameterID.TimeHorizon,
+                                                                                      TScenarioParameterID.NumPaths,
                                                                                       TScenarioParameterID.ScenarioParameterSimSeed,
-                                                                                      TScenarioParameterID.ScenarioParameterLockSimulationSeed
+                                                                                      TScenarioParameterID.LockSimulationSeed
                                                                                   }, out dependants));
             EnumData horizonFrequencyData = (EnumData)dependants[0];
             // .Value.Value unwraps a nullable, so a missing frequency throws instead of
@@ -561,10 +561,10 @@ namespace BelteTroCalculator
                         // frequency, horizon.
                         messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                                                                                   {
-                                                                                      TScenarioParameterID.ScenarioParameterSimulationMatrixType,
+                                                                                      TScenarioParameterID.SimulationType,
                                                                                       TScenarioParameterID.ScenarioParameterHistoryEnd,
-                                                                                      TScenarioParameterID.ScenarioParameterHorizonFrequency,
-                                                                                      TScenarioParameterID.ScenarioParameterHorizon
+                                                                                      TScenarioParameterID.ActiveFrequency,
+                                                                                      TScenarioParameterID.TimeHorizon
                                                                                   }, out dependants));
                         EnumData horizonFrequencyData = (EnumData)dependants[0];
                         DateData endDateData = (DateData)dependants[1];

@@ -609,7 +609,7 @@ namespace BelteTroCalculator
             ObjectModelData[] wswmkData;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
                 { 
-                    TScenarioParameterID.WealthValue,
+                    TScenarioParameterID.WealthAnalysisTargetHorizon,
                     TScenarioParameterID.ActiveFrequency, 
                     TScenarioParameterID.PercentileValue
                 }, out wswmkData));
@@ -720,7 +720,7 @@ namespace BelteTroCalculator
             ObjectModelData[] wswmk;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
                 { 
-                    TScenarioParameterID.WealthValue, 
+                    TScenarioParameterID.WealthAnalysisTargetHorizon, 
                     TScenarioParameterID.ActiveFrequency 
                 }, out wswmk));
             DoubleData wealthValue = (DoubleData)wswmk[0];
@@ -820,7 +820,7 @@ namespace BelteTroCalculator
             ObjectModelData[] wswmk;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
             { 
-                    TScenarioParameterID.WealthValue, //wealth value
+                    TScenarioParameterID.WealthAnalysisTargetHorizon, //wealth value
                     TScenarioParameterID.ActiveFrequency 
             }, out wswmk));
             DoubleData wealthValue = (DoubleData)wswmk[0];
@@ -917,8 +917,8 @@ namespace BelteTroCalculator
             ObjectModelData[] swf;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
             {
-                    TScenarioParameterID.TargetWealthBracketValue,
-                    TScenarioParameterID.WealthValue, 
+                    TScenarioParameterID.WealthAnalysisTargetWealthAmount,
+                    TScenarioParameterID.WealthAnalysisTargetHorizon, 
                     TScenarioParameterID.ActiveFrequency
             }, out swf));
             DoubleData targetValue = (DoubleData)swf[0];
@@ -1018,7 +1018,7 @@ namespace BelteTroCalculator
             ObjectModelData[] wswmk;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
             { 
-                    TScenarioParameterID.WealthValue, 
+                    TScenarioParameterID.WealthAnalysisTargetHorizon, 
                     TScenarioParameterID.ActiveFrequency, 
                     TScenarioParameterID.PercentileValue
             }, out wswmk));

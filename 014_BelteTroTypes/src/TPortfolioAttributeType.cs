@@ -652,8 +652,6 @@ namespace BelteTroTypes
         absolute_simulated_base_cumulative_portfolio_returns = 3599,
         relative_base_cumulative_portfolio_returns = 3600,
         absolute_base_cumulative_portfolio_returns = 3601,
-        inflation_adjusted_base_portfolio_daily_values = 3606,
-        base_portfolio_daily_values = 3607,
         inflation_adjusted_base_portfolio_daily_contributions = 3608,
         inflation_adjusted_base_portfolio_daily_disbursements = 3609,
         inflation_adjusted_base_portfolio_daily_net_cash_flows = 3610,

@@ -78,17 +78,17 @@ namespace EvdeNor
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseCustomMarketPortfolio, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CustomPortfolioSelected, GetUseCustomMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
 
 			// Simulation / 
-			m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.SimulationRunSimulation, TMessageSubject.Simulation, TMessageAction.UPDATE, GetSimulationRunButtonCallback, true);
+			m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.SimulationRunSimulation, TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Calculate, GetSimulationRunButtonCallback, true);
 			// The run button is registered both as an action initiator and as an internal
 			// observer.
 			m_CommonViewController.PopulateObserverDictionary(TGUIElementID.SimulationRunSimulation, TExternalObserverObject.Internal, OnRunSimulationExternalObjectChange, true);
 
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationScenarioTypeDropdown, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.SimulationType, GetSimulationTypeComboBoxCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationNumberOfPaths, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.SimulationPathsCount, GetScenarioVariableForSpinEditInt, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationNumberOfPaths, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.NumPaths, GetScenarioVariableForSpinEditInt, OnScenarioVariableExternalObjectChange);
 			// The penalty spin edit is bound to the same parameter as the main market risk field,
 			// so both show one value.
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationZenrifenPenalty, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.MarketPortfolioRiskZenrifen, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationLockSimulation, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.LockSeed, GetLockSimulationSeedButtonCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationLockSimulation, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.LockSimulationSeed, GetLockSimulationSeedButtonCallback, OnScenarioVariableExternalObjectChange);
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.CalculationType, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CalculationType, GetCalculationTypeComboBoxCallback, OnScenarioVariableExternalObjectChange);
 			// CalculationType fans out to several analytics and block size elements, each
 			// registered under its own element ID with a shared callback.
