@@ -98,7 +98,7 @@ namespace ElbeDex
             //
             // Reset the Constraints Form
             //
-            m_ViewController.SetConstraintActionType(TConstraintActionType.None, TGUIElementID.eListBox_ConstraintsActions);
+            m_ViewController.SetConstraintActionType(TConstraintActionType.None, TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LIST);
         }
 
         /// <summary>
@@ -138,33 +138,33 @@ namespace ElbeDex
         private void RegisterExternalObservers()
         {
             // when view cntrl updates an object
-            m_ViewController.RegisterComponent(TGUIElementID.eGrid_MinMaxDiversifier, m_grid_MinMax);
+            m_ViewController.RegisterComponent(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_SELECTED_ASSETS_MINMAX_GRID, m_grid_MinMax);
             // The same min-max grid is registered under three element IDs, so whichever allocator
             // mode the controller uses updates this one grid.
-            m_ViewController.RegisterComponent(TGUIElementID.eGrid_MinMaxTacicalAssetAllocator, m_grid_MinMax);
-            m_ViewController.RegisterComponent(TGUIElementID.eGrid_MinMaxMarketNeutralAssetAllocator, m_grid_MinMax);
-            m_ViewController.RegisterComponent(TGUIElementID.eGrid_Constraints, m_grid_Constraints);
+            m_ViewController.RegisterComponent(TGUIElementID.GUI_ELEMENT_ASSET_WEIGHTS_CONSTRAINTS_GRID, m_grid_MinMax);
+            m_ViewController.RegisterComponent(TGUIElementID.GUI_ELEMENT_TRANSACTION_COST_GRID, m_grid_MinMax);
+            m_ViewController.RegisterComponent(TGUIElementID.GUI_ELEMENT_CONSTRAINTS_MAIN_GRID, m_grid_Constraints);
             // when this form is in charge
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eListBox_ConstraintsActions, m_listBox_Actions);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eTabControl_ConstraintsParameters, m_tabControl_SetParameters);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGrid_ConstraintsParameters, m_grid_Parameters);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eButton_ConstraintAddConstraint, m_button_AddConstraint);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eLabel_ConstraintDescription, m_label_ConstraintDescription);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LIST, m_listBox_Actions);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_TAB, m_tabControl_SetParameters);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_PARAMETER_GRID, m_grid_Parameters);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_ADD_BUTTON, m_button_AddConstraint);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LABEL, m_label_ConstraintDescription);
             // to handle class constraint parameters
-            m_ViewController.RegisterComponent(TGUIElementID.eComboBox_ConstraintAssetIDParameters, m_comboBox_SelectedAssets_RepositoryItem);
-            m_ViewController.RegisterComponent(TGUIElementID.eComboBox_ConstraintGroupIDParameters, m_comboBox_Groups_RepositoryItem);
-            m_ViewController.RegisterComponent(TGUIElementID.eComboBox_ConstraintRelativeGroupIDParameters, m_comboBox_RelativeGroups_RepositoryItem);
-            m_ViewController.RegisterComponent(TGUIElementID.eGrid_Groups, m_grid_Groups);
+            m_ViewController.RegisterComponent(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_SELECTED_ASSETS_REPOSITORY_COMBO, m_comboBox_SelectedAssets_RepositoryItem);
+            m_ViewController.RegisterComponent(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_REPOSITORY_COMBO, m_comboBox_Groups_RepositoryItem);
+            m_ViewController.RegisterComponent(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_RELATIVE_GROUPS_REPOSITORY_COMBO, m_comboBox_RelativeGroups_RepositoryItem);
+            m_ViewController.RegisterComponent(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_GRID, m_grid_Groups);
             // The assets grid is likewise registered twice, for asset selection and for group
             // definition.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGrid_AssetCategoryGroupAssetSelection, m_grid_Assets);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGrid_AssetCategoryGroupDefinition, m_grid_Assets);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_SELECTED_GROUP_ID, m_grid_Assets);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_ASSETS_GRID_ADVANCED_MODE, m_grid_Assets);
             //
             // Placeholders
             //
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eSelect_ConstraintsBusinessUnit, null);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eSelect_ConstraintsInvestmentPolicy, null);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eListBox_HowConstraintsShouldBehaveActivePolicyBU, null);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUI_ELEMENT_CURRENT_PORTFOLIO_ID, null);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUI_ELEMENT_BENCHMARK_ONE_PORTFOLIO_ID, null);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.GUI_ELEMENT_BENCHMARK_TWO_PORTFOLIO_ID, null);
         } 
         #endregion Constraints Form Setup
 
@@ -178,7 +178,7 @@ namespace ElbeDex
             // than parsing a null value.
             if (listbox.SelectedIndex == -1)
             {
-                m_ViewController.SetConstraintActionType(TConstraintActionType.None, TGUIElementID.eListBox_ConstraintsActions);
+                m_ViewController.SetConstraintActionType(TConstraintActionType.None, TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LIST);
                 return;
             }
             //
@@ -191,7 +191,7 @@ namespace ElbeDex
             //
             // We are ready to go...
             //
-            m_ViewController.SetConstraintActionType(cat, TGUIElementID.eListBox_ConstraintsActions);
+            m_ViewController.SetConstraintActionType(cat, TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LIST);
         }
 
         private void m_button_AddConstraint_Click(object sender, EventArgs e)
@@ -203,7 +203,7 @@ namespace ElbeDex
             //
             // Remove all controls from the new rule panel
             // 
-            m_ViewController.SetConstraintActionType(TConstraintActionType.None, TGUIElementID.eListBox_ConstraintsActions);
+            m_ViewController.SetConstraintActionType(TConstraintActionType.None, TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LIST);
             //
             // open the output panel
             //
@@ -345,7 +345,7 @@ namespace ElbeDex
         private void m_barCheckItem_Advanced_CheckedChanged(object sender, ItemClickEventArgs e)
         {
             // Advanced mode applies to the group-definition element of the assets grid.
-            m_ViewController.SetAssetsGridAdvancedMode((sender as BarCheckItem).Checked, TGUIElementID.eGrid_AssetCategoryGroupDefinition);
+            m_ViewController.SetAssetsGridAdvancedMode((sender as BarCheckItem).Checked, TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_ASSETS_GRID_ADVANCED_MODE);
         }
 
         // ------------------------
