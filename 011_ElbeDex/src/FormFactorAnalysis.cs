@@ -92,48 +92,48 @@ namespace ElbeDex
             // Note: seems looking at scenario components is the way to get the current portfolio for factor analysis.
 
             //updates the shared value; all other WPA applications should rely on this view
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gEPortfoliosListBox, m_listBox_Portfolios);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.factorAnalysisSelectedPortfolio_ListBox, m_listBox_Portfolios);
             // The same control may be registered under several IDs, both as a scenario component
             // and as a plain component. Each registration is a separate binding, so a control
             // keeps every role it is registered for.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gEFactorAnalysisPortfolioPanel, m_panel_SelectedPortfolio);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.portfolioSavePanelCaption, m_panel_SelectedPortfolio);
 
             // no updates to the shared value; the portfolios listbox should only look at the current portfolio
-            m_ViewController.RegisterComponent(TGUIElementID.gESelectFactorAnalysisPanel, m_listBox_Portfolios);
+            m_ViewController.RegisterComponent(TGUIElementID.portfolioSave_ListBox, m_listBox_Portfolios);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gERegressionAndFactorAnalysisType, m_listBox_RegressionType);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gEFactorAnalysisType, m_listBox_FactorAnalysisType);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.factorAnalysisRegressionTypes_ListBox, m_listBox_RegressionType);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.factorAnalysisAnalysisTypes_ListBox, m_listBox_FactorAnalysisType);
 
-            m_ViewController.RegisterComponent(TGUIElementID.gEFactorAnalysisAvailableRiskFactorsGrid, m_grid_RiskFactors);
+            m_ViewController.RegisterComponent(TGUIElementID.riskFactorsGrid, m_grid_RiskFactors);
             // The risk factors grid shows the available factors as a plain component and also
             // carries the selected factors as a scenario component.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gESelectedFactors, m_grid_RiskFactors);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.riskFactorsGrid_SelectedFactors, m_grid_RiskFactors);
 
-            m_ViewController.RegisterComponent(TGUIElementID.gEFactorAnalysisAllPortfoliosGridMaster, m_grid_AllPortfolios);
-            m_ViewController.RegisterComponent(TGUIElementID.gEFactorAnalysisAllPortfoliosGridDetail, m_grid_AllPortfolios);
+            m_ViewController.RegisterComponent(TGUIElementID.portfolioAnalysisAllPortfoliesGrid, m_grid_AllPortfolios);
+            m_ViewController.RegisterComponent(TGUIElementID.factorAnalysisPortfoliosGrid, m_grid_AllPortfolios);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gESelectAllPortfoliosForFactorAnalysisGridMaster, m_grid_AllPortfolios);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gESelectAllPortfoliosForFactorAnalysisGridDetail, m_grid_AllPortfolios);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.portfolioFactorAnalysisPanelHost_AllPortfoliosGrid_RegressionType, m_grid_AllPortfolios);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.portfolioFactorAnalysisPanelHost_AllPortfoliosGrid_AnalysisType, m_grid_AllPortfolios);
 
             // The All Portfolios grid panel needs to be a scenario component too so that selecting the
             // grid forces the current tab to change, which enables the full popup menu.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gEPortfoliosPanel, m_grid_AllPortfolios);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.portfolioFactorAnalysisPanelHost_AllPortfoliosGrid, m_grid_AllPortfolios);
 
-            m_ViewController.RegisterComponent(TGUIElementID.gEFactorAnalysisAllAssetsGridMaster, m_grid_AllAssets);
-            m_ViewController.RegisterComponent(TGUIElementID.gEFactorAnalysisAllAssetsGridDetail, m_grid_AllAssets);
+            m_ViewController.RegisterComponent(TGUIElementID.factorAnalysisAssetsGrid, m_grid_AllAssets);
+            m_ViewController.RegisterComponent(TGUIElementID.factorAnalysisAssetsGrid_Attributes, m_grid_AllAssets);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gESelectAllAssetsForFactorAnalysisGridMaster, m_grid_AllAssets);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gESelectAllAssetsForFactorAnalysisGridDetail, m_grid_AllAssets);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.assetFactorAnalysisPanelHost_AssetPanelGrid_RegressionType, m_grid_AllAssets);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.assetFactorAnalysisPanelHost_AssetPanelGrid_AnalysisType, m_grid_AllAssets);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gEFactorAnalysisSelectedPortfolioGrid, m_grid_SelectedPortfolio);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gESelectFactorAnalysisSelectedPortfolioGridMaster, m_grid_SelectedPortfolio);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gESelectFactorAnalysisSelectedPortfolioGridDetail, m_grid_SelectedPortfolio);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.portfolioSavePanel, m_grid_SelectedPortfolio);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.portfolioFactorAnalysisPanelHost_PortfolioPanelGrid_RegressionType, m_grid_SelectedPortfolio);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.portfolioFactorAnalysisPanelHost_PortfolioPanelGrid_AnalysisType, m_grid_SelectedPortfolio);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gEFactorAnalysisSelectedPortfolioPanel, m_panel_SelectedPortfolio);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.portfolioFactorAnalysisSelectedPortfolioPanel, m_panel_SelectedPortfolio);
 
             // not a GUI command being registered: binds the control's panel to the state diagram so that when the grid has focus we can emulate the right behavior for the picking the proper right-click menu
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gEFactorAnalysisAllPortfoliosPanel, m_panel_AllPortfolios);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.gEFactorAnalysisAllAssetsPanel, m_panel_AllAssets);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.portfolioFactorAnalysisPanelHost_AllPortfoliosPanel, m_panel_AllPortfolios);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.assetFactorAnalysisPanelHost_AssetPanel, m_panel_AllAssets);
         }
 
         #endregion
@@ -155,7 +155,7 @@ namespace ElbeDex
                 if (listItem != null)
                 {
                     EvdeNor.Datasets.PortfoliosDataSet.PortfoliosListRow row = listItem.Row as EvdeNor.Datasets.PortfoliosDataSet.PortfoliosListRow;
-                    m_ViewController.SetSelectedPortfolioID(row.PortfolioID, TGUIElementID.gEPortfoliosListBox);
+                    m_ViewController.SetSelectedPortfolioID(row.PortfolioID, TGUIElementID.factorAnalysisSelectedPortfolio_ListBox);
                 }
             }
         }
@@ -171,7 +171,7 @@ namespace ElbeDex
             {
                 // SelectedItem is not null-checked here, so clearing the selection while Tag is
                 // null throws.
-                m_ViewController.SetRegressionType(listBox.SelectedItem.ToString(), TGUIElementID.gERegressionAndFactorAnalysisType);
+                m_ViewController.SetRegressionType(listBox.SelectedItem.ToString(), TGUIElementID.factorAnalysisRegressionTypes_ListBox);
             }
         }
 
@@ -184,7 +184,7 @@ namespace ElbeDex
             // Prevent state machine from re-firing event.
             if (listBox.Tag == null)
             {
-                m_ViewController.SetFactorAnalysisType(listBox.SelectedItem.ToString(), TGUIElementID.gEFactorAnalysisType);
+                m_ViewController.SetFactorAnalysisType(listBox.SelectedItem.ToString(), TGUIElementID.factorAnalysisAnalysisTypes_ListBox);
             }
         }
 
@@ -323,7 +323,7 @@ namespace ElbeDex
         {
             // All risk factors are selected through the view controller under the selected-factors
             // ID, the same ID the risk factors grid is registered with as a scenario component.
-            m_ViewController.SelectAllRiskFactors(TGUIElementID.gESelectedFactors);
+            m_ViewController.SelectAllRiskFactors(TGUIElementID.riskFactorsGrid_SelectedFactors);
         }
 
         private void OnAllPorfoliosGridViewClick(object sender, EventArgs e)
@@ -338,7 +338,7 @@ namespace ElbeDex
             // with non-numeric field names, are ignored.
             if (hitInfo.InColumn && int.TryParse(hitInfo.Column.FieldName, out selectedPortfolio))
             {
-                m_ViewController.SetSelectedPortfolioID(selectedPortfolio, TGUIElementID.gEPortfoliosListBox);
+                m_ViewController.SetSelectedPortfolioID(selectedPortfolio, TGUIElementID.factorAnalysisSelectedPortfolio_ListBox);
             }
         }
 
