@@ -104,16 +104,16 @@ namespace ElbeDex
         {
             // The parameters grid is registered twice: once as a plain component and once as a
             // scenario component. The rules data grid view id is registered with no control.
-            m_ViewController.RegisterComponent(TGUIElementID.guiWPAMgrWealthConfigurationFormParameterGridView, m_grid_Parameters);
+            m_ViewController.RegisterComponent(TGUIElementID.eComboBoxSelectParametersList, m_grid_Parameters);
 
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.guiWPAMgrWealthConfigurationDefinedWealthRulesDataGridView, null);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.guiWPAMgrWealthConfigurationFormInvestmentHorizon, m_spinEdit_InvestmentHorizon);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.guiWPAMgrWealthConfigurationFormEffectiveStartDate, m_calendarCombo_EffectiveStartDate);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.guiWPAMgrWealthConfigurationFormCashFlowRuleTypesListBox, m_listBox_RuleTypes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.guiWPAMgrWealthConfigurationFormCashFlowRuleParametersGridView, m_grid_Parameters);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.guiWPAMgrWealthConfigurationFormAddRule, m_button_AddRule);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.guiWPAMgrWealthConfigurationFormDefinedWealthRulesLabel, m_label_RuleDescription);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.guiWPAMgrWealthConfigurationFormDefinedWealthRulesGridView, m_grid_DefinedWealthRules);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eSpinEditParametersFrequency, null);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eSpinEditParametersTimeHorizon, m_spinEdit_InvestmentHorizon);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eDateTimePickerDateSelector, m_calendarCombo_EffectiveStartDate);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eListBoxRuleTypes, m_listBox_RuleTypes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGridControlRuleParameters, m_grid_Parameters);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ePropertyGridRuleTypes, m_button_AddRule);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eLabelRuleDescription, m_label_RuleDescription);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGridControlDefinedRules, m_grid_DefinedWealthRules);
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace ElbeDex
             if (null == listBox.Tag)
             {
                 // Indicate view initiated change.
-                m_ViewController.SetSelectedCashFlowRuleType(TGUIElementID.guiWPAMgrWealthConfigurationFormCashFlowRuleTypesListBox,
+                m_ViewController.SetSelectedCashFlowRuleType(TGUIElementID.eListBoxRuleTypes,
                                                              listBox.SelectedValue);
 
                 m_button_AddRule.Visible = true;
@@ -363,7 +363,7 @@ namespace ElbeDex
             m_gridView_DefinedWealthRules.ClearSelection();
 
             // Having to manually as the user selection order is not guarenteed.
-            m_ViewController.SetSelectedCashFlowRuleType(TGUIElementID.guiWPAMgrWealthConfigurationFormCashFlowRuleTypesListBox,
+            m_ViewController.SetSelectedCashFlowRuleType(TGUIElementID.eListBoxRuleTypes,
                                                          TCashFlowRuleType.crtFixedNominalDollar.ToString());
 
             // The parameters grid is shown only in edit mode or after a rule type is chosen.
@@ -395,7 +395,7 @@ namespace ElbeDex
 
 
                 // Indicate view initiated change. Make the associvated datamodel change.
-                m_ViewController.SetInvestmentHorizon(TGUIElementID.guiWPAMgrWealthConfigurationFormInvestmentHorizon,
+                m_ViewController.SetInvestmentHorizon(TGUIElementID.eSpinEditParametersTimeHorizon,
                                                       investmentHorizon);
             }
         }
@@ -416,7 +416,7 @@ namespace ElbeDex
             if (null == effectiveStartDate.Tag)
             {
                 // Indicate view initiated change.
-                m_ViewController.SetEffectiveStartDate(TGUIElementID.guiWPAMgrWealthConfigurationFormEffectiveStartDate,
+                m_ViewController.SetEffectiveStartDate(TGUIElementID.eDateTimePickerDateSelector,
                                                        m_ViewController.ValidateMonthlyDate(((CalendarCombo)sender).Value));
             }
         }
@@ -498,7 +498,7 @@ namespace ElbeDex
                 // Indicate view initiated change.
                 GridView gridView = sender as GridView;
 
-                m_ViewController.DeleteRule(TGUIElementID.guiWPAMgrWealthConfigurationFormDefinedWealthRulesGridView,
+                m_ViewController.DeleteRule(TGUIElementID.eGridControlDefinedRules,
                                             gridView.GetSelectedRows());
             }
         }
@@ -583,7 +583,7 @@ namespace ElbeDex
             }
 
             // All selected rows are deleted, because the summary view allows multi-select.
-            m_ViewController.DeleteRule(TGUIElementID.guiWPAMgrWealthConfigurationFormDefinedWealthRulesGridView,
+            m_ViewController.DeleteRule(TGUIElementID.eGridControlDefinedRules,
                                                m_gridView_DefinedWealthRules.GetSelectedRows());
 
             // sender and e are passed as null, so the cancel handler must keep ignoring both
