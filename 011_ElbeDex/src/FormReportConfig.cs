@@ -153,26 +153,26 @@ namespace ElbeDex
 		private void RegisterExternalObserverCallbacks()
 		{
 			// Register featured portfolios for callbacks
-			m_ViewController.RegisterComponent( TGUIElementID.eFeaturedPortfolioListControl, m_listBox_Portfolios );
+			m_ViewController.RegisterComponent( TGUIElementID.VC_USER_REPORT_CONFIG_FORM_ELEMENT_ID, m_listBox_Portfolios );
 
             // Register report pages for callbacks
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eAvailableReportPagesControl, m_listBox_AvailablePages);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eSelectedReportPagesControl, m_listBox_SelectedPages);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.USER_REPORT_CONFIG_RV_AVAILABLE_REPORT_PAGES, m_listBox_AvailablePages);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.USER_REPORT_CONFIG_RV_SELECTED_REPORT_PAGES, m_listBox_SelectedPages);
 
 			// Register Featured portfolios bar buttons
-			m_ViewController.RegisterScenarioComponent( TGUIElementID.eAddFeaturedPortfoliosBarItem, m_barButton_AddPortfolios);
+			m_ViewController.RegisterScenarioComponent( TGUIElementID.USER_REPORT_CONFIG_RV_FEATURED_PORTFOLIOS_SYNC_BUTTON, m_barButton_AddPortfolios);
 
 			// Register featured portfolios grid for callbacks; allow multiple observers for featured portfolio data
-			m_ViewController.RegisterScenarioComponent( TGUIElementID.eFeaturedPortfolioGridControl, m_grid_FeaturedPortfolios );
+			m_ViewController.RegisterScenarioComponent( TGUIElementID.USER_REPORT_CONFIG_RV_FEATURED_PORTFOLIOS_GRID, m_grid_FeaturedPortfolios );
 			// The same grid is registered a second time under the IPS element ID, so IPS changes
 			// also refresh the featured portfolios grid.
-			m_ViewController.RegisterScenarioComponent( TGUIElementID.eSetIPSPortfolioBarItem, m_grid_FeaturedPortfolios );
+			m_ViewController.RegisterScenarioComponent( TGUIElementID.USER_REPORT_CONFIG_RV_IPS_PORTFOLIO_GRID, m_grid_FeaturedPortfolios );
 
 			// Register client information grid for callbacks
-			m_ViewController.RegisterScenarioComponent( TGUIElementID.eClientInformationGridControl, m_grid_ClientInformation );
+			m_ViewController.RegisterScenarioComponent( TGUIElementID.USER_REPORT_CONFIG_RV_CLIENT_INFORMATION_GRID, m_grid_ClientInformation );
 
             // Register report pages for callbacks
-            m_ViewController.RegisterScenarioComponent( TGUIElementID.eReportPageOptionsControl,
+            m_ViewController.RegisterScenarioComponent( TGUIElementID.USER_REPORT_CONFIG_RV_FACTOR_ANALYSIS_OPTIONS_CHECK_LISTS,
                 new object[] { m_checkedListBox_RegressionTypes,
                                m_checkedListBox_FactorAnalysisTypes,
                                m_checkedListBox_ExtraFactorAnalysisStats
@@ -427,7 +427,7 @@ namespace ElbeDex
 
 				// Passing the bar item's element ID tells the view controller where the change
 				// came from.
-				m_ViewController.AddFeaturedPortfolios( PortfolioIdsToAdd.ToArray(), TGUIElementID.eAddFeaturedPortfoliosBarItem );
+				m_ViewController.AddFeaturedPortfolios( PortfolioIdsToAdd.ToArray(), TGUIElementID.USER_REPORT_CONFIG_RV_FEATURED_PORTFOLIOS_SYNC_BUTTON );
 			}
 		}
 
@@ -449,7 +449,7 @@ namespace ElbeDex
 					PortfolioIdsToAdd.Add( ( dataRowView.Row as PortfoliosDataSet.PortfoliosListRow ).PortfolioID );
 				}
 				
-				m_ViewController.AddFeaturedPortfolios( PortfolioIdsToAdd.ToArray(), TGUIElementID.eAddFeaturedPortfoliosBarItem );
+				m_ViewController.AddFeaturedPortfolios( PortfolioIdsToAdd.ToArray(), TGUIElementID.USER_REPORT_CONFIG_RV_FEATURED_PORTFOLIOS_SYNC_BUTTON );
 			}
 		}
 
@@ -519,7 +519,7 @@ namespace ElbeDex
 					PortfolioIdsToAdd.Add(	( dataRowView.Row as PortfoliosDataSet.PortfoliosListRow ).PortfolioID );
 				}
 				
-				m_ViewController.AddFeaturedPortfolios( PortfolioIdsToAdd.ToArray(), TGUIElementID.eFeaturedPortfolioGridControl);
+				m_ViewController.AddFeaturedPortfolios( PortfolioIdsToAdd.ToArray(), TGUIElementID.USER_REPORT_CONFIG_RV_FEATURED_PORTFOLIOS_GRID);
 			}
 		}
 
@@ -856,7 +856,7 @@ namespace ElbeDex
             DevExpress.XtraGrid.Views.Grid.GridView gridView = m_grid_FeaturedPortfolios.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
             ReportConfigDataSet.FeaturedPortfoliosRow targetFeaturedPortfoliosRow = gridView.GetFocusedDataRow() as ReportConfigDataSet.FeaturedPortfoliosRow;
 
-            m_ViewController.SetIPSPortfolio(targetFeaturedPortfoliosRow.PortfolioID, TGUIElementID.eSetIPSPortfolioBarItem);
+            m_ViewController.SetIPSPortfolio(targetFeaturedPortfoliosRow.PortfolioID, TGUIElementID.USER_REPORT_CONFIG_RV_IPS_PORTFOLIO_GRID);
         }
 
         private void OnFeaturedPortfoliosGridViewRowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)
