@@ -82,32 +82,32 @@ namespace ElbeDex
         private void RegisterExternalObserverCallbacks()
         {
             // Register standard controls
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.comboBox_FullScaleOptimization_UtilityHorizon, m_comboBoxEdit_UtilityHorizon);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_UtilityPeriodicity_ComboBoxEdit, m_comboBoxEdit_UtilityHorizon);
 
             // Register custom controls
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.listBox_FullScaleOptimization_UtilityTypes, m_listBox_UtilityType);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_UtilityType_ListBox, m_listBox_UtilityType);
             // Both tab controls are registered so the controller can bring the pages for the
             // selected utility type to the front.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.tabControl_FullScaleOptimization_UtilityParameters, m_tabControl_UtilityParameters);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.tabControl_FullScaleOptimization_UtilityDescriptions, m_tabControl_UtilityDescriptions);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.edit_FullScaleOptimization_UtilityHorizon, m_comboBoxEdit_UtilityHorizon);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.edit_FullScaleOptimization_PowerCurvature, m_spinEdit_PowerCurvature);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.edit_FullScaleOptimization_KinkThreshold, m_spinEdit_KinkThreshold);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.edit_FullScaleOptimization_KinkRightCurvature, m_spinEdit_KinkRightCurvature);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.edit_FullScaleOptimization_KinkLeftSlope, m_spinEdit_KinkLeftSlope);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.edit_FullScaleOptimization_SThreshold, m_spinEdit_SShapedThreshold);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.edit_FullScaleOptimization_SRightCurvature, m_spinEdit_SShapedRightCurvature);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.edit_FullScaleOptimization_SLeftCurvature, m_spinEdit_SShapedLeftCurvature);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.edit_FullScaleOptimization_SShiftParameter, m_spinEdit_SShapedShiftParameter);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_UtilityType_TabControl, m_tabControl_UtilityParameters);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_UtilityType_TabPage, m_tabControl_UtilityDescriptions);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_UtilityPeriodicity_ComboBoxEdit2, m_comboBoxEdit_UtilityHorizon);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_HorizonTotalReturn, m_spinEdit_PowerCurvature);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_HorizonYield, m_spinEdit_KinkThreshold);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_HorizonYieldChange, m_spinEdit_KinkRightCurvature);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_TransactionCostBidAsk, m_spinEdit_KinkLeftSlope);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_TransactionCostCommPerBond, m_spinEdit_SShapedThreshold);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_TransactionCostMinComm, m_spinEdit_SShapedRightCurvature);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_TrackingErrorTargetSpreadChange, m_spinEdit_SShapedLeftCurvature);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_TrackingErrorMonthsToAverage, m_spinEdit_SShapedShiftParameter);
             // The chart is registered as a scenario component, so the controller plots the utility
             // curve into the line series prepared in InitializeChartControls.
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.chart_FullScaleOptimizationUtilityCalc, m_ChartControl);
-            m_ViewController.RegisterComponent(TGUIElementID.listBox_FullScaleOptimization_PortfolioNames, m_listBox_Portfolios);
-            m_ViewController.RegisterComponent(TGUIElementID.grid_FullScaleOptimization_PortfolioWeights, m_grid_PortfolioWeights);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.listBox_FullScaleOptimization_Portfolios, m_listBox_Portfolios);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.grid_FullScaleOptimization_PortfolioWeightings, m_grid_PortfolioWeights);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.grid_FullScaleOptimization_PortfolioStatistics, m_grid_PortfolioAttributes);
-            m_ViewController.RegisterComponent(TGUIElementID.grid_FullScaleOptimization_PortfolioAttributes, m_grid_PortfolioAttributes);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_TrackingErrorHorizon, m_ChartControl);
+            m_ViewController.RegisterComponent(TGUIElementID.WF_FullScale_PortfoliosContext_ListBox, m_listBox_Portfolios);
+            m_ViewController.RegisterComponent(TGUIElementID.WF_FullScale_PortfoliosContext_GridControl, m_grid_PortfolioWeights);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_SelectedPortfolioID_ListBox, m_listBox_Portfolios);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_SelectedPortfolioID_GridControl, m_grid_PortfolioWeights);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WF_FullScale_SelectedPortfolioID_AttributesGridControl, m_grid_PortfolioAttributes);
+            m_ViewController.RegisterComponent(TGUIElementID.PortfolioAttributes_GridControl, m_grid_PortfolioAttributes);
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace ElbeDex
             // SelectedItem is read without a null check, so this throws if the selection is
             // cleared while Tag is null.
             if (utilityTypeListBox.Tag == null)
-                this.m_ViewController.SetUtilityType(utilityTypeListBox.SelectedItem.ToString(), TGUIElementID.listBox_FullScaleOptimization_UtilityTypes);
+                this.m_ViewController.SetUtilityType(utilityTypeListBox.SelectedItem.ToString(), TGUIElementID.WF_FullScale_UtilityType_ListBox);
         }
 
         private void OnUtilityHorizonComboBoxSelectedValueChanged(object sender, EventArgs e)
@@ -175,7 +175,7 @@ namespace ElbeDex
             // SelectedItem is not checked for null here either.
             DevExpress.XtraEditors.ComboBoxEdit utilityHorizonCombobox = sender as DevExpress.XtraEditors.ComboBoxEdit;
             if (utilityHorizonCombobox.Tag == null)
-                this.m_ViewController.SetUtilityPeriodicity(utilityHorizonCombobox.SelectedItem.ToString(), TGUIElementID.edit_FullScaleOptimization_UtilityHorizon);
+                this.m_ViewController.SetUtilityPeriodicity(utilityHorizonCombobox.SelectedItem.ToString(), TGUIElementID.WF_FullScale_UtilityPeriodicity_ComboBoxEdit2);
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace ElbeDex
             // another numeric type would make the cast throw before the conversion to double.
             DevExpress.XtraEditors.SpinEdit powerCurvatureSpinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (powerCurvatureSpinEdit.Tag == null)
-                this.m_ViewController.SetPowerCurvature((double)(decimal)powerCurvatureSpinEdit.EditValue, TGUIElementID.edit_FullScaleOptimization_PowerCurvature);
+                this.m_ViewController.SetPowerCurvature((double)(decimal)powerCurvatureSpinEdit.EditValue, TGUIElementID.WF_FullScale_HorizonTotalReturn);
         }
 
         /// <summary>
@@ -205,21 +205,21 @@ namespace ElbeDex
         {
             DevExpress.XtraEditors.SpinEdit kinkThresholdSpinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (kinkThresholdSpinEdit.Tag == null)
-                this.m_ViewController.SetKinkThreshold((double)(decimal)kinkThresholdSpinEdit.EditValue, TGUIElementID.edit_FullScaleOptimization_KinkThreshold);
+                this.m_ViewController.SetKinkThreshold((double)(decimal)kinkThresholdSpinEdit.EditValue, TGUIElementID.WF_FullScale_HorizonYield);
         }
 
         private void OnKinkRightCurvatureSpinEditValueChanged(object sender, EventArgs e)
         {
             DevExpress.XtraEditors.SpinEdit kinkRightCurvatureSpinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (kinkRightCurvatureSpinEdit.Tag == null)
-                this.m_ViewController.SetKinkRightCurvature((double)(decimal)kinkRightCurvatureSpinEdit.EditValue, TGUIElementID.edit_FullScaleOptimization_KinkRightCurvature);
+                this.m_ViewController.SetKinkRightCurvature((double)(decimal)kinkRightCurvatureSpinEdit.EditValue, TGUIElementID.WF_FullScale_HorizonYieldChange);
         }
 
         private void OnKinkLeftSlopeSpinEditValueChanged(object sender, EventArgs e)
         {
             DevExpress.XtraEditors.SpinEdit kinkLeftSlopeSpinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (kinkLeftSlopeSpinEdit.Tag == null)
-                this.m_ViewController.SetKinkLeftSlope((double)(decimal)kinkLeftSlopeSpinEdit.EditValue, TGUIElementID.edit_FullScaleOptimization_KinkLeftSlope);
+                this.m_ViewController.SetKinkLeftSlope((double)(decimal)kinkLeftSlopeSpinEdit.EditValue, TGUIElementID.WF_FullScale_TransactionCostBidAsk);
         }
 
         /// <summary>
@@ -230,28 +230,28 @@ namespace ElbeDex
         {
             DevExpress.XtraEditors.SpinEdit sThresholdSpinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (sThresholdSpinEdit.Tag == null)
-                this.m_ViewController.SetSThreshold((double)(decimal)sThresholdSpinEdit.EditValue, TGUIElementID.edit_FullScaleOptimization_SThreshold);
+                this.m_ViewController.SetSThreshold((double)(decimal)sThresholdSpinEdit.EditValue, TGUIElementID.WF_FullScale_TransactionCostCommPerBond);
         }
 
         private void OnSShapedRightCurvatureSpinEditValueChanged(object sender, EventArgs e)
         {
             DevExpress.XtraEditors.SpinEdit sRightCurvatureSpinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (sRightCurvatureSpinEdit.Tag == null)
-                this.m_ViewController.SetSRightCurvature((double)(decimal)sRightCurvatureSpinEdit.EditValue, TGUIElementID.edit_FullScaleOptimization_SRightCurvature);
+                this.m_ViewController.SetSRightCurvature((double)(decimal)sRightCurvatureSpinEdit.EditValue, TGUIElementID.WF_FullScale_TransactionCostMinComm);
         }
 
         private void OnSShapedLeftCurvatureSpinEditValueChanged(object sender, EventArgs e)
         {
             DevExpress.XtraEditors.SpinEdit sLeftCurvatureSpinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (sLeftCurvatureSpinEdit.Tag == null)
-                this.m_ViewController.SetSLeftCurvature((double)(decimal)sLeftCurvatureSpinEdit.EditValue, TGUIElementID.edit_FullScaleOptimization_SLeftCurvature);
+                this.m_ViewController.SetSLeftCurvature((double)(decimal)sLeftCurvatureSpinEdit.EditValue, TGUIElementID.WF_FullScale_TrackingErrorTargetSpreadChange);
         }
 
         private void OnSShapedShiftParameterSpinEditValueChanged(object sender, EventArgs e)
         {
             DevExpress.XtraEditors.SpinEdit sShiftParameterSpinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (sShiftParameterSpinEdit.Tag == null)
-                this.m_ViewController.SetSShiftParameter((double)(decimal)sShiftParameterSpinEdit.EditValue, TGUIElementID.edit_FullScaleOptimization_SShiftParameter);
+                this.m_ViewController.SetSShiftParameter((double)(decimal)sShiftParameterSpinEdit.EditValue, TGUIElementID.WF_FullScale_TrackingErrorMonthsToAverage);
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace ElbeDex
                     // The unbox requires the PortfolioID column to hold Int32 values. A column of
                     // any other integer type would throw here.
                     Int32 currentPortfolioID = (Int32)selectedPortfolioRow.Row["PortfolioID"];
-                    this.m_ViewController.SetSelectedPortfolioID(currentPortfolioID, TGUIElementID.listBox_FullScaleOptimization_Portfolios);
+                    this.m_ViewController.SetSelectedPortfolioID(currentPortfolioID, TGUIElementID.WF_FullScale_SelectedPortfolioID_ListBox);
                 }
             }
         }
