@@ -108,80 +108,80 @@ namespace ElbeDex
 		private void RegisterExternalObservers()
 		{
 			//Portfolio List
-			m_ViewController.RegisterComponent(TGUIElementID.gePortfoliosList, this.m_listBox_Portfolios);
+			m_ViewController.RegisterComponent(TGUIElementID.geePortfolioOptimization, this.m_listBox_Portfolios);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePortfoliosListSelectedPortfolio, this.m_listBox_Portfolios);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geePortfolioOptimizationSelectedPortfolio, this.m_listBox_Portfolios);
 
 			m_ViewController.RegisterScenarioComponent(TGUIElementID.OptimizationType, new object[]{this.m_listBox_OptimizationType, this.m_check_MVTrackingError, this.m_check_MTVariance});
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinReturn, this.m_panel_ReturnFilter);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationReturnFilterPanel, this.m_panel_ReturnFilter);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinRisk, this.m_panel_RiskFilter);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationRiskFilterLayout, this.m_panel_RiskFilter);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinTrackingError, this.m_panel_TrackingErrorFilter);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTEFilterLayout, this.m_panel_TrackingErrorFilter);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinTrackingError2, this.m_panel_TrackingErrorTwoFilter);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTE2FilterLayout, this.m_panel_TrackingErrorTwoFilter);
 
-			m_ViewController.RegisterComponent(TGUIElementID.geAssetList, this.m_grid_PortfolioAttributes);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.geAssetListCaption, this.m_grid_PortfolioAttributes);
+			m_ViewController.RegisterComponent(TGUIElementID.geeOptimizationPortfolioAttributes, this.m_grid_PortfolioAttributes);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationPortfolioAttributesSelectedPortfolio, this.m_grid_PortfolioAttributes);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.geWeightsList, this.m_grid_WeightsConstraints);
-			m_ViewController.RegisterComponent(TGUIElementID.geAssetWeightsConstraints, this.m_grid_WeightsConstraints);
-			m_ViewController.RegisterComponent(TGUIElementID.geAssetCurrentWeight, this.m_grid_WeightsConstraints);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationConstraintsSelectedPortfolio, this.m_grid_WeightsConstraints);
+			m_ViewController.RegisterComponent(TGUIElementID.geeOptimizationConstraints, this.m_grid_WeightsConstraints);
+			m_ViewController.RegisterComponent(TGUIElementID.geeOptimizationWeights, this.m_grid_WeightsConstraints);
 
-			m_ViewController.RegisterComponent(TGUIElementID.geOptimizationsButton, this.m_button_Optimize);
+			m_ViewController.RegisterComponent(TGUIElementID.geeOptimalPortfolioCalculate, this.m_button_Optimize);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.geEfficientFrontierGraphPanel, this.m_chart_EfficientFrontier);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.geEfficientFrontierGraphResultIndex, this.m_chart_EfficientFrontier);
-			m_ViewController.RegisterComponent(TGUIElementID.geEfficientFrontierGraph, this.m_chart_EfficientFrontier);
-			m_ViewController.RegisterComponent(TGUIElementID.geEfficientFrontierGraphCurrentCaption, this.m_chart_EfficientFrontier);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.geSavedOptimalPortfolioCount, this.m_spinEdit_OptimalPortfolioCount);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geOptimalPortfolioChartOptimizationType, this.m_chart_EfficientFrontier);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geOptimalPortfolioChartSelectedPortfolio, this.m_chart_EfficientFrontier);
+			m_ViewController.RegisterComponent(TGUIElementID.geOptimalPortfolioChart, this.m_chart_EfficientFrontier);
+			m_ViewController.RegisterComponent(TGUIElementID.geOptimalPortfolioAttributes, this.m_chart_EfficientFrontier);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.OptimalPortfolioCount, this.m_spinEdit_OptimalPortfolioCount);
 			// This id is registered with no control and is used only as a key, for example when
 			// duplicating the optimal portfolio.
-			m_ViewController.RegisterComponent(TGUIElementID.geOptimalPortfolioTempID, null);
-			m_ViewController.RegisterComponent(TGUIElementID.geEfficientFrontierSeriesSelected, this.m_chart_EfficientFrontier);
+			m_ViewController.RegisterComponent(TGUIElementID.geePortfolioOptimizationSave, null);
+			m_ViewController.RegisterComponent(TGUIElementID.geePortfolioOptimizationClear, this.m_chart_EfficientFrontier);
 			
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxReturnRange, m_rangeTrackBar_MVReturn);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinReturnRange, m_rangeTrackBar_MVReturn);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxRiskRange, m_rangeTrackBar_MVRisk);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinRiskRange, m_rangeTrackBar_MVRisk);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxTrackingErrorRange, m_rangeTrackBar_TrackingError);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinTrackingErrorRange, m_rangeTrackBar_TrackingError);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxTrackingErrorTwoRange, m_rangeTrackBar_TrackingErrorTwo);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinTrackingErrorTwoRange, m_rangeTrackBar_TrackingErrorTwo);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationReturnFilterMaxReturn, m_rangeTrackBar_MVReturn);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationReturnFilterMinReturn, m_rangeTrackBar_MVReturn);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationRiskFilterMaxRisk, m_rangeTrackBar_MVRisk);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationRiskFilterMinRisk, m_rangeTrackBar_MVRisk);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTEFilterMaxTE, m_rangeTrackBar_TrackingError);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTEFilterMinTE, m_rangeTrackBar_TrackingError);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTE2FilterMaxTE, m_rangeTrackBar_TrackingErrorTwo);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTE2FilterMinTE, m_rangeTrackBar_TrackingErrorTwo);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxReturnValue,m_label_ReturnFilterMaximum);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinReturnValue,m_label_ReturnFilterMinimum);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxRiskValue,m_label_RiskFilterMaximum);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinRiskValue,m_label_RiskFilterMinimum);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxTrackingValue,m_label_TEFilterMaximum);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinTrackingValue,m_label_TEFilterMinimum);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxTrackingTwoValue,m_label_TE2FilterMaximum);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinTrackingTwoValue,m_label_TE2FilterMinimum);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationReturnFilterMaxReturnLabel,m_label_ReturnFilterMaximum);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationReturnFilterMinReturnLabel,m_label_ReturnFilterMinimum);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationRiskFilterMaxRiskLabel,m_label_RiskFilterMaximum);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationRiskFilterMinRiskLabel,m_label_RiskFilterMinimum);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTEFilterMaxTELabel,m_label_TEFilterMaximum);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTEFilterMinTELabel,m_label_TEFilterMinimum);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTE2FilterMaxTELabel,m_label_TE2FilterMaximum);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTE2FilterMinTELabel,m_label_TE2FilterMinimum);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLChart,m_chart_EfficientFrontier);//mean-variance 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.geMVPointChart,m_chart_EfficientFrontier);//mean-variance scatter chart
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLTEPointChart,m_chart_EfficientFrontier);//mean-tracking error scatter chart.
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLTEChart,m_chart_EfficientFrontier); //mean-tracking error optimization.
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLTE2PointChart,m_chart_EfficientFrontier);//mean-tracking error two scatter chart.
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLTE2Chart,m_chart_EfficientFrontier);//mean-tracking error two optimization.
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLIterativeMVPointChart,m_chart_EfficientFrontier);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLIterativeMVChart,m_chart_EfficientFrontier);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimalPortfolioChartMaxReturn,m_chart_EfficientFrontier);//mean-variance 
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimalPortfolioChartMinReturn,m_chart_EfficientFrontier);//mean-variance scatter chart
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimalPortfolioChartMaxRisk,m_chart_EfficientFrontier);//mean-tracking error scatter chart.
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimalPortfolioChartMinRisk,m_chart_EfficientFrontier); //mean-tracking error optimization.
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimalPortfolioChartMaxTE,m_chart_EfficientFrontier);//mean-tracking error two scatter chart.
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimalPortfolioChartMinTE,m_chart_EfficientFrontier);//mean-tracking error two optimization.
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimalPortfolioChartMaxTE2,m_chart_EfficientFrontier);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimalPortfolioChartMinTE2,m_chart_EfficientFrontier);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxReturnRangeValue, m_rangeTrackBar_MVReturn);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinReturnRangeValue, m_rangeTrackBar_MVReturn);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxRiskRangeValue, m_rangeTrackBar_MVRisk);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinRiskRangeValue, m_rangeTrackBar_MVRisk);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxTrackingErrorRangeValue, m_rangeTrackBar_TrackingError);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinTrackingErrorRangeValue, m_rangeTrackBar_TrackingError);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMaxTrackingError2RangeValue, m_rangeTrackBar_TrackingErrorTwo);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinTrackingError2RangeValue, m_rangeTrackBar_TrackingErrorTwo);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationReturnFilterMaxTrackbar, m_rangeTrackBar_MVReturn);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationReturnFilterMinTrackbar, m_rangeTrackBar_MVReturn);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationRiskFilterMaxTrackbar, m_rangeTrackBar_MVRisk);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationRiskFilterMinTrackbar, m_rangeTrackBar_MVRisk);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTEFilterMaxTrackbar, m_rangeTrackBar_TrackingError);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTEFilterMinTrackbar, m_rangeTrackBar_TrackingError);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTE2FilterMaxTrackbar, m_rangeTrackBar_TrackingErrorTwo);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationTE2FilterMinTrackbar, m_rangeTrackBar_TrackingErrorTwo);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.geOptimizeGraphOptimize,this.m_button_Optimize);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationStateCalculate,this.m_button_Optimize);
 
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinReturnRangeGraphValue, m_rangeTrackBar_MVReturn);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinRiskRangeGraphValue, m_rangeTrackBar_MVRisk);
-			m_ViewController.RegisterScenarioComponent(TGUIElementID.gePLMinTrackingErrorRangeGraphValue, m_rangeTrackBar_TrackingError);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationStateCount, m_rangeTrackBar_MVReturn);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationStateTETrackbar, m_rangeTrackBar_MVRisk);
+			m_ViewController.RegisterScenarioComponent(TGUIElementID.geeOptimizationStateTE2Trackbar, m_rangeTrackBar_TrackingError);
 		}
 
 		/// <summary>
@@ -234,7 +234,7 @@ namespace ElbeDex
 					{
 						int portfolioID = portfolioDataAdapter.PortfolioID;
 
-						this.m_ViewController.SetSelectedPortfolioID(TGUIElementID.gePortfoliosListSelectedPortfolio, portfolioID);
+						this.m_ViewController.SetSelectedPortfolioID(TGUIElementID.geePortfolioOptimizationSelectedPortfolio, portfolioID);
 					}
 				}
 			}
@@ -250,7 +250,7 @@ namespace ElbeDex
 			if (log.IsDebugEnabled) log.DebugFormat("Entering: {0}.{1}(this = {{{2}}}, {{{3}}}, {{{4}}})", 
 				GetType().FullName, System.Reflection.MethodInfo.GetCurrentMethod().Name, this, sender, e);
 			if (m_spinEdit_OptimalPortfolioCount.Tag == null)
-				m_ViewController.SetOptimalPortfolioCount(TGUIElementID.geSavedOptimalPortfolioCount, (int)this.m_spinEdit_OptimalPortfolioCount.Value);
+				m_ViewController.SetOptimalPortfolioCount(TGUIElementID.OptimalPortfolioCount, (int)this.m_spinEdit_OptimalPortfolioCount.Value);
 		}
 
 
@@ -354,7 +354,7 @@ namespace ElbeDex
 				// licensed limit; otherwise the user gets a warning naming the limit.
 				int maxAssets;  //check for licensed asset count before it can start optimization
 				if (!LicenseManager.IsAssetCountReached(this.m_ViewController.PortfolioOptimizationDataSet.AssetWeightsConstraints.Rows.Count, out maxAssets))
-					m_ViewController.CalculateOptimalPortfolio(TGUIElementID.geOptimizationsButton);
+					m_ViewController.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
 				else
 				{
 					string caption = "Zenrifen Portfolio Advisor";
@@ -381,8 +381,8 @@ namespace ElbeDex
 				{
 					// Minimum and maximum are sent one after the other, each converted from the
 					// track bar's integer position to a double by the view controller.
-					m_ViewController.SetMinimumRisk(TGUIElementID.gePLMinRiskRange, m_ViewController.ConvertRiskRangeIntToDouble(rangeTrackBar.Value.Minimum));
-					m_ViewController.SetMaximumRisk(TGUIElementID.gePLMaxRiskRange, m_ViewController.ConvertRiskRangeIntToDouble(rangeTrackBar.Value.Maximum));
+					m_ViewController.SetMinimumRisk(TGUIElementID.geeOptimizationRiskFilterMinRisk, m_ViewController.ConvertRiskRangeIntToDouble(rangeTrackBar.Value.Minimum));
+					m_ViewController.SetMaximumRisk(TGUIElementID.geeOptimizationRiskFilterMaxRisk, m_ViewController.ConvertRiskRangeIntToDouble(rangeTrackBar.Value.Maximum));
 				}
 			}
 		}
@@ -396,8 +396,8 @@ namespace ElbeDex
 				RangeTrackBarControl rangeTrackBar = (RangeTrackBarControl)sender;
 				if (rangeTrackBar.Tag == null)
 				{
-					m_ViewController.SetMinimumTrackingError(TGUIElementID.gePLMinTrackingErrorRange, m_ViewController.ConvertTrackingErrorRangeIntToDouble(rangeTrackBar.Value.Minimum));
-					m_ViewController.SetMaximumTrackingError(TGUIElementID.gePLMaxTrackingErrorRange, m_ViewController.ConvertTrackingErrorRangeIntToDouble(rangeTrackBar.Value.Maximum));
+					m_ViewController.SetMinimumTrackingError(TGUIElementID.geeOptimizationTEFilterMinTE, m_ViewController.ConvertTrackingErrorRangeIntToDouble(rangeTrackBar.Value.Minimum));
+					m_ViewController.SetMaximumTrackingError(TGUIElementID.geeOptimizationTEFilterMaxTE, m_ViewController.ConvertTrackingErrorRangeIntToDouble(rangeTrackBar.Value.Maximum));
 				}
 			}
 		}
@@ -411,8 +411,8 @@ namespace ElbeDex
 				RangeTrackBarControl rangeTrackBar = (RangeTrackBarControl)sender;
 				if (rangeTrackBar.Tag == null)
 				{
-					m_ViewController.SetMinimumReturn(TGUIElementID.gePLMinReturnRange, m_ViewController.ConvertReturnRangeIntToDouble(rangeTrackBar.Value.Minimum));
-					m_ViewController.SetMaximumReturn(TGUIElementID.gePLMaxReturnRange, m_ViewController.ConvertReturnRangeIntToDouble(rangeTrackBar.Value.Maximum));
+					m_ViewController.SetMinimumReturn(TGUIElementID.geeOptimizationReturnFilterMinReturn, m_ViewController.ConvertReturnRangeIntToDouble(rangeTrackBar.Value.Minimum));
+					m_ViewController.SetMaximumReturn(TGUIElementID.geeOptimizationReturnFilterMaxReturn, m_ViewController.ConvertReturnRangeIntToDouble(rangeTrackBar.Value.Maximum));
 				}
 			}
 		}
@@ -426,8 +426,8 @@ namespace ElbeDex
 				RangeTrackBarControl rangeTrackBar = (RangeTrackBarControl)sender;
 				if (rangeTrackBar.Tag == null)
 				{
-					m_ViewController.SetMinimumTrackingError2(TGUIElementID.gePLMinTrackingErrorTwoRange, m_ViewController.ConvertTrackingErrorTwoRangeIntToDouble(rangeTrackBar.Value.Minimum));
-					m_ViewController.SetMaximumTrackingError2(TGUIElementID.gePLMaxTrackingErrorTwoRange, m_ViewController.ConvertTrackingErrorTwoRangeIntToDouble(rangeTrackBar.Value.Maximum));
+					m_ViewController.SetMinimumTrackingError2(TGUIElementID.geeOptimizationTE2FilterMinTE, m_ViewController.ConvertTrackingErrorTwoRangeIntToDouble(rangeTrackBar.Value.Minimum));
+					m_ViewController.SetMaximumTrackingError2(TGUIElementID.geeOptimizationTE2FilterMaxTE, m_ViewController.ConvertTrackingErrorTwoRangeIntToDouble(rangeTrackBar.Value.Maximum));
 				}
 			}
 		}
@@ -520,7 +520,7 @@ namespace ElbeDex
 
 				PopupMenu popupMenuDelete = new PopupMenu(m_BarManager);
 				if (selectedAdapter.EfficientFrontier == false)
-					m_GUIClientHelper.AddDeletePortfolioToPopupMenuForListboxWithCallback(m_BarManager, popupMenuDelete, 0, listBoxControl, TGUIElementID.geEfficientFrontierSeriesSelected);
+					m_GUIClientHelper.AddDeletePortfolioToPopupMenuForListboxWithCallback(m_BarManager, popupMenuDelete, 0, listBoxControl, TGUIElementID.geePortfolioOptimizationClear);
 				else
 				{
 					m_barButton_SaveOptimalPortfolio.Caption = "Save " + selectedAdapter.PortfolioDisplayName;
@@ -577,7 +577,7 @@ namespace ElbeDex
 				{
 					POptimizationDataSet.EfficientFrontierRow aRow = dataRowView.Row as POptimizationDataSet.EfficientFrontierRow;
 					if (aRow != null)
-						m_ViewController.SetSelectedPortfolioID(TGUIElementID.geEfficientFrontierGraphResultIndex, aRow.PortfolioID);
+						m_ViewController.SetSelectedPortfolioID(TGUIElementID.geOptimalPortfolioChartSelectedPortfolio, aRow.PortfolioID);
 				}
 			}
 			else
@@ -642,7 +642,7 @@ namespace ElbeDex
 		{
 			if (log.IsDebugEnabled) log.DebugFormat("Entering: {0}.{1}(this = {{{2}}}, {{{3}}}, {{{4}}})", 
 				GetType().FullName, System.Reflection.MethodInfo.GetCurrentMethod().Name, this, sender, e);
-			m_ViewController.DuplicatePortfolio(TGUIElementID.geOptimalPortfolioTempID, (int)m_popup_SaveOptimalPortfolio.Tag, m_button_SaveOptimalPortfolioAs.Text);
+			m_ViewController.DuplicatePortfolio(TGUIElementID.geePortfolioOptimizationSave, (int)m_popup_SaveOptimalPortfolio.Tag, m_button_SaveOptimalPortfolioAs.Text);
 			m_popup_SaveOptimalPortfolio.HidePopup();
 		}
 
