@@ -57,6 +57,12 @@ namespace Tests
 		}
 
 		[Fact]
+		public void FactorAnalysisGivesThePortfoliosLoadingOnAFactor()
+		{
+			AssertFigure(r => r.FactorAnalysis(), 9);
+		}
+
+		[Fact]
 		public void ExposureToLossGivesThePortfoliosValueAtRisk()
 		{
 			AssertFigure(r => r.ExposureToLoss(), 4);
@@ -235,6 +241,32 @@ namespace Tests
 			m.EnumType = enumType;
 			m.EnumIntValue = value;
 			Send(m);
+		}
+
+		/// <summary>
+		/// The portfolio regressed on the Market series chosen as risk factor on the factor analysis
+		/// page (multiple regression): its loading, cov(y, x) / var(x) of the portfolio's and the
+		/// factor's monthly returns, as the calculator stores the regression's first output.
+		/// </summary>
+		public double[] FactorAnalysis()
+		{
+			Start();
+			try
+			{
+				string market = Model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith("Market")).TimeSeriesModelID;
+				CollectionData<LongKey, StringData> factors = new CollectionData<LongKey, StringData>();
+				factors.Add(new LongKey(0), new StringData(market + "^^" + TTimeSeriesSource.Custom), false);
+				new EvdeNor.FactorAnalysisViewController(m_Session).SetSelectedRiskFactors(factors, TGUIElementID.riskFactorsGrid_SelectedFactors);
+				CollectionData<StringKey, DoubleData> loadings = (CollectionData<StringKey, DoubleData>)CalculatePortfolioAttribute(TPortfolioAttributeType.eMultipleR2);
+				TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
+				document.ReadXml(Path.Combine(m_Folder, "series.xml"));
+				double[] x = document.Series.First(r => r.SeriesName == "Market").GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray();
+				double[] y = PortfolioReturns();
+				double mx = x.Average(), my = y.Average();
+				double beta = x.Select((v, i) => (v - mx) * (y[i] - my)).Sum() / x.Sum(v => (v - mx) * (v - mx));
+				return new[] { loadings[new StringKey(market + "^^" + TTimeSeriesSource.Custom)].Value.Value, beta };
+			}
+			finally { Stop(); }
 		}
 
 		/// <summary>

@@ -2629,7 +2629,7 @@ namespace WPA30ReportInterpreter
             this.GetPortfolioAttribute(portfolioAttributeDetails.AttributeType,
                                         portfolioAttributeDetails.CallbackID,
                                         portfolioAttributeDetails.PortfolioID,
-                                        TScenarioID.Current);
+                                        TScenarioID.Default);
         }
 
         public void OnAssetReturnEstimateExternalObjectChange(Object navigator, OnExternalObjectChangeMessage m)

@@ -270,6 +270,10 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.SDPLanguage, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.SDPCurrency, new IntData()); // Currency preference
             m_scenarioVariables.Add(TScenarioParameterID.SDPNumberFormat, new IntData());
+            // Factor analysis: the risk factors chosen ("series^^source"), the risk-free asset, arithmetic returns
+            m_scenarioVariables.Add(TScenarioParameterID.FactorAnalysisSourceFactors, new CollectionData<LongKey, StringData>());
+            m_scenarioVariables.Add(TScenarioParameterID.eRiskFreeAsset, new StringData(String.Empty));
+            m_scenarioVariables.Add(TScenarioParameterID.eModelStatisticsType, new BoolData(true));
             m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossAnalysisType, new EnumData(typeof(TExposureToLossAnalysisType), TExposureToLossAnalysisType.BasicAnalysis));
             // Exposure to loss: the horizon in years, the VaR confidence level, the loss thresholds (absolute, relative)
             m_scenarioVariables.Add(TScenarioParameterID.TimeHorizon, new DoubleData(1d));
@@ -668,6 +672,19 @@ namespace BelteTro
             // user of that template.
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeMonthlyHistoricalDates, derivedCollectionDateTimeData);
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeView, new BoolData(false));
+            // Factor analysis: per-factor figures of each regression keyed by factor, whole-model figures single values
+            CollectionData<StringKey, DoubleData> derivedFactorData = new CollectionData<StringKey, DoubleData>();
+            derivedFactorData.DerivedData = true;
+            derivedFactorData.Dirty = true;
+            foreach (TPortfolioAttributeType factorAttribute in new[] { TPortfolioAttributeType.eMultipleR2, TPortfolioAttributeType.eMultipleLR2, TPortfolioAttributeType.eMultipleLogLRMSE, TPortfolioAttributeType.eMultipleFStat,
+                                                                        TPortfolioAttributeType.eStepwiseR2, TPortfolioAttributeType.eStepwiseLR2, TPortfolioAttributeType.eStepwiseLogLRMSE, TPortfolioAttributeType.eStepwiseFStat,
+                                                                        TPortfolioAttributeType.eSingleR2, TPortfolioAttributeType.eSingleLR2, TPortfolioAttributeType.eSingleLogLRMSE, TPortfolioAttributeType.eSingleFStat,
+                                                                        TPortfolioAttributeType.eSingleRMSE, TPortfolioAttributeType.eSingleMAE, TPortfolioAttributeType.eSingleObservations })
+                m_portfolioAttributes.Add(factorAttribute, derivedFactorData.Duplicate());
+            foreach (TPortfolioAttributeType factorAttribute in new[] { TPortfolioAttributeType.eMultipleRMSE, TPortfolioAttributeType.eMultipleObservations, TPortfolioAttributeType.eMultipleMAE, TPortfolioAttributeType.eMultipleLogLMAE, TPortfolioAttributeType.eMultiplePValue,
+                                                                        TPortfolioAttributeType.eStepwiseRMSE, TPortfolioAttributeType.eStepwiseObservations, TPortfolioAttributeType.eStepwiseMAE, TPortfolioAttributeType.eStepwiseLogLMAE, TPortfolioAttributeType.eStepwisePValue,
+                                                                        TPortfolioAttributeType.eSingleLogLMAE, TPortfolioAttributeType.eSinglePValue })
+                m_portfolioAttributes.Add(factorAttribute, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioType, new EnumData(typeof(TPortfolioType), TPortfolioType.New));
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingYTD, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITD, derivedDoubleData.Duplicate());

@@ -59,7 +59,7 @@ namespace BelteTroCalculator
             if(m.Subject == TMessageSubject.Portfolio && 
                (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write))
             {
-                switch ((TPortfolioAttributeType)m.GetData(TMessageData.AttributeType))
+                switch ((TPortfolioAttributeType)m.GetData(TMessageData.PortfolioAttributeType))
                 {
                     case TPortfolioAttributeType.eMultipleR2:
                     case TPortfolioAttributeType.eMultipleLR2:
@@ -115,7 +115,7 @@ namespace BelteTroCalculator
             if(m.Subject == TMessageSubject.AssetAttribute && 
                (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write))
             {
-                switch ((TAssetAttributeType)m.GetData(TMessageData.AttributeType))
+                switch ((TAssetAttributeType)m.GetData(TMessageData.AssetAttributeType))
                 {
                     case TAssetAttributeType.eMultipleR2:
                     case TAssetAttributeType.eMultipleLR2:
@@ -273,16 +273,16 @@ namespace BelteTroCalculator
             // The parameter order in this array is the contract for the positional casts below.
             // Reordering or inserting an ID here shifts every scenarioVariables index.
             callMessages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, 
-                    new TScenarioParameterID[] { TScenarioParameterID.eBeginDate,
+                    new TScenarioParameterID[] { TScenarioParameterID.StartDate,
                                                  TScenarioParameterID.EndDate,
                                                  TScenarioParameterID.eRiskFreeAsset,
                                                  TScenarioParameterID.eModelStatisticsType,
                                                  TScenarioParameterID.ActiveFrequency,
-                                                 TScenarioParameterID.eRiskFactors,
-                                                 TScenarioParameterID.eBenchmarkResponse,
-                                                 TScenarioParameterID.eBenchmarkDates,
-                                                 TScenarioParameterID.eBenchmarkResponseMonthly,
-                                                 TScenarioParameterID.eBenchmarkDatesMonthly},
+                                                 TScenarioParameterID.FactorAnalysisSourceFactors,
+                                                 TScenarioParameterID.ReturnDataAdjusted,
+                                                 TScenarioParameterID.ReturnDataAdjustedDates,
+                                                 TScenarioParameterID.ReturnDataAdjustedFactor,
+                                                 TScenarioParameterID.ReturnDataAdjustedDatesFactor},
                 out scenarioVariables));
             
             DateData beginDate = (DateData)scenarioVariables[0]; 
@@ -762,16 +762,16 @@ namespace BelteTroCalculator
             #region Message to Variable
             ObjectModelData[] scenarioVariables; 
             callMessages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, 
-                    new TScenarioParameterID[] { TScenarioParameterID.eBeginDate,
+                    new TScenarioParameterID[] { TScenarioParameterID.StartDate,
                                                  TScenarioParameterID.EndDate,
                                                  TScenarioParameterID.eRiskFreeAsset,
                                                  TScenarioParameterID.eModelStatisticsType,
                                                  TScenarioParameterID.ActiveFrequency,
-                                                 TScenarioParameterID.eRiskFactors,
-                                                 TScenarioParameterID.eBenchmarkResponse,
-                                                 TScenarioParameterID.eBenchmarkDates,
-                                                 TScenarioParameterID.eBenchmarkResponseMonthly,
-                                                 TScenarioParameterID.eBenchmarkDatesMonthly},
+                                                 TScenarioParameterID.FactorAnalysisSourceFactors,
+                                                 TScenarioParameterID.ReturnDataAdjusted,
+                                                 TScenarioParameterID.ReturnDataAdjustedDates,
+                                                 TScenarioParameterID.ReturnDataAdjustedFactor,
+                                                 TScenarioParameterID.ReturnDataAdjustedDatesFactor},
                 out scenarioVariables));
             
             DateData beginDate = (DateData)scenarioVariables[0]; 

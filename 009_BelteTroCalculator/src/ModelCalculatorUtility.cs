@@ -186,7 +186,7 @@ namespace BelteTroCalculator
 
             //select all TimeSeries with ControlCurrency Factors = true
 
-            CollectionData<LongKey, StringData> factors = (CollectionData<LongKey, StringData>)m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.control_factors);
+            CollectionData<LongKey, StringData> factors = (CollectionData<LongKey, StringData>)m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.FactorAnalysisSourceFactors);
             
             List<TimeSeries> ControlTimeSeries = new List<TimeSeries>();
             foreach(StringData factor in factors.GetSortedList())

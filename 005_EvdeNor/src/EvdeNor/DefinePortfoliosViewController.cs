@@ -102,7 +102,7 @@ namespace EvdeNor
 
 			// The selection is written to the GLOBAL_A scenario, so any controller reading
 			// SELECTED_PORTFOLIO_ID from that scenario sees the same value.
-			SetScenarioVariable (TScenarioParameterID.SelectedPortfolioID, callbackID, (Int32) portfolioID, TScenarioID.GLOBAL_A); 
+			SetScenarioVariable (TScenarioParameterID.SelectedPortfolioID, callbackID, (Int32) portfolioID, TScenarioID.Default); 
 		}
 
 		/// <summary>

@@ -211,7 +211,7 @@ namespace EvdeNor
             // results arrive through callbackID.
             foreach (var portfolioAttribute in ExposureToLossAttributes)
             {
-                GetPortfolioAttribute(portfolioAttribute, callbackID, portfolioID, TScenarioID.GLOBAL_A); 
+                GetPortfolioAttribute(portfolioAttribute, callbackID, portfolioID, TScenarioID.Default); 
             }
             // Registration follows the requests so later changes to these attributes also reach
             // callbackID.
@@ -226,7 +226,7 @@ namespace EvdeNor
             }
 
             // The enum goes out as its Int32 value, with its type passed along.
-            SetScenarioVariable(TScenarioParameterID.ExposureToLossAnalysisType, id, typeof(TExposureToLossAnalysisType), (Int32) enumType, TScenarioID.GLOBAL_A);
+            SetScenarioVariable(TScenarioParameterID.ExposureToLossAnalysisType, id, typeof(TExposureToLossAnalysisType), (Int32) enumType, TScenarioID.Default);
         }
 
         public void SetSelectedPortfolioID(Int32 value, TGUIElementID id)
@@ -238,7 +238,7 @@ namespace EvdeNor
             
             // Writes to GLOBAL_A, the same scenario variable DefinePortfoliosViewController sets,
             // so both screens share one selection.
-            SetScenarioVariable(TScenarioParameterID.SelectedPortfolioID, id, value, TScenarioID.GLOBAL_A);
+            SetScenarioVariable(TScenarioParameterID.SelectedPortfolioID, id, value, TScenarioID.Default);
         }
 
         public void SetAbsoluteLossThreshold(Double value, TGUIElementID id)
@@ -248,7 +248,7 @@ namespace EvdeNor
                 this.logger.DebugFormat("Entering: ExposureToLossViewController.SetAbsoluteLossThreshold(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
            
-            SetScenarioVariable(TScenarioParameterID.ABSOLUTE_THRESHOLD, id, value, TScenarioID.GLOBAL_A);
+            SetScenarioVariable(TScenarioParameterID.ABSOLUTE_THRESHOLD, id, value, TScenarioID.Default);
         }
         
         public void SetInvestmentHorizon(Double value, TGUIElementID id)
@@ -258,7 +258,7 @@ namespace EvdeNor
                 this.logger.DebugFormat("Entering: ExposureToLossViewController.SetInvestmentHorizon(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
            
-            SetScenarioVariable(TScenarioParameterID.TimeHorizon, id, value, TScenarioID.GLOBAL_A);
+            SetScenarioVariable(TScenarioParameterID.TimeHorizon, id, value, TScenarioID.Default);
         }
 
         public void SetPortfolioValue(Double value, TGUIElementID id)
@@ -268,7 +268,7 @@ namespace EvdeNor
                 this.logger.DebugFormat("Entering: ExposureToLossViewController.SetPortfolioValue(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
 
-            SetScenarioVariable(TScenarioParameterID.PortfolioValue, id, value, TScenarioID.GLOBAL_A);
+            SetScenarioVariable(TScenarioParameterID.PortfolioValue, id, value, TScenarioID.Default);
         }
 
         public void SetRelativeLossThreshold(Double value, TGUIElementID id)
@@ -278,7 +278,7 @@ namespace EvdeNor
                 this.logger.DebugFormat("Entering: ExposureToLossViewController.SetRelativeLossThreshold(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
             
-            SetScenarioVariable(TScenarioParameterID.RELATIVE_THRESHOLD, id, value, TScenarioID.GLOBAL_A);
+            SetScenarioVariable(TScenarioParameterID.RELATIVE_THRESHOLD, id, value, TScenarioID.Default);
         }
         
         public void SetValueAtRiskThreshold(Double value, TGUIElementID id)
@@ -288,7 +288,7 @@ namespace EvdeNor
                 this.logger.DebugFormat("Entering: ExposureToLossViewController.SetValueAtRiskThreshold(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
             
-            SetScenarioVariable(TScenarioParameterID.VALUE_AT_RISK, id, value, TScenarioID.GLOBAL_A);
+            SetScenarioVariable(TScenarioParameterID.VALUE_AT_RISK, id, value, TScenarioID.Default);
         }
 
         #endregion  //public methods

@@ -253,7 +253,7 @@ namespace EvdeNor
 
 			// Stored in the current scenario. The callback ID tells the receiver which GUI element
 			// asked.
-			SetScenarioVariable(TScenarioParameterID.FactorAnalysisPortfolioID, id, value, TScenarioID.Current);
+			SetScenarioVariable(TScenarioParameterID.FactorAnalysisPortfolioID, id, value, TScenarioID.Default);
 		}
 
 		public void SetRegressionType(string value, TGUIElementID callback)
@@ -265,7 +265,7 @@ namespace EvdeNor
 			// is set.
 			if (Utility.StringToRegressionType(value, out regressionType))
 			{
-				SetScenarioVariable(TScenarioParameterID.FactorAnalysisRegressionType, callback, typeof(TRegressionType), (Int32)regressionType, TScenarioID.Current);
+				SetScenarioVariable(TScenarioParameterID.FactorAnalysisRegressionType, callback, typeof(TRegressionType), (Int32)regressionType, TScenarioID.Default);
 			}
 		}
 		public void SetFactorAnalysisType(string value, TGUIElementID callback)
@@ -276,7 +276,7 @@ namespace EvdeNor
 			// Strings that do not parse to a factor analysis type are ignored.
 			if (Utility.StringToFactorAnalysisType(value, out factorAnalysisType))
 			{
-				SetScenarioVariable(TScenarioParameterID.FactorAnalysisType, callback, typeof(TFactorAnalysisType), (Int32)factorAnalysisType, TScenarioID.Current);
+				SetScenarioVariable(TScenarioParameterID.FactorAnalysisType, callback, typeof(TFactorAnalysisType), (Int32)factorAnalysisType, TScenarioID.Default);
 			}
 		}
 
@@ -284,7 +284,7 @@ namespace EvdeNor
 		{
 			if (log.IsDebugEnabled) log.DebugFormat("Entering: FactorAnalysisViewController.SetSelectedRiskFactors(this = {{{0}}}, {{{1}}}, {{{2}}})", this, value, callback);
 
-			SetScenarioVariable(TScenarioParameterID.FactorAnalysisSourceFactors, callback, value, TScenarioID.Current);
+			SetScenarioVariable(TScenarioParameterID.FactorAnalysisSourceFactors, callback, value, TScenarioID.Default);
 		}
 		#endregion
 
@@ -307,7 +307,7 @@ namespace EvdeNor
 			// KeyNotFoundException.
 			foreach (TPortfolioAttributeType portfolioAttribute in m_factorAnalysisPortfolioAttributes[regressionType])
 			{
-				GetPortfolioAttribute(portfolioAttribute, callback, portfolioID, TScenarioID.Current);
+				GetPortfolioAttribute(portfolioAttribute, callback, portfolioID, TScenarioID.Default);
 			}
 		}
 

@@ -185,7 +185,7 @@ namespace EvdeNor
                 TGUIElementID.RadarChartFrequencyButtonGroup,
                 typeof(TFrequency),
                 (int)Enum.Parse(typeof(TFrequency), frequency),
-                TScenarioID.Active);
+                TScenarioID.Default);
         }
 
 

@@ -101,7 +101,7 @@ namespace EvdeNor
             this.SetScenarioVariable(
                 TScenarioParameterID.TaxDividendRate,
                 TGUIElementID.SelectAssetEstimatedQualifiedDividendsTaxRate,
-                value, TScenarioID.Active);
+                value, TScenarioID.Default);
         }
 
         public void SetLongTermCapitalGainsTaxRate(double value)
@@ -116,7 +116,7 @@ namespace EvdeNor
             this.SetScenarioVariable(
                 TScenarioParameterID.TaxLongTermRate,
                 TGUIElementID.SelectAssetEstimatedLongtermtaxrate,
-                value, TScenarioID.Active);
+                value, TScenarioID.Default);
         }
 
         public void SetActiveEffectiveTaxRateType(
@@ -136,7 +136,7 @@ namespace EvdeNor
                 callbackID,
                 typeof(TEffectiveTaxRate),
                 (int)taxRateType,
-                TScenarioID.Active);
+                TScenarioID.Default);
         }
 
         protected void SetTaxAttribute(TAssetAttributeType attribType, TGUIElementID callbackID)

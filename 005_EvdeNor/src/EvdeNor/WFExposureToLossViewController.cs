@@ -689,7 +689,7 @@ namespace EvdeNor
             {
                 if (ExposureToLossAttributes.Contains(m.AttributeType))
                 {
-                    this.GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Current);
+                    this.GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);
                 }
             }
         }

@@ -845,7 +845,7 @@ namespace EvdeNor
             // grid displays.
             if (m.PortfolioID == m_selectedPortfolioId && m_summaryAttributes.ContainsKey(m.AttributeType))
             {
-                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Current);
+                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);
             }
         }
 
@@ -864,7 +864,7 @@ namespace EvdeNor
                     case TPortfolioAttributeType.eHistoricalPercentOfPortResRiskContribution:
                     case TPortfolioAttributeType.eSensitivityBudgets:
                     case TPortfolioAttributeType.eSensitivityBudgetsContribution:
-                        GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Current);
+                        GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);
                         break;
                 }
             }

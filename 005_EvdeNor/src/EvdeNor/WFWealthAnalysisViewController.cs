@@ -80,13 +80,13 @@ namespace EvdeNor
 
         public void SetInflationAdjustmentType(TGUIElementID callbackID, TInflationAdjustmentType type)
         {
-            SetScenarioVariable(TScenarioParameterID.InflationAdjustmentType, callbackID, typeof(TInflationAdjustmentType), (int)type, TScenarioID.WealthAnalysis);
+            SetScenarioVariable(TScenarioParameterID.InflationAdjustmentType, callbackID, typeof(TInflationAdjustmentType), (int)type, TScenarioID.Default);
         }
 
         /// <summary>The instrument travels as the index of the inflation instrument combo's item.</summary>
         public void SetInflationInstrument(TGUIElementID callbackID, int instrumentIndex)
         {
-            SetScenarioVariable(TScenarioParameterID.InflationInstrument, callbackID, instrumentIndex, TScenarioID.WealthAnalysis);
+            SetScenarioVariable(TScenarioParameterID.InflationInstrument, callbackID, instrumentIndex, TScenarioID.Default);
         }
     }
 }

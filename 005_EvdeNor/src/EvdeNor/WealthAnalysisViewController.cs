@@ -655,7 +655,7 @@ namespace EvdeNor
             int selectedPortfolioID)
         {
             Log.DebugFormat("Entering: WealthAnalysisViewController.SetSelectedPortfolioID(this = {{{0}}}, {{{1}}}, {2})", this, callbackID, selectedPortfolioID);
-            SetScenarioVariable(TScenarioParameterID.WealthAnalysisSelectedPortfolioID, callbackID, selectedPortfolioID, TScenarioID.WealthAnalysis);
+            SetScenarioVariable(TScenarioParameterID.WealthAnalysisSelectedPortfolioID, callbackID, selectedPortfolioID, TScenarioID.Default);
         }
 
         /// <summary>
@@ -707,7 +707,7 @@ namespace EvdeNor
             else
             {
                 SetScenarioVariable(TScenarioParameterID.WealthAnalysisSelectedPortfolios,
-                    callbackID, currentAndNewSelectedPortfolios, TScenarioID.WealthAnalysis);
+                    callbackID, currentAndNewSelectedPortfolios, TScenarioID.Default);
             }
         }
 
@@ -741,7 +741,7 @@ namespace EvdeNor
             }
 
             SetScenarioVariable(TScenarioParameterID.WealthAnalysisSelectedPortfolios,
-                callbackID, selectedPortfolios, TScenarioID.WealthAnalysis);
+                callbackID, selectedPortfolios, TScenarioID.Default);
         }
 
         /// <summary>
@@ -770,7 +770,7 @@ namespace EvdeNor
             // The type travels as its integer value together with the enum type, so the receiver
             // can convert it back.
             SetScenarioVariable(TScenarioParameterID.WealthAnalysisAnalysisType,
-                callbackID, typeof(TWealthAnalysisType), (Int32)type, TScenarioID.WealthAnalysis);
+                callbackID, typeof(TWealthAnalysisType), (Int32)type, TScenarioID.Default);
         }
 
         /// <summary>
@@ -785,7 +785,7 @@ namespace EvdeNor
             Log.DebugFormat("Entering: WealthAnalysisViewController.SetTargetHorizon(this = {{{0}}}, {{{1}}}, {2})", this, callbackID, targetHorizon);
 
             SetScenarioVariable(TScenarioParameterID.WealthAnalysisTargetHorizon,
-                callbackID, targetHorizon, TScenarioID.WealthAnalysis);
+                callbackID, targetHorizon, TScenarioID.Default);
         }
 
         /// <summary>
@@ -800,7 +800,7 @@ namespace EvdeNor
             Log.DebugFormat("Entering: WealthAnalysisViewController.SetTargetWealth(this = {{{0}}}, {{{1}}}, {2})", this, callbackID, targetWealth);
 
             SetScenarioVariable(TScenarioParameterID.WealthAnalysisTargetWealthAmount,
-                callbackID, targetWealth, TScenarioID.WealthAnalysis);
+                callbackID, targetWealth, TScenarioID.Default);
         }
 
         /// <summary>
@@ -815,7 +815,7 @@ namespace EvdeNor
             Log.DebugFormat("Entering: WealthAnalysisViewController.SetWealthConfidence(this = {{{0}}}, {{{1}}}, {2})", this, callbackID, confidence);
 
             SetScenarioVariable(TScenarioParameterID.WealthAnalysisWealthConfidence,
-                callbackID, confidence, TScenarioID.WealthAnalysis);
+                callbackID, confidence, TScenarioID.Default);
         }
 
         /// <summary>
@@ -830,7 +830,7 @@ namespace EvdeNor
             Log.DebugFormat("Entering: WealthAnalysisViewController.SetShowRealWealthResults(this = {{{0}}}, {{{1}}}, {2})", this, callbackID, showRealResults);
 
             SetScenarioVariable(TScenarioParameterID.WealthAnalysisShowRealResults,
-                callbackID, showRealResults, TScenarioID.WealthAnalysis);
+                callbackID, showRealResults, TScenarioID.Default);
         }
 
         /// <summary>
@@ -845,7 +845,7 @@ namespace EvdeNor
             Log.DebugFormat("Entering: WealthAnalysisViewController.SetInflationRate(this = {{{0}}}, {{{1}}}, {2})", this, callbackID, rate);
 
             SetScenarioVariable(TScenarioParameterID.WealthAnalysisInflationRate,
-                callbackID, rate, TScenarioID.WealthAnalysis);
+                callbackID, rate, TScenarioID.Default);
         }
 
         /// <summary>
