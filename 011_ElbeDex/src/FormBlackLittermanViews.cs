@@ -100,12 +100,12 @@ namespace ElbeDex
         private void RegisterExternalObserverCallbacks( )
         {
             m_ViewController.RegisterComponent(
-                TGUIElementID.WFBlackLittermanViewsGridControl,
+                TGUIElementID.eVGridCovarianceMatrix,
                 (object)this.m_vGrid_BlackLittermanViews );
 
             // The same grid is also registered under a second element ID.
             m_ViewController.RegisterScenarioComponent(
-                TGUIElementID.WFBlackLittermanViewsGridControlScenario,
+                TGUIElementID.eVGridBlackLittermanViewsMatrix,
                 (object)this.m_vGrid_BlackLittermanViews
             );
         }

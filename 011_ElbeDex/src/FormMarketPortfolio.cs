@@ -48,10 +48,10 @@ namespace ElbeDex
 
         private void RegisterExternalObserverCallbacks()
         {
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eidMarketPortfolioName, null);
-            m_ViewController.RegisterComponent(TGUIElementID.eidPortfoliosTableMktWeights, m_grid_portfolioWeights);
-            m_ViewController.RegisterComponent(TGUIElementID.eidButtonMarketPortfolioOK, m_grid_portfolioWeights);
-            m_ViewController.RegisterComponent(TGUIElementID.eidButtonMarketPortfolioCancel, null);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WFMarket_MarketPortfolioID, null);
+            m_ViewController.RegisterComponent(TGUIElementID.WFMarket_SelectedAssets, m_grid_portfolioWeights);
+            m_ViewController.RegisterComponent(TGUIElementID.WFMarket_MarketPortfolioAssetWeight, m_grid_portfolioWeights);
+            m_ViewController.RegisterComponent(TGUIElementID.WFMarket_MarketPortfolioCreated, null);
         }
 
         #region Buttons Responders
@@ -61,12 +61,12 @@ namespace ElbeDex
             // FormatException, and a null name gives 0.
             int variableID = Convert.ToInt32( m_ViewController.PortfoliosDataSet.MarketPortfolio.WeightColumn.ColumnName );
 
-            m_ViewController.DeregisterComponentByCallbackID( (int)TGUIElementID.eidPortfoliosTableMktWeights );
+            m_ViewController.DeregisterComponentByCallbackID( (int)TGUIElementID.WFMarket_SelectedAssets );
 
             // A weight column named with Int32.MinValue means there is no market portfolio yet, so
             // one named "Market" is created instead of having its weights set.
             if ( variableID == Int32.MinValue )
-                m_ViewController.CreatePortfolio( TGUIElementID.eidButtonMarketPortfolioCancel, "Market" );
+                m_ViewController.CreatePortfolio( TGUIElementID.WFMarket_MarketPortfolioCreated, "Market" );
             else
             {
                 m_ViewController.SetMarketPortfolioWeights( variableID );
