@@ -74,6 +74,12 @@ namespace Tests
 		}
 
 		[Fact]
+		public void FrontierThatNoWeightsCanMeetIsReportedInfeasible()
+		{
+			Assert.Equal(new[] { "Error", TOptimizationFlag.Infeasible.ToString() }, InProgramDomain(r => r.InfeasibleFrontier()));
+		}
+
+		[Fact]
 		public void EquilibriumReturnsOverTheMarketPortfolioAreTheCapitalAssetPricingReturns()
 		{
 			double[] figures = InProgramDomain(r => r.MarketPortfolio());
@@ -166,6 +172,33 @@ namespace Tests
 			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
 			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
 			Send(risks);
+		}
+
+		/// <summary>
+		/// The frontier optimized with each asset's weight limited to 30%, which no fully invested
+		/// portfolio meets: the answer's code and the optimization flag the scenario keeps.
+		/// </summary>
+		public string[] InfeasibleFrontier()
+		{
+			Start();
+			try
+			{
+				CalculateEstimates();
+				foreach (string name in new[] { "Bonds", "Stocks" })
+				{
+					Message limit = new Message(TMessageSubject.MinMaxConstraint, TMessageAction.Set);
+					limit.AddData(TMessageData.AssetID, SeriesID(name));
+					limit.AddData(TMessageData.Max, 0.3);
+					Send(limit);
+				}
+				Message optimize = new Message(TMessageSubject.ParametricOptimization, TMessageAction.Calculate);
+				optimize.ScenarioID = ObjectModelData.PrimaryScenarioID;
+				Message answer = m_Session.ModelManager.HandleMessage(optimize);
+				EnumData flag;
+				Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.LastOptFlag, out flag);
+				return new[] { answer.Code.ToString(), ((TOptimizationFlag)flag.Value.Value).ToString() };
+			}
+			finally { Stop(); }
 		}
 
 		/// <summary>
@@ -283,7 +316,12 @@ namespace Tests
 				calculate.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
 				Send(calculate);
 				AssetReturnEstimates.Key key = new AssetReturnEstimates.Key(ObjectModelData.PrimaryScenarioID, TFrequency.Monthly, TAssetReturnEstimates.Historical);
-				double bonds = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Bonds"), 0)].ReturnEstimates[key].Value.Value;
+				// The Bonds estimate as the return page asks for it (ViewController.GetReturnEstimate's message)
+				ReturnEstimateMessage get = new ReturnEstimateMessage();
+				get.Action = TMessageAction.Get;
+				get.ReturnType = TAssetReturnEstimates.Historical;
+				get.AssetName = SeriesID("Bonds");
+				double bonds = new ReturnEstimateMessage(m_Session.HandleSynchronousMessage(get)).ReturnEstimate;
 				double stocks = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Stocks"), 0)].ReturnEstimates[key].Value.Value;
 				Message portfolio = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
 				portfolio.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.PortfolioReturn);

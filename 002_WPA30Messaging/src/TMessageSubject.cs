@@ -158,8 +158,6 @@ namespace WPA30Messaging
         e_AssetTaxable = 450,
         e_AssetTaxableRisk = 451,
         e_ReportPortfolioAttribute = 452,
-        AssetReturnEstimates = 453,
-        AssetRiskEstimates = 454,
         CreateAssetFromTimeSeries = 455,
         GetAssetsInfo = 456,
         Groups = 457,

@@ -58,7 +58,7 @@ namespace BelteTro
 
             //Asset Return Estimates (All Scenarios Passed In)
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetReturnEstimate));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetReturnEstimates, TMessageAction.Get,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.ReturnEstimate, TMessageAction.Get,
                 new MessageValidator.Triplet[]{
                 new MessageValidator.Triplet(TMessageData.Type, typeof(TAssetReturnEstimates), false),
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
@@ -67,7 +67,7 @@ namespace BelteTro
 
             //Asset Risk Estimates
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetRiskEstimate));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetRiskEstimates, TMessageAction.Get,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.RiskEstimate, TMessageAction.Get,
                 new MessageValidator.Triplet[]{new MessageValidator.Triplet(TMessageData.Type, typeof(TAssetRiskEstimates), false),
                                                new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                                                new MessageValidator.Triplet(TMessageData.RequestedFrequency, typeof(TFrequency), false),
@@ -272,7 +272,7 @@ namespace BelteTro
         Message MessageGetReturnEstimate(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.AssetReturnEstimates && m.Action == TMessageAction.Get)
+            if (m.Subject == TMessageSubject.ReturnEstimate && m.Action == TMessageAction.Get)
             {
                 TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                 TFrequency freq;
@@ -347,7 +347,7 @@ namespace BelteTro
         Message MessageGetRiskEstimate(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.AssetRiskEstimates && m.Action == TMessageAction.Get)
+            if (m.Subject == TMessageSubject.RiskEstimate && m.Action == TMessageAction.Get)
             {
                 TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                 TFrequency freq;

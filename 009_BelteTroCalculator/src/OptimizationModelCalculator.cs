@@ -598,7 +598,7 @@ namespace BelteTroCalculator
                         p.ResumeUpdating();
                     }
 
-                    lastOptFlag = TOptimizationFlag.Optimal;
+                    lastOptFlag = TOptimizationFlag.OptimalSolution;
                 }
                 else
                 {
@@ -609,7 +609,7 @@ namespace BelteTroCalculator
                     // last failing point.
                     for (int i = 0; i < flagOut.Length; i++)
                     {
-                        if (flagOut[i].GetOptimizationFlag() != TOptimizationFlag.Optimal)
+                        if (flagOut[i].GetOptimizationFlag() != TOptimizationFlag.OptimalSolution)
                         {
                             errorMessage.AppendFormat(@"The optimal portfolio #{0} returned {1} flag (TExitFlag.{2}).{3}",
                                     i + 1, flagOut[i].GetOptimizationFlag().ToString(), flagOut[i].ToString(), "\n");

@@ -19,13 +19,9 @@ namespace BelteTroTypes
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
         ofNA = 10,
         ValuesAreInvalid = 11,
-        RETURN_MODEL_CALCULATOR_OPTIMAL = 12,
-        RETURN_MODEL_CALCULATOR_ALGORITHM_DID_NOT_CONVERGE = 13,
         RETURN_MODEL_CALCULATOR_INFEASIBLE_STARTING_POINT = 14,
-        RETURN_MODEL_CALCULATOR_INFEASIBLE = 15,
         RETURN_ERROR = 16,
         LinearConstraintViolated = 17,
-        NotSymmetricOrNotPositiveDefinite = 18,
-        Optimal = 19
+        NotSymmetricOrNotPositiveDefinite = 18
     }
 }

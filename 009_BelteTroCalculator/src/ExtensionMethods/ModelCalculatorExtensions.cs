@@ -193,16 +193,16 @@ namespace BelteTroCalculator.ExtensionMethods
                 case TExitFlag.ALGORITHM_TERMINATED_FUNCTION:
                 case TExitFlag.ALGORITHM_TERMINATED_CONSTRAINT:
                 case TExitFlag.ALGORITHM_TERMINATED_INFINITE:
-                    return TOptimizationFlag.RETURN_MODEL_CALCULATOR_OPTIMAL;
+                    return TOptimizationFlag.OptimalSolution;
                 
-                case TExitFlag.ALGORITHM_TERMINATED_ITERATION:
-                    return TOptimizationFlag.RETURN_MODEL_CALCULATOR_ALGORITHM_DID_NOT_CONVERGE;
+                case TExitFlag.MaxIterOrMaxEvalExceeded:
+                    return TOptimizationFlag.MaximumIterationsExceeded;
                 
                 case TExitFlag.ALGORITHM_TERMINATED_INFEASIBLE:
                     return TOptimizationFlag.RETURN_MODEL_CALCULATOR_INFEASIBLE_STARTING_POINT;
                 
-                case TExitFlag.NO_FEASIBLE_REGION_FOUND:
-                    return TOptimizationFlag.RETURN_MODEL_CALCULATOR_INFEASIBLE;
+                case TExitFlag.NoFeasiblePointFound:
+                    return TOptimizationFlag.Infeasible;
                 // Any exit flag not listed above throws NotImplementedException. Every caller
                 // below, including IsOptimal and AllOptimal, lets that exception through.
                 default:
@@ -229,7 +229,7 @@ namespace BelteTroCalculator.ExtensionMethods
             foreach (TExitFlag flag in flags)
             {
                 if (GetOptimizationFlag(flag) !=
-                    TOptimizationFlag.RETURN_MODEL_CALCULATOR_OPTIMAL)
+                    TOptimizationFlag.OptimalSolution)
                     return false;
             }
             return true;
@@ -243,7 +243,7 @@ namespace BelteTroCalculator.ExtensionMethods
         {
             // Throws instead of returning false for an exit flag that has no mapping.
             if (GetOptimizationFlag(flag) !=
-                TOptimizationFlag.RETURN_MODEL_CALCULATOR_OPTIMAL)
+                TOptimizationFlag.OptimalSolution)
                 return false;
             return true;
         }
