@@ -58,6 +58,13 @@ namespace Tests
 			Assert.Equal(new[] { "FormWelcome", "FormSelectAssets", "FormTaxes", "FormReturn", "FormExposureToLoss", "FormRiskBudgets" }, pages);
 		}
 
+		[Fact]
+		public void WithoutALicenceTheNavigationHidesTheLicensedPages()
+		{
+			string[] visible = InProgramDomain(r => r.VisibleNavigationItems());
+			Assert.Equal(new[] { "Welcome", "Select Assets", "Define Portfolios", "Define Taxes", "Risk", "Return", "Executive Summary", "Higher Moments", "Exposure to Loss", "Risk Budgets" }, visible);
+		}
+
 		[Fact(Skip = "Risk and Executive Summary: the model holds no default for scenario variables they read on opening (RiskViewsExponentialDecayRate, kPortfolioCreationHoldingProxyView); Define Portfolios and Higher Moments: EvdeNor's grid formatting has no case for TDisplayMode.kRawWeights")]
 		public void BehindTheCheckTheOtherPagesOpen()
 		{
@@ -155,6 +162,16 @@ namespace Tests
 		}
 
 		private static object Field(object target, string name) => target.GetType().GetField(name, Any).GetValue(target);
+
+		/// <summary>The navigation items the main window shows, in order.</summary>
+		public string[] VisibleNavigationItems() => OnStaThread(() =>
+		{
+			using (FormMain formMain = CreateMainWindowAsMainDoes())
+			{
+				Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
+				return bar.Groups.Where(g => g.Visible).SelectMany(g => g.Items).Where(i => i.Visible).Select(i => i.Key).ToArray();
+			}
+		});
 
 		/// <summary>Clicks the named navigation items; returns the page shown after each.</summary>
 		public string[] OpenNavigationPages(params string[] keys) => OnStaThread(() =>
