@@ -57,6 +57,18 @@ namespace Tests
 		}
 
 		[Fact]
+		public void HigherMomentsKeptWhenRewrittenWithoutRecalculation()
+		{
+			AssertFigure(r => r.HigherMomentsKept(), 12);
+		}
+
+		[Fact]
+		public void ExposureToLossOfAPortfolioTheModelDoesNotHoldIsAnError()
+		{
+			AssertFigure(r => r.ExposureToLossOfAMissingPortfolio(), 12);
+		}
+
+		[Fact]
 		public void FactorAnalysisGivesThePortfoliosLoadingOnAFactor()
 		{
 			AssertFigure(r => r.FactorAnalysis(), 9);
@@ -244,6 +256,49 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The skewness calculated, the asset weights changed, then the attribute written again (a
+		/// write keeps the value and rebuilds its dependants): the value stays the one calculated.
+		/// </summary>
+		public double[] HigherMomentsKept()
+		{
+			Start();
+			try
+			{
+				double calculated = ((DoubleData)CalculatePortfolioAttribute(TPortfolioAttributeType.HigherMomentsSkewness)).Value.Value;
+				Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
+				set.AddData(TMessageData.PortfolioID, m_PortfolioID);
+				set.AddData(TMessageData.PortfolioAssetID, m_Assets[0]);
+				set.AddData(TMessageData.PortfolioAssetWeight, 0.9);
+				Send(set);
+				Message write = new Message(TMessageSubject.Portfolio, TMessageAction.Write);
+				write.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.HigherMomentsSkewness);
+				write.AddData(TMessageData.PortfolioID, m_PortfolioID);
+				write.AddData(TMessageData.ExecutionFrequency, TFrequency.Monthly);
+				Send(write);
+				Portfolio portfolio = Model.PortfolioModel.Portfolios[new Portfolio.Key(m_PortfolioID)];
+				return new[] { ((DoubleData)portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(m_Scenario, TPortfolioAttributeType.HigherMomentsSkewness)]).Value.Value, calculated };
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>The value at risk asked for a portfolio ID the model holds none under: the error code.</summary>
+		public double[] ExposureToLossOfAMissingPortfolio()
+		{
+			Start();
+			try
+			{
+				Message calculate = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
+				calculate.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.ValueAtRiskPortfolioProportional);
+				calculate.AddData(TMessageData.PortfolioID, m_PortfolioID + 100);
+				calculate.AddData(TMessageData.ExecutionFrequency, TFrequency.Monthly);
+				calculate.ScenarioID = m_Scenario;
+				ErrorMessage answer = (ErrorMessage)m_Session.ModelManager.HandleMessage(calculate);
+				return new double[] { (int)answer.ErrorCode, (int)TMessageErrorCode.NoObject };
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
 		/// The portfolio regressed on the Market series chosen as risk factor on the factor analysis
 		/// page (multiple regression): its loading, cov(y, x) / var(x) of the portfolio's and the
 		/// factor's monthly returns, as the calculator stores the regression's first output.
@@ -393,8 +448,11 @@ namespace Tests
 				Message calculate = new Message(TMessageSubject.AssetModelData, TMessageAction.Calculate);
 				calculate.AddData(TMessageData.kAttribute, TAssetAttributeType.TaxEffective);
 				Send(calculate);
-				double stocks = ((DoubleData)Model.AssetModel.SelectedAssets[new Asset.Key(m_Assets[1], 0)].Attributes[new AttributesCollection<TAssetAttributeType>.Key(m_Scenario, TAssetAttributeType.TaxEffective)]).Value.Value;
-				return new[] { stocks, 0.1 * (0.35 + 0.05) + 0.3 * (0.15 + 0.05) + 0.4 * (0.2 + 0.05) };
+				Asset stocks = Model.AssetModel.SelectedAssets[new Asset.Key(m_Assets[1], 0)];
+				double effective = ((DoubleData)stocks.Attributes[new AttributesCollection<TAssetAttributeType>.Key(m_Scenario, TAssetAttributeType.TaxEffective)]).Value.Value;
+				// The share of the return no tax figure covers
+				double other = ((DoubleData)stocks.Attributes[new AttributesCollection<TAssetAttributeType>.Key(m_Scenario, TAssetAttributeType.OtherTax)]).Value.Value;
+				return new[] { effective, 0.1 * (0.35 + 0.05) + 0.3 * (0.15 + 0.05) + 0.4 * (0.2 + 0.05), other, 1 - 0.1 - 0.3 - 0.4 };
 			}
 			finally { Stop(); }
 		}
