@@ -33,7 +33,6 @@ namespace WPA30Messaging
         SetupDataRetrieval = 124,
         Save = 125,
         Export = 126,
-        Retrieve = 127,
         Assign = 128,
         View = 129,
         Subscribe = 130,

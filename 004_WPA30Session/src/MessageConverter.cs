@@ -110,7 +110,7 @@ namespace WPA30Session
                     m = MessageConverter.ConvertMessageToCorrelation(m);
                     break;
                 // Both ID lists come back in the same PortfoliosMessage shape.
-                case TMessageSubject.TPortfolioIDs:
+                case TMessageSubject.Portfolio:
                 case TMessageSubject.TRebalancingModelIDs:
                     m = MessageConverter.ConvertMessageToPortfolios(m);
                     break;

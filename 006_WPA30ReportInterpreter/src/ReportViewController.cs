@@ -100,8 +100,8 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_PortfoliosPieChart
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfoliosPieChart,
-                WPA30Messaging.TMessageSubject.TPortfolios,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageSubject.Portfolio,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetPortfoliosPieChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObjectChange),
@@ -111,8 +111,8 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_IPSPortfolioPieChart
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_IPSPortfolioPieChart,
-                WPA30Messaging.TMessageSubject.TPortfolios,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageSubject.Portfolio,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetIPSPortfolioPieChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObjectChange),
@@ -276,8 +276,8 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_Portfolios_PortfolioColumnsTable
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioColumnsTable,
-                WPA30Messaging.TMessageSubject.TPortfolios,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageSubject.Portfolio,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetPortfolioColumnsTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObjectChange),
@@ -287,8 +287,8 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_Portfolios_PortfolioRowsTable
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioRowsTable,
-                WPA30Messaging.TMessageSubject.TPortfolios,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageSubject.Portfolio,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetPortfolioRowsTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObjectChange),
@@ -298,8 +298,8 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_Portfolios_PortfolioAllocationsTable
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioAllocationsTable,
-                WPA30Messaging.TMessageSubject.TPortfolios,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageSubject.Portfolio,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetPortfolioAllocationsTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObjectChange),
@@ -320,8 +320,8 @@ namespace WPA30ReportInterpreter
             //TGUIElementID_ReportPage_IPSPortfolios_PortfolioAllocationsTable
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_IPSPortfolios_PortfolioAllocationsTable,
-                WPA30Messaging.TMessageSubject.TPortfolios,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageSubject.Portfolio,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetIPSPortfolioAllocationsTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObjectChange),

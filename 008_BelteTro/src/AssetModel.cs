@@ -146,7 +146,7 @@ namespace BelteTro
 
             //Clear Assets
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageClearAsset));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetModel, TMessageAction.Clear,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.Asset, TMessageAction.Clear,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.AssetID , typeof(List<string>) , true)
                                         } );
 
@@ -170,7 +170,7 @@ namespace BelteTro
                                                  new MessageValidator.Triplet(TMessageData.AssetID , typeof(string[]) , true) } );
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetAssetList));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetModel, TMessageAction.Get,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.Asset, TMessageAction.Get,
                 new MessageValidator.Triplet[] { } );
             #endregion
 
@@ -198,7 +198,7 @@ namespace BelteTro
             #endregion
             #region MessagesFromDatabaseController
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageDoSelectedAssetsExistInNewDatabase));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetModel, TMessageAction.RequestSelectedAssetDataInNewDB,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.Asset, TMessageAction.RequestSelectedAssetDataInNewDB,
             new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                                                     new MessageValidator.Triplet(TMessageData.Data, typeof(string), true),
                                                     new MessageValidator.Triplet(TMessageData.TSourceID, typeof(TTimeSeriesSource), true)} );
@@ -615,7 +615,7 @@ namespace BelteTro
         Message MessageClearAsset(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.AssetModel && m.Action == TMessageAction.Clear)
+            if (m.Subject == TMessageSubject.Asset && m.Action == TMessageAction.Clear)
             {
                 //Get Keys before removal
                 List<Asset.Key> orgKeys = m_AssetCollection.GetSortedKeyList();
@@ -787,7 +787,7 @@ namespace BelteTro
         Message MessageGetAssetList(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.AssetModel && m.Action == TMessageAction.Get)
+            if (m.Subject == TMessageSubject.Asset && m.Action == TMessageAction.Get)
             {
                 List<string> assetNames = new List<string>(m_AssetCollection.Collection.Count);
                 List<string> tsNames = new List<string>(m_AssetCollection.Collection.Count);
@@ -813,11 +813,12 @@ namespace BelteTro
                 returnMessage.Subject = m.Subject;
                 returnMessage.Action = m.Action;
 
-                returnMessage.AddData(TMessageData.AssetMdelIDList, assetNames);
-                returnMessage.AddData(TMessageData.TSourceIDList, tsIDs);
-                returnMessage.AddData(TMessageData.DisplayNameList, displayNames);
-                returnMessage.AddData(TMessageData.NameList, tsNames);
-                returnMessage.AddData(TMessageData.TSourcesList, tsSources);
+                // Under the keys the views' AssetsMessage reads the list by.
+                returnMessage.AddData(TMessageData.AssetID, assetNames);
+                returnMessage.AddData(TMessageData.TimeSeriesID, tsIDs);
+                returnMessage.AddData(TMessageData.Data, displayNames);
+                returnMessage.AddData(TMessageData.Data2, tsNames);
+                returnMessage.AddData(TMessageData.Source, tsSources);
             }
             return returnMessage;
         }
@@ -1213,7 +1214,7 @@ namespace BelteTro
         protected Message MessageDoSelectedAssetsExistInNewDatabase(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.AssetModel && m.Action == TMessageAction.RequestSelectedAssetDataInNewDB)
+            if (m.Subject == TMessageSubject.Asset && m.Action == TMessageAction.RequestSelectedAssetDataInNewDB)
             {
                 TScenarioID scenarioID = m.ScenarioID;
                 String fileName = (String)m.GetData(TMessageData.Data);

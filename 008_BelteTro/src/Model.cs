@@ -88,6 +88,8 @@ namespace BelteTro
             m_MessageHandlers.Add(this.MessageTestModel);
 
             m_MessageValidator.AddToValidator(TMessageSubject.kPerformModelTest,TMessageAction.e_Request);
+            m_MessageHandlers.Add(this.MessageReportDone);
+            m_MessageValidator.AddToValidator(TMessageSubject.TMessageSubject_Report,TMessageAction.Get);
 
             // Runs after the handler list exists, so anything it sends through this model can
             // already be dispatched.
@@ -266,6 +268,22 @@ namespace BelteTro
                 response.Action=TMessageAction.e_Request;
             }
 
+            return response;
+        }
+        /// <summary>
+        /// A report page's closing Report/Get: the report view sends it after every request of the
+        /// page, so its success answer tells the view that the page's answers are in and the page
+        /// can be written.
+        /// </summary>
+        public Message MessageReportDone(Message m)
+        {
+            Message response=Message.NotHandledMessage;
+            if (m.Subject==TMessageSubject.TMessageSubject_Report && m.Action==TMessageAction.Get)
+            {
+                response=new Message(TMessageResponseCode.Success);
+                response.Subject=m.Subject;
+                response.Action=m.Action;
+            }
             return response;
         }
         /// <summary>

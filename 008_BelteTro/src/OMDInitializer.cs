@@ -352,7 +352,7 @@ namespace BelteTro
             
             // Client Information_Stats
             m_scenarioVariables.Add(TScenarioParameterID.ClientInformationCustomJPEGFilePath, new BoolData(true));
-            m_scenarioVariables.Add(TScenarioParameterID.ClientInformation, new CollectionData<LongKey, IntData>());
+            m_scenarioVariables.Add(TScenarioParameterID.ClientInformation, InitializeReportClientInformation());
             m_scenarioVariables.Add(TScenarioParameterID.ClientInformationSelectedAccount, new IntData());
 
             m_scenarioVariables.Add(TScenarioParameterID.ClientInformationForReports, InitializeClientInformationForReports());
@@ -436,6 +436,13 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.TScenarioParameterID_ReportInflationAdjusted, new BoolData(false));
             // The portfolio an optimization works on, left out of the portfolio list; none (-1) until one is named.
             m_scenarioVariables.Add(TScenarioParameterID.OptimizationPortfolio, new IntData(-1));
+            // The report configuration: its featured portfolios, IPS portfolio (none until one is chosen), the available and
+            // selected report pages (file name to label) and the factor-analysis page options (empty until set).
+            m_scenarioVariables.Add(TScenarioParameterID.FeaturedPortfolios, new CollectionData<LongKey, IntData>());
+            m_scenarioVariables.Add(TScenarioParameterID.IPSPortfolio, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.AvailableReportPages, new CollectionData<StringKey, StringData>());
+            m_scenarioVariables.Add(TScenarioParameterID.SelectedReportPages, new CollectionData<StringKey, StringData>());
+            m_scenarioVariables.Add(TScenarioParameterID.PortfolfioFactorAnalysisReportOptions, new StringData(String.Empty));
 
             // Portfolio file name
             m_scenarioVariables.Add(TScenarioParameterID.PortfolioFileName, new StringData("New Case.wpax"));
@@ -457,6 +464,20 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.FactorLongOnlyAssets, factorLongOnlyAssets);
             m_scenarioVariables.Add(TScenarioParameterID.FactorConstructRegressionType, new EnumData(typeof(TRegressionType),TRegressionType.ExOlsMarket));
             m_scenarioVariables.Add(TScenarioParameterID.FactorConstructAnalysisType, new EnumData(typeof(TFactorAnalysisType), TFactorAnalysisType.PositiveCorrelation));
+        }
+
+        /// <summary>
+        /// The report configuration's client information: every field of TReportClientInformationType,
+        /// empty until the report form sets it.
+        /// </summary>
+        private static CollectionData<LongKey, StringData> InitializeReportClientInformation()
+        {
+            CollectionData<LongKey, StringData> clientInformation = new CollectionData<LongKey, StringData>();
+            foreach (TReportClientInformationType field in Enum.GetValues(typeof(TReportClientInformationType)))
+            {
+                clientInformation.Add(new LongKey((long)field), new StringData(String.Empty));
+            }
+            return clientInformation;
         }
 
         /// <summary>

@@ -41,27 +41,27 @@ namespace BelteTro
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetPortfolioAsset));
             // Add a message validator here
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAsset, TMessageAction.Retrieve, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true),new MessageValidator.Triplet(TMessageData.PortfolioAssetID, typeof(string), true)});
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAsset, TMessageAction.Get, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true),new MessageValidator.Triplet(TMessageData.PortfolioAssetID, typeof(string), true)});
 
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetAllPortfolioInfo));
             // Add a message validator here
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.Portfolio, TMessageAction.Retrieve,new MessageValidator.Triplet[0]) ;
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.Portfolio, TMessageAction.Get,new MessageValidator.Triplet[0]) ;
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetPortfolio));
             // Add a message validator here
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.SpecificPortfolio, TMessageAction.Retrieve, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true) });
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.SpecificPortfolio, TMessageAction.Get, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true) });
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetPortfolioAttribute));
             // Add a message validator here
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAttribute, TMessageAction.Retrieve, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.OptimizationScenarioID, typeof(TScenarioID), true),
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAttribute, TMessageAction.Get, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                                                                                                                                                       new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true), 
                                                                                                                                                       new MessageValidator.Triplet(TMessageData.AssetAttribute, typeof(TPortfolioAttributeType), true) });
 
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetPortfolioAttribute));
             // Add a message validator here
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAttribute, TMessageAction.MODIFY, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.OptimizationScenarioID, typeof(TScenarioID), true),
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAttribute, TMessageAction.MODIFY, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                                                                                                                                                       new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true),
                                                                                                                                                       new MessageValidator.Triplet(TMessageData.AssetAttribute, typeof(TPortfolioAttributeType), true),
                                                                                                                                                       new MessageValidator.Triplet(TMessageData.PriorInitialAttribute, typeof(TSimulationType), false),
@@ -79,13 +79,13 @@ namespace BelteTro
             m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAsset, TMessageAction.SetValues, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true), new MessageValidator.Triplet(TMessageData.PortfolioAssetID, typeof(string[]), true), new MessageValidator.Triplet(TMessageData.PortfolioAssetWeights, typeof(double[]), true) });
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageCopyPortfolio));
-            // Only PortfolioID is declared for Copy, yet the handler also reads
-            // OptimizationScenarioID and passes it to the create message.
+            // Only PortfolioID is declared for Copy; the handler also passes the message's
+            // ScenarioID (which the ModelManager adds to every message) to the create message.
             m_Model.MessageValidator.AddToValidator(TMessageSubject.Portfolio, TMessageAction.Copy, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true), new MessageValidator.Triplet(TMessageData.PORTFOLIO_NAME, typeof(String), false) });
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageClearPortfolio));
-            // Clear likewise declares only PortfolioID while the handler also reads
-            // OptimizationScenarioID to reset scenario references.
+            // Clear likewise declares only PortfolioID while the handler also reads the
+            // message's ScenarioID to reset scenario references.
             m_Model.MessageValidator.AddToValidator(TMessageSubject.Portfolio, TMessageAction.Clear, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true) });
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetPortfolioTrackRecord));
@@ -94,10 +94,10 @@ namespace BelteTro
                                                                                                                                                  new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true)});
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetPortfolioTrackRecord));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioTrackRecord, TMessageAction.Retrieve, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true)});
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioTrackRecord, TMessageAction.Get, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true)});
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetFactorAnalysisPortfolioAttributes));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioFactorAttributes, TMessageAction.Retrieve, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.OptimizationScenarioID, typeof(TScenarioID), true),
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioFactorAttributes, TMessageAction.Get, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                                                                                                                                                       new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true),
                                                                                                                                                       new MessageValidator.Triplet(TMessageData.RegressionType, typeof(TRegressionType), true)});
         }
@@ -194,10 +194,9 @@ namespace BelteTro
             if (m.Subject == TMessageSubject.Portfolio && m.Action == TMessageAction.Clear)
             {
 
-                // Both casts run before the existence check, so a message without
-                // OptimizationScenarioID fails here even when the portfolio exists.
+                // Both casts run before the existence check.
                 int p = (int)m.GetData(TMessageData.PortfolioID);
-                TScenarioID scenarioID = (TScenarioID)m.GetData(TMessageData.OptimizationScenarioID);
+                TScenarioID scenarioID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
 
 
                 if (m_Portfolios.Contains(new Portfolio.Key(p)))
@@ -286,7 +285,7 @@ namespace BelteTro
                 Message newM = new Message();
                 newM.Subject = TMessageSubject.Portfolio;
                 newM.Action = TMessageAction.Create;
-                newM.AddData(TMessageData.OptimizationScenarioID, (TScenarioID)m.GetData(TMessageData.OptimizationScenarioID));
+                newM.AddData(TMessageData.ScenarioID, (TScenarioID)m.GetData(TMessageData.ScenarioID));
                 // Name order: explicit name, then "Copy of " plus the source display name, then
                 // the plain "Copy" when the source has no name.
                 if (m.HasData(TMessageData.PORTFOLIO_NAME))
@@ -390,7 +389,7 @@ namespace BelteTro
         /// It is also used to get all of a portfolios weights for all assets. Check the second code.
         /// </summary>
         /// <param name="m">
-        /// m.Subject = TMessageSubject.PortfolioAsset, m.Action = TMessageAction.Retrieve;
+        /// m.Subject = TMessageSubject.PortfolioAsset, m.Action = TMessageAction.Get;
         /// For single portfolio Asset.
         ///     TMessageData.PortfolioID = whatever portfolioid corresponds to the portfolio desired, 
         ///     TMessageData.PortfolioAssetID = whatever assetmodelid corresponds to the asset desired, 
@@ -408,7 +407,7 @@ namespace BelteTro
 
             Message retMsg = Message.NotHandledMessage;
 
-            if (m.Subject == TMessageSubject.PortfolioAsset && m.Action == TMessageAction.Retrieve)
+            if (m.Subject == TMessageSubject.PortfolioAsset && m.Action == TMessageAction.Get)
             {
 
                 Portfolio.Key pPortfolioKey = new Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
@@ -653,7 +652,7 @@ namespace BelteTro
         {
             Message retMsg = Message.NotHandledMessage;
 
-            if (m.Subject == TMessageSubject.PortfolioAttribute && m.Action == TMessageAction.Retrieve)
+            if (m.Subject == TMessageSubject.PortfolioAttribute && m.Action == TMessageAction.Get)
             {
                 Portfolio.Key portfolioID = new Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
 
@@ -663,7 +662,7 @@ namespace BelteTro
                     Portfolio p = m_Portfolios[portfolioID];
                     // Attributes are keyed by scenario plus attribute type, so the same attribute
                     // holds separate values per scenario.
-                    AttributesCollection<TPortfolioAttributeType>.Key key = new AttributesCollection<TPortfolioAttributeType>.Key((TScenarioID)m.GetData(TMessageData.OptimizationScenarioID), (TPortfolioAttributeType)m.GetData(TMessageData.AssetAttribute));
+                    AttributesCollection<TPortfolioAttributeType>.Key key = new AttributesCollection<TPortfolioAttributeType>.Key((TScenarioID)m.GetData(TMessageData.ScenarioID), (TPortfolioAttributeType)m.GetData(TMessageData.AssetAttribute));
                     BelteTroTypes.ObjectModelData data = p.Attributes[key];
 
                     // create data response message
@@ -696,7 +695,7 @@ namespace BelteTro
         /// Actions - DatRetrieval Methodss
         /// </summary>
         /// <param name="m">
-        /// msg.subject = TMessageSubject.Portfolio, msg.Action = Retrieve;
+        /// msg.subject = TMessageSubject.Portfolio, msg.Action = Get;
         /// Success Code = 2;
         /// Success Response = Param1 = PortfolioIDLIst, Param2 = PortfolioDisplayNameList
         /// </param>
@@ -705,11 +704,11 @@ namespace BelteTro
         {
             Message retMsg = Message.NotHandledMessage;
 
-            if (m.Subject == TMessageSubject.Portfolio && m.Action == TMessageAction.Retrieve)
+            if (m.Subject == TMessageSubject.Portfolio && m.Action == TMessageAction.Get)
             {
                 // Portfolios come back ordered by DisplayOrder; OrderBy is stable, so ties keep
                 // the collection's sorted order.
-                TScenarioID scID = (TScenarioID)m.GetData(TMessageData.OptimizationScenarioID);
+                TScenarioID scID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                 // Get all the portfolios sorted by displayorder
                 List<Portfolio> pL = m_Portfolios.GetSortedList();
                 pL = pL.OrderBy(p => p.DisplayOrder).ToList();
@@ -789,17 +788,18 @@ namespace BelteTro
                 retMsg.Action = m.Action;
                 retMsg.Subject = m.Subject;
 
+                // Under the keys the views' PortfoliosMessage reads the list by.
                 retMsg.AddData(TMessageData.PortfolioID, idList);
-                retMsg.AddData(TMessageData.PORTFOLIO_NAME, nameList);
-                retMsg.AddData(TMessageData.DisplayOrder, displayOrderList);
-                // The per-portfolio weight rows travel under the PortfolioAssetsIDList key; every
+                retMsg.AddData(TMessageData.Data, nameList);
+                retMsg.AddData(TMessageData.Data2, displayOrderList);
+                // The per-portfolio weight rows travel under the Data3 key; every
                 // list is parallel, so index i in ID, name, order, weight and type lists refers to
                 // the same portfolio.
-                retMsg.AddData(TMessageData.PortfolioAssetsIDList, weightList);
-                retMsg.AddData(TMessageData.PortfolioAssetID, assetKeyList);
-                retMsg.AddData(TMessageData.ASSET_NAME, assetDisplayNameList);
-                retMsg.AddData(TMessageData.AssetType, assetTypeList);
-                retMsg.AddData(TMessageData.EFPortfolioType, portfolioTypeList);
+                retMsg.AddData(TMessageData.Data3, weightList);
+                retMsg.AddData(TMessageData.AssetID, assetKeyList);
+                retMsg.AddData(TMessageData.Data4, assetDisplayNameList);
+                retMsg.AddData(TMessageData.Data5, assetTypeList);
+                retMsg.AddData(TMessageData.Data6, portfolioTypeList);
             }
 
 
@@ -813,7 +813,7 @@ namespace BelteTro
         /// Actions - Dataretrieval Method
         /// </summary>
         /// <param name="m">
-        /// msg.Subject = TMessageSubject.SpecificPortfolio, msg.Action = TMessageAction.Retrieve 
+        /// msg.Subject = TMessageSubject.SpecificPortfolio, msg.Action = TMessageAction.Get 
         /// msg.Params = "PortfolioID", 
         /// Success Code = 2
         /// Success Parms = "Portfolio"
@@ -826,7 +826,7 @@ namespace BelteTro
 
             // Without PortfolioID this handler declines and the request stays NotHandled rather
             // than producing an error.
-            if (m.Subject == TMessageSubject.SpecificPortfolio && m.Action == TMessageAction.Retrieve && m.HasData(TMessageData.PortfolioID))
+            if (m.Subject == TMessageSubject.SpecificPortfolio && m.Action == TMessageAction.Get && m.HasData(TMessageData.PortfolioID))
             {
 
                 if (m_Portfolios.Contains(new Portfolio.Key((int)m.GetData(TMessageData.PortfolioID))))
@@ -879,7 +879,7 @@ namespace BelteTro
                     }
                     else
                     {
-                        TScenarioID scenarioID = (TScenarioID)m.GetData(TMessageData.OptimizationScenarioID);
+                        TScenarioID scenarioID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                         EnumData priorSimulationType;
 
                         // The simulation type is looked up but not used by this handler.
@@ -910,13 +910,13 @@ namespace BelteTro
         {
             Message returnMessage = Message.NotHandledMessage;
 
-            if (m.Subject == TMessageSubject.PortfolioFactorAttributes && m.Action == TMessageAction.Retrieve)
+            if (m.Subject == TMessageSubject.PortfolioFactorAttributes && m.Action == TMessageAction.Get)
             {
                 Portfolio.Key portfolioKey = new Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
 
                 if (m_Portfolios.Contains(portfolioKey))
                 {
-                    TScenarioID scenarioID = (TScenarioID)m.GetData(TMessageData.OptimizationScenarioID);
+                    TScenarioID scenarioID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                     TRegressionType requestedRegressionType = (TRegressionType)m.GetData(TMessageData.RegressionType);
                     Portfolio portfolio = m_Portfolios[portfolioKey];
 
@@ -1025,7 +1025,7 @@ namespace BelteTro
         private Message MessageGetPortfolioTrackRecord(Message m)
         {
             Message retMsg = Message.NotHandledMessage;
-            if ((m.Subject == TMessageSubject.PortfolioTrackRecord) && (m.Action == TMessageAction.Retrieve))
+            if ((m.Subject == TMessageSubject.PortfolioTrackRecord) && (m.Action == TMessageAction.Get))
             {
                 Portfolio.Key porKey = new Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
                 if (!this.m_Model.PortfolioModel.Portfolios.Contains(porKey))

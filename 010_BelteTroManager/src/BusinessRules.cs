@@ -174,9 +174,9 @@ namespace BelteTroManager
             //register all objects that need callbacks from ModelManager external observer collection.
 
             //callback for new asset creation
-            RegisterExternalObserver(TGUIElementID.ec_EF, TExternalObserverObject.OO_Asset_Collection);
+            RegisterExternalObserver(TGUIElementID.ec_EF, TExternalObserverObject.SelectedAssetCollection);
             //callback for new portfolio creation
-            RegisterExternalObserver(TGUIElementID.ec_AO, TExternalObserverObject.OO_Portfolio_Collection);
+            RegisterExternalObserver(TGUIElementID.ec_AO, TExternalObserverObject.kPortfolioCollection);
 
             //callback for starting & ending date scenario variables
             RegisterExternalScenarioVariableObserver(TGUIElementID.ec_StartDate, TScenarioParameterID.StaticVarTime_StartDate);
@@ -227,11 +227,12 @@ namespace BelteTroManager
         /// </summary>
         void RegisterExternalObserver (TGUIElementID callback, TExternalObserverObject objectID)
         {
+            // The registration the ModelManager takes (as the ModelObserver sends it).
             Message m = new Message();
-            m.Subject = TMessageSubject.BRMsg_ModelObserver;
-            m.Action = TMessageAction.MBR_Register_ExternalObserverCallback;
-            m.AddData(TMessageData.Callback, (int)callback);
-            m.AddData(TMessageData.ObjectType, objectID);
+            m.Subject = TMessageSubject.ExternalObserver;
+            m.Action = TMessageAction.Create;
+            m.AddData(TMessageData.CallbackID, (int)callback);
+            m.AddData(TMessageData.ExternalObserverObject, objectID);
             m_ModelManager.HandleMessage(m);
         }
 

@@ -76,8 +76,6 @@ namespace BelteTroTypes
         ReturnEstimates = 1866,
         RiskEstimates = 1867,
         AssetAttributeComponent = 1868,
-        OO_Asset_Collection = 1869,
-        OO_Portfolio_Collection = 1870,
         OO_Main_BR_Scenario_Parameter = 1871,
         SelectedAssetAttributes = 1872,
         SelectedAssetRiskEstimates = 1873,

@@ -643,7 +643,7 @@ namespace EvdeNor
             // Create get portfolio ids message with callback from Main
             WPA30Messaging.Message msg_get_portfolios = new WPA30Messaging.Message();
             msg_get_portfolios.Subject = TMessageSubject.MSIPortfolio;
-            msg_get_portfolios.Action = TMessageAction.Retrieve;
+            msg_get_portfolios.Action = TMessageAction.Get;
             msg_get_portfolios.CallbackID = TGUIElementID.MainView;
             Message response_get_portfolios = m_Session.HandleSynchronousMessage(msg_get_portfolios);
             
@@ -658,7 +658,7 @@ namespace EvdeNor
                 // Get Benchmark
                 int benchmarkPortfolioID = -1;
                 ScenarioVariableMessage msg_efficient_frontier = new ScenarioVariableMessage();
-                msg_efficient_frontier.Action = TMessageAction.Retrieve;
+                msg_efficient_frontier.Action = TMessageAction.Get;
                 msg_efficient_frontier.ParameterID = TScenarioParameterID.BenchmarkOnePortfolioID;
                 msg_efficient_frontier = (ScenarioVariableMessage)m_Session.HandleSynchronousMessage(msg_efficient_frontier);
                 if (msg_efficient_frontier.Code == TMessageResponseCode.Success)
@@ -704,7 +704,7 @@ namespace EvdeNor
                 // Get correlation matrix (1D Vector).
                 double[] correlations = new double[0];
                 CorrelationMessage msg_correlation = new CorrelationMessage();
-                msg_correlation.Action = TMessageAction.Retrieve;
+                msg_correlation.Action = TMessageAction.Get;
                 msg_correlation.RiskType = riskType;
                 Message correlation_response = m_Session.HandleSynchronousMessage(msg_correlation);
                 // This index is shared across all asset rows and only moves forward, so the assets
@@ -729,7 +729,7 @@ namespace EvdeNor
 
                     // Fill in risk estimate
                     RiskEstimateMessage risk_message = new RiskEstimateMessage();
-                    risk_message.Action = TMessageAction.Retrieve;
+                    risk_message.Action = TMessageAction.Get;
                     risk_message.AssetName = portfolios_message.AssetIDs[a].ToString();
                     risk_message.RiskType = riskType;
                     Message response_risk_message = m_Session.HandleSynchronousMessage(risk_message);
@@ -740,7 +740,7 @@ namespace EvdeNor
 
                     // Fill in return estimate
                     ReturnEstimateMessage return_message = new ReturnEstimateMessage();
-                    return_message.Action = TMessageAction.Retrieve;
+                    return_message.Action = TMessageAction.Get;
                     return_message.AssetName = portfolios_message.AssetIDs[a].ToString();
                     return_message.ReturnType = returnType;
                     response_risk_message = m_Session.HandleSynchronousMessage(return_message);
@@ -974,7 +974,7 @@ namespace EvdeNor
             // Set Simulation attribute defaults per IXDEVIO requirements
             Message msg_get_portfolios = new Message();
             msg_get_portfolios.Subject = TMessageSubject.MSIPortfolio;
-            msg_get_portfolios.Action = TMessageAction.Retrieve;
+            msg_get_portfolios.Action = TMessageAction.Get;
             PortfoliosMessage msg_portfolios = (PortfoliosMessage)this.HandleMessageSynchronous(msg_get_portfolios);
 
             // The list holds portfolio IDs despite its name. Each ID gets one Retrieve request per
@@ -985,7 +985,7 @@ namespace EvdeNor
             {
                 PortfolioAttributeMessage req = new PortfolioAttributeMessage();
                 req.PortfolioID = assetIDs[p];
-                req.Action = TMessageAction.Retrieve;
+                req.Action = TMessageAction.Get;
                 // Marked as not passive, so the request is handled in full instead of being
                 // treated as a passive read.
                 req.IsPassiveRequest = false;

@@ -79,8 +79,8 @@ namespace EvdeNor
 
 			// get current available and report pages
 
-			Message availReportPagesMessage = m_Session.HandleSynchronousMessage(new ScenarioVariableMessage { Action = TMessageAction.Retrieve, ParameterID = TScenarioParameterID.eAvailReportPages });
-			Message reportPagesMessage = m_Session.HandleSynchronousMessage(new ScenarioVariableMessage { Action = TMessageAction.Retrieve, ParameterID = TScenarioParameterID.eReportPages });
+			Message availReportPagesMessage = m_Session.HandleSynchronousMessage(new ScenarioVariableMessage { Action = TMessageAction.Get, ParameterID = TScenarioParameterID.AvailableReportPages });
+			Message reportPagesMessage = m_Session.HandleSynchronousMessage(new ScenarioVariableMessage { Action = TMessageAction.Get, ParameterID = TScenarioParameterID.SelectedReportPages });
 
       CollectionData<StringKey, StringData> currAvailReportPages;
 			CollectionData<StringKey, StringData> currReportPages;
@@ -89,8 +89,8 @@ namespace EvdeNor
 			{
 				// Both collections are duplicated so edits here do not touch the objects held by
 				// the session until SetScenarioVariable stores them.
-				currAvailReportPages = (CollectionData<StringKey, StringData>)((availReportPagesMessage.GetData(TMessageData.eParameterCollection)) as CollectionData<StringKey, StringData>).Duplicate();
-				currReportPages = (CollectionData<StringKey, StringData>)((reportPagesMessage.GetData(TMessageData.eParameterCollection)) as CollectionData<StringKey, StringData>).Duplicate();
+				currAvailReportPages = (CollectionData<StringKey, StringData>)((availReportPagesMessage.GetData(TMessageData.Data)) as CollectionData<StringKey, StringData>).Duplicate();
+				currReportPages = (CollectionData<StringKey, StringData>)((reportPagesMessage.GetData(TMessageData.Data)) as CollectionData<StringKey, StringData>).Duplicate();
 
 				// update report pages to: either simply update label, or add page to avail list of pages
 				foreach (StringKey key in availReportPages.Dictionary.Keys)
@@ -148,8 +148,8 @@ namespace EvdeNor
 
 				// update message data
 
-				SetScenarioVariable(TScenarioParameterID.eAvailReportPages, TGUIElementID.eAvailReportPageList, newReportPages);
-				SetScenarioVariable(TScenarioParameterID.eReportPages, TGUIElementID.eSelRepPageList, currReportPages);
+				SetScenarioVariable(TScenarioParameterID.AvailableReportPages, TGUIElementID.eAvailReportPageList, newReportPages);
+				SetScenarioVariable(TScenarioParameterID.SelectedReportPages, TGUIElementID.eSelRepPageList, currReportPages);
 			}
 			else if (availReportPagesMessage.Code == TMessageResponseCode.eNoResponseData)
 			{
@@ -157,7 +157,7 @@ namespace EvdeNor
 
 				// update message data
 
-				SetScenarioVariable(TScenarioParameterID.eAvailReportPages, TGUIElementID.eAvailReportPageList, currAvailReportPages);
+				SetScenarioVariable(TScenarioParameterID.AvailableReportPages, TGUIElementID.eAvailReportPageList, currAvailReportPages);
 			}
 
                 // The GUI lists are refreshed on every path, including when nothing was stored.
@@ -415,8 +415,8 @@ namespace EvdeNor
 
 			// send 'em off
 
-			SetScenarioVariable(TScenarioParameterID.eAvailReportPages, TGUIElementID.eAvailReportPageList, availableReportPages);
-			SetScenarioVariable(TScenarioParameterID.eReportPages, TGUIElementID.eSelRepPageList, reportPages);
+			SetScenarioVariable(TScenarioParameterID.AvailableReportPages, TGUIElementID.eAvailReportPageList, availableReportPages);
+			SetScenarioVariable(TScenarioParameterID.SelectedReportPages, TGUIElementID.eSelRepPageList, reportPages);
 		}
 
 
@@ -455,7 +455,7 @@ namespace EvdeNor
 			// get report portfolio ids
 
 			ScenarioVariableMessage scenarioVariableMessage = new ScenarioVariableMessage();
-			scenarioVariableMessage.Action = TMessageAction.Retrieve;
+			scenarioVariableMessage.Action = TMessageAction.Get;
 			scenarioVariableMessage.ParameterID = TScenarioParameterID.FeaturedPortfolios;
 			ScenarioVariableMessage scenarioVariableRetrieveResult = new ScenarioVariableMessage(HandleMessageSynchronous(scenarioVariableMessage));
 			if (scenarioVariableRetrieveResult.Successful)
@@ -471,7 +471,7 @@ namespace EvdeNor
 			// get all portfolios
 
 			PortfoliosMessage retrievePortfoliosMessage = new PortfoliosMessage();
-			retrievePortfoliosMessage.Action = TMessageAction.Retrieve;
+			retrievePortfoliosMessage.Action = TMessageAction.Get;
 			PortfoliosMessage allPortfoliosMessage = new PortfoliosMessage(HandleMessageSynchronous(retrievePortfoliosMessage));
 			if (allPortfoliosMessage.Successful)
 			{
@@ -492,7 +492,7 @@ namespace EvdeNor
 		public string GetIPSPortfolioID(out int portfolioID)
 		{
 			ScenarioVariableMessage scenarioVariableMessage = new ScenarioVariableMessage();
-			scenarioVariableMessage.Action = TMessageAction.Retrieve;
+			scenarioVariableMessage.Action = TMessageAction.Get;
 			scenarioVariableMessage.ParameterID = TScenarioParameterID.IPSPortfolio;
 			ScenarioVariableMessage scenarioVariableRetrieveResult = new ScenarioVariableMessage(HandleMessageSynchronous(scenarioVariableMessage));
 			// A stored but null IntValue counts as no selection, and portfolioID is then 0.
@@ -516,13 +516,13 @@ namespace EvdeNor
 			// get report pages
 
 			ScenarioVariableMessage scenarioVariableMessage = new ScenarioVariableMessage();
-			scenarioVariableMessage.Action = TMessageAction.Retrieve;
-			scenarioVariableMessage.ParameterID = TScenarioParameterID.eReportPages;
+			scenarioVariableMessage.Action = TMessageAction.Get;
+			scenarioVariableMessage.ParameterID = TScenarioParameterID.SelectedReportPages;
 			ScenarioVariableMessage scenarioVariableRetrieveResult = new ScenarioVariableMessage(HandleMessageSynchronous(scenarioVariableMessage));
 			if (scenarioVariableRetrieveResult.Successful)
 			{
         CollectionData<StringKey, StringData> reportPagesCollData =
-					(scenarioVariableRetrieveResult.GetData(TMessageData.eParameterCollection))
+					(scenarioVariableRetrieveResult.GetData(TMessageData.Data))
 					as CollectionData<StringKey, StringData>;
 
         if (reportPagesCollData != null)
@@ -574,7 +574,7 @@ namespace EvdeNor
 			// get assets
 
 			AssetsMessage requestMessage = new AssetsMessage();
-			requestMessage.Action = TMessageAction.Retrieve;
+			requestMessage.Action = TMessageAction.Get;
 			AssetsMessage responseMessage = new AssetsMessage(HandleMessageSynchronous(requestMessage));
 			if (responseMessage.Successful)
 			{
@@ -607,7 +607,7 @@ namespace EvdeNor
 			client2Name = String.Empty;
 
 			ScenarioVariableMessage scenarioVariableMessage = new ScenarioVariableMessage();
-			scenarioVariableMessage.Action = TMessageAction.Retrieve;
+			scenarioVariableMessage.Action = TMessageAction.Get;
 			scenarioVariableMessage.ParameterID = TScenarioParameterID.ClientInformation;
 			ScenarioVariableMessage scenarioVariableRetrieveResult = new ScenarioVariableMessage(
 				HandleMessageSynchronous(scenarioVariableMessage));
@@ -634,12 +634,12 @@ namespace EvdeNor
         { return item.ToString(); }).ToArray());
 
       string optionsStringMessageData = new XElement("ZenrifenOptions",
-        new XAttribute("type", TScenarioParameterID.eZenrifenOptions),
+        new XAttribute("type", TScenarioParameterID.PortfolfioFactorAnalysisReportOptions),
         new XAttribute("regressionType", regressionTypes),
         new XAttribute("analysisType", analysisOptions),
 				new XAttribute("showTStats", showTStats.ToString())).ToString();
 
-      SetScenarioVariable(TScenarioParameterID.eZenrifenOptions, TGUIElementID.eZenrifenOptions, optionsStringMessageData);
+      SetScenarioVariable(TScenarioParameterID.PortfolfioFactorAnalysisReportOptions, TGUIElementID.eZenrifenOptions, optionsStringMessageData);
     }
 
 
@@ -651,7 +651,7 @@ namespace EvdeNor
 		{
       get
       {
-        return (String)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.HostedReportPath);
+        return (String)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.ZenrifenReportTemplateLocation);
       }
     }
 

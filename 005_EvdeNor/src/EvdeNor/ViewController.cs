@@ -709,7 +709,7 @@ namespace EvdeNor
             m.CallbackID = callbackID;
             m.ParameterID = parameterID;
             m.ScenarioID = scenarioID;
-            m.AddData(TMessageData.List, collection);
+            m.AddData(TMessageData.Data, collection);
             HandleMessage(m);
         }
 
@@ -729,7 +729,7 @@ namespace EvdeNor
             m.CallbackID = callbackID;
             m.ParameterID = parameterID;
             m.ScenarioID = scenarioID;
-            m.AddData(TMessageData.List, collection);
+            m.AddData(TMessageData.Data, collection);
             HandleMessage(m);
         }
 

@@ -52,30 +52,30 @@ namespace EvdeNor
 			m_CommonViewController.PopulateObserverDictionary(TGUIElementID.Menu, TExternalObserverObject.Internal, DummyOnExternalObjectChange,true);
 
 			// Menu / Configuration Dialog
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainStartDate, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.StartDate, GetScenarioVariableForCalendarCombo, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainStartDate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.StartDate, GetScenarioVariableForCalendarCombo, OnScenarioVariableExternalObjectChange);
 			// The main end date uses the same calendar callback as the start date; the parameter
 			// ID decides which value it receives.
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainEndDate, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.EndDate, GetScenarioVariableForCalendarCombo, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainEndDate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.EndDate, GetScenarioVariableForCalendarCombo, OnScenarioVariableExternalObjectChange);
 			// The configuration dialog dates go through the common dictionary and a colour
 			// callback instead of a value setter.
 			PopulateCommonScenarioDictionary(TGUIElementID.ConfigurationDialogStartDate, TScenarioParameterID.CommonDateStart, GetCommonDateScenarioVariableCallback, OnScenarioVariableExternalObjectChange);
 			PopulateCommonScenarioDictionary(TGUIElementID.ConfigurationDialogEndDate, TScenarioParameterID.CommonDateEnd, GetCommonDateScenarioVariableCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainBaseCurrency, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.BaseCurrencyType, GetBaseCurrencyComboCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseExchangeRates, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.UseExchangeRates, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainBaseCurrency, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.BaseCurrencyType, GetBaseCurrencyComboCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseExchangeRates, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseExchangeRates, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
 
 			// The switchable display mode is used for rates; the risk and value fields below use
 			// decimal and currency modes.
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainExpectedReturnRiskFreeRate, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.RiskFreeRateExpectedReturns, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainSimulationRiskFreeRate, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.RiskFreeRateSimulation, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainZenrifenMarketExpectedReturn, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.MarketPortfolioExpectedReturnZenrifen, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainZenrifenMarketRisk, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.MarketPortfolioRiskZenrifen, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainCustomMarketRisk, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.MarketPortfolioRiskCustom, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainCustomMarketPortfolioValue, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.MarketPortfolioInitialValueCustom, GetScenarioVariableForSpinEditCurrency, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainSimulationUseLiabilities, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.UseLiabilities, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainExpectedReturnRiskFreeRate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.RiskFreeRateExpectedReturns, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainSimulationRiskFreeRate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.RiskFreeRateSimulation, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainZenrifenMarketExpectedReturn, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketPortfolioExpectedReturnZenrifen, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainZenrifenMarketRisk, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketPortfolioRiskZenrifen, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainCustomMarketRisk, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketPortfolioRiskCustom, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainCustomMarketPortfolioValue, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketPortfolioInitialValueCustom, GetScenarioVariableForSpinEditCurrency, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainSimulationUseLiabilities, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseLiabilities, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
 			// Both portfolio buttons register CustomPortfolioSelected; each callback maps the same
 			// flag to its own checked state.
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseZenrifenMarketPortfolio, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CustomPortfolioSelected, GetUseZenrifenMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseCustomMarketPortfolio, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CustomPortfolioSelected, GetUseCustomMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseZenrifenMarketPortfolio, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CustomPortfolioSelected, GetUseZenrifenMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseCustomMarketPortfolio, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CustomPortfolioSelected, GetUseCustomMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
 
 			// Simulation / 
 			m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.SimulationRunSimulation, TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Calculate, GetSimulationRunButtonCallback, true);
@@ -83,44 +83,44 @@ namespace EvdeNor
 			// observer.
 			m_CommonViewController.PopulateObserverDictionary(TGUIElementID.SimulationRunSimulation, TExternalObserverObject.Internal, OnRunSimulationExternalObjectChange, true);
 
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationScenarioTypeDropdown, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.SimulationType, GetSimulationTypeComboBoxCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationNumberOfPaths, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.NumPaths, GetScenarioVariableForSpinEditInt, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationScenarioTypeDropdown, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.SimulationType, GetSimulationTypeComboBoxCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationNumberOfPaths, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.NumPaths, GetScenarioVariableForSpinEditInt, OnScenarioVariableExternalObjectChange);
 			// The penalty spin edit is bound to the same parameter as the main market risk field,
 			// so both show one value.
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationZenrifenPenalty, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.MarketPortfolioRiskZenrifen, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationLockSimulation, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.LockSimulationSeed, GetLockSimulationSeedButtonCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.CalculationType, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CalculationType, GetCalculationTypeComboBoxCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationZenrifenPenalty, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketPortfolioRiskZenrifen, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationLockSimulation, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.LockSimulationSeed, GetLockSimulationSeedButtonCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.CalculationType, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CalculationType, GetCalculationTypeComboBoxCallback, OnScenarioVariableExternalObjectChange);
 			// CalculationType fans out to several analytics and block size elements, each
 			// registered under its own element ID with a shared callback.
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsAssetAllocationAndExpenseRatio, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsPortfolioReturns, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsAllocationByAsset, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSize, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeGroup, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeLabel, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeFrequencyLabel, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsAssetAllocationAndExpenseRatio, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsPortfolioReturns, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsAllocationByAsset, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSize, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeGroup, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeLabel, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeFrequencyLabel, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CalculationType, GetCalculationTypeEnableDisableCallback, OnScenarioVariableExternalObjectChange);
 
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeSpinEdit, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.BlockSize, GetScenarioVariableForSpinEditInt, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeSpinEdit, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.BlockSize, GetScenarioVariableForSpinEditInt, OnScenarioVariableExternalObjectChange);
 			// The block size label follows the simulation type, and the description below follows
 			// the horizon tenor, not the block size itself.
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeSpinEditLabel, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.SimulationType, GetSimulationTypeForBlockSizeCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeDescription, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.HorizonTenor, GetActiveFrequencyForBlockSizeLabelCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeSpinEditLabel, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.SimulationType, GetSimulationTypeForBlockSizeCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeDescription, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.HorizonTenor, GetActiveFrequencyForBlockSizeLabelCallback, OnScenarioVariableExternalObjectChange);
 
 			// Scenario / 
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ScenarioMarketDescriptionVision, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.HasForwardLookingInputs, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ScenarioMarketDescriptionVision, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.HasForwardLookingInputs, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
 
 			// Output / Analytics
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryStartDate, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.StartDate, GetDateScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryStartDate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.StartDate, GetDateScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
 			// The quick summary entries are keyed by parameter label in QuickSummaryTable, so each
 			// parameter yields one row.
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryEndDate, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.EndDate, GetDateScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryRiskEstimatesMetric, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.ScenarioRiskEstimatesMetric, GetEnumScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryReturnEstimatesMetric, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.ReturnEstimatesMetric, GetEnumScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryOptimizationType, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.OptimizationType, GetEnumScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.FormTitle, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CaseFileName, GetCaseFileNameForFormCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryEndDate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.EndDate, GetDateScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryRiskEstimatesMetric, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ScenarioRiskEstimatesMetric, GetEnumScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryReturnEstimatesMetric, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ReturnEstimatesMetric, GetEnumScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryOptimizationType, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.OptimizationType, GetEnumScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.FormTitle, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CaseFileName, GetCaseFileNameForFormCallback, OnScenarioVariableExternalObjectChange);
 			// The dirty marker is registered separately from the title text; it only appends or
 			// strips the trailing "*".
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.FormTitleDirty, TMessageSubject.ScenarioVariable, TMessageAction.Retrieve, TScenarioParameterID.CaseFileDirty, GetCaseFileDirtyForFormCallback, new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.FormTitleDirty, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CaseFileDirty, GetCaseFileDirtyForFormCallback, new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
 
 			// Additional GUI controls that need to be initiatlized such the the ViewController pupulates the datasets so we can bind to them
@@ -128,7 +128,7 @@ namespace EvdeNor
 
 			// The status observer is registered after the data set is initialised, with the final
 			// flag set to false, unlike the menu and run button registrations.
-			PopulateCommonObserverDictionary(TGUIElementID.BarStatus, TMessageSubject.SimulationStatus, TMessageAction.Retrieve, TExternalObserverObject.Internal, GetStatusLabelCallback, DummyOnExternalObjectChange, false);
+			PopulateCommonObserverDictionary(TGUIElementID.BarStatus, TMessageSubject.SimulationStatus, TMessageAction.Get, TExternalObserverObject.Internal, GetStatusLabelCallback, DummyOnExternalObjectChange, false);
 			}
 
 		public void RepopulateForm()

@@ -36,7 +36,7 @@ namespace EvdeNor
             // Portfolio List
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPARBPortfolioList),
                 TMessageSubject.TPortfolios,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 GetPortfoliosForListBoxCallback,
                 true);
 
@@ -47,77 +47,77 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBReportTypeList),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.eReportType,
                 GetActiveRiskBudgetsEstimationTypeForListBoxCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBReportTypeGroup),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.eReportType,
                 GetActiveRiskBudgetsEstimationTypeForGroupCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBRiskGrid),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.eReportType,
                 GetActiveRiskBudgetsEstimationTypeForRiskGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSummaryGrid),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.eReportType,
                 GetActiveRiskBudgetsEstimationTypeForSummaryGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioList),
                TMessageSubject.eSettings,
-               TMessageAction.Retrieve,
+               TMessageAction.Get,
                TScenarioParameterID.ePortfolioIDUniversal,
                GetSelectedPortfolioIDForListBoxCallback,
                OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioSummaryGrid),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.ePortfolioIDUniversal,
                 GetSelectedPortfolioIDForSummaryGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioRiskGrid),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.ePortfolioIDUniversal,
                 GetSelectedPortfolioIDForBudgetsGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBThresholdTimeHorizon),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.TimeHorizon,
                 GetTimeHorizonForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
             
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBThresholdProbability),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.eProbabilityDecideTxHurdle,
                 GetProbabilityThresholdForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
             
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBPortfolioValue),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.PortfolioValue,
                 GetPortfolioValueForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBIncrement),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.ePositionIncrement,
                 GetIncrementForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
@@ -127,7 +127,7 @@ namespace EvdeNor
             // refreshed on its own.
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPAAttribGrid),
                 TMessageSubject.TPortfolioAttributes,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 GetPortfolioAttributeForAttribGridCallback,
                 false);
 
@@ -138,7 +138,7 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPARiskBudgetGrid),
                 TMessageSubject.TPortfolioAttributes,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 GetPortfolioAttributeForRiskGridCallback,
                 false);
 
@@ -149,21 +149,21 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioChart),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.ePortfolioIDUniversal,
                 GetSelectedPortfolioIDForChartCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBChart),
                 TMessageSubject.eSettings,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 TScenarioParameterID.eReportType,
                 GetActiveRiskBudgetsEstimationTypeForChartCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPAChart),
                 TMessageSubject.TPortfolioAttributes,
-                TMessageAction.Retrieve,
+                TMessageAction.Get,
                 GetPortfolioAttributeForChartCallback,
                 false);
 

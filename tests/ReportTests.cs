@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using BelteTro;
+using BelteTroTypes;
+using EvdeNor;
+using EvdeNor.Datasets;
+using WPA30Messaging;
+using WPA30ReportInterpreter;
+using WPA30Session;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The report job end to end: a session created as ElbeDex's start creates it (behind the licence
+	/// check), a time-series file loaded, two assets selected and a portfolio defined by messages; the
+	/// report configured through the report configuration's view controller as ElbeDex's report form
+	/// calls it, and run through the report interpreter, whose requests the model answers through the
+	/// session. Runs in a domain configured by ElbeDex's App.config. Paths are the program's own
+	/// (backslashes): run with MONO_IOMAP=all, as .ci/run does.
+	/// </summary>
+	[Collection("SessionUserFiles")]
+	public class ReportTests
+	{
+		[Fact]
+		public void ReportRunForTheModelWritesTheAllocationsPageWithThePortfoliosWeights()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			string config = null;
+			for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
+			{
+				string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
+				if (File.Exists(candidate))
+					config = candidate;
+			}
+			Assert.NotNull(config);
+			AppDomain domain = AppDomain.CreateDomain("Report", null, new AppDomainSetup { ApplicationBase = dir.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, ConfigurationFile = config });
+			try
+			{
+				ReportRunner runner = (ReportRunner)domain.CreateInstanceAndUnwrap(typeof(ReportRunner).Assembly.FullName, typeof(ReportRunner).FullName);
+				ReportPageResult page = runner.RunAllocationsReport();
+				Assert.Equal(new[] { "||Balanced", "|Bonds|40.0%", "|Stocks|60.0%", "|Total|100.0%" }, page.TableRows.Where(r => r.Length > 0));
+				// The pie of the featured portfolio: its asset slices in the first two colours of the page's Colors.css.
+				Assert.True(page.FirstColourPixels > 1000 && page.SecondColourPixels > 1000);
+				Assert.InRange(page.FirstColourPixels / (double)(page.FirstColourPixels + page.SecondColourPixels), 0.37, 0.43);
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+			}
+		}
+	}
+
+	[Serializable]
+	public class ReportPageResult
+	{
+		public string[] TableRows;
+		public int FirstColourPixels;
+		public int SecondColourPixels;
+	}
+
+	public class ReportRunner : MarshalByRefObject
+	{
+		private Session m_Session;
+
+		private Message Send(Message m)
+		{
+			Message answer = m_Session.HandleSynchronousMessage(m);
+			if (!answer.Successful)
+				throw new Exception(m.Subject + "/" + m.Action + ": " + answer.Code + " " + (answer is ErrorMessage ? ((ErrorMessage)answer).ErrorDetail : ""));
+			return answer;
+		}
+
+		/// <summary>
+		/// Bonds and Stocks selected from a time-series file and a portfolio "Balanced" of 40% and
+		/// 60%; a report page holding the allocations table and pie chart written to the custom
+		/// templates folder, with its colours; the portfolio featured and the page selected as the
+		/// report form does, then the report run with the inputs the form gathers. Returns the written
+		/// page's table rows (cell texts joined by '|') and the pixels of its chart image in the
+		/// page's first two colours.
+		/// </summary>
+		public ReportPageResult RunAllocationsReport()
+		{
+			m_Session = Session.CreateSession(Session.TSessionType.TDesktopSession, Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]));
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ReportTests-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				string xml = TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks");
+				Message source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
+				source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
+				source.AddData(TMessageData.Value, xml + "|" + Path.Combine(folder, "tsdocument.xsd"));
+				source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
+				Send(source);
+				Model model = m_Session.ModelManager.Model;
+				Func<string, string> seriesID = name => model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID;
+				WFSelectAssetsViewController assets = new WFSelectAssetsViewController(m_Session);
+				string custom = TTimeSeriesSource.Custom.ToString();
+				assets.SelectMultipleAssets(new List<string> { seriesID("Bonds"), seriesID("Stocks") }, new List<string> { custom, custom });
+				assets.OnFormExit();
+				Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
+				create.AddData(TMessageData.PORTFOLIO_NAME, "Balanced");
+				int portfolioID = (int)Send(create).GetData(TMessageData.PortfolioID);
+				foreach (var weight in new[] { Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6) })
+				{
+					Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
+					set.AddData(TMessageData.PortfolioID, portfolioID);
+					set.AddData(TMessageData.PortfolioAssetID, seriesID(weight.Item1));
+					set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
+					Send(set);
+				}
+
+				string templates = Directory.CreateDirectory(Path.Combine(folder, "Templates")).FullName;
+				string results = Path.Combine(folder, "Results");
+				File.WriteAllText(Path.Combine(templates, "Allocations.xml"),
+					"<page descriptiveName=\"Allocations\" format=\"0.0%\"><h1>Allocations</h1><div type=\"Table\" element=\"PortfolioAllocations\" />" +
+					"<div type=\"Chart\" element=\"PortfolioAllocations\" chartWidth=\"400\" chartHeight=\"300\" showLegend=\"false\" /></page>");
+				Directory.CreateDirectory(Path.Combine(templates, "CSS"));
+				File.WriteAllText(Path.Combine(templates, "CSS", "Colors.css"), ".color1\n{\nbackground-color:#FF0000;\n}\n.color2\n{\nbackground-color:#0000FF;\n}\n");
+				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.CustomReportTemplateLocation, templates + Path.DirectorySeparatorChar);
+				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.UseReportDefaults, true);
+				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.ReportResultsLocation, results + Path.DirectorySeparatorChar);
+				// The chart layouts ship in the program folder (a stored preference may name another one).
+				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);
+
+				// The report form: the portfolio featured, the page moved to the selected pages.
+				WFReportConfigViewController configuration = new WFReportConfigViewController(m_Session);
+				ReportConfigDataSet.ReportPagesRow page = configuration.ReportConfigDataSet.ReportPages.NewReportPagesRow();
+				page.PageName = "Allocations.xml";
+				page.DescriptiveName = "Allocations";
+				configuration.AddFeaturedPortfolios(new[] { portfolioID }, TGUIElementID.eAddFeaturedPortfoliosBarItem);
+				configuration.SetPageScenarioVariables(new System.Data.DataRow[0], new System.Data.DataRow[] { page });
+
+				// What the form's Run button gathers after the PDF viewer check, then the run.
+				Dictionary<string, string> assetNames;
+				List<int> portfolioIDs;
+				Dictionary<int, string> portfolioLabels;
+				List<string> pages;
+				string client2Name;
+				// GetAssets fills the assets from the model's list before its licence limit check, which an
+				// unlicensed run fails: the run goes on behind that check with the assets it read.
+				configuration.GetAssets(out assetNames);
+				string refusal = configuration.GetFeaturedPortfoliosIDs(out portfolioIDs, out portfolioLabels)
+					+ configuration.GetReportPages(out pages) + configuration.GetSecondClientName(out client2Name);
+				if (refusal.Length > 0)
+					throw new Exception(refusal);
+				ReportInterpreter interpreter = new ReportInterpreter(m_Session);
+				interpreter.RunReport(pages, portfolioIDs, portfolioLabels, 0, assetNames, client2Name.Length > 0);
+				interpreter.OnFormExit();
+				configuration.OnFormExit();
+
+				XmlDocument written = new XmlDocument();
+				written.Load(Path.Combine(results, "Allocations.html"));
+				ReportPageResult result = new ReportPageResult();
+				result.TableRows = written.SelectNodes("//table/tr | //table/thead/tr").Cast<XmlNode>()
+					.Select(tr => string.Join("|", tr.SelectNodes("th|td").Cast<XmlNode>().Select(cell => cell.InnerText.Trim()))).ToArray();
+				// The page names its chart image by the program's (Windows) path.
+				using (Bitmap chart = new Bitmap(written.SelectSingleNode("//img/@src").Value.Replace('\\', Path.DirectorySeparatorChar)))
+				{
+					for (int x = 0; x < chart.Width; x++)
+						for (int y = 0; y < chart.Height; y++)
+						{
+							int argb = chart.GetPixel(x, y).ToArgb();
+							if (argb == Color.FromArgb(255, 0, 0).ToArgb()) result.FirstColourPixels++;
+							if (argb == Color.FromArgb(0, 0, 255).ToArgb()) result.SecondColourPixels++;
+						}
+				}
+				return result;
+			}
+			finally
+			{
+				try { Directory.Delete(folder, true); } catch (IOException) { }
+			}
+		}
+	}
+}
