@@ -361,9 +361,11 @@ namespace Tests
 				AssetRiskEstimates.Key key = new AssetRiskEstimates.Key(ObjectModelData.PrimaryScenarioID, TFrequency.Monthly, TAssetRiskEstimates.Historical);
 				double bonds = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Bonds"), 0)].RiskEstimates[key].Value.Value;
 				double stocks = Model.AssetModel.SelectedAssets[new Asset.Key(SeriesID("Stocks"), 0)].RiskEstimates[key].Value.Value;
-				Message get = new Message(TMessageSubject.AssetCorrelations, TMessageAction.Get);
-				get.AddData(TMessageData.Type, TAssetRiskEstimates.Historical);
-				double[,] correlations = (double[,])((MatrixData)Send(get).GetData(TMessageData.Data)).Value;
+				// The correlations as the risk page asks for them (RiskViewController.GetCorrelations' message)
+				CorrelationMessage get = new CorrelationMessage();
+				get.Action = TMessageAction.Get;
+				get.RiskType = TAssetRiskEstimates.Historical;
+				double[,] correlations = (double[,])new CorrelationMessage(m_Session.HandleSynchronousMessage(get)).Correlation2D.Value;
 				Message portfolio = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
 				portfolio.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.PortfolioRisk);
 				portfolio.AddData(TMessageData.PortfolioID, m_PortfolioID);
