@@ -57,7 +57,6 @@ namespace WPA30Messaging
         kGetRequest = 149,
         kEmpty = 150,
         kSetRequest = 151,
-        TMessageAction_List = 152,
         e_Request = 153,
         RequestSelectedAssetDataInNewDB = 154,
         RequestAttributeDataInNewDB = 155,

@@ -57,7 +57,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute,
                 WPA30Messaging.TMessageSubject.PortfolioAttribute,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new PortfolioAttributeCallbackDelegate(GetPortfolioAttributeSingleValueCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfolioAttributeExternalObjectChange),
@@ -68,7 +68,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_ClientInformation,
                 WPA30Messaging.TMessageSubject.ScenarioVariable,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.DerivedReportComponent,
                 new ScenarioCallbackDelegate(GetClientInformationSingleValueCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -79,7 +79,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_ReportParameter,
                 WPA30Messaging.TMessageSubject.ScenarioVariable,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.DerivedReportComponent,
                 new ScenarioCallbackDelegate(GetScenarioVariableSingleValueCallback),
                 new OnExternalObjectChangeCallbackDelegate(DummyExternalObjectChange),
@@ -90,7 +90,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioLossValue,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.DerivedReportComponent,
                 new BundledMessageCallbackDelegate(GetPortfolioLossValueSingleValueCallback),
                 new OnExternalObjectChangeCallbackDelegate(DummyExternalObjectChange),
@@ -123,7 +123,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfoliosChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.DerivedReportComponent,
                 new BundledMessageCallbackDelegate(GetPortfoliosChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(DummyExternalObjectChange),
@@ -134,7 +134,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_TurbulenceChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.DerivedReportComponent,
                 new BundledMessageCallbackDelegate(GetTurbulenceChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(DummyExternalObjectChange),
@@ -145,7 +145,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioCumulativeReturnsChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetPortfolioCumulativeReturnsChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -156,7 +156,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioExpectedReturnAndRiskChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetPortfolioExpectedReturnAndRiskChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -167,7 +167,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioStatisticsChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetHistoricalPerformanceChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -178,7 +178,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioAttributionsChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetHistoricalPerformanceChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -189,7 +189,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PercentileContributionsChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetHistoricalPerformanceChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -200,7 +200,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_MonthlyAnnualizedReturnsChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetHistoricalPerformanceChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -211,7 +211,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_WealthDistributionChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetWealthDistributionChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -222,7 +222,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_WealthChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetWealthChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -233,7 +233,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_WealthDistributionTulipChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetWealthDistributionTulipChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -244,7 +244,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_WealthPotentialChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetWealthChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -255,7 +255,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioTrackRecordChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetPortfolioTrackRecordChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -266,7 +266,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_EfficientFrontierChart,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetEfficientFrontierChartCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -310,7 +310,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioAllocationsValueTable,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.Portfolios,
                 new BundledMessageCallbackDelegate(GetPortfolioAllocationsValueTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObjectChange),
@@ -332,7 +332,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Assets_AssetsTable,
                 WPA30Messaging.TMessageSubject.SubjectAssets,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.Assets,
                 new AssetsCallbackDelegate(GetAssetsTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -343,7 +343,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                  TGUIElementID.TGUIElementID_ReportPage_Assets_EffectiveTaxRatesTable,
                  WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                 WPA30Messaging.TMessageAction.TMessageAction_List,
+                 WPA30Messaging.TMessageAction.Get,
                  BelteTroTypes.TExternalObserverObject.DerivedReportComponent,
                  new BundledMessageCallbackDelegate(GetEffectiveTaxRatesTableCallback),
                  new OnExternalObjectChangeCallbackDelegate(DummyExternalObjectChange),
@@ -354,7 +354,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Assets_AssetKeyTable,
                 WPA30Messaging.TMessageSubject.SubjectAssets,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.Assets,
                 new AssetsCallbackDelegate(GetAssetKeyTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -365,7 +365,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_Assets_CorrelationsMatrixTable,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.CorrelationMatrix,
                 new BundledMessageCallbackDelegate(GetCorrelationsMatrixTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -375,7 +375,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioStatisticsTable,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetHistoricalPerformanceTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -386,7 +386,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioAttributionsTable,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetHistoricalPerformanceTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -397,7 +397,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PercentileContributionsTable,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetHistoricalPerformanceTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -408,7 +408,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_MonthlyAnnualizedReturnsTable,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetHistoricalPerformanceTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -419,7 +419,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_WealthDistributionTable,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetWealthDistributionTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -430,7 +430,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_CashInflowsTable,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetCashFlowsTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -441,7 +441,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_CashOutflowsTable,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetCashFlowsTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -452,7 +452,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_CashFlowsTable,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetCashFlowsTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -463,7 +463,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioFactorAnalysisTable,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetPortfolioFactorAnalysisTableCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange),
@@ -476,7 +476,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute_Row_Insert,
                 WPA30Messaging.TMessageSubject.PortfolioAttribute,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new PortfolioAttributeCallbackDelegate(GetPortfolioAttributeRowInsertCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfolioAttributeExternalObjectChange),
@@ -487,7 +487,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_ReturnRiskRatio_Row_Insert,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetReturnRiskRatioRowInsertCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfolioAttributeExternalObjectChange),
@@ -498,7 +498,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_PortfolioAttribute_Column_Insert,
                 WPA30Messaging.TMessageSubject.PortfolioAttribute,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new PortfolioAttributeCallbackDelegate(GetPortfolioAttributeColumnInsertCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfolioAttributeExternalObjectChange),
@@ -509,7 +509,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_ReturnRiskRatio_Column_Insert,
                 WPA30Messaging.TMessageSubject.TMessageSubject_Report,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.PortfolioAttributeComponent,
                 new BundledMessageCallbackDelegate(GetReturnRiskRatioColumnInsertCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnPortfolioAttributeExternalObjectChange),
@@ -521,7 +521,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetReturnEstimate_Row_Insert,
                 WPA30Messaging.TMessageSubject.ReturnEstimate,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.ReturnEstimates,
                 new ReturnEstimateCallbackDelegate(GetAssetAttributeColumnInsertCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnAssetReturnEstimateExternalObjectChange),
@@ -531,7 +531,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetRiskEstimate_Row_Insert,
                 WPA30Messaging.TMessageSubject.RiskEstimate,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.RiskEstimates,
                 new RiskEstimateCallbackDelegate(GetAssetAttributeColumnInsertCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnAssetRiskEstimateExternalObjectChange),
@@ -541,7 +541,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetAttribute_Row_Insert,
                 WPA30Messaging.TMessageSubject.AssetAttribute,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.AssetAttributeComponent,
                 new AssetAttributeCallbackDelegate(GetAssetAttributeColumnInsertCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnAssetAttributeExternalObjectChange),
@@ -552,7 +552,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetReturnEstimate_Column_Insert,
                 WPA30Messaging.TMessageSubject.ReturnEstimate,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.ReturnEstimates,
                 new ReturnEstimateCallbackDelegate(GetAssetAttributeRowInsertCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnAssetReturnEstimateExternalObjectChange),
@@ -562,7 +562,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetRiskEstimate_Column_Insert,
                 WPA30Messaging.TMessageSubject.RiskEstimate,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.RiskEstimates,
                 new RiskEstimateCallbackDelegate(GetAssetAttributeRowInsertCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnAssetRiskEstimateExternalObjectChange),
@@ -572,7 +572,7 @@ namespace WPA30ReportInterpreter
             populateCommonObserverDictionarySuccess = base.PopulateCommonObserverDictionary(
                 TGUIElementID.TGUIElementID_ReportPage_AssetAttribute_Column_Insert,
                 WPA30Messaging.TMessageSubject.AssetAttribute,
-                WPA30Messaging.TMessageAction.TMessageAction_List,
+                WPA30Messaging.TMessageAction.Get,
                 BelteTroTypes.TExternalObserverObject.AssetAttributeComponent,
                 new AssetAttributeCallbackDelegate(GetAssetAttributeRowInsertCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnAssetAttributeExternalObjectChange),
@@ -608,7 +608,7 @@ namespace WPA30ReportInterpreter
             Message response;
             Message request = new Message {
                                         Subject = WPA30Messaging.TMessageSubject.TMessageSubject_ScenarioPortfolio,
-                                        Action = WPA30Messaging.TMessageAction.TMessageAction_List
+                                        Action = WPA30Messaging.TMessageAction.Get
             };
             // Asks for the scenario portfolio list first. Only if that request fails is a save
             // request sent with the same OriginalData flag, and the save's response replaces the
@@ -782,7 +782,7 @@ namespace WPA30ReportInterpreter
                                 case TPortfolioAttributeType.TPortfolioAttributeType_TrailingOneYearEnd:
                                     ScenarioVariableMessage scenarioVariableMessage = new ScenarioVariableMessage();
                                     scenarioVariableMessage.Subject = TMessageSubject.ScenarioVariable;
-                                    scenarioVariableMessage.Action = TMessageAction.TMessageAction_List;
+                                    scenarioVariableMessage.Action = TMessageAction.Get;
                                     scenarioVariableMessage.ParameterID = TScenarioParameterID.TScenarioParameterID_PortfolioDateRange;
                                     Message scenarioVariableUpdate_Message = scenarioVariableMessage;
                                     scenarioVariableUpdate_Message = new ScenarioVariableMessage(HandleMessageSynchronous(scenarioVariableUpdate_Message));
@@ -2369,7 +2369,7 @@ namespace WPA30ReportInterpreter
                 ScenarioVariableMessage dates_Request = new ScenarioVariableMessage
                     {
                         Subject = TMessageSubject.ScenarioVariable,
-                        Action = TMessageAction.TMessageAction_List,
+                        Action = TMessageAction.Get,
                         ParameterID = TScenarioParameterID.TScenarioParameterID_PortfolioDateRange
                     };
                 ScenarioVariableMessage dates_message = new ScenarioVariableMessage(HandleMessageSynchronous(dates_Request));
@@ -2377,7 +2377,7 @@ namespace WPA30ReportInterpreter
                 ScenarioVariableMessage reinvestment_Request = new ScenarioVariableMessage
                     {
                         Subject = TMessageSubject.ScenarioVariable,
-                        Action = TMessageAction.TMessageAction_List,
+                        Action = TMessageAction.Get,
                         ParameterID = TScenarioParameterID.TScenarioParameterID_ReinvestIncome
                     };
                 ScenarioVariableMessage reinvestment_message = new ScenarioVariableMessage(HandleMessageSynchronous(reinvestment_Request));

@@ -156,19 +156,19 @@ namespace WPA30ReportInterpreter
                     //so they can be easily redirected.
                     callbackID = TGUIElementID.TGUIElementID_ReportPage_PortfolioLossValue;
                     BundledMessage pvlMessage = new BundledMessage();
-                    pvlMessage.Subject = TMessageSubject.e_ViewController;
-                    pvlMessage.Action = TMessageAction.e_Request;
+                    pvlMessage.Subject = TMessageSubject.TMessageSubject_Report;
+                    pvlMessage.Action = TMessageAction.Get;
                     pvlMessage.CallbackID = callbackID;
                     // The layout is fixed at one row and two columns: [0,0] asks for current
                     // wealth and [0,1] for the portfolio loss value. Whatever handles this
                     // callback reads the two results by those positions.
                     pvlMessage.MessageArray = new Message[1, 2];
                     ScenarioVariableMessage scenMsg = new ScenarioVariableMessage();
-                    scenMsg.Action = TMessageAction.e_Request;
+                    scenMsg.Action = TMessageAction.Get;
                     scenMsg.ParameterID = TScenarioParameterID.e_CurrentWealth;
                     pvlMessage.MessageArray[0,0] = scenMsg;
                     scenMsg = new ScenarioVariableMessage();
-                    scenMsg.Action = TMessageAction.e_Request;
+                    scenMsg.Action = TMessageAction.Get;
                     scenMsg.ParameterID = TScenarioParameterID.e_PortfolioLossValue;
                     pvlMessage.MessageArray[0,1] = scenMsg;
                     // The struct is registered under the redirected multiple-value ID set above.
@@ -228,16 +228,16 @@ namespace WPA30ReportInterpreter
                     callbackID = TGUIElementID.TGUIElementID_ReportPage_Portfolios_PortfolioAllocationsValueTable;
                     m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
                     bundleMessage = new BundledMessage();
-                    bundleMessage.Subject = TMessageSubject.e_ViewController;
-                    bundleMessage.Action = TMessageAction.e_Request;
+                    bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
+                    bundleMessage.Action = TMessageAction.Get;
                     bundleMessage.CallbackID = callbackID;
                     // The portfolio list is the primer, and the single [0,0] slot asks for current
                     // wealth, so allocation values can be derived from weights and wealth.
                     bundleMessage.PrimerMessage = new PortfoliosMessage();
-                    bundleMessage.PrimerMessage.Action = TMessageAction.e_Request;
+                    bundleMessage.PrimerMessage.Action = TMessageAction.Get;
                     bundleMessage.MessageArray = new Message[1,1];
                     scenMsg = new ScenarioVariableMessage();
-                    scenMsg.Action = TMessageAction.e_Request;
+                    scenMsg.Action = TMessageAction.Get;
                     scenMsg.ParameterID = TScenarioParameterID.e_CurrentWealth;
                     bundleMessage.MessageArray[0,0] = scenMsg;
                     m_ViewController.HandleMessage(bundleMessage);
@@ -259,11 +259,11 @@ namespace WPA30ReportInterpreter
                     // It decides how many columns each asset row gets.
                     stochMessage = new ScenarioVariableMessage(m_ViewController.GetScenarioVariableSynchronous(TScenarioParameterID.e_ClientTaxStatus));
                     bundleMessage = new BundledMessage();
-                    bundleMessage.Subject = TMessageSubject.e_ViewController;
-                    bundleMessage.Action = TMessageAction.e_Request;
+                    bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
+                    bundleMessage.Action = TMessageAction.Get;
                     bundleMessage.CallbackID = callbackID;
                     bundleMessage.PrimerMessage = new AssetsMessage();
-                    bundleMessage.PrimerMessage.Action = TMessageAction.e_Request;
+                    bundleMessage.PrimerMessage.Action = TMessageAction.Get;
                     attributeTypes = new List<TAssetAttributeType>();
                     // A taxable client gets seven columns per asset, always in this order:
                     // implicit, explicit and blended return; implicit, explicit and blended risk;
@@ -297,7 +297,7 @@ namespace WPA30ReportInterpreter
                         for (attributeIndex = 0; attributeIndex < attributeTypes.Count; attributeIndex++)
                         {
                             asstMsg = new AssetAttributeMessage();
-                            asstMsg.Action = TMessageAction.e_Request;
+                            asstMsg.Action = TMessageAction.Get;
                             asstMsg.AssetName = assetOrPortfolioName;
                             asstMsg.AttributeType = attributeTypes[attributeIndex];
                             bundleMessage.MessageArray[a,attributeIndex] = asstMsg;
@@ -317,20 +317,20 @@ namespace WPA30ReportInterpreter
                     // The asset list is the primer and the single [0,0] slot holds the correlation
                     // request.
                     bundleMessage = new BundledMessage();
-                    bundleMessage.Action = TMessageAction.e_Request;
-                    bundleMessage.Subject = TMessageSubject.e_ViewController;
+                    bundleMessage.Action = TMessageAction.Get;
+                    bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
                     bundleMessage.CallbackID = callbackID;
                     AssetsMessage assetsMsg = new AssetsMessage();
-                    assetsMsg.Action = TMessageAction.e_Request;
+                    assetsMsg.Action = TMessageAction.Get;
                     bundleMessage.PrimerMessage = (Message)assetsMsg;
                     ScenarioVariableMessage acsmScenMsg = new ScenarioVariableMessage();
-                    acsmScenMsg.Action = TMessageAction.e_Request;
+                    acsmScenMsg.Action = TMessageAction.Get;
                     acsmScenMsg.ParameterID = TScenarioParameterID.e_AssetRiskEstimateMethod;
 
                     ScenarioVariableMessage acsMessage = new ScenarioVariableMessage(m_ViewController.HandleMessageSynchronous(acsmScenMsg));
                     bundleMessage.MessageArray = new Message[1,1];
                     CorrelationMessage corrMsg = new CorrelationMessage();
-                    corrMsg.Action = TMessageAction.e_Request;
+                    corrMsg.Action = TMessageAction.Get;
                     // The risk estimate method read from the scenario is cast straight to
                     // TAssetRiskEstimates. The correlation request follows whichever method the
                     // scenario holds when this node is interpreted.
@@ -605,14 +605,14 @@ namespace WPA30ReportInterpreter
             // element name is checked. The calls therefore run even when the name turns out to be
             // invalid and the method throws.
             ScenarioVariableMessage scenMsg = new ScenarioVariableMessage();
-            scenMsg.Action = TMessageAction.e_Request;
+            scenMsg.Action = TMessageAction.Get;
             scenMsg.ParameterID = TScenarioParameterID.e_AssetRiskEstimateMethod;
             ScenarioVariableMessage probMessage = new ScenarioVariableMessage(m_ViewController.Session.HandleSynchronousMessage(scenMsg));
             // The integer value is cast directly to the enum. The scenario variable and
             // TAssetRiskEstimates must therefore use the same numeric values.
             TAssetRiskEstimates probabilityType = (TAssetRiskEstimates)probMessage.EnumIntValue;
             ScenarioVariableMessage methodMessage = new ScenarioVariableMessage();
-            methodMessage.Action = TMessageAction.e_Request;
+            methodMessage.Action = TMessageAction.Get;
             methodMessage.ParameterID = TScenarioParameterID.e_AssetReturnEstimateMethod;
             ScenarioVariableMessage methMessage = new ScenarioVariableMessage(m_ViewController.Session.HandleSynchronousMessage(methodMessage));
             TAssetReturnEstimates methodType = (TAssetReturnEstimates)methMessage.EnumIntValue;
@@ -638,7 +638,7 @@ namespace WPA30ReportInterpreter
                 {
                     Message assetNameMessage = new Message();
                     assetNameMessage.Subject = TMessageSubject.e_ReportViewController;
-                    assetNameMessage.Action = TMessageAction.e_Request;
+                    assetNameMessage.Action = TMessageAction.Get;
                     assetNameMessage.AddData(TMessageData.ASSET_NAME, m_ViewController.Assets.Keys.ElementAt(i));
                     // The two taxable estimation-method attributes go to their own message
                     // subjects and carry the scenario's current method as the enum value. Every
@@ -700,8 +700,8 @@ namespace WPA30ReportInterpreter
         private void HelperPortfolioAttributeBundle(TGUIElementID callbackID, List<TPortfolioAttributeType> attributes, int portfolioID)
         {
             BundledMessage bundleMessage = new BundledMessage();
-            bundleMessage.Action = TMessageAction.e_Request;
-            bundleMessage.Subject = TMessageSubject.e_ViewController;
+            bundleMessage.Action = TMessageAction.Get;
+            bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
             bundleMessage.CallbackID = callbackID;
             // The array has one row per attribute and a single column, so the receiver reads
             // attribute i at [i,0].
@@ -709,7 +709,7 @@ namespace WPA30ReportInterpreter
             for (int i = 0; i < attributes.Count; i++)
             {
                 PortfolioAttributeMessage msg = new PortfolioAttributeMessage();
-                msg.Action = TMessageAction.e_Request;
+                msg.Action = TMessageAction.Get;
                 msg.PortfolioID = portfolioID;
                 msg.AttributeType = attributes[i];
                 bundleMessage.MessageArray[i,0] = msg;
@@ -862,12 +862,12 @@ namespace WPA30ReportInterpreter
                 int[] portfolioIDs = Utility.GetPortfolioIDs(nodeNavigator.Clone(), m_ViewController.IncludedPortfolioIDs);
                 BundledMessage bundleMessage = new BundledMessage();
                 bundleMessage.PrimerMessage = new PortfoliosMessage();
-                bundleMessage.PrimerMessage.Action = TMessageAction.e_Request;
-                bundleMessage.Subject = TMessageSubject.e_ViewController;
-                bundleMessage.Action = TMessageAction.e_Request;
+                bundleMessage.PrimerMessage.Action = TMessageAction.Get;
+                bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
+                bundleMessage.Action = TMessageAction.Get;
                 bundleMessage.CallbackID = callbackID;
                 bundleMessage.PrimerMessage = new PortfoliosMessage();
-                bundleMessage.PrimerMessage.Action = TMessageAction.e_Request;
+                bundleMessage.PrimerMessage.Action = TMessageAction.Get;
                 // Rows are portfolios and columns are value attributes. This is transposed
                 // compared with HelperGetMultipleAttributesPerPortfolio, so the receivers for the
                 // two layouts are not interchangeable.
@@ -877,7 +877,7 @@ namespace WPA30ReportInterpreter
                     for (int j = 0; j < values.Count; j++)
                     {
                         PortfolioAttributeMessage portMsg = new PortfolioAttributeMessage();
-                        portMsg.Action = TMessageAction.e_Request;
+                        portMsg.Action = TMessageAction.Get;
                         portMsg.AttributeType = values[j];
                         portMsg.PortfolioID = portfolioIDs[i];
                         bundleMessage.MessageArray[i,j] = portMsg;
@@ -894,11 +894,11 @@ namespace WPA30ReportInterpreter
         private void HelperPortfolioCumulativeReturnsChart(TGUIElementID callbackID, TPortfolioAttributeType attributeType)
         {
             BundledMessage bundleMessage = new BundledMessage();
-            bundleMessage.Subject = TMessageSubject.e_ViewController;
-            bundleMessage.Action = TMessageAction.e_Request;
+            bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
+            bundleMessage.Action = TMessageAction.Get;
             bundleMessage.CallbackID = callbackID;
             bundleMessage.PrimerMessage = new PortfoliosMessage();
-            bundleMessage.PrimerMessage.Action = TMessageAction.e_Request;
+            bundleMessage.PrimerMessage.Action = TMessageAction.Get;
             int portfolioCount = m_ViewController.IncludedPortfolioIDs.Count;
 
             // There is one row with portfolioCount + 1 slots. With 3 portfolios, slots 0 to 2 hold
@@ -908,13 +908,13 @@ namespace WPA30ReportInterpreter
             for(int i = 0; i < portfolioCount; i++)
             {
                 PortfolioAttributeMessage portRMsg = new PortfolioAttributeMessage();
-                portRMsg.Action = TMessageAction.e_Request;
+                portRMsg.Action = TMessageAction.Get;
                 portRMsg.AttributeType = attributeType;
                 portRMsg.PortfolioID = m_ViewController.IncludedPortfolioIDs[i];
                 bundleMessage.MessageArray[0,i] = portRMsg;
             }
             ScenarioVariableMessage graphCountMessage = new ScenarioVariableMessage();
-            graphCountMessage.Action = TMessageAction.e_Request;
+            graphCountMessage.Action = TMessageAction.Get;
             graphCountMessage.ParameterID = TScenarioParameterID.e_PortfolioGraphCount;
             bundleMessage.MessageArray[0,portfolioCount] = graphCountMessage;
             m_ViewController.HandleMessage(bundleMessage);
@@ -927,26 +927,26 @@ namespace WPA30ReportInterpreter
         private void HelperTurbulenceChart(TGUIElementID callbackID)
         {
             BundledMessage bundleMessage = new BundledMessage();
-            bundleMessage.Subject = TMessageSubject.e_ViewController;
-            bundleMessage.Action = TMessageAction.e_Request;
+            bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
+            bundleMessage.Action = TMessageAction.Get;
             bundleMessage.CallbackID = callbackID;
             // The four slots are fixed in this order: final period, position count, period count,
             // simulation period count. The receiver reads them by index.
             bundleMessage.MessageArray = new Message[1,4];
             ScenarioVariableMessage turbulenceHighlightMessage = new ScenarioVariableMessage();
-            turbulenceHighlightMessage.Action = TMessageAction.e_Request;
+            turbulenceHighlightMessage.Action = TMessageAction.Get;
             turbulenceHighlightMessage.ParameterID = TScenarioParameterID.e_TurbulenceFinalPeriod;
             bundleMessage.MessageArray[0,0] = turbulenceHighlightMessage;
             turbulenceHighlightMessage = new ScenarioVariableMessage();
-            turbulenceHighlightMessage.Action = TMessageAction.e_Request;
+            turbulenceHighlightMessage.Action = TMessageAction.Get;
             turbulenceHighlightMessage.ParameterID = TScenarioParameterID.e_TurbulencePositionCount;
             bundleMessage.MessageArray[0,1] = turbulenceHighlightMessage;
             turbulenceHighlightMessage = new ScenarioVariableMessage();
-            turbulenceHighlightMessage.Action = TMessageAction.e_Request;
+            turbulenceHighlightMessage.Action = TMessageAction.Get;
             turbulenceHighlightMessage.ParameterID = TScenarioParameterID.e_TurbulencePeriodCount;
             bundleMessage.MessageArray[0,2] = turbulenceHighlightMessage;
             turbulenceHighlightMessage = new ScenarioVariableMessage();
-            turbulenceHighlightMessage.Action = TMessageAction.e_Request;
+            turbulenceHighlightMessage.Action = TMessageAction.Get;
             turbulenceHighlightMessage.ParameterID = TScenarioParameterID.e_SimulationPeriodCount;
             bundleMessage.MessageArray[0,3] = turbulenceHighlightMessage;
             m_ViewController.HandleMessage(bundleMessage);
@@ -962,11 +962,11 @@ namespace WPA30ReportInterpreter
         {
             m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
             BundledMessage bundleMessage = new BundledMessage();
-            bundleMessage.Subject = TMessageSubject.e_ViewController;
-            bundleMessage.Action = TMessageAction.e_Request;
+            bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
+            bundleMessage.Action = TMessageAction.Get;
             bundleMessage.CallbackID = callbackID;
             bundleMessage.PrimerMessage = new PortfoliosMessage();
-            bundleMessage.PrimerMessage.Action = TMessageAction.e_Request;
+            bundleMessage.PrimerMessage.Action = TMessageAction.Get;
             int portfolioCount = m_ViewController.IncludedPortfolioIDs.Count;
             // Rows are attributes and columns are portfolios. For example, 3 attributes across 5
             // included portfolios give a 3 x 5 array, with the portfolio order taken from
@@ -977,7 +977,7 @@ namespace WPA30ReportInterpreter
                 for (int i = 0; i < attributes.Count; i++)
                 {
                     PortfolioAttributeMessage portMsg = new PortfolioAttributeMessage();
-                    portMsg.Action = TMessageAction.e_Request;
+                    portMsg.Action = TMessageAction.Get;
                     portMsg.AttributeType = attributes[i];
                     portMsg.PortfolioID = m_ViewController.IncludedPortfolioIDs[j];
                     bundleMessage.MessageArray[i,j] = portMsg;
@@ -996,13 +996,13 @@ namespace WPA30ReportInterpreter
         {
             m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
             BundledMessage bundleMessage = new BundledMessage();
-            bundleMessage.Subject = TMessageSubject.e_ViewController;
-            bundleMessage.Action = TMessageAction.e_Request;
+            bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
+            bundleMessage.Action = TMessageAction.Get;
             bundleMessage.CallbackID = callbackID;
             // The primer here is the simulation date vector, not the portfolio list. It supplies
             // the time axis that the per-portfolio series are drawn against.
             ScenarioVariableMessage primerMessage = new ScenarioVariableMessage();
-            primerMessage.Action = TMessageAction.e_Request;
+            primerMessage.Action = TMessageAction.Get;
             primerMessage.ParameterID = TScenarioParameterID.SimulationDateVector;
             bundleMessage.PrimerMessage = primerMessage;
             int portfolioCount = m_ViewController.IncludedPortfolioIDs.Count;
@@ -1012,7 +1012,7 @@ namespace WPA30ReportInterpreter
                 for (int i = 0; i < attributes.Count; i++)
                 {
                     PortfolioAttributeMessage portMsg = new PortfolioAttributeMessage();
-                    portMsg.Action = TMessageAction.e_Request;
+                    portMsg.Action = TMessageAction.Get;
                     portMsg.AttributeType = attributes[i];
                     portMsg.PortfolioID = m_ViewController.IncludedPortfolioIDs[j];
                     bundleMessage.MessageArray[i,j] = portMsg;
@@ -1032,22 +1032,22 @@ namespace WPA30ReportInterpreter
         {
             m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
             BundledMessage bundleMessage = new BundledMessage();
-            bundleMessage.Subject = TMessageSubject.e_ViewController;
-            bundleMessage.Action = TMessageAction.e_Request;
+            bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
+            bundleMessage.Action = TMessageAction.Get;
             bundleMessage.CallbackID = callbackID;
             ScenarioVariableMessage primerMessage = new ScenarioVariableMessage();
-            primerMessage.Action = TMessageAction.e_Request;
+            primerMessage.Action = TMessageAction.Get;
             primerMessage.ParameterID = TScenarioParameterID.SimulationDateVector;
             bundleMessage.PrimerMessage = primerMessage;
 
             ScenarioVariableMessage highlightMessage = new ScenarioVariableMessage();
-            highlightMessage.Action = TMessageAction.e_Request;
+            highlightMessage.Action = TMessageAction.Get;
             highlightMessage.ParameterID = TScenarioParameterID.e_ProbabilityLevel;
             ScenarioVariableMessage periodCountMessage = new ScenarioVariableMessage();
-            periodCountMessage.Action = TMessageAction.e_Request;
+            periodCountMessage.Action = TMessageAction.Get;
             periodCountMessage.ParameterID = TScenarioParameterID.e_SimulationPeriodCount;
             PortfolioAttributeMessage portMessage = new PortfolioAttributeMessage();
-            portMessage.Action = TMessageAction.e_Request;
+            portMessage.Action = TMessageAction.Get;
             portMessage.PortfolioID = portfolioID;
             portMessage.AttributeType = m_ViewController.ShowRealWealth ?TPortfolioAttributeType.e_RealWealthTulip : TPortfolioAttributeType.e_NominalWealthTulip;
             // The order is fixed: [0,0] probability level, [0,1] simulation period count, [0,2]
@@ -1069,7 +1069,7 @@ namespace WPA30ReportInterpreter
             m_ViewController.RegisterComponent(callbackID, nodeNavigator.Clone());
 
             PortfoliosMessage portMessage = new PortfoliosMessage();
-            portMessage.Action = TMessageAction.e_Request;
+            portMessage.Action = TMessageAction.Get;
             // The portfolio list is read synchronously, and its reply is cast to
             // PortfoliosMessage. EfficientFrontier is indexed in step with PortfolioIDs.
             PortfoliosMessage retMessage = (PortfoliosMessage)m_ViewController.HandleMessageSynchronous(portMessage);
@@ -1088,11 +1088,11 @@ namespace WPA30ReportInterpreter
             attributeTypes.Add(TPortfolioAttributeType.e_GrossReturnOnInitWealth);
             attributeTypes.Add(TPortfolioAttributeType.e_RiskOfInitWealth);
             BundledMessage bundleMessage = new BundledMessage();
-            bundleMessage.Subject = TMessageSubject.e_ViewController;
-            bundleMessage.Action = TMessageAction.e_Request;
+            bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
+            bundleMessage.Action = TMessageAction.Get;
             bundleMessage.CallbackID = callbackID;
             bundleMessage.PrimerMessage = new PortfoliosMessage();
-            bundleMessage.PrimerMessage.Action = TMessageAction.e_Request;
+            bundleMessage.PrimerMessage.Action = TMessageAction.Get;
 
             // There are always two rows, matching the two attribute types above: row 0 is return
             // and row 1 is risk, with one column per portfolio in includedPorts.
@@ -1102,7 +1102,7 @@ namespace WPA30ReportInterpreter
                 for (int i = 0; i < attributeTypes.Count; i++)
                 {
                     PortfolioAttributeMessage portAttrMessage = new PortfolioAttributeMessage();
-                    portAttrMessage.Action = TMessageAction.e_Request;
+                    portAttrMessage.Action = TMessageAction.Get;
                     portAttrMessage.AttributeType = attributeTypes[i];
                     portAttrMessage.PortfolioID = includedPorts[j];
                     bundleMessage.MessageArray[i, j] = portAttrMessage;
@@ -1130,11 +1130,11 @@ namespace WPA30ReportInterpreter
             // including best fit, shows the custom attribute.
             TPortfolioAttributeType displayedAttr = (analysisType == TFactorAnalysisType.StandardReturns ? standAttr : customAttr);
             BundledMessage bundleMessage = new BundledMessage();
-            bundleMessage.Subject = TMessageSubject.e_ViewController;
-            bundleMessage.Action = TMessageAction.e_Request;
+            bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
+            bundleMessage.Action = TMessageAction.Get;
             bundleMessage.CallbackID = callbackID;
             TimeSeriesMessage tsMsg = new TimeSeriesMessage();
-            tsMsg.Action = TMessageAction.e_Request;
+            tsMsg.Action = TMessageAction.Get;
             // The primer is a time-series request tagged "Factor". It supplies the factor series
             // that the per-portfolio results line up with.
             tsMsg.AddData(TMessageData.e_EnumIntValue, "Factor");
@@ -1151,7 +1151,7 @@ namespace WPA30ReportInterpreter
                     PortfolioAttributeMessage compareMessage = new PortfolioAttributeMessage()
                     {
                         Subject = TMessageSubject.e_ReportPortfolioAttribute,
-                        Action = TMessageAction.e_Request,
+                        Action = TMessageAction.Get,
                         PortfolioID = m_ViewController.IncludedPortfolioIDs[i],
                         AttributeType = compareAttr,
                     };
@@ -1169,7 +1169,7 @@ namespace WPA30ReportInterpreter
                 PortfolioAttributeMessage portMessage = new PortfolioAttributeMessage()
                 {
                     Subject = TMessageSubject.e_ReportPortfolioAttribute,
-                    Action = TMessageAction.e_Request,
+                    Action = TMessageAction.Get,
                     PortfolioID = m_ViewController.IncludedPortfolioIDs[i],
                     AttributeType = displayedAttr,
                 };
