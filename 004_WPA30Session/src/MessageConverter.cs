@@ -36,7 +36,7 @@ namespace WPA30Session
                 case TMessageSubject.TimeSeries:
                     m = ConvertFromTimeSeries(m as TimeSeriesMessage);
                     break;
-                case TMessageSubject.TAssetAttributes:
+                case TMessageSubject.AssetAttribute:
                     m = ConvertFromAssetAttribute(m as AssetAttributeMessage);
                     break;
                 // Rebalance attributes are carried as an AssetAttributeMessage, the same as asset
@@ -44,16 +44,16 @@ namespace WPA30Session
                 case TMessageSubject.TRebalanceAttributes:
                     m = ConvertFromAssetAttribute(m as AssetAttributeMessage);
                     break;
-                case TMessageSubject.TRiskEstimates:
+                case TMessageSubject.RiskEstimate:
                     m = ConvertFromRiskEstimate(m as RiskEstimateMessage);
                     break;
-                case TMessageSubject.TReturnEstimates:
+                case TMessageSubject.ReturnEstimate:
                     m = ConvertFromReturnEstimate(m as ReturnEstimateMessage);
                     break;
-                case TMessageSubject.TCorrelation:
+                case TMessageSubject.AssetCorrelations:
                     m = ConvertFromCorrelation(m as CorrelationMessage);
                     break;
-                case TMessageSubject.TPortfolioAttributes:
+                case TMessageSubject.PortfolioAttribute:
                 case TMessageSubject.TRebalancingModelAttributes:
                     m = ConvertFromPortfolioAttribute(m as PortfolioAttributeMessage);
                     break;
@@ -94,19 +94,19 @@ namespace WPA30Session
                 case TMessageSubject.TimeSeries:
                     m = MessageConverter.ConvertMessageToTimeSeries(m);
                     break;
-                case TMessageSubject.TAssetAttributes:
+                case TMessageSubject.AssetAttribute:
                     m = MessageConverter.ConvertMessageToAssetAttribute(m);
                     break;
                 case TMessageSubject.TRebalanceAttributes:
                     m = MessageConverter.ConvertMessageToAssetAttribute(m);
                     break;
-                case TMessageSubject.TRiskEstimates:
+                case TMessageSubject.RiskEstimate:
                     m = MessageConverter.ConvertMessageToRiskEstimate(m);
                     break;
-                case TMessageSubject.TReturnEstimates:
+                case TMessageSubject.ReturnEstimate:
                     m = MessageConverter.ConvertMessageToReturnEstimate(m);
                     break;
-                case TMessageSubject.TCorrelation:
+                case TMessageSubject.AssetCorrelations:
                     m = MessageConverter.ConvertMessageToCorrelation(m);
                     break;
                 // Both ID lists come back in the same PortfoliosMessage shape.
@@ -116,11 +116,11 @@ namespace WPA30Session
                     break;
                 // Portfolio and rebalancing model attributes share one typed form, the same
                 // pairing used on the outgoing side.
-                case TMessageSubject.TPortfolioAttributes:
+                case TMessageSubject.PortfolioAttribute:
                 case TMessageSubject.TRebalancingModelAttributes:
                     m = MessageConverter.ConvertMessageToPortfolioAttribute(m);
                     break;
-                case TMessageSubject.TMinMaxConstraints:
+                case TMessageSubject.MinMaxConstraint:
                     m = MessageConverter.ConvertMessageToMinMaxConstraints(m);
                     break;
                 case TMessageSubject.TGroupDefinitions:

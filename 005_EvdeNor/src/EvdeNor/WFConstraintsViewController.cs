@@ -124,7 +124,7 @@ namespace EvdeNor
                                                 GetConstraintsGridCallback,
                                                 OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_TRANSACTION_COST_GRID,
-                                                TMessageSubject.TAssetAttributes,
+                                                TMessageSubject.AssetAttribute,
                                                 TMessageAction.Set,
                                                 TExternalObserverObject.OBSERVER_OBJECT_DATABASE_ASSET_ATTRIBUTES,
                                                 GetTransactionCostGridCallback,

@@ -135,7 +135,7 @@ namespace EvdeNor
 
 			PopulateCommonObserverDictionary(
 				TGUIElementID.PortfolioAttributes_GridControl,
-				TMessageSubject.TPortfolioAttributes,
+				TMessageSubject.PortfolioAttribute,
 				TMessageAction.UpdatePortfolios,
 				TExternalObserverObject.DisplayedPortfolioAttributeContext,
 				GetPortfolioAttributeForAttributesGridCallback, 

@@ -63,10 +63,10 @@ namespace EvdeNor
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.AssetReturnsListControl, TExternalObserverObject.AssetReturnEstimatesBeta, new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), true);
 
 
-            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.ReturnEstimateGridView, TMessageSubject.TReturnEstimates, TMessageAction.mactSelect, new ReturnEstimateCallbackDelegate(GetReturnEstimateGridCallback), false);
+            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.ReturnEstimateGridView, TMessageSubject.ReturnEstimate, TMessageAction.mactSelect, new ReturnEstimateCallbackDelegate(GetReturnEstimateGridCallback), false);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.ReturnEstimateGridView, TExternalObserverObject.ReturnEstimate, new OnExternalObjectChangeCallbackDelegate(OnReturnEstimatesGridExternalObjectChange), false);
 
-            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.AssetBetaGridView, TMessageSubject.TAssetAttributes, TMessageAction.mactSelect, new AssetAttributeCallbackDelegate(GetAssetBetaCallback), false);
+            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.AssetBetaGridView, TMessageSubject.AssetAttribute, TMessageAction.mactSelect, new AssetAttributeCallbackDelegate(GetAssetBetaCallback), false);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.AssetBetaGridView, TExternalObserverObject.AssetAttributeValue, OnAssetBetaExternalObjectChange, false);
 
             // Three controls share ActiveReturnType: the grid, the list box and the tab control.
@@ -84,7 +84,7 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.BlendReturnTypeOneCombo, TMessageSubject.ScenarioParameters, TMessageAction.mactSelect, TScenarioParameterID.BlendReturnTypeOne, new ScenarioCallbackDelegate(GetBlendReturnTypeComboCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.BlendReturnTypeTwoCombo, TMessageSubject.ScenarioParameters, TMessageAction.mactSelect, TScenarioParameterID.BlendReturnTypeTwo, new ScenarioCallbackDelegate(GetBlendReturnTypeComboCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
-            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.BlendWeightConfidenceGridControl, TMessageSubject.TAssetAttributes, TMessageAction.mactSelect, new AssetAttributeCallbackDelegate(GetBlendConfidenceCallback), false);
+            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.BlendWeightConfidenceGridControl, TMessageSubject.AssetAttribute, TMessageAction.mactSelect, new AssetAttributeCallbackDelegate(GetBlendConfidenceCallback), false);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.BlendWeightConfidenceGridControl, TExternalObserverObject.AssetAttributeValue, new OnExternalObjectChangeCallbackDelegate(OnBlendConfidenceExternalObjectChange), false);
 
             // Both blend check boxes listen to UseAfterTaxForReturnLookups. When after-tax

@@ -126,7 +126,7 @@ namespace EvdeNor
             // retrieve and observer entries for portfolio attributes. This lets each one be
             // refreshed on its own.
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPAAttribGrid),
-                TMessageSubject.TPortfolioAttributes,
+                TMessageSubject.PortfolioAttribute,
                 TMessageAction.Get,
                 GetPortfolioAttributeForAttribGridCallback,
                 false);
@@ -137,7 +137,7 @@ namespace EvdeNor
                 false);
 
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPARiskBudgetGrid),
-                TMessageSubject.TPortfolioAttributes,
+                TMessageSubject.PortfolioAttribute,
                 TMessageAction.Get,
                 GetPortfolioAttributeForRiskGridCallback,
                 false);
@@ -162,7 +162,7 @@ namespace EvdeNor
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPAChart),
-                TMessageSubject.TPortfolioAttributes,
+                TMessageSubject.PortfolioAttribute,
                 TMessageAction.Get,
                 GetPortfolioAttributeForChartCallback,
                 false);
