@@ -27,7 +27,7 @@ namespace Tests
 	public class ReportTests
 	{
 		[Fact]
-		public void ReportRunForTheModelWritesTheAllocationsPageWithThePortfoliosWeights()
+		public void ReportRunForTheModelWritesItsPageWithThePortfolioWeightsAssetCorrelationsAndPie()
 		{
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			string config = null;
@@ -43,7 +43,9 @@ namespace Tests
 			{
 				ReportRunner runner = (ReportRunner)domain.CreateInstanceAndUnwrap(typeof(ReportRunner).Assembly.FullName, typeof(ReportRunner).FullName);
 				ReportPageResult page = runner.RunAllocationsReport();
-				Assert.Equal(new[] { "||Balanced", "|Bonds|40.0%", "|Stocks|60.0%", "|Total|100.0%" }, page.TableRows.Where(r => r.Length > 0));
+				// The allocations table, then the correlations of the assets (A and B, in the page's format) as the model holds them.
+				Assert.Equal(new[] { "||Balanced", "|Bonds|40.0%", "|Stocks|60.0%", "|Total|100.0%", "Name|A|B", "A|100.0%|", "B|" + page.Correlation + "|100.0%" },
+					page.TableRows.Where(r => r.Length > 0));
 				// The pie of the featured portfolio: its asset slices in the first two colours of the page's Colors.css.
 				Assert.True(page.FirstColourPixels > 1000 && page.SecondColourPixels > 1000);
 				Assert.InRange(page.FirstColourPixels / (double)(page.FirstColourPixels + page.SecondColourPixels), 0.37, 0.43);
@@ -59,6 +61,7 @@ namespace Tests
 	public class ReportPageResult
 	{
 		public string[] TableRows;
+		public string Correlation;
 		public int FirstColourPixels;
 		public int SecondColourPixels;
 	}
@@ -76,12 +79,13 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Bonds and Stocks selected from a time-series file and a portfolio "Balanced" of 40% and
-		/// 60%; a report page holding the allocations table and pie chart written to the custom
-		/// templates folder, with its colours; the portfolio featured and the page selected as the
-		/// report form does, then the report run with the inputs the form gathers. Returns the written
-		/// page's table rows (cell texts joined by '|') and the pixels of its chart image in the
-		/// page's first two colours.
+		/// Bonds and Stocks selected from a time-series file, their historical risks and correlations
+		/// calculated, and a portfolio "Balanced" of 40% and 60%; a report page holding the
+		/// allocations table, the correlations table and the allocations pie chart written to the
+		/// custom templates folder, with its colours; the portfolio featured and the page selected as
+		/// the report form does, then the report run with the inputs the form gathers. Returns the
+		/// written page's table rows (cell texts joined by '|'), the model's correlation of the assets
+		/// in the page's format, and the pixels of the chart image in the page's first two colours.
 		/// </summary>
 		public ReportPageResult RunAllocationsReport()
 		{
@@ -113,10 +117,19 @@ namespace Tests
 					Send(set);
 				}
 
+				// The risk page's historical risk estimates and correlations.
+				Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
+				risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
+				Send(risks);
+				Message correlations = new Message(TMessageSubject.AssetCorrelations, TMessageAction.Get);
+				correlations.AddData(TMessageData.Type, TAssetRiskEstimates.Historical);
+				string correlation = ((double[,])((MatrixData)Send(correlations).GetData(TMessageData.Data)).Value)[0, 1].ToString("0.0%");
+
 				string templates = Directory.CreateDirectory(Path.Combine(folder, "Templates")).FullName;
 				string results = Path.Combine(folder, "Results");
 				File.WriteAllText(Path.Combine(templates, "Allocations.xml"),
 					"<page descriptiveName=\"Allocations\" format=\"0.0%\"><h1>Allocations</h1><div type=\"Table\" element=\"PortfolioAllocations\" />" +
+					"<div type=\"Table\" element=\"AssetCorrelations\" />" +
 					"<div type=\"Chart\" element=\"PortfolioAllocations\" chartWidth=\"400\" chartHeight=\"300\" showLegend=\"false\" /></page>");
 				Directory.CreateDirectory(Path.Combine(templates, "CSS"));
 				File.WriteAllText(Path.Combine(templates, "CSS", "Colors.css"), ".color1\n{\nbackground-color:#FF0000;\n}\n.color2\n{\nbackground-color:#0000FF;\n}\n");
@@ -155,6 +168,7 @@ namespace Tests
 				XmlDocument written = new XmlDocument();
 				written.Load(Path.Combine(results, "Allocations.html"));
 				ReportPageResult result = new ReportPageResult();
+				result.Correlation = correlation;
 				result.TableRows = written.SelectNodes("//table/tr | //table/thead/tr").Cast<XmlNode>()
 					.Select(tr => string.Join("|", tr.SelectNodes("th|td").Cast<XmlNode>().Select(cell => cell.InnerText.Trim()))).ToArray();
 				// The page names its chart image by the program's (Windows) path.

@@ -1650,7 +1650,7 @@ namespace WPA30ReportInterpreter
 
                 // The asset count comes from the primer message's name list, not from the length
                 // of the correlation vector.
-                int numberOfAssets = ((List<String>)bundle.PrimerMessage.GetData(TMessageData.OriginalData)).Count;
+                int numberOfAssets = new AssetsMessage(bundle.PrimerMessage).AssetNames.Count;
 
                 DataTable dataTable = new DataTable();
 

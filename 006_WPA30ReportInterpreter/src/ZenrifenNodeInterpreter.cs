@@ -325,7 +325,7 @@ namespace WPA30ReportInterpreter
                     bundleMessage.PrimerMessage = (Message)assetsMsg;
                     ScenarioVariableMessage acsmScenMsg = new ScenarioVariableMessage();
                     acsmScenMsg.Action = TMessageAction.Get;
-                    acsmScenMsg.ParameterID = TScenarioParameterID.e_AssetRiskEstimateMethod;
+                    acsmScenMsg.ParameterID = TScenarioParameterID.ActiveRiskEstimationType;
 
                     ScenarioVariableMessage acsMessage = new ScenarioVariableMessage(m_ViewController.HandleMessageSynchronous(acsmScenMsg));
                     bundleMessage.MessageArray = new Message[1,1];
@@ -566,12 +566,12 @@ namespace WPA30ReportInterpreter
                             switch (scenarioID)
                             {
                                 case TScenarioID.e_MinimumReturnScenario:
-                                    m_ViewController.SetScenarioVariable(TScenarioParameterID.e_AssetRiskEstimateMethod, callbackID, typeof(TAssetRiskEstimates), (int)TAssetRiskEstimates.e_RiskEstimateOverrideTurnoverBased, scenarioID);
-                                    m_ViewController.SetScenarioVariable(TScenarioParameterID.e_AssetRiskEstimateMethod, callbackID, typeof(TAssetRiskEstimates), (int)TAssetRiskEstimates.e_RiskEstimateRegressionAdjustedTurnoverBased, scenarioID);
+                                    m_ViewController.SetScenarioVariable(TScenarioParameterID.ActiveRiskEstimationType, callbackID, typeof(TAssetRiskEstimates), (int)TAssetRiskEstimates.e_RiskEstimateOverrideTurnoverBased, scenarioID);
+                                    m_ViewController.SetScenarioVariable(TScenarioParameterID.ActiveRiskEstimationType, callbackID, typeof(TAssetRiskEstimates), (int)TAssetRiskEstimates.e_RiskEstimateRegressionAdjustedTurnoverBased, scenarioID);
                                     break;
                                 case TScenarioID.e_ClientDefinedReturnScenario:
-                                    m_ViewController.SetScenarioVariable(TScenarioParameterID.e_AssetRiskEstimateMethod, callbackID, typeof(TAssetRiskEstimates), (int)TAssetRiskEstimates.e_RiskEstimateRegressionAdjustedTurnoverBased, scenarioID);
-                                    m_ViewController.SetScenarioVariable(TScenarioParameterID.e_AssetRiskEstimateMethod, callbackID, typeof(TAssetRiskEstimates), (int)TAssetRiskEstimates.e_RiskEstimateOverrideTurnoverBased, scenarioID);
+                                    m_ViewController.SetScenarioVariable(TScenarioParameterID.ActiveRiskEstimationType, callbackID, typeof(TAssetRiskEstimates), (int)TAssetRiskEstimates.e_RiskEstimateRegressionAdjustedTurnoverBased, scenarioID);
+                                    m_ViewController.SetScenarioVariable(TScenarioParameterID.ActiveRiskEstimationType, callbackID, typeof(TAssetRiskEstimates), (int)TAssetRiskEstimates.e_RiskEstimateOverrideTurnoverBased, scenarioID);
                                     break;
                             }
                             insertStruct = new TablePortfolioValueInsertStruct(parentNavigator.Clone(), attributeTypes, includedPortfolios[i], index, caption, formatString);
@@ -606,14 +606,14 @@ namespace WPA30ReportInterpreter
             // invalid and the method throws.
             ScenarioVariableMessage scenMsg = new ScenarioVariableMessage();
             scenMsg.Action = TMessageAction.Get;
-            scenMsg.ParameterID = TScenarioParameterID.e_AssetRiskEstimateMethod;
+            scenMsg.ParameterID = TScenarioParameterID.ActiveRiskEstimationType;
             ScenarioVariableMessage probMessage = new ScenarioVariableMessage(m_ViewController.Session.HandleSynchronousMessage(scenMsg));
             // The integer value is cast directly to the enum. The scenario variable and
             // TAssetRiskEstimates must therefore use the same numeric values.
             TAssetRiskEstimates probabilityType = (TAssetRiskEstimates)probMessage.EnumIntValue;
             ScenarioVariableMessage methodMessage = new ScenarioVariableMessage();
             methodMessage.Action = TMessageAction.Get;
-            methodMessage.ParameterID = TScenarioParameterID.e_AssetReturnEstimateMethod;
+            methodMessage.ParameterID = TScenarioParameterID.ActiveReturnEstimationType;
             ScenarioVariableMessage methMessage = new ScenarioVariableMessage(m_ViewController.Session.HandleSynchronousMessage(methodMessage));
             TAssetReturnEstimates methodType = (TAssetReturnEstimates)methMessage.EnumIntValue;
             //Clone and store:

@@ -469,8 +469,6 @@ namespace BelteTroTypes
         e_CurrentWealth = 1038,
         e_PortfolioLossValue = 1039,
         e_ClientTaxStatus = 1040,
-        e_AssetRiskEstimateMethod = 1041,
-        e_AssetReturnEstimateMethod = 1042,
         e_PortfolioGraphCount = 1043,
         e_TurbulenceFinalPeriod = 1044,
         e_TurbulencePositionCount = 1045,
