@@ -111,7 +111,7 @@ namespace Tests
 		private string m_Folder;
 		private string[] m_Assets;
 		private int m_PortfolioID;
-		private readonly TScenarioID m_Scenario = ObjectModelData.PrimaryScenarioID;
+		private TScenarioID m_Scenario { get { return ObjectModelData.PrimaryScenarioID; } }
 
 		/// <summary>
 		/// A session as ElbeDex's Program.Main creates it; the series of a time-series file of monthly returns loaded,
@@ -228,13 +228,26 @@ namespace Tests
 			Send(m);
 		}
 
-		/// <summary>The skewness of the portfolio's monthly returns, against their third standardized moment.</summary>
+		private class View : IMessagingCallback
+		{
+			public readonly System.Collections.Generic.List<Message> Answers = new System.Collections.Generic.List<Message>();
+			public void HandleCallback(Message m) { Answers.Add(m); }
+		}
+
+		/// <summary>
+		/// The skewness of the portfolio's monthly returns, asked by the higher-moments page's attribute
+		/// request (calculated as the model answers it), against their third standardized moment.
+		/// </summary>
 		public double[] HigherMoments()
 		{
 			Start();
 			try
 			{
-				double skewness = ((DoubleData)CalculatePortfolioAttribute(TPortfolioAttributeType.HigherMomentsSkewness)).Value.Value;
+				View view = new View();
+				m_Session.CallBackHandlers.Add(view);
+				new EvdeNor.HigherMomentsViewController(m_Session).GetPortfolioAttribute(TPortfolioAttributeType.HigherMomentsSkewness, TGUIElementID.kHigherMomentsPortfolioAttributesGridDisplayPortfolioAttributes, m_PortfolioID);
+				PortfolioAttributeMessage answer = (PortfolioAttributeMessage)view.Answers.Single(a => a.Subject == TMessageSubject.PortfolioAttribute);
+				double skewness = answer.DoubleValue.Value;
 				double[] portfolio = PortfolioReturns();
 				double mean = portfolio.Average();
 				double m2 = portfolio.Average(r => Math.Pow(r - mean, 2)), m3 = portfolio.Average(r => Math.Pow(r - mean, 3));

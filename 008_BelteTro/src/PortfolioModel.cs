@@ -56,7 +56,7 @@ namespace BelteTro
             // Add a message validator here
             m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAttribute, TMessageAction.Get, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                                                                                                                                                       new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true), 
-                                                                                                                                                      new MessageValidator.Triplet(TMessageData.AssetAttribute, typeof(TPortfolioAttributeType), true) });
+                                                                                                                                                      new MessageValidator.Triplet(TMessageData.Type, typeof(TPortfolioAttributeType), true) });
 
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetPortfolioAttribute));
@@ -662,15 +662,15 @@ namespace BelteTro
                     Portfolio p = m_Portfolios[portfolioID];
                     // Attributes are keyed by scenario plus attribute type, so the same attribute
                     // holds separate values per scenario.
-                    AttributesCollection<TPortfolioAttributeType>.Key key = new AttributesCollection<TPortfolioAttributeType>.Key((TScenarioID)m.GetData(TMessageData.ScenarioID), (TPortfolioAttributeType)m.GetData(TMessageData.AssetAttribute));
+                    AttributesCollection<TPortfolioAttributeType>.Key key = new AttributesCollection<TPortfolioAttributeType>.Key((TScenarioID)m.GetData(TMessageData.ScenarioID), (TPortfolioAttributeType)m.GetData(TMessageData.Type));
                     BelteTroTypes.ObjectModelData data = p.Attributes[key];
 
                     // create data response message
                     retMsg = new Message();
                     retMsg.Action = m.Action;
                     retMsg.Subject = m.Subject;
-                    retMsg.AddData(TMessageData.PortfolioAttributeValue, data);
-                    retMsg.AddData(TMessageData.AssetAttribute, m.GetData(TMessageData.AssetAttribute));
+                    retMsg.AddData(TMessageData.Data, data);
+                    retMsg.AddData(TMessageData.Type, m.GetData(TMessageData.Type));
                     retMsg.AddData(TMessageData.PortfolioID, m.GetData(TMessageData.PortfolioID));
 
                     // A dirty value is still returned, flagged SuccessButStale so the caller knows

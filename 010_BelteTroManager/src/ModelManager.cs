@@ -172,6 +172,17 @@ namespace BelteTroManager
                     return resultMsg;
                 }
 
+                // A view's read of a portfolio attribute that is missing or stale has it calculated
+                // first, so that the Model answers with the calculated value.
+                if ( m.Subject == TMessageSubject.PortfolioAttribute && m.Action == TMessageAction.Get )
+                {
+                    resultMsg = CalculateStalePortfolioAttribute((TScenarioID)m.GetData(TMessageData.ScenarioID), (int)m.GetData(TMessageData.PortfolioID), (TPortfolioAttributeType)m.GetData(TMessageData.Type));
+                    if ( resultMsg.Code == TMessageResponseCode.Error )
+                    {
+                        return resultMsg;
+                    }
+                }
+
                 // The && binds tighter than ||. This reads as Write, or (Calculate and not
                 // ModelSettings). A ModelSettings Calculate goes straight to the Model through the
                 // else branch.
@@ -287,28 +298,40 @@ namespace BelteTroManager
             Portfolio.Key pID = new Portfolio.Key(portfolioID);
             if ( !m_Model.PortfolioModel.Portfolios.Contains(pID) )
                 return new ErrorMessage(TMessageErrorCode.IDNotFound, "There is no portfolio with id " + portfolioID);
-            Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
-            AttributesCollection<TPortfolioAttributeType>.Key key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, attribute);
-            if ( !portfolio.Attributes.Contains(key) || portfolio.Attributes[key].Dirty )
-            {
-                EnumData frequency;
-                Message lookup = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ActiveFrequency, out frequency);
-                if ( !lookup.Successful )
-                    return lookup;
-                Message calculate = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
-                calculate.AddData(TMessageData.ScenarioID, sID);
-                calculate.AddData(TMessageData.PortfolioID, portfolioID);
-                calculate.AddData(TMessageData.PortfolioAttributeType, attribute);
-                calculate.AddData(TMessageData.ExecutionFrequency, (TFrequency)frequency.Value.Value);
-                Message calculated = m_ModelCalculator.HandleMessage(calculate);
-                if ( !calculated.Successful )
-                    return calculated;
-            }
+            Message calculated = CalculateStalePortfolioAttribute(sID, portfolioID, attribute);
+            if ( !calculated.Successful )
+                return calculated;
             Message answer = new Message(TMessageResponseCode.Success);
             answer.Subject = m.Subject;
             answer.Action = m.Action;
-            answer.AddData(TMessageData.ModelData, portfolio.Attributes[key]);
+            answer.AddData(TMessageData.ModelData, m_Model.PortfolioModel.Portfolios[pID].Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, attribute)]);
             return answer;
+        }
+
+        /// <summary>
+        /// Calculates a portfolio's attribute through the ModelCalculator, at the scenario's active
+        /// frequency, when the portfolio holds none or a stale one; answers Success when there is
+        /// nothing to calculate or the portfolio is unknown (the Model answers for it).
+        /// </summary>
+        private Message CalculateStalePortfolioAttribute(TScenarioID sID, int portfolioID, TPortfolioAttributeType attribute)
+        {
+            Portfolio.Key pID = new Portfolio.Key(portfolioID);
+            if ( !m_Model.PortfolioModel.Portfolios.Contains(pID) )
+                return new Message(TMessageResponseCode.Success);
+            Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
+            AttributesCollection<TPortfolioAttributeType>.Key key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, attribute);
+            if ( portfolio.Attributes.Contains(key) && !portfolio.Attributes[key].Dirty )
+                return new Message(TMessageResponseCode.Success);
+            EnumData frequency;
+            Message lookup = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ActiveFrequency, out frequency);
+            if ( !lookup.Successful )
+                return lookup;
+            Message calculate = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
+            calculate.AddData(TMessageData.ScenarioID, sID);
+            calculate.AddData(TMessageData.PortfolioID, portfolioID);
+            calculate.AddData(TMessageData.PortfolioAttributeType, attribute);
+            calculate.AddData(TMessageData.ExecutionFrequency, (TFrequency)frequency.Value.Value);
+            return m_ModelCalculator.HandleMessage(calculate);
         }
 
         public void CopyTimeSeriesModel(ModelManager source)
