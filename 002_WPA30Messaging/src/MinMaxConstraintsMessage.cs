@@ -97,7 +97,6 @@ namespace WPA30Messaging
 		{
 			get
 			{
-				// Mins and Min share the Data key, so the singular setter overwrites the list.
 				return ((List<double>)m_Data[TMessageData.Data]);
 			}
 			set
@@ -117,13 +116,13 @@ namespace WPA30Messaging
 		{
 			set
 			{
-				if (m_Data.ContainsKey(TMessageData.Data))
+				if (m_Data.ContainsKey(TMessageData.Min))
 				{
-					m_Data[TMessageData.Data] = value;
+					m_Data[TMessageData.Min] = value;
 				}
 				else
 				{
-					m_Data.Add(TMessageData.Data, value);
+					m_Data.Add(TMessageData.Min, value);
 				}
 			}
 		}
@@ -151,13 +150,13 @@ namespace WPA30Messaging
 		{
 			set
 			{
-				if (m_Data.ContainsKey(TMessageData.Data2))
+				if (m_Data.ContainsKey(TMessageData.Max))
 				{
-					m_Data[TMessageData.Data2] = value;
+					m_Data[TMessageData.Max] = value;
 				}
 				else
 				{
-					m_Data.Add(TMessageData.Data2, value);
+					m_Data.Add(TMessageData.Max, value);
 				}
 			}
 		}
