@@ -78,11 +78,27 @@ namespace Tests
 			Assert.Equal(new[] { "Benchmark", "Benchmark 2", "Current" }, portfolios);
 		}
 
-		[Fact(Skip = "The model is not reset: EvdeNor's ViewController.ResetModel sends ApplicationExit/Rebuild where BelteTro's Model resets on ResetModel/e_Request, so the second case holds the first one's portfolios too")]
+		[Fact]
 		public void NewCaseFileCommandStartsACaseWithItsThreePortfolios()
 		{
 			string[] portfolios = InProgramDomain(r => r.NewCaseFile(true));
 			Assert.Equal(new[] { "Benchmark", "Benchmark 2", "Current" }, portfolios);
+		}
+
+		[Fact]
+		public void CaseFileSavedThroughTheMainWindowOpensAgainWithItsPortfolios()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "ElbeDexTests-" + Guid.NewGuid().ToString("N") + ".wpax");
+			try
+			{
+				string[] result = InProgramDomain(r => r.NewSaveOpen(file));
+				Assert.True(File.Exists(file));
+				Assert.Equal(new[] { file, "Benchmark", "Benchmark 2", "Current", "Saved portfolio" }, result);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
 		}
 
 		[Fact]
@@ -186,6 +202,32 @@ namespace Tests
 					Application.DoEvents();
 					return flow.CurrentSubForm.GetType().Name;
 				}).ToArray();
+			}
+		});
+
+		/// <summary>
+		/// The File menu's New, a portfolio added and Save As to the file, New again, then Open of
+		/// the file; returns the case file the window holds and the names of the model's portfolios.
+		/// </summary>
+		public string[] NewSaveOpen(string file) => OnStaThread(() =>
+		{
+			using (FormMain formMain = CreateMainWindowAsMainDoes())
+			{
+				Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
+				((Janus.Windows.Ribbon.ButtonCommand)Field(formMain, "m_button_New")).PerformClick();
+				((EvdeNor.MainViewController)Field(formMain, "m_viewController")).CreatePortfolio("Saved portfolio");
+				bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == "Define Taxes"));
+				Application.DoEvents();
+				((SaveFileDialog)Field(formMain, "m_fileDialog_SaveAs")).FileName = file;
+				typeof(FormMain).GetMethod("OnFileDialogSaveAsOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
+
+				((Janus.Windows.Ribbon.ButtonCommand)Field(formMain, "m_button_New")).PerformClick();
+				((OpenFileDialog)Field(formMain, "m_fileDialog_Open")).FileName = file;
+				typeof(FormMain).GetMethod("OnFileDialogOpenOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
+
+				var result = new System.Collections.Generic.List<string> { (string)Field(formMain, "m_currentCaseFile") };
+				result.AddRange(formMain.Session.ModelManager.Model.PortfolioModel.Portfolios.Collection.Select(p => p.DisplayName).OrderBy(n => n));
+				return result.ToArray();
 			}
 		});
 

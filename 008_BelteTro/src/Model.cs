@@ -52,7 +52,7 @@ namespace BelteTro
 
             // Reads the coin-flip value before the scenario model is replaced below; on the first
             // call m_ScenarioModel is still null, so the initializer's default is used.
-            ObjectModelData     cf=m_ScenarioModel!=null && m_ScenarioModel.HasScenarioVariable(scenRef.m_ScenarioID,scenRef.m_ParameterID)?m_ScenarioModel.ScenarioVariables[scenRef]:OMDInitializer.ScenarioVariableLookup(scenRef.m_ParameterID);
+            ObjectModelData     cf=m_ScenarioModel!=null && m_ScenarioModel.HasScenarioVariable(scenRef.m_ScenarioID,scenRef.m_ParameterID)?m_ScenarioModel.ScenarioLookup(scenRef.m_ScenarioID,scenRef.m_ParameterID):OMDInitializer.ScenarioVariableLookup(scenRef.m_ParameterID);
             // Must run before the handler list is built, since the time-series handler is taken
             // from this property.
             if (clearTimeSeries){ TimeSeriesModel=new TimeSeriesModel(this);}

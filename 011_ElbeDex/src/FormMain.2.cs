@@ -475,7 +475,7 @@ namespace ElbeDex
 				// model.
 				if (!resultMessage.Successful)
 				{
-					m_Session.AlertHandler(TAlertTypes.TALERT_Error, new string[] { (string)resultMessage.GetData(TMessageData.TMD_Text) });
+					m_Session.AlertHandler(TAlertTypes.TALERT_Error, new string[] { (string)resultMessage.GetData(TMessageData.kUserReadableMessage) });
                     m_recentItems.RemoveElement(fileName);
                     DoOnStartNewCaseFile(true);
 					return;

@@ -569,9 +569,9 @@ namespace EvdeNor
 
             // Create save message with callback from Main
             WPA30Messaging.Message msg = new WPA30Messaging.Message();
-            msg.Action = TMessageAction.Save;
-            msg.Subject = TMessageSubject.MSISaveLoad;
-            msg.AddData(TMessageData.FilePath, casefilePath);
+            msg.Action = TMessageAction.e_Request;
+            msg.Subject = TMessageSubject.SaveToCasefile;
+            msg.AddData(TMessageData.kFileName, casefilePath);
             msg.AddData(TMessageData.SaveScenario, true);
             msg.AddData(TMessageData.SaveSimulationData, saveSimulationData);
             // The response is ignored, so a failed save is never reported back to the caller.
@@ -614,8 +614,9 @@ namespace EvdeNor
 
             // Create load message
             WPA30Messaging.Message msg = new WPA30Messaging.Message();
-            msg.Subject = TMessageSubject.MSISaveLoad;
-            msg.AddData(TMessageData.FilePath, casefilePath);
+            msg.Subject = TMessageSubject.kLoadFromCasefile;
+            msg.Action = TMessageAction.e_Request;
+            msg.AddData(TMessageData.kFileName, casefilePath);
             // Portfolios is the callback element, so that view refreshes after the load.
             msg.CallbackID = TGUIElementID.Portfolios;
             WPA30Messaging.Message res = HandleMessageSynchronous(msg);

@@ -2267,19 +2267,19 @@ namespace EvdeNor
         public void ResetModel(TGUIElementID callbackID)
         {
             Message settingsMsg = new Message();
-            settingsMsg.Subject = TMessageSubject.ApplicationExit;
-            settingsMsg.Action = TMessageAction.Rebuild;
+            settingsMsg.Subject = TMessageSubject.ResetModel;
+            settingsMsg.Action = TMessageAction.e_Request;
             settingsMsg.CallbackID = callbackID;
-            settingsMsg.AddData(TMessageData.List, false);
+            settingsMsg.AddData(TMessageData.kClearTimeSeries, false);
             HandleMessage(settingsMsg);
         }
 
         public void ResetModel()
         {
             Message settingsMsg = new Message();
-            settingsMsg.Subject = TMessageSubject.ApplicationExit;
-            settingsMsg.Action = TMessageAction.Rebuild;
-            settingsMsg.AddData(TMessageData.List, false);
+            settingsMsg.Subject = TMessageSubject.ResetModel;
+            settingsMsg.Action = TMessageAction.e_Request;
+            settingsMsg.AddData(TMessageData.kClearTimeSeries, false);
             HandleMessage(settingsMsg);
         }
 
