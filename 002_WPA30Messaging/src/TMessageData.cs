@@ -73,7 +73,6 @@ namespace WPA30Messaging
         GUIElement = 460,
         External_Object = 461,
         Changed_Data = 462,
-        MESSAGE_DATA_SCENARIO_VARIABLE = 463,
         AttributeObject = 464,
         ArrayDoubleData = 465,
         kPortfolioSeriesScenarios = 466,

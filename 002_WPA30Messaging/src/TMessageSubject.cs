@@ -98,7 +98,6 @@ namespace WPA30Messaging
         MSIMonteCarlo = 393,
         TimeSeriesDataSource = 395,
         ExternalObserverMonitorSubject = 397,
-        ScenarioVariableSubject = 398,
         PortfolioSubject = 399,
         BundledMessages = 400,
         AssetsSubject = 401,

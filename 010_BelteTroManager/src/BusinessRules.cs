@@ -252,7 +252,7 @@ namespace BelteTroManager
             m.Action = TMessageAction.MBR_Register_ExternalObserverCallback;
             m.Subject = TMessageSubject.BRMsg_ModelObserver;
             m.AddData(TMessageData.Callback,(int)callback);
-            m.AddData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE, svmsg);
+            m.AddData(TMessageData.RegisterWithMyNotifier, svmsg);
             m.AddData(TMessageData.ObjectType, TExternalObserverObject.OO_Main_BR_Scenario_Parameter);
             m_ModelManager.HandleMessage(m);
         }

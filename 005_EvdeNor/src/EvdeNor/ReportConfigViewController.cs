@@ -148,8 +148,8 @@ namespace EvdeNor
 
 				// update message data
 
-				SetScenarioVariable(TScenarioParameterID.AvailableReportPages, TGUIElementID.eAvailReportPageList, newReportPages);
-				SetScenarioVariable(TScenarioParameterID.SelectedReportPages, TGUIElementID.eSelRepPageList, currReportPages);
+				SetScenarioVariable(TScenarioParameterID.AvailableReportPages, TGUIElementID.USER_REPORT_CONFIG_RV_AVAILABLE_REPORT_PAGES, newReportPages);
+				SetScenarioVariable(TScenarioParameterID.SelectedReportPages, TGUIElementID.USER_REPORT_CONFIG_RV_SELECTED_REPORT_PAGES, currReportPages);
 			}
 			else if (availReportPagesMessage.Code == TMessageResponseCode.eNoResponseData)
 			{
@@ -157,12 +157,12 @@ namespace EvdeNor
 
 				// update message data
 
-				SetScenarioVariable(TScenarioParameterID.AvailableReportPages, TGUIElementID.eAvailReportPageList, currAvailReportPages);
+				SetScenarioVariable(TScenarioParameterID.AvailableReportPages, TGUIElementID.USER_REPORT_CONFIG_RV_AVAILABLE_REPORT_PAGES, currAvailReportPages);
 			}
 
                 // The GUI lists are refreshed on every path, including when nothing was stored.
-                InitiateScenarioVariableGUIElementAction( TGUIElementID.eAvailReportPageList );
-                InitiateScenarioVariableGUIElementAction( TGUIElementID.eSelRepPageList );
+                InitiateScenarioVariableGUIElementAction( TGUIElementID.USER_REPORT_CONFIG_RV_AVAILABLE_REPORT_PAGES );
+                InitiateScenarioVariableGUIElementAction( TGUIElementID.USER_REPORT_CONFIG_RV_SELECTED_REPORT_PAGES );
             }
 
 
@@ -415,8 +415,8 @@ namespace EvdeNor
 
 			// send 'em off
 
-			SetScenarioVariable(TScenarioParameterID.AvailableReportPages, TGUIElementID.eAvailReportPageList, availableReportPages);
-			SetScenarioVariable(TScenarioParameterID.SelectedReportPages, TGUIElementID.eSelRepPageList, reportPages);
+			SetScenarioVariable(TScenarioParameterID.AvailableReportPages, TGUIElementID.USER_REPORT_CONFIG_RV_AVAILABLE_REPORT_PAGES, availableReportPages);
+			SetScenarioVariable(TScenarioParameterID.SelectedReportPages, TGUIElementID.USER_REPORT_CONFIG_RV_SELECTED_REPORT_PAGES, reportPages);
 		}
 
 
@@ -439,7 +439,7 @@ namespace EvdeNor
 				}
 			}
 
-			SetScenarioVariable(TScenarioParameterID.ClientInformation, TGUIElementID.eClientInformation, clientInfoCollection);
+			SetScenarioVariable(TScenarioParameterID.ClientInformation, TGUIElementID.USER_REPORT_CONFIG_RV_CLIENT_INFORMATION_GRID, clientInfoCollection);
 		}
 
 
@@ -639,7 +639,7 @@ namespace EvdeNor
         new XAttribute("analysisType", analysisOptions),
 				new XAttribute("showTStats", showTStats.ToString())).ToString();
 
-      SetScenarioVariable(TScenarioParameterID.PortfolfioFactorAnalysisReportOptions, TGUIElementID.eZenrifenOptions, optionsStringMessageData);
+      SetScenarioVariable(TScenarioParameterID.PortfolfioFactorAnalysisReportOptions, TGUIElementID.USER_REPORT_CONFIG_RV_FACTOR_ANALYSIS_OPTIONS_CHECK_LISTS, optionsStringMessageData);
     }
 
 

@@ -358,7 +358,7 @@ namespace EvdeNor
             // Scenario elements always use ScenarioVariableSubject with Get as the initiate
             // message. Only the parameter ID varies.
             m_CommonViewController.PopulateScenarioDictionary(id, 
-                                                              TMessageSubject.ScenarioVariableSubject, 
+                                                              TMessageSubject.ScenarioVariable, 
                                                               TMessageAction.Get, 
                                                               parameterID, 
                                                               actionCallbackFunction, 

@@ -276,7 +276,7 @@ namespace EvdeNor
             if ((m.ParameterID == TScenarioParameterID.CurrentPortfolioID)
                 && (m.Successful))
             {
-                IntData i = (IntData)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE);
+                IntData i = (IntData)m.GetData(TMessageData.Data);
                 if (i.IsValidData())
                 {
                     m_existCurrent = true;
@@ -293,7 +293,7 @@ namespace EvdeNor
             if ((m.ParameterID == TScenarioParameterID.BenchmarkOnePortfolioID)
                 && (m.Successful))
             {
-                IntData i = (IntData)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE);
+                IntData i = (IntData)m.GetData(TMessageData.Data);
                 if (i.IsValidData())
                 {
                     m_existBenchmarkOne = true;
@@ -310,7 +310,7 @@ namespace EvdeNor
             if ((m.ParameterID == TScenarioParameterID.BenchmarkTwoPortfolioID)
                 && (m.Successful))
             {
-                IntData i = (IntData)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE);
+                IntData i = (IntData)m.GetData(TMessageData.Data);
                 if (i.IsValidData())
                 {
                     m_existBenchmarkTwo = true;

@@ -83,7 +83,7 @@ namespace EvdeNor
             if (m.Code == TMessageResponseCode.Success)
             {
                 InitializeReportConfigDataSet();
-                CollectionData<StringKey, StringData> rep_pages = m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE) as CollectionData<StringKey, StringData>;
+                CollectionData<StringKey, StringData> rep_pages = m.GetData(TMessageData.Data) as CollectionData<StringKey, StringData>;
                 
                 if (rep_pages != null)
                 {
@@ -116,7 +116,7 @@ namespace EvdeNor
             if (m.Code == TMessageResponseCode.Success)
             {
                 InitializeReportConfigDataSet();
-                CollectionData<StringKey, StringData> rep_pages = m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE) as CollectionData<StringKey, StringData>;
+                CollectionData<StringKey, StringData> rep_pages = m.GetData(TMessageData.Data) as CollectionData<StringKey, StringData>;
                 
                 if (rep_pages != null)
                 {
@@ -153,7 +153,7 @@ namespace EvdeNor
                 InitializePortfoliosDataSet();
                 InitializeReportConfigDataSet();
 
-                CollectionData<LongKey, IntData> portfoliosids = (CollectionData<LongKey, IntData>)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE);
+                CollectionData<LongKey, IntData> portfoliosids = (CollectionData<LongKey, IntData>)m.GetData(TMessageData.Data);
 
                 if (portfoliosids != null)
                 {
@@ -243,7 +243,7 @@ namespace EvdeNor
 
                 // A direct cast is used here, and there is no null check before the loop as the
                 // other callbacks have. This means a missing collection fails at the loop.
-                CollectionData<LongKey, StringData> clientinformation = (CollectionData<LongKey, StringData>)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE);
+                CollectionData<LongKey, StringData> clientinformation = (CollectionData<LongKey, StringData>)m.GetData(TMessageData.Data);
                 // Old client rows are cleared before the refill, so each message replaces the grid
                 // contents.
                 m_ReportConfigDataSet.ClientInformation.Clear();
@@ -275,7 +275,7 @@ namespace EvdeNor
             // Runs only on a successful message whose stored setting is a non-empty string. The
             // control is an object array holding three check lists in a fixed order: regression
             // types, analysis types, then the t-stats list.
-            if (m.Successful && ((StringData)(m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE))).Value != string.Empty)
+            if (m.Successful && ((StringData)(m.GetData(TMessageData.Data))).Value != string.Empty)
             {
                 CheckedListBoxControl backtobackCheckList = (CheckedListBoxControl)((object[])control)[0];
                 CheckedListBoxControl analysisCheckList = (CheckedListBoxControl)((object[])control)[1];
@@ -285,7 +285,7 @@ namespace EvdeNor
                 // A null resolver stops the document from fetching any external resource while the
                 // stored setting is parsed.
                 doc.XmlResolver = null;
-                doc.LoadXml(((StringData)m.GetData(TMessageData.MESSAGE_DATA_SCENARIO_VARIABLE)).Value);
+                doc.LoadXml(((StringData)m.GetData(TMessageData.Data)).Value);
 
 
                 // The attribute must be "True" or "False" in any case. A missing attribute reads
