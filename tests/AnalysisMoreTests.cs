@@ -218,16 +218,13 @@ namespace Tests
 			Send(m);
 		}
 
-		/// <summary>An asset attribute stored in the form the asset model reads.</summary>
-		private void SetAssetAttribute(string asset, TAssetAttributeType attribute, double value)
+		/// <summary>The taxes page with its asset grid's data set made, as its asset list fills it.</summary>
+		private class TaxesPage : EvdeNor.WFTaxesViewController
 		{
-			Message m = new Message(TMessageSubject.AssetAttribute, TMessageAction.MODIFY);
-			m.AddData(TMessageData.AssetID, asset);
-			m.AddData(TMessageData.AssetAttributeType, attribute);
-			m.AddData(TMessageData.Data, new DoubleData(value));
-			Send(m);
+			public TaxesPage(Session session) : base(session) { m_taxesDataSet = new EvdeNor.Datasets.TaxesDataSet(); }
 		}
 
+		/// <summary>Takes the answers the session hands to the views.</summary>
 		private class View : IMessagingCallback
 		{
 			public readonly System.Collections.Generic.List<Message> Answers = new System.Collections.Generic.List<Message>();
@@ -451,13 +448,27 @@ namespace Tests
 			Start();
 			try
 			{
-				SetScenarioVariable(TScenarioParameterID.TaxDividendRate, 0.15);
-				SetScenarioVariable(TScenarioParameterID.TaxLongTermRate, 0.2);
+				// The taxes page: the scenario's rates, then each asset's imported figures sent per column
+				TaxesPage page = new TaxesPage(m_Session);
+				page.SetQualifiedDividendsTaxRate(0.15);
+				page.SetLongTermCapitalGainsTaxRate(0.2);
 				double[][] figures = { new[] { 0.35, 0.05, 0.5, 0.3, 0.1 }, new[] { 0.35, 0.05, 0.1, 0.3, 0.4 } };
-				TAssetAttributeType[] attributes = { TAssetAttributeType.TaxFederal, TAssetAttributeType.TaxState, TAssetAttributeType.TaxIncomeWeight, TAssetAttributeType.TaxDividendWeight, TAssetAttributeType.TaxLongTermGainsWeight };
 				for (int i = 0; i < 2; i++)
-					for (int j = 0; j < attributes.Length; j++)
-						SetAssetAttribute(m_Assets[i], attributes[j], figures[i][j]);
+				{
+					EvdeNor.Datasets.TaxesDataSet.AssetTaxRow row = page.TaxesDataSource.AssetTax.NewAssetTaxRow();
+					row.SeriesName = m_Assets[i];
+					row.FederalTaxRates = figures[i][0];
+					row.StateTaxRates = figures[i][1];
+					row.UnrealizedShortTermGains = figures[i][2];
+					row.QualifiedDividends = figures[i][3];
+					row.UnrealizedLongTermGains = figures[i][4];
+					page.TaxesDataSource.AssetTax.AddAssetTaxRow(row);
+				}
+				page.SetFederalTaxRates();
+				page.SetStateTaxRates();
+				page.SetRealizedShortTermGains();
+				page.SetQualifiedDividends();
+				page.SetRealizedLongTermGains();
 				Message calculate = new Message(TMessageSubject.AssetModelData, TMessageAction.Calculate);
 				calculate.AddData(TMessageData.kAttribute, TAssetAttributeType.TaxEffective);
 				Send(calculate);

@@ -135,10 +135,10 @@ namespace BelteTro
                                         } );
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetAssetAttribute));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetAttribute, TMessageAction.MODIFY,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetAttribute, TMessageAction.Set,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID , typeof(TScenarioID) , true),
                                         new MessageValidator.Triplet(TMessageData.AssetID , typeof(string) , true),
-                                        new MessageValidator.Triplet(TMessageData.AssetAttributeType , typeof(TAssetAttributeType), true),
+                                        new MessageValidator.Triplet(TMessageData.Type , typeof(TAssetAttributeType), true),
                                         new MessageValidator.Triplet(TMessageData.SimulationType , typeof(TSimulationType), false),
                                         new MessageValidator.Triplet(TMessageData.Data , typeof(object), true)
                                         } );
@@ -1078,7 +1078,7 @@ namespace BelteTro
         Message MessageSetAssetAttribute(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.AssetAttribute && m.Action == TMessageAction.MODIFY)
+            if (m.Subject == TMessageSubject.AssetAttribute && m.Action == TMessageAction.Set)
             {
                 Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                 TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
@@ -1089,13 +1089,13 @@ namespace BelteTro
                     Asset asset = m_AssetCollection[key];
                     // FactorAnalysisName is not stored as an attribute. Its StringData value
                     // becomes the asset's display name instead.
-                    if ((TAssetAttributeType)(m.GetData(TMessageData.AssetAttributeType)) == TAssetAttributeType.FactorAnalysisName)
+                    if ((TAssetAttributeType)(m.GetData(TMessageData.Type)) == TAssetAttributeType.FactorAnalysisName)
                     {
                         asset.AssetModelDisplayName = (string)((StringData)m.GetData(TMessageData.Data));
                     }
                     else
                     {
-                        AttributesCollection<TAssetAttributeType>.Key atKey = new AttributesCollection<TAssetAttributeType>.Key(sID, (TAssetAttributeType)m.GetData(TMessageData.AssetAttributeType)); ;
+                        AttributesCollection<TAssetAttributeType>.Key atKey = new AttributesCollection<TAssetAttributeType>.Key(sID, (TAssetAttributeType)m.GetData(TMessageData.Type)); ;
                         // The supplied object is stored directly, so the caller's data object
                         // becomes the attribute.
                         asset.Attributes[atKey] = (ObjectModelData)m.GetData(TMessageData.Data);
