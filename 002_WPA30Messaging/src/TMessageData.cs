@@ -87,7 +87,6 @@ namespace WPA30Messaging
         AvailableFrequencies = 475,
         keObserverObjectID = 476,
         keNumeric = 477,
-        OriginalData = 478,
         DataID = 479,
         ObjectID = 480,
         SecondData = 481,

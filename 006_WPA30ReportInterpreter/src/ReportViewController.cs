@@ -613,7 +613,7 @@ namespace WPA30ReportInterpreter
             // Asks for the scenario portfolio list first. Only if that request fails is a save
             // request sent with the same OriginalData flag, and the save's response replaces the
             // failed one.
-            request.AddData(TMessageData.OriginalData, true);
+            request.AddData(TMessageData.Data, true);
             response = HandleMessageSynchronous(request);
             if (!response.Successful)
             {
@@ -622,7 +622,7 @@ namespace WPA30ReportInterpreter
                     Subject = WPA30Messaging.TMessageSubject.TMessageSubject_ScenarioPortfolio,
                     Action = WPA30Messaging.TMessageAction.Save
                 };
-                saveRequest.AddData(TMessageData.OriginalData, true);
+                saveRequest.AddData(TMessageData.Data, true);
                 response = HandleMessageSynchronous(saveRequest);
             }
 
@@ -788,7 +788,7 @@ namespace WPA30ReportInterpreter
                                     scenarioVariableUpdate_Message = new ScenarioVariableMessage(HandleMessageSynchronous(scenarioVariableUpdate_Message));
                                     if (scenarioVariableUpdate_Message.Successful)
                                     {
-                                        CollectionData<LongKey, DateData> dateCollection = (CollectionData<LongKey, DateData>)scenarioVariableUpdate_Message.GetData(TMessageData.OriginalData);
+                                        CollectionData<LongKey, DateData> dateCollection = (CollectionData<LongKey, DateData>)scenarioVariableUpdate_Message.GetData(TMessageData.Data);
                                         XPathNavigator node = attributeNameIterator.Current;
                                         // ElementAt(Count - 1) takes the last entry in the
                                         // collection's enumeration order.
@@ -815,9 +815,9 @@ namespace WPA30ReportInterpreter
 
                             // Cells are marked done only after valid data is written, so an
                             // invalid value leaves the cell open for a later callback.
-                            if (((ObjectModelData)((IBaseMessage)m).GetData(TMessageData.OriginalData)).IsValidData())
+                            if (((ObjectModelData)((IBaseMessage)m).GetData(TMessageData.Data)).IsValidData())
                             {
-                                Type type = ((IBaseMessage)m).GetData(TMessageData.OriginalData).GetType();
+                                Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
                                 if (type.Equals(typeof(MatrixData)))
                                 {
                                     TPortfolioAttributeType attributeType = m.AttributeType;
@@ -825,7 +825,7 @@ namespace WPA30ReportInterpreter
                                     {
                                         case TPortfolioAttributeType.TPortfolioAttributeType_CumulativeReturns:
                                             {
-                                                MatrixData matrixData = (MatrixData)((IBaseMessage)m).GetData(TMessageData.OriginalData);
+                                                MatrixData matrixData = (MatrixData)((IBaseMessage)m).GetData(TMessageData.Data);
                                                 // Array.Length is the total element count. Length -
                                                 // 1 therefore names the last element only when the
                                                 // matrix has a single column here, or a single row
@@ -835,7 +835,7 @@ namespace WPA30ReportInterpreter
                                             break;
                                         default:
                                             {
-                                                MatrixData matrixData = (MatrixData)((IBaseMessage)m).GetData(TMessageData.OriginalData);
+                                                MatrixData matrixData = (MatrixData)((IBaseMessage)m).GetData(TMessageData.Data);
                                                 attributeValueIterator.Current.InnerXml = ((Double)matrixData.Value.GetValue(0, matrixData.Value.Length - 1)).ToString(format);
                                             }
                                             break;
@@ -893,10 +893,10 @@ namespace WPA30ReportInterpreter
                 {
                         if (Utility.GetDoneAttribute(attributeValueIterator.Current.Clone()) == false)
                     {
-                            Type type = ((IBaseMessage)m).GetData(TMessageData.OriginalData).GetType();
+                            Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
                             if (type.Equals(typeof(MatrixData)))
                         {
-                                MatrixData matrixData = (MatrixData)((IBaseMessage)m).GetData(TMessageData.OriginalData);
+                                MatrixData matrixData = (MatrixData)((IBaseMessage)m).GetData(TMessageData.Data);
                                 // Subtracts 1 from the last cumulative value, so a stored 1.25 is
                                 // shown as 0.25. The row insert above writes the cumulative value
                                 // without this subtraction.
@@ -938,8 +938,8 @@ namespace WPA30ReportInterpreter
                     bundle.MessageArray[0, 0].Code == TMessageResponseCode.Success &&
                     bundle.MessageArray[1, 0].Code == TMessageResponseCode.Success)
                 {
-                    double numerator = (double)(DoubleData)bundle.MessageArray[0, 0].GetData(TMessageData.OriginalData);
-                    double denominator = (double)(DoubleData)bundle.MessageArray[1, 0].GetData(TMessageData.OriginalData);
+                    double numerator = (double)(DoubleData)bundle.MessageArray[0, 0].GetData(TMessageData.Data);
+                    double denominator = (double)(DoubleData)bundle.MessageArray[1, 0].GetData(TMessageData.Data);
 
                     XPathNodeIterator attributeNameIterator = tableNavigator.Clone().Select("descendant::td" +
                         "[@identifier='attributeName'" +
@@ -988,8 +988,8 @@ namespace WPA30ReportInterpreter
                     bundle.MessageArray[0, 0].Code == TMessageResponseCode.Success &&
                     bundle.MessageArray[1, 0].Code == TMessageResponseCode.Success)
                 {
-                    double numerator = (double)(DoubleData)bundle.MessageArray[0, 0].GetData(TMessageData.OriginalData);
-                    double denominator = (double)(DoubleData)bundle.MessageArray[1, 0].GetData(TMessageData.OriginalData);
+                    double numerator = (double)(DoubleData)bundle.MessageArray[0, 0].GetData(TMessageData.Data);
+                    double denominator = (double)(DoubleData)bundle.MessageArray[1, 0].GetData(TMessageData.Data);
 
                     XPathNodeIterator attributeNameIterator = tableNavigator.Clone().Select("descendant::th" +
                         "[@identifier='attributeName'" +
@@ -1049,9 +1049,9 @@ namespace WPA30ReportInterpreter
                 }
 
                 CollectionData<LongKey, StringData> monthCollection = null;
-                if (portfolioNameAttributeMessage.HasData(TMessageData.OriginalData))
+                if (portfolioNameAttributeMessage.HasData(TMessageData.Data))
                 {
-                    monthCollection = (CollectionData<LongKey, StringData>)portfolioNameAttributeMessage.GetData(TMessageData.OriginalData);
+                    monthCollection = (CollectionData<LongKey, StringData>)portfolioNameAttributeMessage.GetData(TMessageData.Data);
                 }
 
     	        DataColumn timePeriodColumn = dataTable.Columns.Add("timePeriod", typeof(String));
@@ -1074,9 +1074,9 @@ namespace WPA30ReportInterpreter
                     row[timePeriodColumn] = monthCollection[(LongKey)i].Value;
                     for (int j = 0; j < numberOfPortfolios; j++)
                     {
-                        if (bundle.MessageArray[0, j].HasData(TMessageData.OriginalData))
+                        if (bundle.MessageArray[0, j].HasData(TMessageData.Data))
                         {
-                            MatrixData matrixData = (MatrixData)bundle.MessageArray[0, j].GetData(TMessageData.OriginalData);
+                            MatrixData matrixData = (MatrixData)bundle.MessageArray[0, j].GetData(TMessageData.Data);
                             // Row 0 of the bundle holds each portfolio's vector. Element i fills
                             // the row of period i.
                             row[j + 1] = (double)matrixData.Value.GetValue(i);
@@ -1097,7 +1097,7 @@ namespace WPA30ReportInterpreter
 
                         for (int j = 0; j < numberOfPortfolios; j++)
                         {
-                            loss_row[j + 1] = ((DoubleData)bundle.MessageArray[2, j].GetData(TMessageData.OriginalData)).Value.Value;
+                            loss_row[j + 1] = ((DoubleData)bundle.MessageArray[2, j].GetData(TMessageData.Data)).Value.Value;
                         }
                         dataTable.Rows.Add(loss_row);
                     }
@@ -1169,9 +1169,9 @@ namespace WPA30ReportInterpreter
 
                 for (int i = 0; i < IncludedPortfolioIDs.Count; i++)
                 {
-                    CollectionData<StringKey, DoubleData> portfolio_correlation = (CollectionData<StringKey, DoubleData>)bundle.MessageArray[i, 0].GetData(TMessageData.OriginalData);
+                    CollectionData<StringKey, DoubleData> portfolio_correlation = (CollectionData<StringKey, DoubleData>)bundle.MessageArray[i, 0].GetData(TMessageData.Data);
                     CollectionData<StringKey, DoubleData> portfolio_tstats = null;
-                    if (hasTStats) portfolio_tstats = (CollectionData<StringKey, DoubleData>)bundle.MessageArray[i, 1].GetData(TMessageData.OriginalData);
+                    if (hasTStats) portfolio_tstats = (CollectionData<StringKey, DoubleData>)bundle.MessageArray[i, 1].GetData(TMessageData.Data);
 
                     foreach (KeyValuePair<StringKey, DoubleData> kvp in portfolio_correlation.Dictionary)
                     {
@@ -1252,11 +1252,11 @@ namespace WPA30ReportInterpreter
                     switch ((TScenarioParameterID)message.GetData(TMessageData.DataID))
                     {
                         case TScenarioParameterID.TScenarioParameterID_ClientUtilityFactor:
-                            double? utlityFactor = ((DoubleData)message.GetData(TMessageData.OriginalData)).Value;
+                            double? utlityFactor = ((DoubleData)message.GetData(TMessageData.Data)).Value;
                             utility_factor = utlityFactor.Value;
                             break;
                         case TScenarioParameterID.TScenarioParameterID_ClientAverageValue:
-                            average_value = ((DoubleData)message.GetData(TMessageData.OriginalData)).Value.Value;
+                            average_value = ((DoubleData)message.GetData(TMessageData.Data)).Value.Value;
                             break;
                         default:
                             break;
@@ -1282,7 +1282,7 @@ namespace WPA30ReportInterpreter
                     XPathNavigator nodeNavigator = attributeSingleValueStruct.m_NodeNavigator;
                     string formatString = Utility.GetFormatString(nodeNavigator.Clone());
 
-                    Type type = ((IBaseMessage)m).GetData(TMessageData.OriginalData).GetType();
+                    Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
                     if (type.Equals(typeof(DoubleData)))
                     {
                         // A null double writes nothing and falls through without error. Only types
@@ -1317,7 +1317,7 @@ namespace WPA30ReportInterpreter
             {
                 TReportClientInformationType informationType = ((ZenrifenNodeInterpreter.ClientInformationSingleValueStruct)insertStruct).m_InformationType;
                 CollectionData<LongKey, StringData> clientEntries =
-                    (CollectionData<LongKey, StringData>)((IBaseMessage)m).GetData(TMessageData.OriginalData);
+                    (CollectionData<LongKey, StringData>)((IBaseMessage)m).GetData(TMessageData.Data);
                 string value = string.Empty;
                 foreach (KeyValuePair<LongKey, StringData> entry in clientEntries.Dictionary)
                 {
@@ -1342,7 +1342,7 @@ namespace WPA30ReportInterpreter
                 XPathNavigator nodeNavigator = ((ZenrifenNodeInterpreter.ScenarioVariableSingleValueStruct)insertStruct).m_NodeNavigator;
                 string formatString = ((ZenrifenNodeInterpreter.ScenarioVariableSingleValueStruct)insertStruct).m_Format;
 
-                Type type = ((IBaseMessage)m).GetData(TMessageData.OriginalData).GetType();
+                Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
                 if (type == typeof(DoubleData))
                 {
                     nodeNavigator.InnerXml = m.DoubleValue.Value.ToString(formatString);
@@ -1387,7 +1387,7 @@ namespace WPA30ReportInterpreter
                     TScenarioParameterID id = (TScenarioParameterID)((IBaseMessage)m).GetData(TMessageData.DataID);
                     if (id == TScenarioParameterID.TScenarioParameterID_PortfolioDateRange)
                     {
-                        CollectionData<LongKey, DateData> dateCollection = (CollectionData<LongKey, DateData>)((IBaseMessage)m).GetData(TMessageData.OriginalData);
+                        CollectionData<LongKey, DateData> dateCollection = (CollectionData<LongKey, DateData>)((IBaseMessage)m).GetData(TMessageData.Data);
                         nodeNavigator.InnerXml = dateCollection.Collection.ElementAt(dateCollection.Collection.Count - 1).Value.Value.ToString(formatString);
                     }
                 }
@@ -1423,15 +1423,15 @@ namespace WPA30ReportInterpreter
                     " and " + "@key='" + m_Assets[(String)m.GetData(TMessageData.ObjectID)] + "']");
                 while (attributeValueIterator.MoveNext())
                 {
-                    Type type = ((IBaseMessage)m).GetData(TMessageData.OriginalData).GetType();
+                    Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
                     if (type.Equals(typeof(DoubleData)))
                     {
-                        attributeValueIterator.Current.InnerXml = ((DoubleData)m.GetData(TMessageData.OriginalData)).Value.Value.ToString(format);
+                        attributeValueIterator.Current.InnerXml = ((DoubleData)m.GetData(TMessageData.Data)).Value.Value.ToString(format);
                         }
 
                     else if (type.Equals(typeof(StringData)))
                     {
-                        attributeValueIterator.Current.InnerXml = System.Security.SecurityElement.Escape(((StringData)m.GetData(TMessageData.OriginalData)).Value);
+                        attributeValueIterator.Current.InnerXml = System.Security.SecurityElement.Escape(((StringData)m.GetData(TMessageData.Data)).Value);
                     }
                 }
                 DeregisterComponentByCallbackID((int)m.CallbackID);
@@ -1466,14 +1466,14 @@ namespace WPA30ReportInterpreter
                     " and " + "@key='" + System.Security.SecurityElement.Escape(m_Assets[(String)m.GetData(TMessageData.ObjectID)]) + "']");
                 while (attributeValueIterator.MoveNext())
                 {
-                    Type type = ((IBaseMessage)m).GetData(TMessageData.OriginalData).GetType();
+                    Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
                     if (type.Equals(typeof(DoubleData)))
                     {
-                        attributeValueIterator.Current.InnerXml = ((DoubleData)m.GetData(TMessageData.OriginalData)).Value.Value.ToString(format);
+                        attributeValueIterator.Current.InnerXml = ((DoubleData)m.GetData(TMessageData.Data)).Value.Value.ToString(format);
                     }
                     else if (type.Equals(typeof(StringData)))
                     {
-                        attributeValueIterator.Current.InnerXml = System.Security.SecurityElement.Escape(((StringData)m.GetData(TMessageData.OriginalData)).Value);
+                        attributeValueIterator.Current.InnerXml = System.Security.SecurityElement.Escape(((StringData)m.GetData(TMessageData.Data)).Value);
                     }
                 }
                 DeregisterComponentByCallbackID((int)m.CallbackID);
@@ -1509,7 +1509,7 @@ namespace WPA30ReportInterpreter
                 // The value in bundle cell [0,0] is truncated to long and passed where the plain
                 // allocation tables pass 1.
                 Utility.SetupPortfolioAllocationsReportDataTable(dataTable, new PortfoliosMessage(bundle.PrimerMessage), m_IncludedPortfolioIDs,
-                    (long)((DoubleData)bundle.MessageArray[0, 0].GetData(TMessageData.OriginalData)).Value.Value);
+                    (long)((DoubleData)bundle.MessageArray[0, 0].GetData(TMessageData.Data)).Value.Value);
 
                 XPathNavigator nav = navigator as XPathNavigator;
 
@@ -1730,7 +1730,7 @@ namespace WPA30ReportInterpreter
                         row[0] = (String)m.MessageArray[i,0].GetData(TMessageData.ObjectID);
                         for (int j = 0; j < numberOfTaxRates; j++)
                         {
-                            DoubleData data = (DoubleData)m.MessageArray[i, j].GetData(TMessageData.OriginalData);
+                            DoubleData data = (DoubleData)m.MessageArray[i, j].GetData(TMessageData.Data);
                             if (data.IsValidData())
                             {
                                 row[j + 1] = data.Value.Value;
@@ -1899,7 +1899,7 @@ namespace WPA30ReportInterpreter
                     switch (message.Subject)
                     {
                         case TMessageSubject.ScenarioVariable:
-                            monthlyDateCollection = (CollectionData<LongKey, DateData>)message.GetData(TMessageData.OriginalData);
+                            monthlyDateCollection = (CollectionData<LongKey, DateData>)message.GetData(TMessageData.Data);
                             break;
                     }
                 }
@@ -1934,7 +1934,7 @@ namespace WPA30ReportInterpreter
                     switch (message.Subject)
                     {
                         case TMessageSubject.PortfolioAttribute:
-                            MatrixData matrix = (MatrixData)message.GetData(TMessageData.OriginalData);
+                            MatrixData matrix = (MatrixData)message.GetData(TMessageData.Data);
                             int currentPortfolioID = (int)message.GetData(TMessageData.PortfolioID);
                             for (int i = 0; i < matrix.Value.Length; i++)
                             {
@@ -1987,8 +1987,8 @@ namespace WPA30ReportInterpreter
                     Message returnMessage = bundle.MessageArray[0, j];
                     Message riskMessage = bundle.MessageArray[1, j];
                     Double returnData;
-                    returnData = ((DoubleData)returnMessage.GetData(TMessageData.OriginalData)).Value.Value;
-                    double riskData = ((DoubleData)riskMessage.GetData(TMessageData.OriginalData)).Value.Value;
+                    returnData = ((DoubleData)returnMessage.GetData(TMessageData.Data)).Value.Value;
+                    double riskData = ((DoubleData)riskMessage.GetData(TMessageData.Data)).Value.Value;
                     int id = (int)returnMessage.GetData(TMessageData.PortfolioID);
 
                     if (!double.IsNaN(returnData) &&
@@ -2048,19 +2048,19 @@ namespace WPA30ReportInterpreter
                         switch ((TScenarioParameterID)message.GetData(TMessageData.DataID))
                         {
                             case TScenarioParameterID.ActiveFrequency:
-                                TFrequency frequency = (TFrequency)((EnumData)message.GetData(TMessageData.OriginalData)).Value.Value;
+                                TFrequency frequency = (TFrequency)((EnumData)message.GetData(TMessageData.Data)).Value.Value;
                                 break;
                                 
                             case TScenarioParameterID.TScenarioParameterID_TurbulenceOutputID:
-                                ID = ((DoubleData)message.GetData(TMessageData.OriginalData)).Value.Value;
+                                ID = ((DoubleData)message.GetData(TMessageData.Data)).Value.Value;
                                 break;
                                 
                             case TScenarioParameterID.TScenarioParameterID_TurbulenceValues:
-                                distances = (MatrixData)message.GetData(TMessageData.OriginalData);
+                                distances = (MatrixData)message.GetData(TMessageData.Data);
                                 break;
 
                             case TScenarioParameterID.TScenarioParameterID_TurbulenceObservations:
-                                dateCollection = (CollectionData<LongKey, DateData>)message.GetData(TMessageData.OriginalData);
+                                dateCollection = (CollectionData<LongKey, DateData>)message.GetData(TMessageData.Data);
                                 break;
                         }
                     }
@@ -2137,9 +2137,9 @@ namespace WPA30ReportInterpreter
                 }
 
                 CollectionData<LongKey, StringData> monthCollection = null;
-                if (portfolioNameAttributeMessage.HasData(TMessageData.OriginalData))
+                if (portfolioNameAttributeMessage.HasData(TMessageData.Data))
                 {
-                    monthCollection = (CollectionData<LongKey, StringData>)portfolioNameAttributeMessage.GetData(TMessageData.OriginalData);
+                    monthCollection = (CollectionData<LongKey, StringData>)portfolioNameAttributeMessage.GetData(TMessageData.Data);
                 }
 
 	            DataColumn nameColumn = dataTable.Columns.Add("Name", typeof(string));
@@ -2170,9 +2170,9 @@ namespace WPA30ReportInterpreter
                     DataRow row = dataTable.NewRow();
                     row[nameColumn] = allPortfolios[message.PortfolioID];
                     MatrixData matrixData = null;
-                    if (message.HasData(TMessageData.OriginalData))
+                    if (message.HasData(TMessageData.Data))
                     {
-                        matrixData = (MatrixData)message.GetData(TMessageData.OriginalData);
+                        matrixData = (MatrixData)message.GetData(TMessageData.Data);
 
                         for (int j = 1; j < lastMonthIndex; j++)
                         {
@@ -2181,7 +2181,7 @@ namespace WPA30ReportInterpreter
 
                         if (hasLossValue)
                         {
-                            row[lastMonthIndex] = ((DoubleData)bundle.MessageArray[2, i].GetData(TMessageData.OriginalData)).Value;
+                            row[lastMonthIndex] = ((DoubleData)bundle.MessageArray[2, i].GetData(TMessageData.Data)).Value;
                         }
                     }
                     dataTable.Rows.Add(row);
@@ -2336,8 +2336,8 @@ namespace WPA30ReportInterpreter
 
                 // Fixed bundle layout: [0,0] confidence interval, [0,1] frequency, [0,2] the
                 // portfolio's distribution matrix.
-                double confidenceInterval = (double)(DoubleData)bundle.MessageArray[0, 0].GetData(TMessageData.OriginalData);
-                TFrequency frequency = (TFrequency)((EnumData)bundle.MessageArray[0, 1].GetData(TMessageData.OriginalData)).Value.Value;
+                double confidenceInterval = (double)(DoubleData)bundle.MessageArray[0, 0].GetData(TMessageData.Data);
+                TFrequency frequency = (TFrequency)((EnumData)bundle.MessageArray[0, 1].GetData(TMessageData.Data)).Value.Value;
                 PortfolioAttributeMessage message = new PortfolioAttributeMessage(bundle.MessageArray[0, 2]);
                 PopulateWealthDistributionTulipTable(message.MatrixData, (WealthAnalysisDataSet)dataSet);
 
@@ -2385,7 +2385,7 @@ namespace WPA30ReportInterpreter
                 if(dates_message.Successful &&
                     reinvestment_message.Successful)
                 {
-                    List<DateData> monthlyDateCollection = ((CollectionData<LongKey, DateData>)dates_message.GetData(TMessageData.OriginalData)).GetSortedList();
+                    List<DateData> monthlyDateCollection = ((CollectionData<LongKey, DateData>)dates_message.GetData(TMessageData.Data)).GetSortedList();
 
                     double? reinvestNum = reinvestment_message.DoubleValue;
                     if (reinvestNum != null)
@@ -2481,7 +2481,7 @@ namespace WPA30ReportInterpreter
 
                     if (m.Successful)
                     {
-                        CollectionData<DateTimeKey, DoubleData> data = m.GetData(TMessageData.OriginalData) as CollectionData<DateTimeKey, DoubleData>;
+                        CollectionData<DateTimeKey, DoubleData> data = m.GetData(TMessageData.Data) as CollectionData<DateTimeKey, DoubleData>;
                         if (data != null)
                         {
                             DataColumn colDate = new DataColumn("d" + m.PortfolioID, typeof(DateTime));

@@ -114,7 +114,7 @@ namespace WPA30ReportInterpreter
                 // the field.
                 ClientInformationSingleValueStruct infoStruct = new ClientInformationSingleValueStruct(nodeNavigator.Clone(), reportClientInfo, null);
                 m_ViewController.RegisterComponent(callbackID, infoStruct);
-                m_ViewController.GetScenarioVariable(callbackID, TScenarioParameterID.e_ClientID);
+                m_ViewController.GetScenarioVariable(callbackID, TScenarioParameterID.ClientInformation);
             }
             else
             {

@@ -465,7 +465,6 @@ namespace BelteTroTypes
         TScenarioParameterID_TurbulenceValues = 1034,
         TScenarioParameterID_TurbulenceObservations = 1035,
         TScenarioParameterID_ReinvestIncome = 1036,
-        e_ClientID = 1037,
         e_CurrentWealth = 1038,
         e_PortfolioLossValue = 1039,
         e_ClientTaxStatus = 1040,
