@@ -207,17 +207,6 @@ namespace Tests
 			return returns[0].Select((r, i) => 0.4 * r + 0.6 * returns[1][i]).ToArray();
 		}
 
-		/// <summary>A scenario variable set as the controllers set one (ViewController.SetScenarioVariable).</summary>
-		private void SetScenarioVariable(TScenarioParameterID parameter, double value)
-		{
-			ScenarioVariableMessage m = new ScenarioVariableMessage();
-			m.Action = TMessageAction.Set;
-			m.ParameterID = parameter;
-			m.ScenarioID = m_Scenario;
-			m.DoubleValue = value;
-			Send(m);
-		}
-
 		/// <summary>The taxes page with its asset grid's data set made, as its asset list fills it.</summary>
 		private class TaxesPage : EvdeNor.WFTaxesViewController
 		{
@@ -251,18 +240,6 @@ namespace Tests
 				return new[] { skewness, m3 / Math.Pow(m2, 1.5) };
 			}
 			finally { Stop(); }
-		}
-
-		/// <summary>A scenario variable set as the controllers set an enum-valued one.</summary>
-		private void SetScenarioVariable(TScenarioParameterID parameter, Type enumType, int value)
-		{
-			ScenarioVariableMessage m = new ScenarioVariableMessage();
-			m.Action = TMessageAction.Set;
-			m.ParameterID = parameter;
-			m.ScenarioID = m_Scenario;
-			m.EnumType = enumType;
-			m.EnumIntValue = value;
-			Send(m);
 		}
 
 		/// <summary>
@@ -344,10 +321,12 @@ namespace Tests
 			Start();
 			try
 			{
-				SetScenarioVariable(TScenarioParameterID.CalculationType, typeof(TCalculationType), (int)TCalculationType.Analytic);
-				SetScenarioVariable(TScenarioParameterID.PortfolioValue, 1000);
-				SetScenarioVariable(TScenarioParameterID.TimeHorizon, 2);
-				SetScenarioVariable(TScenarioParameterID.VALUE_AT_RISK, 0.95);
+				// The main page's calculation choice, then the exposure-to-loss page's figures
+				new EvdeNor.MainViewController(m_Session).SetCalculationType(TCalculationType.Analytic.ToString(), TGUIElementID.None);
+				EvdeNor.ExposureToLossViewController page = new EvdeNor.ExposureToLossViewController(m_Session);
+				page.SetPortfolioValue(1000, TGUIElementID.None);
+				page.SetInvestmentHorizon(2, TGUIElementID.None);
+				page.SetValueAtRiskThreshold(0.95, TGUIElementID.None);
 				double valueAtRisk = ((DoubleData)CalculatePortfolioAttribute(TPortfolioAttributeType.ValueAtRiskPortfolioProportional)).Value.Value;
 				Portfolio portfolio = Model.PortfolioModel.Portfolios[new Portfolio.Key(m_PortfolioID)];
 				double mu = ((DoubleData)portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(m_Scenario, TPortfolioAttributeType.PortfolioReturn)]).Value.Value;
@@ -366,10 +345,12 @@ namespace Tests
 			Start();
 			try
 			{
-				SetScenarioVariable(TScenarioParameterID.CalculationType, typeof(TCalculationType), (int)TCalculationType.Analytic);
-				SetScenarioVariable(TScenarioParameterID.PortfolioValue, 1000);
-				SetScenarioVariable(TScenarioParameterID.TimeHorizon, 2);
-				SetScenarioVariable(TScenarioParameterID.ProbabilityThreshold, 0.95);
+				// The main page's calculation choice, then the risk-budgets page's figures
+				new EvdeNor.MainViewController(m_Session).SetCalculationType(TCalculationType.Analytic.ToString(), TGUIElementID.None);
+				EvdeNor.RiskBudgetsViewController page = new EvdeNor.RiskBudgetsViewController(m_Session);
+				page.SetPortfolioValue(1000, TGUIElementID.None);
+				page.SetTimeHorizon(2, TGUIElementID.None);
+				page.SetProbabilityThreshold(0.95, TGUIElementID.None);
 				CollectionData<Asset.Key, DoubleData> budgets = (CollectionData<Asset.Key, DoubleData>)CalculatePortfolioAttribute(TPortfolioAttributeType.RiskBudget);
 				Asset stocks = Model.AssetModel.SelectedAssets[new Asset.Key(m_Assets[1], 0)];
 				double mu = stocks.ReturnEstimates[new AssetReturnEstimates.Key(m_Scenario, TFrequency.Monthly, TAssetReturnEstimates.Historical)].Value.Value;
@@ -418,11 +399,13 @@ namespace Tests
 			try
 			{
 				DateTime start = new DateTime(2023, 1, 31);
-				SetScenarioVariable(TScenarioParameterID.SimulationType, typeof(TSimulationType), (int)TSimulationType.Bootstrap);
-				Send(new ScenarioVariableMessage { Action = TMessageAction.Set, ParameterID = TScenarioParameterID.NumPaths, ScenarioID = m_Scenario, IntValue = 5 });
-				SetScenarioVariable(TScenarioParameterID.TimeHorizon, 2);
-				SetScenarioVariable(TScenarioParameterID.PortfolioValue, 1000);
-				SetScenarioVariable(TScenarioParameterID.WealthAnalysisTargetHorizon, 2);
+				// The main page's simulation settings and its simulation button's request
+				EvdeNor.MainViewController main = new EvdeNor.MainViewController(m_Session);
+				main.SetSimulationType(TSimulationType.Bootstrap, TGUIElementID.None);
+				main.SetNumberOfPaths(5, TGUIElementID.None);
+				main.SetTimeHorizon(2, TGUIElementID.None);
+				main.SetPortfolioValue(1000, TGUIElementID.None);
+				new EvdeNor.WealthAnalysisViewController(m_Session).SetTargetHorizon(TGUIElementID.None, 2);
 				Send(new Message(TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Calculate));
 				EvdeNor.WealthConfigurationViewController page = new EvdeNor.WealthConfigurationViewController(m_Session);
 				page.SetEffectiveStartDate(TGUIElementID.eDateTimePickerDateSelector, start);

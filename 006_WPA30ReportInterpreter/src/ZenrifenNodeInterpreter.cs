@@ -90,7 +90,7 @@ namespace WPA30ReportInterpreter
                 //Send a message throught the view controller
                 AttributeSingleValueStruct attStruct = new AttributeSingleValueStruct(nodeNavigator.Clone(), attrType, portfolioID);
                 m_ViewController.RegisterComponent(callbackID, attStruct);
-                m_ViewController.GetPortfolioAttribute(attrType, callbackID, portfolioID, TScenarioID.CurrentScenario);
+                m_ViewController.GetPortfolioAttribute(attrType, callbackID, portfolioID, TScenarioID.Default);
             }
             else
             {
@@ -499,7 +499,7 @@ namespace WPA30ReportInterpreter
                     }
                     insertStruct = new TablePortfolioValueInsertStruct(parentNavigator.Clone(), attributeTypes, includedPortfolios[i], index, caption, formatString);
                     m_ViewController.RegisterComponent(callbackID, insertStruct);
-                    m_ViewController.GetPortfolioAttribute(attributeTypes[0], callbackID, includedPortfolios[i], TScenarioID.CurrentScenario);
+                    m_ViewController.GetPortfolioAttribute(attributeTypes[0], callbackID, includedPortfolios[i], TScenarioID.Default);
                 }
             }
             else if (Enum.TryParse<TPortfolioAttributeType>((m_ViewController.ShowRealWealth ? "Real" : "Nominal") + elementName, out type))
@@ -515,7 +515,7 @@ namespace WPA30ReportInterpreter
                     }
                     insertStruct = new TablePortfolioValueInsertStruct(parentNavigator.Clone(), attributeTypes, includedPortfolios[i], index, caption, formatString);
                     m_ViewController.RegisterComponent(callbackID, insertStruct);
-                    m_ViewController.GetPortfolioAttribute(attributeTypes[0], callbackID, includedPortfolios[i], TScenarioID.CurrentScenario);
+                    m_ViewController.GetPortfolioAttribute(attributeTypes[0], callbackID, includedPortfolios[i], TScenarioID.Default);
                 }
             }
             else

@@ -25,7 +25,6 @@ namespace BelteTroTypes
         MODEL_SCENARIO = 316,
         Optimize = 318,
         Common = 319,
-        CurrentScenario = 320,
         RiskViewRetrospective = 321,
         first = 324,
         WF_FullScale = 325,

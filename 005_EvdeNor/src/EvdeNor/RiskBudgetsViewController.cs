@@ -219,7 +219,7 @@ namespace EvdeNor
             foreach (TPortfolioAttributeType attributeType in keys)
             {
                 GetPortfolioAttribute(attributeType, callback,
-                    portfolioID, TScenarioID.CurrentScenario);
+                    portfolioID, TScenarioID.Default);
             }
         }
 
@@ -229,17 +229,17 @@ namespace EvdeNor
             // Each quantity is requested as a prescribed and achieved pair, so the grid can show
             // both side by side. Results come back through the given callback element.
             GetPortfolioAttribute(TPortfolioAttributeType.RiskParametricPatternPrescribed,
-                callback, portfolioID, TScenarioID.CurrentScenario);
+                callback, portfolioID, TScenarioID.Default);
             GetPortfolioAttribute(TPortfolioAttributeType.RiskParametricPatternAchieved,
-                callback, portfolioID, TScenarioID.CurrentScenario);
+                callback, portfolioID, TScenarioID.Default);
             GetPortfolioAttribute(TPortfolioAttributeType.RiskAbsoluteContributionPrescribed,
-                callback, portfolioID, TScenarioID.CurrentScenario);
+                callback, portfolioID, TScenarioID.Default);
             GetPortfolioAttribute(TPortfolioAttributeType.RiskAbsoluteContributionAchieved,
-                callback, portfolioID, TScenarioID.CurrentScenario);
+                callback, portfolioID, TScenarioID.Default);
             GetPortfolioAttribute(TPortfolioAttributeType.RiskRelativeContributionPrescribed,
-                callback, portfolioID, TScenarioID.CurrentScenario);
+                callback, portfolioID, TScenarioID.Default);
             GetPortfolioAttribute(TPortfolioAttributeType.RiskRelativeContributionAchieved,
-                callback, portfolioID, TScenarioID.CurrentScenario);
+                callback, portfolioID, TScenarioID.Default);
         }
         #endregion Change portfolio attribute delegates
         #region Simple dataset setters
@@ -256,7 +256,7 @@ namespace EvdeNor
                  TScenarioParameterID.SelectedPortfolioID,
                  id,
                  value,
-                 TScenarioID.CurrentScenario);
+                 TScenarioID.Default);
         }
 
         public void SetActiveRiskBudgetsType(TRiskBudgetsType budgetType,
@@ -274,7 +274,7 @@ namespace EvdeNor
                 TGUIElementID.RiskBudgetsSetActiveRiskBudgetsType,
                 typeof(TRiskBudgetsType),
                 (int)budgetType,
-                TScenarioID.CurrentScenario);
+                TScenarioID.Default);
         }
 
         public void SetTimeHorizon(
@@ -290,7 +290,7 @@ namespace EvdeNor
                  TScenarioParameterID.TimeHorizon,
                  id,
                  (Nullable<double>)value,
-                 TScenarioID.CurrentScenario);
+                 TScenarioID.Default);
         }
 
         public void SetProbabilityThreshold(
@@ -305,7 +305,7 @@ namespace EvdeNor
                  TScenarioParameterID.ProbabilityThreshold,
                  id,
                  (Nullable<double>)value,
-                 TScenarioID.CurrentScenario);
+                 TScenarioID.Default);
         }
 
         public void SetPortfolioValue(
@@ -320,7 +320,7 @@ namespace EvdeNor
                  TScenarioParameterID.PortfolioValue,
                  id,
                  (Nullable<double>)value,
-                 TScenarioID.CurrentScenario);
+                 TScenarioID.Default);
         }
 
         public void SetIncrement(
@@ -335,7 +335,7 @@ namespace EvdeNor
                  TScenarioParameterID.Increment,
                  id,
                  (Nullable<double>)value,
-                 TScenarioID.CurrentScenario);
+                 TScenarioID.Default);
         }
         #endregion Simple dataset setters
         #region Properties

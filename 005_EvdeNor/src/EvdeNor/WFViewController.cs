@@ -559,7 +559,7 @@ namespace EvdeNor
 					{
 						if (!currentPortfolioListRow.EfficientFrontier)
 						{
-							viewController.SetScenarioVariable(TScenarioParameterID.PortfolioID, currentPortfolioListRow.PortfolioID, TScenarioID.CurrentScenario);
+							viewController.SetScenarioVariable(TScenarioParameterID.PortfolioID, currentPortfolioListRow.PortfolioID, TScenarioID.Default);
 							break;
 						}
 					}
