@@ -10,11 +10,13 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Higher moments, factor analysis, exposure to loss, risk budgets, taxes and wealth, each asked
-	/// of the ModelManager of a session created as ElbeDex's start creates it (behind the licence
-	/// check) as a calculate request, over a small model built from a time-series file (two assets
-	/// selected through the select-assets page's controller, a 40/60 portfolio defined), through the
-	/// MATLAB stand-in. Each test runs in a domain configured by ElbeDex's App.config.
+	/// Higher moments, factor analysis, exposure to loss, risk budgets, taxes and wealth, over a
+	/// session created as ElbeDex's start creates it (behind the licence check) and a small model built
+	/// from a time-series file (two assets selected through the select-assets page's controller, a
+	/// 40/60 portfolio defined): each job's inputs set by its pages' view controllers, its figure asked
+	/// of the ModelManager as a calculate request (or by the page's own request where the page reads
+	/// that figure) and computed through the MATLAB stand-in. Each test runs in a domain configured by
+	/// ElbeDex's App.config.
 	/// </summary>
 	[Collection("SessionUserFiles")]
 	public class AnalysisMoreTests
