@@ -42,6 +42,9 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.EndDate, new DateData());
             m_scenarioVariables.Add(TScenarioParameterID.StartDate, new DateData());
             m_scenarioVariables.Add(TScenarioParameterID.FixedStartDate, new BoolData(false));
+            // The dates all series share, against which the configuration dialog colours its dates (none until known)
+            m_scenarioVariables.Add(TScenarioParameterID.CommonDateStart, new DateData());
+            m_scenarioVariables.Add(TScenarioParameterID.CommonDateEnd, new DateData());
             m_scenarioVariables.Add(TScenarioParameterID.FixedEndDate, new BoolData(false));
             m_scenarioVariables.Add(TScenarioParameterID.InitialCurrency, new StringData(TCurrency.USD.ToString()));
             m_scenarioVariables.Add(TScenarioParameterID.RebalancingFrequency, new EnumData(typeof(TFrequency), TFrequency.Monthly));
@@ -225,12 +228,18 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.CorrelationProcedure, new StringData(String.Empty));
             // Historical risk estimation: plain, MLE or low-frequency estimates, and the low frequency
             m_scenarioVariables.Add(TScenarioParameterID.RiskViewsUseHistoricalMLE, new EnumData(typeof(THistoricalEstimationType), THistoricalEstimationType.Arithmetic));
+            // The risk page's exponential decay factor (its spin editor starts at 0.95) and the decay rate its turbulence chart is labelled with
+            m_scenarioVariables.Add(TScenarioParameterID.RiskViewsExponentialDecayRate, new DoubleData(0.95d));
+            m_scenarioVariables.Add(TScenarioParameterID.ExponentialDecayRate, new DoubleData(0.95d));
             m_scenarioVariables.Add(TScenarioParameterID.RiskModelInversionDevelopmentLag, new EnumData(typeof(TFrequency), TFrequency.Quarterly));
             m_scenarioVariables.Add(TScenarioParameterID.ActiveRiskEstimationType, new EnumData(typeof(TAssetRiskEstimates), TAssetRiskEstimates.Historical));
             // Mean-variance optimization: the special portfolios (none until chosen), the account type, the frontier's size
             m_scenarioVariables.Add(TScenarioParameterID.CurrentPortfolioID, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.BenchmarkOnePortfolioID, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.BenchmarkTwoPortfolioID, new IntData());
+            // The holding proxy views the executive summary offers when set (none until chosen)
+            m_scenarioVariables.Add(TScenarioParameterID.kPortfolioCreationHoldingProxyView, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.kPortfolioCreationHoldingProxyOverridesView, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.DefaultAccountType, new IntData((int)TOptimizationType.MeanVariance));
             m_scenarioVariables.Add(TScenarioParameterID.AccountType, new EnumData(typeof(TOptimizationType), TOptimizationType.MeanVariance));
             m_scenarioVariables.Add(TScenarioParameterID.OptimalPortfolioCount, new IntData(10));

@@ -77,26 +77,26 @@ namespace EvdeNor
 
 			switch (displayMode)                                                                         
 			{ 
-                case TDisplayMode.tdmCurrency:
+                case TDisplayMode.Currency:
                     formatString = GetCurrencyValueFormatString(p);
                     break;
                 case TDisplayMode.tdmDate:
                     formatString = GetDateFormatString(p);
                     break;
-                case TDisplayMode.tdmDecimal:
+                case TDisplayMode.Decimal:
                     formatString = GetDecimalValueFormatString(p);
                     break;
                 case TDisplayMode.tdmDistance:
                     formatString = "D0";
                     break;
-                case TDisplayMode.tdmPercent:
+                case TDisplayMode.Percent:
                     formatString = GetPercentValueFormatString(p);
                     break;
-                case TDisplayMode.tdmSwitchable:
+                case TDisplayMode.Switchable:
                     formatString = GetSwitchableValueFormatString(p);
                     break;
                 case TDisplayMode.tdmGeneral:
-                case TDisplayMode.tdmBoolean:
+                case TDisplayMode.BoolPassFail:
                     //No format needed for strings or bools.
                     formatString = string.Empty;
                     break;
@@ -162,23 +162,24 @@ namespace EvdeNor
 				// Switchable resolves to percent or decimal from the PercentEdits preference, then
 				// recurses. cellValue is not passed down, which is harmless because the percent
 				// and decimal branches do not use it.
-				case TDisplayMode.tdmSwitchable:
+				case TDisplayMode.Switchable:
 					if ((bool)p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.UsePercentFormatting))
 					{
-						BuildFormattingStrings(p, TDisplayMode.tdmPercent, out displayFormat, out editFormat, out editMask, out maskType);
+						BuildFormattingStrings(p, TDisplayMode.Percent, out displayFormat, out editFormat, out editMask, out maskType);
 						return;
 					}
 					else
 					{
-						BuildFormattingStrings(p, TDisplayMode.tdmDecimal, out displayFormat, out editFormat, out editMask, out maskType);
+						BuildFormattingStrings(p, TDisplayMode.Decimal, out displayFormat, out editFormat, out editMask, out maskType);
 						return;
 					}
-				case TDisplayMode.tdmDecimal:
+				case TDisplayMode.Decimal:
+				case TDisplayMode.kRawWeights:
 					displayFormat = "F" + decimalPlaces;
 					editFormat = "F" + decimalPlaces;
 					editMask = "F" + decimalPlaces;
 					break;
-				case TDisplayMode.tdmPercent:
+				case TDisplayMode.Percent:
 					displayFormat = "p" + decimalPlaces;
 					editFormat = "p" + decimalPlaces;
 					editMask = "p" + decimalPlaces;
@@ -188,7 +189,7 @@ namespace EvdeNor
 					editFormat = "D";
 					editMask = "D";
 					break;
-				case TDisplayMode.tdmCurrency:
+				case TDisplayMode.Currency:
 					string cSymbol = "C";
 					// With the CurrencyDecimals preference off, plain "C" uses the culture's
 					// default number of currency decimals.
@@ -200,7 +201,7 @@ namespace EvdeNor
 					editFormat = cSymbol;
 					editMask = String.Empty;
 					break;
-				case TDisplayMode.tdmBoolean:
+				case TDisplayMode.BoolPassFail:
 					// Boolean cells get a literal "Pass" or "Fail" in place of a format string,
 					// chosen from the current cell value, so the result depends on each cell. A
 					// null cellValue converts to false and gives "Fail".
@@ -391,9 +392,9 @@ namespace EvdeNor
                         // DBNull cells are passed on as NaN so that an editor is still built for
                         // empty cells.
                         if (!DBNull.Value.Equals(e.CellValue))
-                            e.RepositoryItem = GetRepositoryItemForGridCell(p, TDisplayMode.tdmSwitchable, Convert.ToDouble(e.CellValue));
+                            e.RepositoryItem = GetRepositoryItemForGridCell(p, TDisplayMode.Switchable, Convert.ToDouble(e.CellValue));
                         else
-                            e.RepositoryItem = GetRepositoryItemForGridCell(p, TDisplayMode.tdmSwitchable, double.NaN);
+                            e.RepositoryItem = GetRepositoryItemForGridCell(p, TDisplayMode.Switchable, double.NaN);
                         break;
                     default:
                         if (!DBNull.Value.Equals(e.CellValue))
@@ -1114,10 +1115,10 @@ namespace EvdeNor
 
 			switch (displayMode)                                                                         
 			{
-				case TDisplayMode.tdmPercent:
+				case TDisplayMode.Percent:
 					editMask = "p" + numDecimals;
 					break;
-				case TDisplayMode.tdmCurrency:
+				case TDisplayMode.Currency:
 					editMask = "C";
 					break;
 				case TDisplayMode.tdmDate:
@@ -1137,7 +1138,7 @@ namespace EvdeNor
 
 			switch (displayMode)                                                                         
 			{
-				case TDisplayMode.tdmSwitchable:
+				case TDisplayMode.Switchable:
 				case TDisplayMode.tdmGeneral:
 					maskType = MaskType.None;
 					break;
@@ -1244,7 +1245,7 @@ namespace EvdeNor
 
 			if (xAxis)
 			{
-				if (displayMode == TDisplayMode.tdmPercent)
+				if (displayMode == TDisplayMode.Percent)
 				{
 					diagram.AxisX.NumericOptions.Format = NumericFormat.Percent;
 				}
@@ -1256,7 +1257,7 @@ namespace EvdeNor
 			}
 			else
 			{
-				if (displayMode == TDisplayMode.tdmPercent)
+				if (displayMode == TDisplayMode.Percent)
 				{
 					diagram.AxisY.NumericOptions.Format = NumericFormat.Percent;
 				}

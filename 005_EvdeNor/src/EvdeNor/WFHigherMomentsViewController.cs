@@ -295,7 +295,7 @@ namespace EvdeNor
                     gridControl.RefreshDataSource();
                     List<string> ignoreColumns = new List<string>();
                     ignoreColumns.Add(m_higherMomentsDataSet.Summary.PortfolioDisplayNameColumn.ColumnName); // special first column, don't want to format this one like the rest
-                    WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.kAssetClassWeightText, ignoreColumns, true, false, 120);
+                    WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.Switchable, ignoreColumns, true, false, 120);
                     WFFormattingHelper.HideGridColumn(gridView, m_higherMomentsDataSet.Summary.PortfolioIDColumn.ColumnName);                    
                     if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.ARITHMETIC_MEAN))
                     {
@@ -412,7 +412,7 @@ namespace EvdeNor
         // Refresh higher moments panels when session parameter value changes
         private void GetScenarioVariableForSpinEditSwitchable(object control, IScenarioVariableMessage m)
         {
-            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.kAssetClassWeightText);
+            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.Switchable);
         }
 
         // Refresh higher moments panels when session parameter value changes
@@ -450,7 +450,7 @@ namespace EvdeNor
                 WFViewController.GridPortfolioColumnsFromIDToName(ref gridControl, m);
                 List<string> ignoreColumns = new List<string>();
                 ignoreColumns.Add(m_portfoliosDataSet.PortfolioAssetWeights.DisplayNameColumn.ColumnName); // special first column, don't want to format this one like the rest
-                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.kAssetClassWeightText, ignoreColumns, true, false, 120);
+                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.Switchable, ignoreColumns, true, false, 120);
                 WFFormattingHelper.HighlightNegativeWeightForGrid(gridView, ignoreColumns);
 
                 // Don't show captions for the created columns
@@ -482,7 +482,7 @@ namespace EvdeNor
                 ignoreColumns.Add(m_portfolioAttributesDataSet.AbsoluteAttributesDisplay.DisplayNameColumn.ColumnName); // special first column, don't want to format this one like the rest
                 WFFormattingHelper.HideGridColumn(gridView, m_portfolioAttributesDataSet.AbsoluteAttributesDisplay.AttributeColumn.ColumnName);
                 WFFormattingHelper.HideGridColumn(gridView, m_portfolioAttributesDataSet.AbsoluteAttributesDisplay.LegendColumn.ColumnName);
-                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.kAssetClassWeightText, ignoreColumns, true, false, 120);
+                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.Switchable, ignoreColumns, true, false, 120);
 
                 // Make an observer call for each portfolio attribute whose source portfolio is not the Cash/Total Fund
                 for (int i = 0; i < m.PortfolioIDs.Count; i++)
@@ -843,7 +843,7 @@ namespace EvdeNor
                 // Format Grid
                 List<string> ignoreColumns = new List<string>();
                 ignoreColumns.Add(distTable.DisplayNameColumn.ColumnName); // special first column, don't want to format this one like the rest
-                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.kAssetClassWeightText, ignoreColumns, true, false, 120);
+                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.Switchable, ignoreColumns, true, false, 120);
                 WFFormattingHelper.HideGridColumn(gridView, distTable.AttributeColumn.ColumnName);
             }
         }
@@ -856,7 +856,7 @@ namespace EvdeNor
                 DevExpress.XtraEditors.ListBoxControl listbox = control as DevExpress.XtraEditors.ListBoxControl;
                 
                 // Populate probability of loss option listbox with real data
-                string probLossThresholdValue = ((double)m.DoubleValue).ToString(WFFormattingHelper.GetFormatString(Session.Preferences, TDisplayMode.kAssetClassWeightText));
+                string probLossThresholdValue = ((double)m.DoubleValue).ToString(WFFormattingHelper.GetFormatString(Session.Preferences, TDisplayMode.Switchable));
                 // The optimized estimation label includes the current threshold, for example
                 // "Probability < 5.00%". It is updated before the listbox is rebuilt so the new
                 // label shows up.

@@ -380,7 +380,7 @@ namespace EvdeNor
                     WFFormattingHelper.HideAllGridColumns(gridView);
                     WFFormattingHelper.ShowGridColumn(gridView, PortfolioAttributesDataSet.SelectedPortfolioAttributesDisplay.DisplayNameColumn.ColumnName, "Attribute");
                     WFFormattingHelper.ShowGridColumn(gridView, PortfolioAttributesDataSet.SelectedPortfolioAttributesDisplay.ValueColumn.ColumnName, "Value");
-                    WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.tdmPercent, new List<string> { PortfolioAttributesDataSet.SelectedPortfolioAttributesDisplay.DisplayNameColumn.ColumnName }, true, false, 120);
+                    WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.Percent, new List<string> { PortfolioAttributesDataSet.SelectedPortfolioAttributesDisplay.DisplayNameColumn.ColumnName }, true, false, 120);
 
                     //Rebind attribute values
                     GetOptimizationPortfolioAttributes(TGUIElementID.geeOptimizationPortfolioAttributes, intSelectedID);                    
@@ -534,7 +534,7 @@ namespace EvdeNor
                     gridView.Columns[PortfolioOptimizationDataSet.AssetWeightsConstraints.MinColumn.ColumnName].ColumnEdit = repositoryItemTextEdit;
                     gridView.Columns[PortfolioOptimizationDataSet.AssetWeightsConstraints.MaxColumn.ColumnName].ColumnEdit = repositoryItemTextEdit;
 
-                    WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.tdmPercent, new List<string> { PortfolioOptimizationDataSet.AssetWeightsConstraints.DisplayNameColumn.ColumnName }, true, false, 120);
+                    WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.Percent, new List<string> { PortfolioOptimizationDataSet.AssetWeightsConstraints.DisplayNameColumn.ColumnName }, true, false, 120);
                     WFFormattingHelper.HighlightNegativeWeightForColumn(gridView, PortfolioOptimizationDataSet.AssetWeightsConstraints.WeightColumn.ColumnName);
                 }                
 
