@@ -129,24 +129,7 @@ namespace MathWorks.MATLAB.NET.Utility
             /// <summary>Reads constraints, nonlinear constraints, lb and ub from position first on.</summary>
             internal void ReadConstraints(MWArray[] a, int first, string function)
             {
-                if (IsGiven(a, first))
-                {
-                    double[,] linear = Matrix(a, first, function);
-                    if (linear.GetLength(1) != Assets + 2)
-                        throw new MWException(function + ": the constraints must have " + (Assets + 2) + " columns");
-                    for (int r = 0; r < linear.GetLength(0); r++)
-                    {
-                        double[] row = Enumerable.Range(0, Assets).Select(j => linear[r, j]).ToArray();
-                        double bound = linear[r, Assets + 1];
-                        switch ((int)linear[r, Assets])
-                        {
-                            case 0: AddRow(row, double.NegativeInfinity, bound); break;
-                            case 1: AddRow(row, bound, bound); break;
-                            case 2: AddRow(row, bound, double.PositiveInfinity); break;
-                            default: throw new MWException(function + ": unknown constraint operator " + linear[r, Assets]);
-                        }
-                    }
-                }
+                ReadLinearConstraints(a, first, Assets, function, AddRow);
                 if (IsGiven(a, first + 1))
                 {
                     double[,] nonlinear = Matrix(a, first + 1, function);
@@ -166,6 +149,29 @@ namespace MathWorks.MATLAB.NET.Utility
                 m_UpperBounds = IsGiven(a, first + 3) ? Vector(a, first + 3, function) : Enumerable.Repeat(double.PositiveInfinity, Assets).ToArray();
                 CheckLength(m_LowerBounds, Assets, "lb", function);
                 CheckLength(m_UpperBounds, Assets, "ub", function);
+            }
+
+            /// <summary>Reads the linear constraint rows [a_1 .. a_N, operator, bound] at position index
+            /// (if given) as rows lower <= a w <= upper.</summary>
+            internal static void ReadLinearConstraints(MWArray[] a, int index, int assets, string function, Action<double[], double, double> addRow)
+            {
+                if (!IsGiven(a, index))
+                    return;
+                double[,] linear = Matrix(a, index, function);
+                if (linear.GetLength(1) != assets + 2)
+                    throw new MWException(function + ": the constraints must have " + (assets + 2) + " columns");
+                for (int r = 0; r < linear.GetLength(0); r++)
+                {
+                    double[] row = Enumerable.Range(0, assets).Select(j => linear[r, j]).ToArray();
+                    double bound = linear[r, assets + 1];
+                    switch ((int)linear[r, assets])
+                    {
+                        case 0: addRow(row, double.NegativeInfinity, bound); break;
+                        case 1: addRow(row, bound, bound); break;
+                        case 2: addRow(row, bound, double.PositiveInfinity); break;
+                        default: throw new MWException(function + ": unknown constraint operator " + linear[r, assets]);
+                    }
+                }
             }
 
             private void AddRow(double[] row, double lower, double upper)

@@ -25,6 +25,7 @@ namespace MathWorks.MATLAB.NET.Utility
             RegisterSimulation();
             RegisterWealth();
             RegisterPerformance();
+            RegisterFullScale();
         }
 
         internal static MatlabFunction Find(string name)
@@ -48,5 +49,6 @@ namespace MathWorks.MATLAB.NET.Utility
         static partial void RegisterSimulation();
         static partial void RegisterWealth();
         static partial void RegisterPerformance();
+        static partial void RegisterFullScale();
     }
 }
