@@ -146,7 +146,7 @@ namespace Tests
 			assets.SelectMultipleAssets(m_Assets.ToList(), new System.Collections.Generic.List<string> { custom, custom });
 			assets.OnFormExit();
 			// Historical return and risk estimates of the assets, as the return and risk pages have them calculated.
-			Message returns = new Message(TMessageSubject.TAssets, TMessageAction.Calculate);
+			Message returns = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
 			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
 			Send(returns);
 			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);

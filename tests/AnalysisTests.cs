@@ -166,7 +166,7 @@ namespace Tests
 		/// <summary>The historical return and risk estimates of the assets, calculated.</summary>
 		private void CalculateEstimates()
 		{
-			Message returns = new Message(TMessageSubject.TAssets, TMessageAction.Calculate);
+			Message returns = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
 			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
 			Send(returns);
 			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
@@ -226,7 +226,7 @@ namespace Tests
 			EvdeNor.WFReturnViewController returns = new EvdeNor.WFReturnViewController(m_Session);
 			returns.SetEquilibriumRiskFreeRate(0.01, TGUIElementID.ReturnViewsTable);
 			returns.SetEquilibriumMarketReturn(0.06, TGUIElementID.ReturnViewsTable);
-			Message equilibrium = new Message(TMessageSubject.TAssets, TMessageAction.Calculate);
+			Message equilibrium = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
 			equilibrium.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Equilibrium);
 			Send(equilibrium);
 		}
@@ -282,7 +282,7 @@ namespace Tests
 				set.AddData(TMessageData.Data, id);
 				set.AddData(TMessageData.BlackLittermanView, view);
 				Send(set);
-				Message calculate = new Message(TMessageSubject.TAssets, TMessageAction.Calculate);
+				Message calculate = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
 				calculate.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.BlackLitterman);
 				Send(calculate);
 				double[] b = MonthlyReturns("Bonds"), s = MonthlyReturns("Stocks");
@@ -312,7 +312,7 @@ namespace Tests
 			Start();
 			try
 			{
-				Message calculate = new Message(TMessageSubject.TAssets, TMessageAction.Calculate);
+				Message calculate = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
 				calculate.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
 				Send(calculate);
 				AssetReturnEstimates.Key key = new AssetReturnEstimates.Key(ObjectModelData.PrimaryScenarioID, TFrequency.Monthly, TAssetReturnEstimates.Historical);

@@ -50,7 +50,6 @@ namespace WPA30Messaging
         UpdatePortfolios = 142,
         Open = 143,
         INITIATE = 144,
-        mactSelect = 145,
         ActionGet = 146,
         ActionUpdateAndGetList = 147,
         ActionGetList = 148,

@@ -67,7 +67,6 @@ namespace WPA30Messaging
         FullScale,
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
         TRebalance = 355,
-        TAssets = 356,
         TRebalanceAttributes = 358,
         TRebalancingModelAttributes = 363,
         TAlertRelay = 364,
@@ -123,8 +122,6 @@ namespace WPA30Messaging
         kSelectedPortfolioAttribute = 423,
         kSelectedPortfolioAttributeWithLegend = 424,
         EXTERNAL_OBSERVER_OBJECT_MESSAGE = 425,
-        Universe = 426,
-        ScenarioParameters = 427,
         eSettings = 428,
         SubjectAssets = 429,
         SubjectRiskEstimates = 430,

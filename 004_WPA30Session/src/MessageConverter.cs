@@ -30,7 +30,7 @@ namespace WPA30Session
                 case TMessageSubject.TRebalance:
                     m = ConvertFromScenarioVariable(m as ScenarioVariableMessage);
                     break;
-                case TMessageSubject.TAssets:
+                case TMessageSubject.Asset:
                     m = ConvertFromAssets(m as AssetsMessage);
                     break;
                 case TMessageSubject.TimeSeries:
@@ -88,7 +88,7 @@ namespace WPA30Session
                 case TMessageSubject.TRebalance:
                     m = MessageConverter.ConvertMessageToScenarioVariable(m);
                     break;
-                case TMessageSubject.TAssets:
+                case TMessageSubject.Asset:
                     m = MessageConverter.ConvertMessageToAssets(m);
                     break;
                 case TMessageSubject.TimeSeries:

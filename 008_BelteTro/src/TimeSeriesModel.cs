@@ -59,12 +59,12 @@ namespace BelteTro
                 new MessageValidator.Triplet(TMessageData.Object, typeof(TTimeSeriesSource), true),
                 new MessageValidator.Triplet(TMessageData.Value, typeof(string), true),
                 new MessageValidator.Triplet(TMessageData.TIME_SERIES_SOURCE, typeof(TTimeSeriesSourceType), true));
-            // This and the next two handlers all use the View subject and are told apart only by
-            // action (Read, Export, OverwriteCheck).
+            // The list answers the TimeSeries subject's Get, as the views ask for it; the next two
+            // handlers use the View subject and are told apart by action (Export, OverwriteCheck).
             m_MessageHandlers.Add(MessageGetTimeSeriesList);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TMessageSubject.View,
-                TMessageAction.TRead);
+                (TMessageSubject)TMessageSubject.TimeSeries,
+                TMessageAction.Get);
             m_MessageHandlers.Add(MessageExportSelectedTimeSeries);
             m_Model.MessageValidator.AddToValidator(
                 (TMessageSubject)TMessageSubject.View,
@@ -231,7 +231,7 @@ namespace BelteTro
             // The cache is used only for unfiltered requests; a Factor request always rebuilds
             // from the browsers.
             bool cache_results = false;
-            if ((int)m.Subject == (int)TMessageSubject.View && m.Action == TMessageAction.TRead)
+            if ((int)m.Subject == (int)TMessageSubject.TimeSeries && m.Action == TMessageAction.Get)
             {
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
@@ -267,11 +267,12 @@ namespace BelteTro
                         browser.GetAttributes();
                         // Column order here fixes the row indexes read below: 0 long name, 1
                         // descriptive name, 2 model ID, 3 start, 4 end, 5 category, 6 source, 7
-                        // frequency.
+                        // frequency, 8 country.
                         List<object[]> atts_loop = browser.GetAttributeValuesByColumn(new IBrowserAttribute[] { new BrowserAttribute(TBrowserAttribute.SeriesName), new BrowserAttribute(TBrowserAttribute.SeriesShortName),
                                                                                                                 new BrowserAttribute(TBrowserAttribute.AssetClass), new BrowserAttribute(TBrowserAttribute.FirstTime),
                                                                                                                 new BrowserAttribute(TBrowserAttribute.LastTime), new BrowserAttribute(TBrowserAttribute.SeriesShortName),
-                                                                                                                new BrowserAttribute(TBrowserAttribute.Source), new BrowserAttribute(TBrowserAttribute.Frequency)}, attKey, attValue);
+                                                                                                                new BrowserAttribute(TBrowserAttribute.Source), new BrowserAttribute(TBrowserAttribute.Frequency),
+                                                                                                                new BrowserAttribute(TBrowserAttribute.Country)}, attKey, attValue);
                         atts.AddRange(atts_loop);
                     }
                     List<string> longNames = new List<string>(atts.Count);
@@ -280,6 +281,7 @@ namespace BelteTro
                     List<DateTime> startDates = new List<DateTime>(atts.Count);
                     List<DateTime> endDates = new List<DateTime>(atts.Count);
                     List<string> categories = new List<string>(atts.Count);
+                    List<string> countries = new List<string>(atts.Count);
                     List<TTimeSeriesSource> sources = new List<TTimeSeriesSource>(atts.Count);
                     List<TFrequency> freqs = new List<TFrequency>(atts.Count);
                     if (includeFactors)
@@ -296,6 +298,7 @@ namespace BelteTro
                                 categories.Add((string)atts[row][5]);
                                 sources.Add((TTimeSeriesSource)atts[row][6]);
                                 freqs.Add((TFrequency)atts[row][7]);
+                                countries.Add((string)atts[row][8]);
                             }
                         }
                     }
@@ -311,6 +314,7 @@ namespace BelteTro
                             categories.Add((string)atts[row][5]);
                             sources.Add((TTimeSeriesSource)atts[row][6]);
                             freqs.Add((TFrequency)atts[row][7]);
+                            countries.Add((string)atts[row][8]);
                         }
                     }
                     response = Message.GenericSuccessMessage(m);
@@ -325,6 +329,15 @@ namespace BelteTro
                     response.AddData(TMessageData.StartDate, startDates);
                     response.AddData(TMessageData.EndDate, endDates);
                     response.AddData(TMessageData.Frequency, freqs);
+                    // The same lists under the keys the views' TimeSeriesMessage reads them by.
+                    response.AddData(TMessageData.AssetID, longNames);
+                    response.AddData(TMessageData.Data, descriptiveNames);
+                    response.AddData(TMessageData.Data2, countries);
+                    response.AddData(TMessageData.Data3, modelIDs);
+                    response.AddData(TMessageData.Data4, startDates);
+                    response.AddData(TMessageData.Data5, endDates);
+                    response.AddData(TMessageData.Data6, freqs);
+                    response.AddData(TMessageData.Source, sources);
 
 
                     // cache the unfiltered response
@@ -353,6 +366,8 @@ namespace BelteTro
                     response.AddData(TMessageData.StartDate, m_CachedMessageGetTimeSeriesList.GetData(TMessageData.StartDate));
                     response.AddData(TMessageData.EndDate, m_CachedMessageGetTimeSeriesList.GetData(TMessageData.EndDate));
                     response.AddData(TMessageData.Frequency, m_CachedMessageGetTimeSeriesList.GetData(TMessageData.Frequency));
+                    foreach (TMessageData typedKey in new[] { TMessageData.AssetID, TMessageData.Data, TMessageData.Data2, TMessageData.Data3, TMessageData.Data4, TMessageData.Data5, TMessageData.Data6, TMessageData.Source })
+                        response.AddData(typedKey, m_CachedMessageGetTimeSeriesList.GetData(typedKey));
                 }
             }
 

@@ -48,7 +48,7 @@ namespace BelteTroCalculator
 
             // calculate return estimates
             m_Model.MessageValidator.AddToValidator(
-                TMessageSubject.TAssets,
+                TMessageSubject.Asset,
                 TMessageAction.Calculate,
                 new MessageValidator.Triplet(TMessageData.AssetReturnEstimateType, typeof(TAssetReturnEstimates), true),
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
@@ -56,7 +56,7 @@ namespace BelteTroCalculator
 
             // validate the data required to calculate asset return estimates
             m_Model.MessageValidator.AddToValidator(
-                TMessageSubject.TAssets,
+                TMessageSubject.Asset,
                 TMessageAction.GetCalculatingData,
                 new MessageValidator.Triplet(TMessageData.AssetReturnEstimateType, typeof(TAssetReturnEstimates), true),
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
@@ -99,7 +99,7 @@ namespace BelteTroCalculator
              if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.GetCalculatingData)
              {
 
-                 if (m.Subject == TMessageSubject.TAssets)
+                 if (m.Subject == TMessageSubject.Asset)
                  {
 
                      // default to the Base Frequency for the calculations

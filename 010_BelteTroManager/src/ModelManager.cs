@@ -274,7 +274,7 @@ namespace BelteTroManager
                 // A successful Assets or SelectedAssets message can add or remove assets. Rules
                 // and the ModelObserver register their observers again so that the asset-level
                 // objects are observed too.
-                if ( resultMsg.Subject == TMessageSubject.TAssets || resultMsg.Subject == TMessageSubject.SelectedAssets )
+                if ( resultMsg.Subject == TMessageSubject.Asset || resultMsg.Subject == TMessageSubject.SelectedAssets )
                 {
                     // Each registration comes back into HandleMessage, so this path is re-entrant
                     // while the counter is still above zero.

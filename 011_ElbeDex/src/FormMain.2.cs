@@ -392,8 +392,8 @@ namespace ElbeDex
 			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_ShowPortfolio3, TGUIElementID.CheckEdit_ShowPortfolio1, 2, TScenarioID.Default);
 			// Force Factor to Select Assets page to be updated with displayable columns
 			TimeSeriesMessage tsMsg = new TimeSeriesMessage();
-			tsMsg.Subject = TMessageSubject.View;
-			tsMsg.Action = TMessageAction.TRead;
+			tsMsg.Subject = TMessageSubject.TimeSeries;
+			tsMsg.Action = TMessageAction.Get;
 			tsMsg.AddData(TMessageData.Type, "Factor");
 			TimeSeriesMessage assetMessage = new TimeSeriesMessage(m_viewController.HandleMessageSynchronous(tsMsg));
 

@@ -621,9 +621,10 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void ClearColumnsFilter() { foreach (var c in Columns) c.FilterInfo = ColumnFilterInfo.Empty; }
 
-        public void PopulateColumns()
+        public void PopulateColumns() => PopulateColumnsFrom(DataSource);
+        void PopulateColumnsFrom(object source)
         {
-            var props = Properties(DataSource);
+            var props = Properties(source);
             if (props == null) return;
             Columns.Clear();
             m_update++;
@@ -636,13 +637,13 @@ namespace DevExpress.XtraGrid.Views.Base
             m_update--;
             Relayout();
         }
-        public void PopulateColumns(object dataSource) { m_viewSource = dataSource; PopulateColumns(); }
+        public void PopulateColumns(object dataSource) { m_viewSource = dataSource; PopulateColumnsFrom(dataSource); }
 
         /// <summary>Binds the grid to the source (through a filtered, sorted view of a table) and lays out the columns.</summary>
         internal void BindToGrid()
         {
             var grid = GridControl;
-            if (grid == null || m_binding) return;
+            if (grid == null || grid.MainView != this || m_binding) return;
             int keep = grid.CurrentCell?.RowIndex ?? -1;
             m_binding = true;
             try
@@ -663,7 +664,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         internal void Relayout()
         {
-            if (GridControl == null || m_update > 0 || m_binding) return;
+            if (GridControl == null || GridControl.MainView != this || m_update > 0 || m_binding) return;
             m_binding = true;
             try { BuildColumns(); ApplyOptions(); }
             finally { m_binding = false; }
@@ -693,7 +694,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void ApplyOptions()
         {
             var grid = GridControl;
-            if (grid == null) return;
+            if (grid == null || grid.MainView != this) return;
             bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
             grid.ReadOnly = false;
             foreach (var c in Columns.Where(c => c.m_gridColumn != null))
@@ -1131,7 +1132,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>The table view of a grid: the options, hit testing, cell editors and drawing events.</summary>
     public class GridView : ColumnView
     {
-        public GridView() { OptionsView.Changed = () => { if (GridControl != null) ApplyViewOptions(GridControl); }; }
+        public GridView() { OptionsView.Changed = () => { if (GridControl != null && GridControl.MainView == this) ApplyViewOptions(GridControl); }; }
         public GridView(GridControl grid) : this() { GridControl = grid; }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();

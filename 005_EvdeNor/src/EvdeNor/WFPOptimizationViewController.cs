@@ -37,24 +37,24 @@ namespace EvdeNor
             // Each entry binds a GUI element to a message subject and action, and to the callback
             // that fills it. The portfolio list, the weights grid and the chart all observe
             // portfolio selection through separate entries.
-            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimization, TMessageSubject.mstPortfolio, TMessageAction.mactSelect, TExternalObserverObject.eoPortfolioOptimization,
+            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimization, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfoliosListBoxCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObserverChange), true);
-            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationPortfolioAttributes, TMessageSubject.mstPortfolioAttribute, TMessageAction.mactSelect, TExternalObserverObject.eoPortfolioAttribute,
+            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationPortfolioAttributes, TMessageSubject.mstPortfolioAttribute, TMessageAction.Get, TExternalObserverObject.eoPortfolioAttribute,
                 new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForAttributesGridCallback), OnPortfolioAttributesExternalObjectChange, false);
-            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationConstraints, TMessageSubject.mstMinMaxConstraints, TMessageAction.mactSelect, TExternalObserverObject.eoMinMaxConstraints,
+            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationConstraints, TMessageSubject.mstMinMaxConstraints, TMessageAction.Get, TExternalObserverObject.eoMinMaxConstraints,
                 new EvdeNor.MinMaxConstraintsCallbackDelegate(GetMinMaxConstraintsCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), true);
             // The weights grid shares the portfolio subject with the list box. Its external change
             // is routed through the calculating guard too, so updates are held back during an
             // optimisation.
-            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationWeights, TMessageSubject.mstPortfolio, TMessageAction.mactSelect, TExternalObserverObject.eoPortfolioOptimization,
+            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationWeights, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfolioWeightsCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObserverChange), true);
             PopulateCommonObserverDictionary(TGUIElementID.geeOptimalPortfolioCalculate, TMessageSubject.mstOptimalPortfolio, TMessageAction.Calculate, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(CalculateOptimalPortfoliosCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnOptimizeButtonExternalObserverChange), true);
             // Chart portfolio changes go through OnEFPortfoliosExternalObserverChange. That
             // handler defers work while an optimisation is calculating.
-            PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioChart, TMessageSubject.mstPortfolio, TMessageAction.mactSelect, TExternalObserverObject.eoPortfolioOptimization,
+            PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioChart, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfoliosForChartCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnEFPortfoliosExternalObserverChange), true);
-            PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioAttributes, TMessageSubject.mstPortfolioAttribute, TMessageAction.mactSelect, TExternalObserverObject.eoPortfolioAttribute,
+            PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioAttributes, TMessageSubject.mstPortfolioAttribute, TMessageAction.Get, TExternalObserverObject.eoPortfolioAttribute,
                 new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForChartCallback), OnEFPortfolioAttributesExternalObserverChange, false);
             PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationSave, TMessageSubject.mstPortfolio, TMessageAction.Save, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(SaveOptimalPortfolioCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(DummyOnExternalObjectChange), true);
@@ -89,17 +89,17 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationTypeForTE2FilterLayoutCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));            
 
             //Optimization Filters
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxReturnOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxReturnOptimal,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMaxReturnCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinReturnOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinReturnOptimal,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinReturnCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxRiskOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxRiskOptimal,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMaxRiskCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinRiskOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinRiskOptimal,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinRiskCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxTrackingErrorOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxTrackingErrorOptimal,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMaxTrackingErrorCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinTrackingErrorOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinTrackingErrorOptimal,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinTrackingErrorCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             // The TE2 entries use the common scenario helper instead of an explicit message
             // subject like the other filters. Keep this in mind when adding a new filter.
@@ -109,17 +109,17 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinTrackingErrorTwoCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Filter labels
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturnLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturnLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxReturnActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturnLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturnLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinReturnActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRiskLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRiskLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxRiskActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRiskLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRiskLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinRiskActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTELabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTELabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxTrackingErrorActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTELabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTELabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinTrackingErrorActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTELabel, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -127,17 +127,17 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Optimization Chart Filters
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxReturnActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxReturnForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinReturnActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinReturnForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxRiskActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxRiskForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinRiskActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinRiskForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxTrackingErrorActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxTEForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinTrackingErrorActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinTEForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxTE2, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxTE2ForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -145,17 +145,17 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinTE2ForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Filter Trackbars
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinReturnActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxReturnActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinRiskActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxRiskActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMinTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinTrackingErrorActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.mactSelect, TScenarioParameterID.spOptimizationMaxTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxTrackingErrorActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTrackbar, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
