@@ -29,7 +29,6 @@ namespace WPA30Messaging
         eRequestData = 120,
         eDeleteData = 121,
         UPDATE = 122,
-        OM_GENERATEFULLSCALEOPTIMUMPORTFOLIO = 123,
         SetupDataRetrieval = 124,
         Save = 125,
         Export = 126,

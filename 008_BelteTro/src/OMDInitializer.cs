@@ -301,9 +301,12 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.SampleProbabilityOfLossThreshold, new DoubleData(0.05, "Sample Probability of Loss Threshold"));
             m_scenarioVariables.Add(TScenarioParameterID.SampleValueAtRiskThreshold, new DoubleData(0.05, "Sample VaR Threshold"));
             m_scenarioVariables.Add(TScenarioParameterID.UtilityPeriodicity, new EnumData(typeof(TFrequency), TFrequency.Monthly));
+            // Full-scale optimization and the utility score: the utility (power) and its curvature (the full-scale page's spin editor starts at 0)
+            m_scenarioVariables.Add(TScenarioParameterID.UtilityType, new EnumData(typeof(TUtilityType), TUtilityType.Power));
+            m_scenarioVariables.Add(TScenarioParameterID.gamma1, new DoubleData(0d));
             m_scenarioVariables.Add(TScenarioParameterID.HistogramBinCount, new IntData(10, "Number of bins for Histogram Chart"));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallMoments, new EnumData(typeof(THigherMomentsAnalysisType), THigherMomentsAnalysisType.Degenerate));
-            m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallDegenerateUtilityType, new EnumData(typeof(TUtilityType), TUtilityType.PowerSeries));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallDegenerateUtilityType, new EnumData(typeof(TUtilityType), TUtilityType.Power));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallProbabilityDifferentOutcomes, new DoubleData(0.01d));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallSlackTolerance, new DoubleData(0.05d));
             m_scenarioVariables.Add(TScenarioParameterID.RiskBudgetsType, new EnumData(typeof(TRiskBudgetsType),TRiskBudgetsType.ByAsset));
@@ -758,6 +761,10 @@ namespace BelteTro
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeBeta, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeTrackingError, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInformationRatio, derivedDoubleData.Duplicate());
+            // The loss and exposure figures the higher-moments page shows for a portfolio (calculated when asked for)
+            foreach (TPortfolioAttributeType lossAttribute in new[] { TPortfolioAttributeType.AssetExposure, TPortfolioAttributeType.VaR_Threshold, TPortfolioAttributeType.POL_Threshold,
+                                                                      TPortfolioAttributeType.ExpectedLoss_Threshold, TPortfolioAttributeType.ExpectedGain_Threshold })
+                m_portfolioAttributes.Add(lossAttribute, derivedDoubleData.Duplicate());
 
             // The weight and value collections are keyed by Asset.Key, one entry per asset.
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInitialWeight, derivedCollectionUDData.Duplicate());

@@ -85,10 +85,10 @@ namespace BelteTro
             string portfolioName = null;
             switch (fullScaleType)
             {
-                case TPortfolioType.FullScaleOptimal:
+                case TPortfolioType.FullScale:
                     portfolioName = "Full-Scale: Optimal";
                     break;
-                case TPortfolioType.FullScaleMVSameReturn:
+                case TPortfolioType.FullScaleMV:
                     portfolioName = "Full-Scale: MV Same-Return";
                     break;
             }

@@ -477,11 +477,11 @@ namespace BelteTro
             
             switch (u)
             {
-                case TUtilityType.TenorRateSpreads:
+                case TUtilityType.Power:
                     return 1;
-                case TUtilityType.ReturnUtility:
+                case TUtilityType.Kink:
                     return 2;
-                case TUtilityType.ComputeNewValues:
+                case TUtilityType.SShape:
                     return 3;
                 default:
                     break;

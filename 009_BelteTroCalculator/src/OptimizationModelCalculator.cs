@@ -58,7 +58,7 @@ namespace BelteTroCalculator
 
             m_MessageHandlers.Add(MessageCalculateFullScale);
             m_Model.MessageValidator.AddToValidator(
-                TMessageSubject.FullScaleOptimization,
+                TMessageSubject.FullScale,
                 TMessageAction.Calculate);
         }
 
@@ -631,7 +631,7 @@ namespace BelteTroCalculator
         private Message MessageCalculateFullScale(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.FullScaleOptimization && m.Action == TMessageAction.Calculate)
+            if (m.Subject == TMessageSubject.FullScale && m.Action == TMessageAction.Calculate)
             {
                 if (!m.HasData(TMessageData.AccountType))
                 {
@@ -669,10 +669,10 @@ namespace BelteTroCalculator
                 new TScenarioParameterID[] 
                 { 
                         TScenarioParameterID.UtilityType, 
-                        TScenarioParameterID.FrequencyFullScale,
-                        TScenarioParameterID.TargetFrequency, 
-                        TScenarioParameterID.ReturnEstimateChoice,
-                        TScenarioParameterID.FullScaleCorrelationMatrix
+                        TScenarioParameterID.ActiveFrequency,
+                        TScenarioParameterID.UtilityPeriodicity, 
+                        TScenarioParameterID.ActiveReturnEstimationType,
+                        TScenarioParameterID.ReturnDataAdjusted
                 }, out scenarioLookups));
 
             EnumData utilityType = (EnumData)scenarioLookups[0];
@@ -731,8 +731,8 @@ namespace BelteTroCalculator
 
                 if (flag)
                 {
-                    Portfolio A = m_Model.PortfolioModel.Portfolios.GetFullScalePortfolio(m_Model.AssetModel.SelectedAssets, TPortfolioType.Full);
-                    Portfolio X = m_Model.PortfolioModel.Portfolios.GetFullScalePortfolio(m_Model.AssetModel.SelectedAssets, TPortfolioType.Benchmark);
+                    Portfolio A = m_Model.PortfolioModel.Portfolios.GetFullScalePortfolio(m_Model.AssetModel.SelectedAssets, TPortfolioType.FullScale);
+                    Portfolio X = m_Model.PortfolioModel.Portfolios.GetFullScalePortfolio(m_Model.AssetModel.SelectedAssets, TPortfolioType.FullScaleMV);
 
                     A.PauseUpdating();
                     X.PauseUpdating();
@@ -776,7 +776,7 @@ namespace BelteTroCalculator
                 new TScenarioParameterID[] 
                 { 
                     TScenarioParameterID.UtilityType, 
-                    TScenarioParameterID.FrequencyFullScale
+                    TScenarioParameterID.ActiveFrequency
                 }, out scenarioLookups));
 
             EnumData utilityType = (EnumData)scenarioLookups[0];

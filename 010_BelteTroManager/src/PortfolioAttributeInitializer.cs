@@ -37,11 +37,11 @@ namespace BelteTroManager
                     p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.HigherStdDevError_3009)] = r.Duplicate();
                     p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.VegaStdDevError_3010)] = r.Duplicate();
                 }
-                if (!((AttributesCollection<TPortfolioAttributeType>)p.Attributes).HasAttibute(new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.EfficientFrontierPortfolio_3004)))
+                if (!((AttributesCollection<TPortfolioAttributeType>)p.Attributes).HasAttibute(new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.EfficentFrontier)))
                 {
                     // A portfolio with no type set is treated as a normal portfolio, not an
                     // efficient frontier one.
-                    p.EfficientFrontierPortfolio = TPortfolioType.NormalPortfolio_0;
+                    p.EfficientFrontierPortfolio = TPortfolioType.Regular;
                 }
             }
         }

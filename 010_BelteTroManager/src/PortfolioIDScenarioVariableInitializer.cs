@@ -60,7 +60,7 @@ namespace BelteTroManager
                 int? EffPort = null;
                 foreach(Portfolio p in m_Rules.MManager.Model.PortfolioModel.Portfolios.Collection)
                 {
-                    if(p.EfficientFrontierPortfolio == TPortfolioType.NormalPortfolio_0)
+                    if(p.EfficientFrontierPortfolio == TPortfolioType.Regular)
                     {
                         EffPort = p.PortfolioID;
                         break;

@@ -718,7 +718,6 @@ namespace BelteTroTypes
         LowerStdDevError_3008 = 3674,
         HigherStdDevError_3009 = 3675,
         VegaStdDevError_3010 = 3676,
-        EfficientFrontierPortfolio_3004 = 3677,
         DisplayOrder_3001 = 3678
     }
 }

@@ -34,13 +34,8 @@ namespace BelteTroTypes
         eRiskBudgeted = 15,
         New = 16,
         Manual = 17,
-        FullScaleOptimal = 18,
-        FullScaleMVSameReturn = 19,
         Std_Finite_Portfolio = 20,
         Gen_Finite_Portfolio = 21,
-        Ineffecient = 22,
-        Full = 23,
-        Benchmark = 24,
-        NormalPortfolio_0 = 25
+        Ineffecient = 22
     }
 }

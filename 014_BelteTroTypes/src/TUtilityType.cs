@@ -9,10 +9,6 @@ namespace BelteTroTypes
         Kink,
         SShape,
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
-        PowerSeries = 4,
-        TenorRateSpreads = 5,
-        ReturnUtility = 6,
-        ComputeNewValues = 7,
         ProspectCRRA = 8,
         KimSharpeOptimization = 9,
         semi_sigmoidal = 10,

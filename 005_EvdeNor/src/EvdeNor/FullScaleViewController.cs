@@ -115,8 +115,8 @@ namespace EvdeNor
             Message command =
                 new Message
                 {
-                    Subject = TMessageSubject.GEN_OPTIMIZATIONMANAGER,
-                    Action = TMessageAction.OM_GENERATEFULLSCALEOPTIMUMPORTFOLIO
+                    Subject = TMessageSubject.FullScale,
+                    Action = TMessageAction.Calculate
                 };
 
             //submit the command message
@@ -195,7 +195,7 @@ namespace EvdeNor
 
             // The power curvature is stored under the parameter k.
             SetScenarioVariable(
-                TScenarioParameterID.k,
+                TScenarioParameterID.gamma1,
                 callback,
                 value
             );

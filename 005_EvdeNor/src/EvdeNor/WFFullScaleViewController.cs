@@ -31,31 +31,31 @@ namespace EvdeNor
 		{
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_UtilityPeriodicity_ComboBoxEdit,
-				TScenarioParameterID.WF_FullScale_UtilityPeriodicity,
+				TScenarioParameterID.ActiveFrequency,
 				GetActiveFrequencyForUtilityPeriodicityComboBoxCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_UtilityType_ListBox,
-				TScenarioParameterID.WF_FullScale_UtilityType,
+				TScenarioParameterID.UtilityType,
 				GetUtilityTypeForListBoxCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_UtilityType_TabControl,
-				TScenarioParameterID.WF_FullScale_UtilityType,
+				TScenarioParameterID.UtilityType,
 				GetUtilityTypeForTabControlCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_UtilityType_TabPage,
-				TScenarioParameterID.WF_FullScale_UtilityType,
+				TScenarioParameterID.UtilityType,
 				GetUtilityTypeForTabControlCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_UtilityPeriodicity_ComboBoxEdit2,
-				TScenarioParameterID.WF_FullScale_UtilityPeriodicity,
+				TScenarioParameterID.UtilityPeriodicity,
 				GetUtilityPeriodicityForComboBoxCallback,
 				OnScenarioVariableExternalObjectChange);
 

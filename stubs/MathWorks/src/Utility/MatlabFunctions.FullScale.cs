@@ -25,30 +25,32 @@ namespace MathWorks.MATLAB.NET.Utility
         {
             // returns, exp_mean, frequency, gamma1, gamma2, theta, A, B, lambda1, lambda2, util_type,
             // util_periodicity, constraints, lb, ub, sp, run_count, using_matlab (whether the
-            // mean-variance match is wanted). Outputs: the weights of greatest average utility (1 x N),
-            // that utility; the mean-variance optimal weights closest to them (1 x N), their average
-            // utility and the risk aversion that gives them (maximising mu' w - 1/2 aversion w' S w
-            // over the periods' mean and covariance), and 1 where that match was found (else 0).
-            // The search starts from sp, from equal weights and from each asset alone (each brought
-            // within the constraints), and keeps the best.
+            // mean-variance portfolio is wanted). Outputs: the weights of greatest average utility
+            // (1 x N) and their expected return exp_mean' w; the mean-variance portfolio of the same
+            // expected return (the least variance of the periods' returns, 1 x N) and its expected
+            // return; the risk aversion at which that portfolio maximises m' w - 1/2 aversion w' S w
+            // (m, S the periods' mean and covariance); and 1 where the mean-variance portfolio was
+            // found (else 0, its outputs NaN). The search starts from sp, from equal weights and from
+            // each asset alone (each brought within the constraints), and keeps the best.
             Register("ml_fso_optimize", (n, a) =>
             {
                 const string f = "ml_fso_optimize";
                 double[,] periods = UtilityPeriodReturns(a, 0, 2, 11, 1, f);
+                double[] expected = Vector(a, 1, f);
                 var utility = new UtilityFunction(a, 3, 10, f);
                 var problem = new FullScaleProblem(periods, utility, a, 12, f);
                 List<double[]> starts = problem.FeasibleStarts(IsGiven(a, 15) ? Vector(a, 15, f) : null);
                 if (starts.Count == 0)
                     throw new MWException(f + ": no weights meet the constraints");
                 double[] best = problem.Best(starts);
-                double aversion = double.NaN;
-                double[] match = !IsGiven(a, 17) || Flag(a, 17, f) ? problem.MeanVarianceMatch(best, out aversion) : null;
-                double[] mvWeights = match ?? Enumerable.Repeat(double.NaN, problem.Assets).ToArray();
+                double[] same = !IsGiven(a, 17) || Flag(a, 17, f) ? problem.LeastVariance(expected, Numerics.Dot(expected, best)) : null;
+                double aversion = same == null ? double.NaN : problem.ImpliedAversion(same);
                 return new[]
                 {
-                    OutRow(best), Out(problem.AverageUtility(best)),
-                    OutRow(mvWeights), Out(match == null ? double.NaN : problem.AverageUtility(match)),
-                    Out(match == null ? double.NaN : aversion), Out(match == null ? 0.0 : 1.0)
+                    OutRow(best), Out(Numerics.Dot(expected, best)),
+                    OutRow(same ?? Enumerable.Repeat(double.NaN, problem.Assets).ToArray()),
+                    Out(same == null ? double.NaN : Numerics.Dot(expected, same)),
+                    Out(aversion), Out(same == null ? 0.0 : 1.0)
                 };
             });
             // returns, frequency, exp_mean, weights, gamma1, gamma2, theta, A, B, lambda1, lambda2,
@@ -300,28 +302,43 @@ namespace MathWorks.MATLAB.NET.Utility
                 return w;
             }
 
-            /// <summary>The mean-variance optimal weights (maximising mu' w - 1/2 aversion w' S w within
-            /// the constraints) nearest to target, and their aversion, searched over ln(aversion).</summary>
-            internal double[] MeanVarianceMatch(double[] target, out double aversion)
+            /// <summary>The least variance of the periods' returns among the weights whose expected
+            /// return expected' w is target; null where none meet the constraints.</summary>
+            internal double[] LeastVariance(double[] expected, double target)
             {
-                aversion = double.NaN;
-                if (target == null)
-                    return null;
-                Func<double, double[]> optimal = logAversion =>
+                CheckLength(expected, Assets, "exp_mean", m_Function);
+                AddRow(expected, target, target);
+                try
+                {
+                    return Solve(m_Covariance, new double[Assets]);
+                }
+                finally
+                {
+                    m_Rows.RemoveAt(m_Rows.Count - 1);
+                    m_Lower.RemoveAt(m_Lower.Count - 1);
+                    m_Upper.RemoveAt(m_Upper.Count - 1);
+                }
+            }
+
+            /// <summary>The aversion whose mean-variance optimal weights (maximising m' w - 1/2 aversion
+            /// w' S w within the constraints) lie nearest to target, searched over ln(aversion).</summary>
+            internal double ImpliedAversion(double[] target)
+            {
+                Func<double, double> distance = logAversion =>
                 {
                     double lambda = Math.Exp(logAversion);
                     var p = new double[Assets, Assets];
                     for (int i = 0; i < Assets; i++)
                         for (int j = 0; j < Assets; j++)
                             p[i, j] = lambda * m_Covariance[i, j];
-                    return Solve(p, m_Mean.Select(v => -v).ToArray());
+                    double[] w = Solve(p, m_Mean.Select(v => -v).ToArray());
+                    return w == null ? double.PositiveInfinity : Numerics.Subtract(w, target).Sum(v => v * v);
                 };
-                Func<double[], double> distance = w => w == null ? double.PositiveInfinity : Numerics.Subtract(w, target).Sum(v => v * v);
                 // A coarse scan, then a golden-section search around its best point.
                 double bestLog = double.NaN, bestDistance = double.PositiveInfinity;
-                for (double l = -6; l <= 10.0001; l += 0.5)
+                for (double l = -4; l <= 12.0001; l += 0.5)
                 {
-                    double d = distance(optimal(l));
+                    double d = distance(l);
                     if (d < bestDistance)
                     {
                         bestDistance = d;
@@ -329,21 +346,18 @@ namespace MathWorks.MATLAB.NET.Utility
                     }
                 }
                 if (double.IsNaN(bestLog))
-                    return null;
+                    return double.NaN;
                 double low = bestLog - 0.5, high = bestLog + 0.5, ratio = (Math.Sqrt(5) - 1) / 2;
-                for (int k = 0; k < 40; k++)
+                for (int k = 0; k < 30; k++)
                 {
                     double m1 = high - ratio * (high - low), m2 = low + ratio * (high - low);
-                    if (distance(optimal(m1)) <= distance(optimal(m2)))
+                    if (distance(m1) <= distance(m2))
                         high = m2;
                     else
                         low = m1;
                 }
                 double found = (low + high) / 2;
-                if (distance(optimal(found)) > bestDistance)
-                    found = bestLog;
-                aversion = Math.Exp(found);
-                return optimal(found);
+                return Math.Exp(distance(found) <= bestDistance ? found : bestLog);
             }
         }
     }
