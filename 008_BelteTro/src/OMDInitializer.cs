@@ -333,7 +333,7 @@ namespace BelteTro
 
             // Liability driven investing 
             m_scenarioVariables.Add(TScenarioParameterID.EnableLiabilityDrivenInvesting, new BoolData(false));
-            m_scenarioVariables.Add(TScenarioParameterID.CashFlowRuleType,new EnumData(typeof(TCashFlowRuleType), TCashFlowRuleType.Fixed));
+            m_scenarioVariables.Add(TScenarioParameterID.CashFlowRuleType,new EnumData(typeof(TCashFlowRuleType), TCashFlowRuleType.FixedNominalDollar));
             m_scenarioVariables.Add(TScenarioParameterID.CustomCashFlowRule, new StringData(String.Empty));
             // The cash-flow rules the wealth configuration page sets (their XML) and the date they start from
             m_scenarioVariables.Add(TScenarioParameterID.CashFlowRules, new StringData(String.Empty));

@@ -364,7 +364,7 @@ namespace ElbeDex
 
             // Having to manually as the user selection order is not guarenteed.
             m_ViewController.SetSelectedCashFlowRuleType(TGUIElementID.eListBoxRuleTypes,
-                                                         TCashFlowRuleType.crtFixedNominalDollar.ToString());
+                                                         TCashFlowRuleType.FixedNominalDollar.ToString());
 
             // The parameters grid is shown only in edit mode or after a rule type is chosen.
             // Cancel hides it again and restores the default description.

@@ -135,7 +135,6 @@ namespace BelteTroTypes
         robustRegIndicatorFunctionCoefficient = 1320,
         robustRegTStatIndicatorFunctionCoefficient = 1321,
         robustRegRSquared = 1322,
-        kIsAssetClassPassLXThreshold = 1323,
         AssetAttributeTypeID = 1324,
         GAA_EST_HISTORIC_NST_EFFECTIVE_TAX_RATE = 1325,
         GAA_EST_HISTORIC_NSLT_EFFECTIVE_TAX_RATE = 1326,

@@ -19,18 +19,5 @@ namespace BelteTroTypes
         /// </summary>
         None,
         // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
-        Stock = 9,
-        Unknown = 10,
-        FixedNominalDollarWealthRuleType = 11,
-        FixedRealDollarWealthRuleType = 12,
-        ConstantGrowthNominalDollarWealthRuleType = 13,
-        ConstantGrowthRealDollarWealthRuleType = 14,
-        ConstantIndexSurplusNominalDollarWealthRuleType = 15,
-        ConstantIndexSurplusPercentageNominalDollarWealthRuleType = 16,
-        PercentOfPortfolioValueRuleType = 17,
-        SmoothedPercentOfPortfolioValueRuleType = 18,
-        Fixed = 19,
-        crtFixedNominalDollar = 20,
-        crtNone = 21
     }
 }

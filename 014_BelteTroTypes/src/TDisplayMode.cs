@@ -31,7 +31,6 @@ namespace BelteTroTypes
         tdmGeneral = 124,
         Generic = 126,
         Percentage2 = 127,
-        kMean = 129,
         kUserModify = 130,
         kHigherMomentsProbability = 131,
         Integral = 132,

@@ -350,7 +350,7 @@ namespace ElbeDex
 
             m_gridView_DefinedWealthRules.ClearSelection();
             // Selecting crtNone tells the controller that no rule type is active.
-            m_ViewController.SetSelectedCashFlowRuleType(TGUIElementID.idSelectedWealthRuleType, (Object)TCashFlowRuleType.crtNone.ToString());
+            m_ViewController.SetSelectedCashFlowRuleType(TGUIElementID.idSelectedWealthRuleType, (Object)TCashFlowRuleType.None.ToString());
 
             m_grid_Parameters.Visible = false;
             m_label_RuleDescription.Text = m_ViewController.DefaultCashFlowRuleDescription;

@@ -2048,8 +2048,8 @@ namespace EvdeNor
 
             int id = -1;
             string description = String.Empty;
-            TCashFlowRuleType type = TCashFlowRuleType.Stock;
-            string typeString = TCashFlowRuleType.Stock.ToString();
+            TCashFlowRuleType type = TCashFlowRuleType.None;
+            string typeString = TCashFlowRuleType.None.ToString();
             // A rules object with no items leaves the table empty. The rules argument itself must
             // not be null.
             if (rules.Items != null)

@@ -299,16 +299,16 @@ namespace EvdeNor
                     WFFormattingHelper.HideGridColumn(gridView, m_higherMomentsDataSet.Summary.PortfolioIDColumn.ColumnName);                    
                     if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.ARITHMETIC_MEAN))
                     {
-                        WFFormattingHelper.FormatGridColumn(gridView.Columns[TPortfolioAttributeType.ARITHMETIC_MEAN.ToString()], m_Session.Preferences, TDisplayMode.kMean, true, false);
+                        WFFormattingHelper.FormatGridColumn(gridView.Columns[TPortfolioAttributeType.ARITHMETIC_MEAN.ToString()], m_Session.Preferences, TDisplayMode.Decimal, true, false);
                     }
                     if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.PortfolioRisk))
                     {
-                        WFFormattingHelper.FormatGridColumn(gridView.Columns[TPortfolioAttributeType.PortfolioRisk.ToString()], m_Session.Preferences, TDisplayMode.kMean, true, false);
+                        WFFormattingHelper.FormatGridColumn(gridView.Columns[TPortfolioAttributeType.PortfolioRisk.ToString()], m_Session.Preferences, TDisplayMode.Decimal, true, false);
                     }
                     if (m_displayedPortfolioAttributes.Contains(TPortfolioAttributeType.kMean))
                     {
                         DevExpress.XtraGrid.Columns.GridColumn geometricMeanColumn = gridView.Columns[TPortfolioAttributeType.kMean.ToString()];
-                        WFFormattingHelper.FormatGridColumn(geometricMeanColumn, m_Session.Preferences, TDisplayMode.kMean, true, false);
+                        WFFormattingHelper.FormatGridColumn(geometricMeanColumn, m_Session.Preferences, TDisplayMode.Decimal, true, false);
 
                         // Geometric Mean is treated specially, because we are using 4 decimals minimum
                         int preferredDecimalPlaces = (int)Session.Preferences.GetAppearancePreference(TAppearancePreferences.DecimalPlaces);
@@ -418,7 +418,7 @@ namespace EvdeNor
         // Refresh higher moments panels when session parameter value changes
         private void GetScenarioVariableForSpinEditDecimal(object control, IScenarioVariableMessage m)
         {
-            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.kMean);
+            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.Decimal);
         }
 
         // Refresh higher moments panels when session parameter value changes
@@ -585,11 +585,11 @@ namespace EvdeNor
 
                 List<string> ignoreColumns = new List<string>();
                 ignoreColumns.Add(m_higherMomentsDataSet.HigherMomentsAssetAttributes.DisplayNameColumn.ColumnName); // special first column, don't want to format this one like the rest
-                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.kMean, ignoreColumns, true, false, 120);
+                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.Decimal, ignoreColumns, true, false, 120);
                 WFFormattingHelper.HideGridColumn(gridView, m_higherMomentsDataSet.HigherMomentsAssetAttributes.SeriesNameColumn.ColumnName);
                 WFFormattingHelper.HideGridColumn(gridView, m_higherMomentsDataSet.HigherMomentsAssetAttributes.OrderColumn.ColumnName);
-                gridView.Columns[TAssetAttributeType.kIsAssetClassPassLXThreshold.ToString()].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-                gridView.Columns[TAssetAttributeType.kIsAssetClassPassLXThreshold.ToString()].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+                gridView.Columns[TAssetAttributeType.AssetES.ToString()].AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+                gridView.Columns[TAssetAttributeType.AssetES.ToString()].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 
                 // Make observer calls to populate the displayed asset attributes
                 for (int i = 0; i < m.AssetNames.Count; i++)
@@ -613,7 +613,7 @@ namespace EvdeNor
                     {
                         // The LX threshold attribute is shown as Pass or Fail text. When its value
                         // is null the cell is left as it was.
-                        if (m.AttributeType == TAssetAttributeType.kIsAssetClassPassLXThreshold)
+                        if (m.AttributeType == TAssetAttributeType.AssetES)
                         {
                             if (m.BoolValue != null)
                             {

@@ -152,7 +152,7 @@ namespace EvdeNor
         {
             // Unknown rule type with -1 and true loads the parameters of the existing rule at
             // selectedRowIndex, not a fresh rule type.
-            UpdateSelectedRuleParametersDataTable( TCashFlowRuleType.Unknown, -1, true, selectedRowIndex );
+            UpdateSelectedRuleParametersDataTable( TCashFlowRuleType.None, -1, true, selectedRowIndex );
             RefreshRuleDescription( TCashFlowParameterType.Unknown, false );
         }
 
@@ -276,11 +276,11 @@ namespace EvdeNor
             ((Control)control).Tag = new object();
             if( m.ParameterID == TScenarioParameterID.CashFlowRuleType && m.EnumType == typeof( BelteTroTypes.TCashFlowRuleType ) )
             {
-                BelteTroTypes.TCashFlowRuleType type = BelteTroTypes.TCashFlowRuleType.Unknown;
+                BelteTroTypes.TCashFlowRuleType type = BelteTroTypes.TCashFlowRuleType.None;
                 type = (BelteTroTypes.TCashFlowRuleType)m.EnumIntValue;
                 // An unknown rule type clears the selection and also turns off selection for the
                 // list box.
-                if( type != TCashFlowRuleType.Unknown )
+                if( type != TCashFlowRuleType.None )
                 {
                     string str = Utility.CashFlowRuleTypeToString( type );
                     int idx = ((DevExpress.XtraEditors.ListBoxControl)control).FindItem( str );
@@ -306,7 +306,7 @@ namespace EvdeNor
                 m_selectedRuleType = (BelteTroTypes.TCashFlowRuleType)m.EnumIntValue;
                 // With no rule type there are no parameters to show, so the grid is hidden rather
                 // than emptied.
-                if( (int)m.EnumIntValue == (int)BelteTroTypes.TCashFlowRuleType.Unknown )
+                if( (int)m.EnumIntValue == (int)BelteTroTypes.TCashFlowRuleType.None )
                 {
                     ((Control)control).Visible = false;
                 }
@@ -326,7 +326,7 @@ namespace EvdeNor
             ((Control)control).Tag = new object();
             if( m.ParameterID == TScenarioParameterID.CashFlowRuleType && m.EnumType == typeof( BelteTroTypes.TCashFlowRuleType ) )
             {
-                if( (int)m.EnumIntValue == (int)BelteTroTypes.TCashFlowRuleType.Unknown )
+                if( (int)m.EnumIntValue == (int)BelteTroTypes.TCashFlowRuleType.None )
                 {
                     ((Control)control).Enabled = false;
                 }

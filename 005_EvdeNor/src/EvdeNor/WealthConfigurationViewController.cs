@@ -257,27 +257,27 @@ namespace EvdeNor
 
                 switch (m_selectedRuleType)
                 {
-                    case TCashFlowRuleType.FixedNominalDollarWealthRuleType:
+                    case TCashFlowRuleType.FixedNominalDollar:
                         FixedNominalDollarType nominalDollarType = new FixedNominalDollarType();
                         CopyCashFlowRuleCommonParameters(newRule, ref nominalDollarType);
                         nominalDollarType.Amount = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.Amount));
                         rule = nominalDollarType;
                         break;
-                    case TCashFlowRuleType.FixedRealDollarWealthRuleType:
+                    case TCashFlowRuleType.FixedRealDollar:
                         FixedRealDollarType realDollarType = new FixedRealDollarType();
                         CopyCashFlowRuleCommonParameters(newRule, ref realDollarType);
                         realDollarType.Amount = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.Amount));
                         realDollarType.InflationRate = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.InflationRate));
                         rule = realDollarType;
                         break;
-                    case TCashFlowRuleType.ConstantGrowthNominalDollarWealthRuleType:
+                    case TCashFlowRuleType.ConstantGrowthNominalDollar:
                         ConstantGrowthNominalDollarType constantGrowthNominalType = new ConstantGrowthNominalDollarType();
                         CopyCashFlowRuleCommonParameters(newRule, ref constantGrowthNominalType);
                         constantGrowthNominalType.GrowthRate = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.Growth));
                         constantGrowthNominalType.InitialAmount = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.InitialAmount));
                         rule = constantGrowthNominalType;
                         break;
-                    case TCashFlowRuleType.ConstantGrowthRealDollarWealthRuleType:
+                    case TCashFlowRuleType.ConstantGrowthRealDollar:
                         ConstantGrowthRealDollarType constantGrowthRealType = new ConstantGrowthRealDollarType();
                         CopyCashFlowRuleCommonParameters(newRule, ref constantGrowthRealType);
                         constantGrowthRealType.GrowthRate = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.Growth));
@@ -285,7 +285,7 @@ namespace EvdeNor
                         constantGrowthRealType.InflationRate = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.InflationRate));
                         rule = constantGrowthRealType;
                         break;
-                    case TCashFlowRuleType.ConstantIndexSurplusNominalDollarWealthRuleType:
+                    case TCashFlowRuleType.ConstantIndexSurplus:
                         ConstantIndexSurplusType indexSurplusNominalType = new ConstantIndexSurplusType();
                         CopyCashFlowRuleCommonParameters(newRule, ref indexSurplusNominalType);
                         indexSurplusNominalType.Index = Convert.ToInt32(GetWealthParameter(TCashFlowParameterType.Asset));
@@ -299,7 +299,7 @@ namespace EvdeNor
                         indexSurplusNominalType.PreviousPeriodMin = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.DownsideLimit));
                         rule = indexSurplusNominalType;
                         break;
-                    case TCashFlowRuleType.ConstantIndexSurplusPercentageNominalDollarWealthRuleType:
+                    case TCashFlowRuleType.ConstantIndexSurplusPercentage:
                         ConstantIndexSurplusPercentageType indexSurplusPercentNominalType = new ConstantIndexSurplusPercentageType();
                         CopyCashFlowRuleCommonParameters(newRule, ref indexSurplusPercentNominalType);
                         indexSurplusPercentNominalType.Index = Convert.ToInt32(GetWealthParameter(TCashFlowParameterType.Asset));
@@ -314,7 +314,7 @@ namespace EvdeNor
                         indexSurplusPercentNominalType.PreviousPeriodMin = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.DownsideLimit));
                         rule = indexSurplusPercentNominalType;
                         break;
-                    case TCashFlowRuleType.PercentOfPortfolioValueRuleType:
+                    case TCashFlowRuleType.PercentOfPortfolioValue:
                         PercentOfPortfolioValueType percentOfPortfolioValue = new PercentOfPortfolioValueType();
                         CopyCashFlowRuleCommonParameters(newRule, ref percentOfPortfolioValue);
                         percentOfPortfolioValue.Rate = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.Rate));
@@ -326,7 +326,7 @@ namespace EvdeNor
                         percentOfPortfolioValue.PreviousPeriodMin = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.DownsideLimit));
                         rule = percentOfPortfolioValue;
                         break;
-                    case TCashFlowRuleType.SmoothedPercentOfPortfolioValueRuleType:
+                    case TCashFlowRuleType.SmoothedPercentOfPortfolioValue:
                         SmoothedPercentOfPortfolioValueType smoothedPercentageOfPortfolioValue = new SmoothedPercentOfPortfolioValueType();
                         CopyCashFlowRuleCommonParameters(newRule, ref smoothedPercentageOfPortfolioValue);
                         smoothedPercentageOfPortfolioValue.Rate = Convert.ToDouble(GetWealthParameter(TCashFlowParameterType.Rate));
@@ -555,7 +555,7 @@ namespace EvdeNor
             // Rule types with no case here get only the common rows.
             switch (ruleType)
             {
-                case TCashFlowRuleType.FixedNominalDollarWealthRuleType:
+                case TCashFlowRuleType.FixedNominalDollar:
                     //
                     // Fixed nominal dollar rule parameters
                     //
@@ -571,7 +571,7 @@ namespace EvdeNor
                             100000, 100000);
                     }
                     break;
-                case TCashFlowRuleType.FixedRealDollarWealthRuleType:
+                case TCashFlowRuleType.FixedRealDollar:
                     //
                     // Fixed real dollar rule parameters
                     //
@@ -591,7 +591,7 @@ namespace EvdeNor
                             0.035, 0.035);
                     }
                     break;
-                case TCashFlowRuleType.ConstantGrowthNominalDollarWealthRuleType:
+                case TCashFlowRuleType.ConstantGrowthNominalDollar:
                     //
                     // Constant growth nominal dollar rule parameters
                     //
@@ -611,7 +611,7 @@ namespace EvdeNor
                             0.05, 0.05);
                     }
                     break;
-                case TCashFlowRuleType.ConstantGrowthRealDollarWealthRuleType:
+                case TCashFlowRuleType.ConstantGrowthRealDollar:
                     //
                     // Constant growth real dollar rule parameters
                     //
@@ -635,7 +635,7 @@ namespace EvdeNor
                             0.035, 0.035);
                     }
                     break;
-                case TCashFlowRuleType.ConstantIndexSurplusNominalDollarWealthRuleType:
+                case TCashFlowRuleType.ConstantIndexSurplus:
                     //
                     // Constant index surplus nominal dollar rule parameters
                     //
@@ -673,7 +673,7 @@ namespace EvdeNor
                             0.05, 0.05);
                     }
                     break;
-                case TCashFlowRuleType.ConstantIndexSurplusPercentageNominalDollarWealthRuleType:
+                case TCashFlowRuleType.ConstantIndexSurplusPercentage:
                     //
                     // Constant index surplus percent nominal dollar rule parameters
                     //
@@ -715,7 +715,7 @@ namespace EvdeNor
                             0.05, 0.05);
                     }
                     break;
-                case TCashFlowRuleType.PercentOfPortfolioValueRuleType:
+                case TCashFlowRuleType.PercentOfPortfolioValue:
                     //
                     // Percent of portfolio value rule parameters
                     //
@@ -745,7 +745,7 @@ namespace EvdeNor
                             0.05, 0.05);
                     }
                     break;
-                case TCashFlowRuleType.SmoothedPercentOfPortfolioValueRuleType:
+                case TCashFlowRuleType.SmoothedPercentOfPortfolioValue:
                     //
                     // Smoothed percent of portfolio value rule parameters
                     //
@@ -805,47 +805,47 @@ namespace EvdeNor
             string periodicityString = GetWealthParameterAsFormattedString(TCashFlowParameterType.Periodicity).ToLower();
             switch (ruleType)
             {
-                case TCashFlowRuleType.FixedNominalDollarWealthRuleType:
+                case TCashFlowRuleType.FixedNominalDollar:
                     m_cashFlowRuleDescription = string.Format("{4} {0} {1} from {2} through {3}.", periodicityString, directionString, startDateString, endDateString,
                         GetWealthParameterAsFormattedString(TCashFlowParameterType.Amount, parameterTypeChanging, isChanging
                         ));
                     break;
-                case TCashFlowRuleType.FixedRealDollarWealthRuleType:
+                case TCashFlowRuleType.FixedRealDollar:
                     m_cashFlowRuleDescription = string.Format("{4} {0} inflation-adjusted ({5} annualized) {1} from {2} through {3}.", periodicityString, directionString, startDateString, endDateString,
                         GetWealthParameterAsFormattedString(TCashFlowParameterType.Amount, parameterTypeChanging, isChanging), GetWealthParameterAsFormattedString(TCashFlowParameterType.InflationRate, parameterTypeChanging, isChanging
                         ));
                     break;
-                case TCashFlowRuleType.ConstantGrowthNominalDollarWealthRuleType:
+                case TCashFlowRuleType.ConstantGrowthNominalDollar:
                     m_cashFlowRuleDescription = string.Format("{4} {0} {1} from {2} through {3} with a {5} annualized constant annual growth rate.", periodicityString, directionString, startDateString, endDateString,
                         GetWealthParameterAsFormattedString(TCashFlowParameterType.InitialAmount, parameterTypeChanging, isChanging), GetWealthParameterAsFormattedString(TCashFlowParameterType.Growth, parameterTypeChanging, isChanging
                         ));
                     break;
-                case TCashFlowRuleType.ConstantGrowthRealDollarWealthRuleType:
+                case TCashFlowRuleType.ConstantGrowthRealDollar:
                     m_cashFlowRuleDescription = string.Format("{4} {0} inflation-adjusted ({6} annualized) {1} from {2} through {3} with a {5} annualized constant annual growth rate.", periodicityString, directionString, startDateString, endDateString,
                         GetWealthParameterAsFormattedString(TCashFlowParameterType.InitialAmount, parameterTypeChanging, isChanging), GetWealthParameterAsFormattedString(TCashFlowParameterType.Growth, parameterTypeChanging, isChanging),
                                                                                                                                 GetWealthParameterAsFormattedString(TCashFlowParameterType.InflationRate, parameterTypeChanging, isChanging
                                                                                                                             ));
                     break;
-                case TCashFlowRuleType.ConstantIndexSurplusNominalDollarWealthRuleType:
+                case TCashFlowRuleType.ConstantIndexSurplus:
                     m_cashFlowRuleDescription = string.Format("{0} {1} indexed against {5} from {2} through {3} with an initial amount of {4}", periodicityString, directionString, startDateString, endDateString,
                         GetWealthParameterAsFormattedString(TCashFlowParameterType.InitialAmount, parameterTypeChanging, isChanging), GetWealthParameterAsFormattedString(TCashFlowParameterType.AssetName
                         ));
                     m_cashFlowRuleDescription = AppendRuleLimitDescription(m_cashFlowRuleDescription, parameterTypeChanging, isChanging);
                     break;
-                case TCashFlowRuleType.ConstantIndexSurplusPercentageNominalDollarWealthRuleType:
+                case TCashFlowRuleType.ConstantIndexSurplusPercentage:
                     m_cashFlowRuleDescription = string.Format("{0} {1} indexed against {5} + {6} annualized, from {2} through {3} with an initial amount of {4}", periodicityString, directionString, startDateString, endDateString,
                         GetWealthParameterAsFormattedString(TCashFlowParameterType.InitialAmount, parameterTypeChanging, isChanging), GetWealthParameterAsFormattedString(TCashFlowParameterType.AssetName),
                             GetWealthParameterAsFormattedString(TCashFlowParameterType.Surplus, parameterTypeChanging, isChanging
                         ));
                     m_cashFlowRuleDescription = AppendRuleLimitDescription(m_cashFlowRuleDescription, parameterTypeChanging, isChanging);
                     break;
-                case TCashFlowRuleType.PercentOfPortfolioValueRuleType:
+                case TCashFlowRuleType.PercentOfPortfolioValue:
                     m_cashFlowRuleDescription = string.Format("{0} {1} of {4} of the portfolio's market value from {2} through {3}", periodicityString, directionString, startDateString, endDateString,
                         GetWealthParameterAsFormattedString(TCashFlowParameterType.Rate, parameterTypeChanging, isChanging)
                         );
                     m_cashFlowRuleDescription = AppendRuleLimitDescription(m_cashFlowRuleDescription, parameterTypeChanging, isChanging);
                     break;
-                case TCashFlowRuleType.SmoothedPercentOfPortfolioValueRuleType:
+                case TCashFlowRuleType.SmoothedPercentOfPortfolioValue:
                     string smoothingWindowPeriodicityString = GetWealthParameterAsFormattedString(TCashFlowParameterType.SmoothingWindowPeriodicity).ToLower();
                     // The singular form is made by dropping "ly": "monthly" becomes "month" and
                     // "weekly" becomes "week". "daily" would become "dai", so the check below
