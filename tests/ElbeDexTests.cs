@@ -65,10 +65,33 @@ namespace Tests
 			Assert.Equal(new[] { "Welcome", "Select Assets", "Define Portfolios", "Define Taxes", "Risk", "Return", "Executive Summary", "Higher Moments", "Exposure to Loss", "Risk Budgets" }, visible);
 		}
 
-		[Fact(Skip = "Risk and Executive Summary: the model holds no default for scenario variables they read on opening (RiskViewsExponentialDecayRate, kPortfolioCreationHoldingProxyView); Define Portfolios and Higher Moments: EvdeNor's grid formatting has no case for TDisplayMode.kRawWeights")]
+		[Fact]
 		public void BehindTheCheckTheOtherPagesOpen()
 		{
 			Assert.Equal(new[] { "FormDefinePortfolios", "FormRisk", "FormPortfolioAttributes", "FormHigherMoments" }, InProgramDomain(r => r.OpenNavigationPages("Define Portfolios", "Risk", "Executive Summary", "Higher Moments")));
+		}
+
+		[Fact]
+		public void LicensedPagesOpenWhenCreatedAsTheMainWindowCreatesThem()
+		{
+			string[] pages = InProgramDomain(r => r.CreateLicensedPages("Constraints", "POptimization", "FullScaleOptimization", "RiskFactors", "CashFlowDefine", "ReportConfig"));
+			Assert.Equal(new[] { "FormConstraints", "FormPOptimization", "FormFullScaleOptimization", "FormFactorAnalysis", "FormWealthConfiguration", "FormReportConfig" }, pages);
+		}
+
+		[Fact]
+		public void LoadedSeriesAreListedOnSelectAssetsAndTheAssetsAddedThereOnTheReturnPage()
+		{
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ElbeDexTests-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				string[][] shown = InProgramDomain(r => r.SelectAssetsAndShowReturns(TimeSeriesFile.Write(folder, "Bonds", "Stocks")));
+				Assert.Equal(new[] { "Bonds", "Stocks" }, shown[0]);
+				Assert.Equal(new[] { "Bonds", "Stocks" }, shown[1]);
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
 		}
 
 		[Fact]
@@ -194,14 +217,68 @@ namespace Tests
 		{
 			using (FormMain formMain = CreateMainWindowAsMainDoes())
 			{
-				Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
+				return OpenPages(formMain, keys);
+			}
+		});
+
+		private static string[] OpenPages(FormMain formMain, params string[] keys)
+		{
+			Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
+			WFFlowControl flow = (WFFlowControl)Field(formMain, "m_flowControl");
+			return keys.Select(key => bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key)).Select(item =>
+			{
+				bar.PerformItemClick(item);
+				Application.DoEvents();
+				return flow.CurrentSubForm.GetType().Name;
+			}).ToArray();
+		}
+
+		/// <summary>
+		/// Licensed pages stay hidden on the navigation without a licence; each is created here by the
+		/// constructor the main window registers for it with its flow control, shown in the workspace
+		/// and started as the flow control starts a page.
+		/// </summary>
+		public string[] CreateLicensedPages(params string[] forms) => OnStaThread(() => forms.Select(name =>
+		{
+			using (FormMain formMain = CreateMainWindowAsMainDoes())
+			{
 				WFFlowControl flow = (WFFlowControl)Field(formMain, "m_flowControl");
-				return keys.Select(key => bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key)).Select(item =>
-				{
-					bar.PerformItemClick(item);
-					Application.DoEvents();
-					return flow.CurrentSubForm.GetType().Name;
-				}).ToArray();
+				var constructors = (System.Collections.IDictionary)Field(flow, "m_FormConstructorDictionary");
+				ISubForm page = ((WFFlowControl.FormCreateDelegate)constructors[Enum.Parse(typeof(WFFlowControl.TWPA30GUIForms), name)])(formMain);
+				((Control)Field(formMain, "m_panel_Workspace")).Controls.Add((Control)page);
+				page.OnFormStart();
+				Application.DoEvents();
+				return page.GetType().Name;
+			}
+		}).ToArray());
+
+		/// <summary>
+		/// A series file loaded into the model, the Select Assets page's available series added with
+		/// its Add button, then the Return page; returns the series names the Select Assets grid lists
+		/// and the asset names the Return page's grid shows.
+		/// </summary>
+		public string[][] SelectAssetsAndShowReturns(string seriesFile) => OnStaThread(() =>
+		{
+			using (FormMain formMain = CreateMainWindowAsMainDoes())
+			{
+				WPA30Messaging.Message load = new WPA30Messaging.Message(WPA30Messaging.TMessageSubject.TimeSeriesModel, WPA30Messaging.TMessageAction.Load);
+				load.ScenarioID = BelteTroTypes.ObjectModelData.PrimaryScenarioID;
+				load.AddData(WPA30Messaging.TMessageData.Object, BelteTroTypes.TTimeSeriesSource.Custom);
+				load.AddData(WPA30Messaging.TMessageData.Value, seriesFile + "|" + Path.Combine(Path.GetDirectoryName(seriesFile), "tsdocument.xsd"));
+				load.AddData(WPA30Messaging.TMessageData.TIME_SERIES_SOURCE, BelteTroTypes.TTimeSeriesSourceType.XML);
+				formMain.Session.HandleSynchronousMessage(load);
+
+				string[] pages = OpenPages(formMain, "Select Assets");
+				WFFlowControl flow = (WFFlowControl)Field(formMain, "m_flowControl");
+				DataGridView available = (DataGridView)Field(flow.CurrentSubForm, "m_grid_AvailableTimeSeries");
+				string[] listed = available.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => (string)((System.Data.DataRowView)row.DataBoundItem)["SeriesName"]).OrderBy(n => n).ToArray();
+				available.SelectAll();
+				flow.CurrentSubForm.GetType().GetMethod("OnAddClick", Any).Invoke(flow.CurrentSubForm, new object[] { null, EventArgs.Empty });
+
+				OpenPages(formMain, "Return");
+				DataGridView returns = (DataGridView)Field(flow.CurrentSubForm, "m_grid_ExpectedReturn");
+				string[] shown = returns.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => (string)((System.Data.DataRowView)row.DataBoundItem)["DisplayName"]).OrderBy(n => n).ToArray();
+				return new[] { listed, shown };
 			}
 		});
 
