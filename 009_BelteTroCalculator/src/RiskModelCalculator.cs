@@ -607,7 +607,7 @@ namespace BelteTroCalculator
 			}
 
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {
-				TScenarioParameterID.RiskModelExponentialDecayFactor,
+				TScenarioParameterID.RiskViewsExponentialDecayRate,
 				TScenarioParameterID.ReturnDataAdjusted }, out ObjectModelData[] modelData)
 			);
 			DoubleData decayFactor = (DoubleData)modelData[0];

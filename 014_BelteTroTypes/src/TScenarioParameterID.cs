@@ -946,7 +946,6 @@ namespace BelteTroTypes
         ReturnDataSeriesCommonEndDate = 1588,
         ReturnDataSeriesEndDate = 1589,
         RiskModelInversionDevelopmentLag = 1593,
-        RiskModelExponentialDecayFactor = 1594,
         RiskModelQuietTurbulentBlend = 1595,
         RiskModelOutlier = 1596,
         RiskModelThresholdAssetMnemonic = 1597,
