@@ -26,30 +26,59 @@ namespace MathWorks.MATLAB.NET.Utility
             // returns, exp_mean, frequency, gamma1, gamma2, theta, A, B, lambda1, lambda2, util_type,
             // util_periodicity, constraints, lb, ub, sp, run_count, using_matlab (whether the
             // mean-variance portfolio is wanted). Outputs: the weights of greatest average utility
-            // (1 x N) and their expected return exp_mean' w; the mean-variance portfolio of the same
-            // expected return (the least variance of the periods' returns, 1 x N) and its expected
-            // return; the risk aversion at which that portfolio maximises m' w - 1/2 aversion w' S w
-            // (m, S the periods' mean and covariance); and 1 where the mean-variance portfolio was
-            // found (else 0, its outputs NaN). The search starts from sp, from equal weights and from
-            // each asset alone (each brought within the constraints), and keeps the best.
+            // (1 x N) and that utility; the mean-variance portfolio of the same expected return
+            // exp_mean' w (the least variance of the periods' returns, 1 x N), its average utility and
+            // the risk aversion at which it maximises m' w - 1/2 aversion w' S w (m, S the periods'
+            // mean and covariance); and 1 where the mean-variance portfolio was found (else 0, its
+            // outputs NaN). The search starts from sp, from equal weights and from each asset alone
+            // (each brought within the constraints), keeps the best and refines it. Its phases and
+            // interim results go to the full-scale feedback server (see FullScaleFeedback); a cancel
+            // it answers ends the search at the best found so far.
             Register("ml_fso_optimize", (n, a) =>
             {
                 const string f = "ml_fso_optimize";
+                var feedback = new FullScaleFeedback();
+                feedback.Call("StatusUpdate", -1);
                 double[,] periods = UtilityPeriodReturns(a, 0, 2, 11, 1, f);
                 double[] expected = Vector(a, 1, f);
                 var utility = new UtilityFunction(a, 3, 10, f);
                 var problem = new FullScaleProblem(periods, utility, a, 12, f);
                 List<double[]> starts = problem.FeasibleStarts(IsGiven(a, 15) ? Vector(a, 15, f) : null);
                 if (starts.Count == 0)
+                {
+                    feedback.Call("StatusUpdate", -2);
                     throw new MWException(f + ": no weights meet the constraints");
-                double[] best = problem.Best(starts);
-                double[] same = !IsGiven(a, 17) || Flag(a, 17, f) ? problem.LeastVariance(expected, Numerics.Dot(expected, best)) : null;
-                double aversion = same == null ? double.NaN : problem.ImpliedAversion(same);
+                }
+                feedback.Call("StatusUpdate", 0);
+                double[] best = null;
+                for (int k = 0; k < starts.Count; k++)
+                {
+                    best = problem.Best(best == null ? new[] { starts[k] } : new[] { best, starts[k] });
+                    if (feedback.Call("InterimUpdate", Numerics.RowMatrix(best), problem.AverageUtility(best), 100.0 * (k + 1) / starts.Count) == 0)
+                        break;
+                }
+                feedback.Call("StatusUpdate", 1);
+                best = problem.Best(new[] { best });
+                double bestUtility = problem.AverageUtility(best);
+                feedback.Call("FinalUpdate", Numerics.RowMatrix(best), bestUtility, 100.0);
+                double[] same = null;
+                double aversion = double.NaN, sameUtility = double.NaN;
+                if (!IsGiven(a, 17) || Flag(a, 17, f))
+                {
+                    feedback.Call("StatusUpdate", 2);
+                    same = problem.LeastVariance(expected, Numerics.Dot(expected, best));
+                    feedback.Call("InterimMVUpdate", 50.0);
+                    if (same != null)
+                    {
+                        aversion = problem.ImpliedAversion(same);
+                        sameUtility = problem.AverageUtility(same);
+                        feedback.Call("FinalMVUpdate", Numerics.RowMatrix(same), sameUtility, aversion);
+                    }
+                }
                 return new[]
                 {
-                    OutRow(best), Out(Numerics.Dot(expected, best)),
-                    OutRow(same ?? Enumerable.Repeat(double.NaN, problem.Assets).ToArray()),
-                    Out(same == null ? double.NaN : Numerics.Dot(expected, same)),
+                    OutRow(best), Out(bestUtility),
+                    OutRow(same ?? Enumerable.Repeat(double.NaN, problem.Assets).ToArray()), Out(sameUtility),
                     Out(aversion), Out(same == null ? 0.0 : 1.0)
                 };
             });
@@ -67,6 +96,29 @@ namespace MathWorks.MATLAB.NET.Utility
                 double[] portfolio = PortfolioReturns(periods, Vector(a, 3, f), f);
                 return new[] { Out(portfolio.Average(r => utility.Value(r))) };
             });
+        }
+
+        /// <summary>The full-scale feedback server the compiled function reports to: the COM class
+        /// WPA30ComLibrary.ComLibrary (in WPA30FormStatus, where the program has it), reached by name as
+        /// the runtime reaches a COM server by its ProgId. Without it nothing is reported, and every
+        /// call answers 1 (continue).</summary>
+        private class FullScaleFeedback
+        {
+            private readonly object m_Server;
+
+            internal FullScaleFeedback()
+            {
+                Type server = Type.GetType("WPA30ComLibrary.ComLibrary, WPA30FormStatus", false);
+                m_Server = server == null ? null : Activator.CreateInstance(server);
+            }
+
+            /// <summary>Calls a method of the server; its answer (1 continue, 0 cancel).</summary>
+            internal int Call(string method, params object[] arguments)
+            {
+                if (m_Server == null)
+                    return 1;
+                return (int)m_Server.GetType().GetMethod(method).Invoke(m_Server, arguments);
+            }
         }
 
         /// <summary>A utility of a period's return, with its first and second derivative.</summary>
