@@ -74,6 +74,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void OptimizeOnTheParametricOptimizationPageAnswersItsCallbackWithFullyInvestedFrontierPortfolios()
+		{
+			double[] figures = InProgramDomain(r => r.OptimizeOnThePage());
+			// The page's callback took the answer: it ends the calculation the request began.
+			Assert.Equal(0, figures[0]);
+			Assert.True(figures.Length > 1);
+			foreach (double sum in figures.Skip(1))
+				Assert.Equal(1, sum, 8);
+		}
+
+		[Fact]
 		public void FrontierThatNoWeightsCanMeetIsReportedInfeasible()
 		{
 			Assert.Equal(new[] { "Error", TOptimizationFlag.Infeasible.ToString() }, InProgramDomain(r => r.InfeasibleFrontier()));
@@ -175,6 +186,33 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The parametric optimization page's controls registered as its form registers them and its
+		/// Optimize button's request sent (behind the button's licensed asset count): whether the
+		/// page is still calculating (1) or not (0), then the sum of the weights of each portfolio
+		/// the optimization added.
+		/// </summary>
+		public double[] OptimizeOnThePage()
+		{
+			Start();
+			try
+			{
+				CalculateEstimates();
+				EvdeNor.WFPOptimizationViewController page = new EvdeNor.WFPOptimizationViewController(m_Session);
+				DevExpress.XtraCharts.ChartControl chart = new DevExpress.XtraCharts.ChartControl();
+				DevExpress.XtraGrid.GridControl grid = new DevExpress.XtraGrid.GridControl();
+				page.RegisterComponent(TGUIElementID.geePortfolioOptimization, new DevExpress.XtraEditors.ListBoxControl());
+				page.RegisterComponent(TGUIElementID.geeOptimizationWeights, grid);
+				page.RegisterComponent(TGUIElementID.geeOptimalPortfolioCalculate, new DevExpress.XtraEditors.SimpleButton());
+				page.RegisterComponent(TGUIElementID.geOptimalPortfolioChart, chart);
+				page.RegisterComponent(TGUIElementID.geOptimalPortfolioAttributes, chart);
+				int before = Model.PortfolioModel.Portfolios.Collection.Count();
+				page.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
+				return new double[] { page.OptimizationIsCalculating ? 1 : 0 }.Concat(Model.PortfolioModel.Portfolios.Collection.Skip(before).Select(p => p.PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value))).ToArray();
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
 		/// The frontier optimized with each asset's weight limited to 30%, which no fully invested
 		/// portfolio meets: the answer's code and the optimization flag the scenario keeps.
 		/// </summary>
@@ -191,7 +229,7 @@ namespace Tests
 					limit.AddData(TMessageData.Max, 0.3);
 					Send(limit);
 				}
-				Message optimize = new Message(TMessageSubject.ParametricOptimization, TMessageAction.Calculate);
+				Message optimize = new Message(TMessageSubject.OptimalPortfolio, TMessageAction.Calculate);
 				optimize.ScenarioID = ObjectModelData.PrimaryScenarioID;
 				Message answer = m_Session.ModelManager.HandleMessage(optimize);
 				EnumData flag;
@@ -397,7 +435,7 @@ namespace Tests
 				// Each asset's weight limits (0 to 1) come from the business rule that sets them when the asset is added.
 				CalculateEstimates();
 				int before = Model.PortfolioModel.Portfolios.Collection.Count();
-				Send(new Message(TMessageSubject.ParametricOptimization, TMessageAction.Calculate));
+				Send(new Message(TMessageSubject.OptimalPortfolio, TMessageAction.Calculate));
 				double[] b = MonthlyReturns("Bonds"), s = MonthlyReturns("Stocks");
 				double bb = AnnualCovariance(b, b), ss = AnnualCovariance(s, s), bs = AnnualCovariance(b, s);
 				double minimumVariance = (ss - bs) / (bb + ss - 2 * bs);

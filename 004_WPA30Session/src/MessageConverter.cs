@@ -109,8 +109,10 @@ namespace WPA30Session
                 case TMessageSubject.AssetCorrelations:
                     m = MessageConverter.ConvertMessageToCorrelation(m);
                     break;
-                // Both ID lists come back in the same PortfoliosMessage shape.
+                // Both ID lists, and the optimal portfolios' answer, come back in the same
+                // PortfoliosMessage shape.
                 case TMessageSubject.Portfolio:
+                case TMessageSubject.OptimalPortfolio:
                 case TMessageSubject.TRebalancingModelIDs:
                     m = MessageConverter.ConvertMessageToPortfolios(m);
                     break;

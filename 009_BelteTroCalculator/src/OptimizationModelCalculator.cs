@@ -39,7 +39,7 @@ namespace BelteTroCalculator
             // must carry. A true in a Triplet marks that data as required.
             m_MessageHandlers.Add(MessageParametricOptimization);
             m_Model.MessageValidator.AddToValidator(
-                TMessageSubject.ParametricOptimization,
+                TMessageSubject.OptimalPortfolio,
                 TMessageAction.Calculate,
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
                 new MessageValidator.Triplet(TMessageData.OptimizationType, typeof(TOptimizationType), false));
@@ -115,7 +115,7 @@ namespace BelteTroCalculator
         {
             var returnMessage = Message.NotHandledMessage;
             
-            if (m.Subject == TMessageSubject.ParametricOptimization && m.Action == TMessageAction.Calculate)
+            if (m.Subject == TMessageSubject.OptimalPortfolio && m.Action == TMessageAction.Calculate)
             {
                 // A caller may supply AccountType. Otherwise it falls back to the scenario's
                 // DefaultAccountType, and to 0 when that lookup fails.

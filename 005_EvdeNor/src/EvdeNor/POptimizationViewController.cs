@@ -839,11 +839,11 @@ namespace EvdeNor
             this.OptimizationIsCalculating = true;
             this.PortfolioUpdateRequired = false;
 
-            // The calculation is requested as a View message on Portfolios. Results come back
-            // through callbackID.
+            // The calculation is requested as a Calculate message on OptimalPortfolio. Results
+            // come back through callbackID.
             PortfoliosMessage message = new PortfoliosMessage();
-            message.Action = TMessageAction.View;
-            message.Subject = TMessageSubject.TPortfolios;
+            message.Action = TMessageAction.Calculate;
+            message.Subject = TMessageSubject.OptimalPortfolio;
             message.CallbackID = callbackID;
             HandleMessage(message);
         }

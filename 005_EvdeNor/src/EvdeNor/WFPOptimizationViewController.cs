@@ -48,7 +48,7 @@ namespace EvdeNor
             // optimisation.
             PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationWeights, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfolioWeightsCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObserverChange), true);
-            PopulateCommonObserverDictionary(TGUIElementID.geeOptimalPortfolioCalculate, TMessageSubject.mstOptimalPortfolio, TMessageAction.Calculate, TExternalObserverObject.eoPortfolioOptimization,
+            PopulateCommonObserverDictionary(TGUIElementID.geeOptimalPortfolioCalculate, TMessageSubject.OptimalPortfolio, TMessageAction.Calculate, TExternalObserverObject.eoPortfolioOptimization,
                 new EvdeNor.PortfoliosCallbackDelegate(CalculateOptimalPortfoliosCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnOptimizeButtonExternalObserverChange), true);
             // Chart portfolio changes go through OnEFPortfoliosExternalObserverChange. That
             // handler defers work while an optimisation is calculating.
