@@ -58,66 +58,116 @@ namespace Tests
 					Assert.True(best >= AverageUtility(returns, optimal[0] + step), "the Bonds weight " + (optimal[0] + step) + " does better");
 			Assert.True(best > AverageUtility(returns, 0.5));
 		}
+
+		[Fact]
+		public void FullScaleOptimizationThatNoWeightsCanMeetStoresNoPortfolio()
+		{
+			Assert.Equal(0, InProgramDomain(r => r.Infeasible()));
+		}
 	}
 
 	public class FullScaleRunner : MarshalByRefObject
 	{
+		private Session m_Session;
+		private string m_Folder, m_Xml;
+
+		private Model Model { get { return m_Session.ModelManager.Model; } }
+
+		private string SeriesID(string name)
+		{
+			return Model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID;
+		}
+
+		private void Send(Message m)
+		{
+			m.ScenarioID = ObjectModelData.PrimaryScenarioID;
+			Assert.True(m_Session.ModelManager.HandleMessage(m).Successful);
+		}
+
 		/// <summary>
-		/// The full-scale page's utility set to the power utility of the test's curvature (monthly), the run
-		/// command sent; the weights (Bonds, Stocks) of the full-scale portfolio and of the
-		/// mean-variance portfolio of the same return the model holds, then the series' monthly
-		/// returns (Bonds, Stocks) row by row.
+		/// A session as ElbeDex's Program.Main creates it, the series of a time-series file loaded,
+		/// Bonds and Stocks selected as assets and their historical return and risk estimates
+		/// calculated (as the return and risk pages have them calculated); then the full-scale page's
+		/// utility set to the power utility of the test's curvature (monthly) and its run command sent.
+		/// </summary>
+		private void Run(Action beforeRun)
+		{
+			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
+			m_Session = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
+			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+			m_Xml = TimeSeriesFile.WriteReturns(m_Folder, "Bonds", "Stocks");
+			Message source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
+			source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
+			source.AddData(TMessageData.Value, m_Xml + "|" + Path.Combine(m_Folder, "tsdocument.xsd"));
+			source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
+			Send(source);
+			EvdeNor.WFSelectAssetsViewController assets = new EvdeNor.WFSelectAssetsViewController(m_Session);
+			string custom = TTimeSeriesSource.Custom.ToString();
+			assets.SelectMultipleAssets(new System.Collections.Generic.List<string> { SeriesID("Bonds"), SeriesID("Stocks") }, new System.Collections.Generic.List<string> { custom, custom });
+			assets.OnFormExit();
+			Message returns = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
+			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
+			Send(returns);
+			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
+			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
+			Send(risks);
+			beforeRun();
+
+			EvdeNor.WFFullScaleViewController page = new EvdeNor.WFFullScaleViewController(m_Session);
+			page.SetUtilityType(TUtilityType.Power.ToString(), TGUIElementID.WF_FullScale_UtilityType_ListBox);
+			page.SetUtilityPeriodicity(TFrequency.Monthly.ToString(), TGUIElementID.WF_FullScale_UtilityPeriodicity_ComboBoxEdit2);
+			page.SetPowerCurvature(FullScaleTests.Curvature, TGUIElementID.WF_FullScale_UtilityType_ListBox);
+			page.RunFullScaleOptimization();
+		}
+
+		private void Stop()
+		{
+			try { Directory.Delete(m_Folder, true); } catch (IOException) { }
+		}
+
+		/// <summary>
+		/// The weights (Bonds, Stocks) of the full-scale portfolio and of the mean-variance portfolio
+		/// of the same return the model holds after the run, then the series' monthly returns
+		/// (Bonds, Stocks) row by row.
 		/// </summary>
 		public double[][] PowerUtility()
 		{
-			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
-			Session session = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 			try
 			{
-				Model model = session.ModelManager.Model;
-				string xml = TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks");
-				Message source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
-				source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
-				source.AddData(TMessageData.Value, xml + "|" + Path.Combine(folder, "tsdocument.xsd"));
-				source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
-				source.ScenarioID = ObjectModelData.PrimaryScenarioID;
-				Assert.True(session.ModelManager.HandleMessage(source).Successful);
-				Func<string, string> id = name => model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID;
-				EvdeNor.WFSelectAssetsViewController assets = new EvdeNor.WFSelectAssetsViewController(session);
-				string custom = TTimeSeriesSource.Custom.ToString();
-				assets.SelectMultipleAssets(new System.Collections.Generic.List<string> { id("Bonds"), id("Stocks") }, new System.Collections.Generic.List<string> { custom, custom });
-				assets.OnFormExit();
-				// The historical return and risk estimates, as the return and risk pages have them calculated
-				Message returns = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
-				returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
-				Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
-				risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
-				foreach (Message estimate in new[] { returns, risks })
-				{
-					estimate.ScenarioID = ObjectModelData.PrimaryScenarioID;
-					Assert.True(session.ModelManager.HandleMessage(estimate).Successful);
-				}
-
-				EvdeNor.WFFullScaleViewController page = new EvdeNor.WFFullScaleViewController(session);
-				page.SetUtilityType(TUtilityType.Power.ToString(), TGUIElementID.WF_FullScale_UtilityType_ListBox);
-				page.SetUtilityPeriodicity(TFrequency.Monthly.ToString(), TGUIElementID.WF_FullScale_UtilityPeriodicity_ComboBoxEdit2);
-				page.SetPowerCurvature(FullScaleTests.Curvature, TGUIElementID.WF_FullScale_UtilityType_ListBox);
-				page.RunFullScaleOptimization();
-
+				Run(() => { });
 				Func<TPortfolioType, double[]> weights = type => new[] { "Bonds", "Stocks" }.Select(name =>
-					model.PortfolioModel.Portfolios.Collection.Single(p => p.EfficientFrontierPortfolio == type)
-						.PortfolioAssets[new Asset.Key(id(name))].Weight.Value.Value).ToArray();
+					Model.PortfolioModel.Portfolios.Collection.Single(p => p.EfficientFrontierPortfolio == type)
+						.PortfolioAssets[new Asset.Key(SeriesID(name))].Weight.Value.Value).ToArray();
 				TimeSeriesUT.TSDocument doc = new TimeSeriesUT.TSDocument();
-				doc.ReadXml(xml);
+				doc.ReadXml(m_Xml);
 				double[][] series = new[] { "Bonds", "Stocks" }.Select(name => doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
 				return new[] { weights(TPortfolioType.FullScale), weights(TPortfolioType.FullScaleMV) }
 					.Concat(Enumerable.Range(0, series[0].Length).Select(t => new[] { series[0][t], series[1][t] })).ToArray();
 			}
-			finally
+			finally { Stop(); }
+		}
+
+		/// <summary>
+		/// Each asset's weight limited to 30% (as the constraints page sets a maximum), which no fully
+		/// invested portfolio meets: the number of full-scale portfolios the model holds after the run.
+		/// </summary>
+		public int Infeasible()
+		{
+			try
 			{
-				try { Directory.Delete(folder, true); } catch (IOException) { }
+				Run(() =>
+				{
+					foreach (string name in new[] { "Bonds", "Stocks" })
+					{
+						Message limit = new Message(TMessageSubject.MinMaxConstraint, TMessageAction.Set);
+						limit.AddData(TMessageData.AssetID, SeriesID(name));
+						limit.AddData(TMessageData.Max, 0.3);
+						Send(limit);
+					}
+				});
+				return Model.PortfolioModel.Portfolios.Collection.Count(p => p.EfficientFrontierPortfolio == TPortfolioType.FullScale || p.EfficientFrontierPortfolio == TPortfolioType.FullScaleMV);
 			}
+			finally { Stop(); }
 		}
 	}
 }

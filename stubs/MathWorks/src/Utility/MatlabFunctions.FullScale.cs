@@ -46,8 +46,11 @@ namespace MathWorks.MATLAB.NET.Utility
                 List<double[]> starts = problem.FeasibleStarts(IsGiven(a, 15) ? Vector(a, 15, f) : null);
                 if (starts.Count == 0)
                 {
+                    // No weights meet the constraints: the infeasible phase is reported, and every
+                    // output is NaN with the mean-variance flag 0.
                     feedback.Call("StatusUpdate", -2);
-                    throw new MWException(f + ": no weights meet the constraints");
+                    MWArray none = OutRow(Enumerable.Repeat(double.NaN, problem.Assets).ToArray());
+                    return new[] { none, Out(double.NaN), none, Out(double.NaN), Out(double.NaN), Out(0.0) };
                 }
                 feedback.Call("StatusUpdate", 0);
                 double[] best = null;
