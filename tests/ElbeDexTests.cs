@@ -74,8 +74,8 @@ namespace Tests
 		[Fact]
 		public void LicensedPagesOpenWhenCreatedAsTheMainWindowCreatesThem()
 		{
-			string[] pages = InProgramDomain(r => r.CreateLicensedPages("Constraints", "POptimization", "FullScaleOptimization", "RiskFactors", "CashFlowDefine", "ReportConfig"));
-			Assert.Equal(new[] { "FormConstraints", "FormPOptimization", "FormFullScaleOptimization", "FormFactorAnalysis", "FormWealthConfiguration", "FormReportConfig" }, pages);
+			string[] pages = InProgramDomain(r => r.CreateLicensedPages("Constraints", "POptimization", "FullScaleOptimization", "RiskFactors", "CashFlowDefine", "WealthAnalysis", "ReportConfig"));
+			Assert.Equal(new[] { "FormConstraints", "FormPOptimization", "FormFullScaleOptimization", "FormFactorAnalysis", "FormWealthConfiguration", "FormWealthAnalysis", "FormReportConfig" }, pages);
 		}
 
 		[Fact]

@@ -60,12 +60,12 @@ namespace EvdeNor.Datasets {
         
         public partial class WealthDistributionDataTable : TypedTable<WealthDistributionRow> {
             
+            // One row per confidence level (its key), one column per portfolio (PopulateWealthDistributionTable adds them)
             public WealthDistributionDataTable() : base("WealthDistribution", b => new WealthDistributionRow(b)) {
-                this.Columns.Add("PortfolioID", typeof(int));
                 this.Columns.Add("Confidence", typeof(double));
+                this.PrimaryKey = new DataColumn[] { this.Columns["Confidence"] };
             }
             
-            public DataColumn PortfolioIDColumn { get { return this.Columns["PortfolioID"]; } }
             public DataColumn ConfidenceColumn { get { return this.Columns["Confidence"]; } }
             
             public WealthDistributionRow NewWealthDistributionRow() { return (WealthDistributionRow)this.NewRow(); }
@@ -77,7 +77,6 @@ namespace EvdeNor.Datasets {
             
             internal WealthDistributionRow(DataRowBuilder rb) : base(rb) { }
             
-            public int PortfolioID { get { return TypedTable<WealthDistributionRow>.Get<int>(this, "PortfolioID"); } set { this["PortfolioID"] = value; } }
             public double Confidence { get { return TypedTable<WealthDistributionRow>.Get<double>(this, "Confidence"); } set { this["Confidence"] = value; } }
         }
         
