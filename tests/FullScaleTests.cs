@@ -60,6 +60,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void UtilityPlotIsThePowerUtilityOfTheReturnsFromMinusOneToOne()
+		{
+			double[][] plot = InProgramDomain(r => r.UtilityPlot());
+			Assert.Equal(201, plot[0].Length);
+			Assert.Equal(-1, plot[0][0], 10);
+			Assert.Equal(1, plot[0][200], 10);
+			for (int k = 1; k < 201; k += 50)
+				Assert.Equal((Math.Pow(1 + plot[0][k], 1 - Curvature) - 1) / (1 - Curvature), plot[1][k], 8);
+		}
+
+		[Fact]
 		public void FullScaleOptimizationThatNoWeightsCanMeetStoresNoPortfolio()
 		{
 			Assert.Equal(0, InProgramDomain(r => r.Infeasible()));
@@ -143,6 +154,24 @@ namespace Tests
 				double[][] series = new[] { "Bonds", "Stocks" }.Select(name => doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
 				return new[] { weights(TPortfolioType.FullScale), weights(TPortfolioType.FullScaleMV) }
 					.Concat(Enumerable.Range(0, series[0].Length).Select(t => new[] { series[0][t], series[1][t] })).ToArray();
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
+		/// The utility function's plot as the full-scale page asks for it (its chart's scenario
+		/// variable, read with the Get its callback is registered under): returns and utilities.
+		/// </summary>
+		public double[][] UtilityPlot()
+		{
+			try
+			{
+				Run(() => { });
+				ScenarioVariableMessage get = new ScenarioVariableMessage();
+				get.Action = TMessageAction.Get;
+				get.ParameterID = TScenarioParameterID.UtilityPlotDataFunction;
+				double[,] plot = (double[,])((MatrixData)m_Session.HandleSynchronousMessage(get).GetData(TMessageData.Data)).Value;
+				return Enumerable.Range(0, 2).Select(row => Enumerable.Range(0, plot.GetLength(1)).Select(k => plot[row, k]).ToArray()).ToArray();
 			}
 			finally { Stop(); }
 		}

@@ -304,6 +304,13 @@ namespace BelteTro
             // Full-scale optimization and the utility score: the utility (power) and its curvature (the full-scale page's spin editor starts at 0)
             m_scenarioVariables.Add(TScenarioParameterID.UtilityType, new EnumData(typeof(TUtilityType), TUtilityType.Power));
             m_scenarioVariables.Add(TScenarioParameterID.gamma1, new DoubleData(0d));
+            // The kink's threshold, right curvature and left slope, the S-shape's threshold, right and left curvature and shift (the page's spin editors start at 0),
+            // the utility function's plot (calculated when asked for) and the portfolio chosen on the page (none until chosen)
+            foreach (TScenarioParameterID curve in new[] { TScenarioParameterID.UtilityCurveX2, TScenarioParameterID.UtilityCurveB2, TScenarioParameterID.UtilityCurveA2,
+                TScenarioParameterID.UtilityCurveX1, TScenarioParameterID.UtilityCurveB1, TScenarioParameterID.UtilityCurveA1, TScenarioParameterID.UtilityCurveC })
+                m_scenarioVariables.Add(curve, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.UtilityPlotDataFunction, new MatrixData { DerivedData = true, Dirty = true });
+            m_scenarioVariables.Add(TScenarioParameterID.SelectedPortfolioID, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.HistogramBinCount, new IntData(10, "Number of bins for Histogram Chart"));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallMoments, new EnumData(typeof(THigherMomentsAnalysisType), THigherMomentsAnalysisType.Degenerate));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallDegenerateUtilityType, new EnumData(typeof(TUtilityType), TUtilityType.Power));

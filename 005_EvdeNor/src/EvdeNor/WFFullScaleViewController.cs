@@ -61,55 +61,55 @@ namespace EvdeNor
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_HorizonTotalReturn,
-				TScenarioParameterID.WF_FullScale_HorizonTotalReturn,
+				TScenarioParameterID.gamma1,
 				GetScenarioVariableDoubleForSpinEditCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_HorizonYield,
-				TScenarioParameterID.WF_FullScale_HorizonYield,
+				TScenarioParameterID.UtilityCurveX2,
 				GetScenarioVariableDoubleForSpinEditCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_HorizonYieldChange,
-				TScenarioParameterID.WF_FullScale_HorizonYieldChange,
+				TScenarioParameterID.UtilityCurveB2,
 				GetScenarioVariableDoubleForSpinEditCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_TransactionCostBidAsk,
-				TScenarioParameterID.WF_FullScale_TransactionCostBidAsk,
+				TScenarioParameterID.UtilityCurveA2,
 				GetScenarioVariableDoubleForSpinEditCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_TransactionCostCommPerBond,
-				TScenarioParameterID.WF_FullScale_TransactionCostCommPerBond,
+				TScenarioParameterID.UtilityCurveX1,
 				GetScenarioVariableDoubleForSpinEditCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_TransactionCostMinComm,
-				TScenarioParameterID.WF_FullScale_TransactionCostMinComm,
+				TScenarioParameterID.UtilityCurveB1,
 				GetScenarioVariableDoubleForSpinEditCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_TrackingErrorTargetSpreadChange,
-				TScenarioParameterID.WF_FullScale_TrackingErrorTargetSpreadChange,
+				TScenarioParameterID.UtilityCurveA1,
 				GetScenarioVariableDoubleForSpinEditCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_TrackingErrorMonthsToAverage,
-				TScenarioParameterID.WF_FullScale_TrackingErrorMonthsToAverage,
+				TScenarioParameterID.UtilityCurveC,
 				GetScenarioVariableDoubleForSpinEditCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_TrackingErrorHorizon,
-				TScenarioParameterID.WF_FullScale_TrackingErrorHorizon,
+				TScenarioParameterID.UtilityPlotDataFunction,
 				GetUtilityPlotForChartCallback,
 				OnScenarioVariableExternalObjectChange);
 
@@ -144,19 +144,19 @@ namespace EvdeNor
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_SelectedPortfolioID_ListBox,
-				TScenarioParameterID.WF_FullScale_SelectedPortfolioID,
+				TScenarioParameterID.SelectedPortfolioID,
 				GetSelectedPortfolioIDForListBoxCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_SelectedPortfolioID_GridControl,
-				TScenarioParameterID.WF_FullScale_SelectedPortfolioID,
+				TScenarioParameterID.SelectedPortfolioID,
 				GetSelectedPortfolioIDForWeightsGridCallback,
 				OnScenarioVariableExternalObjectChange);
 
 			PopulateCommonScenarioDictionary(
 				TGUIElementID.WF_FullScale_SelectedPortfolioID_AttributesGridControl,
-				TScenarioParameterID.WF_FullScale_SelectedPortfolioID,
+				TScenarioParameterID.SelectedPortfolioID,
 				GetSelectedPortfolioIDForAttributesGridCallback,
 				OnScenarioVariableExternalObjectChange);
 		}
@@ -297,7 +297,7 @@ namespace EvdeNor
 				// Percentage.
 				var mode = TDisplayMode.Percentage2;
 
-				if (m.ParameterID == TScenarioParameterID.WF_FullScale_HorizonYield)
+				if (m.ParameterID == TScenarioParameterID.UtilityCurveX2)
 				{
 					mode = TDisplayMode.ePercentage;
 				}
@@ -312,7 +312,7 @@ namespace EvdeNor
 		{
 			if (m.Successful)
 			{
-				var matrix = (MatrixData)m.GetData(TMessageData.ArrayDoubleData);
+				var matrix = (MatrixData)m.GetData(TMessageData.Data);
 				var chartControl = control as NChartControl;
 
 				//Clear Chart First

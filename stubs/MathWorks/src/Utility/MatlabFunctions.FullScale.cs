@@ -99,6 +99,27 @@ namespace MathWorks.MATLAB.NET.Utility
                 double[] portfolio = PortfolioReturns(periods, Vector(a, 3, f), f);
                 return new[] { Out(portfolio.Average(r => utility.Value(r))) };
             });
+            // x_lb, steps, x_ub, gamma1, gamma2, theta, A, B, lambda1, lambda2, util_type: the utility
+            // of the returns from x_lb to x_ub in increments of steps. Outputs: the returns (1 x M),
+            // their utilities (1 x M) and both as the rows of one matrix (2 x M).
+            Register("ml_utilityplot", (n, a) =>
+            {
+                const string f = "ml_utilityplot";
+                double low = Scalar(a, 0, f), step = Scalar(a, 1, f), high = Scalar(a, 2, f);
+                if (!(step > 0) || !(high >= low))
+                    throw new MWException(f + ": the returns must run upwards from x_lb to x_ub in positive steps");
+                var utility = new UtilityFunction(a, 3, 10, f);
+                int count = (int)Math.Floor((high - low) / step + 1e-9) + 1;
+                double[] x = Enumerable.Range(0, count).Select(k => low + k * step).ToArray();
+                double[] u = x.Select(utility.Value).ToArray();
+                var plot = new double[2, count];
+                for (int k = 0; k < count; k++)
+                {
+                    plot[0, k] = x[k];
+                    plot[1, k] = u[k];
+                }
+                return new[] { OutRow(x), OutRow(u), Out(plot) };
+            });
         }
 
         /// <summary>The full-scale feedback server the compiled function reports to: the COM class
