@@ -101,6 +101,12 @@ namespace Tests
 		}
 
 		[Fact]
+		public void WealthAnalysisCalculateRequestGivesTheWealthMatrix()
+		{
+			AssertFigure(r => r.WealthMatrixFromThePage(), 6);
+		}
+
+		[Fact]
 		public void TaxesGiveEachAssetsEffectiveTaxRate()
 		{
 			AssertFigure(r => r.Taxes(), 12);
@@ -419,6 +425,41 @@ namespace Tests
 				double[,] distribution = (double[,])((MatrixData)CalculatePortfolioAttribute(TPortfolioAttributeType.WealthDistribution)).Value;
 				double g = 1 + 0.4 * 0.005 + 0.6 * 0.01;
 				return new[] { distribution[0, 2], 1000 * Math.Pow(g, 24) + 250 * Math.Pow(g, 12) + 250 };
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
+		/// The wealth analysis page's Calculate Wealth request, sent through the session as the page
+		/// sends it, has the portfolio's wealth matrix calculated: with the settings and rules of
+		/// WealthAnalysis(), the wealth it ends at after the two years.
+		/// </summary>
+		public double[] WealthMatrixFromThePage()
+		{
+			Start(new[] { 0.005, 0.01 });
+			try
+			{
+				DateTime start = new DateTime(2023, 1, 31);
+				EvdeNor.MainViewController main = new EvdeNor.MainViewController(m_Session);
+				main.SetSimulationType(TSimulationType.Bootstrap, TGUIElementID.None);
+				main.SetNumberOfPaths(5, TGUIElementID.None);
+				main.SetTimeHorizon(2, TGUIElementID.None);
+				main.SetPortfolioValue(1000, TGUIElementID.None);
+				Send(new Message(TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Calculate));
+				EvdeNor.WealthConfigurationViewController page = new EvdeNor.WealthConfigurationViewController(m_Session);
+				page.SetEffectiveStartDate(TGUIElementID.eDateTimePickerDateSelector, start);
+				page.WealthRules.Items = new EvdeNor.CashFlowRuleType[]
+				{
+					new EvdeNor.FixedNominalDollarType { ID = 1, StartDate = start, EndDate = start.AddYears(5), CashFlowDirection = CashFlowDirectionType.Contribution, CashFlowPeriodicity = CashFlowPeriodicityType.Yearly, Amount = 250 },
+				};
+				page.SaveCashFlowRulesToScenarioModel(TGUIElementID.eGridControlDefinedRules);
+				new EvdeNor.WealthAnalysisViewController(m_Session).CalculateWealthMatrix(TGUIElementID.None, m_PortfolioID);
+				// The matrix is kept in a file of doubles; the wealth grows to its end value on every path
+				MatrixData wealth = (MatrixData)Model.PortfolioModel.Portfolios[new Portfolio.Key(m_PortfolioID)].Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(m_Scenario, TPortfolioAttributeType.e_NominalWealth)];
+				byte[] bytes = File.ReadAllBytes(wealth.MatrixBinaryFile.FileName.Path);
+				double end = Enumerable.Range(0, bytes.Length / 8).Max(i => BitConverter.ToDouble(bytes, 8 * i));
+				double g = 1 + 0.4 * 0.005 + 0.6 * 0.01;
+				return new[] { end, 1000 * Math.Pow(g, 24) + 250 * Math.Pow(g, 12) + 250 };
 			}
 			finally { Stop(); }
 		}

@@ -857,11 +857,13 @@ namespace EvdeNor
         {
             Log.DebugFormat("Entering: WealthAnalysisViewController.CalculateWealthMatrix(this = {{{0}}}, {{{1}}}, {2})", this, callbackID, portfolioID);
 
-            // Only the portfolio id is sent, as a PortfolioAttribute update. The results arrive
-            // later through the session's message handling.
+            // The portfolio's wealth matrix (its nominal wealth) is asked for; the ModelManager has
+            // it calculated when missing or stale. The results arrive later through the session's
+            // message handling.
             PortfolioAttributeMessage message = new PortfolioAttributeMessage();
             message.Subject = TMessageSubject.PortfolioAttribute;
-            message.Action = TMessageAction.UPDATE;
+            message.Action = TMessageAction.Get;
+            message.AttributeType = TPortfolioAttributeType.e_NominalWealth;
             message.CallbackID = callbackID;
             message.PortfolioID = portfolioID;
             Session.HandleMessage(message);
