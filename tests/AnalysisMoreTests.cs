@@ -107,6 +107,12 @@ namespace Tests
 		}
 
 		[Fact]
+		public void WealthAnalysisPortfoliosAddedOnThePageAreTheModelsSelection()
+		{
+			AssertFigure(r => r.WealthAnalysisSelectedPortfolios(), 12);
+		}
+
+		[Fact]
 		public void TaxesGiveEachAssetsEffectiveTaxRate()
 		{
 			AssertFigure(r => r.Taxes(), 12);
@@ -460,6 +466,24 @@ namespace Tests
 				double end = Enumerable.Range(0, bytes.Length / 8).Max(i => BitConverter.ToDouble(bytes, 8 * i));
 				double g = 1 + 0.4 * 0.005 + 0.6 * 0.01;
 				return new[] { end, 1000 * Math.Pow(g, 24) + 250 * Math.Pow(g, 12) + 250 };
+			}
+			finally { Stop(); }
+		}
+
+		/// <summary>
+		/// The portfolio the wealth analysis page adds to its selection, as the model holds it: one
+		/// portfolio, the one added.
+		/// </summary>
+		public double[] WealthAnalysisSelectedPortfolios()
+		{
+			Start();
+			try
+			{
+				new EvdeNor.WealthAnalysisViewController(m_Session).AddSelectedPortfolios(TGUIElementID.None, new[] { m_PortfolioID });
+				ObjectModelData selected;
+				Model.ScenarioModel.ScenarioLookup(m_Scenario, TScenarioParameterID.WealthAnalysisSelectedPortfolios, out selected);
+				IntData[] portfolios = ((CollectionData<LongKey, IntData>)selected).Collection.ToArray();
+				return new double[] { portfolios.Length, 1, portfolios[0].Value.Value, m_PortfolioID };
 			}
 			finally { Stop(); }
 		}

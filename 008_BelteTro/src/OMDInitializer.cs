@@ -348,6 +348,17 @@ namespace BelteTro
             // Wealth analysis: the horizon (years) the distribution is read at and the target wealth
             m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisTargetHorizon, new DoubleData(1d));
             m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisTargetWealthAmount, new DoubleData(0d));
+            // The wealth analysis page: its portfolios (none until chosen), analysis type (the distribution it
+            // shows first), confidence and inflation rate (its spin editors' start), real results, inflation
+            // adjustment and instrument (the index of the series chosen, none until chosen)
+            m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisSelectedPortfolios, new CollectionData<LongKey, IntData>());
+            m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisSelectedPortfolioID, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisAnalysisType, new EnumData(typeof(TWealthAnalysisType), TWealthAnalysisType.WealthDistribution));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisWealthConfidence, new DoubleData(0.5d));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisInflationRate, new DoubleData(0.03d));
+            m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisShowRealResults, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.InflationAdjustmentType, new EnumData(typeof(TInflationAdjustmentType), TInflationAdjustmentType.Nominal));
+            m_scenarioVariables.Add(TScenarioParameterID.InflationInstrument, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.LiabilityExcludeCashFlowAdjustment, new BoolData(false));
             m_scenarioVariables.Add(TScenarioParameterID.InflationAdjustmentRule, new EnumData(typeof(TInflationAdjustmentType), TInflationAdjustmentType.Nominal));
             m_scenarioVariables.Add(TScenarioParameterID.InflationIndexDropDown, new StringData(String.Empty));

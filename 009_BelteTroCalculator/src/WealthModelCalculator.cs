@@ -611,7 +611,7 @@ namespace BelteTroCalculator
                 { 
                     TScenarioParameterID.WealthAnalysisTargetHorizon,
                     TScenarioParameterID.ActiveFrequency, 
-                    TScenarioParameterID.PercentileValue
+                    TScenarioParameterID.WealthAnalysisWealthConfidence
                 }, out wswmkData));
             DoubleData cashFlow = (DoubleData)wswmkData[0];
             EnumData frequency = (EnumData)wswmkData[1];
@@ -1020,7 +1020,7 @@ namespace BelteTroCalculator
             { 
                     TScenarioParameterID.WealthAnalysisTargetHorizon, 
                     TScenarioParameterID.ActiveFrequency, 
-                    TScenarioParameterID.PercentileValue
+                    TScenarioParameterID.WealthAnalysisWealthConfidence
             }, out wswmk));
             DoubleData wealthValue = (DoubleData)wswmk[0];
             EnumData frequency = (EnumData)wswmk[1];
@@ -1365,7 +1365,7 @@ namespace BelteTroCalculator
                     TScenarioParameterID.WithdrawalRate,
                     TScenarioParameterID.ContributionIncreasing,
                     TScenarioParameterID.SpendingIncreasing,
-                    TScenarioParameterID.PercentileValue,
+                    TScenarioParameterID.WealthAnalysisWealthConfidence,
                     TScenarioParameterID.InitialValue,
                     TScenarioParameterID.ActiveFrequency,
                     TScenarioParameterID.UseRealIncome

@@ -955,7 +955,6 @@ namespace BelteTroTypes
         InflationAssetName = 1622,
         ContributionMin = 1623,
         InflationIndexName = 1624,
-        PercentileValue = 1626,
         InitialValue = 1628,
         SpendingMax = 1629,
         WithdrawalRate = 1630,

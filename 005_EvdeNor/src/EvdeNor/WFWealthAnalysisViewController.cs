@@ -40,13 +40,14 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetInflationAdjustmentTypeCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             // The portfolio list and the inflation instruments (the loaded series) from the model
-            PopulateCommonObserverDictionary(TGUIElementID.kguiWealthAnalysisPortfolios, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioList,
+            PopulateCommonObserverDictionary(TGUIElementID.kguiWealthAnalysisPortfolios, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioCollection,
                 new PortfoliosCallbackDelegate(GetPortfoliosForListBoxCallback), new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange));
             PopulateCommonObserverDictionary(TGUIElementID.kguiInflationAdjustmentInstrument, TMessageSubject.TimeSeries, TMessageAction.Get, TExternalObserverObject.TimeSeriesObserver,
                 new TimeSeriesCallbackDelegate(GetInflationInstrumentsCallback), new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange));
 
-            // Each chart's and the schedule's figures, asked per selected portfolio when the selection is shown
-            foreach (TGUIElementID id in m_attributesByElement.Keys)
+            // Each chart's figures, asked per selected portfolio when the selection is shown; the schedule
+            // takes the portfolio's cash flows when they are answered
+            foreach (TGUIElementID id in m_attributesByElement.Keys.Concat(new[] { TGUIElementID.kguiWealthAnalysisGainDisplay }))
             {
                 PopulateCommonObserverDictionary(id, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute,
                     new PortfolioAttributeCallbackDelegate(GetWealthFiguresCallback), new OnExternalObjectChangeCallbackDelegate(DummyOnExternalObjectChange), false);
@@ -93,14 +94,13 @@ namespace EvdeNor
             }
         }
 
-        /// <summary>The portfolio attributes each chart's and the schedule's element asks for, per selected portfolio.</summary>
+        /// <summary>The portfolio attributes each chart's element asks for, per selected portfolio.</summary>
         private readonly Dictionary<TGUIElementID, TPortfolioAttributeType[]> m_attributesByElement = new Dictionary<TGUIElementID, TPortfolioAttributeType[]>
         {
             { TGUIElementID.kguiWealthAnalysisDistributionChart, new[] { TPortfolioAttributeType.WealthDistribution } },
             { TGUIElementID.kguiWealthAnalysisProbabilityChart, new[] { TPortfolioAttributeType.TargetWealthProbability } },
             { TGUIElementID.kguiWealthAnalysisWealthPotentialChart, new[] { TPortfolioAttributeType.WealthPotential } },
             { TGUIElementID.kguiWealthAnalysisTulipChart, new[] { TPortfolioAttributeType.TulipDistribution } },
-            { TGUIElementID.kguiWealthAnalysisGainDisplay, new[] { TPortfolioAttributeType.NominalContributions, TPortfolioAttributeType.NominalDisbursements, TPortfolioAttributeType.NominalNetCashFlows } },
         };
 
         /// <summary>The selected portfolios, in their order, as the model last gave them.</summary>
@@ -177,8 +177,8 @@ namespace EvdeNor
         }
 
         /// <summary>
-        /// The selected portfolios fill the selected list, then each chart's and the schedule's
-        /// figures are asked for each of them.
+        /// The selected portfolios fill the selected list, then each chart's figures are asked for
+        /// each of them.
         /// </summary>
         private void GetSelectedPortfoliosCallback(object control, IScenarioVariableMessage m)
         {
@@ -246,13 +246,13 @@ namespace EvdeNor
                 case TPortfolioAttributeType.TulipDistribution:
                     PopulateWealthDistributionTulipTable(m.MatrixData, WealthDataSet);
                     break;
-                case TPortfolioAttributeType.NominalContributions:
+                case TPortfolioAttributeType.base_portfolio_daily_contributions:
                     PopulateContributions(m.PortfolioID, m.MatrixData);
                     break;
-                case TPortfolioAttributeType.NominalDisbursements:
+                case TPortfolioAttributeType.base_portfolio_daily_disbursements:
                     PopulateDisbursements(m.PortfolioID, m.MatrixData);
                     break;
-                case TPortfolioAttributeType.NominalNetCashFlows:
+                case TPortfolioAttributeType.base_portfolio_daily_net_cash_flows:
                     PopulateNetCashFlowSchedule(m.PortfolioID, m.MatrixData);
                     break;
             }
