@@ -79,8 +79,11 @@ namespace Tests
 			double[] figures = InProgramDomain(r => r.OptimizeOnThePage());
 			// The page's callback took the answer: it ends the calculation the request began.
 			Assert.Equal(0, figures[0]);
-			Assert.True(figures.Length > 1);
-			foreach (double sum in figures.Skip(1))
+			Assert.True(figures.Length > 2);
+			// The model's notice of the new portfolios reached the define-portfolios page open beside
+			// it, which listed the portfolios again: the first portfolio and the frontier's.
+			Assert.Equal(figures.Length - 1, figures[1]);
+			foreach (double sum in figures.Skip(2))
 				Assert.Equal(1, sum, 8);
 		}
 
@@ -205,9 +208,12 @@ namespace Tests
 				page.RegisterComponent(TGUIElementID.geeOptimalPortfolioCalculate, new DevExpress.XtraEditors.SimpleButton());
 				page.RegisterComponent(TGUIElementID.geOptimalPortfolioChart, chart);
 				page.RegisterComponent(TGUIElementID.geOptimalPortfolioAttributes, chart);
+				DevExpress.XtraEditors.ListBoxControl portfolioList = new DevExpress.XtraEditors.ListBoxControl();
+				new EvdeNor.WFDefinePortfoliosViewController(m_Session).RegisterComponent(TGUIElementID.kDefinePortfolios_List, portfolioList);
 				int before = Model.PortfolioModel.Portfolios.Collection.Count();
 				page.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
-				return new double[] { page.OptimizationIsCalculating ? 1 : 0 }.Concat(Model.PortfolioModel.Portfolios.Collection.Skip(before).Select(p => p.PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value))).ToArray();
+				int listed = portfolioList.DataSource == null ? 0 : ((System.Data.DataTable)portfolioList.DataSource).Rows.Count;
+				return new double[] { page.OptimizationIsCalculating ? 1 : 0, listed }.Concat(Model.PortfolioModel.Portfolios.Collection.Skip(before).Select(p => p.PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value))).ToArray();
 			}
 			finally { Stop(); }
 		}

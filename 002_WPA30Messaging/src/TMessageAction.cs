@@ -44,8 +44,6 @@ namespace WPA30Messaging
         Rebuild = 137,
         eOk = 138,
         ModifyScenarioVariableRequest = 139,
-        InitiateExternalObjectUpdate = 140,
-        ExternalObjectUpdated = 141,
         UpdatePortfolios = 142,
         Open = 143,
         INITIATE = 144,

@@ -104,7 +104,6 @@ namespace WPA30Messaging
         GroupDefinitionSubject = 405,
         ApplicationExit = 406,
         eSecuritiesOptimizationIO = 407,
-        ExternalObjectManagement = 408,
         MESSAGE_SUBJECT_ASSET_WEIGHT_CONSTRAINT = 409,
         MESSAGE_SUBJECT_ASSET_MINMAX_CONSTRAINTS = 410,
         ListOfPortfolios = 411,

@@ -446,13 +446,12 @@ namespace BelteTroManager
                                 objectModelData = m_Model.TimeSeriesModel.TimeSeries;
                                 break;
                             // ScenarioVariables leaves the object null on purpose, so it falls to
-                            // the success branch below. Any enum value not listed here throws.
+                            // the success branch below. A kind not listed here has no object to
+                            // observe and is answered NotFound.
                             case TExternalObserverObject.ScenarioVariables:
                                 // Do nothing
                                 objectModelData = null;
                                 break;
-                            default:
-                                throw new NotSupportedException();
                         }
                     }
                     if ( objectModelData != null )

@@ -18,7 +18,7 @@ namespace EvdeNor
         /// <summary>
         /// One entry ties an element to a scenario parameter; m_actionCallbackFunction is
         /// registered for m_Subject and m_Action, and m_externalObjectChangeFunction for
-        /// ExternalObjectUpdated.
+        /// ExternalObjectChange.
         /// </summary>
         public struct ScenarioCallbackStruct
         {
@@ -270,14 +270,14 @@ namespace EvdeNor
                     {
                         // send a message to the ViewController that the receiving GUI element should be updated with the changes to an external object
                         m = new Message();
-                        m.Action = TMessageAction.InitiateExternalObjectUpdate;
-                        m.Subject = TMessageSubject.ExternalObjectManagement;
-                        m.AddData(TMessageData.GUIElement, id);
-                        m.AddData(TMessageData.External_Object, observerStruct.m_externalObserverObject);
+                        m.Action = TMessageAction.Create;
+                        m.Subject = TMessageSubject.ExternalObserver;
+                        m.AddData(TMessageData.CallbackID, id);
+                        m.AddData(TMessageData.ExternalObserverObject, observerStruct.m_externalObserverObject);
                         // The callback is registered with the controller passed in, but the update
                         // request is sent through m_ViewController. Both must refer to the same
                         // controller for the reply to reach this element.
-                        controller.RegisterComponent((int)id, TMessageSubject.ExternalObjectManagement, TMessageAction.ExternalObjectUpdated, control, observerStruct.m_callbackFunction);
+                        controller.RegisterComponent((int)id, TMessageSubject.ExternalObserver, TMessageAction.ExternalObjectChange, control, observerStruct.m_callbackFunction);
                         // Only send when you want to activate the callback immediately, otherwise only the registration is completed.
                         if (observerStruct.m_isAbleToSend)
                         {
@@ -307,18 +307,18 @@ namespace EvdeNor
                     foreach (ScenarioCallbackStruct callbackStruct in m_scenarioDictionary[id])
                     {
                         m = new Message();
-                        m.Action = TMessageAction.InitiateExternalObjectUpdate;
-                        m.Subject = TMessageSubject.ExternalObjectManagement;
+                        m.Action = TMessageAction.Create;
+                        m.Subject = TMessageSubject.ExternalObserver;
                         m.CallbackID = id;
                         mModifyCurrentScenarioVariable = new ScenarioVariableMessage();
                         mModifyCurrentScenarioVariable.Action = TMessageAction.ModifyScenarioVariableRequest;
                         mModifyCurrentScenarioVariable.ParameterID = callbackStruct.m_parameterID;
-                        m.AddData(TMessageData.Changed_Data, mModifyCurrentScenarioVariable);
-                        m.AddData(TMessageData.External_Object, TExternalObserverObject.CurrentScenario);
+                        m.AddData(TMessageData.RegisterWithMyNotifier, mModifyCurrentScenarioVariable);
+                        m.AddData(TMessageData.ExternalObserverObject, TExternalObserverObject.ScenarioVariable);
                         // Both registrations come before HandleMessage, so that a reply produced
                         // while the message is handled can reach the callbacks.
                         m_ViewController.RegisterComponent((int)id, callbackStruct.m_Subject, callbackStruct.m_Action, control, callbackStruct.m_actionCallbackFunction);
-                        m_ViewController.RegisterComponent((int)id, TMessageSubject.ExternalObjectManagement, TMessageAction.ExternalObjectUpdated, control, callbackStruct.m_externalObjectChangeFunction);
+                        m_ViewController.RegisterComponent((int)id, TMessageSubject.ExternalObserver, TMessageAction.ExternalObjectChange, control, callbackStruct.m_externalObjectChangeFunction);
 
                         // activate callback via message
                         m_ViewController.HandleMessage(m);
