@@ -174,9 +174,9 @@ namespace BelteTroManager
             //register all objects that need callbacks from ModelManager external observer collection.
 
             //callback for new asset creation
-            RegisterExternalObserver(TGUIElementID.ec_EF, TExternalObserverObject.SelectedAssetCollection);
+            RegisterExternalObserver(TGUIElementID.ec_EF, TExternalObserverObject.SelectedAssets);
             //callback for new portfolio creation
-            RegisterExternalObserver(TGUIElementID.ec_AO, TExternalObserverObject.kPortfolioCollection);
+            RegisterExternalObserver(TGUIElementID.ec_AO, TExternalObserverObject.Portfolios);
 
             //callback for starting & ending date scenario variables
             RegisterExternalScenarioVariableObserver(TGUIElementID.ec_StartDate, TScenarioParameterID.StaticVarTime_StartDate);

@@ -407,22 +407,22 @@ namespace BelteTroManager
                                     objectModelData = m_Model.AssetModel.SelectedAssets[new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0)].ReturnEstimates;
                                 }
                                 break;
-                            case TExternalObserverObject.SelectedAssetCorrelations:
+                            case TExternalObserverObject.AssetCorrelations:
                                 objectModelData = m_Model.AssetModel.AssetCorrelations;
                                 break;
-                            case TExternalObserverObject.SelectedAssetCollection:
+                            case TExternalObserverObject.SelectedAssets:
                                 objectModelData = m_Model.AssetModel.SelectedAssets;
                                 break;
-                            case TExternalObserverObject.kPortfolioCollection:
+                            case TExternalObserverObject.Portfolios:
                                 objectModelData = m_Model.PortfolioModel.Portfolios;
                                 break;
-                            case TExternalObserverObject.ConstraintsCollection:
+                            case TExternalObserverObject.MinMaxConstraints:
                                 objectModelData = m_Model.ScenarioModel.MinMaxConstraints;
                                 break;
-                            case TExternalObserverObject.GroupDefinitionsCollection:
+                            case TExternalObserverObject.GroupDefinitions:
                                 objectModelData = m_Model.AssetModel.GroupDefinitions;
                                 break;
-                            case TExternalObserverObject.ScenarioGroupDefinitionsCollection:
+                            case TExternalObserverObject.Constraints:
                                 objectModelData = m_Model.ScenarioModel.Constraints;
                                 break;
                             case TExternalObserverObject.PortfolioAttributes:
@@ -442,7 +442,7 @@ namespace BelteTroManager
                                     objectModelData = m_Model.PortfolioModel.Portfolios[new BelteTro.Portfolio.Key((int)m.GetData(TMessageData.PortfolioID))].Attributes;
                                 }
                                 break;
-                            case TExternalObserverObject.kTimeSeriesCollection:
+                            case TExternalObserverObject.AvailableTimeSeries:
                                 objectModelData = m_Model.TimeSeriesModel.TimeSeries;
                                 break;
                             // ScenarioVariables leaves the object null on purpose, so it falls to
@@ -530,7 +530,7 @@ namespace BelteTroManager
 
                     resultMessage = m2;
                     break;
-                case TExternalObserverObject.SelectedAssetCorrelations:
+                case TExternalObserverObject.AssetCorrelations:
                     OnAssetCorrelationsExternalObjectChangeMessage m3 = new OnAssetCorrelationsExternalObjectChangeMessage();
                     m3.RiskType = (TAssetRiskEstimates)data[0];
                     resultMessage = m3;
@@ -557,14 +557,14 @@ namespace BelteTroManager
 
                     resultMessage = m6;
                     break;
-                case TExternalObserverObject.kPortfolioCollection:
+                case TExternalObserverObject.Portfolios:
                     OnPortfolioCollectionExternalObjectChangeMessage m7 = new OnPortfolioCollectionExternalObjectChangeMessage();
                     m7.PortfolioID = (int)data[0];
                     m7.CriticalLoss = (bool)data[1];
                     resultMessage = m7;
 
                     break;
-                case TExternalObserverObject.SelectedAssetCollection:
+                case TExternalObserverObject.SelectedAssets:
                     OnAssetCollectionExternalObjectChangeMessage m8 = new OnAssetCollectionExternalObjectChangeMessage();
                     m8.AssetID = (string)data[0];
                     m8.CriticalLoss = (bool)data[1];
@@ -752,12 +752,12 @@ namespace BelteTroManager
 
         public void RegisterExternalObservers()
         {
-            SetExternalObserver(TGUIElementID.SelectedAssetCollection, TExternalObserverObject.SelectedAssetCollection);
-            SetExternalObserver(TGUIElementID.PortfolioCollection, TExternalObserverObject.kPortfolioCollection);
-            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.SelectedAssetCorrelations);
-            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.GroupDefinitionsCollection);
-            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.ConstraintsCollection);
-            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.ScenarioGroupDefinitionsCollection);
+            SetExternalObserver(TGUIElementID.SelectedAssetCollection, TExternalObserverObject.SelectedAssets);
+            SetExternalObserver(TGUIElementID.PortfolioCollection, TExternalObserverObject.Portfolios);
+            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.AssetCorrelations);
+            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.GroupDefinitions);
+            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.MinMaxConstraints);
+            SetExternalObserver(TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.Constraints);
             foreach ( KeyValuePair<BelteTro.ScenarioModel.Key, ObjectModelData> row in m_ModelManager.Model.ScenarioModel.ScenarioVariables )
             {
                 // PortfolioType and PortfolioTypeApplyToMyPortfolio are left out so that writing

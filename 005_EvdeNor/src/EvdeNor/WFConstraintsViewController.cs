@@ -114,13 +114,13 @@ namespace EvdeNor
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_ASSET_WEIGHTS_CONSTRAINTS_GRID,
                                                 TMessageSubject.MESSAGE_SUBJECT_ASSET_MINMAX_CONSTRAINTS,
                                                 TMessageAction.Set,
-                                                TExternalObserverObject.OBSERVER_OBJECT_ASSET_MINMAX_CONSTRAINTS,
+                                                TExternalObserverObject.MinMaxConstraints,
                                                 GetMinMaxConstraintsCallback,
                                                 OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINTS_MAIN_GRID,
                                                 TMessageSubject.TConstraints,
                                                 TMessageAction.Set,
-                                                TExternalObserverObject.OBSERVER_OBJECT_CONSTRAINTS,
+                                                TExternalObserverObject.Constraints,
                                                 GetConstraintsGridCallback,
                                                 OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_TRANSACTION_COST_GRID,
@@ -199,7 +199,7 @@ namespace EvdeNor
                                                GetGroupsRepositoryItemComboCallback,
                                                true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_REPOSITORY_COMBO,
-                                                TExternalObserverObject.OBSERVER_OBJECT_GROUP_DEFINITIONS,
+                                                TExternalObserverObject.GroupDefinitions,
                                                 OnExternalObserverObjectChange, true);
             // the combo used to create new groups gets all the groups created
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_RELATIVE_GROUPS_REPOSITORY_COMBO,
@@ -208,7 +208,7 @@ namespace EvdeNor
                                                GetGroupsRepositoryItemComboCallback,
                                                true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_RELATIVE_GROUPS_REPOSITORY_COMBO,
-                                                TExternalObserverObject.OBSERVER_OBJECT_GROUP_DEFINITIONS,
+                                                TExternalObserverObject.GroupDefinitions,
                                                 OnExternalObserverObjectChange, true);
             // the groups grid on the advanced mode
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_GRID,
@@ -217,7 +217,7 @@ namespace EvdeNor
                                                GetGroupDefinitionsGridCallback,
                                                true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_GRID,
-                                                TExternalObserverObject.OBSERVER_OBJECT_GROUP_DEFINITIONS, // all groups created
+                                                TExternalObserverObject.GroupDefinitions, // all groups created
                                                 OnExternalObserverObjectChange, true);
 
             // This selected group ID links the groups grid to the selected-assets grid: focusing a

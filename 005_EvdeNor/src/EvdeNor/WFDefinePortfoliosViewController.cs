@@ -45,7 +45,7 @@ namespace EvdeNor
             PopulateCommonObserverDictionary(TGUIElementID.kDefinePortfolios_Grid,
                                                 TMessageSubject.Portfolio,
                                                 TMessageAction.Get,
-                                                TExternalObserverObject.kPortfolioCollection,
+                                                TExternalObserverObject.Portfolios,
                                                 GetPortfoliosGridCallback,
                                                 OnPortfoliosGridExternalObjectChange,
                                                 true);
@@ -53,7 +53,7 @@ namespace EvdeNor
             PopulateCommonObserverDictionary(TGUIElementID.kDefinePortfolios_List,
                                                 TMessageSubject.Portfolio,
                                                 TMessageAction.Get,
-                                                TExternalObserverObject.kPortfolioCollection,
+                                                TExternalObserverObject.Portfolios,
                                                 GetPortfoliosListCallback,
                                                 OnPortfoliosListExternalObjectChange,
                                                 true);
@@ -61,7 +61,7 @@ namespace EvdeNor
             PopulateCommonObserverDictionary(TGUIElementID.kDefinePortfolios_GridCleared,
                                                 TMessageSubject.Portfolio,
                                                 TMessageAction.Clear,
-                                                TExternalObserverObject.kPortfolioCollection,
+                                                TExternalObserverObject.Portfolios,
                                                 GetPortfolioClearedGridCallback,
                                                 OnExternalObserverObjectChange,
                                                 true);
@@ -69,7 +69,7 @@ namespace EvdeNor
             PopulateCommonObserverDictionary(TGUIElementID.kTimeSeries_Grid,
                                                TMessageSubject.TimeSeries,
                                                TMessageAction.Get,
-                                               TExternalObserverObject.kTimeSeriesCollection,
+                                               TExternalObserverObject.AvailableTimeSeries,
                                                GetAvailableTimeSeriesGridCallback,
                                                OnExternalObserverObjectChange,
                                                true);
@@ -77,7 +77,7 @@ namespace EvdeNor
             PopulateCommonObserverDictionary(TGUIElementID.kDefinePortfolios_SetTrackRecord,
                                                TMessageSubject.PortfolioTrackRecord,
                                                TMessageAction.Set,
-                                               TExternalObserverObject.kPortfolioCollection,
+                                               TExternalObserverObject.Portfolios,
                                                SetPortfolioTrackRecordCallback,
                                                DummyOnExternalObjectChange,
                                                true);
@@ -85,7 +85,7 @@ namespace EvdeNor
             PopulateCommonObserverDictionary(TGUIElementID.kDefinePortfolios_TrackRecord,
                                                 TMessageSubject.PortfolioTrackRecord,
                                                 TMessageAction.Get,
-                                                TExternalObserverObject.kPortfolioCollection,
+                                                TExternalObserverObject.Portfolios,
                                                 GetPortfolioTrackRecordCallback,
                                                 DummyOnExternalObjectChange,
                                                 true);
@@ -156,7 +156,7 @@ namespace EvdeNor
 
 		#region Callback Function Delegates
 		/// <summary>
-		/// Called when mediator receives the get portfolio list messagee from kPortfolioCollection
+		/// Called when mediator receives the get portfolio list messagee from Portfolios
 		/// </summary>
 		/// <param name="control"></param>
 		/// <param name="m"></param>

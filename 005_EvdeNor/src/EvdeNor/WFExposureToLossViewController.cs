@@ -39,15 +39,15 @@ namespace EvdeNor
             // The portfolio list, weights grid and all-portfolio grid share the same subject and
             // external observer, so one portfolio change refreshes all three through
             // OnPortfoliosExternalObjectChange.
-            this.PopulateCommonObserverDictionary(TGUIElementID.ListOfPortfolios_ControllableItem, TMessageSubject.ListOfPortfolios, TMessageAction.Get, TExternalObserverObject.Portfolios_ExternalObserver, GetPortfoliosForListBoxCallback,
+            this.PopulateCommonObserverDictionary(TGUIElementID.ListOfPortfolios_ControllableItem, TMessageSubject.ListOfPortfolios, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForListBoxCallback,
                 OnPortfoliosExternalObjectChange, true);
-            this.PopulateCommonObserverDictionary(TGUIElementID.PortfolioAssetWeightsETLDetailsGrid_ControllableItem, TMessageSubject.ListOfPortfolios, TMessageAction.Get, TExternalObserverObject.Portfolios_ExternalObserver, GetPortfoliosForPortfolioWeightsGridCallback,
+            this.PopulateCommonObserverDictionary(TGUIElementID.PortfolioAssetWeightsETLDetailsGrid_ControllableItem, TMessageSubject.ListOfPortfolios, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForPortfolioWeightsGridCallback,
                 OnPortfoliosExternalObjectChange, true);
             // These attribute entries answer one attribute per message. A grid or chart is filled
             // cell by cell as answers arrive, not in one batch.
             this.PopulateCommonObserverDictionary(TGUIElementID.SelectedPortfolioExposureToLossGrid_ControllableItem, TMessageSubject.ExposureToLossAttributes, TMessageAction.Get, TExternalObserverObject.PortfolioExposureToLoss_ExternalObserver, GetPortfolioAttributeForSelectedPortfolioETLGridCallback,
                 OnPortfolioExposureToLossEstimatesExternalObjectChange, false);
-            this.PopulateCommonObserverDictionary(TGUIElementID.AllPortfolioExposureToLossGrid_ControllableItem, TMessageSubject.ListOfPortfolios, TMessageAction.Get, TExternalObserverObject.Portfolios_ExternalObserver, GetPortfoliosForAllETLGridCallback,
+            this.PopulateCommonObserverDictionary(TGUIElementID.AllPortfolioExposureToLossGrid_ControllableItem, TMessageSubject.ListOfPortfolios, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForAllETLGridCallback,
                 OnPortfoliosExternalObjectChange, true);
             this.PopulateCommonObserverDictionary(TGUIElementID.AllPortfolioExposureToLossGridAttributes_ControllableItem, TMessageSubject.ExposureToLossAttributes, TMessageAction.Get, TExternalObserverObject.PortfolioExposureToLoss_ExternalObserver, GetPortfolioAttributeForAllETLGridCallback,
                 OnPortfolioExposureToLossEstimatesExternalObjectChange, false);

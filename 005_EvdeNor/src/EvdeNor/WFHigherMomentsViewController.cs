@@ -31,15 +31,15 @@ namespace EvdeNor
             // Each element id is bound to a message subject, a fetch callback and a change
             // handler. Passing false marks entries that are only fetched on demand by other
             // callbacks, not on refresh.
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosList, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioCollection, GetPortfoliosForListBoxCallback, OnExternalObserverObjectChange);
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioCollection, GetPortfoliosForSummaryGridCallback, OnExternalObserverObjectChange);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosList, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForListBoxCallback, OnExternalObserverObjectChange);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForSummaryGridCallback, OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGridDisplayPortfolioAttributes, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetPortfolioAttributeForSummaryGridCallback, OnDisplayedPortfolioAttributesExternalObjectChange, false);
 
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsAssetAttributesPortfoliosWeightsGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioCollection, GetPortfoliosForWeightsGridCallback, OnExternalObserverObjectChange);
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioCollection, GetPortfoliosForAttributesGridCallback, OnExternalObserverObjectChange); 
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsAssetAttributesPortfoliosWeightsGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForWeightsGridCallback, OnExternalObserverObjectChange);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForAttributesGridCallback, OnExternalObserverObjectChange); 
             PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGridDisplayPortfolioAttributes, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetPortfolioAttributeForAttributesGridCallback, OnDisplayedPortfolioAttributesExternalObjectChange, false);
             
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioSummaryAssetsGrid, TMessageSubject.Asset, TMessageAction.Get, TExternalObserverObject.kAssetsList, GetSelectedAssetsForGridCallback, OnExternalObserverObjectChange);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioSummaryAssetsGrid, TMessageSubject.Asset, TMessageAction.Get, TExternalObserverObject.SelectedAssets, GetSelectedAssetsForGridCallback, OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsAssetAttributesGrid, TMessageSubject.AssetAttribute, TMessageAction.Get, TExternalObserverObject.kAssetAttribute, GetAssetAttributeForGridCallback, OnDisplayedAssetAttributesExternalObjectChange, false);
 
             PopulateCommonObserverDictionary(TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetEmpiricalHistogramForChartCallback, OnEmpiricalHistogramExternalObjectChange, false);

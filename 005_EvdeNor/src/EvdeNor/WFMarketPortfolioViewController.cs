@@ -52,7 +52,7 @@ namespace EvdeNor
 			new BundledMessageCallbackDelegate(GetSelectedAssetsAndMarketPortfolioIdGridCallback), true);
 
 			m_CommonViewController.PopulateObserverDictionary( TGUIElementID.WFMarket_SelectedAssets,
-                TExternalObserverObject.FIRST_GEN_SELECTED_ASSETS,
+                TExternalObserverObject.SelectedAssets,
                 new OnExternalObjectChangeCallbackDelegate(OnExternalSelectedAssetsChange), true);
 
 			m_CommonViewController.PopulateInitiateActionDictionary( TGUIElementID.WFMarket_MarketPortfolioAssetWeight,

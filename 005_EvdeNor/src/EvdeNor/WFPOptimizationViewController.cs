@@ -37,28 +37,28 @@ namespace EvdeNor
             // Each entry binds a GUI element to a message subject and action, and to the callback
             // that fills it. The portfolio list, the weights grid and the chart all observe
             // portfolio selection through separate entries.
-            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimization, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioCollection,
+            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimization, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfoliosListBoxCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObserverChange), true);
             PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationPortfolioAttributes, TMessageSubject.mstPortfolioAttribute, TMessageAction.Get, TExternalObserverObject.eoPortfolioAttribute,
                 new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForAttributesGridCallback), OnPortfolioAttributesExternalObjectChange, false);
-            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationConstraints, TMessageSubject.mstMinMaxConstraints, TMessageAction.Get, TExternalObserverObject.eoMinMaxConstraints,
+            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationConstraints, TMessageSubject.mstMinMaxConstraints, TMessageAction.Get, TExternalObserverObject.MinMaxConstraints,
                 new EvdeNor.MinMaxConstraintsCallbackDelegate(GetMinMaxConstraintsCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), true);
             // The weights grid shares the portfolio subject with the list box. Its external change
             // is routed through the calculating guard too, so updates are held back during an
             // optimisation.
-            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationWeights, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioCollection,
+            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationWeights, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfolioWeightsCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObserverChange), true);
-            PopulateCommonObserverDictionary(TGUIElementID.geeOptimalPortfolioCalculate, TMessageSubject.OptimalPortfolio, TMessageAction.Calculate, TExternalObserverObject.kPortfolioCollection,
+            PopulateCommonObserverDictionary(TGUIElementID.geeOptimalPortfolioCalculate, TMessageSubject.OptimalPortfolio, TMessageAction.Calculate, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(CalculateOptimalPortfoliosCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnOptimizeButtonExternalObserverChange), true);
             // Chart portfolio changes go through OnEFPortfoliosExternalObserverChange. That
             // handler defers work while an optimisation is calculating.
-            PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioChart, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioCollection,
+            PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioChart, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfoliosForChartCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnEFPortfoliosExternalObserverChange), true);
             PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioAttributes, TMessageSubject.mstPortfolioAttribute, TMessageAction.Get, TExternalObserverObject.eoPortfolioAttribute,
                 new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForChartCallback), OnEFPortfolioAttributesExternalObserverChange, false);
-            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationSave, TMessageSubject.mstPortfolio, TMessageAction.Save, TExternalObserverObject.kPortfolioCollection,
+            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationSave, TMessageSubject.mstPortfolio, TMessageAction.Save, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(SaveOptimalPortfolioCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(DummyOnExternalObjectChange), true);
-            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationClear, TMessageSubject.mstPortfolio, TMessageAction.Clear, TExternalObserverObject.kPortfolioCollection,
+            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationClear, TMessageSubject.mstPortfolio, TMessageAction.Clear, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(ClearPortfolioCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(DummyOnExternalObjectChange), true); 
 
             #endregion

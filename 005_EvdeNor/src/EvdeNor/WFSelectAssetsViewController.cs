@@ -53,10 +53,10 @@ namespace EvdeNor
                                                                          new AssetsCallbackDelegate(GetSelectedAssetsGridCallback),
                                                                                                                                true);
 
-            m_CommonViewController.PopulateObserverDictionary(BelteTroTypes.TGUIElementID.SelectAssetsAvailableTimeSeries, BelteTroTypes.TExternalObserverObject.ApplicationAssetsDataset,
+            m_CommonViewController.PopulateObserverDictionary(BelteTroTypes.TGUIElementID.SelectAssetsAvailableTimeSeries, BelteTroTypes.TExternalObserverObject.AvailableTimeSeries,
                                                                                                                new OnExternalObjectChangeCallbackDelegate(OnAvailableTimeSeriesExternalObjectChange), true);
 
-            m_CommonViewController.PopulateObserverDictionary(BelteTroTypes.TGUIElementID.SelectAssetsSelectAssetsGrid, BelteTroTypes.TExternalObserverObject.ProjectAssetsDataset,
+            m_CommonViewController.PopulateObserverDictionary(BelteTroTypes.TGUIElementID.SelectAssetsSelectAssetsGrid, BelteTroTypes.TExternalObserverObject.SelectedAssets,
                                                                                                                new OnExternalObjectChangeCallbackDelegate(OnSelectedAssetsGridExternalObjectChange), true);
 
             //Add active frequency list
@@ -77,7 +77,7 @@ namespace EvdeNor
             //Add selected assets panel
             PopulateCommonObserverDictionary(BelteTroTypes.TGUIElementID.SelectDataSelectedAssetsPanel, WPA30Messaging.TMessageSubject.LocalProject,
                                                WPA30Messaging.TMessageAction.Get,
-                                                BelteTroTypes.TExternalObserverObject.ProjectAssetsDataset,
+                                                BelteTroTypes.TExternalObserverObject.SelectedAssets,
                                                     new AssetsCallbackDelegate(GetSelectedAssetsPanelCallback),
                                                      new OnExternalObjectChangeCallbackDelegate(OnSelectedAssetsPanelExternalObjectChange),
                                                                                                                                               true);

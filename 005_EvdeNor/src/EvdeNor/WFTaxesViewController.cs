@@ -30,7 +30,7 @@ namespace EvdeNor
         {
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TMessageSubject.GMS_ASSETS, TMessageAction.Get, GetAssetsCallback, true);
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TMessageSubject.GMS_ASSET_ATTRIBUTES, TMessageAction.Get, GetTaxWorksheetAssetAttributesGridCallback, false);
-            m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TExternalObserverObject.GEO_SELECTED_ASSETS, OnSelectedAssetsExternalObjectChange, true);
+            m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TExternalObserverObject.SelectedAssets, OnSelectedAssetsExternalObjectChange, true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TExternalObserverObject.GEO_ASSET_TAXESTIMATES, OnAssetTaxEstimatesExternalObjectChange, false);
             
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAX_RATE_TYPE_SELECTOR, TMessageSubject.GMS_SCENARIO, TMessageAction.Get, TScenarioParameterID.GPID_ACTIVE_EFFECTIVE_TAX_RATE_TYPE, GetActiveEffectiveTaxRateTypeListCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);

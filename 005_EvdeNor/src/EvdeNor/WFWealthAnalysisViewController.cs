@@ -40,9 +40,9 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetInflationAdjustmentTypeCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             // The portfolio list and the inflation instruments (the loaded series) from the model
-            PopulateCommonObserverDictionary(TGUIElementID.kguiWealthAnalysisPortfolios, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.kPortfolioCollection,
+            PopulateCommonObserverDictionary(TGUIElementID.kguiWealthAnalysisPortfolios, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios,
                 new PortfoliosCallbackDelegate(GetPortfoliosForListBoxCallback), new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange));
-            PopulateCommonObserverDictionary(TGUIElementID.kguiInflationAdjustmentInstrument, TMessageSubject.TimeSeries, TMessageAction.Get, TExternalObserverObject.TimeSeriesObserver,
+            PopulateCommonObserverDictionary(TGUIElementID.kguiInflationAdjustmentInstrument, TMessageSubject.TimeSeries, TMessageAction.Get, TExternalObserverObject.AvailableTimeSeries,
                 new TimeSeriesCallbackDelegate(GetInflationInstrumentsCallback), new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange));
 
             // Each chart's figures, asked per selected portfolio when the selection is shown; the schedule
