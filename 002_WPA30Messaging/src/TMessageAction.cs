@@ -36,8 +36,6 @@ namespace WPA30Messaging
         View = 129,
         Subscribe = 130,
         Remove = 131,
-        RemoveExternalObserver = 132,
-        AddExternalObserverLive = 133,
         Initialize = 134,
         Absolute = 135,
         Duplicate = 136,

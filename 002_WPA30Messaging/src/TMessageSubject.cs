@@ -95,7 +95,6 @@ namespace WPA30Messaging
         MSIDataStore = 392,
         MSIMonteCarlo = 393,
         TimeSeriesDataSource = 395,
-        ExternalObserverMonitorSubject = 397,
         PortfolioSubject = 399,
         BundledMessages = 400,
         AssetsSubject = 401,

@@ -83,9 +83,9 @@ namespace EvdeNor
             foreach (Message msg in m_ExternalObserverList)
             {
                 // The stored message objects are reused. Switching their action to
-                // RemoveExternalObserver keeps the subject and every data item, so the session can
+                // Remove keeps the subject and every data item, so the session can
                 // identify the same observer that was added.
-                msg.Action = TMessageAction.RemoveExternalObserver;
+                msg.Action = TMessageAction.Remove;
                 m_Session.HandleMessage(msg);
             }
 
@@ -247,7 +247,7 @@ namespace EvdeNor
         {
             // Handle cases where we need to intercept external observers.
             // eg. Portfolio/Performance requests from different controls.
-            if (m.Subject == TMessageSubject.ExternalObserverMonitorSubject && m.Action == TMessageAction.AddExternalObserverLive)
+            if (m.Subject == TMessageSubject.ExternalObserver && m.Action == TMessageAction.Create)
             {
                 m_ExternalObserverList.Add(m);
             }
@@ -263,7 +263,7 @@ namespace EvdeNor
         {
             // Handle cases where we need to intercept external observers.
             // eg. Portfolio/Performance requests from different controls.
-            if (m.Subject == TMessageSubject.ExternalObserverMonitorSubject && m.Action == TMessageAction.AddExternalObserverLive)
+            if (m.Subject == TMessageSubject.ExternalObserver && m.Action == TMessageAction.Create)
             {
                 m_ExternalObserverList.Add(m);
             }
@@ -394,9 +394,9 @@ namespace EvdeNor
         protected void RegisterToMonitorExternalPortfolioAttributes(int portfolioID, TGUIElementID callbackID)
         {
             Message m = new Message();
-            m.Action = TMessageAction.AddExternalObserverLive;
-            m.Subject = TMessageSubject.ExternalObserverMonitorSubject;
-            m.AddData(TMessageData.ExternalObserverObject, (object)TExternalObserverObject.Portfolio);
+            m.Action = TMessageAction.Create;
+            m.Subject = TMessageSubject.ExternalObserver;
+            m.AddData(TMessageData.ExternalObserverObject, (object)TExternalObserverObject.PortfolioAttributes);
             m.AddData(TMessageData.PortfolioID, (object)portfolioID);
             m.AddData(TMessageData.CallbackID, (object)(int)callbackID);
             HandleMessage(m);
@@ -410,8 +410,8 @@ namespace EvdeNor
         protected void RegisterToPortfolio(int portfolioID, TGUIElementID callbackID)
         {
             Message msg = new Message();
-            msg.Subject = TMessageSubject.ExternalObserverMonitorSubject;
-            msg.Action = TMessageAction.AddExternalObserverLive;
+            msg.Subject = TMessageSubject.ExternalObserver;
+            msg.Action = TMessageAction.Create;
 
             Message portfolioMessage = new Message();
             portfolioMessage.Subject = TMessageSubject.PortfolioSubject;
@@ -429,8 +429,8 @@ namespace EvdeNor
         protected void RegisterToMonitorExternalAssetObserver(string assetID, TGUIElementID id, TExternalObserverObject externalObserver)
         {
             Message m = new Message();
-            m.Action = TMessageAction.AddExternalObserverLive;
-            m.Subject = TMessageSubject.ExternalObserverMonitorSubject;
+            m.Action = TMessageAction.Create;
+            m.Subject = TMessageSubject.ExternalObserver;
             m.AddData(TMessageData.ExternalObserverObject, externalObserver);
             m.AddData(TMessageData.AssetID, (Object)assetID);
             m.CallbackID = id;
@@ -461,8 +461,8 @@ namespace EvdeNor
         protected void SetExternalObserver(int callbackID, TExternalObserverObject obj)
         {
             Message m = new Message();
-            m.Action = TMessageAction.AddExternalObserverLive;
-            m.Subject = TMessageSubject.ExternalObserverMonitorSubject;
+            m.Action = TMessageAction.Create;
+            m.Subject = TMessageSubject.ExternalObserver;
             m.AddData(TMessageData.CallbackID, callbackID);
             m.AddData(TMessageData.ExternalObserverObject, obj);
             HandleMessage(m);
@@ -476,8 +476,8 @@ namespace EvdeNor
         protected void RemoveExternalObserver(int callbackID, TExternalObserverObject obj)
         {
             Message m = new Message();
-            m.Action = TMessageAction.RemoveExternalObserver;
-            m.Subject = TMessageSubject.ExternalObserverMonitorSubject;
+            m.Action = TMessageAction.Remove;
+            m.Subject = TMessageSubject.ExternalObserver;
             m.AddData(TMessageData.CallbackID, callbackID);
             m.AddData(TMessageData.ExternalObserverObject, obj);
             HandleMessage(m);
@@ -491,8 +491,8 @@ namespace EvdeNor
         protected void RemoveExternalPortfolioAttributeObserver(int callbackID, TExternalObserverObject obj, int portfolioID)
         {
             Message m = new Message();
-            m.Action = TMessageAction.RemoveExternalObserver;
-            m.Subject = TMessageSubject.ExternalObserverMonitorSubject;
+            m.Action = TMessageAction.Remove;
+            m.Subject = TMessageSubject.ExternalObserver;
             m.AddData(TMessageData.CallbackID, callbackID);
             m.AddData(TMessageData.ExternalObserverObject, obj);
             m.AddData(TMessageData.PortfolioID, portfolioID);

@@ -35,7 +35,7 @@ namespace EvdeNor
             PopulateCommonObserverDictionary(TGUIElementID.factorAnalysisPortfoliosGrid,                 TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.PortfolioAttributeObserver,        GetFactorAnalysisPortfolioAttributesForAllPortfoliosGridCallback,            OnPortfolioAttributesExternalObjectChange, false);
             PopulateCommonObserverDictionary(TGUIElementID.riskFactorsGrid,                              TMessageSubject.TimeSeries,       TMessageAction.Get, TExternalObserverObject.AvailableTimeSeries,                  GetRiskFactorsForRiskFactorsGrid,                                            OnExternalObserverObjectChange, false);
             PopulateCommonObserverDictionary(TGUIElementID.factorAnalysisAssetsGrid,                     TMessageSubject.Asset,           TMessageAction.Get, TExternalObserverObject.SelectedAssets,                       GetAssetsForAllAssetsGridCallback,                                           OnExternalObserverObjectChange, true);
-            PopulateCommonObserverDictionary(TGUIElementID.factorAnalysisAssetsGrid_Attributes,          TMessageSubject.AssetAttribute,  TMessageAction.Get, TExternalObserverObject.AssetAttributeObserver,             GetFactorAnalysisAssetAttributesForAllAssetsGridCallback,                    OnAssetAttributesExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.factorAnalysisAssetsGrid_Attributes,          TMessageSubject.AssetAttribute,  TMessageAction.Get, TExternalObserverObject.AssetAttributes,             GetFactorAnalysisAssetAttributesForAllAssetsGridCallback,                    OnAssetAttributesExternalObjectChange, false);
 
             // Several elements share one scenario parameter, so one change to a value such as
             // SelectedPortfolio or ActiveFactorAnalysisType reaches every registered list box,
@@ -160,7 +160,7 @@ namespace EvdeNor
                         GetFactorAnalysisAssetAttributes(m.AssetNames[i], regressionType, TGUIElementID.factorAnalysisAssetsGrid_Attributes);
                     }
 
-                    RegisterToMonitorExternalAssetObserver(m.AssetNames[i], TGUIElementID.factorAnalysisAssetsGrid_Attributes, TExternalObserverObject.AssetAttributeObserver);
+                    RegisterToMonitorExternalAssetObserver(m.AssetNames[i], TGUIElementID.factorAnalysisAssetsGrid_Attributes, TExternalObserverObject.AssetAttributes);
                 }
             }
         }

@@ -33,18 +33,18 @@ namespace EvdeNor
             // callbacks, not on refresh.
             PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosList, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForListBoxCallback, OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForSummaryGridCallback, OnExternalObserverObjectChange);
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGridDisplayPortfolioAttributes, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetPortfolioAttributeForSummaryGridCallback, OnDisplayedPortfolioAttributesExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGridDisplayPortfolioAttributes, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.PortfolioAttributes, GetPortfolioAttributeForSummaryGridCallback, OnDisplayedPortfolioAttributesExternalObjectChange, false);
 
             PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsAssetAttributesPortfoliosWeightsGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForWeightsGridCallback, OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGrid, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForAttributesGridCallback, OnExternalObserverObjectChange); 
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGridDisplayPortfolioAttributes, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetPortfolioAttributeForAttributesGridCallback, OnDisplayedPortfolioAttributesExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGridDisplayPortfolioAttributes, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.PortfolioAttributes, GetPortfolioAttributeForAttributesGridCallback, OnDisplayedPortfolioAttributesExternalObjectChange, false);
             
             PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioSummaryAssetsGrid, TMessageSubject.Asset, TMessageAction.Get, TExternalObserverObject.SelectedAssets, GetSelectedAssetsForGridCallback, OnExternalObserverObjectChange);
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsAssetAttributesGrid, TMessageSubject.AssetAttribute, TMessageAction.Get, TExternalObserverObject.kAssetAttribute, GetAssetAttributeForGridCallback, OnDisplayedAssetAttributesExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsAssetAttributesGrid, TMessageSubject.AssetAttribute, TMessageAction.Get, TExternalObserverObject.AssetAttributes, GetAssetAttributeForGridCallback, OnDisplayedAssetAttributesExternalObjectChange, false);
 
-            PopulateCommonObserverDictionary(TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetEmpiricalHistogramForChartCallback, OnEmpiricalHistogramExternalObjectChange, false);
-            PopulateCommonObserverDictionary(TGUIElementID.kDistribution_Chart_Histogram_Analytical_SeriesPoint, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetAnalyticalHistogramForChartCallback, OnAnalyticalHistogramExternalObjectChange, false);
-            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioDistributionMetricsValues, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute, GetPortfolioAttributeForDistributionGridCallback, OnDistributionAttributeExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.PortfolioAttributes, GetEmpiricalHistogramForChartCallback, OnEmpiricalHistogramExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kDistribution_Chart_Histogram_Analytical_SeriesPoint, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.PortfolioAttributes, GetAnalyticalHistogramForChartCallback, OnAnalyticalHistogramExternalObjectChange, false);
+            PopulateCommonObserverDictionary(TGUIElementID.kHigherMomentsPortfolioDistributionMetricsValues, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.PortfolioAttributes, GetPortfolioAttributeForDistributionGridCallback, OnDistributionAttributeExternalObjectChange, false);
             
             // These scenario bindings rerun their callback when the session parameter changes.
             // Several ids share one parameter so that every control showing it stays in sync.
@@ -160,10 +160,10 @@ namespace EvdeNor
                 WFViewController.SelectedPortfolioListboxCallback(control, m, m_portfoliosDataSet.PortfoliosList, this);
 
                 // Monitor external portfolio attributes
-                RemoveExternalPortfolioAttributeObserver((int)TGUIElementID.kDistribution_Chart_Histogram_Analytical_SeriesPoint, TExternalObserverObject.kPortfolioAttribute, m_selectedPortfolioId);
-                RemoveExternalPortfolioAttributeObserver((int)TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, TExternalObserverObject.kPortfolioAttribute, m_selectedPortfolioId);
-                RemoveExternalPortfolioAttributeObserver((int)TGUIElementID.kHigherMomentsPortfoliosSummaryGridDisplayPortfolioAttributes, TExternalObserverObject.kPortfolioAttribute, m_selectedPortfolioId);
-                RemoveExternalPortfolioAttributeObserver((int)TGUIElementID.kHigherMomentsPortfolioDistributionMetricsValues, TExternalObserverObject.kPortfolioAttribute, m_selectedPortfolioId);
+                RemoveExternalPortfolioAttributeObserver((int)TGUIElementID.kDistribution_Chart_Histogram_Analytical_SeriesPoint, TExternalObserverObject.PortfolioAttributes, m_selectedPortfolioId);
+                RemoveExternalPortfolioAttributeObserver((int)TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, TExternalObserverObject.PortfolioAttributes, m_selectedPortfolioId);
+                RemoveExternalPortfolioAttributeObserver((int)TGUIElementID.kHigherMomentsPortfoliosSummaryGridDisplayPortfolioAttributes, TExternalObserverObject.PortfolioAttributes, m_selectedPortfolioId);
+                RemoveExternalPortfolioAttributeObserver((int)TGUIElementID.kHigherMomentsPortfolioDistributionMetricsValues, TExternalObserverObject.PortfolioAttributes, m_selectedPortfolioId);
                 // If the message carries no id, the previous selection is kept and observers are
                 // registered again on the same portfolio.
                 if (m.IntValue != null)
@@ -595,7 +595,7 @@ namespace EvdeNor
                 for (int i = 0; i < m.AssetNames.Count; i++)
                 {
                     GetDisplayedAssetAttributes(m.AssetNames[i], TGUIElementID.kHigherMomentsAssetAttributesGrid);
-                    RegisterToMonitorExternalAssetObserver(m.AssetNames[i], TGUIElementID.kHigherMomentsAssetAttributesGrid, TExternalObserverObject.kAssetAttribute);
+                    RegisterToMonitorExternalAssetObserver(m.AssetNames[i], TGUIElementID.kHigherMomentsAssetAttributesGrid, TExternalObserverObject.AssetAttributes);
                 }
             }
         }

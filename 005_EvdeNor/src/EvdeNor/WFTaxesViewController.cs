@@ -31,7 +31,7 @@ namespace EvdeNor
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TMessageSubject.GMS_ASSETS, TMessageAction.Get, GetAssetsCallback, true);
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TMessageSubject.GMS_ASSET_ATTRIBUTES, TMessageAction.Get, GetTaxWorksheetAssetAttributesGridCallback, false);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TExternalObserverObject.SelectedAssets, OnSelectedAssetsExternalObjectChange, true);
-            m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TExternalObserverObject.GEO_ASSET_TAXESTIMATES, OnAssetTaxEstimatesExternalObjectChange, false);
+            m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TExternalObserverObject.AssetTaxEstimates, OnAssetTaxEstimatesExternalObjectChange, false);
             
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAX_RATE_TYPE_SELECTOR, TMessageSubject.GMS_SCENARIO, TMessageAction.Get, TScenarioParameterID.GPID_ACTIVE_EFFECTIVE_TAX_RATE_TYPE, GetActiveEffectiveTaxRateTypeListCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_GRID, TMessageSubject.GMS_SCENARIO, TMessageAction.Get, TScenarioParameterID.GPID_ACTIVE_EFFECTIVE_TAX_RATE_TYPE, GetActiveEffectiveTaxRateTypeGridCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
@@ -95,7 +95,7 @@ namespace EvdeNor
                     // Observing tax estimates per asset lets a later change to one attribute
                     // refetch only that attribute, through
                     // OnAssetTaxEstimatesExternalObjectChange, without reloading the whole table.
-                    RegisterToMonitorExternalAssetObserver (m.AssetNames [i], TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TExternalObserverObject.GEO_ASSET_TAXESTIMATES);
+                    RegisterToMonitorExternalAssetObserver (m.AssetNames [i], TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TExternalObserverObject.AssetTaxEstimates);
                 }
 
                 GridControl gridControl = control as GridControl;

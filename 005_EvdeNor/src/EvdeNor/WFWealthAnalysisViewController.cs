@@ -49,7 +49,7 @@ namespace EvdeNor
             // takes the portfolio's cash flows when they are answered
             foreach (TGUIElementID id in m_attributesByElement.Keys.Concat(new[] { TGUIElementID.kguiWealthAnalysisGainDisplay }))
             {
-                PopulateCommonObserverDictionary(id, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.kPortfolioAttribute,
+                PopulateCommonObserverDictionary(id, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.PortfolioAttributes,
                     new PortfolioAttributeCallbackDelegate(GetWealthFiguresCallback), new OnExternalObjectChangeCallbackDelegate(DummyOnExternalObjectChange), false);
             }
 
