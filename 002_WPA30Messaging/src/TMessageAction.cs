@@ -18,7 +18,7 @@ namespace WPA30Messaging
         Exit,
         ExternalObjectChange,
         Any,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         TRead = 113,
         MSG_ACTION_CLOSING = 114,
         TQuery = 115,

@@ -41,7 +41,7 @@ namespace WPA30Messaging
         /// messages.
         /// </summary>
         FixCorrelationViews,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         MSG_DATA_ONO_RESULT = 429,
         TErrorString = 430,
         TIME_SERIES_IDENTIFIER = 432,

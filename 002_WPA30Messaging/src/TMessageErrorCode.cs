@@ -11,7 +11,7 @@ namespace WPA30Messaging
         ValidationError,
         CreationError,
         MessageError,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         DataRetrievalFailure = 206,
         AssetNotFound = 207,
         IDNotFound = 208,

@@ -13,7 +13,7 @@ namespace WPA30Messaging
         NotAvailableNeedsCalculation = 5,
         Error = 6,
         Destroyed = 7,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         RejectedFailure = 9,
         eNoResponseData = 11,
         AnalysisError = 12,

@@ -65,7 +65,7 @@ namespace WPA30Messaging
         /// persisted or serialized messages.
         /// </summary>
         FullScale,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         TRebalance = 355,
         TRebalanceAttributes = 358,
         TRebalancingModelAttributes = 363,

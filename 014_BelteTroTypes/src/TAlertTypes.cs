@@ -32,7 +32,7 @@ namespace BelteTroTypes
         PortfolioLimitExceeded,        /// if an attempt to paste an asset causes the allowed assets per portfolio to be exceeded
         SaveCaseFileChangesAfterException, /// special alert to indicate an OutdatedCaseFile is saved over immediately following a system exception - user is asked to wait before attempting further changes
         DuplicateTimeSeries,           /// What to do if user attempts to add a time series that is already in model,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         ERROR = 15,
         PasteFormatError = 16,
         WealthAnalysisSelectdPortfoliosReachedMaximum = 17,

@@ -67,7 +67,7 @@ namespace BelteTroTypes
         InterceptReturnAttributionSingle = 1244, 
         InterceptReturnAttributionMulti = 1245, 
         InterceptReturnAttributionStep = 1246,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         LinRegDeltaStatistics = 1247,
         LinRegMultipleR = 1248,
         LinRegRSquare = 1249,

@@ -19,7 +19,7 @@ namespace BelteTroTypes
 		RealEstate = 858,
 		Other = 859,
         Factor = 860,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         Investment = 861,
         Loads = 862,
         Inflation = 863,

@@ -29,7 +29,7 @@ namespace BelteTroTypes
 		Views4AfterTax = 117,
 		Views5 = 118,
 		Views5AfterTax = 119,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         PRETAX_VIEWS = 120,
         HISTORICAL_PRETAX = 121,
         BETA_PRETAX = 122,

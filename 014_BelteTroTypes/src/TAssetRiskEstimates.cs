@@ -31,7 +31,7 @@ namespace BelteTroTypes
 		Views4AfterTax = 169,
 		Views5 = 170,
 		Views5AfterTax = 171,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         PRETAX_VIEWS = 172,
         HISTORICAL_PRETAX = 173,
         BLEND_PRETAX = 174,

@@ -11,7 +11,7 @@ namespace BelteTroTypes
         Asset = 800,
         Overlay = 801,
 		Reference = 802,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         Strategic = 803,
         Index = 804,
         ModelPortfolio = 805,

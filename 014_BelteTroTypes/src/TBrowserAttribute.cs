@@ -24,6 +24,6 @@ namespace BelteTroTypes
         SQLiteBlobID,
         SQLiteDateID,         
         Source,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
     }
 }

@@ -7,7 +7,7 @@ namespace BelteTroTypes
         /// </summary>
         Analytic,
         Simulated,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         _Custom = 2,
         Simulation = 3
     }

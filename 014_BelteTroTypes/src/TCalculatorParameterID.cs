@@ -11,7 +11,7 @@ namespace BelteTroTypes
 		/// </summary>
 		ScenarioID,
 		AssetIDs,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         FunctionCall = 553
     }
 }

@@ -9,6 +9,6 @@ namespace BelteTroTypes
         /// SQLite is 1175. The default value 0 names no member.
         /// </summary>
         SQLite = 1175,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
     }
 }

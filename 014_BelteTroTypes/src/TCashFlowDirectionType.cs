@@ -11,7 +11,7 @@ namespace BelteTroTypes
         /// </summary>
         Contribution,
         Disbursement,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         Inflow = 2
     }
 }

@@ -12,7 +12,7 @@ namespace BelteTroTypes
         Contribution,
         Disbursement,
         PortfolioValue,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         clktNone = 4,
         clktDepletionPercentage = 5,
         clktDepletionPercentageRaw = 6,

@@ -32,7 +32,7 @@ namespace BelteTroTypes
         LimitType, 
         PreviousPeriodMinLimit, 
         PreviousPeriodMaxLimit,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         cfptCashFlowSourceStrategyDateOrDate = 21,
         cfptCPIIndexEnabled = 22,
         cfptCashFlowDirection = 23,

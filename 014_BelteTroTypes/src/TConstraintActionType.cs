@@ -20,7 +20,7 @@ namespace BelteTroTypes
 			    ///in order for constraint types involving the complement of that category
 			    ///to be applicable.
         None, /// enum can be set to indicate that no action is taken.
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         ePortfolioAtrribute = 1376,
         eAssetAttribute = 1377,
         eGroupAttribute = 1378,

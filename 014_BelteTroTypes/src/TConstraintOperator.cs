@@ -12,7 +12,7 @@ namespace BelteTroTypes
         GreaterOrEqual=1350,
         LessOrEqual=1351,
         Equal=1352,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         eGreaterThanOrEqualTo = 1353,
         LESSTHAN_EQUAL = 1354,
         GREATERTHAN_EQUAL = 1355,

@@ -9,7 +9,7 @@ namespace BelteTroTypes
         PortfolioConstraint=1301,
         GroupConstraint=1302,
         RelativeGroupConstraint=1303,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         ePortfolio = 1304,
         eAsset = 1305,
         eGroup = 1306,

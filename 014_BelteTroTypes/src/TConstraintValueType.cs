@@ -20,7 +20,7 @@ namespace BelteTroTypes
         TrackingError = 1364, // first of these is known as max draw down quantity used by LowerUpperTable3 to access appropriate functions
         TrackingErrorTwo = 1365, // second is called tracking error quantity which uses LowerUpperTable2 to accesss appropriate functions
 		RelativeGroupWeight = 1366,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         eDollars = 1367,
         ePercentagePerYear = 1368,
         ePercentageOfPortfolio = 1369,

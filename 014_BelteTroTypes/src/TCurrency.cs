@@ -60,7 +60,7 @@ namespace BelteTroTypes
         /// </summary>
         XXX = 4217048,
         None = 4217049,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         KES = 4217050,
         _OTHER = 4217051,
         unknown = 4217052

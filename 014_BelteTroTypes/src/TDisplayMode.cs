@@ -15,7 +15,7 @@ namespace BelteTroTypes
         BoolPassFail = 105,
         DateTime = 106,
         String = 107,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         ePercentage = 108,
         NEUTRAL_MODE = 109,
         GRAPH_SERIES_COLOR = 110,

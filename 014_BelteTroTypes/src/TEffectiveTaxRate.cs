@@ -7,7 +7,7 @@ namespace BelteTroTypes
         /// </summary>
         DefaultEffectiveTaxRate = 1850,
         CustomEffectiveTaxRate = 1851,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         CALCULATED = 1852,
         USER_DEFINED = 1853,
         GETR_GRID = 1854,

@@ -17,7 +17,7 @@ namespace BelteTroTypes
         DeltaObjectiveLessThanTol = 3,
         SearchDirectionLessThanTol = 4,
         DirectionalDerivativeLessThanTol = 5,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         OBJECTIVE_MINIMUM_NOT_MET = 6,
         ALGORITHM_TERMINATED_PROGRESS = 7,
         ALGORITHM_TERMINATED_FUNCTION = 8,

@@ -9,7 +9,7 @@ namespace BelteTroTypes
         ValueAtRisk = 1900,
         ConditionalValueAtRisk = 1901,
         JointProbabilityOfLoss = 1903,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         ANALYTIC = 1904,
         FREQUENTISTIC = 1905,
         MIXED = 1906,

@@ -21,7 +21,7 @@ namespace BelteTroTypes
         ScenarioVariables = 1812,
         AvailableTimeSeries = 1813,
         Null = 1814,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         AssetBetas = 1815,
         ReturnBlendEstimateVariance = 1816,
         Assets = 1817,

@@ -8,7 +8,7 @@ namespace BelteTroTypes
         FactorLoadings = 0,
         RiskDecomposition = 1,
         ReturnAttribution = 2,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         FromRiskFactor = 3,
         factorBackedOut = 4,
         mimicingPortfolio = 5,

@@ -10,7 +10,7 @@ namespace BelteTroTypes
         Monthly = 502,
         Quarterly = 503,
         Yearly = 504,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         NullFrequency = 512,
         unknown = 513
     }

@@ -1006,7 +1006,7 @@ namespace BelteTroTypes
         /// </summary>
         WFBlackLitterman_DXGrid_BlackLittermanViews,
         #endregion
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         TClientOnlyMode = 579,
         MainView = 580,
         OptimizationMinReturnTabEntry = 581,

@@ -13,7 +13,7 @@ namespace BelteTroTypes
         /// Value At Risk
         /// </summary>
         ValueAtRisk,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         kOptimizedPortfolioEstimation = 2,
         kSingleAssetAllocationEstimation = 3,
         Degenerate = 4

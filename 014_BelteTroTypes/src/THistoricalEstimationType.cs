@@ -17,7 +17,7 @@ namespace BelteTroTypes
         /// This estimates type uses low frequency information only.
         /// </summary>
         LowFrequency,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         Continuous = 3,
         Rolling = 4
     };

@@ -17,7 +17,7 @@ namespace BelteTroTypes
         /// Adjustment using historical stochastic inflation process.
         /// </summary>
         Stochastic,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         Nominal = 3,
         kiaStochastic = 4,
         ConstantWithStochasticSequencing = 5

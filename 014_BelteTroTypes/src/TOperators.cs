@@ -11,7 +11,7 @@ namespace BelteTroTypes
         LessThan = 1452,
         LessThanOrEqual = 1453,
         Equal = 1454,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         EQUAL_TO = 1455,
         NOT_GREATER_THAN_OR_EQUAL_TO = 1456,
         GREATER_THAN_OR_EQUAL_TO = 1457,

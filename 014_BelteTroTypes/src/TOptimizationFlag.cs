@@ -16,7 +16,7 @@ namespace BelteTroTypes
         CorrelationNotPSD = 7,
         InvalidReturns = 8,
         NoCurrentPortfolio = 9,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         ofNA = 10,
         ValuesAreInvalid = 11,
         RETURN_MODEL_CALCULATOR_INFEASIBLE_STARTING_POINT = 14,

@@ -11,7 +11,7 @@ namespace BelteTroTypes
         MeanTrackingErrorVariance =3,
         MeanTrackingErrorTwoBenchmarks =4,
         FullScale =5,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         MINIMUM_VARIANCE = 6,
         FSO = 7,
         MINIMUM_TRACKING_ERROR = 8,

@@ -176,7 +176,7 @@ namespace BelteTroTypes
         InterceptReturnAttributionSingle = 3121,
         InterceptReturnAttributionMulti = 3122,
         InterceptReturnAttributionStep = 3123,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         Income = 3124,
         Allocation = 3125,
         CostShare = 3126,

@@ -19,7 +19,7 @@ namespace BelteTroTypes
         EfficientFrontier,//Portfolios created from the risk return view will be of this type
         FullScale,//Portfolios created from full scale optimization will be of this type
         FullScaleMV,//Portfolios created from full scale mean variance optimization will be of this type,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         TargetPortfolio = 4,
         System = 5,
         FixedIP = 6,

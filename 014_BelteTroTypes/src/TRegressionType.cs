@@ -9,7 +9,7 @@ namespace BelteTroTypes
         Stepwise,
         //Implies that common factors are selected.
         Single,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         CrossSectional = 3,
         TimeSeries = 4,
         ordinaryLeastSquares = 5,

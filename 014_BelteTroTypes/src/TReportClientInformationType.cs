@@ -27,6 +27,6 @@ namespace BelteTroTypes
         AuthorPhoneNumber, //string:txtPhone
         AuthorFaxNumber, //string:txtFax
         CurrencySymbol, //string:lblCurrencySymbol,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
     }
 }

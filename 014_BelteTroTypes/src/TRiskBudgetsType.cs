@@ -13,7 +13,7 @@ namespace BelteTroTypes
         RiskBudgetWithinHorizon,
         VaRSensitivity,
         VaRSensitivityWithinHorizon,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         HistoricalRiskBudgets = 4,
         HistoricalRiskBudgetsContribution = 5,
         SensitivityBudgets = 6,

@@ -8,7 +8,7 @@ namespace BelteTroTypes
         Annual = 1,
         Biennial,
         Triennial,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         Monthly = 4
     }
 }

@@ -20,7 +20,7 @@ namespace BelteTroTypes
         RiskReturnViews3,
         RiskReturnViews4,
         RiskReturnViews5,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         eConstraintsWorkplace = 313,
         MODEL_SCENARIO = 316,
         Optimize = 318,

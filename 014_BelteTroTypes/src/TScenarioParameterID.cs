@@ -234,7 +234,7 @@ namespace BelteTroTypes
         ReturnsChecksum = 766,
         ReturnsChecksumMLE = 767,
         FactorsChecksum = 768,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         eConstraintActionType = 775,
         eConstraintGroupsGridSelectedGroupID = 776,
         eConstraintAssetsGridAdvancedOn = 777,

@@ -10,7 +10,7 @@ namespace BelteTroTypes
         /// </summary>
         PercentReturns = 1500, 
         StandardDeviation = 1501,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         EXPECTED_RETURN = 1502,
         Standard = 1503,
         Index = 1504,

@@ -9,7 +9,7 @@ namespace BelteTroTypes
         MonteCarlo=1401,
         EOHBootstrap=1402,
         BlockBootstrap=1403,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         _default = 1405,
         ArithmeticAnnualized = 1406,
         Historical = 1407,

@@ -12,7 +12,7 @@ namespace BelteTroTypes
         CurrentPortfolio,
         BenchmarkOnePortfolio,
         BenchmarkTwoPortfolio,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         PerformConstraint = 4,
         PerformDataTable = 5,
         RiskReturn = 6,

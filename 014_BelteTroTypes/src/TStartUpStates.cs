@@ -64,7 +64,7 @@ namespace BelteTroTypes
         /// 120 is the highest code and marks the end of startup.
         /// </summary>
         START_UP_FINISHED = 120,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         InitializingFormComponents = 121,
         InitializingFormComponentsComplete = 122,
         InitializingFlowControl = 123,

@@ -11,6 +11,6 @@ namespace BelteTroTypes
         StartDate,
         EndDate,
         DenominatedCurrency,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
     }
 }

@@ -8,7 +8,7 @@ namespace BelteTroTypes
         /// Source codes are 1100 and 1101.
         /// </summary>
         Custom = 1101,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         Asset = 1102,
         ZENRIFEN_SUPPLIED_TIME_SERIES = 1103,
         USER_TIME_SERIES = 1104,

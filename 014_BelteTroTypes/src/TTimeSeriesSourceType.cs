@@ -6,7 +6,7 @@ namespace BelteTroTypes
         SQLite = 1150,
         //this new format combines the metadata and the timeseries into one database file.
         XML = 1151,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         ExpectedReturnDataset = 1152,
         ExpectedReturn = 1153
     }

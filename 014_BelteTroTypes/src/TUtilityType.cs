@@ -8,7 +8,7 @@ namespace BelteTroTypes
         Power = 1,
         Kink,
         SShape,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         ProspectCRRA = 8,
         KimSharpeOptimization = 9,
         semi_sigmoidal = 10,

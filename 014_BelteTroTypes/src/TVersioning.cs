@@ -11,7 +11,7 @@ namespace BelteTroTypes
         LastUpdate = 1001,
         LatestCaseFileVersion = 123,
         MinimumVersion = 110,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         CaseFile = 1002,
         Application = 1003
     }

@@ -9,7 +9,7 @@ namespace BelteTroTypes
         TargetWealthProbability,
         WealthPotential,
         None,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         ContributionsWealthTarget = 4,
         ProbabilityWealthTarget = 5,
         ManageSelectedPortfolios = 6,

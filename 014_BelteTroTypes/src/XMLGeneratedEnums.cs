@@ -54,7 +54,7 @@ namespace BelteTroTypes {
 
         /// <remarks/>
         Contribution,
-        // Names the parts use beside the ones above; one that is another spelling of a member is set to it.
+        // Names the parts use beside the ones above.
         Outflow = 2
     }
 }
