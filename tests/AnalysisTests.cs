@@ -76,7 +76,8 @@ namespace Tests
 		[Fact]
 		public void OptimizeOnTheParametricOptimizationPageAnswersItsCallbackWithFullyInvestedFrontierPortfolios()
 		{
-			double[] figures = InProgramDomain(r => r.OptimizeOnThePage());
+			double[][] answer = InProgramDomain(r => r.OptimizeOnThePage());
+			double[] figures = answer[0];
 			// The page's callback took the answer: it ends the calculation the request began.
 			Assert.Equal(0, figures[0]);
 			Assert.True(figures.Length > 2);
@@ -84,6 +85,10 @@ namespace Tests
 			// it, which listed the portfolios again: the first portfolio and the frontier's.
 			Assert.Equal(figures.Length - 1, figures[1]);
 			foreach (double sum in figures.Skip(2))
+				Assert.Equal(1, sum, 8);
+			// The page's frontier table holds a row per portfolio listed, each fully invested.
+			Assert.Equal(figures[1], answer[1].Length);
+			foreach (double sum in answer[1])
 				Assert.Equal(1, sum, 8);
 		}
 
@@ -192,9 +197,9 @@ namespace Tests
 		/// The parametric optimization page's controls registered as its form registers them and its
 		/// Optimize button's request sent (behind the button's licensed asset count): whether the
 		/// page is still calculating (1) or not (0), then the sum of the weights of each portfolio
-		/// the optimization added.
+		/// the optimization added; and per row of the page's frontier table its portfolio's weights' sum.
 		/// </summary>
-		public double[] OptimizeOnThePage()
+		public double[][] OptimizeOnThePage()
 		{
 			Start();
 			try
@@ -204,6 +209,8 @@ namespace Tests
 				DevExpress.XtraCharts.ChartControl chart = new DevExpress.XtraCharts.ChartControl();
 				DevExpress.XtraGrid.GridControl grid = new DevExpress.XtraGrid.GridControl();
 				page.RegisterComponent(TGUIElementID.geePortfolioOptimization, new DevExpress.XtraEditors.ListBoxControl());
+				page.RegisterScenarioComponent(TGUIElementID.geeOptimizationConstraintsSelectedPortfolio, grid);
+				page.RegisterComponent(TGUIElementID.geeOptimizationConstraints, grid);
 				page.RegisterComponent(TGUIElementID.geeOptimizationWeights, grid);
 				page.RegisterComponent(TGUIElementID.geeOptimalPortfolioCalculate, new DevExpress.XtraEditors.SimpleButton());
 				page.RegisterComponent(TGUIElementID.geOptimalPortfolioChart, chart);
@@ -213,7 +220,9 @@ namespace Tests
 				int before = Model.PortfolioModel.Portfolios.Collection.Count();
 				page.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
 				int listed = portfolioList.DataSource == null ? 0 : ((System.Data.DataTable)portfolioList.DataSource).Rows.Count;
-				return new double[] { page.OptimizationIsCalculating ? 1 : 0, listed }.Concat(Model.PortfolioModel.Portfolios.Collection.Skip(before).Select(p => p.PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value))).ToArray();
+				double[] figures = new double[] { page.OptimizationIsCalculating ? 1 : 0, listed }.Concat(Model.PortfolioModel.Portfolios.Collection.Skip(before).Select(p => p.PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value))).ToArray();
+				// The page's frontier table: per row the weights' sum of its portfolio.
+				return new[] { figures, page.PortfolioOptimizationDataSet.EfficientFrontier.Select(row => Model.PortfolioModel.Portfolios[new Portfolio.Key(row.PortfolioID)].PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value)).ToArray() };
 			}
 			finally { Stop(); }
 		}

@@ -17,7 +17,6 @@ namespace WPA30Messaging
         RejectedFailure = 9,
         eNoResponseData = 11,
         AnalysisError = 12,
-        mrcSet = 14,
         mrcPortfolioOptimizationInvalidPortfoliosAboveMaxActiveReturn = 15,
         ResponseGet = 16,
         DataDoesNotFit = 19,

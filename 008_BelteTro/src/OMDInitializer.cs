@@ -727,6 +727,11 @@ namespace BelteTro
             // user of that template.
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeMonthlyHistoricalDates, derivedCollectionDateTimeData);
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeView, new BoolData(false));
+            // The parametric optimization page's flags and figures of a portfolio (none until set)
+            m_portfolioAttributes.Add(TPortfolioAttributeType.IsEfficientFrontier1, new BoolData(false));
+            m_portfolioAttributes.Add(TPortfolioAttributeType.IsBetaOptimized, new BoolData(false));
+            foreach (TPortfolioAttributeType optimalFigure in new[] { TPortfolioAttributeType.OptimalAlpha, TPortfolioAttributeType.OptimalDelta, TPortfolioAttributeType.OptimalTheta })
+                m_portfolioAttributes.Add(optimalFigure, new DoubleData());
             // Factor analysis: per-factor figures of each regression keyed by factor, whole-model figures single values
             CollectionData<StringKey, DoubleData> derivedFactorData = new CollectionData<StringKey, DoubleData>();
             derivedFactorData.DerivedData = true;

@@ -37,28 +37,28 @@ namespace EvdeNor
             // Each entry binds a GUI element to a message subject and action, and to the callback
             // that fills it. The portfolio list, the weights grid and the chart all observe
             // portfolio selection through separate entries.
-            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimization, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.Portfolios,
+            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimization, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfoliosListBoxCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObserverChange), true);
-            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationPortfolioAttributes, TMessageSubject.mstPortfolioAttribute, TMessageAction.Get, TExternalObserverObject.eoPortfolioAttribute,
+            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationPortfolioAttributes, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.eoPortfolioAttribute,
                 new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForAttributesGridCallback), OnPortfolioAttributesExternalObjectChange, false);
             PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationConstraints, TMessageSubject.mstMinMaxConstraints, TMessageAction.Get, TExternalObserverObject.MinMaxConstraints,
                 new EvdeNor.MinMaxConstraintsCallbackDelegate(GetMinMaxConstraintsCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), true);
             // The weights grid shares the portfolio subject with the list box. Its external change
             // is routed through the calculating guard too, so updates are held back during an
             // optimisation.
-            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationWeights, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.Portfolios,
+            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationWeights, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfolioWeightsCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObserverChange), true);
             PopulateCommonObserverDictionary(TGUIElementID.geeOptimalPortfolioCalculate, TMessageSubject.OptimalPortfolio, TMessageAction.Calculate, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(CalculateOptimalPortfoliosCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnOptimizeButtonExternalObserverChange), true);
             // Chart portfolio changes go through OnEFPortfoliosExternalObserverChange. That
             // handler defers work while an optimisation is calculating.
-            PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioChart, TMessageSubject.mstPortfolio, TMessageAction.Get, TExternalObserverObject.Portfolios,
+            PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioChart, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfoliosForChartCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnEFPortfoliosExternalObserverChange), true);
-            PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioAttributes, TMessageSubject.mstPortfolioAttribute, TMessageAction.Get, TExternalObserverObject.eoPortfolioAttribute,
+            PopulateCommonObserverDictionary(TGUIElementID.geOptimalPortfolioAttributes, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.eoPortfolioAttribute,
                 new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForChartCallback), OnEFPortfolioAttributesExternalObserverChange, false);
-            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationSave, TMessageSubject.mstPortfolio, TMessageAction.Save, TExternalObserverObject.Portfolios,
+            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationSave, TMessageSubject.Portfolio, TMessageAction.Save, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(SaveOptimalPortfolioCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(DummyOnExternalObjectChange), true);
-            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationClear, TMessageSubject.mstPortfolio, TMessageAction.Clear, TExternalObserverObject.Portfolios,
+            PopulateCommonObserverDictionary(TGUIElementID.geePortfolioOptimizationClear, TMessageSubject.Portfolio, TMessageAction.Clear, TExternalObserverObject.Portfolios,
                 new EvdeNor.PortfoliosCallbackDelegate(ClearPortfolioCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(DummyOnExternalObjectChange), true); 
 
             #endregion
@@ -249,7 +249,7 @@ namespace EvdeNor
         #region Common between the 3 views
         private void GetPortfoliosListBoxCallback(object control, IPortfoliosMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ListBoxControl listBoxControl = control as ListBoxControl;
                 // While the list is rebuilt, a non-null Tag lets selection-change handlers ignore
@@ -273,7 +273,7 @@ namespace EvdeNor
         #region Model View (Portfolio And Constraint)
         private void GetSelectedPortfolioIDForListBoxCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 if (m.IntValue != null)
                 {
@@ -287,7 +287,7 @@ namespace EvdeNor
 
         private void GetOptimizationTypeListBoxCallback(object controls, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ListBoxControl listBoxControl = (controls as object[])[0] as ListBoxControl;
                 CheckEdit checkEditTargetRisk = (controls as object[])[1] as CheckEdit;
@@ -356,7 +356,7 @@ namespace EvdeNor
 
         private void GetSelectedPortfolioForAttributesGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 InitializePortfolioAttributesDataSet();
 
@@ -392,7 +392,7 @@ namespace EvdeNor
         {
             // Optimality point messages carry an enum, not a number, and are not shown in this
             // grid.
-            if (m.Code == TMessageResponseCode.mrcSet && m.AttributeType != TPortfolioAttributeType.patOptimalityPoint)
+            if (m.Code == TMessageResponseCode.Success && m.AttributeType != TPortfolioAttributeType.patOptimalityPoint)
             {
                 GridControl gridControl = control as GridControl;
                 GridView gridView = (GridView)gridControl.MainView;
@@ -432,7 +432,7 @@ namespace EvdeNor
         #region Constraints Grid
         private void GetPortfolioWeightsCallback(object control, IPortfoliosMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 GridControl gridControl = control as GridControl;
                 gridControl.Tag = new object();
@@ -463,7 +463,7 @@ namespace EvdeNor
 
         private void GetMinMaxConstraintsCallback(object control, IMinMaxConstraintsMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 GridControl gridControl = control as GridControl;
                 GridView gridView = (GridView)gridControl.MainView;
@@ -491,7 +491,7 @@ namespace EvdeNor
 
         private void GetSelectedPortfolioForMinMaxGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 GridControl gridControl = control as GridControl;
                 GridView gridView = gridControl.MainView as GridView;
@@ -547,7 +547,7 @@ namespace EvdeNor
         #region Chart
         private void GetOptimizationTypeForChartCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ChartControl eControl = control as ChartControl;
                 eControl.Tag = new object();
@@ -564,7 +564,7 @@ namespace EvdeNor
         {
             // The message is checked for the selected-portfolio parameter, since more than one
             // variable can reach this callback.
-            if (m.Code == TMessageResponseCode.mrcSet && m.ParameterID == TScenarioParameterID.spSelectedPortfolioID)
+            if (m.Code == TMessageResponseCode.Success && m.ParameterID == TScenarioParameterID.spSelectedPortfolioID)
             {
                 int? selectedPortfolioId = m.IntValue;
 
@@ -752,7 +752,7 @@ namespace EvdeNor
 
         private void GetOptimizationEndPointMaxReturnForChartCallback(object control, WPA30Messaging.IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ApplyDataFilterToChartSeriesForEndPoints(control as ChartControl, PortfolioOptimizationDataSet.EfficientFrontier.ReturnColumn, typeof(double),
                     DataFilterCondition.LessThanOrEqual, m.DoubleValue);
@@ -761,7 +761,7 @@ namespace EvdeNor
 
         private void GetOptimizationEndPointMinReturnForChartCallback(object control, WPA30Messaging.IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ApplyDataFilterToChartSeriesForEndPoints(control as ChartControl, PortfolioOptimizationDataSet.EfficientFrontier.ReturnColumn, typeof(double),
                     DataFilterCondition.GreaterThanOrEqual, m.DoubleValue);
@@ -770,7 +770,7 @@ namespace EvdeNor
 
         private void GetOptimizationEndPointMaxRiskForChartCallback(object control, WPA30Messaging.IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ApplyDataFilterToChartSeriesForEndPoints(control as ChartControl, PortfolioOptimizationDataSet.EfficientFrontier.RiskColumn, typeof(double), 
                     DataFilterCondition.LessThanOrEqual, m.DoubleValue);
@@ -779,7 +779,7 @@ namespace EvdeNor
 
         private void GetOptimizationEndPointMinRiskForChartCallback(object control, WPA30Messaging.IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ApplyDataFilterToChartSeriesForEndPoints(control as ChartControl, PortfolioOptimizationDataSet.EfficientFrontier.RiskColumn, typeof(double),
                     DataFilterCondition.GreaterThanOrEqual, m.DoubleValue);
@@ -788,7 +788,7 @@ namespace EvdeNor
 
         private void GetOptimizationEndPointMaxTEForChartCallback(object control, WPA30Messaging.IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ApplyDataFilterToChartSeriesForEndPoints(control as ChartControl, PortfolioOptimizationDataSet.EfficientFrontier.TrackingErrorColumn, typeof(double), 
                     DataFilterCondition.LessThanOrEqual, m.DoubleValue);
@@ -797,7 +797,7 @@ namespace EvdeNor
 
         private void GetOptimizationEndPointMinTEForChartCallback(object control, WPA30Messaging.IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ApplyDataFilterToChartSeriesForEndPoints(control as ChartControl, PortfolioOptimizationDataSet.EfficientFrontier.TrackingErrorColumn, typeof(double),
                     DataFilterCondition.GreaterThanOrEqual, m.DoubleValue);
@@ -938,7 +938,7 @@ namespace EvdeNor
 
         private void GetPortfoliosForChartCallback(object control, WPA30Messaging.IPortfoliosMessage m)
         {
-            if (m.Code == WPA30Messaging.TMessageResponseCode.mrcSet)
+            if (m.Code == WPA30Messaging.TMessageResponseCode.Success)
             {
                 // Each portfolio's attributes are requested one at a time. The replies fill the
                 // efficient frontier tables through GetPortfolioAttributesForChartCallback.
@@ -954,7 +954,7 @@ namespace EvdeNor
 
         private void GetPortfolioAttributesForChartCallback(object control, IPortfolioAttributeMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 PortfolioOptimizationDataSet.EfficientFrontier.BeginLoadData();
                 PortfolioOptimizationDataSet.PortfolioAttributes.BeginLoadData();
@@ -984,7 +984,7 @@ namespace EvdeNor
                 attrRow.PortfolioID = m.PortfolioID;
                 switch (type)
                 {
-                    case TPortfolioAttributeType.patOptimalReturn:                        
+                    case TPortfolioAttributeType.PortfolioReturn:                        
                         // A null value leaves the field unchanged, while NaN clears it to DBNull
                         // so the chart skips the point.
                         if (m.DoubleValue != null)
@@ -1001,7 +1001,7 @@ namespace EvdeNor
                             }
                         }                        
                         break;
-                    case TPortfolioAttributeType.patOptimalRisk:                        
+                    case TPortfolioAttributeType.PortfolioRisk:                        
                         if (m.DoubleValue != null)
                         {
                             if (!Double.IsNaN(m.DoubleValue.Value))
@@ -1016,7 +1016,7 @@ namespace EvdeNor
                             }
                         }                        
                         break;
-                    case TPortfolioAttributeType.patOptimalTrackingError:
+                    case TPortfolioAttributeType.PortfolioTrackingErrorOne:
                         if (m.DoubleValue != null)
                         {
                             if (!Double.IsNaN(m.DoubleValue.Value))
@@ -1031,7 +1031,7 @@ namespace EvdeNor
                             }
                         }                        
                         break;
-                    case TPortfolioAttributeType.patTrackingErrorTwoToValueOne:
+                    case TPortfolioAttributeType.PortfolioTrackingErrorTwo:
                         if (m.DoubleValue != null)
                         {
                             if (!Double.IsNaN(m.DoubleValue.Value))
@@ -1091,7 +1091,7 @@ namespace EvdeNor
 
         private void GetOptimizationTypeForReturnFilterLayoutCallback(object control, WPA30Messaging.IScenarioVariableMessage m)
         {
-            if (m.Code == WPA30Messaging.TMessageResponseCode.mrcSet)
+            if (m.Code == WPA30Messaging.TMessageResponseCode.Success)
             {
                 Janus.Windows.UI.Dock.UIPanel uiPanel = control as Janus.Windows.UI.Dock.UIPanel;
                 // The return filter panel is opened for every optimisation type.
@@ -1103,7 +1103,7 @@ namespace EvdeNor
         {
             // Unlike the other layout callbacks, this one also checks that the enum is an
             // optimisation type.
-            if (m.Code == WPA30Messaging.TMessageResponseCode.mrcSet && m.EnumType == typeof(TOptimizationType))
+            if (m.Code == WPA30Messaging.TMessageResponseCode.Success && m.EnumType == typeof(TOptimizationType))
             {
                 Janus.Windows.UI.Dock.UIPanel uiPanel = control as Janus.Windows.UI.Dock.UIPanel;
                 switch ((TOptimizationType)m.EnumIntValue)
@@ -1123,7 +1123,7 @@ namespace EvdeNor
 
         private void GetOptimizationTypeForTEFilterLayoutCallback(object control, WPA30Messaging.IScenarioVariableMessage m)
         {
-            if (m.Code == WPA30Messaging.TMessageResponseCode.mrcSet)
+            if (m.Code == WPA30Messaging.TMessageResponseCode.Success)
             {
                 Janus.Windows.UI.Dock.UIPanel uiPanel = control as Janus.Windows.UI.Dock.UIPanel;
                 switch ((TOptimizationType)m.EnumIntValue)
@@ -1143,7 +1143,7 @@ namespace EvdeNor
 
         private void GetOptimizationTypeForTE2FilterLayoutCallback(object control, WPA30Messaging.IScenarioVariableMessage m)
         {
-            if (m.Code == WPA30Messaging.TMessageResponseCode.mrcSet)
+            if (m.Code == WPA30Messaging.TMessageResponseCode.Success)
             {
                 switch ((TOptimizationType)m.EnumIntValue)
                 {
@@ -1319,10 +1319,10 @@ namespace EvdeNor
             OnPortfolioAttributesExternalObjectChangeMessage attrmess = m as OnPortfolioAttributesExternalObjectChangeMessage;
             switch (attrmess.AttributeType)
             {
-                case TPortfolioAttributeType.patOptimalReturn:
-                case TPortfolioAttributeType.patOptimalRisk:
-                case TPortfolioAttributeType.patOptimalTrackingError:
-                case TPortfolioAttributeType.patTrackingErrorTwoToValueOne:
+                case TPortfolioAttributeType.PortfolioReturn:
+                case TPortfolioAttributeType.PortfolioRisk:
+                case TPortfolioAttributeType.PortfolioTrackingErrorOne:
+                case TPortfolioAttributeType.PortfolioTrackingErrorTwo:
                     // The attributes grid re-requests numeric attributes only. Display name, order
                     // and optimality point are ignored here.
                     GetPortfolioAttribute(attrmess.AttributeType, attrmess.CallbackID, attrmess.PortfolioID, TScenarioID.spOptimizationProcess);
@@ -1353,10 +1353,10 @@ namespace EvdeNor
         {
             switch (m.AttributeType)
             {
-                case TPortfolioAttributeType.patOptimalReturn:
-                case TPortfolioAttributeType.patOptimalRisk:
-                case TPortfolioAttributeType.patOptimalTrackingError:
-                case TPortfolioAttributeType.patTrackingErrorTwoToValueOne:
+                case TPortfolioAttributeType.PortfolioReturn:
+                case TPortfolioAttributeType.PortfolioRisk:
+                case TPortfolioAttributeType.PortfolioTrackingErrorOne:
+                case TPortfolioAttributeType.PortfolioTrackingErrorTwo:
                 case TPortfolioAttributeType.patOptimalityPoint:
                 case TPortfolioAttributeType.patDisplayName:
                 case TPortfolioAttributeType.patDisplayOrder:
@@ -1512,7 +1512,7 @@ namespace EvdeNor
         #region Save and Clear Callblack
         private void SaveOptimalPortfolioCallback(object control, IPortfoliosMessage m)
         {
-            if (m.Code == TMessageResponseCode.mrcSet)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 // The constraints are requested again so the grid shows the saved portfolio's new
                 // name.
