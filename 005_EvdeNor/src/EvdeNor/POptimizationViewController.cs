@@ -108,7 +108,7 @@ namespace EvdeNor
                 TScenarioParameterID.OptimalPortfolioID,
                 callbackID,
                 selectedPortfolioID,
-                TScenarioID.Optimize); 
+                TScenarioID.Default); 
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace EvdeNor
                 TScenarioParameterID.OptimizeMinRisk,
                 callbackID,
                 minRisk,
-                TScenarioID.Optimize);
+                TScenarioID.Default);
         }
 
         public void SetMaximumRisk(TGUIElementID callbackID, double? maxRisk)
@@ -154,7 +154,7 @@ namespace EvdeNor
                 TScenarioParameterID.OptimizeMaxRisk,
                 callbackID,
                 maxRisk,
-                TScenarioID.Optimize);
+                TScenarioID.Default);
         }
 
         public void SetMinimumReturn(TGUIElementID callbackID, double? minReturn)
@@ -175,7 +175,7 @@ namespace EvdeNor
                 TScenarioParameterID.OptimizeMinReturn,
                 callbackID,
                 minReturn,
-                TScenarioID.Optimize);
+                TScenarioID.Default);
         }
 
         public void SetMaximumReturn(TGUIElementID callbackID, double? maxReturn)
@@ -196,7 +196,7 @@ namespace EvdeNor
                 TScenarioParameterID.OptimizeMaxReturn,
                 callbackID,
                 maxReturn,
-                TScenarioID.Optimize);
+                TScenarioID.Default);
         }
 
         public void SetMinimumTrackingError(TGUIElementID callbackID, double? minTrackingError)
@@ -217,7 +217,7 @@ namespace EvdeNor
                 TScenarioParameterID.OptimizeMinTrackingError,
                 callbackID,
                 minTrackingError,
-                TScenarioID.Optimize);
+                TScenarioID.Default);
         }
 
         public void SetMaximumTrackingError(TGUIElementID callbackID, double? maxTrackingError)
@@ -238,7 +238,7 @@ namespace EvdeNor
                 TScenarioParameterID.OptimizeMaxTrackingError,
                 callbackID,
                 maxTrackingError,
-                TScenarioID.Optimize);
+                TScenarioID.Default);
         }
 
         public void SetMinimumTrackingError2(TGUIElementID callbackID, double? minTrackingError2)
@@ -259,7 +259,7 @@ namespace EvdeNor
                 TScenarioParameterID.OptimizeMinTrackingError2,
                 callbackID,
                 minTrackingError2,
-                TScenarioID.Optimize);
+                TScenarioID.Default);
         }
 
         public void SetMaximumTrackingError2(TGUIElementID callbackID, double? maxTrackingError2)
@@ -280,7 +280,7 @@ namespace EvdeNor
                 TScenarioParameterID.OptimizeMaxTrackingError2,
                 callbackID,
                 maxTrackingError2,
-                TScenarioID.Optimize);
+                TScenarioID.Default);
         }
 
         public void InitializeOptimizationTypeListBox(ListBoxControl listBox)
@@ -793,7 +793,7 @@ namespace EvdeNor
                 TScenarioParameterID.OptimizeMaxPortfolioCount,
                 callbackID,
                 count,
-                TScenarioID.Optimize);
+                TScenarioID.Default);
         }
 
         public void SetOptimizationType(TGUIElementID callbackID, TOptimizationType optimizationType)
@@ -817,7 +817,7 @@ namespace EvdeNor
                 callbackID,
                 typeof(TOptimizationType),
                 (int)optimizationType,
-                TScenarioID.Optimize);
+                TScenarioID.Default);
         }
 
         public void CalculateOptimalPortfolio(TGUIElementID callbackID)
@@ -877,7 +877,7 @@ namespace EvdeNor
                                 TScenarioParameterID.OptimalPortfolioID,
                                 TGUIElementID.OptimizationTabSelectdPortfolioListEntry,
                                 portfoliosRow.PortfolioID,
-                                TScenarioID.Optimize);
+                                TScenarioID.Default);
                             break;
                         }
                     }
@@ -896,31 +896,31 @@ namespace EvdeNor
                 TPortfolioAttributeType.IsEfficientFrontier1,
                 callbackID, 
                 portfolioID, 
-                TScenarioID.Optimize);
+                TScenarioID.Default);
 
             GetPortfolioAttribute(
                 TPortfolioAttributeType.OptimalAlpha,
                 callbackID, 
                 portfolioID, 
-                TScenarioID.Optimize);
+                TScenarioID.Default);
 
             GetPortfolioAttribute(
                 TPortfolioAttributeType.OptimalDelta,
                 callbackID, 
                 portfolioID, 
-                TScenarioID.Optimize);
+                TScenarioID.Default);
 
             GetPortfolioAttribute(
                 TPortfolioAttributeType.OptimalTheta,
                 callbackID, 
                 portfolioID, 
-                TScenarioID.Optimize);
+                TScenarioID.Default);
 
             GetPortfolioAttribute(
                 TPortfolioAttributeType.IsBetaOptimized,
                 callbackID, 
                 portfolioID, 
-                TScenarioID.Optimize);
+                TScenarioID.Default);
 
             RegisterToMonitorExternalPortfolioAttributes(
                 portfolioID, 

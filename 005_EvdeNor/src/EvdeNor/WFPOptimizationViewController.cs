@@ -1325,7 +1325,7 @@ namespace EvdeNor
                 case TPortfolioAttributeType.PortfolioTrackingErrorTwo:
                     // The attributes grid re-requests numeric attributes only. Display name, order
                     // and optimality point are ignored here.
-                    GetPortfolioAttribute(attrmess.AttributeType, attrmess.CallbackID, attrmess.PortfolioID, TScenarioID.spOptimizationProcess);
+                    GetPortfolioAttribute(attrmess.AttributeType, attrmess.CallbackID, attrmess.PortfolioID, TScenarioID.Default);
                     break;
             }
         }
@@ -1360,7 +1360,7 @@ namespace EvdeNor
                 case TPortfolioAttributeType.patOptimalityPoint:
                 case TPortfolioAttributeType.patDisplayName:
                 case TPortfolioAttributeType.patDisplayOrder:
-                    GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.spOptimizationProcess);
+                    GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);
                     break;
             }
         }
