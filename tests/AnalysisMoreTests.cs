@@ -23,25 +23,7 @@ namespace Tests
 	{
 		private static double[] InProgramDomain(Func<AnalysisMoreRunner, double[]> run)
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			string config = null;
-			for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
-			{
-				string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
-				if (File.Exists(candidate))
-					config = candidate;
-			}
-			Assert.NotNull(config);
-			AppDomain domain = AppDomain.CreateDomain("AnalysisMore", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
-			try
-			{
-				AnalysisMoreRunner runner = (AnalysisMoreRunner)domain.CreateInstanceAndUnwrap(typeof(AnalysisMoreRunner).Assembly.FullName, typeof(AnalysisMoreRunner).FullName);
-				return run(runner);
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-			}
+			return ProgramDomain.Run<AnalysisMoreRunner, double[]>(run);
 		}
 
 		/// <summary>The figure computed by the model against the one computed here by the formula.</summary>

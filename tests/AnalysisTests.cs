@@ -21,25 +21,7 @@ namespace Tests
 	{
 		private static T InProgramDomain<T>(Func<AnalysisRunner, T> run)
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			string config = null;
-			for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
-			{
-				string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
-				if (File.Exists(candidate))
-					config = candidate;
-			}
-			Assert.NotNull(config);
-			AppDomain domain = AppDomain.CreateDomain("Analysis", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
-			try
-			{
-				AnalysisRunner runner = (AnalysisRunner)domain.CreateInstanceAndUnwrap(typeof(AnalysisRunner).Assembly.FullName, typeof(AnalysisRunner).FullName);
-				return run(runner);
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-			}
+			return ProgramDomain.Run<AnalysisRunner, T>(run);
 		}
 
 		[Fact]

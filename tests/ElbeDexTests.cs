@@ -22,25 +22,7 @@ namespace Tests
 	{
 		private static T InProgramDomain<T>(Func<ElbeDexRunner, T> run)
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			string config = null;
-			for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
-			{
-				string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
-				if (File.Exists(candidate))
-					config = candidate;
-			}
-			Assert.NotNull(config);
-			AppDomain domain = AppDomain.CreateDomain("ElbeDex", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
-			try
-			{
-				ElbeDexRunner runner = (ElbeDexRunner)domain.CreateInstanceAndUnwrap(typeof(ElbeDexRunner).Assembly.FullName, typeof(ElbeDexRunner).FullName);
-				return run(runner);
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-			}
+			return ProgramDomain.Run<ElbeDexRunner, T>(run);
 		}
 
 		[Fact]

@@ -19,25 +19,7 @@ namespace Tests
 	{
 		private static T InProgramDomain<T>(Func<EvdeNorRunner, T> run)
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			string config = null;
-			for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
-			{
-				string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
-				if (File.Exists(candidate))
-					config = candidate;
-			}
-			Assert.NotNull(config);
-			AppDomain domain = AppDomain.CreateDomain("EvdeNor", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
-			try
-			{
-				EvdeNorRunner runner = (EvdeNorRunner)domain.CreateInstanceAndUnwrap(typeof(EvdeNorRunner).Assembly.FullName, typeof(EvdeNorRunner).FullName);
-				return run(runner);
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-			}
+			return ProgramDomain.Run<EvdeNorRunner, T>(run);
 		}
 
 		[Fact]

@@ -19,20 +19,7 @@ namespace Tests
 	{
 		private static T InProgramDomain<T>(Func<FullScaleRunner, T> run)
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory, config = null;
-			for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
-				if (File.Exists(Path.Combine(d.FullName, "011_ElbeDex", "App.config")))
-					config = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
-			Assert.NotNull(config);
-			AppDomain domain = AppDomain.CreateDomain("FullScale", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
-			try
-			{
-				return run((FullScaleRunner)domain.CreateInstanceAndUnwrap(typeof(FullScaleRunner).Assembly.FullName, typeof(FullScaleRunner).FullName));
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-			}
+			return ProgramDomain.Run<FullScaleRunner, T>(run);
 		}
 
 		/// <summary>The power utility's curvature (relative risk aversion) the page sets.</summary>

@@ -22,24 +22,7 @@ namespace Tests
 	{
 		private static T InProgramDomain<T>(Func<ReportInterpreterRunner, T> run)
 		{
-			string config = null;
-			for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null && config == null; d = d.Parent)
-			{
-				string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
-				if (File.Exists(candidate))
-					config = candidate;
-			}
-			Assert.NotNull(config);
-			AppDomain domain = AppDomain.CreateDomain("ReportInterpreter", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-			try
-			{
-				ReportInterpreterRunner runner = (ReportInterpreterRunner)domain.CreateInstanceAndUnwrap(typeof(ReportInterpreterRunner).Assembly.FullName, typeof(ReportInterpreterRunner).FullName);
-				return run(runner);
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-			}
+			return ProgramDomain.Run<ReportInterpreterRunner, T>(run);
 		}
 
 		[Fact]

@@ -29,31 +29,13 @@ namespace Tests
 		[Fact]
 		public void ReportRunForTheModelWritesItsPageWithThePortfolioWeightsAssetCorrelationsAndPie()
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			string config = null;
-			for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
-			{
-				string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
-				if (File.Exists(candidate))
-					config = candidate;
-			}
-			Assert.NotNull(config);
-			AppDomain domain = AppDomain.CreateDomain("Report", null, new AppDomainSetup { ApplicationBase = dir.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, ConfigurationFile = config });
-			try
-			{
-				ReportRunner runner = (ReportRunner)domain.CreateInstanceAndUnwrap(typeof(ReportRunner).Assembly.FullName, typeof(ReportRunner).FullName);
-				ReportPageResult page = runner.RunAllocationsReport();
-				// The allocations table, then the correlations of the assets (A and B, in the page's format) as the model holds them.
-				Assert.Equal(new[] { "||Balanced", "|Bonds|40.0%", "|Stocks|60.0%", "|Total|100.0%", "Name|A|B", "A|100.0%|", "B|" + page.Correlation + "|100.0%" },
-					page.TableRows.Where(r => r.Length > 0));
-				// The pie of the featured portfolio: its asset slices in the first two colours of the page's Colors.css.
-				Assert.True(page.FirstColourPixels > 1000 && page.SecondColourPixels > 1000);
-				Assert.InRange(page.FirstColourPixels / (double)(page.FirstColourPixels + page.SecondColourPixels), 0.37, 0.43);
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-			}
+			ReportPageResult page = ProgramDomain.Run((ReportRunner runner) => runner.RunAllocationsReport());
+			// The allocations table, then the correlations of the assets (A and B, in the page's format) as the model holds them.
+			Assert.Equal(new[] { "||Balanced", "|Bonds|40.0%", "|Stocks|60.0%", "|Total|100.0%", "Name|A|B", "A|100.0%|", "B|" + page.Correlation + "|100.0%" },
+				page.TableRows.Where(r => r.Length > 0));
+			// The pie of the featured portfolio: its asset slices in the first two colours of the page's Colors.css.
+			Assert.True(page.FirstColourPixels > 1000 && page.SecondColourPixels > 1000);
+			Assert.InRange(page.FirstColourPixels / (double)(page.FirstColourPixels + page.SecondColourPixels), 0.37, 0.43);
 		}
 	}
 

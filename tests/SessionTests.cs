@@ -27,25 +27,7 @@ namespace Tests
 	{
 		private static T InProgramDomain<T>(Func<SessionRunner, T> run)
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			string config = null;
-			for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
-			{
-				string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
-				if (File.Exists(candidate))
-					config = candidate;
-			}
-			Assert.NotNull(config);
-			AppDomain domain = AppDomain.CreateDomain("Session", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
-			try
-			{
-				SessionRunner runner = (SessionRunner)domain.CreateInstanceAndUnwrap(typeof(SessionRunner).Assembly.FullName, typeof(SessionRunner).FullName);
-				return run(runner);
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-			}
+			return ProgramDomain.Run<SessionRunner, T>(run);
 		}
 
 		[Fact]
