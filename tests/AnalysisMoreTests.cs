@@ -129,11 +129,7 @@ namespace Tests
 					row.Value = constantReturns[row.ObservationsRow.SeriesRow.SeriesName == "Bonds" ? 0 : 1];
 				document.WriteXml(xml);
 			}
-			Message source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
-			source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
-			source.AddData(TMessageData.Value, xml + "|" + Path.Combine(m_Folder, "tsdocument.xsd"));
-			source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
-			Send(source);
+			Send(TimeSeriesFile.LoadMessage(xml));
 			m_Assets = new[] { "Bonds", "Stocks" }.Select(name => Model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID).ToArray();
 			EvdeNor.WFSelectAssetsViewController assets = new EvdeNor.WFSelectAssetsViewController(m_Session);
 			string custom = TTimeSeriesSource.Custom.ToString();

@@ -125,11 +125,7 @@ namespace Tests
 			m_Session = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
 			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 			string xml = TimeSeriesFile.WriteReturns(m_Folder, "Bonds", "Stocks");
-			Message source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
-			source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
-			source.AddData(TMessageData.Value, xml + "|" + Path.Combine(m_Folder, "tsdocument.xsd"));
-			source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
-			Send(source);
+			Send(TimeSeriesFile.LoadMessage(xml));
 			// The select-assets page adds the series as assets, and on leaving sets the scenario's dates
 			// to the range the assets share.
 			EvdeNor.WFSelectAssetsViewController assets = new EvdeNor.WFSelectAssetsViewController(m_Session);

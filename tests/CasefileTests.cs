@@ -17,11 +17,8 @@ namespace Tests
 
         static void LoadSeries(Model model, string xml)
         {
-            var source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
+            Message source = TimeSeriesFile.LoadMessage(xml);
             source.ScenarioID = ObjectModelData.PrimaryScenarioID;
-            source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
-            source.AddData(TMessageData.Value, xml + "|" + Path.Combine(Path.GetDirectoryName(xml), "tsdocument.xsd"));
-            source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
             Message answer = model.HandleMessage(source);
             Assert.True(answer.Code == TMessageResponseCode.Success, answer.HasData(TMessageData.Message) ? (string)answer.GetData(TMessageData.Message) : answer.Code.ToString());
         }

@@ -94,11 +94,7 @@ namespace Tests
 			m_Session = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
 			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 			m_Xml = TimeSeriesFile.WriteReturns(m_Folder, "Bonds", "Stocks");
-			Message source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
-			source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
-			source.AddData(TMessageData.Value, m_Xml + "|" + Path.Combine(m_Folder, "tsdocument.xsd"));
-			source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
-			Send(source);
+			Send(TimeSeriesFile.LoadMessage(m_Xml));
 			EvdeNor.WFSelectAssetsViewController assets = new EvdeNor.WFSelectAssetsViewController(m_Session);
 			string custom = TTimeSeriesSource.Custom.ToString();
 			assets.SelectMultipleAssets(new System.Collections.Generic.List<string> { SeriesID("Bonds"), SeriesID("Stocks") }, new System.Collections.Generic.List<string> { custom, custom });

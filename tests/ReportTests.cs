@@ -76,11 +76,7 @@ namespace Tests
 			try
 			{
 				string xml = TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks");
-				Message source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
-				source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
-				source.AddData(TMessageData.Value, xml + "|" + Path.Combine(folder, "tsdocument.xsd"));
-				source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
-				Send(source);
+				Send(TimeSeriesFile.LoadMessage(xml));
 				Model model = m_Session.ModelManager.Model;
 				Func<string, string> seriesID = name => model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID;
 				WFSelectAssetsViewController assets = new WFSelectAssetsViewController(m_Session);

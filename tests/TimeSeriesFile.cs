@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using BelteTroTypes;
 using TimeSeriesUT;
+using WPA30Messaging;
 
 namespace Tests
 {
@@ -19,6 +21,17 @@ namespace Tests
         public static string WriteReturns(string folder, params string[] names)
         {
             return Write(folder, true, names);
+        }
+
+        /// <summary>The message that loads a file written here into the model, as a Custom XML source
+        /// (the file and its schema beside it).</summary>
+        public static Message LoadMessage(string xml)
+        {
+            var source = new Message(TMessageSubject.TimeSeriesModel, TMessageAction.Load);
+            source.AddData(TMessageData.Object, TTimeSeriesSource.Custom);
+            source.AddData(TMessageData.Value, xml + "|" + Path.Combine(Path.GetDirectoryName(xml), "tsdocument.xsd"));
+            source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
+            return source;
         }
 
         private static string Write(string folder, bool returns, string[] names)
