@@ -193,7 +193,8 @@ namespace BelteTro
                     Buffer.BlockCopy(valueAsBytes, 0, values, 0, values.Length * 8);
                     Array value;
                     if (dimensions.Length == 1)
-                        value = values;
+                        value = "DateTime" == (m_Reader_LoadMatrixData.IsDBNull(3) ? null : m_Reader_LoadMatrixData.GetString(3))
+                            ? (Array)Array.ConvertAll(values, v => DateTime.FromBinary(BitConverter.DoubleToInt64Bits(v))) : values;
                     else if (dimensions.Length == 2)
                         value = Array.CreateInstance(typeof(double), dimensions[0], dimensions[1]);
                     else

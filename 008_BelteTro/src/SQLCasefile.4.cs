@@ -347,7 +347,7 @@ namespace BelteTro
 
             m_Parameter_WriteMatrixDataDBKey.Value = matrix.LongKey;
             m_Parameter_WriteMatrixDataSimulation.Value = matrix.IsBinaryFile;
-            m_Parameter_WriteMatrixDataType.Value = matrix.MatrixBinaryFile == null ? null : matrix.MatrixBinaryFile.Type;
+            m_Parameter_WriteMatrixDataType.Value = matrix.MatrixBinaryFile == null ? (matrix.Value is DateTime[] ? "DateTime" : null) : matrix.MatrixBinaryFile.Type;
 
             //Convert values
             byte[] valueAsBytes = null;
@@ -368,7 +368,8 @@ namespace BelteTro
                     {
                         if (matrix.Dimensions.Length == 1)
                         {
-                            double[] rawValues = matrix.Value as double[];
+                            // Dates (the adjusted return dates) are stored by their DateTime.ToBinary bits.
+                            double[] rawValues = matrix.Value as double[] ?? Array.ConvertAll((DateTime[])matrix.Value, d => BitConverter.Int64BitsToDouble(d.ToBinary()));
                             for (long i = 0; i < matrix.Value.LongLength; i++)
                             {
                                 doubleBytes = BitConverter.GetBytes(rawValues[i]);
