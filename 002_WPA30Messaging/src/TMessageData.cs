@@ -72,7 +72,6 @@ namespace WPA30Messaging
         DisplayName = 458,
         AttributeObject = 464,
         ArrayDoubleData = 465,
-        kPortfolioSeriesScenarios = 466,
         MessageSimulationStatusES = 467,
         TARGET_ASSET = 468,
         WEIGHT = 469,

@@ -115,7 +115,6 @@ namespace WPA30Messaging
         mstOptimizationEndPoints = 422,
         kSelectedPortfolioAttribute = 423,
         kSelectedPortfolioAttributeWithLegend = 424,
-        EXTERNAL_OBSERVER_OBJECT_MESSAGE = 425,
         eSettings = 428,
         SubjectAssets = 429,
         SubjectRiskEstimates = 430,

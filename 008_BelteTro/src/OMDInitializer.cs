@@ -274,7 +274,8 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.BlackLittermanCovarianceWeight, new DoubleData(0.05d));
             m_scenarioVariables.Add(TScenarioParameterID.BlackLittermanViews, new BlackLittermanViewCollection());
 
-            m_scenarioVariables.Add(TScenarioParameterID.NumPaths, new IntData());
+            // The number of simulated paths (the main page's spin editor starts at 100)
+            m_scenarioVariables.Add(TScenarioParameterID.NumPaths, new IntData(100));
             // The simulation's seed and whether it stays fixed from one run to the next
             m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterSimSeed, new DoubleData(0d));
             m_scenarioVariables.Add(TScenarioParameterID.LockSimulationSeed, new BoolData(false));
@@ -498,6 +499,50 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.FactorLongOnlyAssets, factorLongOnlyAssets);
             m_scenarioVariables.Add(TScenarioParameterID.FactorConstructRegressionType, new EnumData(typeof(TRegressionType),TRegressionType.ExOlsMarket));
             m_scenarioVariables.Add(TScenarioParameterID.FactorConstructAnalysisType, new EnumData(typeof(TFactorAnalysisType), TFactorAnalysisType.PositiveCorrelation));
+
+            // The pages' own settings, which their controls show as the model answers them (the values the controls start at, or none until set)
+            // Main window: the bootstrap block size, page numbers in reports, the annuity horizon (years) and after-tax estimates
+            m_scenarioVariables.Add(TScenarioParameterID.BlockSize, new IntData(1));
+            m_scenarioVariables.Add(TScenarioParameterID.PrintPageNumbers, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.AnnuityHorizon, new DoubleData(1d));
+            m_scenarioVariables.Add(TScenarioParameterID.UseAfterTax, new BoolData(false));
+            // Select assets: the frequencies the selected series have in common (calculated when asked for)
+            m_scenarioVariables.Add(TScenarioParameterID.AvailableFrequencies, new CollectionData<StringKey, EnumData> { DerivedData = true, Dirty = true });
+            // Parametric optimization: the state shown on its Optimize button, the second tracking error's end points and limits (none)
+            m_scenarioVariables.Add(TScenarioParameterID.spOptimizationFlag, new EnumData(typeof(TOptimizationFlag), TOptimizationFlag.ofNA));
+            foreach (TScenarioParameterID trackingErrorTwo in new[] { TScenarioParameterID.spOptimizationMaxTrackingErrorTwoOptimal, TScenarioParameterID.spOptimizationMinTrackingErrorTwoOptimal,
+                TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual, TScenarioParameterID.spOptimizationMinTrackingErrorTwoActual })
+                m_scenarioVariables.Add(trackingErrorTwo, new DoubleData(double.NaN));
+            // Risk: the series filter (instrument, operator, value type and value), the turbulence thresholds, the low-frequency
+            // estimate's rolling frequency, and the risk views' custom labels and visibility (none: the built-in names, all shown)
+            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterBasicSelectedSeries, new StringData(String.Empty));
+            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskThresholdOperator, new EnumData(typeof(TOperators), TOperators.LessThanOrEqual));
+            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskThresholdType, new EnumData(typeof(TSeriesThresholdType), TSeriesThresholdType.PercentReturns));
+            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskThresholdValue, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskHistoryLength, new DoubleData(0.20d));
+            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskRollingLength, new DoubleData(0.20d));
+            m_scenarioVariables.Add(TScenarioParameterID.VolatilityRollingFrequency, new EnumData(typeof(TRollingFrequency), TRollingFrequency.Annual));
+            m_scenarioVariables.Add(TScenarioParameterID.RiskViewsCustomLabels, new CollectionData<LongKey, StringData>());
+            m_scenarioVariables.Add(TScenarioParameterID.RiskViewsVisibilities, new CollectionData<LongKey, BoolData>());
+            // Return: the blend's two return types, the implied returns' anchor, risk aversion and expected return, and the return
+            // views' custom labels and visibility
+            m_scenarioVariables.Add(TScenarioParameterID.BlendReturnTypeOne, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.Historical));
+            m_scenarioVariables.Add(TScenarioParameterID.BlendReturnTypeTwo, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.Historical));
+            m_scenarioVariables.Add(TScenarioParameterID.ImpliedAnchorInstrument, new StringData(String.Empty));
+            m_scenarioVariables.Add(TScenarioParameterID.ImpliedRiskAversion, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.ImpliedExpectedReturns, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.AssetReturnLabels, new CollectionData<LongKey, StringData>());
+            m_scenarioVariables.Add(TScenarioParameterID.ReturnViewsVisibility, new CollectionData<LongKey, BoolData>());
+            // Higher moments: the estimate the page shows first (probability of loss)
+            m_scenarioVariables.Add(TScenarioParameterID.HigherMomentsAnalysisType, new EnumData(typeof(THigherMomentsAnalysisType), THigherMomentsAnalysisType.kOptimizedPortfolioEstimation));
+            // Factor analysis: its portfolio
+            m_scenarioVariables.Add(TScenarioParameterID.FactorAnalysisPortfolioID, new IntData());
+            // Risk budgets' position increment, the portfolio attributes page's portfolio, the constraints page's group and mode, the taxes page's rate type
+            m_scenarioVariables.Add(TScenarioParameterID.Increment, new DoubleData(0d));
+            m_scenarioVariables.Add(TScenarioParameterID.Int_ModelingSelPortfolio, new IntData());
+            m_scenarioVariables.Add(TScenarioParameterID.eConstraintGroupsGridSelectedGroupID, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.eConstraintAssetsGridAdvancedOn, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.ActiveEffectiveTaxRateType, new EnumData(typeof(TEffectiveTaxRate), TEffectiveTaxRate.GETR_GRID));
         }
 
         /// <summary>
@@ -727,9 +772,9 @@ namespace BelteTro
             // user of that template.
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeMonthlyHistoricalDates, derivedCollectionDateTimeData);
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeView, new BoolData(false));
-            // The parametric optimization page's flags and figures of a portfolio (none until set)
-            m_portfolioAttributes.Add(TPortfolioAttributeType.IsEfficientFrontier1, new BoolData(false));
-            m_portfolioAttributes.Add(TPortfolioAttributeType.IsBetaOptimized, new BoolData(false));
+            // The parametric optimization page's flags (0: off; its attributes grid shows them as figures) and figures of a portfolio (none until set)
+            m_portfolioAttributes.Add(TPortfolioAttributeType.IsEfficientFrontier1, new DoubleData(0d));
+            m_portfolioAttributes.Add(TPortfolioAttributeType.IsBetaOptimized, new DoubleData(0d));
             foreach (TPortfolioAttributeType optimalFigure in new[] { TPortfolioAttributeType.OptimalAlpha, TPortfolioAttributeType.OptimalDelta, TPortfolioAttributeType.OptimalTheta })
                 m_portfolioAttributes.Add(optimalFigure, new DoubleData());
             // Factor analysis: per-factor figures of each regression keyed by factor, whole-model figures single values
@@ -745,6 +790,11 @@ namespace BelteTro
                                                                         TPortfolioAttributeType.eStepwiseRMSE, TPortfolioAttributeType.eStepwiseObservations, TPortfolioAttributeType.eStepwiseMAE, TPortfolioAttributeType.eStepwiseLogLMAE, TPortfolioAttributeType.eStepwisePValue,
                                                                         TPortfolioAttributeType.eSingleLogLMAE, TPortfolioAttributeType.eSinglePValue })
                 m_portfolioAttributes.Add(factorAttribute, derivedDoubleData.Duplicate());
+            // The higher moments page's distribution measures, which no calculator here computes (NaN, as not computed)
+            foreach (TPortfolioAttributeType distributionMeasure in new[] { TPortfolioAttributeType.LPMHigh_Order_3_Gain, TPortfolioAttributeType.LPMHigh_Order_3_Loss,
+                TPortfolioAttributeType.LogRetLPMHigh_Order_3_Gain, TPortfolioAttributeType.LogRetLPMHigh_Order_3_Loss, TPortfolioAttributeType.LogRetSkewness,
+                TPortfolioAttributeType.ExpectedGainExpectedLoss_Ratio, TPortfolioAttributeType.SecondOrderES_Threshold })
+                m_portfolioAttributes.Add(distributionMeasure, new DoubleData(double.NaN));
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioType, new EnumData(typeof(TPortfolioType), TPortfolioType.New));
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingYTD, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITD, derivedDoubleData.Duplicate());

@@ -175,6 +175,9 @@ namespace BelteTro {
 
             // Make sure there is an output variable object and make sure there is a scenario variable
             output = null;
+            // A parameter that is not here and has no default does not exist (as the check at the end answers).
+            if (!m_ScenarioVariables.ContainsKey(new Key(s, p)) && !OMDInitializer.GetScenarioVariablesDictionary().ContainsKey(p))
+                return new ErrorMessage(TMessageErrorCode.PreConditionFailed, "'" + p + "' scenario variable does not exist.");
             // Fallback order when the key is missing. A derived parameter gets its own entry in
             // the requested scenario, so it can be computed per scenario. A non-derived parameter
             // is read from the primary scenario if it is there. Otherwise the parameter is created

@@ -350,8 +350,8 @@ namespace BelteTroCalculator
              ObjectModelData[] scenarioData;
              messages.Add(this.m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
                  { 
-                     TScenarioParameterID.BlendReturnValueType_1,
-                     TScenarioParameterID.BlendReturnValueType_2 
+                     TScenarioParameterID.BlendReturnTypeOne,
+                     TScenarioParameterID.BlendReturnTypeTwo 
                  },out scenarioData));
 
              // Despite the names, index 0 is BlendReturnValueType_1 and index 1 is

@@ -424,7 +424,7 @@ namespace BelteTroCalculator
             ObjectModelData[] dependants;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                                                                                       {
-                                                                                          TScenarioParameterID.ScenarioParameterBlockSize,
+                                                                                          TScenarioParameterID.BlockSize,
                                                                                           TScenarioParameterID.ReturnDataAdjusted
                                                                                       }, out dependants));
 

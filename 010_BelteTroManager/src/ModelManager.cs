@@ -271,10 +271,11 @@ namespace BelteTroManager
 
             if ( resultMsg.Successful )
             {
-                // A successful Assets or SelectedAssets message can add or remove assets. Rules
-                // and the ModelObserver register their observers again so that the asset-level
-                // objects are observed too.
-                if ( resultMsg.Subject == TMessageSubject.Asset || resultMsg.Subject == TMessageSubject.SelectedAssets )
+                // A successful Assets or SelectedAssets message can add or remove assets, and a reset or
+                // a case file load builds a new model. Rules and the ModelObserver register their
+                // observers again so that the asset-level objects (and the new model's) are observed too.
+                if ( resultMsg.Subject == TMessageSubject.Asset || resultMsg.Subject == TMessageSubject.SelectedAssets
+                    || m.Subject == TMessageSubject.ResetModel || m.Subject == TMessageSubject.kLoadFromCasefile )
                 {
                     // Each registration comes back into HandleMessage, so this path is re-entrant
                     // while the counter is still above zero.

@@ -36,7 +36,6 @@ namespace BelteTroTypes
         MARKET = 1843,
         eoPortfolioAttribute = 1845,
         kSelectedPortfolioAttribute = 1847,
-        EOO_REPORT_CONFIG = 1848,
         AssetReturnEstimatesBeta = 1849,
         ReturnEstimate = 1850,
         AssetAttributeValue = 1851,

@@ -347,8 +347,6 @@ namespace BelteTroTypes
         Blank = 3292,
         YieldDispersion = 3293,
         kMean = 3294,
-        kSeriesEmpiricalScenarios = 3295,
-        kSeriesAnalyticalScenarios = 3296,
         kIsSeriesPassLXThreshold = 3297,
         patOptimalityPoint = 3298,
         patDisplayName = 3303,

@@ -58,7 +58,9 @@ namespace DevExpress.Utils
         public Color BackColor2 { get; set; }
         public Color ForeColor { get; set; }
         public Color BorderColor { get; set; }
-        public Font Font { get; set; }
+        private Font m_Font;
+        /// <summary>The appearance's font: the default font until one is set.</summary>
+        public Font Font { get { return m_Font ?? Control.DefaultFont; } set { m_Font = value; } }
         public Image Image { get; set; }
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();

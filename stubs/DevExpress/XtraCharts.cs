@@ -335,9 +335,11 @@ namespace DevExpress.XtraCharts
     {
         public void AddRange(SeriesPoint[] points) { foreach (var p in points) Add(p); }
     }
+    /// <summary>A series' value data members: a slot for each value of its points, filled when set.</summary>
     public class ValueDataMemberCollection : Collection<string>
     {
         public void AddRange(params string[] members) { foreach (var m in members) Add(m); }
+        public new string this[int index] { get { return base[index]; } set { while (Count <= index) Add(""); base[index] = value; } }
     }
 
     /// <summary>Keeps the data rows whose column meets the condition.</summary>

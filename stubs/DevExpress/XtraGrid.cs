@@ -55,9 +55,10 @@ namespace DevExpress.XtraGrid
 
         public new object DataSource { get => m_source; set { m_source = value; Bind(); } }
         public new string DataMember { get => m_member; set { m_member = value ?? ""; Bind(); } }
+        /// <summary>The grid's view: a grid view until another is set, as the grid creates one by default.</summary>
         public BaseView MainView
         {
-            get => m_mainView;
+            get { if (m_mainView == null) MainView = new Views.Grid.GridView(); return m_mainView; }
             set { m_mainView = value; if (value != null) { if (!ViewCollection.Contains(value)) ViewCollection.Add(value); value.GridControl = this; } Bind(); }
         }
         public BaseView DefaultView => MainView;

@@ -208,8 +208,8 @@ namespace Janus.Windows.Ribbon
 		}
 	}
 
-	/// <summary>A check box command: its check box and the command's Checked follow each other.</summary>
-	public class CheckBoxCommand : CommandBase
+	/// <summary>A check box command (a button command the callers treat as one): its check box and the command's Checked follow each other.</summary>
+	public class CheckBoxCommand : ButtonCommand
 	{
 		public CheckBoxCommand()
 		{

@@ -105,7 +105,7 @@ namespace EvdeNor
             // The selected portfolio is stored as a variable of the Optimize scenario. callbackID
             // names the GUI element to be told of the change.
             SetScenarioVariable(
-                TScenarioParameterID.OptimalPortfolioID,
+                TScenarioParameterID.SelectedPortfolioID,
                 callbackID,
                 selectedPortfolioID,
                 TScenarioID.Default); 
@@ -130,7 +130,7 @@ namespace EvdeNor
             }
 
             SetScenarioVariable(
-                TScenarioParameterID.OptimizeMinRisk,
+                TScenarioParameterID.lower_risk,
                 callbackID,
                 minRisk,
                 TScenarioID.Default);
@@ -151,7 +151,7 @@ namespace EvdeNor
             }
 
             SetScenarioVariable(
-                TScenarioParameterID.OptimizeMaxRisk,
+                TScenarioParameterID.upper_risk,
                 callbackID,
                 maxRisk,
                 TScenarioID.Default);
@@ -172,7 +172,7 @@ namespace EvdeNor
             }
 
             SetScenarioVariable(
-                TScenarioParameterID.OptimizeMinReturn,
+                TScenarioParameterID.lower_exp_ret,
                 callbackID,
                 minReturn,
                 TScenarioID.Default);
@@ -193,7 +193,7 @@ namespace EvdeNor
             }
 
             SetScenarioVariable(
-                TScenarioParameterID.OptimizeMaxReturn,
+                TScenarioParameterID.upper_exp_ret,
                 callbackID,
                 maxReturn,
                 TScenarioID.Default);
@@ -214,7 +214,7 @@ namespace EvdeNor
             }
 
             SetScenarioVariable(
-                TScenarioParameterID.OptimizeMinTrackingError,
+                TScenarioParameterID.lower_te,
                 callbackID,
                 minTrackingError,
                 TScenarioID.Default);
@@ -235,7 +235,7 @@ namespace EvdeNor
             }
 
             SetScenarioVariable(
-                TScenarioParameterID.OptimizeMaxTrackingError,
+                TScenarioParameterID.upper_te,
                 callbackID,
                 maxTrackingError,
                 TScenarioID.Default);
@@ -256,7 +256,7 @@ namespace EvdeNor
             }
 
             SetScenarioVariable(
-                TScenarioParameterID.OptimizeMinTrackingError2,
+                TScenarioParameterID.spOptimizationMinTrackingErrorTwoActual,
                 callbackID,
                 minTrackingError2,
                 TScenarioID.Default);
@@ -277,7 +277,7 @@ namespace EvdeNor
             }
 
             SetScenarioVariable(
-                TScenarioParameterID.OptimizeMaxTrackingError2,
+                TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
                 callbackID,
                 maxTrackingError2,
                 TScenarioID.Default);
@@ -616,29 +616,29 @@ namespace EvdeNor
         protected void InitializeEFChartEndPointFilters(TOptimizationType optimizationType)
         {
             // always include minimum and maximum return range
-            InitiateScenarioVariableGUIElementAction(TGUIElementID.OptimizationMinReturnTabEntry);
-            InitiateScenarioVariableGUIElementAction(TGUIElementID.OptimizationMaxReturnTabEntry);
+            InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimalPortfolioChartMinReturn);
+            InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimalPortfolioChartMaxReturn);
 
             switch (optimizationType)
             {
                 case TOptimizationType.MeanVariance:
                 case TOptimizationType.MeanVarianceThetaCombined:
 
-                    InitiateScenarioVariableGUIElementAction(TGUIElementID.OptimizationMinRiskTabEntry);
-                    InitiateScenarioVariableGUIElementAction(TGUIElementID.OptimizationMaxRiskTabEntry);
+                    InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimalPortfolioChartMinRisk);
+                    InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimalPortfolioChartMaxRisk);
                     break;
 
                 case TOptimizationType.MeanTrackingErrorDecomposition:
                 case TOptimizationType.MeanTrackingError:
                 case TOptimizationType.MeanTrackingErrorThetaCombined:
 
-                    InitiateScenarioVariableGUIElementAction(TGUIElementID.OptimizationMinTrackingErrorTabEntry);
-                    InitiateScenarioVariableGUIElementAction(TGUIElementID.OptimizationMaxTrackingErrorTabEntry);
+                    InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimalPortfolioChartMinTE);
+                    InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimalPortfolioChartMaxTE);
 
                     if (optimizationType == TOptimizationType.MeanTrackingErrorThetaCombined)
                     {
-                        InitiateScenarioVariableGUIElementAction(TGUIElementID.OptimizationMinTrackingError2TabEntry);
-                        InitiateScenarioVariableGUIElementAction(TGUIElementID.OptimizationMaxTrackingError2TabEntry);
+                        InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimalPortfolioChartMinTE2);
+                        InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimalPortfolioChartMaxTE2);
                     }
                     break;
             }
@@ -790,7 +790,7 @@ namespace EvdeNor
 
             // The count is stored as the maximum portfolio count for the Optimize scenario.
             SetScenarioVariable(
-                TScenarioParameterID.OptimizeMaxPortfolioCount,
+                TScenarioParameterID.OptimalPortfolioCount,
                 callbackID,
                 count,
                 TScenarioID.Default);
@@ -813,7 +813,7 @@ namespace EvdeNor
             // The type is passed both as its enum type and as its int value, so the stored
             // variable can be read back as TOptimizationType.
             SetScenarioVariable(
-                TScenarioParameterID.OptimizeType,
+                TScenarioParameterID.AccountType,
                 callbackID,
                 typeof(TOptimizationType),
                 (int)optimizationType,
@@ -853,7 +853,7 @@ namespace EvdeNor
             // get the currently selected optimal portfolio ID
             ScenarioVariableMessage message = new ScenarioVariableMessage();
             message.Action = TMessageAction.Get;
-            message.ParameterID = TScenarioParameterID.OptimalPortfolioID;
+            message.ParameterID = TScenarioParameterID.SelectedPortfolioID;
 
             // This is a synchronous call, so the selected ID is known before it is checked.
             ScenarioVariableMessage _message = new ScenarioVariableMessage(HandleMessageSynchronous(message));
@@ -874,7 +874,7 @@ namespace EvdeNor
                         {
                             // set the first found non-efficient portfolio as the selected optimal portfolio ID
                             SetScenarioVariable(
-                                TScenarioParameterID.OptimalPortfolioID,
+                                TScenarioParameterID.SelectedPortfolioID,
                                 TGUIElementID.OptimizationTabSelectdPortfolioListEntry,
                                 portfoliosRow.PortfolioID,
                                 TScenarioID.Default);

@@ -54,7 +54,7 @@ namespace EvdeNor
             TAssetReturnEstimates type;
             if (Enum.TryParse(returnType, out type))
             {
-                SetScenarioVariable(TScenarioParameterID.ReturnBlendTypeOne, callbackID, typeof(TAssetReturnEstimates), (int)Utility.GetPreTaxReturnType(type));
+                SetScenarioVariable(TScenarioParameterID.BlendReturnTypeOne, callbackID, typeof(TAssetReturnEstimates), (int)Utility.GetPreTaxReturnType(type));
             }
         }
 
@@ -63,7 +63,7 @@ namespace EvdeNor
             TAssetReturnEstimates type;
             if (Enum.TryParse(returnType, out type))
             {
-                SetScenarioVariable(TScenarioParameterID.ReturnBlendTypeTwo, callbackID, typeof(TAssetReturnEstimates), (int)Utility.GetPreTaxReturnType(type));
+                SetScenarioVariable(TScenarioParameterID.BlendReturnTypeTwo, callbackID, typeof(TAssetReturnEstimates), (int)Utility.GetPreTaxReturnType(type));
             }
         }
 
@@ -72,7 +72,7 @@ namespace EvdeNor
             // An index past the last row is ignored rather than raising an error.
             if (m_ReturnDataSet.AssetReturn.Rows.Count > index)
             {
-                SetScenarioVariable(TScenarioParameterID.ImpliedAnchorFundSeriesName, id, m_ReturnDataSet.AssetReturn[index].SeriesName);
+                SetScenarioVariable(TScenarioParameterID.ImpliedAnchorInstrument, id, m_ReturnDataSet.AssetReturn[index].SeriesName);
             }
         }
 

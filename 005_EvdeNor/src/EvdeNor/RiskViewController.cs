@@ -334,7 +334,7 @@ using Message = WPA30Messaging.Message;
             if (index != -1 && m_RiskDataSet != null)
             {
                 RiskDataSet.AssetRiskRow row = m_RiskDataSet.AssetRisk[index];
-                SetScenarioVariable(TScenarioParameterID.RiskViewsSeriesThresholdAsset, id, row.SeriesName, TScenarioID.RiskViewRetrospective);
+                SetScenarioVariable(TScenarioParameterID.ScenarioParameterBasicSelectedSeries, id, row.SeriesName, TScenarioID.RiskViewRetrospective);
             }
         }
 

@@ -65,7 +65,7 @@ namespace EvdeNor
                 ReturnDataSet.BlackLittermanViewsDataTable table = m_ReturnDataSet.BlackLittermanViews;
 
                 // A single percentage editor is shared by the view row and the confidence row.
-                DevExpress.XtraEditors.Repository.RepositoryItemTextEdit textEdit = (DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)EvdeNor.WFFormattingHelper.GetRepositoryItemForGridCell( Session.Preferences, TDisplayMode.ePercentage, null );
+                DevExpress.XtraEditors.Repository.RepositoryItemTextEdit textEdit = (DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)EvdeNor.WFFormattingHelper.GetRepositoryItemForGridCell( Session.Preferences, TDisplayMode.Percent, null );
 
                 DevExpress.XtraVerticalGrid.Rows.CategoryRow rootCategory = new DevExpress.XtraVerticalGrid.Rows.CategoryRow( "Views and Confidence" );
                 control2.Rows.Add( rootCategory );

@@ -182,8 +182,8 @@ namespace EvdeNor
         //      The common code looks up the action data and sends a message to the view controller for further processing.
         public void InitiateScenarioVariableGUIElementAction(TGUIElementID id, object control)
         {
-            // One ModifyScenarioVariableRequest is sent per scenario entry, carrying only that
-            // entry's parameter ID; the entry's subject and action are not used here.
+            // One Get (the initiate message the scenario elements' callbacks are registered for) is
+            // sent per scenario entry, carrying only that entry's parameter ID.
             bool hasBeenFound = m_scenarioDictionary.ContainsKey(id);
             if (!hasBeenFound)
             {
@@ -197,7 +197,7 @@ namespace EvdeNor
                     foreach (ScenarioCallbackStruct callbackStruct in m_scenarioDictionary[id])
                     {
                         m = new ScenarioVariableMessage();
-                        m.Action = TMessageAction.ModifyScenarioVariableRequest;
+                        m.Action = TMessageAction.Get;
                         m.ParameterID = callbackStruct.m_parameterID;
                         m.CallbackID = id;//so that the receiving object knows which control sent the message
                         m_ViewController.HandleMessage(m);

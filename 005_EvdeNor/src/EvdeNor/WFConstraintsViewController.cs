@@ -134,31 +134,31 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LIST,
                                                 TMessageSubject.ScenarioVariable,
                                                 TMessageAction.Set,
-                                                TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINT_ACTION_TYPE,
+                                                TScenarioParameterID.eConstraintActionType,
                                                 GetConstraintActionTypeListCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_TAB,
                                                 TMessageSubject.ScenarioVariable,
                                                 TMessageAction.Set,
-                                                TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINT_ACTION_TYPE,
+                                                TScenarioParameterID.eConstraintActionType,
                                                 GetConstraintActionTypeTabCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_PARAMETER_GRID,
                                                 TMessageSubject.ScenarioVariable,
                                                 TMessageAction.Set,
-                                                TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINT_ACTION_TYPE,
+                                                TScenarioParameterID.eConstraintActionType,
                                                 GetConstraintActionTypeParameterGridCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_ADD_BUTTON,
                                                 TMessageSubject.ScenarioVariable,
                                                 TMessageAction.Set,
-                                                TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINT_ACTION_TYPE,
+                                                TScenarioParameterID.eConstraintActionType,
                                                 GetConstraintActionTypeButtonCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LABEL,
                                                 TMessageSubject.ScenarioVariable,
                                                 TMessageAction.Set,
-                                                TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINT_ACTION_TYPE,
+                                                TScenarioParameterID.eConstraintActionType,
                                                 GetConstraintActionTypeLabelCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CURRENT_PORTFOLIO_ID,
@@ -225,13 +225,13 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_SELECTED_GROUP_ID,
                                                TMessageSubject.ScenarioVariable,
                                                TMessageAction.Set, // set is caching behaviors
-                                               TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_ASSET_GROUP_ID,
+                                               TScenarioParameterID.eConstraintGroupsGridSelectedGroupID,
                                                GetGroupsGridSelectedGroupIDCallback,
                                                OnScenarioVariableExternalObjectChange); // connect the groups grid and the selected assets grid
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_ASSETS_GRID_ADVANCED_MODE,
                                                TMessageSubject.ScenarioVariable,
                                                TMessageAction.Set, // set is caching behaviors
-                                               TScenarioParameterID.PARAMETER_SCENARIO_VARIABLE_CONSTRAINTS_ADVANCED_MODE,
+                                               TScenarioParameterID.eConstraintAssetsGridAdvancedOn,
                                                GetAssetsGridAdvancedModeGridCallback,
                                                OnScenarioVariableExternalObjectChange); // switch between simple mode and advanced mode
 
@@ -429,7 +429,7 @@ namespace EvdeNor
                 gridControl.EndUpdate();
                 // The label column is passed as a special column, and the sort flag is off so rows
                 // keep the order they were added in.
-                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.NEUTRAL_MODE
+                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.tdmGeneral
                     , new List<string> { m_constraintsDataSet.Parameters.ParameterLabelColumn.ColumnName }
                     , true, false, 120); // no need to sort grid view
             }
@@ -591,7 +591,7 @@ namespace EvdeNor
                             assetSelectionGrid.EndUpdate();
                             assetSelectionGrid.RefreshDataSource();
 
-                            WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.NEUTRAL_MODE
+                            WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.tdmGeneral
                                 , new List<string> { m_constraintsDataSet.AssetsForGroups.AssetDisplayNameColumn.ColumnName }
                                 , true, false, 120);
                         }
@@ -691,7 +691,7 @@ namespace EvdeNor
                 gridControl.RefreshDataSource();
                 gridControl.EndUpdate();
 
-                WFFormattingHelper.FormatGridView(gridView, Session.Preferences, TDisplayMode.NEUTRAL_MODE
+                WFFormattingHelper.FormatGridView(gridView, Session.Preferences, TDisplayMode.tdmGeneral
                     , new List<string> { m_constraintsDataSet.AssetWeightsConstraints.DisplayNameColumn.ColumnName }
                     , true, false, 120);
 
@@ -811,7 +811,7 @@ namespace EvdeNor
 
             gridView.FocusedRowHandle = focusedRow;
 
-            WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.NEUTRAL_MODE
+            WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.tdmGeneral
                                         , new List<string> { m_constraintsDataSet.Constraints.ConstraintIDColumn.ColumnName, m_constraintsDataSet.Constraints.DescriptionColumn.ColumnName }
                                         , true, false, 120);
             WFFormattingHelper.FormatGridColumn(gridView.Columns[m_constraintsDataSet.Constraints.ConstraintIDColumn.ColumnName]

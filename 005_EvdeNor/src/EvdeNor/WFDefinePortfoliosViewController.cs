@@ -105,7 +105,7 @@ namespace EvdeNor
                                                     GetBenchmarkTwoPortfolioIDCallback,
                                                     OnBenchmarkTwoPortfolioIDExternalObjectChange);
             PopulateCommonScenarioDictionary(TGUIElementID.kTimeSeries_GridSelectedPortfolio,
-                                                TScenarioParameterID.kSelectedPortfolioIDSP,
+                                                TScenarioParameterID.SelectedPortfolioID,
                                                 GetSelectedPortfolioIDForTimeSeriesGridCallback,
                                                 OnScenarioVariableExternalObjectChange);
             PopulateCommonScenarioDictionary(TGUIElementID.kTimeSeries_GridFrequency,

@@ -58,26 +58,26 @@ namespace EvdeNor
             // Several controls listen to PortfolioToEvaluateID. Each has its own callback because
             // each reacts differently: the list selects, grids filter or bold a column, and the
             // panel retitles.
-            this.PopulateCommonScenarioDictionary(TGUIElementID.ListOfPortfoliosForEvaluation_ControllableItem, TScenarioParameterID.PortfolioToEvaluateID, GetSelectedPortfolioIDForListBoxCallback, OnScenarioVariableExternalObjectChange);
-            this.PopulateCommonScenarioDictionary(TGUIElementID.SelectedPortfolioExposureToLossGridSelectedPortfolio_ControllableItem, TScenarioParameterID.PortfolioToEvaluateID, GetSelectedPortfolioIDForSelectedPortfolioETLGridCallback, OnSelectedPortfolioIDExternalObjectChange);
-            this.PopulateCommonScenarioDictionary(TGUIElementID.PortfolioAssetWeightsETLDetailsGridSelectedPortfolio_ControllableItem, TScenarioParameterID.PortfolioToEvaluateID, GetSelectedPortfolioIDForWeightsGridCallback, OnSelectedPortfolioIDExternalObjectChange);
-            this.PopulateCommonScenarioDictionary(TGUIElementID.AllPortfolioExposureToLossGridSelectedPortfolio_ControllableItem, TScenarioParameterID.PortfolioToEvaluateID, GetSelectedPortfolioIDForAllETLGridCallback, OnSelectedPortfolioIDExternalObjectChange);
-            this.PopulateCommonScenarioDictionary(TGUIElementID.PortfolioExposureToLossMainPanel_ControllableItem, TScenarioParameterID.PortfolioToEvaluateID, GetSelectedPortfolioIDForPanelCallback, OnSelectedPortfolioIDExternalObjectChange);
-            this.PopulateCommonScenarioDictionary(TGUIElementID.CVaRConfidenceLevelSpinEdit_ControllableItem, TScenarioParameterID.CVaRConfidenceLevel, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
+            this.PopulateCommonScenarioDictionary(TGUIElementID.ListOfPortfoliosForEvaluation_ControllableItem, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForListBoxCallback, OnScenarioVariableExternalObjectChange);
+            this.PopulateCommonScenarioDictionary(TGUIElementID.SelectedPortfolioExposureToLossGridSelectedPortfolio_ControllableItem, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForSelectedPortfolioETLGridCallback, OnSelectedPortfolioIDExternalObjectChange);
+            this.PopulateCommonScenarioDictionary(TGUIElementID.PortfolioAssetWeightsETLDetailsGridSelectedPortfolio_ControllableItem, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForWeightsGridCallback, OnSelectedPortfolioIDExternalObjectChange);
+            this.PopulateCommonScenarioDictionary(TGUIElementID.AllPortfolioExposureToLossGridSelectedPortfolio_ControllableItem, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForAllETLGridCallback, OnSelectedPortfolioIDExternalObjectChange);
+            this.PopulateCommonScenarioDictionary(TGUIElementID.PortfolioExposureToLossMainPanel_ControllableItem, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForPanelCallback, OnSelectedPortfolioIDExternalObjectChange);
+            this.PopulateCommonScenarioDictionary(TGUIElementID.CVaRConfidenceLevelSpinEdit_ControllableItem, TScenarioParameterID.RELATIVE_THRESHOLD, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
             // The horizon and endpoint spin edits read the same parameter and are both shown with
             // four decimals.
-            this.PopulateCommonScenarioDictionary(TGUIElementID.HorizonSpinEdit_ControllableItem, TScenarioParameterID.ExposureToLossHorizonWithinHorizonRiskAspectPair, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
-            this.PopulateCommonScenarioDictionary(TGUIElementID.EndpointHorizonSpinEdit_ControllableItem, TScenarioParameterID.ExposureToLossHorizonWithinHorizonRiskAspectPair, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
-            this.PopulateCommonScenarioDictionary(TGUIElementID.WealthSpinEdit_ControllableItem, TScenarioParameterID.WealthLevel, GetScenarioVariableForSpinEditCurrency, OnScenarioVariableExternalObjectChange);
-            this.PopulateCommonScenarioDictionary(TGUIElementID.VaRConfidenceLevelSpinEdit_ControllableItem, TScenarioParameterID.ValueAtRiskConfidenceLevel, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
-            this.PopulateCommonScenarioDictionary(TGUIElementID.PBigLossSpinEdit_ControllableItem, TScenarioParameterID.LossEventThreshold, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
+            this.PopulateCommonScenarioDictionary(TGUIElementID.HorizonSpinEdit_ControllableItem, TScenarioParameterID.TimeHorizon, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
+            this.PopulateCommonScenarioDictionary(TGUIElementID.EndpointHorizonSpinEdit_ControllableItem, TScenarioParameterID.TimeHorizon, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
+            this.PopulateCommonScenarioDictionary(TGUIElementID.WealthSpinEdit_ControllableItem, TScenarioParameterID.PortfolioValue, GetScenarioVariableForSpinEditCurrency, OnScenarioVariableExternalObjectChange);
+            this.PopulateCommonScenarioDictionary(TGUIElementID.VaRConfidenceLevelSpinEdit_ControllableItem, TScenarioParameterID.VALUE_AT_RISK, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
+            this.PopulateCommonScenarioDictionary(TGUIElementID.PBigLossSpinEdit_ControllableItem, TScenarioParameterID.ABSOLUTE_THRESHOLD, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
             this.PopulateCommonScenarioDictionary(TGUIElementID.ExposureToLossAnalysisType_ListBox_ControllableItem, TScenarioParameterID.ExposureToLossAnalysisType, GetExposureToLossAnalysisTypeForListBoxCallback, OnScenarioVariableExternalObjectChange);
             this.PopulateCommonScenarioDictionary(TGUIElementID.ExposureToLossAnalysisType_TabControl_ControllableItem, TScenarioParameterID.ExposureToLossAnalysisType, GetExposureToLossAnalysisTypeForTabControlCallback, OnScenarioVariableExternalObjectChange);
             this.PopulateCommonScenarioDictionary(TGUIElementID.ExposureToLossAnalysisType_Grid_ControllableItem, TScenarioParameterID.ExposureToLossAnalysisType, GetExposureToLossAnalysisTypeForGridCallback, OnScenarioVariableExternalObjectChange);
             this.PopulateCommonScenarioDictionary(TGUIElementID.ExposureToLossAnalysisType_Chart_ControllableItem, TScenarioParameterID.ExposureToLossAnalysisType, GetExposureToLossAnalysisTypeForChartCallback, OnScenarioVariableExternalObjectChange);
             // This entry is not triggered in RepopulateForm. It runs from
             // GetPortfoliosForListBoxCallback once the portfolio list is loaded.
-            this.PopulateCommonScenarioDictionary(TGUIElementID.SelectedPortfolioExposureToLossChartSelectedPortfolio_ControllableItem, TScenarioParameterID.PortfolioToEvaluateID, GetSelectedPortfolioIDForChartCallback, OnScenarioVariableExternalObjectChange);            
+            this.PopulateCommonScenarioDictionary(TGUIElementID.SelectedPortfolioExposureToLossChartSelectedPortfolio_ControllableItem, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForChartCallback, OnScenarioVariableExternalObjectChange);            
             #endregion
             // These must run after the dictionaries are filled and before any callback, because
             // every callback reads these tables.
@@ -264,7 +264,7 @@ namespace EvdeNor
                             _c.Visible = false;
                         }
                     }
-                    WFFormattingHelper.FormatGridView(gv, m_Session.Preferences, TDisplayMode.Base100, new List<string> { m_exposureToLossDataSet.PortfoliosExposureToLossDisplay.RowNameColumn.ColumnName }, true, false, 120);
+                    WFFormattingHelper.FormatGridView(gv, m_Session.Preferences, TDisplayMode.Percent, new List<string> { m_exposureToLossDataSet.PortfoliosExposureToLossDisplay.RowNameColumn.ColumnName }, true, false, 120);
                 }
             }
         }
@@ -439,7 +439,7 @@ namespace EvdeNor
                 }
                 // Applies Base100 to all columns first. The loop below then overrides
                 // value-at-risk columns with currency, so the order of the two steps matters.
-                WFFormattingHelper.FormatGridView(_gridView, m_Session.Preferences, TDisplayMode.Base100, new List<string> { _dt.NameColumn.ColumnName }, true, false, 120);
+                WFFormattingHelper.FormatGridView(_gridView, m_Session.Preferences, TDisplayMode.Percent, new List<string> { _dt.NameColumn.ColumnName }, true, false, 120);
                 foreach(GridColumn _c in _gridView.Columns)
                 {
                     // This substring matches both ValueAtRisk and ConditionalValueAtRisk column
@@ -549,11 +549,11 @@ namespace EvdeNor
         }
         private void GetScenarioVariableForSpinEditSwitchable(object control, IScenarioVariableMessage m)
         {
-            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.Base100);
+            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.Percent);
         }
         private void GetScenarioVariableForSpinEditDecimal(object control, WPA30Messaging.IScenarioVariableMessage m)
         {
-            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.Decimal4);
+            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.Decimal);
         }
         private void GetScenarioVariableForSpinEditCurrency(object control, IScenarioVariableMessage m)
         {
@@ -638,7 +638,7 @@ namespace EvdeNor
                         
                     }
                 }
-                WFFormattingHelper.FormatGridView(_gridControl.MainView as GridView, m_Session.Preferences, TDisplayMode.Base100, 
+                WFFormattingHelper.FormatGridView(_gridControl.MainView as GridView, m_Session.Preferences, TDisplayMode.Percent, 
                     new List<string> { m_portfoliosDataSet.PortfolioAssetWeights.DisplayNameColumn.ColumnName }, true, false, 120);
                 WFFormattingHelper.HighlightNegativeWeightForColumn(_gridControl.MainView as GridView, _selectedPortfolioID.ToString());
                 _gridControl.Refresh();

@@ -86,7 +86,7 @@ namespace EvdeNor
                 case TDisplayMode.Decimal:
                     formatString = GetDecimalValueFormatString(p);
                     break;
-                case TDisplayMode.tdmDistance:
+                case TDisplayMode.Integer:
                     formatString = "D0";
                     break;
                 case TDisplayMode.Percent:
@@ -184,7 +184,12 @@ namespace EvdeNor
 					editFormat = "p" + decimalPlaces;
 					editMask = "p" + decimalPlaces;
 					break;
-				case TDisplayMode.tdmDistance:
+				case TDisplayMode.Percentage2:
+					displayFormat = "p2";
+					editFormat = "p2";
+					editMask = "p2";
+					break;
+				case TDisplayMode.Integer:
 					displayFormat = "D";
 					editFormat = "D";
 					editMask = "D";
@@ -1124,7 +1129,7 @@ namespace EvdeNor
 				case TDisplayMode.tdmDate:
 					editMask = "d";
 					break;
-				case TDisplayMode.tdmDistance:
+				case TDisplayMode.Integer:
 					editMask = "D0";
 					break;
 			}

@@ -299,7 +299,7 @@ namespace EvdeNor
 
 				if (m.ParameterID == TScenarioParameterID.UtilityCurveX2)
 				{
-					mode = TDisplayMode.ePercentage;
+					mode = TDisplayMode.Percent;
 				}
 				WFViewController.SpinEditDoubleCallback(control, m, Session.Preferences, mode);
 			}
@@ -424,7 +424,7 @@ namespace EvdeNor
 				WFFormattingHelper.FormatGridView(
 					gv,
 					m_Session.Preferences,
-					TDisplayMode.ePercentage,
+					TDisplayMode.Percent,
 					new List<string> { dataTable.DisplayNameColumn.ColumnName },
 					true,
 					false,
@@ -464,7 +464,7 @@ namespace EvdeNor
 				WFFormattingHelper.FormatGridView(
 					gv,
 					m_Session.Preferences,
-					TDisplayMode.ePercentage,
+					TDisplayMode.Percent,
 					new List<string> { m_portfolioAttributesDataSet.SelectedPortfolioAttributesDisplay.DisplayNameColumn.ColumnName },
 					true,
 					false,

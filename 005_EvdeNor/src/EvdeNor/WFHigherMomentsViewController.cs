@@ -48,27 +48,27 @@ namespace EvdeNor
             
             // These scenario bindings rerun their callback when the session parameter changes.
             // Several ids share one parameter so that every control showing it stays in sync.
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesComboboxEstimationFrequencies, TScenarioParameterID.kEstimationFrequency, GetActiveFrequencyForUtilityFrequencyComboBoxCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesEstimationFrequency, TScenarioParameterID.kEstimationFrequency, GetActiveFrequencyForUtilityFrequencyComboBoxCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsPortfoliosListbox, TScenarioParameterID.kactivePortfolioPerSession, GetSelectedPortfolioIDForListBoxCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGridSelectedPortfolio, TScenarioParameterID.kactivePortfolioPerSession, GetSelectedPortfolioIDForSummaryGridCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kDistribution_PortfolioSummaryPanel, TScenarioParameterID.kactivePortfolioPerSession, GetSelectedPortfolioIDForSummaryPanelCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesComboboxEstimationFrequencies, TScenarioParameterID.ActiveFrequency, GetActiveFrequencyForUtilityFrequencyComboBoxCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesEstimationFrequency, TScenarioParameterID.ActiveFrequency, GetActiveFrequencyForUtilityFrequencyComboBoxCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsPortfoliosListbox, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForListBoxCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsPortfoliosSummaryGridSelectedPortfolio, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForSummaryGridCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kDistribution_PortfolioSummaryPanel, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForSummaryPanelCallback, OnScenarioVariableExternalObjectChange);
 
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesPortfoliosWeightsGridSelectedPortfolio, TScenarioParameterID.kactivePortfolioPerSession, GetSelectedPortfolioGenericGridCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGridSelectedPortfolio, TScenarioParameterID.kactivePortfolioPerSession, GetSelectedPortfolioGenericGridCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kDistribution_DistributionMetricsGrid, TScenarioParameterID.kactivePortfolioPerSession, GetSelectedPortfolioIDForDistributionPanelCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesPortfoliosWeightsGridSelectedPortfolio, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioGenericGridCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsPortfolioAttributesGridSelectedPortfolio, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioGenericGridCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kDistribution_DistributionMetricsGrid, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForDistributionPanelCallback, OnScenarioVariableExternalObjectChange);
 
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsUtilityChoicesListbox, TScenarioParameterID.kestimationChoice, GetHigherMomentsAnalysisTypeForListboxCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsUtilityType, TScenarioParameterID.kestimationChoice, GetHigherMomentsAnalysisTypeForTabCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesSpinEditLiabilityRiskSigmaTarget, TScenarioParameterID.kliabilityAdverseSigmaMoveThreshold, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesListboxLiabilityType, TScenarioParameterID.kliabilityAdverseSigmaMoveThreshold, GetSampleProbabilityOfLossThresholdListBoxCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityFrequency, TScenarioParameterID.khighestUtilityFrequency, GetUtilityPeriodicityForComboBoxCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsLibrarySpinEditMinimumUtility, TScenarioParameterID.kshortfallProbabilityMinimumUtilityThreshold, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityPeriodicities, TScenarioParameterID.khighestUtilityFrequency, GetUtilityPeriodicityForComboBoxCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesSpinEditInputPeriodicCashflowPerFrequency, TScenarioParameterID.kperAnnumInputCashFlow, GetScenarioVariableForSpinEditCurrency, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kDistribution_Chart, TScenarioParameterID.kactivePortfolioPerSession, GetSelectedPortfolioIDForChartCallback, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kDistribution_BinInputPanel_SpinEdit, TScenarioParameterID.kpdfNumBins, GetHistogramBinCountForSpinEdit, OnScenarioVariableExternalObjectChange);
-            PopulateCommonScenarioDictionary(TGUIElementID.kDistribution_BinInputPanel_CashFlowFrequencyLabel, TScenarioParameterID.khighestUtilityFrequency, GetUtilityPeriodicityForLabelCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsUtilityChoicesListbox, TScenarioParameterID.HigherMomentsAnalysisType, GetHigherMomentsAnalysisTypeForListboxCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsUtilityType, TScenarioParameterID.HigherMomentsAnalysisType, GetHigherMomentsAnalysisTypeForTabCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesSpinEditLiabilityRiskSigmaTarget, TScenarioParameterID.SampleProbabilityOfLossThreshold, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesListboxLiabilityType, TScenarioParameterID.SampleProbabilityOfLossThreshold, GetSampleProbabilityOfLossThresholdListBoxCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityFrequency, TScenarioParameterID.UtilityPeriodicity, GetUtilityPeriodicityForComboBoxCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsLibrarySpinEditMinimumUtility, TScenarioParameterID.SampleValueAtRiskThreshold, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityPeriodicities, TScenarioParameterID.UtilityPeriodicity, GetUtilityPeriodicityForComboBoxCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kHigherMomentsAssetAttributesSpinEditInputPeriodicCashflowPerFrequency, TScenarioParameterID.PortfolioValue, GetScenarioVariableForSpinEditCurrency, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kDistribution_Chart, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForChartCallback, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kDistribution_BinInputPanel_SpinEdit, TScenarioParameterID.HistogramBinCount, GetHistogramBinCountForSpinEdit, OnScenarioVariableExternalObjectChange);
+            PopulateCommonScenarioDictionary(TGUIElementID.kDistribution_BinInputPanel_CashFlowFrequencyLabel, TScenarioParameterID.UtilityPeriodicity, GetUtilityPeriodicityForLabelCallback, OnScenarioVariableExternalObjectChange);
             
             // The attribute lists and row map are built before any callback can run, because
             // callbacks index into them.
@@ -653,8 +653,8 @@ namespace EvdeNor
                     (control as DevExpress.XtraCharts.ChartControl).Titles[0].Text = row.PortfolioDisplayName + " Portfolio Distribution";
 
                     // Set observed attributes, which will call back once the attributes are retrieved
-                    GetPortfolioAttribute(TPortfolioAttributeType.kSeriesEmpiricalScenarios, TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, (int)m.IntValue, TScenarioID.kDefaultScenarioID);
-                    GetPortfolioAttribute(TPortfolioAttributeType.kSeriesAnalyticalScenarios, TGUIElementID.kDistribution_Chart_Histogram_Analytical_SeriesPoint, (int)m.IntValue, TScenarioID.kDefaultScenarioID);
+                    GetPortfolioAttribute(TPortfolioAttributeType.HistogramFrequency, TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, (int)m.IntValue, TScenarioID.kDefaultScenarioID);
+                    GetPortfolioAttribute(TPortfolioAttributeType.HistogramObservations, TGUIElementID.kDistribution_Chart_Histogram_Analytical_SeriesPoint, (int)m.IntValue, TScenarioID.kDefaultScenarioID);
                     GetDistributionPortfolioAttributes(((int)m.IntValue), TGUIElementID.kHigherMomentsPortfolioDistributionMetricsValues);
                 }
             }
@@ -669,7 +669,7 @@ namespace EvdeNor
                 // Series 0 is the empirical series and series 1 is the analytical one. The chart
                 // must define both in this order.
                 DevExpress.XtraCharts.Series empiricalSeries = chartControl.Series[0];
-                CollectionData<DoubleKey, DoubleData> empiricalData = m.GetData(TMessageData.kPortfolioSeriesScenarios) as CollectionData<DoubleKey, DoubleData>;
+                CollectionData<DoubleKey, DoubleData> empiricalData = m.GetData(TMessageData.Data) as CollectionData<DoubleKey, DoubleData>;
                 HigherMomentsDataSet.EmpiricalDistributionDataTable empTable = m_higherMomentsDataSet.EmpiricalDistribution;
                 empTable.Clear();
                 // The minimum and maximum start at the opposite extremes so the first point sets
@@ -733,7 +733,7 @@ namespace EvdeNor
             {
                 DevExpress.XtraCharts.ChartControl chartControl = control as DevExpress.XtraCharts.ChartControl;
                 DevExpress.XtraCharts.Series analyticalSeries = chartControl.Series[1];
-                CollectionData<DoubleKey, DoubleData> analyticalData = m.GetData(TMessageData.kPortfolioSeriesScenarios) as CollectionData<DoubleKey, DoubleData>;
+                CollectionData<DoubleKey, DoubleData> analyticalData = m.GetData(TMessageData.Data) as CollectionData<DoubleKey, DoubleData>;
                 HigherMomentsDataSet.AnalyticalDistributionDataTable anaTable = m_higherMomentsDataSet.AnalyticalDistribution;
                 anaTable.Clear();
                 foreach (KeyValuePair<DoubleKey, DoubleData> kvp in analyticalData.Dictionary)
@@ -757,7 +757,7 @@ namespace EvdeNor
         {
             if (m.Successful)
             {
-                WFViewController.SpinEditIntCallback(control, m, m_Session.Preferences, TDisplayMode.kHigherMomentsProbability);
+                WFViewController.SpinEditIntCallback(control, m, m_Session.Preferences, TDisplayMode.Integer);
             }
         }
 
@@ -897,7 +897,7 @@ namespace EvdeNor
         {
             // Only the empirical scenarios of the selected portfolio trigger a fetch. Changes to
             // other portfolios or other attributes are ignored.
-            if (m.AttributeType == TPortfolioAttributeType.kSeriesEmpiricalScenarios && m.PortfolioID == m_selectedPortfolioId) // Observe terminal wealth of all portfolios, need to filter by selected
+            if (m.AttributeType == TPortfolioAttributeType.HistogramFrequency && m.PortfolioID == m_selectedPortfolioId) // Observe terminal wealth of all portfolios, need to filter by selected
             {
                 GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.kDefaultScenarioID);
             }
@@ -906,7 +906,7 @@ namespace EvdeNor
         // Update displayed portfolio attributes on change
         void OnAnalyticalHistogramExternalObjectChange(object control, OnPortfolioAttributesExternalObjectChangeMessage m)
         {
-            if (m.AttributeType == TPortfolioAttributeType.kSeriesAnalyticalScenarios && m.PortfolioID == m_selectedPortfolioId) // Observe distribution table of all portfolios, need to filter by selected
+            if (m.AttributeType == TPortfolioAttributeType.HistogramObservations && m.PortfolioID == m_selectedPortfolioId) // Observe distribution table of all portfolios, need to filter by selected
             {
                 GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.kDefaultScenarioID);
             }

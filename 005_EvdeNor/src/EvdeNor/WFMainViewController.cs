@@ -60,22 +60,22 @@ namespace EvdeNor
 			// callback instead of a value setter.
 			PopulateCommonScenarioDictionary(TGUIElementID.ConfigurationDialogStartDate, TScenarioParameterID.CommonDateStart, GetCommonDateScenarioVariableCallback, OnScenarioVariableExternalObjectChange);
 			PopulateCommonScenarioDictionary(TGUIElementID.ConfigurationDialogEndDate, TScenarioParameterID.CommonDateEnd, GetCommonDateScenarioVariableCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainBaseCurrency, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.BaseCurrencyType, GetBaseCurrencyComboCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseExchangeRates, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseExchangeRates, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainBaseCurrency, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.BaseCurrency, GetBaseCurrencyComboCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseExchangeRates, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.AdjustReturnsForInflation, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
 
 			// The switchable display mode is used for rates; the risk and value fields below use
 			// decimal and currency modes.
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainExpectedReturnRiskFreeRate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.RiskFreeRateExpectedReturns, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainSimulationRiskFreeRate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.RiskFreeRateSimulation, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainZenrifenMarketExpectedReturn, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketPortfolioExpectedReturnZenrifen, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainZenrifenMarketRisk, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketPortfolioRiskZenrifen, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainCustomMarketRisk, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketPortfolioRiskCustom, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainCustomMarketPortfolioValue, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketPortfolioInitialValueCustom, GetScenarioVariableForSpinEditCurrency, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainSimulationUseLiabilities, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseLiabilities, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainExpectedReturnRiskFreeRate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.RiskFreeRate, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainSimulationRiskFreeRate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketReturnRate, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainZenrifenMarketExpectedReturn, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.InflationRate, GetScenarioVariableForSpinEditSwitchable, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainZenrifenMarketRisk, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.TimeHorizon, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainCustomMarketRisk, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.AnnuityHorizon, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainCustomMarketPortfolioValue, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.PortfolioValue, GetScenarioVariableForSpinEditCurrency, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainSimulationUseLiabilities, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseAfterTax, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
 			// Both portfolio buttons register CustomPortfolioSelected; each callback maps the same
 			// flag to its own checked state.
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseZenrifenMarketPortfolio, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CustomPortfolioSelected, GetUseZenrifenMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseCustomMarketPortfolio, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CustomPortfolioSelected, GetUseCustomMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseZenrifenMarketPortfolio, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseZenrifenMarketPortfolio, GetUseZenrifenMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseCustomMarketPortfolio, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseZenrifenMarketPortfolio, GetUseCustomMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
 
 			// Simulation / 
 			m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.SimulationRunSimulation, TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Calculate, GetSimulationRunButtonCallback, true);
@@ -87,7 +87,7 @@ namespace EvdeNor
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationNumberOfPaths, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.NumPaths, GetScenarioVariableForSpinEditInt, OnScenarioVariableExternalObjectChange);
 			// The penalty spin edit is bound to the same parameter as the main market risk field,
 			// so both show one value.
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationZenrifenPenalty, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketPortfolioRiskZenrifen, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationZenrifenPenalty, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.TimeHorizon, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationLockSimulation, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.LockSimulationSeed, GetLockSimulationSeedButtonCallback, OnScenarioVariableExternalObjectChange);
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.CalculationType, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CalculationType, GetCalculationTypeComboBoxCallback, OnScenarioVariableExternalObjectChange);
 			// CalculationType fans out to several analytics and block size elements, each
@@ -104,20 +104,20 @@ namespace EvdeNor
 			// The block size label follows the simulation type, and the description below follows
 			// the horizon tenor, not the block size itself.
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeSpinEditLabel, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.SimulationType, GetSimulationTypeForBlockSizeCallback, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeDescription, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.HorizonTenor, GetActiveFrequencyForBlockSizeLabelCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.SimulationBlockSizeDescription, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveFrequency, GetActiveFrequencyForBlockSizeLabelCallback, OnScenarioVariableExternalObjectChange);
 
 			// Scenario / 
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ScenarioMarketDescriptionVision, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.HasForwardLookingInputs, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ScenarioMarketDescriptionVision, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.PrintPageNumbers, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
 
 			// Output / Analytics
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryStartDate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.StartDate, GetDateScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
 			// The quick summary entries are keyed by parameter label in QuickSummaryTable, so each
 			// parameter yields one row.
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryEndDate, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.EndDate, GetDateScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryRiskEstimatesMetric, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ScenarioRiskEstimatesMetric, GetEnumScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryReturnEstimatesMetric, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ReturnEstimatesMetric, GetEnumScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryRiskEstimatesMetric, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveRiskEstimationType, GetEnumScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryReturnEstimatesMetric, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveReturnEstimationType, GetEnumScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.OutputAnalyticsQuickSummaryOptimizationType, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.OptimizationType, GetEnumScenarioVariableForQuickSummary, OnScenarioVariableExternalObjectChange);
-			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.FormTitle, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CaseFileName, GetCaseFileNameForFormCallback, OnScenarioVariableExternalObjectChange);
+			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.FormTitle, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.PortfolioFileName, GetCaseFileNameForFormCallback, OnScenarioVariableExternalObjectChange);
 			// The dirty marker is registered separately from the title text; it only appends or
 			// strips the trailing "*".
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.FormTitleDirty, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.CaseFileDirty, GetCaseFileDirtyForFormCallback, new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -251,7 +251,7 @@ namespace EvdeNor
 			{
 			// The spin edit callbacks receive the message without a response code check and format
 			// using the session preferences.
-			WFViewController.SpinEditIntCallback(control, m, m_Session.Preferences, TDisplayMode.Integral);
+			WFViewController.SpinEditIntCallback(control, m, m_Session.Preferences, TDisplayMode.Integer);
 			}
 
 		private void GetScenarioVariableForSpinEditSwitchable(object control, IScenarioVariableMessage m)
@@ -349,12 +349,12 @@ namespace EvdeNor
 			// label.
 			switch (m.ParameterID)
 				{
-				case TScenarioParameterID.ScenarioRiskEstimatesMetric:
+				case TScenarioParameterID.ActiveRiskEstimationType:
 					{
 					value = Utility.RiskTypeToString((TAssetRiskEstimates)m.EnumIntValue);
 					break;
 					}
-				case TScenarioParameterID.ReturnEstimatesMetric:
+				case TScenarioParameterID.ActiveReturnEstimationType:
 					{
 					value = Utility.ReturnTypeToString((TAssetReturnEstimates)m.EnumIntValue);
 					break;

@@ -65,41 +65,41 @@ namespace EvdeNor
 
             #region Common Scenario Variable Dictionary
 
-            PopulateCommonScenarioDictionary(TGUIElementID.geePortfolioOptimizationSelectedPortfolio, TScenarioParameterID.spSelectedPortfolioID,
+            PopulateCommonScenarioDictionary(TGUIElementID.geePortfolioOptimizationSelectedPortfolio, TScenarioParameterID.SelectedPortfolioID,
                 new ScenarioCallbackDelegate(GetSelectedPortfolioIDForListBoxCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.OptimizationType, TScenarioParameterID.spOptimizationTypeID,
+            PopulateCommonScenarioDictionary(TGUIElementID.OptimizationType, TScenarioParameterID.AccountType,
                 new ScenarioCallbackDelegate(GetOptimizationTypeListBoxCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationConstraintsSelectedPortfolio, TScenarioParameterID.spSelectedPortfolioID,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationConstraintsSelectedPortfolio, TScenarioParameterID.SelectedPortfolioID,
                 new ScenarioCallbackDelegate(GetSelectedPortfolioForMinMaxGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationPortfolioAttributesSelectedPortfolio, TScenarioParameterID.spSelectedPortfolioID,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationPortfolioAttributesSelectedPortfolio, TScenarioParameterID.SelectedPortfolioID,
                 new ScenarioCallbackDelegate(GetSelectedPortfolioForAttributesGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.OptimalPortfolioCount, TScenarioParameterID.spOptimalPortfolioQty,
+            PopulateCommonScenarioDictionary(TGUIElementID.OptimalPortfolioCount, TScenarioParameterID.OptimalPortfolioCount,
                 new ScenarioCallbackDelegate(GetOptimalPortfolioCountForSpinEditCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geOptimalPortfolioChartOptimizationType, TScenarioParameterID.spOptimizationTypeID,
+            PopulateCommonScenarioDictionary(TGUIElementID.geOptimalPortfolioChartOptimizationType, TScenarioParameterID.AccountType,
                 new ScenarioCallbackDelegate(GetOptimizationTypeForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geOptimalPortfolioChartSelectedPortfolio, TScenarioParameterID.spSelectedPortfolioID,
+            PopulateCommonScenarioDictionary(TGUIElementID.geOptimalPortfolioChartSelectedPortfolio, TScenarioParameterID.SelectedPortfolioID,
                 new ScenarioCallbackDelegate(GetSelectedPortfolioForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterPanel, TScenarioParameterID.spOptimizationTypeID,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterPanel, TScenarioParameterID.AccountType,
                 new ScenarioCallbackDelegate(GetOptimizationTypeForReturnFilterLayoutCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterLayout, TScenarioParameterID.spOptimizationTypeID,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterLayout, TScenarioParameterID.AccountType,
                 new ScenarioCallbackDelegate(GetOptimizationTypeForRiskFilterLayoutCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTEFilterLayout, TScenarioParameterID.spOptimizationTypeID,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTEFilterLayout, TScenarioParameterID.AccountType,
                 new ScenarioCallbackDelegate(GetOptimizationTypeForTEFilterLayoutCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterLayout, TScenarioParameterID.spOptimizationTypeID,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterLayout, TScenarioParameterID.AccountType,
                 new ScenarioCallbackDelegate(GetOptimizationTypeForTE2FilterLayoutCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));            
 
             //Optimization Filters
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxReturnOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_exp_ret_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMaxReturnCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinReturnOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_exp_ret_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinReturnCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxRiskOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_risk_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMaxRiskCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinRiskOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_risk_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinRiskCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxTrackingErrorOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_te_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMaxTrackingErrorCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinTrackingErrorOptimal,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_te_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinTrackingErrorCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             // The TE2 entries use the common scenario helper instead of an explicit message
             // subject like the other filters. Keep this in mind when adding a new filter.
@@ -109,17 +109,17 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinTrackingErrorTwoCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Filter labels
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturnLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturnLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturnLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturnLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRiskLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRiskLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRiskLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRiskLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTELabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTELabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTELabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTELabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTELabel, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -127,17 +127,17 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Optimization Chart Filters
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxReturnForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinReturnForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxRiskForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinRiskForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxTEForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinTEForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxTE2, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxTE2ForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -145,17 +145,17 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinTE2ForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Filter Trackbars
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxReturnActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxRiskActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMinTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.spOptimizationMaxTrackingErrorActual,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTrackbar, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -351,7 +351,7 @@ namespace EvdeNor
         #region Attributes Grid
         private void GetOptimalPortfolioCountForSpinEditCallback(object control, IScenarioVariableMessage m)
         {
-            WFViewController.SpinEditIntCallback(control, m, Session.Preferences, TDisplayMode.dmInteger);
+            WFViewController.SpinEditIntCallback(control, m, Session.Preferences, TDisplayMode.Integer);
         }
 
         private void GetSelectedPortfolioForAttributesGridCallback(object control, IScenarioVariableMessage m)
@@ -564,7 +564,7 @@ namespace EvdeNor
         {
             // The message is checked for the selected-portfolio parameter, since more than one
             // variable can reach this callback.
-            if (m.Code == TMessageResponseCode.Success && m.ParameterID == TScenarioParameterID.spSelectedPortfolioID)
+            if (m.Code == TMessageResponseCode.Success && m.ParameterID == TScenarioParameterID.SelectedPortfolioID)
             {
                 int? selectedPortfolioId = m.IntValue;
 
@@ -837,7 +837,7 @@ namespace EvdeNor
 
                     switch (m.ParameterID)
                     {
-                        case TScenarioParameterID.spOptimizationMinReturnActual:
+                        case TScenarioParameterID.lower_exp_ret:
                             // If the optimal min or max callback has not run yet, the stored
                             // endpoint is null and .Value throws. An interval of 0 (min == max)
                             // makes the division infinite or NaN, and the conversion then throws.
@@ -850,7 +850,7 @@ namespace EvdeNor
                                 trackbar.Value = new TrackBarRange(minValue, trackbar.Value.Maximum);
                             }
                             break;
-                        case TScenarioParameterID.spOptimizationMaxReturnActual:
+                        case TScenarioParameterID.upper_exp_ret:
                             if (!double.IsNaN(m_trackBarMaxReturn.Value) && !double.IsNaN(m_returnIntervalValue))
                             {
                                 // Max positions are counted back from step 10. Example: max 12%,
@@ -860,28 +860,28 @@ namespace EvdeNor
                                 trackbar.Value = new TrackBarRange(trackbar.Value.Minimum, maxValue);
                             }
                             break;
-                        case TScenarioParameterID.spOptimizationMinRiskActual:
+                        case TScenarioParameterID.lower_risk:
                             if (!double.IsNaN(m_trackBarMinRisk.Value) && !double.IsNaN(m_riskIntervalValue))
                             {
                                 int minValue = Convert.ToInt32((m.DoubleValue - m_trackBarMinRisk) / m_riskIntervalValue);
                                 trackbar.Value = new TrackBarRange(minValue, trackbar.Value.Maximum);
                             }
                             break;
-                        case TScenarioParameterID.spOptimizationMaxRiskActual:
+                        case TScenarioParameterID.upper_risk:
                             if (!double.IsNaN(m_trackBarMaxRisk.Value) && !double.IsNaN(m_riskIntervalValue))
                             {
                                 int maxValue = 10 - Convert.ToInt32((m_trackBarMaxRisk - m.DoubleValue) / m_riskIntervalValue);
                                 trackbar.Value = new TrackBarRange(trackbar.Value.Minimum, maxValue);
                             }
                             break;
-                        case TScenarioParameterID.spOptimizationMinTrackingErrorActual:
+                        case TScenarioParameterID.lower_te:
                             if (!double.IsNaN(m_trackBarMinTrackingError.Value) && !double.IsNaN(m_trackingErrorIntervalValue))
                             {
                                 int minValue = Convert.ToInt32((m.DoubleValue - m_trackBarMinTrackingError) / m_trackingErrorIntervalValue);
                                 trackbar.Value = new TrackBarRange(minValue, trackbar.Value.Maximum);
                             }
                             break;
-                        case TScenarioParameterID.spOptimizationMaxTrackingErrorActual:
+                        case TScenarioParameterID.upper_te:
                             if (!double.IsNaN(m_trackBarMaxTrackingError.Value) && !double.IsNaN(m_trackingErrorIntervalValue))
                             {
                                 int maxValue = 10 - Convert.ToInt32((m_trackBarMaxTrackingError - m.DoubleValue) / m_trackingErrorIntervalValue);

@@ -96,40 +96,40 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioListBoxSelection,
                                                                                  TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
-                                                                                 TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
+                                                                                 TScenarioParameterID.Int_ModelingSelPortfolio,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForListBoxCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioPanel,
                                                                                  TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
-                                                                                 TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
+                                                                                 TScenarioParameterID.Int_ModelingSelPortfolio,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioPanelCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGridSelection,
                                                                                  TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
-                                                                                 TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
+                                                                                 TScenarioParameterID.Int_ModelingSelPortfolio,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForWeightsGridCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridSelection,
                                                                                  TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
-                                                                                 TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
+                                                                                 TScenarioParameterID.Int_ModelingSelPortfolio,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioAttributesGridCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationChart,
                                                                                  TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
-                                                                                 TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
+                                                                                 TScenarioParameterID.Int_ModelingSelPortfolio,
                                                                              new ScenarioCallbackDelegate( GetSelectedPortfolioIDForChartCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary(             TGUIElementID.kPortfoliosConfigurationPortfolioDataGrid,
                                                                                  TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
-                                                                                 TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
+                                                                                 TScenarioParameterID.Int_ModelingSelPortfolio,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForGenericGridCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
 
@@ -138,7 +138,7 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary(              TGUIElementID.kPortfoliosConfigurationAbsoluteDataGrid,
                                                                                  TMessageSubject.ScenarioVariable,
                                                                                  TMessageAction.Get,
-                                                                                 TScenarioParameterID.kPortfoliosConfigurationPortfolioListBoxValue,
+                                                                                 TScenarioParameterID.Int_ModelingSelPortfolio,
                                                                                  new ScenarioCallbackDelegate( GetSelectedPortfolioIDForGenericGridCallback ),
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             
@@ -196,21 +196,21 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.kPortfoliosConfigurationAbsoluteLossThresholdTextBox,
                                                                                   TMessageSubject.ScenarioVariable,
                                                                                   TMessageAction.Get,
-                                                                                  TScenarioParameterID.kViewAbsoluteLoss,
+                                                                                  TScenarioParameterID.ABSOLUTE_THRESHOLD,
                                                                                   new ScenarioCallbackDelegate( GetThresholdScenarioParametersCallback ),
                                                                                   new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.kPortfoliosConfigurationRelativeLossThresholdTextBox,
                                                                                    TMessageSubject.ScenarioVariable,
                                                                                    TMessageAction.Get,
-                                                                                   TScenarioParameterID.kViewRelativeLoss,
+                                                                                   TScenarioParameterID.RELATIVE_THRESHOLD,
                                                                                    new ScenarioCallbackDelegate( GetThresholdScenarioParametersCallback ),
                                                                                    new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ) );
 
             m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.kPortfoliosConfigurationConfidenceTextBox,
                                                                                    TMessageSubject.ScenarioVariable,
                                                                                    TMessageAction.Get,
-                                                                                   TScenarioParameterID.kViewVar,
+                                                                                   TScenarioParameterID.VALUE_AT_RISK,
                                                                                    new ScenarioCallbackDelegate( GetThresholdScenarioParametersCallback ),
                                                                                    new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ) );
             #endregion
@@ -316,8 +316,8 @@ namespace EvdeNor
             m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeight, TDisplayMode.kPercentageRounded);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredAssets, TDisplayMode.kPercentageRounded);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredWeight, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSelectedReturnDistribution, TDisplayMode.ePercentage);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSelectedReturnDistributionBenchmark, TDisplayMode.ePercentage);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kSelectedReturnDistribution, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kSelectedReturnDistributionBenchmark, TDisplayMode.Percent);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kUsingStandardSecurity, TDisplayMode.Integer);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityCount, TDisplayMode.Decimal);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityWeight, TDisplayMode.Decimal);
@@ -942,19 +942,19 @@ namespace EvdeNor
                 // message chooses the field to update.
                 switch ( m.ParameterID )
                 {
-                    case TScenarioParameterID.kViewAbsoluteLoss :
+                    case TScenarioParameterID.ABSOLUTE_THRESHOLD :
                         if ( m.DoubleValue != null )
                         {
                             m_absoluteLossThreshold = m.DoubleValue.Value;
                         }
                         break;
-                    case TScenarioParameterID.kViewRelativeLoss :
+                    case TScenarioParameterID.RELATIVE_THRESHOLD :
                         if ( m.DoubleValue != null )
                         {
                             m_relativeLossThreshold = m.DoubleValue.Value;
                         }
                         break;
-                    case TScenarioParameterID.kViewVar :
+                    case TScenarioParameterID.VALUE_AT_RISK :
                         if ( m.DoubleValue != null )
                         {
                             m_varThreshold = m.DoubleValue.Value;                        

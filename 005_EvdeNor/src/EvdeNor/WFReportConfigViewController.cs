@@ -26,7 +26,7 @@ namespace EvdeNor
         {
             // Each entry here links a screen element to a message source and to the callback that
             // fills that element when data arrives.
-            PopulateCommonObserverDictionary(TGUIElementID.VC_USER_REPORT_CONFIG_FORM_ELEMENT_ID, TMessageSubject.EXTERNAL_OBSERVER_OBJECT_MESSAGE, TMessageAction.UPDATE, TExternalObserverObject.EOO_REPORT_CONFIG, new PortfoliosCallbackDelegate(GetPortfoliosListCallback), new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), true);
+            PopulateCommonObserverDictionary(TGUIElementID.VC_USER_REPORT_CONFIG_FORM_ELEMENT_ID, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, new PortfoliosCallbackDelegate(GetPortfoliosListCallback), new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), true);
             PopulateCommonScenarioDictionary(TGUIElementID.USER_REPORT_CONFIG_RV_AVAILABLE_REPORT_PAGES, TScenarioParameterID.AvailableReportPages, new ScenarioCallbackDelegate(GetAvailableReportPagesListCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.USER_REPORT_CONFIG_RV_SELECTED_REPORT_PAGES, TScenarioParameterID.SelectedReportPages, new ScenarioCallbackDelegate(GetSelectedReportPagesListCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             // This entry and the next both watch the same featured-portfolios id list, one for the

@@ -71,9 +71,9 @@ namespace EvdeNor
 
             // Three controls share ActiveReturnType: the grid, the list box and the tab control.
             // Each gets its own callback, so one scenario value updates all three views.
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ActiveReturnTypeGridView, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveReturnType, new ScenarioCallbackDelegate(GetActiveReturnTypeGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ReturnTypeListBox, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveReturnType, new ScenarioCallbackDelegate(GetActiveReturnTypeListCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ActiveReturnTypeTabControl, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveReturnType, new ScenarioCallbackDelegate(GetActiveReturnTypeTabCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ActiveReturnTypeGridView, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveReturnEstimationType, new ScenarioCallbackDelegate(GetActiveReturnTypeGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ReturnTypeListBox, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveReturnEstimationType, new ScenarioCallbackDelegate(GetActiveReturnTypeListCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ActiveReturnTypeTabControl, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveReturnEstimationType, new ScenarioCallbackDelegate(GetActiveReturnTypeTabCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.UseHistoricalMLERadioGroup, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseHistoricalMLE, new ScenarioCallbackDelegate(GetUseHistoricalMLERadioCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));            
             PopulateCommonScenarioDictionary(TGUIElementID.UseHistoricalMLEComboBox, TScenarioParameterID.UseHistoricalMLE, new ScenarioCallbackDelegate(GetUseHistoricalMLEComboCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.RollingFrequencyComboBox, TScenarioParameterID.RollingFrequency, new ScenarioCallbackDelegate(GetRollingFrequencyForComboBoxCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -90,30 +90,30 @@ namespace EvdeNor
             // Both blend check boxes listen to UseAfterTaxForReturnLookups. When after-tax
             // changes, their callbacks re-run the blend combo callbacks so each combo shows the
             // matching tax variant.
-            PopulateCommonScenarioDictionary(TGUIElementID.BlendReturnTypeOneCheckBox, TScenarioParameterID.UseAfterTaxForReturnLookups, new ScenarioCallbackDelegate(GetUseAfterTaxForBlendOneLookupCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.BlendReturnTypeTwoCheckBox, TScenarioParameterID.UseAfterTaxForReturnLookups, new ScenarioCallbackDelegate(GetUseAfterTaxForBlendTwoLookupCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            PopulateCommonScenarioDictionary(TGUIElementID.BlendReturnTypeOneCheckBox, TScenarioParameterID.UseAfterTax, new ScenarioCallbackDelegate(GetUseAfterTaxForBlendOneLookupCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            PopulateCommonScenarioDictionary(TGUIElementID.BlendReturnTypeTwoCheckBox, TScenarioParameterID.UseAfterTax, new ScenarioCallbackDelegate(GetUseAfterTaxForBlendTwoLookupCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ImpliedAnchorInstrumentCombo, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ImpliedAnchorInstrument, new ScenarioCallbackDelegate(GetImpliedAnchorInstrumentCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.PooledRegressionMaximumGridSpin, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UsePooledRegressionMaximum, new ScenarioCallbackDelegate(GetScenarioVariableForSpinEditDecimal), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.PooledRegressionMinimumGridSpin, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UsePooledRegressionMinimum, new ScenarioCallbackDelegate(GetScenarioVariableForSpinEditSwitchable), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.PooledRegressionInertiaGridSpin, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.PooledRegressionInertiaWeight, new ScenarioCallbackDelegate(GetScenarioVariableForSpinEditSwitchable), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.PooledRegressionInertiaListSpin, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.PooledRegressionInertiaPeriod, new ScenarioCallbackDelegate(GetScenarioVariableForSpinEditSwitchable), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.PooledRegressionMaximumGridSpin, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ImpliedRiskAversion, new ScenarioCallbackDelegate(GetScenarioVariableForSpinEditDecimal), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.PooledRegressionMinimumGridSpin, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ImpliedExpectedReturns, new ScenarioCallbackDelegate(GetScenarioVariableForSpinEditSwitchable), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.PooledRegressionInertiaGridSpin, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.RiskFreeRate, new ScenarioCallbackDelegate(GetScenarioVariableForSpinEditSwitchable), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.PooledRegressionInertiaListSpin, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketReturnRate, new ScenarioCallbackDelegate(GetScenarioVariableForSpinEditSwitchable), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             // UseAfterTaxForReturnLookups drives both the grid column layout and the list box
             // filter, through two separate callbacks.
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.UseAfterTaxReturnTypesCheckBoxGridView, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseAfterTaxForReturnLookups, new ScenarioCallbackDelegate(GetUseAfterTaxGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.UseAfterTaxReturnTypesCheckBoxListControl, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseAfterTaxForReturnLookups, new ScenarioCallbackDelegate(GetUseAfterTaxListCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.UseAfterTaxReturnTypesCheckBoxGridView, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseAfterTax, new ScenarioCallbackDelegate(GetUseAfterTaxGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.UseAfterTaxReturnTypesCheckBoxListControl, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseAfterTax, new ScenarioCallbackDelegate(GetUseAfterTaxListCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
 
-            PopulateCommonScenarioDictionary(TGUIElementID.ReturnViewsCustomLabelsListBox, TScenarioParameterID.ReturnViewsCustomLabels, new ScenarioCallbackDelegate(GetReturnViewsCustomLabelsForListBoxCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.ReturnViewsCustomLabelsGrid, TScenarioParameterID.ReturnViewsCustomLabels, new ScenarioCallbackDelegate(GetReturnViewsCustomLabelsForGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            PopulateCommonScenarioDictionary(TGUIElementID.ReturnViewsCustomLabelsListBox, TScenarioParameterID.AssetReturnLabels, new ScenarioCallbackDelegate(GetReturnViewsCustomLabelsForListBoxCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            PopulateCommonScenarioDictionary(TGUIElementID.ReturnViewsCustomLabelsGrid, TScenarioParameterID.AssetReturnLabels, new ScenarioCallbackDelegate(GetReturnViewsCustomLabelsForGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             // The list box visibility callback updates the ReturnTypes rows and then rebuilds the
             // grid columns. The grid registration itself does nothing on success.
             PopulateCommonScenarioDictionary(TGUIElementID.ReturnViewsVisibilityListBox, TScenarioParameterID.ReturnViewsVisibility, new ScenarioCallbackDelegate(GetReturnViewsVisibilityForListBoxCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.ReturnViewsVisibilityGrid, TScenarioParameterID.ReturnViewsVisibility, new ScenarioCallbackDelegate(GetReturnViewsVisibilityForGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
-            PopulateCommonScenarioDictionary(TGUIElementID.ReturnViewsCommonMinDateRadioGroup, TScenarioParameterID.ReturnViewsCommonMinDate, new ScenarioCallbackDelegate(GetCommonMinDateForRadioGroupCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.ReturnViewsCommonMaxDateRadioGroup, TScenarioParameterID.ReturnViewsCommonMaxDate, new ScenarioCallbackDelegate(GetCommonMaxDateForRadioGroupCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            PopulateCommonScenarioDictionary(TGUIElementID.ReturnViewsCommonMinDateRadioGroup, TScenarioParameterID.CommonDateStart, new ScenarioCallbackDelegate(GetCommonMinDateForRadioGroupCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
+            PopulateCommonScenarioDictionary(TGUIElementID.ReturnViewsCommonMaxDateRadioGroup, TScenarioParameterID.CommonDateEnd, new ScenarioCallbackDelegate(GetCommonMaxDateForRadioGroupCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
         }
 
         /// <summary>
@@ -683,7 +683,7 @@ namespace EvdeNor
                 // Keys are TAssetReturnEstimates values stored as longs. Each label is applied to
                 // the pre-tax row and to its after-tax pair, so both variants show the same
                 // caption.
-                CollectionData<LongKey, StringData> stringData = (CollectionData<LongKey, StringData>) m.GetData(TMessageData.Data1);
+                CollectionData<LongKey, StringData> stringData = (CollectionData<LongKey, StringData>) m.GetData(TMessageData.Data);
                 ReturnDataSet.ReturnTypesDataTable returnTypes = ReturnDataSet.ReturnTypes;
 
                 foreach (KeyValuePair<LongKey, StringData> label in stringData.Dictionary)
@@ -710,7 +710,7 @@ namespace EvdeNor
         {
             if(m.Successful)
             {
-                CollectionData<LongKey, StringData> stringData = (CollectionData<LongKey, StringData>)m.GetData(TMessageData.Data1);
+                CollectionData<LongKey, StringData> stringData = (CollectionData<LongKey, StringData>)m.GetData(TMessageData.Data);
                 ReturnDataSet.AssetReturnDataTable assetReturns = ReturnDataSet.AssetReturn;
 
                 foreach (KeyValuePair<LongKey, StringData> label in stringData.Dictionary)
@@ -740,7 +740,7 @@ namespace EvdeNor
                 ListBoxControl returnGrid = (ListBoxControl) control;
                 ReturnDataSet.ReturnTypesDataTable returnTypes = ReturnDataSet.ReturnTypes;
                 
-                CollectionData<LongKey, BoolData> boolData = (CollectionData<LongKey, BoolData>)m.GetData(TMessageData.Data1);
+                CollectionData<LongKey, BoolData> boolData = (CollectionData<LongKey, BoolData>)m.GetData(TMessageData.Data);
 
                 // Tag marks the row updates as internal for the list's handlers.
                 returnGrid.Tag = new object();

@@ -48,49 +48,49 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBReportTypeList),
                 TMessageSubject.eSettings,
                 TMessageAction.Get,
-                TScenarioParameterID.eReportType,
+                TScenarioParameterID.RiskBudgetsType,
                 GetActiveRiskBudgetsEstimationTypeForListBoxCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBReportTypeGroup),
                 TMessageSubject.eSettings,
                 TMessageAction.Get,
-                TScenarioParameterID.eReportType,
+                TScenarioParameterID.RiskBudgetsType,
                 GetActiveRiskBudgetsEstimationTypeForGroupCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBRiskGrid),
                 TMessageSubject.eSettings,
                 TMessageAction.Get,
-                TScenarioParameterID.eReportType,
+                TScenarioParameterID.RiskBudgetsType,
                 GetActiveRiskBudgetsEstimationTypeForRiskGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSummaryGrid),
                 TMessageSubject.eSettings,
                 TMessageAction.Get,
-                TScenarioParameterID.eReportType,
+                TScenarioParameterID.RiskBudgetsType,
                 GetActiveRiskBudgetsEstimationTypeForSummaryGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioList),
                TMessageSubject.eSettings,
                TMessageAction.Get,
-               TScenarioParameterID.ePortfolioIDUniversal,
+               TScenarioParameterID.SelectedPortfolioID,
                GetSelectedPortfolioIDForListBoxCallback,
                OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioSummaryGrid),
                 TMessageSubject.eSettings,
                 TMessageAction.Get,
-                TScenarioParameterID.ePortfolioIDUniversal,
+                TScenarioParameterID.SelectedPortfolioID,
                 GetSelectedPortfolioIDForSummaryGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioRiskGrid),
                 TMessageSubject.eSettings,
                 TMessageAction.Get,
-                TScenarioParameterID.ePortfolioIDUniversal,
+                TScenarioParameterID.SelectedPortfolioID,
                 GetSelectedPortfolioIDForBudgetsGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
@@ -104,7 +104,7 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBThresholdProbability),
                 TMessageSubject.eSettings,
                 TMessageAction.Get,
-                TScenarioParameterID.eProbabilityDecideTxHurdle,
+                TScenarioParameterID.ProbabilityThreshold,
                 GetProbabilityThresholdForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
             
@@ -118,7 +118,7 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBIncrement),
                 TMessageSubject.eSettings,
                 TMessageAction.Get,
-                TScenarioParameterID.ePositionIncrement,
+                TScenarioParameterID.Increment,
                 GetIncrementForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
             
@@ -150,14 +150,14 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioChart),
                 TMessageSubject.eSettings,
                 TMessageAction.Get,
-                TScenarioParameterID.ePortfolioIDUniversal,
+                TScenarioParameterID.SelectedPortfolioID,
                 GetSelectedPortfolioIDForChartCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBChart),
                 TMessageSubject.eSettings,
                 TMessageAction.Get,
-                TScenarioParameterID.eReportType,
+                TScenarioParameterID.RiskBudgetsType,
                 GetActiveRiskBudgetsEstimationTypeForChartCallback,
                 OnScenarioVariableExternalObjectChange);
 
@@ -307,7 +307,7 @@ namespace EvdeNor
 
                 // Format the grid
                 WFFormattingHelper.FormatGridView(gridView,
-                    m_Session.Preferences, TDisplayMode.eGeneral,
+                    m_Session.Preferences, TDisplayMode.tdmGeneral,
                     new List<string> { m_riskBudgetsDataSet.RiskBudgets.AssetDisplayNameColumn.ColumnName },
                     true, false, 120);
 
@@ -330,7 +330,7 @@ namespace EvdeNor
 
                         WFFormattingHelper.ShowGridColumn(gridView, pctColumn, "% of Portfolio");
                         WFFormattingHelper.MoveGridColumnAfter(gridView, pctColumn, budgetColumn);
-                        WFFormattingHelper.FormatGridColumn(gridView.Columns[pctColumn], m_Session.Preferences, TDisplayMode.eGeneral, true, false);
+                        WFFormattingHelper.FormatGridColumn(gridView.Columns[pctColumn], m_Session.Preferences, TDisplayMode.tdmGeneral, true, false);
 
                         break;
                     case TRiskBudgetsType.SensitivityBudgets:
@@ -420,7 +420,7 @@ namespace EvdeNor
                 }
                 WFFormattingHelper.FormatGridView(gridView,
                     m_Session.Preferences,
-                    TDisplayMode.eGeneral,
+                    TDisplayMode.tdmGeneral,
                     new List<string>() { m_riskBudgetsDataSet.Summary.AttributeNameColumn.ColumnName },
                     true,
                     false,
@@ -686,7 +686,7 @@ namespace EvdeNor
                 WFViewController.SpinEditDoubleCallback(control,
                     m,
                     m_Session.Preferences,
-                    TDisplayMode.eGeneral);
+                    TDisplayMode.tdmGeneral);
             }
         }
         #endregion

@@ -101,7 +101,7 @@ namespace EvdeNor
                 TGUIElementID.GUIElementIdRiskShowAfterTaxGrid,
                 TMessageSubject.SubjectScenarioVariable,
                 TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskSelectedRiskTypes,
+                TScenarioParameterID.UseAfterTax,
                 GetUseAfterTaxGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
@@ -109,7 +109,7 @@ namespace EvdeNor
                 TGUIElementID.GUIElementIdRiskShowAfterTaxList,
                 TMessageSubject.SubjectScenarioVariable,
                 TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskSelectedRiskTypes,
+                TScenarioParameterID.UseAfterTax,
                 GetUseAfterTaxListCallback,
                 OnScenarioVariableExternalObjectChange);
 
@@ -139,7 +139,7 @@ namespace EvdeNor
                 TGUIElementID.GUIElementIdRiskViewRiskType,
                 TMessageSubject.SubjectScenarioVariable,
                 TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskSelectedAsset,
+                TScenarioParameterID.ActiveRiskEstimationType,
                 GetActiveRiskTypeGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
@@ -147,7 +147,7 @@ namespace EvdeNor
                 TGUIElementID.GUIElementIdRiskViewRiskTypeList,
                 TMessageSubject.SubjectScenarioVariable,
                 TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskSelectedAsset,
+                TScenarioParameterID.ActiveRiskEstimationType,
                 GetActiveRiskTypeListCallback,
                 OnScenarioVariableExternalObjectChange);
 
@@ -155,7 +155,7 @@ namespace EvdeNor
                 TGUIElementID.GUIElementIdRiskViewRiskTypeTab,
                 TMessageSubject.SubjectScenarioVariable,
                 TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskSelectedAsset,
+                TScenarioParameterID.ActiveRiskEstimationType,
                 GetActiveRiskTypeTabCallback,
                 OnScenarioVariableExternalObjectChange);
 
@@ -163,13 +163,13 @@ namespace EvdeNor
                 TGUIElementID.GUIElementIdRiskViewCorrelationsGrid,
                 TMessageSubject.SubjectScenarioVariable,
                 TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskSelectedAsset,
+                TScenarioParameterID.ActiveRiskEstimationType,
                 GetActiveRiskTypeCorrelationsGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             PopulateCommonScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskViewCorrelationsPSDLabel,
-                TScenarioParameterID.ScenarioParameterRiskSelectedAsset,
+                TScenarioParameterID.ActiveRiskEstimationType,
                 GetActiveRiskTypePSDLabelCallback,
                 OnScenarioVariableExternalObjectChange);
 
@@ -177,7 +177,7 @@ namespace EvdeNor
                 TGUIElementID.GUIElementIdRiskDecayFactorSpinEditor,
                 TMessageSubject.SubjectScenarioVariable,
                 TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskRollingDecayFactor,
+                TScenarioParameterID.RiskViewsExponentialDecayRate,
                 GetScenarioVariableForSpinEditDecimal,
                 OnDecayHalfLifeExternalObjectChange);
 
@@ -187,7 +187,7 @@ namespace EvdeNor
                 TGUIElementID.GUIElementIdRiskHalfLifeFrequencyCombo,
                 TMessageSubject.SubjectScenarioVariable,
                 TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskFrequency,
+                TScenarioParameterID.ActiveFrequency,
                 DummyCallback,
                 OnDecayHalfLifeExternalObjectChange);
 
@@ -208,19 +208,19 @@ namespace EvdeNor
                 TGUIElementID.GUIElementIdRiskVolHistMLERadioGroup,
                 TMessageSubject.SubjectScenarioVariable,
                 TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskIsMLEVol,
+                TScenarioParameterID.RiskViewsUseHistoricalMLE,
                 GetUseHistoricalMLERadioCallback,
                 OnScenarioVariableExternalObjectChange);
 
             PopulateCommonScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskVolHistMLERollingFrequencyCombo,
-                TScenarioParameterID.ScenarioParameterRiskIsMLEVol,
+                TScenarioParameterID.RiskViewsUseHistoricalMLE,
                 GetUseHistoricalMLEComboCallback,
                 OnScenarioVariableExternalObjectChange);
 
             PopulateCommonScenarioDictionary(
                             TGUIElementID.GUIElementIdRiskVolRollingFrequencyCombo,
-                            TScenarioParameterID.ScenarioParameterRiskRollingFrequency,
+                            TScenarioParameterID.VolatilityRollingFrequency,
                             GetRollingFrequencyForComboBoxCallback,
                             OnScenarioVariableExternalObjectChange);
 
@@ -329,43 +329,43 @@ namespace EvdeNor
 
             PopulateCommonScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskTurbulenceFrequencyCombo,
-                TScenarioParameterID.ScenarioParameterRiskFrequency,
+                TScenarioParameterID.ActiveFrequency,
                 DummyCallback,
                 OnTurbulenceChartExternalScenarioVariableObjectChange);
 
             PopulateCommonScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskViewsCustomLabelsListBox,
-                TScenarioParameterID.ScenarioParameterRiskViewsCustomLabels,
+                TScenarioParameterID.RiskViewsCustomLabels,
                 GetRiskViewsCustomLabelsForListBoxCallback,
                 OnScenarioVariableExternalObjectChange);
 
             PopulateCommonScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskViewsCustomLabelsGrid,
-                TScenarioParameterID.ScenarioParameterRiskViewsCustomLabels,
+                TScenarioParameterID.RiskViewsCustomLabels,
                 GetRiskViewsCustomLabelsForGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             PopulateCommonScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskViewsVisibilityListBox,
-                TScenarioParameterID.ScenarioParameterRiskViewsVisibility,
+                TScenarioParameterID.RiskViewsVisibilities,
                 GetRiskViewsVisibilityForListBoxCallback,
                 OnScenarioVariableExternalObjectChange);
 
             PopulateCommonScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskViewsVisibilityGrid,
-                TScenarioParameterID.ScenarioParameterRiskViewsVisibility,
+                TScenarioParameterID.RiskViewsVisibilities,
                 GetRiskViewsVisibilityForGridCallback,
                 OnScenarioVariableExternalObjectChange);
             
             PopulateCommonScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskStatTestDateRadioButtonGroup,
-                TScenarioParameterID.ScenarioParameterAssetManagerMinDate,
+                TScenarioParameterID.CommonDateStart,
                 GetCommonMinDateForRadioGroupCallback,
                 OnScenarioVariableExternalObjectChange);
 
             PopulateCommonScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskStatTestDateMaxDateEditor,
-                TScenarioParameterID.ScenarioParameterAssetManagerMaxDate,
+                TScenarioParameterID.CommonDateEnd,
                 GetCommonMaxDateForRadioGroupCallback,
                 OnScenarioVariableExternalObjectChange);
         }
@@ -1552,7 +1552,7 @@ namespace EvdeNor
             if (m.Successful)
             {
                 CollectionData<LongKey, StringData> customLabels = 
-                    (CollectionData<LongKey, StringData>)(m.GetData(TMessageData.DataMatrix));
+                    (CollectionData<LongKey, StringData>)(m.GetData(TMessageData.Data));
 
                 foreach (KeyValuePair<LongKey, StringData> kvp in customLabels.Dictionary)
                 {
@@ -1589,7 +1589,7 @@ namespace EvdeNor
             if (m.Successful)
             {
                 CollectionData<LongKey, StringData> customLabels =
-                    (CollectionData<LongKey, StringData>)(m.GetData(TMessageData.DataMatrix));
+                    (CollectionData<LongKey, StringData>)(m.GetData(TMessageData.Data));
 
                 GridControl aGrid = control as GridControl;
                 GridView gridView = aGrid.MainView as GridView;
@@ -1626,7 +1626,7 @@ namespace EvdeNor
                 ListBoxControl listbox = (ListBoxControl)control;
 
                 CollectionData<LongKey, BoolData> visibilities = 
-                    (CollectionData<LongKey, BoolData>)(m.GetData(TMessageData.DataMatrix));
+                    (CollectionData<LongKey, BoolData>)(m.GetData(TMessageData.Data));
 
                 listbox.Tag = new Object();
 
@@ -1667,7 +1667,7 @@ namespace EvdeNor
             if (m.Successful)
             {
                 CollectionData<LongKey, BoolData> visibilities =
-                    (CollectionData<LongKey, BoolData>)(m.GetData(TMessageData.DataMatrix));
+                    (CollectionData<LongKey, BoolData>)(m.GetData(TMessageData.Data));
 
                 GridControl aGrid = control as GridControl;
                 GridView gridView = aGrid.MainView as GridView;

@@ -340,7 +340,7 @@ namespace EvdeNor
                 listbox.Tag = new object();
                 listbox.Items.Clear();
 
-                CollectionData<StringKey, EnumData> frequencies = m.GetData((TMessageData.AvailableFrequencies)) as CollectionData<StringKey, EnumData>;
+                CollectionData<StringKey, EnumData> frequencies = m.GetData(TMessageData.Data) as CollectionData<StringKey, EnumData>;
                 foreach (EnumData item in frequencies.Collection)
                 {
                     listbox.Items.Add((TFrequency)item.Value.Value);

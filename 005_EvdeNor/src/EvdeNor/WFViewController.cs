@@ -559,7 +559,7 @@ namespace EvdeNor
 					{
 						if (!currentPortfolioListRow.EfficientFrontier)
 						{
-							viewController.SetScenarioVariable(TScenarioParameterID.PortfolioID, currentPortfolioListRow.PortfolioID, TScenarioID.Default);
+							viewController.SetScenarioVariable(TScenarioParameterID.SelectedPortfolioID, currentPortfolioListRow.PortfolioID, TScenarioID.Default);
 							break;
 						}
 					}

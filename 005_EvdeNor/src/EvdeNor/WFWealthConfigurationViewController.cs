@@ -34,9 +34,9 @@ namespace EvdeNor
             #endregion
 
             #region common scenario dictionary
-            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eSpinEditParametersTimeHorizon, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.TimeHorizonYears, new ScenarioCallbackDelegate( GetTimeHorizonForSpinEditDouble ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
+            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eSpinEditParametersTimeHorizon, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.TimeHorizon, new ScenarioCallbackDelegate( GetTimeHorizonForSpinEditDouble ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eSpinEditParametersFrequency, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.ActiveFrequency, new ScenarioCallbackDelegate( GetActiveFrequencyCallback ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
-            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eDateTimePickerDateSelector, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.SimulationStartDate, new ScenarioCallbackDelegate( GetScenarioVariableForCalendarCombo ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
+            m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.eDateTimePickerDateSelector, TMessageSubject.ScenarioVariable, TMessageAction.eOk, TScenarioParameterID.CashFlowStartDate, new ScenarioCallbackDelegate( GetScenarioVariableForCalendarCombo ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
             // Four controls share the CashFlowRuleType variable, one callback each. The list box,
             // the parameter grid, the add-rule control and the description label all follow the
             // same rule-type change.
@@ -184,7 +184,7 @@ namespace EvdeNor
                             TDisplayMode mode = Utility.CashFlowParameterTypeToDisplayMode( type );
                             switch( mode ) 
                             {
-                                case TDisplayMode.ePercentage:
+                                case TDisplayMode.Percent:
                                     if( ((bool)Session.Preferences.GetAppearancePreference( UserPreferences.TAppearancePreferences.UsePercentFormatting )) == true )
                                     {
                                         dVal /= 100;
@@ -240,7 +240,7 @@ namespace EvdeNor
                 {
                     m_TimeHorizon = m.DoubleValue;
                 }
-                WFViewController.SpinEditDoubleCallback( control, m, Session.Preferences, TDisplayMode.eDouble );
+                WFViewController.SpinEditDoubleCallback( control, m, Session.Preferences, TDisplayMode.Decimal );
                 // Start and end dates in the rule parameters depend on the time horizon, so they
                 // are recomputed after each update.
                 UpdateStartAndEndDateInRuleParametersDataTable();
@@ -258,7 +258,7 @@ namespace EvdeNor
         private void GetScenarioVariableForCalendarCombo( object control, IScenarioVariableMessage m )
         {
             WFViewController.CalendarComboCallback( control, m );
-            if( m.Successful && m.ParameterID == TScenarioParameterID.SimulationStartDate )
+            if( m.Successful && m.ParameterID == TScenarioParameterID.CashFlowStartDate )
             {
                 if( m.DateValue != null )
                 {

@@ -339,11 +339,11 @@ namespace EvdeNor
                     break;
                 case TWealthAnalysisType.ProbabilityWealthTarget:
                     // Format Date column                            
-                    WFFormattingHelper.FormatGridView(gridView, Session.Preferences, TDisplayMode.eGeneral, 
+                    WFFormattingHelper.FormatGridView(gridView, Session.Preferences, TDisplayMode.tdmGeneral, 
                         new List<String>() { WealthDataSet.TargetWealthProbability.DateColumn.ColumnName }, true, false,
                         120);                    
                     WFFormattingHelper.FormatGridColumn(gridView.Columns[WealthDataSet.TargetWealthProbability.DateColumn.ColumnName], 
-                        Session.Preferences, TDisplayMode.ShortDate);
+                        Session.Preferences, TDisplayMode.tdmDate);
                     WFFormattingHelper.SetColumnFixed(gridView.Columns[WealthDataSet.TargetWealthProbability.DateColumn.ColumnName], FixedStyle.Left);
                     break;
                 case TWealthAnalysisType.WealthPotential:
@@ -351,7 +351,7 @@ namespace EvdeNor
                         new List<String>() { WealthDataSet.WealthPotential.DateColumn.ColumnName }, true, false,
                         120);
                     WFFormattingHelper.FormatGridColumn(gridView.Columns[WealthDataSet.WealthPotential.DateColumn.ColumnName],
-                        Session.Preferences, TDisplayMode.ShortDate);
+                        Session.Preferences, TDisplayMode.tdmDate);
                     WFFormattingHelper.SetColumnFixed(gridView.Columns[WealthDataSet.WealthPotential.DateColumn.ColumnName], FixedStyle.Left);
                     break;
             }
@@ -386,7 +386,7 @@ namespace EvdeNor
                 new List<String>() { WealthDataSet.CashFlowSchedule.DateColumn.ColumnName }, true, false, 
                 120);            
             WFFormattingHelper.FormatGridColumn(bandedGridView.Columns[WealthDataSet.CashFlowSchedule.DateColumn.ColumnName],
-                Session.Preferences, TDisplayMode.ShortDate);
+                Session.Preferences, TDisplayMode.tdmDate);
         }
 
         /// <summary>

@@ -25,6 +25,7 @@ namespace EvdeNor.Datasets {
                 this.Columns.Add("Label", typeof(string));
                 this.Columns.Add("Value", typeof(string));
                 this.Columns.Add("Show", typeof(bool));
+                this.PrimaryKey = new DataColumn[] { this.Columns["Label"] };
             }
             
             public DataColumn CallbackIDColumn { get { return this.Columns["CallbackID"]; } }
