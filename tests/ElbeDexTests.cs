@@ -122,7 +122,7 @@ namespace Tests
 	{
 		private static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
-		private static T OnStaThread<T>(Func<T> work)
+		internal static T OnStaThread<T>(Func<T> work)
 		{
 			T result = default(T);
 			Exception error = null;
@@ -164,7 +164,7 @@ namespace Tests
 		});
 
 		/// <summary>The steps of Program.Main that follow the licence check, up to the main window shown.</summary>
-		private static FormMain CreateMainWindowAsMainDoes()
+		internal static FormMain CreateMainWindowAsMainDoes()
 		{
 			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
 			StartupExceptionHandler sh = new StartupExceptionHandler();
@@ -182,7 +182,7 @@ namespace Tests
 			return formMain;
 		}
 
-		private static object Field(object target, string name) => target.GetType().GetField(name, Any).GetValue(target);
+		internal static object Field(object target, string name) => target.GetType().GetField(name, Any).GetValue(target);
 
 		/// <summary>The navigation items the main window shows, in order.</summary>
 		public string[] VisibleNavigationItems() => OnStaThread(() =>

@@ -1,11 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Message = WPA30Messaging.Message;
 using System.Xml;
 using BelteTro;
 using BelteTroTypes;
+using ElbeDex;
 using EvdeNor;
 using EvdeNor.Datasets;
 using WPA30Messaging;
@@ -16,18 +21,18 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The report job end to end: a session created as ElbeDex's start creates it (behind the licence
-	/// check), a time-series file loaded, two assets selected and a portfolio defined by messages; the
-	/// report configured through the report configuration's view controller as ElbeDex's report form
-	/// calls it, and run through the report interpreter, whose requests the model answers through the
-	/// session. Runs in a domain configured by ElbeDex's App.config. Paths are the program's own
-	/// (backslashes): run with MONO_IOMAP=all, as .ci/run does.
+	/// The report job from ElbeDex's main window, behind the licence check: an analysis made and saved
+	/// to a case file through the main window, the case file opened again, then the report page of
+	/// the main window, where the portfolio is featured and the page selected through the page's own
+	/// handlers, and the report run by the page's interpreter with what its Run button gathers. Runs
+	/// in a domain configured by ElbeDex's App.config. Paths are the program's own (backslashes): run
+	/// with MONO_IOMAP=all, as .ci/run does.
 	/// </summary>
 	[Collection("SessionUserFiles")]
 	public class ReportTests
 	{
 		[Fact]
-		public void ReportRunForTheModelWritesItsPageWithThePortfolioWeightsAssetCorrelationsAndPie()
+		public void ReportRunForAnOpenedCaseFileWritesItsPageWithThePortfolioWeightsAssetCorrelationsAndPie()
 		{
 			ReportPageResult page = ProgramDomain.Run((ReportRunner runner) => runner.RunAllocationsReport());
 			// The allocations table, then the correlations of the assets (A and B, in the page's format) as the model holds them.
@@ -50,6 +55,7 @@ namespace Tests
 
 	public class ReportRunner : MarshalByRefObject
 	{
+		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic;
 		private Session m_Session;
 
 		private Message Send(Message m)
@@ -61,111 +67,128 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Bonds and Stocks selected from a time-series file, their historical risks and correlations
-		/// calculated, and a portfolio "Balanced" of 40% and 60%; a report page holding the
-		/// allocations table, the correlations table and the allocations pie chart written to the
-		/// custom templates folder, with its colours; the portfolio featured and the page selected as
-		/// the report form does, then the report run with the inputs the form gathers. Returns the
-		/// written page's table rows (cell texts joined by '|'), the model's correlation of the assets
-		/// in the page's format, and the pixels of the chart image in the page's first two colours.
+		/// In ElbeDex's main window: Bonds and Stocks selected from a time-series file, a portfolio
+		/// "Balanced" of 40% and 60%, their historical risks calculated, the case saved to a case file
+		/// and opened again after New. A report page holding the allocations table, the correlations
+		/// table and the allocations pie chart written to the custom templates folder, with its colours;
+		/// the main window's report page, where the portfolio is featured and the page added with the
+		/// page's handlers, then the report run as its Run button runs it. Returns the written page's
+		/// table rows (cell texts joined by '|'), the model's correlation of the assets in the page's
+		/// format, and the pixels of the chart image in the page's first two colours.
 		/// </summary>
-		public ReportPageResult RunAllocationsReport()
+		public ReportPageResult RunAllocationsReport() => ElbeDexRunner.OnStaThread(() =>
 		{
-			m_Session = Session.CreateSession(Session.TSessionType.TDesktopSession, Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]));
 			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ReportTests-" + Guid.NewGuid().ToString("N"))).FullName;
 			try
 			{
-				string xml = TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks");
-				Send(TimeSeriesFile.LoadMessage(xml));
-				Model model = m_Session.ModelManager.Model;
-				Func<string, string> seriesID = name => model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID;
-				WFSelectAssetsViewController assets = new WFSelectAssetsViewController(m_Session);
-				string custom = TTimeSeriesSource.Custom.ToString();
-				assets.SelectMultipleAssets(new List<string> { seriesID("Bonds"), seriesID("Stocks") }, new List<string> { custom, custom });
-				assets.OnFormExit();
-				Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
-				create.AddData(TMessageData.PORTFOLIO_NAME, "Balanced");
-				int portfolioID = (int)Send(create).GetData(TMessageData.PortfolioID);
-				foreach (var weight in new[] { Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6) })
+				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 				{
-					Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
-					set.AddData(TMessageData.PortfolioID, portfolioID);
-					set.AddData(TMessageData.PortfolioAssetID, seriesID(weight.Item1));
-					set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
-					Send(set);
+					m_Session = formMain.Session;
+					string xml = TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks");
+					Send(TimeSeriesFile.LoadMessage(xml));
+					Func<string, string> seriesID = name => m_Session.ModelManager.Model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID;
+					WFSelectAssetsViewController assets = new WFSelectAssetsViewController(m_Session);
+					string custom = TTimeSeriesSource.Custom.ToString();
+					assets.SelectMultipleAssets(new List<string> { seriesID("Bonds"), seriesID("Stocks") }, new List<string> { custom, custom });
+					assets.OnFormExit();
+					Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
+					create.AddData(TMessageData.PORTFOLIO_NAME, "Balanced");
+					int portfolioID = (int)Send(create).GetData(TMessageData.PortfolioID);
+					foreach (var weight in new[] { Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6) })
+					{
+						Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
+						set.AddData(TMessageData.PortfolioID, portfolioID);
+						set.AddData(TMessageData.PortfolioAssetID, seriesID(weight.Item1));
+						set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
+						Send(set);
+					}
+					// The risk page's historical risk estimates and correlations.
+					Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
+					risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
+					Send(risks);
+
+					// The case file saved, a new case, and the case file opened again.
+					string caseFile = Path.Combine(folder, "Analysis.wpax");
+					((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_SaveAs")).FileName = caseFile;
+					typeof(FormMain).GetMethod("OnFileDialogSaveAsOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
+					((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_New")).PerformClick();
+					((OpenFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_Open")).FileName = caseFile;
+					typeof(FormMain).GetMethod("OnFileDialogOpenOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
+					Message correlations = new Message(TMessageSubject.AssetCorrelations, TMessageAction.Get);
+					correlations.AddData(TMessageData.Type, TAssetRiskEstimates.Historical);
+					string correlation = ((double[,])((MatrixData)Send(correlations).GetData(TMessageData.Data)).Value)[0, 1].ToString("0.0%");
+
+					string templates = Directory.CreateDirectory(Path.Combine(folder, "Templates")).FullName;
+					string results = Path.Combine(folder, "Results");
+					File.WriteAllText(Path.Combine(templates, "Allocations.xml"),
+						"<page descriptiveName=\"Allocations\" format=\"0.0%\"><h1>Allocations</h1><div type=\"Table\" element=\"PortfolioAllocations\" />" +
+						"<div type=\"Table\" element=\"AssetCorrelations\" />" +
+						"<div type=\"Chart\" element=\"PortfolioAllocations\" chartWidth=\"400\" chartHeight=\"300\" showLegend=\"false\" /></page>");
+					Directory.CreateDirectory(Path.Combine(templates, "CSS"));
+					File.WriteAllText(Path.Combine(templates, "CSS", "Colors.css"), ".color1\n{\nbackground-color:#FF0000;\n}\n.color2\n{\nbackground-color:#0000FF;\n}\n");
+					m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.CustomReportTemplateLocation, templates + Path.DirectorySeparatorChar);
+					m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.UseReportDefaults, true);
+					m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.ReportResultsLocation, results + Path.DirectorySeparatorChar);
+					// The chart layouts ship in the program folder (a stored preference may name another one).
+					m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);
+
+					// The main window's report page (licensed, so created by the constructor the window registers
+					// for it); the opened case's portfolio featured and the page added with the page's bar buttons.
+					WFFlowControl flow = (WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl");
+					var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(flow, "m_FormConstructorDictionary");
+					FormReportConfig form = (FormReportConfig)((WFFlowControl.FormCreateDelegate)constructors[WFFlowControl.TWPA30GUIForms.ReportConfig])(formMain);
+					((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add(form);
+					form.OnFormStart();
+					Application.DoEvents();
+					DevExpress.XtraEditors.ListBoxControl portfolios = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(form, "m_listBox_Portfolios");
+					portfolios.ClearSelected(); // Mono's list box selects its first row when bound
+					portfolios.SelectedItem = portfolios.Items.Cast<System.Data.DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == "Balanced");
+					typeof(FormReportConfig).GetMethod("OnAddPortfoliosBarButtonClick", Any).Invoke(form, new object[] { null, null });
+					ListBox available = (ListBox)ElbeDexRunner.Field(form, "m_listBox_AvailablePages");
+					available.SelectedItem = available.Items.Cast<ReportConfigDataSet.ReportPagesRow>().Single(row => row.PageName == "Allocations.xml");
+					typeof(FormReportConfig).GetMethod("DoOnAddPageBarButtonClick", Any).Invoke(form, new object[] { null, null });
+
+					// What the Run button gathers after the PDF viewer check, then the run by the page's interpreter.
+					WFReportConfigViewController configuration = (WFReportConfigViewController)ElbeDexRunner.Field(form, "m_ViewController");
+					Dictionary<string, string> assetNames;
+					List<int> portfolioIDs;
+					Dictionary<int, string> portfolioLabels;
+					List<string> pages;
+					string client2Name;
+					// GetAssets fills the assets from the model's list before its licence limit check, which an
+					// unlicensed run fails: the run goes on behind that check with the assets it read.
+					configuration.GetAssets(out assetNames);
+					string refusal = configuration.GetFeaturedPortfoliosIDs(out portfolioIDs, out portfolioLabels)
+						+ configuration.GetReportPages(out pages) + configuration.GetSecondClientName(out client2Name);
+					if (refusal.Length > 0)
+						throw new Exception(refusal);
+					((ReportInterpreter)ElbeDexRunner.Field(form, "m_ReportInterpreter")).RunReport(pages, portfolioIDs, portfolioLabels, 0, assetNames, client2Name.Length > 0);
+					form.OnFormExit();
+
+					XmlDocument written = new XmlDocument();
+					written.Load(Path.Combine(results, "Allocations.html"));
+					ReportPageResult result = new ReportPageResult();
+					result.Correlation = correlation;
+					result.TableRows = written.SelectNodes("//table/tr | //table/thead/tr").Cast<XmlNode>()
+						.Select(tr => string.Join("|", tr.SelectNodes("th|td").Cast<XmlNode>().Select(cell => cell.InnerText.Trim()))).ToArray();
+					// The page names its chart image by the program's (Windows) path.
+					using (Bitmap chart = new Bitmap(written.SelectSingleNode("//img/@src").Value.Replace('\\', Path.DirectorySeparatorChar)))
+					{
+						for (int x = 0; x < chart.Width; x++)
+							for (int y = 0; y < chart.Height; y++)
+							{
+								int argb = chart.GetPixel(x, y).ToArgb();
+								if (argb == Color.FromArgb(255, 0, 0).ToArgb()) result.FirstColourPixels++;
+								if (argb == Color.FromArgb(0, 0, 255).ToArgb()) result.SecondColourPixels++;
+							}
+					}
+					return result;
 				}
-
-				// The risk page's historical risk estimates and correlations.
-				Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
-				risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
-				Send(risks);
-				Message correlations = new Message(TMessageSubject.AssetCorrelations, TMessageAction.Get);
-				correlations.AddData(TMessageData.Type, TAssetRiskEstimates.Historical);
-				string correlation = ((double[,])((MatrixData)Send(correlations).GetData(TMessageData.Data)).Value)[0, 1].ToString("0.0%");
-
-				string templates = Directory.CreateDirectory(Path.Combine(folder, "Templates")).FullName;
-				string results = Path.Combine(folder, "Results");
-				File.WriteAllText(Path.Combine(templates, "Allocations.xml"),
-					"<page descriptiveName=\"Allocations\" format=\"0.0%\"><h1>Allocations</h1><div type=\"Table\" element=\"PortfolioAllocations\" />" +
-					"<div type=\"Table\" element=\"AssetCorrelations\" />" +
-					"<div type=\"Chart\" element=\"PortfolioAllocations\" chartWidth=\"400\" chartHeight=\"300\" showLegend=\"false\" /></page>");
-				Directory.CreateDirectory(Path.Combine(templates, "CSS"));
-				File.WriteAllText(Path.Combine(templates, "CSS", "Colors.css"), ".color1\n{\nbackground-color:#FF0000;\n}\n.color2\n{\nbackground-color:#0000FF;\n}\n");
-				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.CustomReportTemplateLocation, templates + Path.DirectorySeparatorChar);
-				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.UseReportDefaults, true);
-				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.ReportResultsLocation, results + Path.DirectorySeparatorChar);
-				// The chart layouts ship in the program folder (a stored preference may name another one).
-				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);
-
-				// The report form: the portfolio featured, the page moved to the selected pages.
-				WFReportConfigViewController configuration = new WFReportConfigViewController(m_Session);
-				ReportConfigDataSet.ReportPagesRow page = configuration.ReportConfigDataSet.ReportPages.NewReportPagesRow();
-				page.PageName = "Allocations.xml";
-				page.DescriptiveName = "Allocations";
-				configuration.AddFeaturedPortfolios(new[] { portfolioID }, TGUIElementID.eAddFeaturedPortfoliosBarItem);
-				configuration.SetPageScenarioVariables(new System.Data.DataRow[0], new System.Data.DataRow[] { page });
-
-				// What the form's Run button gathers after the PDF viewer check, then the run.
-				Dictionary<string, string> assetNames;
-				List<int> portfolioIDs;
-				Dictionary<int, string> portfolioLabels;
-				List<string> pages;
-				string client2Name;
-				// GetAssets fills the assets from the model's list before its licence limit check, which an
-				// unlicensed run fails: the run goes on behind that check with the assets it read.
-				configuration.GetAssets(out assetNames);
-				string refusal = configuration.GetFeaturedPortfoliosIDs(out portfolioIDs, out portfolioLabels)
-					+ configuration.GetReportPages(out pages) + configuration.GetSecondClientName(out client2Name);
-				if (refusal.Length > 0)
-					throw new Exception(refusal);
-				ReportInterpreter interpreter = new ReportInterpreter(m_Session);
-				interpreter.RunReport(pages, portfolioIDs, portfolioLabels, 0, assetNames, client2Name.Length > 0);
-				interpreter.OnFormExit();
-				configuration.OnFormExit();
-
-				XmlDocument written = new XmlDocument();
-				written.Load(Path.Combine(results, "Allocations.html"));
-				ReportPageResult result = new ReportPageResult();
-				result.Correlation = correlation;
-				result.TableRows = written.SelectNodes("//table/tr | //table/thead/tr").Cast<XmlNode>()
-					.Select(tr => string.Join("|", tr.SelectNodes("th|td").Cast<XmlNode>().Select(cell => cell.InnerText.Trim()))).ToArray();
-				// The page names its chart image by the program's (Windows) path.
-				using (Bitmap chart = new Bitmap(written.SelectSingleNode("//img/@src").Value.Replace('\\', Path.DirectorySeparatorChar)))
-				{
-					for (int x = 0; x < chart.Width; x++)
-						for (int y = 0; y < chart.Height; y++)
-						{
-							int argb = chart.GetPixel(x, y).ToArgb();
-							if (argb == Color.FromArgb(255, 0, 0).ToArgb()) result.FirstColourPixels++;
-							if (argb == Color.FromArgb(0, 0, 255).ToArgb()) result.SecondColourPixels++;
-						}
-				}
-				return result;
 			}
 			finally
 			{
 				try { Directory.Delete(folder, true); } catch (IOException) { }
 			}
-		}
+		});
 	}
 }
