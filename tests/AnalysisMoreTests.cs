@@ -142,17 +142,7 @@ namespace Tests
 			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
 			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
 			Send(risks);
-			Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
-			create.AddData(TMessageData.PORTFOLIO_NAME, "Balanced");
-			m_PortfolioID = (int)Send(create).GetData(TMessageData.PortfolioID);
-			for (int i = 0; i < 2; i++)
-			{
-				Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
-				set.AddData(TMessageData.PortfolioID, m_PortfolioID);
-				set.AddData(TMessageData.PortfolioAssetID, m_Assets[i]);
-				set.AddData(TMessageData.PortfolioAssetWeight, i == 0 ? 0.4 : 0.6);
-				Send(set);
-			}
+			m_PortfolioID = PortfolioMessages.Create(Send, "Balanced", Tuple.Create(m_Assets[0], 0.4), Tuple.Create(m_Assets[1], 0.6));
 		}
 
 		private void Stop()

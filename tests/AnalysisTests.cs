@@ -132,17 +132,7 @@ namespace Tests
 			string custom = TTimeSeriesSource.Custom.ToString();
 			assets.SelectMultipleAssets(new System.Collections.Generic.List<string> { SeriesID("Bonds"), SeriesID("Stocks") }, new System.Collections.Generic.List<string> { custom, custom });
 			assets.OnFormExit();
-			Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
-			create.AddData(TMessageData.PORTFOLIO_NAME, "Balanced");
-			m_PortfolioID = (int)Send(create).GetData(TMessageData.PortfolioID);
-			foreach (var weight in new[] { Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6) })
-			{
-				Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
-				set.AddData(TMessageData.PortfolioID, m_PortfolioID);
-				set.AddData(TMessageData.PortfolioAssetID, SeriesID(weight.Item1));
-				set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
-				Send(set);
-			}
+			m_PortfolioID = PortfolioMessages.Create(Send, "Balanced", Tuple.Create(SeriesID("Bonds"), 0.4), Tuple.Create(SeriesID("Stocks"), 0.6));
 			// The portfolio the optimizer starts from
 			assets.SetScenarioVariable(TScenarioParameterID.CurrentPortfolioID, m_PortfolioID);
 		}
@@ -240,17 +230,7 @@ namespace Tests
 		private void DefineTheMarket()
 		{
 			CalculateEstimates();
-			Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
-			create.AddData(TMessageData.PORTFOLIO_NAME, "Market");
-			int market = (int)Send(create).GetData(TMessageData.PortfolioID);
-			foreach (var weight in new[] { Tuple.Create("Bonds", 0.3), Tuple.Create("Stocks", 0.7) })
-			{
-				Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
-				set.AddData(TMessageData.PortfolioID, market);
-				set.AddData(TMessageData.PortfolioAssetID, SeriesID(weight.Item1));
-				set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
-				Send(set);
-			}
+			int market = PortfolioMessages.Create(Send, "Market", Tuple.Create(SeriesID("Bonds"), 0.3), Tuple.Create(SeriesID("Stocks"), 0.7));
 			EvdeNor.WFMarketPortfolioViewController page = new EvdeNor.WFMarketPortfolioViewController(m_Session);
 			page.SetScenarioVariable(TScenarioParameterID.MarketPortfolioID, TGUIElementID.Form_MainForm, market);
 			page.SetScenarioVariable(TScenarioParameterID.UseZenrifenMarketPortfolio, TGUIElementID.Form_MainForm, false);

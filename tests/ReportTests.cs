@@ -91,17 +91,7 @@ namespace Tests
 					string custom = TTimeSeriesSource.Custom.ToString();
 					assets.SelectMultipleAssets(new List<string> { seriesID("Bonds"), seriesID("Stocks") }, new List<string> { custom, custom });
 					assets.OnFormExit();
-					Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
-					create.AddData(TMessageData.PORTFOLIO_NAME, "Balanced");
-					int portfolioID = (int)Send(create).GetData(TMessageData.PortfolioID);
-					foreach (var weight in new[] { Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6) })
-					{
-						Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
-						set.AddData(TMessageData.PortfolioID, portfolioID);
-						set.AddData(TMessageData.PortfolioAssetID, seriesID(weight.Item1));
-						set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
-						Send(set);
-					}
+					PortfolioMessages.Create(Send, "Balanced", Tuple.Create(seriesID("Bonds"), 0.4), Tuple.Create(seriesID("Stocks"), 0.6));
 					// The risk page's historical risk estimates and correlations.
 					Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
 					risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);

@@ -138,18 +138,7 @@ namespace Tests
 				add.AddData(TMessageData.RequestedFrequency, TFrequency.Monthly);
 				Send(session, add);
 			}
-			Message create = new Message(TMessageSubject.Portfolio, TMessageAction.Create);
-			create.AddData(TMessageData.PORTFOLIO_NAME, "Balanced");
-			int portfolioID = (int)Send(session, create).GetData(TMessageData.PortfolioID);
-			foreach (var weight in new[] { Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6) })
-			{
-				Message set = new Message(TMessageSubject.PortfolioAsset, TMessageAction.MODIFY);
-				set.AddData(TMessageData.PortfolioID, portfolioID);
-				set.AddData(TMessageData.PortfolioAssetID, weight.Item1);
-				set.AddData(TMessageData.PortfolioAssetWeight, weight.Item2);
-				Send(session, set);
-			}
-			return portfolioID;
+			return PortfolioMessages.Create(m => Send(session, m), "Balanced", Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6));
 		}
 
 		/// <summary>
