@@ -85,6 +85,9 @@ namespace ElbeDex
                     icon = MessageBoxIcon.Warning;
                     defaultButton = MessageBoxDefaultButton.Button1;
                     break;
+                case TAlertTypes.ERROR:
+                    text = additionalInfo[0];
+                    break;
                 case TAlertTypes.ALERT_TYPE_PRINT_ERROR:
                     text = additionalInfo[0];
                     icon = MessageBoxIcon.Warning;

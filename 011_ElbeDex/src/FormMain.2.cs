@@ -298,7 +298,7 @@ namespace ElbeDex
 				{
 					// After an unexpected error only the Save As dialog is offered; its result is
 					// not checked because the return value is forced to true below.
-					DialogResult result = m_Session.AlertHandler(TAlertTypes.TALERT_UnexpectedError_SaveCase_Query, new string[] { fileString });
+					DialogResult result = m_Session.AlertHandler(TAlertTypes.ALERT_TYPE_FORCE_CLOSE_FILE, new string[] { fileString });
 					if (result == DialogResult.Yes)
 					{
 						m_fileDialog_SaveAs.ShowDialog();
@@ -306,7 +306,7 @@ namespace ElbeDex
 				}
 				else
 				{
-					DialogResult result = m_Session.AlertHandler(TAlertTypes.TALERT_LeaveCurrentAnalysis_Query, new string[] { fileString });
+					DialogResult result = m_Session.AlertHandler(TAlertTypes.ALERT_TYPE_CLOSE_FILE, new string[] { fileString });
 					if (result == DialogResult.Yes)
 					{
 						// An empty path means the case has never been saved, so the Save As dialog
@@ -475,7 +475,7 @@ namespace ElbeDex
 				// model.
 				if (!resultMessage.Successful)
 				{
-					m_Session.AlertHandler(TAlertTypes.TALERT_Error, new string[] { (string)resultMessage.GetData(TMessageData.kUserReadableMessage) });
+					m_Session.AlertHandler(TAlertTypes.ALERT_TYPE_LOAD_CASE_FAIL, new string[] { (string)resultMessage.GetData(TMessageData.kUserReadableMessage) });
                     m_recentItems.RemoveElement(fileName);
                     DoOnStartNewCaseFile(true);
 					return;
@@ -487,7 +487,7 @@ namespace ElbeDex
 			}
 			else if (fileName.ToLower().EndsWith(".wpa"))
 			{
-				DialogResult result = m_Session.AlertHandler(TAlertTypes.TALERT_ConvertWPACaseFile_Query, null);
+				DialogResult result = m_Session.AlertHandler(TAlertTypes.ALERT_TYPE_CONVERT_FILE, null);
 				// Declining the conversion still falls through to the Select Assets page with a
 				// new, empty view controller, and the current case path is left unchanged.
 				if (result == DialogResult.Yes)
@@ -509,7 +509,7 @@ namespace ElbeDex
 			}
 			else
 			{
-				m_Session.AlertHandler(TAlertTypes.TALERT_Error, new string[] { fileName + " has an unknown file extension" });
+				m_Session.AlertHandler(TAlertTypes.ALERT_TYPE_LOAD_CASE_FAIL, new string[] { fileName + " has an unknown file extension" });
 
 				return;
 			}

@@ -402,7 +402,7 @@ namespace ElbeDex
         {
             if (LogHelper.MainFormLogger.IsDebugEnabled)
                 LogHelper.DebugFormat(LogHelper.MainFormLogger, "Entering: FormMain.OnClearMessageLogsButtonClick(this = {{{0}}}, {{{1}}}, {{{2}}})", this, sender, e);
-            DialogResult result = m_Session.AlertHandler(TAlertTypes.LOGS_DELETE, null);
+            DialogResult result = m_Session.AlertHandler(TAlertTypes.ALERT_TYPE_POPUP_CLEAR, null);
             if (result == DialogResult.Yes)
             {
                 string path = (string)m_Session.Preferences.GetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.LogsLocation);

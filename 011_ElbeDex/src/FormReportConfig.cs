@@ -240,7 +240,7 @@ namespace ElbeDex
 			if( resultString.Length > 0 )
 			{
                 // A validation failure is shown as a custom error, and the report is not run.
-                m_MainForm.Session.AlertHandler( TAlertTypes.eCustomError, new string[] { resultString } );
+                m_MainForm.Session.AlertHandler( TAlertTypes.ERROR, new string[] { resultString } );
 			}
 			else
 			{

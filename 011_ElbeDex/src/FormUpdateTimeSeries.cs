@@ -230,7 +230,7 @@ namespace ElbeDex
             }
             catch (Exception anEx)
             {
-                m_formMain.Session.AlertHandler(TAlertTypes.Warning, new string[] { anEx.Message });
+                m_formMain.Session.AlertHandler(TAlertTypes.ALERT_TYPE_UPDATE_ERROR, new string[] { anEx.Message });
             }
             finally
             {
@@ -290,7 +290,7 @@ namespace ElbeDex
             }
             catch (IOException e)
             {
-                m_formMain.Session.AlertHandler(TAlertTypes.Warning, new string[] { e.Message });
+                m_formMain.Session.AlertHandler(TAlertTypes.ALERT_TYPE_UPDATE_ERROR, new string[] { e.Message });
             }
             return succeeded;
         }

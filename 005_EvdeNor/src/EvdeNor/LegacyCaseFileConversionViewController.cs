@@ -123,7 +123,7 @@ namespace EvdeNor
                 }
                 catch (Exception ex)
                 {
-                    m_Session.AlertHandler(TAlertTypes.ERROR, new string[] { ex.Message });
+                    m_Session.AlertHandler(TAlertTypes.ALERT_TYPE_CONVERT_ERROR, new string[] { ex.Message });
                 }
             }
 

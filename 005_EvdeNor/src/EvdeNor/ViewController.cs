@@ -2213,7 +2213,7 @@ namespace EvdeNor
                 // cancel changes - undo any edits done through this method
                 gridView.EndUpdate();
                 gridView.GridControl.Refresh();
-                m_Session.AlertHandler(TAlertTypes.PasteFormatError, null);
+                m_Session.AlertHandler(TAlertTypes.ALERT_TYPE_PASTEERROR, null);
             }
             // Reached after a normal paste or a format error, but not if another exception
             // escapes.

@@ -702,7 +702,7 @@ namespace EvdeNor
             // with 4 selected and 2 new, the count is 6 and nothing changes.
             if (currentAndNewSelectedPortfolios.Collection.Count > maximumNumberOfSelectedPortfolios)
             {
-                Session.AlertHandler(TAlertTypes.WealthAnalysisSelectdPortfoliosReachedMaximum, new string[] { maximumNumberOfSelectedPortfolios.ToString() });
+                Session.AlertHandler(TAlertTypes.ALERT_TYPE_MAX_PORTFOLIOS_EXCEEDED, new string[] { maximumNumberOfSelectedPortfolios.ToString() });
             }
             else
             {
