@@ -1,46 +1,110 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
 using System.Linq;
-using BelteTroTypes;
+using System.Reflection;
+using System.Windows.Forms;
 using ElbeDex;
-using EvdeNor;
-using WPA30Messaging;
 
 namespace Tests
 {
 	/// <summary>
-	/// What a user puts into the main window before any analysis: a time-series file's series loaded
-	/// and some of them selected as assets, and portfolios with their weights. The analysis tests start
+	/// What a user puts into the main window before any analysis, through the window's own controls:
+	/// a time-series file named as the custom time-series location (Options), the named series added
+	/// on the Select Assets page with its Add button, and portfolios made on the Define Portfolios
+	/// page (New Portfolio, the name box, weights typed into its grid). The analysis tests start
 	/// from here.
 	/// </summary>
 	static class ProgramInput
 	{
+		private static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
 		/// <summary>Loads the series of a file written by TimeSeriesFile and selects the named ones as
 		/// assets; returns each name's asset ID.</summary>
 		public static Dictionary<string, string> LoadAndSelect(FormMain formMain, string xml, params string[] names)
 		{
-			Send(formMain, TimeSeriesFile.LoadMessage(xml));
-			Dictionary<string, string> ids = names.ToDictionary(name => name, name => formMain.Session.ModelManager.Model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID);
-			WFSelectAssetsViewController assets = new WFSelectAssetsViewController(formMain.Session);
-			string custom = TTimeSeriesSource.Custom.ToString();
-			assets.SelectMultipleAssets(names.Select(name => ids[name]).ToList(), names.Select(name => custom).ToList());
-			assets.OnFormExit();
+			// Options > Custom time-series location: the file typed into its box loads.
+			((Control)Field(formMain, "m_comboBox_CustomTimeSeriesLocation")).Text = xml;
+			Application.DoEvents();
+
+			// Select Assets: the named series marked in the available grid, then Add.
+			Control page = Open(formMain, "Select Assets");
+			var available = (DevExpress.XtraGrid.Views.Grid.GridView)Field(page, "m_gridView_AvailableTimeSeries");
+			available.GridControl.ClearSelection();
+			for (int row = 0; row < available.DataRowCount; row++)
+			{
+				if (names.Contains((string)available.GetDataRow(row)["SeriesName"]))
+					available.SelectRow(row);
+			}
+			Invoke(page, "OnAddClick", null, EventArgs.Empty);
+			var selected = (DevExpress.XtraGrid.Views.Grid.GridView)Field(page, "m_gridView_SelectedAssets");
+			Dictionary<string, string> ids = Enumerable.Range(0, selected.DataRowCount).Select(selected.GetDataRow)
+				.Where(row => names.Contains((string)row["DisplayName"])).ToDictionary(row => (string)row["DisplayName"], row => (string)row["SeriesName"]);
+			if (ids.Count != names.Length)
+				throw new Exception("Select Assets lists " + string.Join(", ", ids.Keys) + " of " + string.Join(", ", names));
+
+			// Leaving the page (Next) sets the case's dates to the range the assets share.
+			((Button)Field(formMain, "m_button_NavigationNext")).PerformClick();
+			Application.DoEvents();
 			return ids;
 		}
 
 		/// <summary>A new portfolio of the given name and (asset name, weight) pairs; returns its ID.</summary>
 		public static int DefinePortfolio(FormMain formMain, string name, params Tuple<string, double>[] weights)
 		{
-			Func<string, string> id = asset => formMain.Session.ModelManager.Model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(asset)).TimeSeriesModelID;
-			return PortfolioMessages.Create(m => Send(formMain, m), name, weights.Select(w => Tuple.Create(id(w.Item1), w.Item2)).ToArray());
+			Control page = Open(formMain, "Define Portfolios");
+			var list = (DevExpress.XtraEditors.ListBoxControl)Field(page, "m_listBox_Portfolios");
+			Func<IEnumerable<DataRowView>> listed = () => ((DataTable)list.DataSource).DefaultView.Cast<DataRowView>();
+			List<int> before = listed().Select(row => (int)row["PortfolioID"]).ToList();
+
+			// New Portfolio, then its name typed into the name box over the list.
+			Invoke(page, "OnNewPortfolioClick", null, EventArgs.Empty);
+			Application.DoEvents();
+			DataRowView added = listed().Single(row => !before.Contains((int)row["PortfolioID"]));
+			int portfolioID = (int)added["PortfolioID"];
+			list.SelectedIndex = listed().ToList().IndexOf(added);
+			Control nameBox = (Control)Field(page, "m_textEdit_PortfolioName");
+			nameBox.Text = name;
+			Invoke(page, "OnPortfolioNameKeyDown", nameBox, new KeyEventArgs(Keys.Enter));
+
+			// Each weight typed into the portfolio's column on its asset's row.
+			var grid = (DevExpress.XtraGrid.GridControl)Field(page, "m_grid_Portfolios");
+			var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+			foreach (Tuple<string, double> weight in weights)
+			{
+				int row = Enumerable.Range(0, view.DataRowCount).Single(r => (string)view.GetDataRow(r)["DisplayName"] == weight.Item1);
+				DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == portfolioID.ToString());
+				grid.CurrentCell = grid.Rows[row].Cells[column.Index];
+				grid.BeginEdit(true);
+				grid.EditingControl.Text = weight.Item2.ToString(CultureInfo.CurrentCulture);
+				grid.EndEdit();
+				Application.DoEvents();
+			}
+			return portfolioID;
 		}
 
-		private static Message Send(FormMain formMain, Message m)
+		/// <summary>Clicks the navigation item and returns the page the main window shows.</summary>
+		private static Control Open(FormMain formMain, string key)
 		{
-			Message answer = formMain.Session.HandleSynchronousMessage(m);
-			if (!answer.Successful)
-				throw new Exception(m.Subject + "/" + m.Action + ": " + answer.Code);
-			return answer;
+			var bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
+			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
+			Application.DoEvents();
+			return (Control)((WFFlowControl)Field(formMain, "m_flowControl")).CurrentSubForm;
+		}
+
+		private static object Field(object target, string name) => target.GetType().GetField(name, Any).GetValue(target);
+
+		private static void Invoke(object target, string handler, params object[] args)
+		{
+			try
+			{
+				target.GetType().GetMethod(handler, Any).Invoke(target, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				throw new Exception(handler + ": " + e.InnerException, e.InnerException);
+			}
 		}
 	}
 }

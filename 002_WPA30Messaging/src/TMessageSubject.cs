@@ -121,7 +121,6 @@ namespace WPA30Messaging
         SubjectScenarioVariable = 431,
         SubjectCorrelations = 432,
         SubjectBundle = 433,
-        LocalProject = 434,
         GMS_ASSETS = 435,
         GMS_ASSET_ATTRIBUTES = 436,
         GMS_SCENARIO = 437,

@@ -75,6 +75,13 @@ namespace BelteTro
                 TMessageAction.OverwriteCheck,
                 new MessageValidator.Triplet(TMessageData.Object, typeof(List<TimeSeries.Key>), true));
 
+            m_MessageHandlers.Add(MessageCheckTimeSeriesInLocation);
+            m_Model.MessageValidator.AddToValidator(
+                (TMessageSubject)TMessageSubject.MSIDataRetrieval,
+                TMessageAction.SetupDataRetrieval,
+                new MessageValidator.Triplet(TMessageData.DatabasePath, typeof(string), true),
+                new MessageValidator.Triplet(TMessageData.TIME_SERIES_SOURCE, typeof(TTimeSeriesSource), true));
+
             // Browsers are added only by LoadTimeSeries, so the list and export handlers see
             // nothing until a source has been loaded.
             m_TimeSeriesBrowsers = new Dictionary<TimeSeriesSourceKey, ITimeSeriesBrowser>();
@@ -401,6 +408,40 @@ namespace BelteTro
                 m.Code = TMessageResponseCode.Success;
             }
             return m;
+        }
+
+        /* Responds to a message asking, before a new location of a source is loaded, which series of the selected assets from that
+         * source the file there lacks (all of them when there is no file).  A file that cannot be read is refused with its reason. */
+
+        private Message MessageCheckTimeSeriesInLocation(Message m)
+        {
+            Message response = Message.NotHandledMessage;
+            if ((int)m.Subject == (int)TMessageSubject.MSIDataRetrieval && m.Action == TMessageAction.SetupDataRetrieval)
+            {
+                TTimeSeriesSource source = (TTimeSeriesSource)m.GetData(TMessageData.TIME_SERIES_SOURCE);
+                string path = (string)m.GetData(TMessageData.DatabasePath);
+                HashSet<string> names = new HashSet<string>();
+                try
+                {
+                    if (File.Exists(path))
+                    {
+                        TimeSeriesUT.TSDocument doc = new TimeSeriesUT.TSDocument();
+                        doc.ReadXml(path);
+                        names.UnionWith(doc.Series.Select(series => series.SeriesName));
+                    }
+                }
+                catch (Exception e)
+                {
+                    response = new Message(m) { Code = TMessageResponseCode.RejectedFailure };
+                    response.AddData(TMessageData.DescriptionString, e.Message);
+                    return response;
+                }
+                response = Message.GenericSuccessMessage(m);
+                response.AddData(TMessageData.TIME_SERIES_KEYS, m_Model.AssetModel.SelectedAssets.Collection
+                    .Where(asset => asset.TimeSeries.Source == source && !names.Contains(asset.TimeSeries.TimeSeriesModelID))
+                    .Select(asset => new TimeSeries.Key(asset.TimeSeries.TimeSeriesModelID, source)).ToList());
+            }
+            return response;
         }
         #endregion
 

@@ -12,7 +12,8 @@ namespace ElbeDex
     /// list of portfolios, and the time series a portfolio's track record is chosen from.
     /// WFDefinePortfoliosViewController fills them and stores the weights as cells are edited;
     /// New Portfolio adds a column, a double click on a series makes it the track record of the
-    /// portfolio in work.
+    /// portfolio in work. The name box above the list renames the portfolio selected in the list
+    /// (on Enter), and the list's right-click menu deletes it, as the other pages' lists do.
     /// </summary>
     public class FormDefinePortfolios : XtraUserControl, ISubForm
     {
@@ -20,6 +21,7 @@ namespace ElbeDex
 
         private FormMain m_MainForm = null;
         private WFDefinePortfoliosViewController m_ViewController = null;
+        private GUIClientHelper m_GUIClientHelper = null;
 
         #endregion
 
@@ -36,6 +38,7 @@ namespace ElbeDex
 
             m_MainForm = mainForm;
             m_ViewController = new WFDefinePortfoliosViewController(m_MainForm.Session);
+            m_GUIClientHelper = new GUIClientHelper(m_ViewController);
             RegisterExternalObservers();
         }
 
@@ -77,6 +80,36 @@ namespace ElbeDex
             m_ViewController.AddPortfolio();
         }
 
+        private void OnPortfoliosListBoxSelectedIndexChanged(object sender, EventArgs e)
+        {
+            DataRowView row = m_listBox_Portfolios.SelectedItem as DataRowView;
+            m_textEdit_PortfolioName.Text = row == null ? "" : (string)row["PortfolioDisplayName"];
+        }
+
+        private void OnPortfolioNameKeyDown(object sender, KeyEventArgs e)
+        {
+            DataRowView row = m_listBox_Portfolios.SelectedItem as DataRowView;
+            if (e.KeyCode == Keys.Enter && row != null && m_textEdit_PortfolioName.Text.Length > 0)
+            {
+                m_ViewController.SetPortfolioName((int)row["PortfolioID"], m_textEdit_PortfolioName.Text);
+            }
+        }
+
+        /// <summary>
+        /// Right-click only: the item under the cursor is selected first, so the delete entry acts
+        /// on the clicked portfolio.
+        /// </summary>
+        private void OnPortfoliosListBoxMouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button.Equals(MouseButtons.Right))
+            {
+                m_listBox_Portfolios.SelectedIndex = m_listBox_Portfolios.IndexFromPoint(e.Location);
+                DevExpress.XtraBars.PopupMenu pm = new DevExpress.XtraBars.PopupMenu(m_barManager);
+                m_GUIClientHelper.AddDeletePortfolioToPopupMenuForListbox(m_barManager, pm, 0, m_listBox_Portfolios);
+                pm.ShowPopup(m_listBox_Portfolios.PointToScreen(e.Location));
+            }
+        }
+
         private void OnTimeSeriesDoubleClick(object sender, EventArgs e)
         {
             DataRow row = m_gridView_TimeSeries.GetFocusedDataRow();
@@ -113,6 +146,8 @@ namespace ElbeDex
             this.m_grid_TimeSeries = new DevExpress.XtraGrid.GridControl();
             this.m_gridView_TimeSeries = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.m_button_NewPortfolio = new DevExpress.XtraEditors.SimpleButton();
+            this.m_textEdit_PortfolioName = new DevExpress.XtraEditors.TextEdit();
+            this.m_barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.SuspendLayout();
             //
             // m_grid_Portfolios
@@ -142,6 +177,19 @@ namespace ElbeDex
             this.m_listBox_Portfolios.Dock = System.Windows.Forms.DockStyle.Left;
             this.m_listBox_Portfolios.Name = "m_listBox_Portfolios";
             this.m_listBox_Portfolios.Size = new System.Drawing.Size(160, 400);
+            this.m_listBox_Portfolios.SelectedIndexChanged += new System.EventHandler(this.OnPortfoliosListBoxSelectedIndexChanged);
+            this.m_listBox_Portfolios.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnPortfoliosListBoxMouseClick);
+            //
+            // m_textEdit_PortfolioName
+            //
+            this.m_textEdit_PortfolioName.Dock = System.Windows.Forms.DockStyle.Top;
+            this.m_textEdit_PortfolioName.Name = "m_textEdit_PortfolioName";
+            this.m_textEdit_PortfolioName.Size = new System.Drawing.Size(160, 20);
+            this.m_textEdit_PortfolioName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnPortfolioNameKeyDown);
+            //
+            // m_barManager
+            //
+            this.m_barManager.Form = this;
             //
             // m_button_NewPortfolio
             //
@@ -169,6 +217,7 @@ namespace ElbeDex
             this.Controls.Add(this.m_grid_Portfolios);
             this.Controls.Add(this.m_listBox_Portfolios);
             this.Controls.Add(this.m_panel_TrackRecord);
+            this.Controls.Add(this.m_textEdit_PortfolioName);
             this.Controls.Add(this.m_button_NewPortfolio);
             this.Name = "FormDefinePortfolios";
             this.Size = new System.Drawing.Size(900, 500);
@@ -186,5 +235,7 @@ namespace ElbeDex
         private DevExpress.XtraGrid.GridControl m_grid_TimeSeries;
         private DevExpress.XtraGrid.Views.Grid.GridView m_gridView_TimeSeries;
         private DevExpress.XtraEditors.SimpleButton m_button_NewPortfolio;
+        private DevExpress.XtraEditors.TextEdit m_textEdit_PortfolioName;
+        private DevExpress.XtraBars.BarManager m_barManager;
     }
 }

@@ -307,7 +307,6 @@ namespace BelteTroTypes
         RiskAbsoluteContributionAchieved = 3252,
         RiskRelativeContributionPrescribed = 3253,
         RiskRelativeContributionAchieved = 3254,
-        PortfolioDisplayName = 3255,
         ProbabilityOfLossAggregate = 3256,
         ProbabilityOfAggregateLossRelativeToBenchmark = 3257,
         JointProbabilityOfLossContinuous = 3258,

@@ -7,7 +7,6 @@ namespace BelteTroTypes
         //this new format combines the metadata and the timeseries into one database file.
         XML = 1151,
         // Names the parts use beside the ones above.
-        ExpectedReturnDataset = 1152,
         ExpectedReturn = 1153
     }
 }

@@ -372,7 +372,8 @@ namespace DevExpress.XtraGrid.Columns
             get => m_visible ? m_visibleIndex : -1;
             set { m_visibleIndex = value; m_visible = value >= 0; m_view?.Relayout(); }
         }
-        public int Width { get => m_gridColumn?.Width ?? m_width; set { m_width = value; if (m_gridColumn != null) m_gridColumn.Width = Math.Max(2, value); } }
+        /// <summary>A width below MinWidth is raised to it, as the grid keeps a column at least MinWidth wide.</summary>
+        public int Width { get => m_gridColumn?.Width ?? m_width; set { m_width = value; if (m_gridColumn != null) m_gridColumn.Width = Math.Max(2, Math.Max(MinWidth, value)); } }
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
         public FixedStyle Fixed { get; set; }
@@ -536,6 +537,7 @@ namespace DevExpress.XtraGrid.Views.Base
         object m_viewSource;
         int m_focused = GridControl.InvalidRowHandle, m_update, m_prevFocused = GridControl.InvalidRowHandle;
         bool m_binding;
+        Tuple<int, GridColumn> m_posted;
         readonly List<int> m_rowsOfHandles = new List<int>();
         string m_activeFilter = "";
 
@@ -941,7 +943,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 e.Cancel = args.Cancel;
             };
             grid.EditingControlShowing += (s, e) => { if (grid.MainView == this) ShownEditor?.Invoke(this, EventArgs.Empty); };
-            grid.CellEndEdit += (s, e) => { if (grid.MainView == this) HiddenEditor?.Invoke(this, EventArgs.Empty); };
+            grid.CellEndEdit += (s, e) =>
+            {
+                if (grid.MainView != this) return;
+                HiddenEditor?.Invoke(this, EventArgs.Empty);
+                // A value typed into the cell is reported once the editor is closed, as the grid posts it: a handler
+                // may then rebind the grid's source, which it cannot while the DataGridView still commits the edit.
+                var posted = m_posted; m_posted = null;
+                if (posted != null && posted.Item1 < grid.Rows.Count) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(posted.Item1, posted.Item2, GetRowCellValue(posted.Item1, posted.Item2)));
+            };
             grid.CellValidating += (s, e) =>
             {
                 if (grid.MainView != this || !grid.IsCurrentCellInEditMode || CellValueChanging == null) return;
@@ -953,6 +963,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (grid.MainView != this || m_binding || e.RowIndex < 0) return;
                 var col = grid.Columns[e.ColumnIndex].Tag as GridColumn;
                 (grid.Rows[e.RowIndex].DataBoundItem as IEditableObject)?.EndEdit();
+                if (grid.IsCurrentCellInEditMode) { m_posted = Tuple.Create(e.RowIndex, col); return; }
                 CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetRowCellValue(e.RowIndex, col)));
             };
             grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.IsCurrentCellDirty && (grid.CurrentCell is DataGridViewCheckBoxCell || grid.EditingControl is XtraEditors.ComboBoxEdit)) grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };

@@ -78,15 +78,20 @@ namespace EvdeNor
                 string quarterlyPath = (string)Session.Preferences.GetSystemPreference(
                     UserPreferences.TSystemPreferences.ModeledReturnDefaultQuarterlyPath);
                 LoadTimeSeries(TTimeSeriesSource.AvailableMonthlyVelveno,
-                    TTimeSeriesSourceType.ExpectedReturnDataset, monthlyPath);
+                    TTimeSeriesSourceType.XML, monthlyPath);
                 LoadTimeSeries(TTimeSeriesSource.AvailableQuarterlyVelveno,
-                    TTimeSeriesSourceType.ExpectedReturnDataset, quarterlyPath);
+                    TTimeSeriesSourceType.XML, quarterlyPath);
+                // Then the series files the Options name: the Zenrifen and the custom location.
+                LoadTimeSeries(TTimeSeriesSource.Zenrifen, TTimeSeriesSourceType.XML,
+                    (string)Session.Preferences.GetSystemPreference(UserPreferences.TSystemPreferences.ZenrifenTimeSeriesLocation));
+                LoadTimeSeries(TTimeSeriesSource.Custom, TTimeSeriesSourceType.XML,
+                    (string)Session.Preferences.GetSystemPreference(UserPreferences.TSystemPreferences.CustomTimeSeriesLocation));
             }
             else if (ConfigurationManager.AppSettings["DeploymentMode"].Equals("WebService"))
             {
                 // Web service mode loads only the monthly dataset, from the fixed App_Data file.
                 LoadTimeSeries(TTimeSeriesSource.AvailableMonthlyVelveno,
-                    TTimeSeriesSourceType.ExpectedReturnDataset,
+                    TTimeSeriesSourceType.XML,
                     System.AppDomain.CurrentDomain.BaseDirectory + @"App_Data\tsdocument.xml");
             }
         }
@@ -100,14 +105,14 @@ namespace EvdeNor
                     this.GetType().Name, this, source, type, tsPath);
             }
 
-            // Only ExpectedReturnDataset and ExpectedReturn are handled; any other source type
-            // does nothing. Datasets go through a synchronous round trip so schema errors can be
+            // Only XML datasets and ExpectedReturn are handled; any other source type does
+            // nothing. Datasets go through a synchronous round trip so schema errors can be
             // reported here.
-            if (type == TTimeSeriesSourceType.ExpectedReturnDataset)
+            if (type == TTimeSeriesSourceType.XML)
             {
                 Message msg = new Message();
-                msg.Action = TMessageAction.TQuery;
-                msg.Subject = TMessageSubject.TimeSeriesDataSource;
+                msg.Action = TMessageAction.Load;
+                msg.Subject = TMessageSubject.TimeSeriesModel;
 
                 // Unlike the loader above, every mode that is not "Desktop" takes the schema from
                 // App_Data.
@@ -121,11 +126,11 @@ namespace EvdeNor
                     xsdPath = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "App_Data", "tsdocument.xsd");
                 }
 
-                msg.AddData(TMessageData.SeriesSource, source);
-                msg.AddData(TMessageData.TimeSeriesSourceType, type);
+                msg.AddData(TMessageData.Object, source);
+                msg.AddData(TMessageData.TIME_SERIES_SOURCE, type);
                 // The data path and schema path travel as one value joined by "|", for example
                 // "C:\app\DataFiles\ts.xml|C:\app\DataFiles\tsdocument.xsd".
-                msg.AddData(TMessageData.TIME_SERIES_SOURCE, tsPath + "|" + xsdPath);
+                msg.AddData(TMessageData.Value, tsPath + "|" + xsdPath);
                 msg = HandleMessageSynchronous(msg);
                 // Only AnalysisError raises an alert. Any other response code, including failures
                 // of other kinds, passes silently.

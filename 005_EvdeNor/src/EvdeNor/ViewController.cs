@@ -1266,7 +1266,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.DeletePortfolio(this = {{{0}}}, {1})", this, portfolioID);
 
             PortfoliosMessage m = new PortfoliosMessage();
-            m.Action = TMessageAction.Remove;
+            m.Action = TMessageAction.Clear;
             m.PortfolioID = portfolioID;
             HandleMessage(m);
         }
@@ -1276,7 +1276,7 @@ namespace EvdeNor
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.DeletePortfolio(this = {{{0}}}, {1}, {{{2}}})", this, portfolioID, callbackID);
 
             PortfoliosMessage m = new PortfoliosMessage();
-            m.Action = TMessageAction.Remove;
+            m.Action = TMessageAction.Clear;
             m.PortfolioID = portfolioID;
             m.CallbackID = callbackID;
             HandleMessage(m);
@@ -1286,10 +1286,10 @@ namespace EvdeNor
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetPortfolioName(this = {{{0}}}, {1}, \"{2}\")", this, portfolioID, newName);
             PortfolioAttributeMessage m = new PortfolioAttributeMessage();
-            m.Action = TMessageAction.Set;
+            m.Action = TMessageAction.MODIFY;
             m.PortfolioID = portfolioID;
-            m.AttributeType = TPortfolioAttributeType.PortfolioDisplayName;
-            m.StringValue = newName;
+            m.AddData(TMessageData.AssetAttribute, TPortfolioAttributeType.DisplayName);
+            m.AddData(TMessageData.PortfolioAttributeValue, new StringData(newName));
             HandleMessage(m);
         }
 
@@ -1374,10 +1374,10 @@ namespace EvdeNor
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetPortfolioAssetWeight(this = {{{0}}}, \"{1}\", {2}, {3})", this, seriesName, portfolioID, weight);
 
             PortfolioAssetMessage m = new PortfolioAssetMessage();
-            m.Action = TMessageAction.Set;
-            m.AssetID = seriesName;
+            m.Action = TMessageAction.MODIFY;
+            m.AddData(TMessageData.PortfolioAssetID, seriesName);
             m.PortfolioID = portfolioID;
-            m.Weight = weight;
+            m.AddData(TMessageData.PortfolioAssetWeight, weight);
             HandleMessage(m);
         }
 

@@ -48,7 +48,7 @@ namespace EvdeNor
                                                                                                                                true);
 
             m_CommonViewController.PopulateInitiateActionDictionary(BelteTroTypes.TGUIElementID.SelectAssetsSelectAssetsGrid,
-                                                                      WPA30Messaging.TMessageSubject.LocalProject,
+                                                                      WPA30Messaging.TMessageSubject.Asset,
                                                                         WPA30Messaging.TMessageAction.Get,
                                                                          new AssetsCallbackDelegate(GetSelectedAssetsGridCallback),
                                                                                                                                true);
@@ -75,7 +75,7 @@ namespace EvdeNor
                                                new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Add selected assets panel
-            PopulateCommonObserverDictionary(BelteTroTypes.TGUIElementID.SelectDataSelectedAssetsPanel, WPA30Messaging.TMessageSubject.LocalProject,
+            PopulateCommonObserverDictionary(BelteTroTypes.TGUIElementID.SelectDataSelectedAssetsPanel, WPA30Messaging.TMessageSubject.Asset,
                                                WPA30Messaging.TMessageAction.Get,
                                                 BelteTroTypes.TExternalObserverObject.SelectedAssets,
                                                     new AssetsCallbackDelegate(GetSelectedAssetsPanelCallback),
