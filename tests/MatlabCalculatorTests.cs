@@ -126,7 +126,7 @@ public class MatlabCalculatorTests
             out skewness, out kurtosis, out jarqueBera);
 
         Assert.Equal(0.006 / Math.Pow(0.03, 1.5), skewness[0, 0], 9);
-        Assert.Equal(0.0021 / 0.0009, kurtosis[0, 0], 9);
+        Assert.Equal(0.0021 / 0.0009 - 3, kurtosis[0, 0], 9);
         Assert.False(jarqueBera[0, 0]);
     }
 

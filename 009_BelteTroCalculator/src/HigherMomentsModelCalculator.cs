@@ -403,13 +403,13 @@ namespace BelteTroCalculator
                         (double)r0Value,                         // Minimum rate of return.
                         Utility.FrequencyToInt( prStreamFreq ),  // Input returns frequency.
                         Utility.FrequencyToInt( sampleFreq ),    // Output frequency (sample frequency).
-                        out sampleQuantile,                      // Validity value
-                        out lossProb                             // Sample probability of loss
+                        out lossProb,                            // Sample probability of loss
+                        out sampleQuantile                       // Validity value (the analytical probability)
                     );
 
                     pLoss.Value    = lossProb;
                     // The validity value is kept as a double in the IsValid attribute, not as a
-                    // bool, because it is the sample quantile returned by the calculator.
+                    // bool, because it is the analytical probability returned by the calculator.
                     isValid.Value  = sampleQuantile;
                 }
             }
@@ -557,8 +557,8 @@ namespace BelteTroCalculator
                         (double)riskTarget,                      // Risk target.
                         Utility.FrequencyToInt( prStreamFreq ),  // Input returns frequency.
                         Utility.FrequencyToInt( sampleFreq ),    // Output frequency (sample frequency).
-                        out sampleQuantile,                      // Validity value
-                        out sampleVar                            // Sample VaR
+                        out sampleVar,                           // Sample VaR
+                        out sampleQuantile                       // Validity value (the analytical VaR)
                     );
 
                     VaR.Value    = sampleVar;
@@ -717,10 +717,10 @@ namespace BelteTroCalculator
                         Utility.FrequencyToInt( prStreamFreq ),  // Input returns frequency.
                         Utility.FrequencyToInt( sampleFreq ),    // Output frequency (sample frequency).
                         binCount.Value.Value,                    // Number of bins.
-                        out pdf,
-                        out cdf,
-                        out x,
-                        out y
+                        out x,                                   // Empirical density (frequency values).
+                        out y,                                   // Its bins (frequency keys).
+                        out pdf,                                 // Analytical density (observation values).
+                        out cdf                                  // Its points (observation keys).
                     );
 
                     if( success == true )

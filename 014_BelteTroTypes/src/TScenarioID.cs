@@ -27,7 +27,6 @@ namespace BelteTroTypes
         RiskViewRetrospective = 321,
         first = 324,
         WF_FullScale = 325,
-        kDefaultScenarioID = 326,
         kPortfoliosConfiguration = 328,
         e_MinimumReturnScenario = 330,
         e_ClientDefinedReturnScenario = 331,

@@ -1169,7 +1169,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.AllowUserToAddRows = OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable;
             grid.CellBorderStyle = OptionsView.ShowHorzLines && OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.Single
                 : OptionsView.ShowHorzLines ? DataGridViewCellBorderStyle.SingleHorizontal : OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
-            grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            // A DataGridView fills its width only without frozen (fixed) columns.
+            grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth && !grid.Columns.Cast<DataGridViewColumn>().Any(c => c.Visible && c.Frozen) ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             grid.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
         }

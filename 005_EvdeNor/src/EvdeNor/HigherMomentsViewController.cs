@@ -104,9 +104,11 @@ namespace EvdeNor
             m_displayedPortfolioAttributes =
                 new List<TPortfolioAttributeType>
                 {
+                    TPortfolioAttributeType.HigherMomentsSkewness,
+                    TPortfolioAttributeType.HigherMomentsExcessKurtosis,
                     TPortfolioAttributeType.AssetExposure,
-                    TPortfolioAttributeType.VaR_Threshold,
-                    TPortfolioAttributeType.POL_Threshold,
+                    TPortfolioAttributeType.SampleValueAtRisk,
+                    TPortfolioAttributeType.SampleProbabilityOfLoss,
                     TPortfolioAttributeType.ExpectedLoss_Threshold,
                     TPortfolioAttributeType.ExpectedGain_Threshold
                 };
@@ -138,7 +140,7 @@ namespace EvdeNor
             m_distributionAttributesToRow.Add(TPortfolioAttributeType.LogRetSkewness, 7);
             m_distributionAttributesToRow.Add(TPortfolioAttributeType.AssetExposure, 9);
             m_distributionAttributesToRow.Add(TPortfolioAttributeType.ExpectedGainExpectedLoss_Ratio, 10);
-            m_distributionAttributesToRow.Add(TPortfolioAttributeType.VaR_Threshold, 12);
+            m_distributionAttributesToRow.Add(TPortfolioAttributeType.SampleValueAtRisk, 12);
             m_distributionAttributesToRow.Add(TPortfolioAttributeType.ExpectedLoss_Threshold, 14);
             m_distributionAttributesToRow.Add(TPortfolioAttributeType.ExpectedGain_Threshold, 15);
             m_distributionAttributesToRow.Add(TPortfolioAttributeType.SecondOrderES_Threshold, 16);

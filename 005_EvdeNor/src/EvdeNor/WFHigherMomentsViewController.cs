@@ -532,6 +532,7 @@ namespace EvdeNor
                     // Create new row, set attribute column and display name
                     PortfolioAttributesDataSet.AbsoluteAttributesDisplayRow newRow = m_portfolioAttributesDataSet.AbsoluteAttributesDisplay.NewAbsoluteAttributesDisplayRow();
                     newRow.Attribute = (int)m.AttributeType;
+                    newRow.Legend = string.Empty;
                     newRow.DisplayName = Utility.PortfolioAttributeTypeToString(m.AttributeType);
 
                     if (m.DoubleValue != null)
@@ -653,8 +654,8 @@ namespace EvdeNor
                     (control as DevExpress.XtraCharts.ChartControl).Titles[0].Text = row.PortfolioDisplayName + " Portfolio Distribution";
 
                     // Set observed attributes, which will call back once the attributes are retrieved
-                    GetPortfolioAttribute(TPortfolioAttributeType.HistogramFrequency, TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, (int)m.IntValue, TScenarioID.kDefaultScenarioID);
-                    GetPortfolioAttribute(TPortfolioAttributeType.HistogramObservations, TGUIElementID.kDistribution_Chart_Histogram_Analytical_SeriesPoint, (int)m.IntValue, TScenarioID.kDefaultScenarioID);
+                    GetPortfolioAttribute(TPortfolioAttributeType.HistogramFrequency, TGUIElementID.kDistribution_Chart_Histogram_Empirical_SeriesPoint, (int)m.IntValue, TScenarioID.Default);
+                    GetPortfolioAttribute(TPortfolioAttributeType.HistogramObservations, TGUIElementID.kDistribution_Chart_Histogram_Analytical_SeriesPoint, (int)m.IntValue, TScenarioID.Default);
                     GetDistributionPortfolioAttributes(((int)m.IntValue), TGUIElementID.kHigherMomentsPortfolioDistributionMetricsValues);
                 }
             }
@@ -879,7 +880,7 @@ namespace EvdeNor
             // are on display are fetched again.
             if (m_displayedPortfolioAttributes.Contains(m.AttributeType)) // Observes all portfolios regardless of displayed one, so need to filter
             {
-                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.kDefaultScenarioID);
+                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);
             }
         }
 
@@ -899,7 +900,7 @@ namespace EvdeNor
             // other portfolios or other attributes are ignored.
             if (m.AttributeType == TPortfolioAttributeType.HistogramFrequency && m.PortfolioID == m_selectedPortfolioId) // Observe terminal wealth of all portfolios, need to filter by selected
             {
-                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.kDefaultScenarioID);
+                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);
             }
         }
 
@@ -908,7 +909,7 @@ namespace EvdeNor
         {
             if (m.AttributeType == TPortfolioAttributeType.HistogramObservations && m.PortfolioID == m_selectedPortfolioId) // Observe distribution table of all portfolios, need to filter by selected
             {
-                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.kDefaultScenarioID);
+                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);
             }
         }
 
@@ -919,7 +920,7 @@ namespace EvdeNor
             // trigger a fetch.
             if (m_distributionAttributesToRow.Keys.Contains(m.AttributeType) && m.PortfolioID == m_selectedPortfolioId) // Observe all atrubutes of all portfolios, need to filter by selected portfolio and by displayed attributes
             {
-                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.kDefaultScenarioID);
+                GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);
             }
         }
 

@@ -16,9 +16,9 @@ namespace MathWorks.MATLAB.NET.Utility
         static partial void RegisterHigherMoments()
         {
             // returns, frequency, util_periodicity, exp_mean, weights, alpha, is_asset_level: skewness and
-            // kurtosis (not in excess, a normal distribution has 3) of each asset (1 x N) or of the
-            // portfolio (1 x 1), and the Jarque-Bera test, true where normality is rejected at level
-            // alpha: n/6 (S^2 + (K - 3)^2 / 4) above the chi-square(2) quantile -2 ln(alpha).
+            // excess kurtosis (the kurtosis less 3, that of a normal distribution) of each asset (1 x N) or
+            // of the portfolio (1 x 1), and the Jarque-Bera test, true where normality is rejected at level
+            // alpha: n/6 (S^2 + K^2 / 4) above the chi-square(2) quantile -2 ln(alpha).
             Register("ml_highermoments", (n, a) =>
             {
                 const string f = "ml_highermoments";
@@ -29,9 +29,9 @@ namespace MathWorks.MATLAB.NET.Utility
                     ? Enumerable.Range(0, returns.GetLength(1)).Select(j => Numerics.Column(returns, j)).ToArray()
                     : new[] { PortfolioReturns(returns, w, f) };
                 double[] skewness = series.Select(s => Moment(s, 3) / Math.Pow(Moment(s, 2), 1.5)).ToArray();
-                double[] kurtosis = series.Select(s => Moment(s, 4) / Math.Pow(Moment(s, 2), 2)).ToArray();
+                double[] kurtosis = series.Select(s => Moment(s, 4) / Math.Pow(Moment(s, 2), 2) - 3).ToArray();
                 bool[] reject = series.Select((s, i) =>
-                    s.Length / 6.0 * (skewness[i] * skewness[i] + Math.Pow(kurtosis[i] - 3, 2) / 4) > -2 * Math.Log(alpha)).ToArray();
+                    s.Length / 6.0 * (skewness[i] * skewness[i] + kurtosis[i] * kurtosis[i] / 4) > -2 * Math.Log(alpha)).ToArray();
                 return new MWArray[] { OutRow(skewness), OutRow(kurtosis), new MWLogicalArray(new[] { 1, reject.Length }, reject) };
             });
             // DollarValue, ExpRet, Returns, VaRLevel, Weights, Frequency, util_periodicity: the loss not
@@ -74,9 +74,9 @@ namespace MathWorks.MATLAB.NET.Utility
                 return new[] { Out(portfolio.Count(r => r > theta) / (double)portfolio.Length) };
             });
             // returns, frequency, util_periodicity, exp_mean, weights, m: the density of the portfolio
-            // returns over m equal bins between their least and greatest value (1 x m, bin centres
-            // 1 x m), and the normal density of the same mean and deviation at m points over the
-            // same range.
+            // returns over m equal bins between their least and greatest value (bins of width 1 from
+            // the value where all are equal) (1 x m, bin centres 1 x m), and the normal density of the
+            // same mean and deviation at m points over the range of the bins.
             Register("ml_histogram", (n, a) =>
             {
                 const string f = "ml_histogram";
@@ -91,7 +91,7 @@ namespace MathWorks.MATLAB.NET.Utility
                 foreach (double r in portfolio)
                     density[Math.Min(bins - 1, (int)((r - low) / width))] += 1.0 / (portfolio.Length * width);
                 double mean = portfolio.Average(), deviation = Math.Sqrt(Moment(portfolio, 2) * portfolio.Length / (portfolio.Length - 1));
-                double[] points = Enumerable.Range(0, bins).Select(k => bins == 1 ? mean : low + (high - low) * k / (bins - 1)).ToArray();
+                double[] points = Enumerable.Range(0, bins).Select(k => bins == 1 ? mean : low + width * bins * k / (bins - 1)).ToArray();
                 double[] normal = points.Select(x => Math.Exp(-Math.Pow((x - mean) / deviation, 2) / 2) / (deviation * Math.Sqrt(2 * Math.PI))).ToArray();
                 return new[] { OutRow(density), OutRow(centres), OutRow(normal), OutRow(points) };
             });
