@@ -44,7 +44,6 @@ namespace WPA30Messaging
         ModifyScenarioVariableRequest = 139,
         UpdatePortfolios = 142,
         Open = 143,
-        INITIATE = 144,
         ActionGet = 146,
         ActionUpdateAndGetList = 147,
         ActionGetList = 148,

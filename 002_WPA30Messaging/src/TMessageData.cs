@@ -73,7 +73,6 @@ namespace WPA30Messaging
         AttributeObject = 464,
         ArrayDoubleData = 465,
         MessageSimulationStatusES = 467,
-        TARGET_ASSET = 468,
         WEIGHT = 469,
         kAttribute = 470,
         Data1 = 471,

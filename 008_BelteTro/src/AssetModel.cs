@@ -558,11 +558,11 @@ namespace BelteTro
         bool CreateMarketPortfolioAsset()
         {
             bool noDefaultMarketAssetFound = false;
-            // The scenario's default market asset ID is used as a time-series ID under the GSAB
+            // The scenario's default market asset ID is used as a time-series ID under the Zenrifen
             // source.
             StringData assetModelID = (StringData)this.m_Model.ScenarioModel.ScenarioLookup(TScenarioParameterID.MarketProxyAsset);
             new Asset.Key((string)assetModelID, 0);
-            TimeSeries.Key tsKey = new TimeSeries.Key((string)assetModelID, TTimeSeriesSource.GSAB);
+            TimeSeries.Key tsKey = new TimeSeries.Key((string)assetModelID, TTimeSeriesSource.Zenrifen);
             if (m_Model.TimeSeriesModel.TimeSeries.Contains(tsKey))
             {
                 Asset intermediateAsset = m_Model.TimeSeriesModel.SelectTimeSeriesAsAsset(tsKey);

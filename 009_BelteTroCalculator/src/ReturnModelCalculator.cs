@@ -533,7 +533,7 @@ namespace BelteTroCalculator
              scenarioVariables.Add(scenarioRM);
 
              Portfolio marketPortfolio;
-             if (this.m_Model.PortfolioModel.Portfolios.Contains(new Portfolio.Key((int)portfolioID)))
+             if (portfolioID.Value.HasValue && this.m_Model.PortfolioModel.Portfolios.Contains(new Portfolio.Key((int)portfolioID)))
              {
                  marketPortfolio = this.m_Model.PortfolioModel.Portfolios[new Portfolio.Key((int)portfolioID)];
                  scenarioVariables.Add(marketPortfolio);
@@ -554,10 +554,11 @@ namespace BelteTroCalculator
                 messages.Add(this.m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out assetRisk));
                 messages.Add(this.m_ModelCalculatorUtility.GetFullCorrelationsMatrixWithRecalculation(sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out corrMatrix));
 
-                double[] marketPortWeights;
+                double[] marketPortWeights = null;
                 // Market weights come from the portfolio named by MarketPortfolioID, aligned with
-                // the assets array.
-                messages.Add(this.m_ModelCalculatorUtility.GetPortfolioWeights(assets, sID, new Portfolio.Key((int)portfolioID), out marketPortWeights));
+                // the assets array, when that portfolio exists.
+                if (messages.AllSuccessful())
+                    messages.Add(this.m_ModelCalculatorUtility.GetPortfolioWeights(assets, sID, new Portfolio.Key((int)portfolioID), out marketPortWeights));
 
                 if (messages.AllSuccessful())
                 {
@@ -648,7 +649,7 @@ namespace BelteTroCalculator
                     , TScenarioParameterID.AdjustReturnsForInflation
                     , TScenarioParameterID.RiskFreeRate
                     , TScenarioParameterID.MarketReturnRate
-                    , TScenarioParameterID.MarketPortfolioAssetID
+                    , TScenarioParameterID.MarketProxyAsset
                     , TScenarioParameterID.ReturnDataAdjusted
                     , TScenarioParameterID.ReturnDataAdjustedDates
                 }, out scenarios));

@@ -70,7 +70,7 @@ namespace ElbeDex
             else
             {
                 m_ViewController.SetMarketPortfolioWeights( variableID );
-                m_ViewController.SetScenarioVariable( TScenarioParameterID.eidParamNamePfio4or5, TGUIElementID.eidPfio4or5Name, false, TScenarioID.eidPortfolioAttributes );
+                m_ViewController.SetScenarioVariable( TScenarioParameterID.UseZenrifenMarketPortfolio, TGUIElementID.Form_MainForm, false );
             }
 
             Close();

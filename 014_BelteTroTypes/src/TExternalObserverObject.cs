@@ -25,7 +25,6 @@ namespace BelteTroTypes
         AssetBetas = 1815,
         ReturnBlendEstimateVariance = 1816,
         Assets = 1817,
-        eInputValuesObject = 1819,
         OBSERVER_OBJECT_ASSET_WEIGHT_CONSTRAINT = 1821,
         OBSERVER_OBJECT_DATABASE_ASSET_ATTRIBUTES = 1824,
         PortfolioExposureToLoss_ExternalObserver = 1829,

@@ -1614,7 +1614,6 @@ namespace BelteTroTypes
         eidPortfoliosTableMktWeights = 1243,
         eidButtonMarketPortfolioOK = 1244,
         eidButtonMarketPortfolioCancel = 1245,
-        eidPfio4or5Name = 1246,
         gePortfoliosList = 1247,
         gePortfoliosListSelectedPortfolio = 1248,
         gePLMinReturn = 1249,

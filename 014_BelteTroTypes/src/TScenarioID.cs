@@ -40,7 +40,6 @@ namespace BelteTroTypes
         NormalTimeTable = 340,
         base_case = 342,
         TSID_BaseScenario = 345,
-        eidPortfolioAttributes = 346,
         ALL = 347,
         kScenarioEstimation = 348,
         CasefileSystemInformation = 349

@@ -16,7 +16,6 @@ namespace BelteTroTypes
         AvailableQuarterlyVelveno = 1106,
         Macroware = 1107,
         StateStreet = 1108,
-        GSAB = 1109,
         WealthTransfer = 1110,
         Calculated = 1111,
         Weldatra = 1112,

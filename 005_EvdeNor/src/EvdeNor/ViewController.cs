@@ -449,7 +449,7 @@ namespace EvdeNor
             m.Action = TMessageAction.Get;
             m.CallbackID = callbackID;
             m.PortfolioID = portfolioID;
-            m.AssetID = assetID;
+            m.AddData(TMessageData.PortfolioAssetID, assetID);
             HandleMessage(m);
         }
 
@@ -1382,19 +1382,18 @@ namespace EvdeNor
         }
 
         /// <summary>
-        /// Absolute replaces the weights in one message. The asset IDs and weights are parallel
-        /// arrays, and the weights travel under the Order data key, so index i of each must refer
-        /// to the same asset.
+        /// SetValues replaces the weights in one message. The asset IDs and weights are parallel
+        /// arrays, so index i of each must refer to the same asset.
         /// </summary>
         protected void SetPortfolioAssetWeights(int portfolioID, string[] assetIDs, double[] weights)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetPortfolioAssetWeights(this = {{{0}}}, {1}, {{{2}}}, {{{3}}})", this, portfolioID, assetIDs, weights);
 
             PortfolioAssetMessage m = new PortfolioAssetMessage();
-            m.Action = TMessageAction.Absolute;
+            m.Action = TMessageAction.SetValues;
             m.PortfolioID = portfolioID;
-            m.AddData(TMessageData.AssetID, assetIDs);
-            m.AddData(TMessageData.Order, weights);
+            m.AddData(TMessageData.PortfolioAssetID, assetIDs);
+            m.AddData(TMessageData.PortfolioAssetWeights, weights);
             HandleMessage(m);
         }
 

@@ -26,7 +26,7 @@ namespace EvdeNor
             #region common observer dictionary
             // Selected assets decide the asset rows and table columns, so this must run before the
             // views are loaded into the table.
-            PopulateCommonObserverDictionary( TGUIElementID.eVGridCovarianceMatrix, TMessageSubject.eSecuritiesOptimizationIO, TMessageAction.eOk, TExternalObserverObject.eInputValuesObject, new AssetsCallbackDelegate( GetSelectedAssetsForGridCallback ), new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ), true );
+            PopulateCommonObserverDictionary( TGUIElementID.eVGridCovarianceMatrix, TMessageSubject.Asset, TMessageAction.Get, TExternalObserverObject.SelectedAssets, new AssetsCallbackDelegate( GetSelectedAssetsForGridCallback ), new OnExternalObjectChangeCallbackDelegate( OnExternalObserverObjectChange ), true );
             #endregion common observer dictionary
             PopulateCommonScenarioDictionary( TGUIElementID.eVGridBlackLittermanViewsMatrix, TScenarioParameterID.BlackLittermanViews, new ScenarioCallbackDelegate( GetBlackLittermanViewsCollectionForGridCallback ), new OnExternalObjectChangeCallbackDelegate( OnScenarioVariableExternalObjectChange ) );
         }

@@ -43,12 +43,12 @@ namespace EvdeNor
 			// Registers the GUI element callbacks: the scenario variable triggers the asset
 			// request, the asset list builds the grid, and weight and create replies update it.
 			m_CommonViewController.PopulateScenarioDictionary( TGUIElementID.WFMarket_MarketPortfolioID,
-                TMessageSubject.ScenarioVariable, TMessageAction.INITIATE, TScenarioParameterID.MarketPortfolioID,
+                TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketPortfolioID,
                 new ScenarioCallbackDelegate(GetMarketPortfolioIdCallback),
                 new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 			
 			m_CommonViewController.PopulateInitiateActionDictionary( TGUIElementID.WFMarket_SelectedAssets,
-			TMessageSubject.ASSET_LIST, TMessageAction.INITIATE, 
+			TMessageSubject.BundledMessages, TMessageAction.Get, 
 			new BundledMessageCallbackDelegate(GetSelectedAssetsAndMarketPortfolioIdGridCallback), true);
 
 			m_CommonViewController.PopulateObserverDictionary( TGUIElementID.WFMarket_SelectedAssets,
@@ -56,7 +56,7 @@ namespace EvdeNor
                 new OnExternalObjectChangeCallbackDelegate(OnExternalSelectedAssetsChange), true);
 
 			m_CommonViewController.PopulateInitiateActionDictionary( TGUIElementID.WFMarket_MarketPortfolioAssetWeight,
-                TMessageSubject.PORTFOLIO_ASSET_WEIGHT, TMessageAction.INITIATE, 
+                TMessageSubject.PortfolioAsset, TMessageAction.Get, 
                 new BaseCallbackDelegate(GetMarketPortfolioAssetWeightCallback), true);
 
 
@@ -175,8 +175,8 @@ namespace EvdeNor
 			if(m.Code == TMessageResponseCode.Success)
 			{
 				int portfolioID = (int)m.GetData(TMessageData.PortfolioID);
-				string assetID = (string)m.GetData(TMessageData.TARGET_ASSET);
-				double weight = (double) m.GetData(TMessageData.WEIGHT);
+				string assetID = (string)m.GetData(TMessageData.PortfolioAssetID);
+				double weight = (double) m.GetData(TMessageData.PortfolioAssetWeight);
 				// Matches every row with this series name, so duplicate asset names all get the
 				// same weight; no match leaves the table unchanged.
 				var rows = m_PortfoliosDataSet.MarketPortfolio.AsQueryable().Cast<PortfoliosDataSet.MarketPortfolioRow>().Where(row => row.SeriesName == assetID);
@@ -246,15 +246,15 @@ namespace EvdeNor
 		{			
 			#region Messsage Pattern
 			BundledMessage bundledMessage = new BundledMessage();
-			bundledMessage.Subject = TMessageSubject.ASSET_LIST;
-			bundledMessage.Action = TMessageAction.INITIATE;
+			bundledMessage.Subject = TMessageSubject.BundledMessages;
+			bundledMessage.Action = TMessageAction.Get;
 			bundledMessage.CallbackID = callbackID;
 			bundledMessage.MessageArray = new Message[1, 1];
 			ScenarioVariableMessage primeMsg = new ScenarioVariableMessage();
-			primeMsg.Action = TMessageAction.INITIATE;
+			primeMsg.Action = TMessageAction.Get;
 			primeMsg.ParameterID = TScenarioParameterID.MarketPortfolioID;
 			AssetsMessage dataMsg = new AssetsMessage();
-			dataMsg.Action = TMessageAction.INITIATE;
+			dataMsg.Action = TMessageAction.Get;
 			bundledMessage.PrimerMessage = primeMsg;
 			bundledMessage.MessageArray[0, 0] = dataMsg;
 			#endregion

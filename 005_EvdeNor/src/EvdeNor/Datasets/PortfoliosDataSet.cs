@@ -214,7 +214,8 @@ namespace EvdeNor.Datasets {
             
             public DataColumn SeriesNameColumn { get { return this.Columns["SeriesName"]; } }
             public DataColumn DisplayNameColumn { get { return this.Columns["DisplayName"]; } }
-            public DataColumn WeightColumn { get { return this.Columns["Weight"]; } }
+            // The market page names the weight column after the portfolio ID; it stays the third column.
+            public DataColumn WeightColumn { get { return this.Columns[2]; } }
             
             public MarketPortfolioRow NewMarketPortfolioRow() { return (MarketPortfolioRow)this.NewRow(); }
             public void AddMarketPortfolioRow(MarketPortfolioRow row) { this.Rows.Add(row); }
@@ -228,7 +229,7 @@ namespace EvdeNor.Datasets {
             
             public string SeriesName { get { return TypedTable<MarketPortfolioRow>.Get<string>(this, "SeriesName"); } set { this["SeriesName"] = value; } }
             public string DisplayName { get { return TypedTable<MarketPortfolioRow>.Get<string>(this, "DisplayName"); } set { this["DisplayName"] = value; } }
-            public double Weight { get { return TypedTable<MarketPortfolioRow>.Get<double>(this, "Weight"); } set { this["Weight"] = value; } }
+            public double Weight { get { return TypedTable<MarketPortfolioRow>.Get<double>(this, this.Table.Columns[2].ColumnName); } set { this[2] = value; } }
         }
         
     }

@@ -1,0 +1,197 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelteTroTypes;
+using ElbeDex;
+using WPA30Messaging;
+using Message = WPA30Messaging.Message;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The market portfolio and the Black-Litterman views from ElbeDex's main window, behind the
+	/// licence check: three assets selected from a file of monthly returns, the Return page's
+	/// risk-free rate (1%) and market return (6%) set in its spin editors, the market portfolio
+	/// entered on the main window's custom market portfolio form and a view on the views form the
+	/// Return page opens; the equilibrium and Black-Litterman returns read from the Return page.
+	/// The estimates are calculated by the requests the tests send (the pages do not recalculate by
+	/// themselves yet, see the README's known gaps).
+	/// </summary>
+	[Collection("SessionUserFiles")]
+	public class BlackLittermanTests
+	{
+		/// <summary>The market portfolio's weights of A, B and C, typed into the market form.</summary>
+		internal static readonly double[] Market = { 0.2, 0.5, 0.3 };
+
+		[Fact]
+		public void MarketPortfolioEnteredOnTheMarketFormGivesTheEquilibriumReturnsOnTheReturnPage()
+		{
+			double[][] returns;
+			double[][] page = Run((r, folder) => r.Returns(folder, true, false), out returns);
+			double[] marketCovariances = Enumerable.Range(0, 3).Select(i => Enumerable.Range(0, 3).Sum(j => Market[j] * Covariance(returns[i], returns[j]))).ToArray();
+			double marketVariance = Enumerable.Range(0, 3).Sum(i => Market[i] * marketCovariances[i]);
+			// rf + beta (rm - rf), beta the asset's covariance with the market over the market's variance.
+			Assert.Equal(marketCovariances.Select(c => 0.01 + c / marketVariance * 0.05), page[0], new Tolerance(1e-9));
+			Assert.Equal(Market, page[1]);
+		}
+
+		[Fact]
+		public void ViewEnteredOnTheViewsFormGivesTheBlackLittermanReturnsOnTheReturnPage()
+		{
+			double[][] returns;
+			double[][] page = Run((r, folder) => r.Returns(folder, true, true), out returns);
+			double[] equilibrium = page[0];
+			// One view, A returns 5% held with 50% confidence: each asset moves by the confidence
+			// times its covariance with A over A's variance towards the view.
+			Assert.Equal(Enumerable.Range(0, 3).Select(i => equilibrium[i] + 0.5 * Covariance(returns[i], returns[0]) / Covariance(returns[0], returns[0]) * (0.05 - equilibrium[0])), page[1], new Tolerance(1e-9));
+		}
+
+		[Fact]
+		public void EquilibriumWithoutAMarketPortfolioAnswersTheMissingMarketMessage()
+		{
+			double[][] returns;
+			Assert.Contains("The defined Market Portfolio does not exist in the Portfolio Model", Run((r, folder) => r.EquilibriumError(folder), out returns));
+		}
+
+		/// <summary>The covariance of two series of monthly returns compounded over a year (the
+		/// periods independent), as the model's historical risks and correlations give it.</summary>
+		private static double Covariance(double[] x, double[] y)
+		{
+			double mx = x.Average(), my = y.Average();
+			double cov = x.Select((v, t) => (v - mx) * (y[t] - my)).Sum() / (x.Length - 1);
+			return Math.Pow(cov + (1 + mx) * (1 + my), 12) - Math.Pow((1 + mx) * (1 + my), 12);
+		}
+
+		/// <summary>Runs the runner in the program's domain; returns its result and the monthly returns of A, B and C read from the series file.</summary>
+		private static T Run<T>(Func<BlackLittermanRunner, string, T> run, out double[][] returns)
+		{
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "BlackLittermanTests-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				T result = ProgramDomain.Run((BlackLittermanRunner runner) => run(runner, folder));
+				TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
+				document.ReadXml(Path.Combine(folder, "series.xml"));
+				returns = new[] { "A", "B", "C" }.Select(name => document.Series.First(s => s.SeriesName == name).GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray()).ToArray();
+				return result;
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		private class Tolerance : System.Collections.Generic.IEqualityComparer<double>
+		{
+			private readonly double m_Tolerance;
+			public Tolerance(double tolerance) { m_Tolerance = tolerance; }
+			public bool Equals(double x, double y) { return Math.Abs(x - y) <= m_Tolerance; }
+			public int GetHashCode(double x) { return 0; }
+		}
+	}
+
+	public class BlackLittermanRunner : MarshalByRefObject
+	{
+		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic;
+		private FormMain m_FormMain;
+
+		/// <summary>
+		/// The equilibrium returns of A, B and C on the Return page after the market portfolio is
+		/// entered on the market form (when market), and their Black-Litterman returns after a view
+		/// is entered on the views form (when views).
+		/// </summary>
+		public double[][] Returns(string folder, bool market, bool views) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (m_FormMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				Start(folder);
+				double[] shown = null;
+				if (market)
+				{
+					((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(m_FormMain, "m_button_CustomMarketPortfolio")).PerformClick();
+					FormMarketPortfolio form = Application.OpenForms.OfType<FormMarketPortfolio>().Single();
+					DataGridView grid = (DataGridView)ElbeDexRunner.Field(form, "m_grid_portfolioWeights");
+					for (int i = 0; i < 3; i++)
+						grid.Rows[i].Cells[WeightColumn(grid)].Value = BlackLittermanTests.Market[i];
+					typeof(FormMarketPortfolio).GetMethod("m_button_OkButton_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+					// The form opened again shows the market portfolio's weights.
+					((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(m_FormMain, "m_button_CustomMarketPortfolio")).PerformClick();
+					form = Application.OpenForms.OfType<FormMarketPortfolio>().Single();
+					grid = (DataGridView)ElbeDexRunner.Field(form, "m_grid_portfolioWeights");
+					shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (double)r.Cells[WeightColumn(grid)].Value).ToArray();
+					form.Close();
+				}
+				Calculate(TAssetReturnEstimates.Equilibrium);
+				if (views)
+				{
+					typeof(FormReturn).GetMethod("m_button_ShowBlackLittermanViews_Click", Any).Invoke(Page("Return"), new object[] { null, EventArgs.Empty });
+					FormBlackLittermanViews form = Application.OpenForms.OfType<FormBlackLittermanViews>().Single();
+					typeof(FormBlackLittermanViews).GetMethod("OnAddViewButtonClick", Any).Invoke(form, new object[] { null, null });
+					DataGridView grid = (DataGridView)ElbeDexRunner.Field(form, "m_vGrid_BlackLittermanViews");
+					Func<string, DataGridViewCell> cell = field => grid.Rows.Cast<DataGridViewRow>().Single(r => ((DevExpress.XtraVerticalGrid.Rows.BaseRow)r.Tag).Properties.FieldName == field).Cells[0];
+					cell(m_FormMain.Session.ModelManager.Model.AssetModel.SelectedAssets.Collection.Single(a => a.AssetModelDisplayName == "A").AssetModelID).Value = BelteTro.BlackLittermanView.ViewIndicator.Long;
+					cell("Views").Value = 0.05;
+					cell("Confidence").Value = 0.5;
+					form.Close();
+					Calculate(TAssetReturnEstimates.BlackLitterman);
+				}
+				// The Return page opened again, after another page.
+				Page("Welcome");
+				DevExpress.XtraGrid.Views.Grid.GridView returns = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(Page("Return"), "m_grid_ExpectedReturn")).MainView;
+				Func<string, double[]> column = type => new[] { "A", "B", "C" }.Select(name => (double)returns.GetRowCellValue(Enumerable.Range(0, returns.RowCount).Single(r => (string)returns.GetRowCellValue(r, "DisplayName") == name), type)).ToArray();
+				return views ? new[] { column("Equilibrium"), column("BlackLitterman") } : new[] { column("Equilibrium"), shown };
+			}
+		});
+
+		/// <summary>The error detail the equilibrium request answers without a market portfolio.</summary>
+		public string EquilibriumError(string folder) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (m_FormMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				Start(folder);
+				return ((ErrorMessage)Calculate(TAssetReturnEstimates.Equilibrium)).ErrorDetail;
+			}
+		});
+
+		/// <summary>
+		/// A, B and C selected from a file of monthly returns, their historical return and risk
+		/// estimates calculated, and on the Return page the risk-free rate and the market return set.
+		/// </summary>
+		private void Start(string folder)
+		{
+			ProgramInput.LoadAndSelect(m_FormMain, TimeSeriesFile.WriteReturns(folder, "A", "B", "C"), "A", "B", "C");
+			Calculate(TAssetReturnEstimates.Historical);
+			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
+			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
+			m_FormMain.Session.HandleSynchronousMessage(risks);
+			object page = Page("Return");
+			((NumericUpDown)ElbeDexRunner.Field(page, "m_spinEdit_RiskFreeRate")).Value = 0.01m;
+			((NumericUpDown)ElbeDexRunner.Field(page, "m_spinEdit_MarketReturn")).Value = 0.06m;
+		}
+
+		/// <summary>The market form's weight column (named after the market portfolio's ID).</summary>
+		private static int WeightColumn(DataGridView grid)
+		{
+			return grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible && c.DataPropertyName != "DisplayName").Index;
+		}
+
+		/// <summary>The calculate request for the assets' return estimates of the type.</summary>
+		private Message Calculate(TAssetReturnEstimates type)
+		{
+			Message calculate = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
+			calculate.AddData(TMessageData.AssetReturnEstimateType, type);
+			return m_FormMain.Session.HandleSynchronousMessage(calculate);
+		}
+
+		/// <summary>The page the navigation item opens.</summary>
+		private object Page(string key)
+		{
+			Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(m_FormMain, "m_buttonBar_Navigation");
+			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
+			Application.DoEvents();
+			return ((WFFlowControl)ElbeDexRunner.Field(m_FormMain, "m_flowControl")).CurrentSubForm;
+		}
+	}
+}
