@@ -27,7 +27,6 @@ namespace BelteTroTypes
         RiskViewRetrospective = 321,
         first = 324,
         WF_FullScale = 325,
-        kDefaultScenarioID = 326,
         kPortfoliosConfiguration = 328,
         e_MinimumReturnScenario = 330,
         e_ClientDefinedReturnScenario = 331,
@@ -41,7 +40,6 @@ namespace BelteTroTypes
         NormalTimeTable = 340,
         base_case = 342,
         TSID_BaseScenario = 345,
-        eidPortfolioAttributes = 346,
         ALL = 347,
         kScenarioEstimation = 348,
         CasefileSystemInformation = 349
