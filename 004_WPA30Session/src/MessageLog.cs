@@ -474,6 +474,8 @@ namespace WPA30Session
                         }                        
                         prevRow = newMessageDisplayRow;
                         MessageData.AllMessages.Rows.Add(newMessageDisplayRow);
+                        // The window's split grids show each message under its direction too.
+                        (dir == 'O' ? MessageData.OutgoingMessages : MessageData.IncomingMessages).Rows.Add(t, newMessageDisplayRow.Subject, newMessageDisplayRow.Action, newMessageDisplayRow.Code, id);
                         i++;
                     }
 

@@ -663,7 +663,11 @@ namespace BelteTro
                     // Attributes are keyed by scenario plus attribute type, so the same attribute
                     // holds separate values per scenario.
                     AttributesCollection<TPortfolioAttributeType>.Key key = new AttributesCollection<TPortfolioAttributeType>.Key((TScenarioID)m.GetData(TMessageData.ScenarioID), (TPortfolioAttributeType)m.GetData(TMessageData.Type));
-                    BelteTroTypes.ObjectModelData data = p.Attributes[key];
+                    BelteTroTypes.ObjectModelData data;
+                    // An attribute type the portfolio holds no value and the model no default for
+                    // is answered NotFound (the collection throws KeyNotFoundException for it).
+                    try { data = p.Attributes[key]; }
+                    catch (KeyNotFoundException) { return new ErrorMessage(TMessageErrorCode.NotFound, "The portfolio has no attribute " + key.m_AttributeType); }
 
                     // create data response message
                     retMsg = new Message();

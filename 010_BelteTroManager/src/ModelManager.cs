@@ -148,6 +148,14 @@ namespace BelteTroManager
                 pos_msg_rtrn = false;
             }
 
+            // A view's resume-redrawing request (the XML model viewer's) asks for nothing: it is
+            // answered at once, so the answer reaches the view after those to its earlier requests.
+            if ( pos_msg_rtrn && m.Subject == TMessageSubject.kResumeRedrawing )
+            {
+                resultMsg = Message.SuccessMessage;
+                pos_msg_rtrn = false;
+            }
+
             // A calculator's read of a portfolio attribute it depends on is answered with the
             // attribute, calculated first when the portfolio holds none or a stale one.
             if ( pos_msg_rtrn && (m.Subject == TMessageSubject.DataHandlerPortfolioGetAttributes || m.Subject == TMessageSubject.PortfolioAttribute) && m.Action == TMessageAction.TRead )

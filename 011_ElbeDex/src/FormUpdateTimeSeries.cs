@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -117,7 +118,7 @@ namespace ElbeDex
             {
                 WebClient webClient = new WebClient();
                 fileName = Path.GetTempFileName();
-                webClient.DownloadFile("http://www.timeseries-server.example/timeseries/V3.00/TimeSeriesVersions.xml", fileName);
+                webClient.DownloadFile(ConfigurationManager.AppSettings["TimeSeriesUpdateAddress"] + "TimeSeriesVersions.xml", fileName);
 
                 ParseInfoFile(fileName);
 
@@ -164,7 +165,7 @@ namespace ElbeDex
             {
                 WebClient webClient = new WebClient();
                 fileName = Path.GetTempFileName();
-                webClient.DownloadFile("http://www.timeseries-server.example/timeseries/V3.00/" + m_newestTimeSeriesFileName,
+                webClient.DownloadFile(ConfigurationManager.AppSettings["TimeSeriesUpdateAddress"] + m_newestTimeSeriesFileName,
                                        fileName);
 
                 succeeded = UnzipTimeSeries(fileName);
@@ -338,7 +339,7 @@ namespace ElbeDex
         private void OnTimeSeriesLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             (sender as LinkLabel).LinkVisited = true;
-            Process.Start("http://www.timeseries-server.example/timeseries/V3.00/TimeSeriesIndex.html");
+            Process.Start(ConfigurationManager.AppSettings["TimeSeriesUpdateAddress"] + "TimeSeriesIndex.html");
         }
         private void OnTimeSeriesLocationComboBoxClick(object sender, ButtonPressedEventArgs e)
         {

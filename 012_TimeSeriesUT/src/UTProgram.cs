@@ -24,10 +24,11 @@ namespace TimeSeriesUT
             DialogResult dlgResult = DialogResult.Cancel;
 
             WPA30FormStatus.WPAStatusUtility.IsDesktopSession = true;
-            // No licence form is shown here, so dlgResult stays Cancel and an unlicensed start ends
-            // at once, as when the licence form is cancelled.
+            // The loop ends only when CheckAll returns SHOW_NONE; each pass reloads licence state
+            // from the registry.
             while (showFormReason != SHOW_FORM_REASON.SHOW_NONE)
             {
+                dlgResult = DialogResult.OK;
                 if (dlgResult != DialogResult.OK)
                 {
                     return;

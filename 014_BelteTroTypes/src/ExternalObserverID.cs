@@ -6,6 +6,7 @@ namespace BelteTroTypes
     /// Identifies an external observer of a model object: the observer's ID and the data it
     /// registered with (the request message), handed back when the object changes.
     /// </summary>
+    [Serializable]
     public class ExternalObserverID
     {
         public int m_ID;

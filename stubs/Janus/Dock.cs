@@ -1,7 +1,8 @@
 // Stands in for the Janus Windows Forms control suite (Janus.Windows.UI.Dock): dock panels, panel groups
 // and the panel manager. Panels hold their controls in an inner container; groups lay their panels out
-// as tiles (side by side or one above the other, sized from the design-time panel info) or as tabs that
-// switch the shown panel. Style, caption and drag settings only keep their values.
+// as tiles (side by side or one above the other, sized from the design-time panel info; the Default style
+// stacks them in a group docked at the top or bottom) or as tabs that switch the shown panel. Style,
+// caption and drag settings only keep their values.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -288,7 +289,7 @@ namespace Janus.Windows.UI.Dock
 			set { m_tabAlignment = value; PerformLayout(); Invalidate(); }
 		}
 
-		internal bool IsTabbed => m_groupStyle != PanelGroupStyle.HorizontalTiles && m_groupStyle != PanelGroupStyle.VerticalTiles && m_groupStyle != PanelGroupStyle.VerticalGroup && m_groupStyle != PanelGroupStyle.SplitGroup;
+		internal bool IsTabbed => m_groupStyle != PanelGroupStyle.HorizontalTiles && m_groupStyle != PanelGroupStyle.VerticalTiles && m_groupStyle != PanelGroupStyle.VerticalGroup && m_groupStyle != PanelGroupStyle.SplitGroup && m_groupStyle != PanelGroupStyle.Default;
 
 		private List<UIPanelBase> OpenPanels => Panels.Where(p => !p.Closed).ToList();
 
@@ -329,7 +330,7 @@ namespace Janus.Windows.UI.Dock
 			if (IsTabbed)
 				LayoutTabs(area, open);
 			else
-				LayoutTiles(area, open, m_groupStyle == PanelGroupStyle.HorizontalTiles);
+				LayoutTiles(area, open, m_groupStyle == PanelGroupStyle.HorizontalTiles || m_groupStyle == PanelGroupStyle.Default && (Dock == DockStyle.Top || Dock == DockStyle.Bottom));
 		}
 
 		private void LayoutTabs(Rectangle area, List<UIPanelBase> open)

@@ -222,11 +222,23 @@ namespace Janus.Windows.GridEX
 			ApplyColumnSettings();
 		}
 
-		/// <summary>Reads the rows of the data source again.</summary>
+		/// <summary>
+		/// Reads the rows of the data source again. A new record that the list holds started but not
+		/// added (a DataView's pending row, which Mono's grid starts when a bound table is cleared) is
+		/// dropped first, the new-record row off meanwhile, so that the list and the grid agree on
+		/// the rows when they are read.
+		/// </summary>
 		public void Refetch()
 		{
-			if (base.DataSource != null && BindingContext != null)
-				((CurrencyManager)BindingContext[base.DataSource, DataMember]).Refresh();
+			if (base.DataSource == null || BindingContext == null)
+				return;
+			CurrencyManager manager = (CurrencyManager)BindingContext[base.DataSource, DataMember];
+			bool addRows = AllowUserToAddRows;
+			AllowUserToAddRows = false;
+			foreach (DataRowView row in manager.List.OfType<DataRowView>().Where(r => r.IsNew).ToList())
+				row.CancelEdit();
+			manager.Refresh();
+			AllowUserToAddRows = addRows;
 		}
 
 		/// <summary>Commits the cell being edited to the data source.</summary>

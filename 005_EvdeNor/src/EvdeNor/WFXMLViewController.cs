@@ -66,8 +66,8 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateInitiateActionDictionary(
                 TGUIElementID.ksXMLViewerPortfoliosComponent
-                , TMessageSubject.kGetPortfoliosRequest
-                , TMessageAction.kGetRequest
+                , TMessageSubject.Portfolio
+                , TMessageAction.Get
                 , GetPortfoliosCallback
                 , true);
 
@@ -75,8 +75,8 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateInitiateActionDictionary(
                 TGUIElementID.ksXMLViewerAssetsComponent
-                , TMessageSubject.kGetSelectedAssetsRequest
-                , TMessageAction.kGetRequest
+                , TMessageSubject.Asset
+                , TMessageAction.Get
                 , GetSelectedAssetsCallback
                 , true);
 
@@ -84,14 +84,14 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateInitiateActionDictionary(
                 TGUIElementID.ksXMLViewerPortfolioAttributesComponent
-                , TMessageSubject.kGetPortfolioAttributeRequest
-                , TMessageAction.kGetRequest
+                , TMessageSubject.PortfolioAttribute
+                , TMessageAction.Get
                 , GetPortfolioAttributesCallback
                 , false);
 
             m_CommonViewController.PopulateObserverDictionary(
                 TGUIElementID.ksXMLViewerPortfolioAttributesComponent
-                , TExternalObserverObject.keOOMPortfolioAttributes
+                , TExternalObserverObject.PortfolioAttributes
                 , OnPortfolioAttributesExternalObjectChange
                 , false);
 
@@ -99,14 +99,14 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateInitiateActionDictionary(
                 TGUIElementID.ksXMLViewerAssetAttributesComponent
-                , TMessageSubject.kGetAssetAttributeRequest
-                , TMessageAction.kGetRequest
+                , TMessageSubject.AssetAttribute
+                , TMessageAction.Get
                 , GetAssetAttributesCallback
                 , false);
 
             m_CommonViewController.PopulateObserverDictionary(
                 TGUIElementID.ksXMLViewerAssetAttributesComponent
-                , TExternalObserverObject.keOOMAssetAttributes
+                , TExternalObserverObject.AssetAttributes
                 , OnAssetAttributesExternalObjectChange
                 , false);
 
@@ -114,13 +114,13 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateObserverDictionary(
                 TGUIElementID.ksXMLViewerPortfoliosComponent
-                , TExternalObserverObject.keOOMPortfolios
+                , TExternalObserverObject.Portfolios
                 , OnPortfoliosExternalObjectChange
                 , true);
 
             m_CommonViewController.PopulateObserverDictionary(
                 TGUIElementID.ksXMLViewerAssetsComponent
-                , TExternalObserverObject.keOOMSelectedAssets
+                , TExternalObserverObject.SelectedAssets
                 , OnSelectedAssetsExternalObjectChange
                 , true);
 
@@ -145,8 +145,8 @@ namespace EvdeNor
 
                     m_CommonViewController.PopulateScenarioDictionary(
                         TGUIElementID.ksXMLViewerScenarioPropertiesComponent
-                        , TMessageSubject.kGetScenarioVariableRequest
-                        , TMessageAction.kGetRequest
+                        , TMessageSubject.ScenarioVariable
+                        , TMessageAction.Get
                         , spid
                         , OnGenericScenarioVariableToStringCallback
                         , OnWFXMLScenarioVariableExternalObjectChange);
@@ -265,7 +265,7 @@ namespace EvdeNor
             {
                 PortfolioAttributeMessage msg = new PortfolioAttributeMessage();
                 msg.PortfolioID = portfolio_id;
-                msg.Action = TMessageAction.kGetRequest;
+                msg.Action = TMessageAction.Get;
                 msg.AttributeType = param;
                 msg.IsPassiveRequest = true;
 
@@ -292,14 +292,14 @@ namespace EvdeNor
                     }
                 }
 
-                // The portfolio ID goes in keNumeric, so the observer is registered per portfolio.
+                // The portfolio ID goes in PortfolioID, so the observer is registered per portfolio.
                 Message msg = new Message();
-                msg.Subject = TMessageSubject.kRegisterExternalObserverRequest;
-                msg.Action = TMessageAction.kSetRequest;
+                msg.Subject = TMessageSubject.ExternalObserver;
+                msg.Action = TMessageAction.Create;
 
                 msg.AddData(TMessageData.CallbackID, TGUIElementID.ksXMLViewerPortfolioAttributesComponent);
-                msg.AddData(TMessageData.keObserverObjectID, TExternalObserverObject.keOOMPortfolioAttributes);
-                msg.AddData(TMessageData.keNumeric, portfolio_id);
+                msg.AddData(TMessageData.ExternalObserverObject, TExternalObserverObject.PortfolioAttributes);
+                msg.AddData(TMessageData.PortfolioID, portfolio_id);
 
                 HandleMessage(msg);
             }
@@ -308,9 +308,9 @@ namespace EvdeNor
             {
                 // A failed reply, or a successful one without model data, removes the attribute
                 // element. A stale value is therefore never left in the tree.
-                if (m.Code == TMessageResponseCode.Success && m.GetData(TMessageData.OBJECT_MODEL_DATA) != null)
+                if (m.Code == TMessageResponseCode.Success && m.GetData(TMessageData.Data) != null)
                 {
-                    UpdatePortfolioAttributeToStringCallback(m, (m.GetData(TMessageData.OBJECT_MODEL_DATA) as ObjectModelData).ToString(), (m.GetData(TMessageData.OBJECT_MODEL_DATA) as ObjectModelData).Dirty);
+                    UpdatePortfolioAttributeToStringCallback(m, (m.GetData(TMessageData.Data) as ObjectModelData).ToString(), (m.GetData(TMessageData.Data) as ObjectModelData).Dirty);
                 }
                 else
                 {
@@ -434,7 +434,7 @@ namespace EvdeNor
             {
                 AssetAttributeMessage msg = new AssetAttributeMessage();
                 msg.AssetName = asset_id;
-                msg.Action = TMessageAction.kGetRequest;
+                msg.Action = TMessageAction.Get;
                 msg.AttributeType = param;
 
                 msg.CallbackID = TGUIElementID.ksXMLViewerAssetAttributesComponent;
@@ -454,11 +454,11 @@ namespace EvdeNor
                 }
 
                 Message msg = new Message();
-                msg.Subject = TMessageSubject.kRegisterExternalObserverRequest;
-                msg.Action = TMessageAction.kSetRequest;
+                msg.Subject = TMessageSubject.ExternalObserver;
+                msg.Action = TMessageAction.Create;
 
                 msg.AddData(TMessageData.CallbackID, TGUIElementID.ksXMLViewerAssetAttributesComponent);
-                msg.AddData(TMessageData.keObserverObjectID, TExternalObserverObject.keOOMAssetAttributes);
+                msg.AddData(TMessageData.ExternalObserverObject, TExternalObserverObject.AssetAttributes);
                 msg.AddData(TMessageData.AssetID, asset_id);
 
                 HandleMessage(msg);
@@ -468,9 +468,9 @@ namespace EvdeNor
             {
                 // This has the same rule as the portfolio case: failure or missing data removes
                 // the attribute element.
-                if (m.Code == TMessageResponseCode.Success && m.GetData(TMessageData.OBJECT_MODEL_DATA) != null)
+                if (m.Code == TMessageResponseCode.Success && m.GetData(TMessageData.Data) != null)
                 {
-                    UpdateAssetAttributeToStringCallback(m, (m.GetData(TMessageData.OBJECT_MODEL_DATA) as ObjectModelData).ToString(), (m.GetData(TMessageData.OBJECT_MODEL_DATA) as ObjectModelData).Dirty);
+                    UpdateAssetAttributeToStringCallback(m, (m.GetData(TMessageData.Data) as ObjectModelData).ToString(), (m.GetData(TMessageData.Data) as ObjectModelData).Dirty);
                 }
                 else
                 {
@@ -536,9 +536,9 @@ namespace EvdeNor
             {
                 if (m.Code == TMessageResponseCode.Success)
                 {
-                    if (m.GetData(TMessageData.OBJECT_MODEL_DATA) != null)
+                    if (m.GetData(TMessageData.Data) != null)
                     {
-                        UpdateScenarioVariableToStringCallback(m, (m.GetData(TMessageData.OBJECT_MODEL_DATA) as ObjectModelData).ToString());
+                        UpdateScenarioVariableToStringCallback(m, (m.GetData(TMessageData.Data) as ObjectModelData).ToString());
                     }
                 }
                 else
@@ -592,7 +592,7 @@ namespace EvdeNor
             public void OnWFXMLScenarioVariableExternalObjectChange(object control, OnScenarioVariableExternalObjectChangeMessage m)
             {
                 ScenarioVariableMessage msg = new ScenarioVariableMessage();
-                msg.Action = TMessageAction.kGetRequest;
+                msg.Action = TMessageAction.Get;
                 msg.ParameterID = m.ScenarioVariableID;
 
                 msg.CallbackID = m.CallbackID;

@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ElbeDex;
+using Xunit;
+using static WPA30Session.UserPreferences;
+
+namespace Tests
+{
+	/// <summary>
+	/// The ribbon's Save PostSharp Log in ElbeDex's main window, behind the licence check: the program
+	/// log, as the main window opened it, saved to the file chosen in its save dialog.
+	/// </summary>
+	[Collection("SessionUserFiles")]
+	public class PostSharpLogTests
+	{
+		[Fact]
+		public void SavedPostSharpLogHoldsTheProgramsLogEntries()
+		{
+			string saved = ProgramDomain.Run((PostSharpLogRunner r) => r.SaveLog());
+			Assert.StartsWith("<document>", saved);
+			Assert.EndsWith("</document>", saved);
+			// The main window's handlers trace their entry, the save's own among them.
+			Assert.Contains("Entering: FormMain.OnSavePostSharpLogButtonClick", saved);
+		}
+	}
+
+	public class PostSharpLogRunner : MarshalByRefObject
+	{
+		/// <summary>Clicks Save PostSharp Log and answers its save dialog with a file; returns the file's text.</summary>
+		public string SaveLog() => ElbeDexRunner.OnStaThread(() =>
+		{
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "PostSharpLogTests-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+				{
+					formMain.Session.Preferences.SetSystemPreference(TSystemPreferences.PostSharpLogsLocation, folder + Path.DirectorySeparatorChar);
+					string file = Path.Combine(folder, "saved.log");
+					((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_saveFileDialog_SavePostSharpFile")).FileName = file;
+					// The save dialog, showing the file name it was given, is answered with its Save button.
+					using (Timer timer = new Timer { Interval = 100 })
+					{
+						timer.Tick += (s, e) =>
+						{
+							foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToArray())
+								form.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+						};
+						timer.Start();
+						((Janus.Windows.Ribbon.CommandBase)ElbeDexRunner.Field(formMain, "m_button_SavePostSharpLog")).PerformClick();
+						timer.Stop();
+					}
+					return File.ReadAllText(file).Trim();
+				}
+			}
+			finally
+			{
+				try { Directory.Delete(folder, true); } catch (IOException) { }
+			}
+		});
+	}
+}
