@@ -1026,6 +1026,12 @@ namespace BelteTro
             return m_scenarioVariables[paramID].Duplicate();
         }
 
+        /// <summary>Whether the model has a default for the asset attribute.</summary>
+        public static bool HasAssetAttribute(TAssetAttributeType attribute)
+        {
+            return m_assetAttributes.ContainsKey(attribute);
+        }
+
         // Look at user defined type (non-assets/portfolio) to check if it's either an asset or portfolio attribute
         // Return a duplicate which contains the attributes' data
         public static ObjectModelData AttributeTypeLookup(Object attrib)

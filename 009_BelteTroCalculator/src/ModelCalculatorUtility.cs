@@ -733,7 +733,8 @@ namespace BelteTroCalculator
             indicator = new int[assets.Length];
             for (int i = 0; i < assets.Length; i++)
             {
-                assetTypes[i] = (EnumData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TYPE)];
+                // The asset's type, as the business rules set it (AssetType; TYPE was another name).
+                assetTypes[i] = (EnumData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.AssetType)];
                 // The indicator stays 0 for assets whose type attribute is not a TAssetType.
                 if (assetTypes[i].Type.Equals(typeof(TAssetType)))
                 {

@@ -533,7 +533,8 @@ namespace BelteTroCalculator
              scenarioVariables.Add(scenarioRM);
 
              Portfolio marketPortfolio;
-             if (this.m_Model.PortfolioModel.Portfolios.Contains(new Portfolio.Key((int)portfolioID)))
+             // No market portfolio defined yet (no ID) is reported as one that does not exist.
+             if (portfolioID.Value.HasValue && this.m_Model.PortfolioModel.Portfolios.Contains(new Portfolio.Key((int)portfolioID)))
              {
                  marketPortfolio = this.m_Model.PortfolioModel.Portfolios[new Portfolio.Key((int)portfolioID)];
                  scenarioVariables.Add(marketPortfolio);
@@ -554,10 +555,11 @@ namespace BelteTroCalculator
                 messages.Add(this.m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out assetRisk));
                 messages.Add(this.m_ModelCalculatorUtility.GetFullCorrelationsMatrixWithRecalculation(sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out corrMatrix));
 
-                double[] marketPortWeights;
+                double[] marketPortWeights = null;
                 // Market weights come from the portfolio named by MarketPortfolioID, aligned with
-                // the assets array.
-                messages.Add(this.m_ModelCalculatorUtility.GetPortfolioWeights(assets, sID, new Portfolio.Key((int)portfolioID), out marketPortWeights));
+                // the assets array (when it exists).
+                if (messages.AllSuccessful())
+                    messages.Add(this.m_ModelCalculatorUtility.GetPortfolioWeights(assets, sID, new Portfolio.Key((int)portfolioID), out marketPortWeights));
 
                 if (messages.AllSuccessful())
                 {
@@ -1016,13 +1018,16 @@ namespace BelteTroCalculator
              ObjectModelData[] scenarios;
              messages.Add(this.m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                 {
-                      TScenarioParameterID.ImpliedAsset
-                    , TScenarioParameterID.ImpliedInverseRiskAversion
-                    , TScenarioParameterID.ActivenessFactor
-                    , TScenarioParameterID.CurrentAssetWeightsPortfolio
+                      TScenarioParameterID.ImpliedAnchorInstrument
+                    , TScenarioParameterID.ImpliedRiskAversion
+                    , TScenarioParameterID.ImpliedExpectedReturns
+                    , TScenarioParameterID.CurrentPortfolioID
                     , TScenarioParameterID.ActiveRiskEstimationType
                     , TScenarioParameterID.ReturnDataAdjusted
                 }, out scenarios));
+            // The anchor asset, risk aversion and the anchor's expected return are the ones the return
+            // page sets, the weights the current portfolio's (ImpliedAsset, ImpliedInverseRiskAversion,
+            // ActivenessFactor and CurrentAssetWeightsPortfolio were other names).
 
             StringData implied = (StringData)scenarios[0];
             DoubleData invRiskAversion = (DoubleData)scenarios[1];
@@ -1058,7 +1063,7 @@ namespace BelteTroCalculator
              MatrixData corrMatrix;
              double[] currentWeights;
              EnumData[] assetType;
-             int[] tempAssetType;
+             int[] tempAssetType = null;
              double[,] testVector;
              double[,] FullCovariance;
              double[,] assetImplRet;
@@ -1066,7 +1071,9 @@ namespace BelteTroCalculator
             if (m.Action == TMessageAction.Calculate)
             {
                 messages.Add(this.m_ModelCalculatorUtility.GetCurrentWeights(assets, sID, out currentWeights));
-                messages.Add(this.m_ModelCalculatorUtility.GetAssetTypeIndicatorVector(sID, assets, out assetType, out tempAssetType));
+                // The asset types are read once the anchor asset and the current portfolio are found.
+                if (messages.AllSuccessful())
+                    messages.Add(this.m_ModelCalculatorUtility.GetAssetTypeIndicatorVector(sID, assets, out assetType, out tempAssetType));
                 // Despite its name, returns holds the per-asset risk estimates from the chosen
                 // risk model, used to build the covariance.
                 messages.Add(this.m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out returns));
@@ -1611,7 +1618,8 @@ namespace BelteTroCalculator
 
             if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.GetCalculatingData)
             {
-                if (m.Subject == TMessageSubject.Asset)
+                // An asset request for a return estimate no handler calculates carries no attribute type.
+                if (m.Subject == TMessageSubject.Asset && m.HasData(TMessageData.AssetAttributeType))
                 {
                     // default to the Base Frequency for the calculations
                     if (!m.HasData(TMessageData.Frequency))
@@ -1668,18 +1676,11 @@ namespace BelteTroCalculator
 
             // get the tax type
             EnumData effectiveTaxType;
-            messages.Add(this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.EFFECTIVE_TAX_TYPE, out effectiveTaxType));
+            messages.Add(this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.EffectiveTaxRateType, out effectiveTaxType));
 
-            TAssetAttributeType taxEstReturnType;
-            switch ((TEffectiveTaxRate)effectiveTaxType.Value)
-            {
-                case TEffectiveTaxRate.LongTerm:
-                    taxEstReturnType = TAssetAttributeType.IncomeTaxLongTerm;
-                    break;
-                default:
-                    taxEstReturnType = TAssetAttributeType.IncomeTaxShortTerm;
-                    break;
-            }
+            // The returns are reduced by the asset's effective tax rate, which the tax calculator
+            // stores (TaxEffective; IncomeTaxLongTerm and IncomeTaxShortTerm were other names).
+            TAssetAttributeType taxEstReturnType = TAssetAttributeType.TaxEffective;
 
             DoubleData[] taxRates;
             DoubleData[] preTaxReturnSet;

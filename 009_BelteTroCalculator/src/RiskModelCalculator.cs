@@ -147,9 +147,11 @@ namespace BelteTroCalculator
 			//  Default return is message not handled
 			Message returnMessage = Message.NotHandledMessage;
 
-			// Only these three subjects are handled here; anything else falls through as not
-			// handled so other registered handlers can try it.
-			if (m.Subject == TMessageSubject.AssetAttribute || m.Subject == TMessageSubject.AssetCorrelation || m.Subject == TMessageSubject.AssetCollection)
+			// Only these three subjects, with a risk type, are handled here; anything else (an asset
+			// attribute another calculator computes) falls through as not handled so other
+			// registered handlers can try it.
+			if ((m.Subject == TMessageSubject.AssetAttribute || m.Subject == TMessageSubject.AssetCorrelation || m.Subject == TMessageSubject.AssetCollection)
+				&& m.HasData(TMessageData.AssetRiskEstimates))
 			{
 				// When no frequency is supplied, the scenario's calculation frequency is added to
 				// the message so every handler below can read it; a failed lookup leaves the
@@ -1722,21 +1724,12 @@ namespace BelteTroCalculator
 				riskData[i] = new DoubleData();
 			}
 
-			// The tax basis decides which tax return attribute supplies the tax estimates.
-			returnMessageList.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.RiskModelTaxBasis,
+			// The tax basis is the scenario's effective tax rate type (EffectiveTaxRateType; RiskModelTaxBasis
+			// was another name); the tax estimates are the assets' effective tax rates, which the tax
+			// calculator stores (TaxEffective; grossTaxReturns and netTaxReturns were other names).
+			returnMessageList.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.EffectiveTaxRateType,
 				out EnumData tax));
-			EnumData attribute;
-			// Gross period tax adjustment selects gross tax returns; every other tax basis falls
-			// back to net tax returns.
-			switch ((TEffectiveTaxRate)tax.Value.Value)
-			{
-				case (TEffectiveTaxRate.GrossPeriodTaxAdjustment):
-					attribute = new EnumData(typeof(TAssetAttributeType), (int)TAssetAttributeType.grossTaxReturns);
-					break;
-				default:
-					attribute = new EnumData(typeof(TAssetAttributeType), (int)TAssetAttributeType.netTaxReturns);
-					break;
-			}
+			EnumData attribute = new EnumData(typeof(TAssetAttributeType), (int)TAssetAttributeType.TaxEffective);
 			DoubleData[] taxEstimates;
 			DoubleData[] preTaxRisks;
 			if (m.Action == TMessageAction.Calculate)

@@ -16,10 +16,11 @@ namespace BelteTroManager
         public AssetAttributeInitializer(BusinessRules rules)
         {
             m_Rules = rules;
-            // Only the type and transaction cost initializers are subscribed here; the return,
-            // beta and confidence initializers are never attached to any event in this class.
+            // The type, transaction cost and confidence initializers are subscribed here; the return
+            // and beta initializers are never attached to any event in this class.
             m_Rules.AddAssetEvent += new AddAssetEventHandler(AssetTypeInitializer);
             m_Rules.AddAssetEvent += new AddAssetEventHandler(AssetTransactionCostInitializer);
+            m_Rules.AddAssetEvent += new AddAssetEventHandler(AssetConfidenceInitializer);
         }
 
         private void AssetReturnInitializer(OnAssetCollectionExternalObjectChangeMessage m)
@@ -90,10 +91,10 @@ namespace BelteTroManager
                 Asset a = m_Rules.MManager.Model.AssetModel.SelectedAssets[new Asset.Key(assetID, 0)];
                 if (a != null)
                 {
-                    if (!((AttributesCollection<TAssetAttributeType>)a.Attributes).HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.EstConfidence_1212)))
+                    if (!((AttributesCollection<TAssetAttributeType>)a.Attributes).HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.Confidence)))
                     {
                         // Confidence defaults to a midpoint of 0.5 and is not flagged derived.
-                        a.Attributes[new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.EstConfidence_1212)] = new DoubleData(.5);
+                        a.Attributes[new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.Confidence)] = new DoubleData(.5);
                     }
                 }
             }

@@ -156,6 +156,13 @@ namespace BelteTroManager
                 pos_msg_rtrn = false;
             }
 
+            // A calculator's read of an asset's tax estimate is answered the same way.
+            if ( pos_msg_rtrn && m.Subject == TMessageSubject.DataHandlerAssetGetTaxEstimate && m.Action == TMessageAction.TRead )
+            {
+                resultMsg = ReadAssetTaxEstimate(m);
+                pos_msg_rtrn = false;
+            }
+
             if ( pos_msg_rtrn )
             {
                 if ( !m.HasData(TMessageData.ScenarioID) )
@@ -205,6 +212,13 @@ namespace BelteTroManager
                 else
                 {
                     resultMsg = m_Model.HandleMessage(m);
+                }
+
+                // A read the Model answers Dirty (a stale derived value) has the value calculated,
+                // then the Model answers again with it.
+                if ( m.Action == TMessageAction.Get && resultMsg.Code == TMessageResponseCode.Dirty )
+                {
+                    resultMsg = CalculateStaleValue(m, resultMsg);
                 }
 
                 // Only Changed or Created results lead to a recalculation. Success, errors and
@@ -310,6 +324,35 @@ namespace BelteTroManager
         }
 
         /// <summary>
+        /// Answers a calculator's read of an asset's tax estimate (AssetID, the attribute type as
+        /// EstimateType, ScenarioID) with the attribute under ModelData, calculated first by the tax
+        /// calculator (AssetModelData/Calculate) when the asset holds none or a stale one.
+        /// </summary>
+        private Message ReadAssetTaxEstimate(Message m)
+        {
+            TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
+            TAssetAttributeType attribute = (TAssetAttributeType)m.GetData(TMessageData.EstimateType);
+            Asset.Key aID = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
+            if ( !m_Model.AssetModel.SelectedAssets.Contains(aID) )
+                return new ErrorMessage(TMessageErrorCode.AssetNotFound, "There is no asset " + aID.m_AssetModelID);
+            AttributesCollection<TAssetAttributeType>.Key key = new AttributesCollection<TAssetAttributeType>.Key(sID, attribute);
+            if ( !m_Model.AssetModel.SelectedAssets[aID].Attributes.Contains(key) || m_Model.AssetModel.SelectedAssets[aID].Attributes[key].Dirty )
+            {
+                Message calculate = new Message(TMessageSubject.AssetModelData, TMessageAction.Calculate);
+                calculate.AddData(TMessageData.ScenarioID, sID);
+                calculate.AddData(TMessageData.kAttribute, attribute);
+                Message calculated = m_ModelCalculator.HandleMessage(calculate);
+                if ( !calculated.Successful )
+                    return calculated;
+            }
+            Message answer = new Message(TMessageResponseCode.Success);
+            answer.Subject = m.Subject;
+            answer.Action = m.Action;
+            answer.AddData(TMessageData.ModelData, m_Model.AssetModel.SelectedAssets[aID].Attributes[key]);
+            return answer;
+        }
+
+        /// <summary>
         /// Calculates a portfolio's attribute through the ModelCalculator, at the scenario's active
         /// frequency, when the portfolio holds none or a stale one; answers Success when there is
         /// nothing to calculate or the portfolio is unknown (the Model answers for it).
@@ -333,6 +376,50 @@ namespace BelteTroManager
             calculate.AddData(TMessageData.PortfolioAttributeType, attribute);
             calculate.AddData(TMessageData.ExecutionFrequency, (TFrequency)frequency.Value.Value);
             return m_ModelCalculator.HandleMessage(calculate);
+        }
+
+        /// <summary>
+        /// Sends the calculator the request that calculates a value the Model answered Dirty: an
+        /// asset's return estimate (Asset/Calculate of its type), risk estimate or correlations
+        /// (AssetCollection/Calculate of the risk type), an asset attribute (AssetAttribute/Calculate),
+        /// in the read's scenario and frequency (the active one unless it asks for another); then
+        /// the Model answers the read again (Dirty again when nothing could calculate the value).
+        /// </summary>
+        private Message CalculateStaleValue(Message m, Message dirty)
+        {
+            Message calculate;
+            switch ( m.Subject )
+            {
+                case TMessageSubject.ReturnEstimate:
+                    calculate = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
+                    calculate.AddData(TMessageData.AssetReturnEstimateType, dirty.GetData(TMessageData.Type));
+                    break;
+                case TMessageSubject.RiskEstimate:
+                case TMessageSubject.AssetCorrelations:
+                    calculate = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
+                    calculate.AddData(TMessageData.AssetRiskEstimates, dirty.GetData(TMessageData.Type));
+                    break;
+                case TMessageSubject.AssetAttribute:
+                    calculate = new Message(TMessageSubject.AssetAttribute, TMessageAction.Calculate);
+                    calculate.AddData(TMessageData.AssetID, m.GetData(TMessageData.AssetID));
+                    calculate.AddData(TMessageData.AssetAttributeType, m.GetData(TMessageData.Type));
+                    break;
+                default:
+                    return dirty;
+            }
+            TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
+            EnumData frequency;
+            TFrequency requested;
+            m_Model.ScenarioModel.GetActiveFrequency(sID, out frequency, out requested);
+            if ( m.HasData(TMessageData.RequestedFrequency) )
+            {
+                requested = (TFrequency)m.GetData(TMessageData.RequestedFrequency);
+            }
+            calculate.AddData(TMessageData.ScenarioID, sID);
+            calculate.AddData(TMessageData.Frequency, requested);
+            calculate.AddData(TMessageData.ExecutionFrequency, requested);
+            m_ModelCalculator.HandleMessage(calculate);
+            return m_Model.HandleMessage(m);
         }
 
         public void CopyTimeSeriesModel(ModelManager source)
@@ -394,14 +481,14 @@ namespace BelteTroManager
                                     objectModelData = m_Model.AssetModel.SelectedAssets[new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0)].Attributes;
                                 }
                                 break;
-                            case TExternalObserverObject.SelectedAssetRiskEstimates:
+                            case TExternalObserverObject.AssetRiskEstimates:
                                 assetID = new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                                 if ( m_Model.AssetModel.SelectedAssets.Contains(assetID) )
                                 {
                                     objectModelData = m_Model.AssetModel.SelectedAssets[new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0)].RiskEstimates;
                                 }
                                 break;
-                            case TExternalObserverObject.SelectedAssetReturnEstimates:
+                            case TExternalObserverObject.AssetReturnEstimates:
                                 assetID = new BelteTro.Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                                 if ( m_Model.AssetModel.SelectedAssets.Contains(assetID) )
                                 {
@@ -524,7 +611,7 @@ namespace BelteTroManager
 
                     resultMessage = m;
                     break;
-                case TExternalObserverObject.SelectedAssetRiskEstimates:
+                case TExternalObserverObject.AssetRiskEstimates:
                     OnAssetRiskEstimatesExternalObjectChangeMessage m2 = new OnAssetRiskEstimatesExternalObjectChangeMessage();
                     m2.AssetID = (string)data[0];
                     m2.DirtyEstimateType = (TAssetRiskEstimates)data[1];
@@ -536,7 +623,7 @@ namespace BelteTroManager
                     m3.RiskType = (TAssetRiskEstimates)data[0];
                     resultMessage = m3;
                     break;
-                case TExternalObserverObject.SelectedAssetReturnEstimates:
+                case TExternalObserverObject.AssetReturnEstimates:
                     OnAssetReturnEstimatesExternalObjectChangeMessage m4 = new OnAssetReturnEstimatesExternalObjectChangeMessage();
                     m4.AssetID = (string)data[0];
                     m4.DirtyEstimateType = (TAssetReturnEstimates)data[1];
@@ -733,8 +820,8 @@ namespace BelteTroManager
                     foreach ( BelteTro.Asset a in this.m_ModelManager.Model.AssetModel.SelectedAssets.Collection )
                     {
                         this.SetExternalAssetObserver(a.AssetModelID, TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.AssetAttributes);
-                        this.SetExternalAssetObserver(a.AssetModelID, TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.SelectedAssetRiskEstimates);
-                        this.SetExternalAssetObserver(a.AssetModelID, TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.SelectedAssetReturnEstimates);
+                        this.SetExternalAssetObserver(a.AssetModelID, TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.AssetRiskEstimates);
+                        this.SetExternalAssetObserver(a.AssetModelID, TGUIElementID.SelectedAssetAttributes, TExternalObserverObject.AssetReturnEstimates);
                     }
                     SetScenarioVariable(TScenarioParameterID.PortfolioType, TGUIElementID.PortfolioType, true, scenarioID);
                     handled = true;

@@ -207,7 +207,7 @@ namespace EvdeNor
 
                     // Enum.Parse throws if m_type is not a TAssetType member name. The name is
                     // matched exactly, including case.
-                    attributeMap[TAssetAttributeType.TYPE] = new EnumData(typeof(TAssetType), (int)Enum.Parse(typeof(TAssetType), asset.m_type));
+                    attributeMap[TAssetAttributeType.AssetType] = new EnumData(typeof(TAssetType), (int)Enum.Parse(typeof(TAssetType), asset.m_type));
                     attributeMap[TAssetAttributeType.NAME] = new StringData(asset.m_name);
                     attributeMap[TAssetAttributeType.COST_OF_TRANSACTION] = new DoubleData(asset.m_transaction_cost);
                     attributeMap[TAssetAttributeType.FEDERAL_TAX_RATE] = new DoubleData(firmInstrumentTax.m_federal_rate);
