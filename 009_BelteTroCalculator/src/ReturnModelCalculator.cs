@@ -261,7 +261,7 @@ namespace BelteTroCalculator
                      }
                      else
                      {
-                         calculated = this.m_ReturnCalculator.CalculateLowFrequencyHistoricalReturns(assetMonthlyReturnsArray, Utility.FrequencyToInt(freq), (int)scenarioHistoricalCalcType, out assetHistoricValues);
+                         calculated = this.m_ReturnCalculator.CalculateLowFrequencyHistoricalReturns(assetMonthlyReturnsArray, Utility.FrequencyToInt(freq), Utility.FrequencyToInt(scenarioHistoricalCalcType), out assetHistoricValues);
                      }
 
                      // On failure the new DoubleData objects keep their default values but are

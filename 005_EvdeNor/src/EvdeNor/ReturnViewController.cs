@@ -249,7 +249,8 @@ namespace EvdeNor
         }
 
         /// <summary>
-        /// Asks for every return type for each row, then registers each row for AssetBetas updates.
+        /// Asks for every return type for each row, then registers each row for changes of its return
+        /// estimates (AssetReturnEstimates; AssetBetas was another name).
         /// </summary>
         protected void GetAllReturnEstimates(TGUIElementID id)
         {
@@ -260,7 +261,7 @@ namespace EvdeNor
 
             foreach (ReturnDataSet.AssetReturnRow assetReturnRow in ReturnDataSet.AssetReturn.Rows)
             {
-                RegisterToMonitorExternalAssetObserver(assetReturnRow.SeriesName, id, TExternalObserverObject.AssetBetas);
+                RegisterToMonitorExternalAssetObserver(assetReturnRow.SeriesName, id, TExternalObserverObject.AssetReturnEstimates);
             }
         }
 
@@ -278,7 +279,7 @@ namespace EvdeNor
         {
             foreach (ReturnDataSet.AssetReturnRow assetReturnRow in ReturnDataSet.AssetReturn.Rows)
             {
-                GetAssetAttribute(assetReturnRow.SeriesName, TAssetAttributeType.BlendConfidence, id);
+                GetAssetAttribute(assetReturnRow.SeriesName, TAssetAttributeType.Confidence, id);
             }
         }
 

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using ElbeDex;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The Return and Risk pages of ElbeDex's main window, behind the licence check, over three
+	/// monthly series of returns selected as assets and a portfolio weighted: the figures each page
+	/// shows from its own controls, against the annual figures of the series computed here.
+	/// </summary>
+	[Collection("SessionUserFiles")]
+	public class ReturnRiskPageTests
+	{
+		private static readonly string[] Assets = { "A", "B", "C" };
+
+		[Fact]
+		public void ReturnPageShowsTheHistoricalReturnsOfTheChosenTypeAndRefreshesThemWhenTheEstimationChanges()
+		{
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ReturnRiskPageTests-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				double[][] shown = ProgramDomain.Run((ReturnRiskPageRunner r) => r.ReturnPage(folder));
+				double[][] monthly = Assets.Select(a => MonthlyReturns(folder, a)).ToArray();
+				// The arithmetic mean of the months, compounded over the year.
+				Assert.Equal(monthly.Select(r => Math.Pow(1 + r.Average(), 12) - 1), shown[0], new Close(10));
+				// Low frequency: the months compounded into quarters, their mean compounded over the year.
+				Assert.Equal(monthly.Select(r => Math.Pow(1 + Quarters(r).Average(), 4) - 1), shown[1], new Close(10));
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		private static double[] Quarters(double[] months)
+		{
+			return Enumerable.Range(0, months.Length / 3).Select(q => months.Skip(3 * q).Take(3).Aggregate(1.0, (g, r) => g * (1 + r)) - 1).ToArray();
+		}
+
+		/// <summary>The monthly returns of a series, read back from the file.</summary>
+		private static double[] MonthlyReturns(string folder, string name)
+		{
+			TimeSeriesUT.TSDocument doc = new TimeSeriesUT.TSDocument();
+			doc.ReadXml(Path.Combine(folder, "series.xml"));
+			return doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray();
+		}
+
+		private class Close : IEqualityComparer<double>
+		{
+			private readonly int m_Digits;
+			public Close(int digits) { m_Digits = digits; }
+			public bool Equals(double x, double y) { return Math.Round(x - y, m_Digits) == 0; }
+			public int GetHashCode(double x) { return 0; }
+		}
+	}
+
+	public class ReturnRiskPageRunner : MarshalByRefObject
+	{
+		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+		/// <summary>
+		/// The Return page opened from the navigation; Historical chosen in its list of return types,
+		/// then the low-frequency estimation in its historical options. Returns the Historical column
+		/// of its grid (assets A, B, C) after each.
+		/// </summary>
+		public double[][] ReturnPage(string folder) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				Control page = Start(formMain, folder, "Return");
+				ListBoxControl types = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_ReturnTypes");
+				types.SelectedItem = types.Items.Cast<DataRowView>().Single(row => (string)row["ReturnType"] == "Historical");
+				page.GetType().GetMethod("m_listBox_ReturnTypes_OnSelectedValueChanged", Any).Invoke(page, new object[] { types, EventArgs.Empty });
+				DataGridView grid = (DataGridView)ElbeDexRunner.Field(page, "m_grid_ExpectedReturn");
+				double[] arithmetic = Column(grid, "Historical");
+				((RadioGroup)ElbeDexRunner.Field(page, "m_radioGroup_Historical")).SelectedIndex = 2;
+				return new[] { arithmetic, Column(grid, "Historical") };
+			}
+		});
+
+		/// <summary>Assets A, B and C selected from a file of monthly returns, a portfolio of them, then the page opened.</summary>
+		private static Control Start(FormMain formMain, string folder, string key)
+		{
+			ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.WriteReturns(folder, "A", "B", "C"), "A", "B", "C");
+			ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 0.3), Tuple.Create("B", 0.5), Tuple.Create("C", 0.2));
+			Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
+			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
+			Application.DoEvents();
+			return (Control)((WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl")).CurrentSubForm;
+		}
+
+		/// <summary>A column of the grid, in the order of its rows' display names.</summary>
+		private static double[] Column(DataGridView grid, string column)
+		{
+			return grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => ((DataRowView)row.DataBoundItem).Row)
+				.OrderBy(row => (string)row["DisplayName"]).Select(row => (double)row[column]).ToArray();
+		}
+	}
+}
