@@ -40,6 +40,40 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void RiskPageShowsTheRisksAndTheWholeCorrelationMatrixOfTheChosenTypeWithTheDecayTypedOnIt()
+		{
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ReturnRiskPageTests-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				double[][] shown = ProgramDomain.Run((ReturnRiskPageRunner r) => r.RiskPage(folder));
+				// Exponentially weighted: the month s back from the last weighs 0.9^s; mean and
+				// covariance of the months so weighted, compounded over the year.
+				double[][] monthly = Assets.Select(a => MonthlyReturns(folder, a)).ToArray();
+				int t = monthly[0].Length;
+				double[] w = Enumerable.Range(0, t).Select(i => Math.Pow(0.9, t - 1 - i)).ToArray();
+				w = w.Select(x => x / w.Sum()).ToArray();
+				double[] mean = monthly.Select(r => r.Select((x, i) => w[i] * x).Sum()).ToArray();
+				Func<int, int, double> annual = (j, k) =>
+				{
+					double cov = Enumerable.Range(0, t).Sum(i => w[i] * (monthly[j][i] - mean[j]) * (monthly[k][i] - mean[k]));
+					double growth = (1 + mean[j]) * (1 + mean[k]);
+					return Math.Pow(cov + growth, 12) - Math.Pow(growth, 12);
+				};
+				double[] risks = Enumerable.Range(0, 3).Select(j => Math.Sqrt(annual(j, j))).ToArray();
+				Assert.Equal(risks, shown[0], new Close(10));
+				// The whole matrix, both sides of the diagonal.
+				Assert.Equal(Enumerable.Range(0, 9).Select(c => annual(c / 3, c % 3) / (risks[c / 3] * risks[c % 3])), shown[1], new Close(10));
+				// A turbulence threshold typed on one of its editors shows on the others; the blend
+				// probability keeps its start value.
+				Assert.Equal(new[] { 0.3, 0.3, 0.3, 0.5 }, shown[2]);
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
 		private static double[] Quarters(double[] months)
 		{
 			return Enumerable.Range(0, months.Length / 3).Select(q => months.Skip(3 * q).Take(3).Aggregate(1.0, (g, r) => g * (1 + r)) - 1).ToArray();
@@ -83,6 +117,32 @@ namespace Tests
 				double[] arithmetic = Column(grid, "Historical");
 				((RadioGroup)ElbeDexRunner.Field(page, "m_radioGroup_Historical")).SelectedIndex = 2;
 				return new[] { arithmetic, Column(grid, "Historical") };
+			}
+		});
+
+		/// <summary>
+		/// The Risk page opened from the navigation; Exponential chosen in its list of risk types, a
+		/// decay of 0.9 typed on its decay editor, a threshold of 0.3 on its first turbulence
+		/// threshold editor. Returns the Exponential column of its risk grid and the cells of its
+		/// correlation grid (assets A, B, C), and the values its three threshold editors and its
+		/// blend probability editor show.
+		/// </summary>
+		public double[][] RiskPage(string folder) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				Control page = Start(formMain, folder, "Risk");
+				ListBoxControl types = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_RiskTypes");
+				types.SelectedItem = types.Items.Cast<DataRowView>().Single(row => (string)row["RiskType"] == "Exponential");
+				((SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_ExponentialDecay")).Value = 0.9m;
+				((SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_TurbulenceThreshold")).Value = 0.3m;
+				DataGridView correlations = (DataGridView)ElbeDexRunner.Field(page, "m_grid_AssetCorrelation");
+				string[] ids = correlations.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => ((DataRowView)row.DataBoundItem).Row)
+					.OrderBy(row => (string)row["DisplayName"]).Select(row => (string)row["AssetID"]).ToArray();
+				double[] matrix = ids.SelectMany(id => Column(correlations, id)).ToArray();
+				double[] editors = new[] { "m_spinEdit_TurbulenceThreshold", "m_spinEdit_TurbulenceThresholdForQuiet", "m_spinEdit_TurbulenceThresholdForQuietTurbulentBlend", "m_spinEdit_QuietTurbulentBlendProbability" }
+					.Select(editor => (double)((SpinEdit)ElbeDexRunner.Field(page, editor)).Value).ToArray();
+				return new[] { Column((DataGridView)ElbeDexRunner.Field(page, "m_grid_ExpectedRisk"), "Exponential"), matrix, editors };
 			}
 		});
 

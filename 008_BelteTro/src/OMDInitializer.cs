@@ -513,14 +513,14 @@ namespace BelteTro
             foreach (TScenarioParameterID trackingErrorTwo in new[] { TScenarioParameterID.spOptimizationMaxTrackingErrorTwoOptimal, TScenarioParameterID.spOptimizationMinTrackingErrorTwoOptimal,
                 TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual, TScenarioParameterID.spOptimizationMinTrackingErrorTwoActual })
                 m_scenarioVariables.Add(trackingErrorTwo, new DoubleData(double.NaN));
-            // Risk: the series filter (instrument, operator, value type and value), the turbulence thresholds, the low-frequency
+            // Risk: the series filter (instrument, operator, value type and value), the turbulence threshold and blend probability, the low-frequency
             // estimate's rolling frequency, and the risk views' custom labels and visibility (none: the built-in names, all shown)
             m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterBasicSelectedSeries, new StringData(String.Empty));
             m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskThresholdOperator, new EnumData(typeof(TOperators), TOperators.LessThanOrEqual));
             m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskThresholdType, new EnumData(typeof(TSeriesThresholdType), TSeriesThresholdType.PercentReturns));
             m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskThresholdValue, new DoubleData(0d));
-            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskHistoryLength, new DoubleData(0.20d));
-            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskRollingLength, new DoubleData(0.20d));
+            m_scenarioVariables.Add(TScenarioParameterID.RiskViewsTurbulentThreshold, new DoubleData(0.20d));
+            m_scenarioVariables.Add(TScenarioParameterID.RiskViewsBlendProbability, new DoubleData(0.50d));
             m_scenarioVariables.Add(TScenarioParameterID.VolatilityRollingFrequency, new EnumData(typeof(TRollingFrequency), TRollingFrequency.Annual));
             m_scenarioVariables.Add(TScenarioParameterID.RiskViewsCustomLabels, new CollectionData<LongKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.RiskViewsVisibilities, new CollectionData<LongKey, BoolData>());

@@ -656,12 +656,14 @@ namespace BelteTro
         }
 
         /// <summary>
-        /// ModelPortfolio is 0, Index is 1 and MutualFund is 2; other types throw.
+        /// ModelPortfolio is 0, Index is 1 and MutualFund is 2; other types throw. An asset of the
+        /// model (Asset, the type the business rules give every new asset) counts as an index.
         /// </summary>
         public static int AssetTypeToInt(TAssetType type)
         {
             switch (type)
             {
+                case TAssetType.Asset:
                 case TAssetType.Index:
                     return 1;
                 case TAssetType.ModelPortfolio:
@@ -695,12 +697,18 @@ namespace BelteTro
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The series threshold's operators: above (GreaterThanOrEqual) is 0, below (LessThanOrEqual)
+        /// is 1, the codes the threshold calculation takes; other operators throw.
+        /// </summary>
         public static int OperatorToInt(TOperators op)
         {
             switch (op)
             {
+                case TOperators.GreaterThanOrEqual:
                 case TOperators.Add:
                     return 0;
+                case TOperators.LessThanOrEqual:
                 case TOperators.Subtract:
                     return 1;
                 case TOperators.Multiply:
@@ -712,12 +720,14 @@ namespace BelteTro
         }
 
         /// <summary>
-        /// Absolute is 0 and Percentile is 1; other types throw.
+        /// Absolute is 0 and Percentile is 1; other types throw. A threshold of percent returns
+        /// (PercentReturns) is a value.
         /// </summary>
         public static int SeriesThresholdValueTypeToInt(TSeriesThresholdType type)
         {
             switch (type)
             {
+                case TSeriesThresholdType.PercentReturns:
                 case TSeriesThresholdType.Absolute:
                     return 0;
                 case TSeriesThresholdType.Percentile:

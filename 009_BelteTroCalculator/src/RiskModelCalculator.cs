@@ -237,10 +237,11 @@ namespace BelteTroCalculator
 					case TAssetRiskEstimates.expStudRatioAfterTax:
 						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.expStudRatio, riskType);
 						break;
-					// A risk type with no case here throws rather than returning a not-handled
-					// message, so each new type needs a case.
+					// A risk type with no case here is not calculated: the request is not handled
+					// (it threw NotImplementedException out of the ModelManager).
 					default:
-						throw new NotImplementedException();
+						returnMessage = Message.NotHandledMessage;
+						break;
 				}
 			}
 			return returnMessage;
@@ -766,9 +767,11 @@ namespace BelteTroCalculator
 				quietTurbulentRiskData[i] = new DoubleData();
 			}
 
+			// The blend probability and turbulence threshold the risk page sets (RiskModelQuietTurbulentBlend
+			// and RiskModelOutlier were other names).
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {
-				TScenarioParameterID.RiskModelQuietTurbulentBlend,
-				TScenarioParameterID.RiskModelOutlier,
+				TScenarioParameterID.RiskViewsBlendProbability,
+				TScenarioParameterID.RiskViewsTurbulentThreshold,
 				TScenarioParameterID.ReturnDataAdjusted }, out ObjectModelData[] modelData)
 			);
 			DoubleData blendAlpha = (DoubleData)modelData[0];
@@ -1020,11 +1023,14 @@ namespace BelteTroCalculator
 				riskData[i] = new DoubleData();
 			}
 
+			// The instrument, operator, value type and value the risk page sets and shows
+			// (RiskModelThresholdAssetMnemonic, RiskModelThresholdOperator, RiskModelThresholdValueType
+			// and RiskModelThresholdValue were other names).
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {
-				TScenarioParameterID.RiskModelThresholdAssetMnemonic,
-				TScenarioParameterID.RiskModelThresholdOperator,
-				TScenarioParameterID.RiskModelThresholdValueType,
-				TScenarioParameterID.RiskModelThresholdValue,
+				TScenarioParameterID.ScenarioParameterBasicSelectedSeries,
+				TScenarioParameterID.ScenarioParameterRiskThresholdOperator,
+				TScenarioParameterID.ScenarioParameterRiskThresholdType,
+				TScenarioParameterID.ScenarioParameterRiskThresholdValue,
 				TScenarioParameterID.ReturnDataAdjusted }, out ObjectModelData[] modelData)
 			);
 			StringData assetMnemonic = (StringData)modelData[0];

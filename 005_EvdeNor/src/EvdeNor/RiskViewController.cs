@@ -81,25 +81,26 @@ using Message = WPA30Messaging.Message;
         }
 
         /// <summary>
-        /// send a message to download the decay data for labeling the turbulence chart
+        /// send a message to download the decay data for the half-life label
         /// </summary>
         protected void GetDecayHalfLifeLabelData()
         {
             BundledMessage msg = new BundledMessage();
-            msg.Subject = TMessageSubject.ScenarioVariable;
-            msg.Action = TMessageAction.Subscribe;
-            msg.CallbackID = TGUIElementID.eTurbulenceIndexCurve;
-            // The slots are [0,0] for the risk-view decay rate and [0,1] for the general decay
-            // rate. Both are delivered to the turbulence curve.
+            msg.Subject = TMessageSubject.BundledMessages;
+            msg.Action = TMessageAction.Get;
+            msg.CallbackID = TGUIElementID.GUIElementIdRiskDecayFactorHalflifeLabel;
+            // The slots are [0,0] for the risk-view decay rate and [0,1] for the frequency, as the
+            // half-life label's callback reads them (it was sent as ScenarioVariable/Subscribe to
+            // eTurbulenceIndexCurve, which no element registers, with the decay rate in slot 1).
             msg.MessageArray = new Message[1, 2];
             ScenarioVariableMessage scenario = new ScenarioVariableMessage();
             scenario.Action = TMessageAction.Get;
             scenario.ParameterID = TScenarioParameterID.RiskViewsExponentialDecayRate;
             msg.MessageArray[0, 0] = scenario;
-            ScenarioVariableMessage decayRate = new ScenarioVariableMessage();
-            decayRate.Action = TMessageAction.Get;
-            decayRate.ParameterID = TScenarioParameterID.ExponentialDecayRate;
-            msg.MessageArray[0, 1] = decayRate;
+            ScenarioVariableMessage frequency = new ScenarioVariableMessage();
+            frequency.Action = TMessageAction.Get;
+            frequency.ParameterID = TScenarioParameterID.ActiveFrequency;
+            msg.MessageArray[0, 1] = frequency;
             HandleMessage(msg);
         }
 
@@ -268,7 +269,7 @@ using Message = WPA30Messaging.Message;
             {
                 _log.DebugFormat("Entering: RiskViewController.SetExponentialDecayRate(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
-            SetScenarioVariable(TScenarioParameterID.RiskViewsExponentialDecayRate, id, value, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.RiskViewsExponentialDecayRate, id, value, TScenarioID.Default);
         }
 
         /// <summary>
@@ -280,7 +281,7 @@ using Message = WPA30Messaging.Message;
             {
                 _log.DebugFormat("Entering: RiskViewController.SetTurbulentThreshold(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
-            SetScenarioVariable(TScenarioParameterID.RiskViewsTurbulentThreshold, id, value, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.RiskViewsTurbulentThreshold, id, value, TScenarioID.Default);
         }
 
         /// <summary>
@@ -292,7 +293,7 @@ using Message = WPA30Messaging.Message;
             {
                 _log.DebugFormat("Entering: RiskViewController.SetTurbulentBlendProbability(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
-            SetScenarioVariable(TScenarioParameterID.RiskViewsBlendProbability, id, value, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.RiskViewsBlendProbability, id, value, TScenarioID.Default);
         }
 
         /// <summary>
@@ -305,7 +306,7 @@ using Message = WPA30Messaging.Message;
                 _log.DebugFormat("Entering: RiskViewController.SetUseHistoricalMLE(this = {{{0}}}, {1}, {{{2}}})", this, mleType, id);
             }
             // Enum-valued parameters are sent as an int together with their enum type.
-            SetScenarioVariable(TScenarioParameterID.RiskViewsUseHistoricalMLE, id, typeof(THistoricalEstimationType), mleType, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.RiskViewsUseHistoricalMLE, id, typeof(THistoricalEstimationType), mleType, TScenarioID.Default);
         }
 
         /// <summary>
@@ -317,7 +318,7 @@ using Message = WPA30Messaging.Message;
             {
                 _log.DebugFormat("Entering: RiskViewController.SetRollingFrequency(this = {{{0}}}, {{{1}}}, {{{2}}})", this, value, id);
             }
-            SetScenarioVariable(TScenarioParameterID.VolatilityRollingFrequency, id, typeof(TRollingFrequency), (int)value, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.VolatilityRollingFrequency, id, typeof(TRollingFrequency), (int)value, TScenarioID.Default);
         }
 
         /// <summary>
@@ -334,7 +335,7 @@ using Message = WPA30Messaging.Message;
             if (index != -1 && m_RiskDataSet != null)
             {
                 RiskDataSet.AssetRiskRow row = m_RiskDataSet.AssetRisk[index];
-                SetScenarioVariable(TScenarioParameterID.ScenarioParameterBasicSelectedSeries, id, row.SeriesName, TScenarioID.RiskViewRetrospective);
+                SetScenarioVariable(TScenarioParameterID.ScenarioParameterBasicSelectedSeries, id, row.SeriesName, TScenarioID.Default);
             }
         }
 
@@ -347,13 +348,14 @@ using Message = WPA30Messaging.Message;
             {
                 _log.DebugFormat("Entering: RiskViewController.SetSeriesThresholdOperator(this = {{{0}}}, \"{1}\", {{{2}}})", this, op, id);
             }
-            // Any text other than ">=" maps to Less.
-            int operatorValue = (int)TOperators.Less;
+            // Any text other than ">=" maps to LessThanOrEqual (Less and GreaterEqual were other names
+            // of the operators the page shows).
+            int operatorValue = (int)TOperators.LessThanOrEqual;
             if (op.Equals(">="))
             {
-                operatorValue = (int)TOperators.GreaterEqual;
+                operatorValue = (int)TOperators.GreaterThanOrEqual;
             }
-            SetScenarioVariable(TScenarioParameterID.RiskViewsSeriesThresholdOperator, id, typeof(TOperators), operatorValue, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.ScenarioParameterRiskThresholdOperator, id, typeof(TOperators), operatorValue, TScenarioID.Default);
         }
 
         /// <summary>
@@ -365,13 +367,13 @@ using Message = WPA30Messaging.Message;
             {
                 _log.DebugFormat("Entering: RiskViewController.SetSeriesThresholdValueType(this = {{{0}}}, \"{1}\", {{{2}}})", this, typ, id);
             }
-            // Any text other than "Standard Deviation" maps to Standard.
-            int valueType = (int)TSeriesThresholdType.Standard;
+            // Any text other than "Standard Deviation" maps to PercentReturns (Standard was another name).
+            int valueType = (int)TSeriesThresholdType.PercentReturns;
             if (typ.Equals("Standard Deviation"))
             {
                 valueType = (int)TSeriesThresholdType.StandardDeviation;
             }
-            SetScenarioVariable(TScenarioParameterID.RiskViewsSeriesThresholdType, id, typeof(TSeriesThresholdType), valueType, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.ScenarioParameterRiskThresholdType, id, typeof(TSeriesThresholdType), valueType, TScenarioID.Default);
         }
 
         /// <summary>
@@ -383,7 +385,7 @@ using Message = WPA30Messaging.Message;
             {
                 _log.DebugFormat("Entering: RiskViewController.SetSeriesThresholdValue(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
-            SetScenarioVariable(TScenarioParameterID.RiskViewsSeriesThresholdValue, id, value, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.ScenarioParameterRiskThresholdValue, id, value, TScenarioID.Default);
         }
 
         public void SetCorrelationViews(TAssetRiskEstimates viewsType, Boolean fixCorrelationViews)
@@ -442,7 +444,7 @@ using Message = WPA30Messaging.Message;
             {
                 _log.DebugFormat("Entering: RiskViewController.SetActiveRiskType(this = {{{0}}}, {{{1}}}, {{{2}}})", this, riskType, id);
             }
-            SetScenarioVariable(TScenarioParameterID.ActiveRiskEstimationType, id, typeof(TAssetRiskEstimates), (int)riskType, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.ActiveRiskEstimationType, id, typeof(TAssetRiskEstimates), (int)riskType, TScenarioID.Default);
         }
 
         // copies the correlations 2D table from source to dest
@@ -525,7 +527,7 @@ using Message = WPA30Messaging.Message;
             // entry.
             string uniqueString = Utility.GetUniqueRiskName(newLabel, false);
             labelCollection[new LongKey((long)changedRiskType)] = new StringData(uniqueString);
-            SetScenarioVariable(TScenarioParameterID.RiskViewsCustomLabels, TGUIElementID.eCorrelationViewsRetrospectiveGrid, labelCollection, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.RiskViewsCustomLabels, TGUIElementID.eCorrelationViewsRetrospectiveGrid, labelCollection, TScenarioID.Default);
         }
 
         public void SetRiskViewsVisibility(TAssetRiskEstimates changedRiskType, bool visibility)
@@ -548,7 +550,7 @@ using Message = WPA30Messaging.Message;
                 }
             }
             visibilities[new LongKey((long)changedRiskType)] = new BoolData(visibility);
-            SetScenarioVariable(TScenarioParameterID.RiskViewsVisibilities, TGUIElementID.eCorrelationViewsRetrospectiveGrid, visibilities, TScenarioID.RiskViewRetrospective);
+            SetScenarioVariable(TScenarioParameterID.RiskViewsVisibilities, TGUIElementID.eCorrelationViewsRetrospectiveGrid, visibilities, TScenarioID.Default);
 
             // Hiding the active view makes the active type fall back to Historic, or to
             // HistoricAfterTax when after-tax values are in use.
@@ -559,7 +561,7 @@ using Message = WPA30Messaging.Message;
                 {
                     defaultRiskType = TAssetRiskEstimates.HistoricAfterTax;
                 }
-                SetScenarioVariable(TScenarioParameterID.ActiveRiskEstimationType, TGUIElementID.eCorrelationViewsRetrospectiveGrid, typeof(TAssetRiskEstimates), (int)defaultRiskType, TScenarioID.RiskViewRetrospective);
+                SetScenarioVariable(TScenarioParameterID.ActiveRiskEstimationType, TGUIElementID.eCorrelationViewsRetrospectiveGrid, typeof(TAssetRiskEstimates), (int)defaultRiskType, TScenarioID.Default);
             }
         }
 

@@ -43,8 +43,8 @@ namespace EvdeNor
             // when InitiateGUIElementAction gets called.
             m_CommonViewController.PopulateInitiateActionDictionary(
                 TGUIElementID.GUIElementIdRiskViewAssetsGrid,
-                TMessageSubject.SubjectAssets,
-                TMessageAction.ActionGet,
+                TMessageSubject.Asset,
+                TMessageAction.Get,
                 GetSelectedAssetsGridCallback,
                 true);   
             
@@ -58,8 +58,8 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateInitiateActionDictionary(
                 TGUIElementID.GUIElementIdRiskViewCorrelationsAssetsGrid,
-                TMessageSubject.SubjectAssets,
-                TMessageAction.ActionGet,
+                TMessageSubject.Asset,
+                TMessageAction.Get,
                 GetSelectedAssetsCorrelationsCallback,
                 true);
 
@@ -71,8 +71,8 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateInitiateActionDictionary(
 				TGUIElementID.GUIElementIdRiskViewOBAssetCombo,
-				TMessageSubject.SubjectAssets,
-				TMessageAction.ActionGet,
+				TMessageSubject.Asset,
+				TMessageAction.Get,
 				GetSelectedAssetsListCallback,
 				true);
 			
@@ -84,8 +84,8 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateInitiateActionDictionary(
                 TGUIElementID.GUIElementIdRiskAssetRiskEstimateGrid,
-                TMessageSubject.SubjectRiskEstimates,
-                TMessageAction.ActionGet,
+                TMessageSubject.RiskEstimate,
+                TMessageAction.Get,
                 GetRiskEstimateGridCallback,
                 false);
 
@@ -99,24 +99,24 @@ namespace EvdeNor
             // they always switch between after-tax and pre-tax together.
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskShowAfterTaxGrid,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.UseAfterTax,
                 GetUseAfterTaxGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskShowAfterTaxList,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.UseAfterTax,
                 GetUseAfterTaxListCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateInitiateActionDictionary(
                 TGUIElementID.GUIElementIdRiskIBCorrelationsGrid,
-                TMessageSubject.SubjectCorrelations,
-                TMessageAction.ActionGet,
+                TMessageSubject.AssetCorrelations,
+                TMessageAction.Get,
                 GetCorrelationsCallback,
                 true);
 
@@ -128,7 +128,7 @@ namespace EvdeNor
 			
             PopulateCommonObserverDictionary(
                 TGUIElementID.GUIElementIdRiskAssetCorrelationsGrid,
-                TMessageSubject.SubjectCorrelations,
+                TMessageSubject.AssetCorrelations,
                 TMessageAction.ActionUpdateAndGetList,
                 TExternalObserverObject.AssetCorrelations,
                 CalculateCorrelationViewsCallback,
@@ -137,32 +137,32 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskViewRiskType,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.ActiveRiskEstimationType,
                 GetActiveRiskTypeGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskViewRiskTypeList,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.ActiveRiskEstimationType,
                 GetActiveRiskTypeListCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskViewRiskTypeTab,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.ActiveRiskEstimationType,
                 GetActiveRiskTypeTabCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskViewCorrelationsGrid,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.ActiveRiskEstimationType,
                 GetActiveRiskTypeCorrelationsGridCallback,
                 OnScenarioVariableExternalObjectChange);
@@ -175,8 +175,8 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskDecayFactorSpinEditor,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.RiskViewsExponentialDecayRate,
                 GetScenarioVariableForSpinEditDecimal,
                 OnDecayHalfLifeExternalObjectChange);
@@ -185,16 +185,16 @@ namespace EvdeNor
             // half-life label through the shared handler.
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskHalfLifeFrequencyCombo,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.ActiveFrequency,
                 DummyCallback,
                 OnDecayHalfLifeExternalObjectChange);
 
             m_CommonViewController.PopulateInitiateActionDictionary(
                     TGUIElementID.GUIElementIdRiskDecayFactorHalflifeLabel,
-                    TMessageSubject.SubjectBundle,
-                    TMessageAction.ActionGetList,
+                    TMessageSubject.BundledMessages,
+                    TMessageAction.Get,
                     GetDecayHalflifeLabelCallback,
                     false);
 
@@ -206,8 +206,8 @@ namespace EvdeNor
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskVolHistMLERadioGroup,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.RiskViewsUseHistoricalMLE,
                 GetUseHistoricalMLERadioCallback,
                 OnScenarioVariableExternalObjectChange);
@@ -224,76 +224,79 @@ namespace EvdeNor
                             GetRollingFrequencyForComboBoxCallback,
                             OnScenarioVariableExternalObjectChange);
 
-            // Several spin editors are bound to the same history length variable, so editing one
-            // updates the others.
+            // The three turbulence threshold spin editors show the threshold they set
+            // (RiskViewsTurbulentThreshold), the blend spin editor the blend probability
+            // (RiskViewsBlendProbability), the names the quiet/turbulent calculator reads;
+            // ScenarioParameterRiskHistoryLength and ScenarioParameterRiskRollingLength were other
+            // names. Editing one threshold updates the others.
             m_CommonViewController.PopulateScenarioDictionary(
                             TGUIElementID.GUIElementIdRiskVolHistTimeSpinEditor,
-                            TMessageSubject.SubjectScenarioVariable,
-                            TMessageAction.ActionGet,
-                            TScenarioParameterID.ScenarioParameterRiskHistoryLength,
+                            TMessageSubject.ScenarioVariable,
+                            TMessageAction.Get,
+                            TScenarioParameterID.RiskViewsTurbulentThreshold,
                             GetScenarioVariableForSpinEditSwitchable,
                             OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskVolRollingTimeSpinEditor,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskHistoryLength,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
+                TScenarioParameterID.RiskViewsTurbulentThreshold,
                 GetScenarioVariableForSpinEditSwitchable,
                 OnScenarioVariableExternalObjectChange);
              
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskHalfLifeTimeSpinEditor,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskRollingLength,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
+                TScenarioParameterID.RiskViewsTurbulentThreshold,
                 GetScenarioVariableForSpinEditSwitchable,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskVolHistPreEWMATimeSpinEditor,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
-                TScenarioParameterID.ScenarioParameterRiskHistoryLength,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
+                TScenarioParameterID.RiskViewsBlendProbability,
                 GetScenarioVariableForSpinEditSwitchable,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskOBAssetCombo,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.ScenarioParameterBasicSelectedSeries,
                 GetSeriesThresholdAssetComboCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskOBOperatorCombo,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.ScenarioParameterRiskThresholdOperator,
                 GetSeriesThresholdOperatorComboCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskOBThresholdSpinEditor,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.ScenarioParameterRiskThresholdValue,
                 GetSeriesThresholdValueSpinCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskOBCombo,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.ScenarioParameterRiskThresholdType,
                 GetSeriesThresholdValueTypeSpinCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary(
                 TGUIElementID.GUIElementIdRiskOBRecessionsCombo,
-                TMessageSubject.SubjectScenarioVariable,
-                TMessageAction.ActionGet,
+                TMessageSubject.ScenarioVariable,
+                TMessageAction.Get,
                 TScenarioParameterID.ScenarioParameterRiskThresholdType,
                 GetSeriesThresholdValueTypeComboCallback,
                 OnScenarioVariableExternalObjectChange);
@@ -602,7 +605,7 @@ namespace EvdeNor
 
 		public void GetSelectedAssetsListCallback(object control, IAssetsMessage m)
 		{
-            if (m.Code == TMessageResponseCode.ResponseGet)
+            if (m.Successful)
             {
                 ComboBoxEdit aComboBox = control as ComboBoxEdit;
                 
@@ -643,14 +646,16 @@ namespace EvdeNor
             if (m.Successful)
             {
                 double[] correlations1d = m.Correlation1D;
-                MatrixData correlations2D = (MatrixData)(m.GetData(TMessageData.DataMatrix));
+                // The matrix is answered under Data (DataMatrix was another name).
+                MatrixData correlations2D = (MatrixData)(m.GetData(TMessageData.Data));
 
                 DataTable table = CorrelationsDataSet.Tables[m.RiskType.ToString()];
 
                 int k = 0;
                 // Column 0 and column 1 are skipped here because they hold the asset name and the
-                // display name. Only the cells strictly below the diagonal are filled, column by
-                // column, from the flat array. For 3 assets the matrix columns are 2 to 4. Column
+                // display name. The cells below the diagonal are taken column by column from the
+                // flat array, and each is shown in its mirror cell above the diagonal too, so the
+                // grid holds the whole matrix. For 3 assets the matrix columns are 2 to 4. Column
                 // 2 fills rows 1 and 2, column 3 fills row 2, and column 4 fills nothing. That
                 // uses k = 0..2, which is n(n-1)/2 = 3 values. The array must be in exactly this
                 // column-major, lower-triangle order.
@@ -662,13 +667,13 @@ namespace EvdeNor
                     {
                         if (correlations1d != null)
                         {
-                            table.Rows[i][j] = correlations1d[k++];
+                            table.Rows[i][j] = table.Rows[j - 2][i + 2] = correlations1d[k++];
                         }
                         else
                         {
-                            // When no flat array came back, every lower-triangle cell becomes NaN,
+                            // When no flat array came back, every off-diagonal cell becomes NaN,
                             // so stale numbers from an earlier risk type are not shown.
-                            table.Rows[i][j] = double.NaN;
+                            table.Rows[i][j] = table.Rows[j - 2][i + 2] = double.NaN;
                         }
                     }
                 }               
@@ -749,7 +754,7 @@ namespace EvdeNor
 
         public void GetSeriesThresholdAssetComboCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.ResponseGet)
+            if (m.Successful)
             {                
                 String series = m.StringValue;
                 RiskDataSet.AssetRiskDataTable aRiskTable = RiskDataSet.AssetRisk;
@@ -787,7 +792,7 @@ namespace EvdeNor
 
         public void GetSeriesThresholdOperatorComboCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.ResponseGet)
+            if (m.Successful)
             {
                 int enumInt = m.EnumIntValue;
                 String operatorString;
@@ -816,7 +821,7 @@ namespace EvdeNor
 
         public void GetSeriesThresholdValueTypeComboCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.ResponseGet)
+            if (m.Successful)
             {
                 int enumInt = m.EnumIntValue;
                 
@@ -926,7 +931,7 @@ namespace EvdeNor
 
         public void GetActiveRiskTypeGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.ResponseGet)
+            if (m.Successful)
             {
                 int enumInt = m.EnumIntValue;
 
@@ -941,7 +946,7 @@ namespace EvdeNor
 
         public void GetActiveRiskTypeTabCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.ResponseGet)
+            if (m.Successful)
             {
                 int enumInt = m.EnumIntValue;
 
@@ -971,7 +976,7 @@ namespace EvdeNor
 
         public void GetActiveRiskTypeCorrelationsGridCallback(object control, IScenarioVariableMessage m)
         {
-            if (m.Code == TMessageResponseCode.ResponseGet)
+            if (m.Successful)
             {
                 int enumInt = m.EnumIntValue;
 
