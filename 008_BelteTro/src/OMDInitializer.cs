@@ -513,14 +513,14 @@ namespace BelteTro
             foreach (TScenarioParameterID trackingErrorTwo in new[] { TScenarioParameterID.spOptimizationMaxTrackingErrorTwoOptimal, TScenarioParameterID.spOptimizationMinTrackingErrorTwoOptimal,
                 TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual, TScenarioParameterID.spOptimizationMinTrackingErrorTwoActual })
                 m_scenarioVariables.Add(trackingErrorTwo, new DoubleData(double.NaN));
-            // Risk: the series filter (instrument, operator, value type and value), the turbulence thresholds, the low-frequency
+            // Risk: the series filter (instrument, operator, value type and value), the turbulence threshold and blend probability, the low-frequency
             // estimate's rolling frequency, and the risk views' custom labels and visibility (none: the built-in names, all shown)
             m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterBasicSelectedSeries, new StringData(String.Empty));
             m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskThresholdOperator, new EnumData(typeof(TOperators), TOperators.LessThanOrEqual));
             m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskThresholdType, new EnumData(typeof(TSeriesThresholdType), TSeriesThresholdType.PercentReturns));
             m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskThresholdValue, new DoubleData(0d));
-            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskHistoryLength, new DoubleData(0.20d));
-            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterRiskRollingLength, new DoubleData(0.20d));
+            m_scenarioVariables.Add(TScenarioParameterID.RiskViewsTurbulentThreshold, new DoubleData(0.20d));
+            m_scenarioVariables.Add(TScenarioParameterID.RiskViewsBlendProbability, new DoubleData(0.50d));
             m_scenarioVariables.Add(TScenarioParameterID.VolatilityRollingFrequency, new EnumData(typeof(TRollingFrequency), TRollingFrequency.Annual));
             m_scenarioVariables.Add(TScenarioParameterID.RiskViewsCustomLabels, new CollectionData<LongKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.RiskViewsVisibilities, new CollectionData<LongKey, BoolData>());
@@ -1024,6 +1024,12 @@ namespace BelteTro
             // The indexer throws KeyNotFoundException for an ID that was never added above. The
             // Duplicate lets a caller edit its result without touching the stored default.
             return m_scenarioVariables[paramID].Duplicate();
+        }
+
+        /// <summary>Whether the model has a default for the asset attribute.</summary>
+        public static bool HasAssetAttribute(TAssetAttributeType attribute)
+        {
+            return m_assetAttributes.ContainsKey(attribute);
         }
 
         // Look at user defined type (non-assets/portfolio) to check if it's either an asset or portfolio attribute

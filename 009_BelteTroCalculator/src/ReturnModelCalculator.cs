@@ -261,7 +261,7 @@ namespace BelteTroCalculator
                      }
                      else
                      {
-                         calculated = this.m_ReturnCalculator.CalculateLowFrequencyHistoricalReturns(assetMonthlyReturnsArray, Utility.FrequencyToInt(freq), (int)scenarioHistoricalCalcType, out assetHistoricValues);
+                         calculated = this.m_ReturnCalculator.CalculateLowFrequencyHistoricalReturns(assetMonthlyReturnsArray, Utility.FrequencyToInt(freq), Utility.FrequencyToInt(scenarioHistoricalCalcType), out assetHistoricValues);
                      }
 
                      // On failure the new DoubleData objects keep their default values but are
@@ -1017,13 +1017,16 @@ namespace BelteTroCalculator
              ObjectModelData[] scenarios;
              messages.Add(this.m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                 {
-                      TScenarioParameterID.ImpliedAsset
-                    , TScenarioParameterID.ImpliedInverseRiskAversion
-                    , TScenarioParameterID.ActivenessFactor
-                    , TScenarioParameterID.CurrentAssetWeightsPortfolio
+                      TScenarioParameterID.ImpliedAnchorInstrument
+                    , TScenarioParameterID.ImpliedRiskAversion
+                    , TScenarioParameterID.ImpliedExpectedReturns
+                    , TScenarioParameterID.CurrentPortfolioID
                     , TScenarioParameterID.ActiveRiskEstimationType
                     , TScenarioParameterID.ReturnDataAdjusted
                 }, out scenarios));
+            // The anchor asset, risk aversion and the anchor's expected return are the ones the return
+            // page sets, the weights the current portfolio's (ImpliedAsset, ImpliedInverseRiskAversion,
+            // ActivenessFactor and CurrentAssetWeightsPortfolio were other names).
 
             StringData implied = (StringData)scenarios[0];
             DoubleData invRiskAversion = (DoubleData)scenarios[1];
@@ -1059,7 +1062,7 @@ namespace BelteTroCalculator
              MatrixData corrMatrix;
              double[] currentWeights;
              EnumData[] assetType;
-             int[] tempAssetType;
+             int[] tempAssetType = null;
              double[,] testVector;
              double[,] FullCovariance;
              double[,] assetImplRet;
@@ -1067,7 +1070,9 @@ namespace BelteTroCalculator
             if (m.Action == TMessageAction.Calculate)
             {
                 messages.Add(this.m_ModelCalculatorUtility.GetCurrentWeights(assets, sID, out currentWeights));
-                messages.Add(this.m_ModelCalculatorUtility.GetAssetTypeIndicatorVector(sID, assets, out assetType, out tempAssetType));
+                // The asset types are read once the anchor asset and the current portfolio are found.
+                if (messages.AllSuccessful())
+                    messages.Add(this.m_ModelCalculatorUtility.GetAssetTypeIndicatorVector(sID, assets, out assetType, out tempAssetType));
                 // Despite its name, returns holds the per-asset risk estimates from the chosen
                 // risk model, used to build the covariance.
                 messages.Add(this.m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out returns));
@@ -1612,7 +1617,8 @@ namespace BelteTroCalculator
 
             if (m.Action == TMessageAction.Calculate || m.Action == TMessageAction.GetCalculatingData)
             {
-                if (m.Subject == TMessageSubject.Asset)
+                // An asset request for a return estimate no handler calculates carries no attribute type.
+                if (m.Subject == TMessageSubject.Asset && m.HasData(TMessageData.AssetAttributeType))
                 {
                     // default to the Base Frequency for the calculations
                     if (!m.HasData(TMessageData.Frequency))
@@ -1669,18 +1675,11 @@ namespace BelteTroCalculator
 
             // get the tax type
             EnumData effectiveTaxType;
-            messages.Add(this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.EFFECTIVE_TAX_TYPE, out effectiveTaxType));
+            messages.Add(this.m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.EffectiveTaxRateType, out effectiveTaxType));
 
-            TAssetAttributeType taxEstReturnType;
-            switch ((TEffectiveTaxRate)effectiveTaxType.Value)
-            {
-                case TEffectiveTaxRate.LongTerm:
-                    taxEstReturnType = TAssetAttributeType.IncomeTaxLongTerm;
-                    break;
-                default:
-                    taxEstReturnType = TAssetAttributeType.IncomeTaxShortTerm;
-                    break;
-            }
+            // The returns are reduced by the asset's effective tax rate, which the tax calculator
+            // stores (TaxEffective; IncomeTaxLongTerm and IncomeTaxShortTerm were other names).
+            TAssetAttributeType taxEstReturnType = TAssetAttributeType.TaxEffective;
 
             DoubleData[] taxRates;
             DoubleData[] preTaxReturnSet;

@@ -147,9 +147,11 @@ namespace BelteTroCalculator
 			//  Default return is message not handled
 			Message returnMessage = Message.NotHandledMessage;
 
-			// Only these three subjects are handled here; anything else falls through as not
-			// handled so other registered handlers can try it.
-			if (m.Subject == TMessageSubject.AssetAttribute || m.Subject == TMessageSubject.AssetCorrelation || m.Subject == TMessageSubject.AssetCollection)
+			// Only these three subjects, with a risk type, are handled here; anything else (an asset
+			// attribute another calculator computes) falls through as not handled so other
+			// registered handlers can try it.
+			if ((m.Subject == TMessageSubject.AssetAttribute || m.Subject == TMessageSubject.AssetCorrelation || m.Subject == TMessageSubject.AssetCollection)
+				&& m.HasData(TMessageData.AssetRiskEstimates))
 			{
 				// When no frequency is supplied, the scenario's calculation frequency is added to
 				// the message so every handler below can read it; a failed lookup leaves the
@@ -235,10 +237,11 @@ namespace BelteTroCalculator
 					case TAssetRiskEstimates.expStudRatioAfterTax:
 						returnMessage = MessageCalculateAfterTaxRiskAndCorrelation(m, TAssetRiskEstimates.expStudRatio, riskType);
 						break;
-					// A risk type with no case here throws rather than returning a not-handled
-					// message, so each new type needs a case.
+					// A risk type with no case here is not calculated: the request is not handled
+					// (it threw NotImplementedException out of the ModelManager).
 					default:
-						throw new NotImplementedException();
+						returnMessage = Message.NotHandledMessage;
+						break;
 				}
 			}
 			return returnMessage;
@@ -764,9 +767,11 @@ namespace BelteTroCalculator
 				quietTurbulentRiskData[i] = new DoubleData();
 			}
 
+			// The blend probability and turbulence threshold the risk page sets (RiskModelQuietTurbulentBlend
+			// and RiskModelOutlier were other names).
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {
-				TScenarioParameterID.RiskModelQuietTurbulentBlend,
-				TScenarioParameterID.RiskModelOutlier,
+				TScenarioParameterID.RiskViewsBlendProbability,
+				TScenarioParameterID.RiskViewsTurbulentThreshold,
 				TScenarioParameterID.ReturnDataAdjusted }, out ObjectModelData[] modelData)
 			);
 			DoubleData blendAlpha = (DoubleData)modelData[0];
@@ -1018,11 +1023,14 @@ namespace BelteTroCalculator
 				riskData[i] = new DoubleData();
 			}
 
+			// The instrument, operator, value type and value the risk page sets and shows
+			// (RiskModelThresholdAssetMnemonic, RiskModelThresholdOperator, RiskModelThresholdValueType
+			// and RiskModelThresholdValue were other names).
 			returnMessageList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new[] {
-				TScenarioParameterID.RiskModelThresholdAssetMnemonic,
-				TScenarioParameterID.RiskModelThresholdOperator,
-				TScenarioParameterID.RiskModelThresholdValueType,
-				TScenarioParameterID.RiskModelThresholdValue,
+				TScenarioParameterID.ScenarioParameterBasicSelectedSeries,
+				TScenarioParameterID.ScenarioParameterRiskThresholdOperator,
+				TScenarioParameterID.ScenarioParameterRiskThresholdType,
+				TScenarioParameterID.ScenarioParameterRiskThresholdValue,
 				TScenarioParameterID.ReturnDataAdjusted }, out ObjectModelData[] modelData)
 			);
 			StringData assetMnemonic = (StringData)modelData[0];
@@ -1722,21 +1730,12 @@ namespace BelteTroCalculator
 				riskData[i] = new DoubleData();
 			}
 
-			// The tax basis decides which tax return attribute supplies the tax estimates.
-			returnMessageList.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.RiskModelTaxBasis,
+			// The tax basis is the scenario's effective tax rate type (EffectiveTaxRateType; RiskModelTaxBasis
+			// was another name); the tax estimates are the assets' effective tax rates, which the tax
+			// calculator stores (TaxEffective; grossTaxReturns and netTaxReturns were other names).
+			returnMessageList.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.EffectiveTaxRateType,
 				out EnumData tax));
-			EnumData attribute;
-			// Gross period tax adjustment selects gross tax returns; every other tax basis falls
-			// back to net tax returns.
-			switch ((TEffectiveTaxRate)tax.Value.Value)
-			{
-				case (TEffectiveTaxRate.GrossPeriodTaxAdjustment):
-					attribute = new EnumData(typeof(TAssetAttributeType), (int)TAssetAttributeType.grossTaxReturns);
-					break;
-				default:
-					attribute = new EnumData(typeof(TAssetAttributeType), (int)TAssetAttributeType.netTaxReturns);
-					break;
-			}
+			EnumData attribute = new EnumData(typeof(TAssetAttributeType), (int)TAssetAttributeType.TaxEffective);
 			DoubleData[] taxEstimates;
 			DoubleData[] preTaxRisks;
 			if (m.Action == TMessageAction.Calculate)
