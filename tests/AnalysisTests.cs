@@ -133,8 +133,6 @@ namespace Tests
 			assets.SelectMultipleAssets(new System.Collections.Generic.List<string> { SeriesID("Bonds"), SeriesID("Stocks") }, new System.Collections.Generic.List<string> { custom, custom });
 			assets.OnFormExit();
 			m_PortfolioID = PortfolioMessages.Create(Send, "Balanced", Tuple.Create(SeriesID("Bonds"), 0.4), Tuple.Create(SeriesID("Stocks"), 0.6));
-			// The portfolio the optimizer starts from
-			assets.SetScenarioVariable(TScenarioParameterID.CurrentPortfolioID, m_PortfolioID);
 		}
 
 		private string SeriesID(string name)

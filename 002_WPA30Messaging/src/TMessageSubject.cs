@@ -111,7 +111,6 @@ namespace WPA30Messaging
         SimulationStatus = 415,
         ASSET_LIST = 416,
         PORTFOLIO_ASSET_WEIGHT = 417,
-        mstMinMaxConstraints = 420,
         mstOptimizationEndPoints = 422,
         kSelectedPortfolioAttribute = 423,
         kSelectedPortfolioAttributeWithLegend = 424,

@@ -248,7 +248,8 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.AccountType, new EnumData(typeof(TOptimizationType), TOptimizationType.MeanVariance));
             m_scenarioVariables.Add(TScenarioParameterID.OptimalPortfolioCount, new IntData(10));
             m_scenarioVariables.Add(TScenarioParameterID.BenchmarkWeightColumnChoice, new CollectionData<LongKey, IntData>());
-            m_scenarioVariables.Add(TScenarioParameterID.LastOptFlag, new EnumData(typeof(TOptimizationFlag), TOptimizationFlag.ValuesAreInvalid));
+            // The last optimization's flag, shown on the parametric optimization page's Optimize button (no error before one runs)
+            m_scenarioVariables.Add(TScenarioParameterID.LastOptFlag, new EnumData(typeof(TOptimizationFlag), TOptimizationFlag.OptimalSolution));
             // Return, risk and tracking-error limits on the frontier and the frontier's end points: none set (NaN)
             m_scenarioVariables.Add(TScenarioParameterID.upper_risk, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.lower_risk, new DoubleData(double.NaN));
@@ -508,8 +509,7 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.UseAfterTax, new BoolData(false));
             // Select assets: the frequencies the selected series have in common (calculated when asked for)
             m_scenarioVariables.Add(TScenarioParameterID.AvailableFrequencies, new CollectionData<StringKey, EnumData> { DerivedData = true, Dirty = true });
-            // Parametric optimization: the state shown on its Optimize button, the second tracking error's end points and limits (none)
-            m_scenarioVariables.Add(TScenarioParameterID.spOptimizationFlag, new EnumData(typeof(TOptimizationFlag), TOptimizationFlag.ofNA));
+            // Parametric optimization: the second tracking error's end points and limits (none)
             foreach (TScenarioParameterID trackingErrorTwo in new[] { TScenarioParameterID.spOptimizationMaxTrackingErrorTwoOptimal, TScenarioParameterID.spOptimizationMinTrackingErrorTwoOptimal,
                 TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual, TScenarioParameterID.spOptimizationMinTrackingErrorTwoActual })
                 m_scenarioVariables.Add(trackingErrorTwo, new DoubleData(double.NaN));
@@ -772,11 +772,6 @@ namespace BelteTro
             // user of that template.
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeMonthlyHistoricalDates, derivedCollectionDateTimeData);
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeView, new BoolData(false));
-            // The parametric optimization page's flags (0: off; its attributes grid shows them as figures) and figures of a portfolio (none until set)
-            m_portfolioAttributes.Add(TPortfolioAttributeType.IsEfficientFrontier1, new DoubleData(0d));
-            m_portfolioAttributes.Add(TPortfolioAttributeType.IsBetaOptimized, new DoubleData(0d));
-            foreach (TPortfolioAttributeType optimalFigure in new[] { TPortfolioAttributeType.OptimalAlpha, TPortfolioAttributeType.OptimalDelta, TPortfolioAttributeType.OptimalTheta })
-                m_portfolioAttributes.Add(optimalFigure, new DoubleData());
             // Factor analysis: per-factor figures of each regression keyed by factor, whole-model figures single values
             CollectionData<StringKey, DoubleData> derivedFactorData = new CollectionData<StringKey, DoubleData>();
             derivedFactorData.DerivedData = true;

@@ -593,8 +593,8 @@ namespace BelteTroCalculator
 
                         p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sc, TPortfolioAttributeType.OptimizationFlag)]
                             = optFlag;
-                        // Every portfolio written here is marked as the Ineffecient type.
-                        p.EfficientFrontierPortfolio = TPortfolioType.Ineffecient;
+                        // Every portfolio written here is marked as a frontier portfolio.
+                        p.EfficientFrontierPortfolio = TPortfolioType.EfficientFrontier;
                         p.ResumeUpdating();
                     }
 

@@ -28,7 +28,8 @@ namespace BelteTroManager
                 TScenarioParameterID[] params1 = { TScenarioParameterID.CurrentPortfolioID, TScenarioParameterID.BenchmarkOnePortfolioID, TScenarioParameterID.BenchmarkTwoPortfolioID };
                 ObjectModelData[] data1;
                 Message msg = m_Rules.MManager.Model.ScenarioModel.MultipleScenarioVariableLookup(ObjectModelData.PrimaryScenarioID, params1, out data1);
-                if (msg.Successful)
+                // The lookup answers an empty slot as missing, but hands its object back all the same.
+                if (System.Array.TrueForAll(data1, slot => slot != null))
                 {
                     // A new portfolio fills the current slot if it is empty, otherwise the
                     // benchmark slot; the slot is filled only if the portfolio is not already held

@@ -17,7 +17,6 @@ namespace BelteTroTypes
         InvalidReturns = 8,
         NoCurrentPortfolio = 9,
         // Names the parts use beside the ones above.
-        ofNA = 10,
         ValuesAreInvalid = 11,
         RETURN_MODEL_CALCULATOR_INFEASIBLE_STARTING_POINT = 14,
         RETURN_ERROR = 16,

@@ -35,7 +35,6 @@ namespace BelteTroTypes
         New = 16,
         Manual = 17,
         Std_Finite_Portfolio = 20,
-        Gen_Finite_Portfolio = 21,
-        Ineffecient = 22
+        Gen_Finite_Portfolio = 21
     }
 }

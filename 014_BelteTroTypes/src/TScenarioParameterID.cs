@@ -323,7 +323,6 @@ namespace BelteTroTypes
         spOptimizationMinTrackingErrorTwoOptimal = 958,
         spOptimizationMaxTrackingErrorTwoActual = 965,
         spOptimizationMinTrackingErrorTwoActual = 966,
-        spOptimizationFlag = 967,
         kPortfolioCreationHoldingProxyView = 972,
         kPortfolioCreationHoldingProxyOverridesView = 973,
         ImpliedAnchorInstrument = 982,

@@ -17,11 +17,4 @@ namespace EvdeNor
     public delegate void ReturnEstimateCallbackDelegate(object control, IReturnEstimateMessage m);
     public delegate void RiskEstimateCallbackDelegate(object control, IRiskEstimateMessage m);
     public delegate void TimeSeriesCallbackDelegate(object control, ITimeSeriesMessage m);
-
-    /// <summary>Whether a point of the efficient frontier (the patOptimalityPoint attribute) is efficient.</summary>
-    public enum TOptimizationPointType
-    {
-        optpInefficient,
-        optpEfficient
-    }
 }

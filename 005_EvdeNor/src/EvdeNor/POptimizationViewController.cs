@@ -886,38 +886,39 @@ namespace EvdeNor
         }
 
         /// <summary>
-        /// This requests the efficient-frontier flag, the alpha, delta and theta values, and the
-        /// beta-optimised flag for one portfolio in the Optimize scenario. It then registers the
-        /// portfolio so later outside changes to its attributes are reported to callbackID.
+        /// This requests what the frontier table shows of one portfolio in the Optimize scenario:
+        /// its return, risk, tracking errors and whether it is a frontier portfolio (its type). It
+        /// then registers the portfolio so later outside changes to its attributes are reported to
+        /// callbackID.
         /// </summary>
         protected void GetOptimizationPortfolioAttributes(TGUIElementID callbackID, int portfolioID)
         {
             GetPortfolioAttribute(
-                TPortfolioAttributeType.IsEfficientFrontier1,
+                TPortfolioAttributeType.PortfolioReturn,
                 callbackID, 
                 portfolioID, 
                 TScenarioID.Default);
 
             GetPortfolioAttribute(
-                TPortfolioAttributeType.OptimalAlpha,
+                TPortfolioAttributeType.PortfolioRisk,
                 callbackID, 
                 portfolioID, 
                 TScenarioID.Default);
 
             GetPortfolioAttribute(
-                TPortfolioAttributeType.OptimalDelta,
+                TPortfolioAttributeType.PortfolioTrackingErrorOne,
                 callbackID, 
                 portfolioID, 
                 TScenarioID.Default);
 
             GetPortfolioAttribute(
-                TPortfolioAttributeType.OptimalTheta,
+                TPortfolioAttributeType.PortfolioTrackingErrorTwo,
                 callbackID, 
                 portfolioID, 
                 TScenarioID.Default);
 
             GetPortfolioAttribute(
-                TPortfolioAttributeType.IsBetaOptimized,
+                TPortfolioAttributeType.EfficentFrontier,
                 callbackID, 
                 portfolioID, 
                 TScenarioID.Default);

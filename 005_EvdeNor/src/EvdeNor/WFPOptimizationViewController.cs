@@ -41,7 +41,7 @@ namespace EvdeNor
                 new EvdeNor.PortfoliosCallbackDelegate(GetPortfoliosListBoxCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnPortfoliosExternalObserverChange), true);
             PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationPortfolioAttributes, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.eoPortfolioAttribute,
                 new EvdeNor.PortfolioAttributeCallbackDelegate(GetPortfolioAttributesForAttributesGridCallback), OnPortfolioAttributesExternalObjectChange, false);
-            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationConstraints, TMessageSubject.mstMinMaxConstraints, TMessageAction.Get, TExternalObserverObject.MinMaxConstraints,
+            PopulateCommonObserverDictionary(TGUIElementID.geeOptimizationConstraints, TMessageSubject.MinMaxConstraint, TMessageAction.Get, TExternalObserverObject.MinMaxConstraints,
                 new EvdeNor.MinMaxConstraintsCallbackDelegate(GetMinMaxConstraintsCallback), new EvdeNor.OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), true);
             // The weights grid shares the portfolio subject with the list box. Its external change
             // is routed through the calculating guard too, so updates are held back during an
@@ -163,13 +163,13 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             
             //Optimization Process
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationStateCalculate, TScenarioParameterID.spOptimizationFlag,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationStateCalculate, TScenarioParameterID.LastOptFlag,
                 new ScenarioCallbackDelegate(GetOptimizationStateCallbackForButton), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationStateCount, TScenarioParameterID.spOptimizationFlag,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationStateCount, TScenarioParameterID.LastOptFlag,
                 new ScenarioCallbackDelegate(GetOptimizationStateCallbackForTrackBar), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationStateTETrackbar, TScenarioParameterID.spOptimizationFlag,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationStateTETrackbar, TScenarioParameterID.LastOptFlag,
                 new ScenarioCallbackDelegate(GetOptimizationStateCallbackForTrackBar), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationStateTE2Trackbar, TScenarioParameterID.spOptimizationFlag,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationStateTE2Trackbar, TScenarioParameterID.LastOptFlag,
                 new ScenarioCallbackDelegate(GetOptimizationStateCallbackForTrackBar), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             #endregion
@@ -390,9 +390,8 @@ namespace EvdeNor
 
         private void GetPortfolioAttributesForAttributesGridCallback(object control, IPortfolioAttributeMessage m)
         {
-            // Optimality point messages carry an enum, not a number, and are not shown in this
-            // grid.
-            if (m.Code == TMessageResponseCode.Success && m.AttributeType != TPortfolioAttributeType.patOptimalityPoint)
+            // The portfolio type carries an enum, not a number, and is not shown in this grid.
+            if (m.Code == TMessageResponseCode.Success && m.AttributeType != TPortfolioAttributeType.EfficentFrontier)
             {
                 GridControl gridControl = control as GridControl;
                 GridView gridView = (GridView)gridControl.MainView;
@@ -1046,10 +1045,10 @@ namespace EvdeNor
                             }                            
                         }                        
                         break;
-                    case TPortfolioAttributeType.patOptimalityPoint:
-                        TOptimizationPointType pointType = (TOptimizationPointType)m.EnumIntValue;
+                    case TPortfolioAttributeType.EfficentFrontier:
+                        TPortfolioType pointType = (TPortfolioType)m.EnumIntValue;
 
-                        if (pointType == TOptimizationPointType.optpEfficient)
+                        if (pointType == TPortfolioType.EfficientFrontier)
                         {
                             row.isEfficient = true;
                         }
@@ -1192,9 +1191,9 @@ namespace EvdeNor
             if (m.Successful)
             {
                 TOptimizationFlag optimizationFlag = (TOptimizationFlag)m.EnumIntValue;
-                // Any flag other than ofNA is shown as an error icon on the calculate button. ofNA
-                // clears every error the provider holds.
-                if (optimizationFlag != TOptimizationFlag.ofNA)
+                // Any flag other than OptimalSolution is shown as an error icon on the calculate
+                // button. OptimalSolution clears every error the provider holds.
+                if (optimizationFlag != TOptimizationFlag.OptimalSolution)
                 {                   
                     m_ErrorProvider.SetIconAlignment(control as Control, ErrorIconAlignment.MiddleRight);
                     m_ErrorProvider.SetError(control as Control, EvdeNor.Utility.OptimizationFlagToDescriptiveString(optimizationFlag));
@@ -1324,7 +1323,7 @@ namespace EvdeNor
                 case TPortfolioAttributeType.PortfolioTrackingErrorOne:
                 case TPortfolioAttributeType.PortfolioTrackingErrorTwo:
                     // The attributes grid re-requests numeric attributes only. Display name, order
-                    // and optimality point are ignored here.
+                    // and portfolio type are ignored here.
                     GetPortfolioAttribute(attrmess.AttributeType, attrmess.CallbackID, attrmess.PortfolioID, TScenarioID.Default);
                     break;
             }
@@ -1357,7 +1356,7 @@ namespace EvdeNor
                 case TPortfolioAttributeType.PortfolioRisk:
                 case TPortfolioAttributeType.PortfolioTrackingErrorOne:
                 case TPortfolioAttributeType.PortfolioTrackingErrorTwo:
-                case TPortfolioAttributeType.patOptimalityPoint:
+                case TPortfolioAttributeType.EfficentFrontier:
                 case TPortfolioAttributeType.patDisplayName:
                 case TPortfolioAttributeType.patDisplayOrder:
                     GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);

@@ -1,0 +1,195 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelteTroTypes;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using ElbeDex;
+using EvdeNor;
+using EvdeNor.Datasets;
+using WPA30Messaging;
+using Xunit;
+using Message = WPA30Messaging.Message;
+
+namespace Tests
+{
+	/// <summary>
+	/// The mean-variance optimization page of ElbeDex's main window, behind the licence check: four
+	/// assets of monthly returns loaded and selected, their historical estimates calculated, the page
+	/// created by the constructor the main window registers for it and its Optimize run as its button
+	/// runs it behind the licence's asset-count check. Figures are checked against the series.
+	/// </summary>
+	[Collection("SessionUserFiles")]
+	public class OptimizationPageTests
+	{
+		[Fact]
+		public void OptimizeOnThePageListsEachFrontierPortfolioWithTheReturnAndRiskOfItsWeights()
+		{
+			OptimizationPageResult page = ProgramDomain.Run((OptimizationPageRunner r) => r.Optimize(null));
+			// The constraints grid shows the model's bounds: 0 to 1 for each asset.
+			Assert.Equal(new[] { "0-1", "0-1", "0-1", "0-1" }, page.Bounds);
+			Assert.Equal(10, page.Frontier.Length);
+			Assert.Equal(10, page.ChartPoints);
+			double[] returns = Annual.Returns(page.Series);
+			double[,] covariance = Annual.Covariances(page.Series);
+			Func<double[], double> risk = w => Math.Sqrt(Enumerable.Range(0, 4).Sum(i => Enumerable.Range(0, 4).Sum(j => w[i] * w[j] * covariance[i, j])));
+			for (int k = 0; k < page.Frontier.Length; k++)
+			{
+				double[] w = page.Weights[k];
+				Assert.Equal(1, w.Sum(), 8);
+				Assert.All(w, x => Assert.InRange(x, -1e-8, 1 + 1e-8));
+				Assert.Equal(w.Zip(returns, (a, b) => a * b).Sum(), page.Frontier[k][0], 8);
+				Assert.Equal(risk(w), page.Frontier[k][1], 8);
+				if (k > 0)
+					Assert.True(page.Frontier[k][0] > page.Frontier[k - 1][0] && page.Frontier[k][1] >= page.Frontier[k - 1][1] - 1e-10);
+			}
+			// The first is the minimum-variance portfolio: no 2% shift between two assets lowers its risk.
+			double[] first = page.Weights[0];
+			for (int i = 0; i < 4; i++)
+				for (int j = 0; j < 4; j++)
+					if (i != j && first[i] >= 0.02)
+					{
+						double[] shifted = (double[])first.Clone();
+						shifted[i] -= 0.02;
+						shifted[j] += 0.02;
+						Assert.True(risk(shifted) >= page.Frontier[0][1] - 1e-9);
+					}
+			// The last is the asset of the highest return alone.
+			Assert.Equal(1, page.Weights.Last()[Array.IndexOf(returns, returns.Max())], 6);
+			Assert.Equal("", page.Error);
+		}
+
+		[Fact]
+		public void MaximaNoFullyInvestedPortfolioMeetsShowTheInfeasibleErrorOnAnOpenedCase()
+		{
+			OptimizationPageResult page = ProgramDomain.Run((OptimizationPageRunner r) => r.Optimize(0.2));
+			Assert.Equal(new[] { "0-0.2", "0-0.2", "0-0.2", "0-0.2" }, page.Bounds);
+			Assert.Equal("Infeasible", page.Error);
+			Assert.Empty(page.Frontier);
+		}
+	}
+
+	[Serializable]
+	public class OptimizationPageResult
+	{
+		/// <summary>Per frontier row of the page's table: return, risk; the weights grid's weights of its portfolio.</summary>
+		public double[][] Frontier, Weights;
+		/// <summary>The monthly returns of the assets, asset by asset.</summary>
+		public double[][] Series;
+		/// <summary>The constraints grid's "min-max" per asset.</summary>
+		public string[] Bounds;
+		public int ChartPoints;
+		public string Error;
+	}
+
+	/// <summary>The annual return and covariance of monthly returns compounded over a year, as the model estimates them.</summary>
+	static class Annual
+	{
+		public static double[] Returns(double[][] series) => series.Select(s => Math.Pow(1 + s.Average(), 12) - 1).ToArray();
+
+		public static double[,] Covariances(double[][] series)
+		{
+			double[,] c = new double[series.Length, series.Length];
+			for (int i = 0; i < series.Length; i++)
+				for (int j = 0; j < series.Length; j++)
+				{
+					double mi = series[i].Average(), mj = series[j].Average();
+					double cov = series[i].Zip(series[j], (a, b) => (a - mi) * (b - mj)).Sum() / (series[i].Length - 1);
+					c[i, j] = Math.Pow(cov + (1 + mi) * (1 + mj), 12) - Math.Pow((1 + mi) * (1 + mj), 12);
+				}
+			return c;
+		}
+	}
+
+	public class OptimizationPageRunner : MarshalByRefObject
+	{
+		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+		internal static readonly string[] Assets = { "A", "B", "C", "D" };
+
+		/// <summary>
+		/// A new case of the main window with four assets and their historical estimates (the return
+		/// and risk pages' calculations); the series' monthly returns read back from the file.
+		/// </summary>
+		internal static double[][] StartCase(FormMain formMain, string folder)
+		{
+			string xml = TimeSeriesFile.WriteReturns(folder, Assets);
+			ProgramInput.LoadAndSelect(formMain, xml, Assets);
+			Message returns = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
+			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
+			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
+			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
+			foreach (Message m in new[] { returns, risks })
+				Assert.True(formMain.Session.HandleSynchronousMessage(m).Successful);
+			TimeSeriesUT.TSDocument doc = new TimeSeriesUT.TSDocument();
+			doc.ReadXml(xml);
+			return Assets.Select(name => doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
+		}
+
+		/// <summary>A licensed page created by the constructor the main window registers for it, shown and started.</summary>
+		internal static T OpenPage<T>(FormMain formMain, WFFlowControl.TWPA30GUIForms form) where T : Control, ISubForm
+		{
+			WFFlowControl flow = (WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl");
+			var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(flow, "m_FormConstructorDictionary");
+			T page = (T)((WFFlowControl.FormCreateDelegate)constructors[form])(formMain);
+			((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add(page);
+			page.OnFormStart();
+			Application.DoEvents();
+			return page;
+		}
+
+		/// <summary>
+		/// The optimization page of a new case; with a maximum, the case saved, New, opened again and
+		/// the maximum entered in each asset's Max cell of the page's constraints grid. Then the page's
+		/// Optimize; returns the page's frontier table, weights, bounds, chart points and button error.
+		/// </summary>
+		public OptimizationPageResult Optimize(double? max) => ElbeDexRunner.OnStaThread(() =>
+		{
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "OptimizationPageTests-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+				{
+					OptimizationPageResult result = new OptimizationPageResult { Series = StartCase(formMain, folder) };
+					if (max != null)
+					{
+						string caseFile = Path.Combine(folder, "Optimization.wpax");
+						((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_SaveAs")).FileName = caseFile;
+						typeof(FormMain).GetMethod("OnFileDialogSaveAsOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
+						((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_New")).PerformClick();
+						((OpenFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_Open")).FileName = caseFile;
+						typeof(FormMain).GetMethod("OnFileDialogOpenOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
+					}
+					FormPOptimization page = OpenPage<FormPOptimization>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
+					WFPOptimizationViewController controller = (WFPOptimizationViewController)ElbeDexRunner.Field(page, "m_ViewController");
+					GridView grid = (GridView)((GridControl)ElbeDexRunner.Field(page, "m_grid_WeightsConstraints")).MainView;
+					POptimizationDataSet table = controller.PortfolioOptimizationDataSet;
+					if (max != null)
+						for (int row = 0; row < table.AssetWeightsConstraints.Rows.Count; row++)
+							grid.SetRowCellValue(row, "Max", max.Value);
+					// What the Optimize button runs behind its licensed asset count.
+					controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
+					Application.DoEvents();
+
+					var frontier = table.EfficientFrontier.Where(row => !row.IsNull("isEfficient") && row.isEfficient).OrderBy(row => row.Return).ToArray();
+					result.Frontier = frontier.Select(row => new[] { row.Return, row.Risk }).ToArray();
+					var assetRows = table.AssetWeightsConstraints.OrderBy(row => row.DisplayName).ToArray();
+					result.Weights = frontier.Select(f => assetRows.Select(row => (double)row[f.PortfolioID.ToString()]).ToArray()).ToArray();
+					result.Bounds = assetRows.Select(row => row.Min + "-" + row.Max).ToArray();
+					DevExpress.XtraCharts.ChartControl chart = (DevExpress.XtraCharts.ChartControl)ElbeDexRunner.Field(page, "m_chart_EfficientFrontier");
+					MethodInfo shown = typeof(DevExpress.XtraCharts.Series).GetMethod("ShownPoints", Any);
+					result.ChartPoints = ((System.Collections.ICollection)shown.Invoke(chart.Series[POptimizationViewController.EFChartSeries.MeanVarianceEfficientPointSeries.ToString()], new object[] { chart.DataSource })).Count;
+					result.Error = ((ErrorProvider)ElbeDexRunner.Field(page, "m_OptimizationErrorProvider")).GetError((Control)ElbeDexRunner.Field(page, "m_button_Optimize"));
+					page.OnFormExit();
+					return result;
+				}
+			}
+			finally
+			{
+				try { Directory.Delete(folder, true); } catch (IOException) { }
+			}
+		});
+	}
+}
