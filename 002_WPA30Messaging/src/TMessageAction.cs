@@ -42,7 +42,6 @@ namespace WPA30Messaging
         Rebuild = 137,
         eOk = 138,
         ModifyScenarioVariableRequest = 139,
-        UpdatePortfolios = 142,
         Open = 143,
         INITIATE = 144,
         ActionGet = 146,

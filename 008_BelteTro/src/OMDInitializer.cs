@@ -829,9 +829,10 @@ namespace BelteTro
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeBeta, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeTrackingError, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInformationRatio, derivedDoubleData.Duplicate());
-            // The loss and exposure figures the higher-moments page shows for a portfolio (calculated when asked for)
+            // The loss and exposure figures the higher-moments and full-scale pages show for a portfolio (calculated when asked for)
             foreach (TPortfolioAttributeType lossAttribute in new[] { TPortfolioAttributeType.AssetExposure, TPortfolioAttributeType.VaR_Threshold, TPortfolioAttributeType.POL_Threshold,
-                                                                      TPortfolioAttributeType.ExpectedLoss_Threshold, TPortfolioAttributeType.ExpectedGain_Threshold })
+                                                                      TPortfolioAttributeType.ExpectedLoss_Threshold, TPortfolioAttributeType.ExpectedGain_Threshold,
+                                                                      TPortfolioAttributeType.ExpectedShortfall_Threshold })
                 m_portfolioAttributes.Add(lossAttribute, derivedDoubleData.Duplicate());
 
             // The weight and value collections are keyed by Asset.Key, one entry per asset.

@@ -2442,6 +2442,46 @@ namespace BelteTroCalculator
                     slopeA = (DoubleData)portfolioModel[3];
                     slopeB = (DoubleData)portfolioModel[4];
 					break;
+				case TUtilityType.Kink:
+                    // The kink's threshold, the curvature right of it and the slope left of it, as
+                    // the full-scale page sets them.
+                    message = m_Model.ScenarioModel.MultipleScenarioVariableLookup(
+                                sID,
+                                new TScenarioParameterID[]
+                                    {
+                                        TScenarioParameterID.UtilityCurveB2,
+                                        TScenarioParameterID.UtilityCurveX2,
+                                        TScenarioParameterID.UtilityCurveA2
+                                    }
+                                , out portfolioModel);
+
+                    gamma1 = (DoubleData)portfolioModel[0];
+                    gamma2 = new DoubleData();
+                    theta = (DoubleData)portfolioModel[1];
+                    slopeA = (DoubleData)portfolioModel[2];
+                    slopeB = new DoubleData();
+					break;
+				case TUtilityType.SShape:
+                    // The S-shape's threshold, the curvatures left and right of it and the shift
+                    // (the scale of the losses against the gains, which keep a scale of 1), as the
+                    // full-scale page sets them.
+                    message = m_Model.ScenarioModel.MultipleScenarioVariableLookup(
+                                sID,
+                                new TScenarioParameterID[]
+                                    {
+                                        TScenarioParameterID.UtilityCurveA1,
+                                        TScenarioParameterID.UtilityCurveB1,
+                                        TScenarioParameterID.UtilityCurveX1,
+                                        TScenarioParameterID.UtilityCurveC
+                                    }
+                                , out portfolioModel);
+
+                    gamma1 = (DoubleData)portfolioModel[0];
+                    gamma2 = (DoubleData)portfolioModel[1];
+                    theta = (DoubleData)portfolioModel[2];
+                    slopeA = (DoubleData)portfolioModel[3];
+                    slopeB = new DoubleData(1d);
+					break;
 				default:
                     // Other utility types use gamma1 only.
                     message = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.gamma1, out gamma1);

@@ -719,7 +719,7 @@ namespace BelteTroCalculator
                 WPAFullScaleFeedback.InitializeFormAndAssets(fundBlockModels.Select(a => a.AssetModelDisplayName).ToList());
 
                 double[,] weightsACalc, weightsXCalc;
-                double retACalc, retXCalc, tgtRetCalc;
+                double utilityACalc, utilityXCalc, riskAversionCalc;
                 // The returned bool alone gates the write-back. On false, nothing is stored and no
                 // error message is added.
                 bool flag = m_OptimizationCalculator.FullScaleOptimization(
@@ -727,7 +727,7 @@ namespace BelteTroCalculator
                     fundCombinedRET.ToDotNetArray(), Utility.FrequencyToInt(freqFullScale), (double)tgtPortRET, (double)tgtPortPSI,
                     (double)minReturn, (double)threshRet, (double)icPortPSI, probj_lb, probj_ul, utilityType.Value.Value, Utility.FrequencyToInt(targetFrequency),
                     linearConstraints, lowerBounds, upperBounds, new double[fundBlockModels.Length], doCalc,
-                    out weightsACalc, out retACalc, out weightsXCalc, out retXCalc, out tgtRetCalc);
+                    out weightsACalc, out utilityACalc, out weightsXCalc, out utilityXCalc, out riskAversionCalc);
 
                 if (flag)
                 {
@@ -745,10 +745,11 @@ namespace BelteTroCalculator
                         X.PortfolioAssets[new Asset.Key(fundBlockModels[i].AssetModelID)].Weight.Modify(weightsXCalc[0, i]);
                     }
 
-                    A.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sc, TPortfolioAttributeType.PortfolioReturn)]
-                        = new DoubleData(retACalc);
-                    X.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sc, TPortfolioAttributeType.PortfolioReturn)]
-                        = new DoubleData(retXCalc);
+                    // Each portfolio's average utility; its return follows from its weights.
+                    A.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sc, TPortfolioAttributeType.Utility)]
+                        = new DoubleData(utilityACalc);
+                    X.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sc, TPortfolioAttributeType.Utility)]
+                        = new DoubleData(utilityXCalc);
 
                     A.ResumeUpdating();
                     X.ResumeUpdating();

@@ -30,8 +30,6 @@ namespace BelteTroTypes
         OBSERVER_OBJECT_DATABASE_ASSET_ATTRIBUTES = 1824,
         PortfolioExposureToLoss_ExternalObserver = 1829,
         PortfolioAttributeObserver = 1831,
-        PortfoliosContext = 1835,
-        DisplayedPortfolioAttributeContext = 1836,
         Internal = 1841,
         MARKET = 1843,
         eoPortfolioAttribute = 1845,

@@ -26,7 +26,6 @@ namespace BelteTroTypes
         Common = 319,
         RiskViewRetrospective = 321,
         first = 324,
-        WF_FullScale = 325,
         kDefaultScenarioID = 326,
         kPortfoliosConfiguration = 328,
         e_MinimumReturnScenario = 330,

@@ -51,7 +51,14 @@ namespace Nevron.Chart.WinForm
 		public int Count => m_panels.OfType<T>().Count();
 		public void Add(T panel) => m_panels.Add(panel);
 		public void Remove(T panel) => m_panels.Remove(panel);
-		public void Clear() => m_panels.RemoveAll(p => p is T);
+		// A loop, not RemoveAll with a lambda: Mono crashed (SIGSEGV) in the lambda's generic closure
+		// when a page's chart was cleared in the third application domain of a run.
+		public void Clear()
+		{
+			for (int i = m_panels.Count - 1; i >= 0; i--)
+				if (m_panels[i] is T)
+					m_panels.RemoveAt(i);
+		}
 		public IEnumerator<T> GetEnumerator() => m_panels.OfType<T>().GetEnumerator();
 		IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 	}

@@ -118,8 +118,8 @@ namespace EvdeNor
 			PopulateCommonObserverDictionary(
 				TGUIElementID.WF_FullScale_PortfoliosContext_ListBox,
 				TMessageSubject.Portfolio,
-				TMessageAction.UpdatePortfolios,
-				TExternalObserverObject.PortfoliosContext,
+				TMessageAction.Get,
+				TExternalObserverObject.Portfolios,
 				GetPortfoliosForListBoxCallback, 
 				OnExternalObserverObjectChange, 
 				true);
@@ -127,8 +127,8 @@ namespace EvdeNor
 			PopulateCommonObserverDictionary(
 				TGUIElementID.WF_FullScale_PortfoliosContext_GridControl,
 				TMessageSubject.Portfolio,
-				TMessageAction.UpdatePortfolios,
-				TExternalObserverObject.PortfoliosContext,
+				TMessageAction.Get,
+				TExternalObserverObject.Portfolios,
 				GetPortfoliosForWeightsGridCallback, 
 				OnExternalObserverObjectChange, 
 				true);
@@ -136,8 +136,8 @@ namespace EvdeNor
 			PopulateCommonObserverDictionary(
 				TGUIElementID.PortfolioAttributes_GridControl,
 				TMessageSubject.PortfolioAttribute,
-				TMessageAction.UpdatePortfolios,
-				TExternalObserverObject.DisplayedPortfolioAttributeContext,
+				TMessageAction.Get,
+				TExternalObserverObject.PortfolioAttributes,
 				GetPortfolioAttributeForAttributesGridCallback, 
 				OnDisplayedPortfolioAttributesExternalObjectChange, 
 				false);
@@ -543,7 +543,7 @@ namespace EvdeNor
 			// are ignored.
 			if (m_displayedPortfolioAttributes.Contains(m.AttributeType))
 			{
-				GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.WF_FullScale);
+				GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);
 			}
 
 		}

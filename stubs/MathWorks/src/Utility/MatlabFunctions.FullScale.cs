@@ -7,10 +7,11 @@
 // is R = w' r. The utility families, by type code (TUtilityType):
 //   1 Power (constant relative risk aversion gamma1): U = ((1 + R)^(1 - gamma1) - 1) / (1 - gamma1),
 //     ln(1 + R) for gamma1 = 1, minus infinity where 1 + R <= 0;
+//   2 Kink (the power utility of curvature gamma1 right of the kink theta, a line of slope A left of
+//     it): U = Power(R) for R >= theta, Power(theta) + A (R - theta) otherwise;
 //   3 S-shape (a value function about the reference return theta, left of it A and gamma1, right of it
 //     B and gamma2): U = -A (theta - R)^gamma1 for R < theta, B (R - theta)^gamma2 otherwise.
-// Other codes (the kink among them: which inputs hold its kink, slopes and curvature is not told by
-// its callers) throw MWException. The weights are fully invested within lb <= w <= ub and the linear
+// Other codes throw MWException. The weights are fully invested within lb <= w <= ub and the linear
 // constraint rows [a_1 .. a_N, operator, bound] (operator 0: a w <= bound, 1: =, 2: >=).
 using System;
 using System.Collections.Generic;
@@ -160,6 +161,11 @@ namespace MathWorks.MATLAB.NET.Utility
                     case 1:
                         m_Gamma1 = Parameter(a, first, "gamma1", function);
                         break;
+                    case 2:
+                        m_Gamma1 = Parameter(a, first, "gamma1", function);
+                        m_Theta = Parameter(a, first + 2, "theta", function);
+                        m_A = Parameter(a, first + 3, "A", function);
+                        break;
                     case 3:
                         m_Gamma1 = Parameter(a, first, "gamma1", function);
                         m_Gamma2 = Parameter(a, first + 1, "gamma2", function);
@@ -188,17 +194,14 @@ namespace MathWorks.MATLAB.NET.Utility
 
             internal double Evaluate(double r, out double d1, out double d2)
             {
-                if (m_Type == 1)
+                if (m_Type == 1 || (m_Type == 2 && r >= m_Theta))
+                    return Power(r, out d1, out d2);
+                if (m_Type == 2)
                 {
-                    double wealth = 1 + r;
-                    if (wealth <= 0)
-                    {
-                        d1 = d2 = 0;
-                        return double.NegativeInfinity;
-                    }
-                    d1 = Math.Pow(wealth, -m_Gamma1);
-                    d2 = -m_Gamma1 * d1 / wealth;
-                    return m_Gamma1 == 1 ? Math.Log(wealth) : (Math.Pow(wealth, 1 - m_Gamma1) - 1) / (1 - m_Gamma1);
+                    double atKink = Power(m_Theta, out d1, out d2);
+                    d1 = m_A;
+                    d2 = 0;
+                    return atKink + m_A * (r - m_Theta);
                 }
                 // The derivatives at the reference return itself are taken a little off it.
                 double x = r - m_Theta;
@@ -212,6 +215,20 @@ namespace MathWorks.MATLAB.NET.Utility
                 d1 = m_B * m_Gamma2 * Math.Pow(distance, m_Gamma2 - 1);
                 d2 = m_B * m_Gamma2 * (m_Gamma2 - 1) * Math.Pow(distance, m_Gamma2 - 2);
                 return m_B * Math.Pow(x, m_Gamma2);
+            }
+
+            /// <summary>The power utility of curvature gamma1.</summary>
+            private double Power(double r, out double d1, out double d2)
+            {
+                double wealth = 1 + r;
+                if (wealth <= 0)
+                {
+                    d1 = d2 = 0;
+                    return double.NegativeInfinity;
+                }
+                d1 = Math.Pow(wealth, -m_Gamma1);
+                d2 = -m_Gamma1 * d1 / wealth;
+                return m_Gamma1 == 1 ? Math.Log(wealth) : (Math.Pow(wealth, 1 - m_Gamma1) - 1) / (1 - m_Gamma1);
             }
         }
 
@@ -375,7 +392,54 @@ namespace MathWorks.MATLAB.NET.Utility
                     if (settled)
                         break;
                 }
+                return Polish(w, current);
+            }
+
+            /// <summary>Where the utility has a kink the steps above can stop short of the maximum:
+            /// moves of weight from one asset to another that stay within the constraints and raise
+            /// the average utility are taken, from 5% down to 1e-7 in halving sizes.</summary>
+            private double[] Polish(double[] w, double current)
+            {
+                if (double.IsNegativeInfinity(current))
+                    return w;
+                for (double size = 0.05; size >= 1e-7; size /= 2)
+                {
+                    bool moved = true;
+                    for (int round = 0; moved && round < 1000; round++)
+                    {
+                        moved = false;
+                        for (int i = 0; i < Assets; i++)
+                            for (int j = 0; j < Assets; j++)
+                            {
+                                if (i == j)
+                                    continue;
+                                double[] candidate = (double[])w.Clone();
+                                candidate[i] -= size;
+                                candidate[j] += size;
+                                if (!Feasible(candidate))
+                                    continue;
+                                double next = AverageUtility(candidate);
+                                if (next > current + 1e-15 * Math.Max(1, Math.Abs(current)))
+                                {
+                                    w = candidate;
+                                    current = next;
+                                    moved = true;
+                                }
+                            }
+                    }
+                }
                 return w;
+            }
+
+            private bool Feasible(double[] w)
+            {
+                for (int r = 0; r < m_Rows.Count; r++)
+                {
+                    double v = Numerics.Dot(m_Rows[r], w);
+                    if (v < m_Lower[r] - 1e-9 || v > m_Upper[r] + 1e-9)
+                        return false;
+                }
+                return true;
             }
 
             /// <summary>The least variance of the periods' returns among the weights whose expected
