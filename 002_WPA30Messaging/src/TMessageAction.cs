@@ -42,7 +42,6 @@ namespace WPA30Messaging
         Rebuild = 137,
         eOk = 138,
         ModifyScenarioVariableRequest = 139,
-        UpdatePortfolios = 142,
         Open = 143,
         ActionGet = 146,
         ActionUpdateAndGetList = 147,

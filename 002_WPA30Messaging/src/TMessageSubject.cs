@@ -108,7 +108,6 @@ namespace WPA30Messaging
         ExposureToLossAttributes = 412,
         System = 413,
         SimulationStatus = 415,
-        mstMinMaxConstraints = 420,
         mstOptimizationEndPoints = 422,
         kSelectedPortfolioAttribute = 423,
         kSelectedPortfolioAttributeWithLegend = 424,
