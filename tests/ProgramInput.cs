@@ -44,8 +44,10 @@ namespace Tests
 			if (ids.Count != names.Length)
 				throw new Exception("Select Assets lists " + string.Join(", ", ids.Keys) + " of " + string.Join(", ", names));
 
-			// Leaving the page (Next) sets the case's dates to the range the assets share.
-			((Button)Field(formMain, "m_button_NavigationNext")).PerformClick();
+			// Leaving the page (Next) sets the case's dates to the range the assets share. The click
+			// goes to the handler the button's Click calls: PerformClick is ignored on a button that
+			// cannot be selected (Next has AllowFocus false and sits in a panel the window hides).
+			Invoke(formMain, "OnNavigationNextClick", Field(formMain, "m_button_NavigationNext"), EventArgs.Empty);
 			Application.DoEvents();
 			return ids;
 		}
