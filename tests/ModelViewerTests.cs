@@ -16,9 +16,7 @@ namespace Tests
 	[Collection("SessionUserFiles")]
 	public class ModelViewerTests
 	{
-		/// <remarks>Waits for the ModelManager to answer the viewer's passive attribute requests
-		/// (IsPassiveRequest) without calculating them first: recalculation on Get is issue 21a's.</remarks>
-		[Fact(Skip = "The ModelManager calculates every attribute the viewer asks for (issue 21a)")]
+		[Fact]
 		public void ModelViewerTreeShowsTheLoadedAssetsAndPortfolios()
 		{
 			string[] tree = ProgramDomain.Run((ModelViewerRunner r) => r.ShowModelViewer());

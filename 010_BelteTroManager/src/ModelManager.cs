@@ -188,8 +188,9 @@ namespace BelteTroManager
                 }
 
                 // A view's read of a portfolio attribute that is missing or stale has it calculated
-                // first, so that the Model answers with the calculated value.
-                if ( m.Subject == TMessageSubject.PortfolioAttribute && m.Action == TMessageAction.Get )
+                // first, so that the Model answers with the calculated value; a passive read (the XML
+                // model viewer's) is answered with what the Model holds.
+                if ( m.Subject == TMessageSubject.PortfolioAttribute && m.Action == TMessageAction.Get && !(m.HasData(TMessageData.IsPassiveRequest) && (bool)m.GetData(TMessageData.IsPassiveRequest)) )
                 {
                     resultMsg = CalculateStalePortfolioAttribute((TScenarioID)m.GetData(TMessageData.ScenarioID), (int)m.GetData(TMessageData.PortfolioID), (TPortfolioAttributeType)m.GetData(TMessageData.Type));
                     if ( resultMsg.Code == TMessageResponseCode.Error )
