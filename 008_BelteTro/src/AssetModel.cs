@@ -130,7 +130,7 @@ namespace BelteTro
             m_Model.MessageValidator.AddToValidator(TMessageSubject.AssetAttribute, TMessageAction.Get,
                 new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ScenarioID , typeof(TScenarioID) , true),
                                         new MessageValidator.Triplet(TMessageData.AssetID , typeof(string) , true),
-                                        new MessageValidator.Triplet(TMessageData.AssetAttributeType , typeof(TAssetAttributeType), true),
+                                        new MessageValidator.Triplet(TMessageData.Type , typeof(TAssetAttributeType), true),
                                         new MessageValidator.Triplet(TMessageData.SimulationType , typeof(TSimulationType), false)
                                         } );
 
@@ -1051,13 +1051,13 @@ namespace BelteTro
                     else
                     {
                         EnumData data;
-                        m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ActiveSimulation, out data);
+                        m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.SimulationType, out data);
                         type = (TSimulationType)(int)(data.Value);
                     }
                     Asset asset = m_AssetCollection[key];
                     // Attributes are keyed by scenario and attribute type. The simulation type is
                     // resolved but does not take part in the key.
-                    AttributesCollection<TAssetAttributeType>.Key atKey = new AttributesCollection<TAssetAttributeType>.Key(sID, (TAssetAttributeType)m.GetData(TMessageData.AssetAttributeType));
+                    AttributesCollection<TAssetAttributeType>.Key atKey = new AttributesCollection<TAssetAttributeType>.Key(sID, (TAssetAttributeType)m.GetData(TMessageData.Type));
                     ObjectModelData returnData = asset.Attributes[atKey];
 
                     returnMessage = new Message();
@@ -1065,7 +1065,7 @@ namespace BelteTro
                     returnMessage.Action = m.Action;
                     returnMessage.AddData(TMessageData.Data, returnData);
                     returnMessage.AddData(TMessageData.AssetID, key.m_AssetModelID);
-                    returnMessage.AddData(TMessageData.AssetAttributeType, m.GetData(TMessageData.AssetAttributeType));
+                    returnMessage.AddData(TMessageData.Type, m.GetData(TMessageData.Type));
 
                     returnMessage.Code = returnData.Dirty ? TMessageResponseCode.Dirty : TMessageResponseCode.Success;
                 }

@@ -628,6 +628,13 @@ namespace BelteTro
             m_assetAttributes.Add(TAssetAttributeType.TaxIncomeWeight, new DoubleData(0d));
             m_assetAttributes.Add(TAssetAttributeType.TaxDividendWeight, new DoubleData(0d));
             m_assetAttributes.Add(TAssetAttributeType.TaxLongTermGainsWeight, new DoubleData(0d));
+            m_assetAttributes.Add(TAssetAttributeType.TaxUnrealizedGainsWeight, new DoubleData(0d));
+            // The rate the user enters for the custom effective tax rate (none until entered), and the effective rate the tax calculator works out
+            m_assetAttributes.Add(TAssetAttributeType.TaxCustomEffective, new DoubleData());
+            DoubleData derivedEffectiveTax = new DoubleData();
+            derivedEffectiveTax.DerivedData = true;
+            derivedEffectiveTax.Dirty = true;
+            m_assetAttributes.Add(TAssetAttributeType.TaxEffective, derivedEffectiveTax);
             // The cost of trading the asset, which the optimizer charges on the turnover from the current portfolio
             m_assetAttributes.Add(TAssetAttributeType.TransactionCost, new DoubleData(0d));
             // The asset's beta to the market portfolio, which the equilibrium returns work out
@@ -635,6 +642,8 @@ namespace BelteTro
             derivedBeta.DerivedData = true;
             derivedBeta.Dirty = true;
             m_assetAttributes.Add(TAssetAttributeType.Beta, derivedBeta);
+            // The confidence the return page gives an asset's blend of two estimates (none until entered)
+            m_assetAttributes.Add(TAssetAttributeType.Confidence, new DoubleData());
 
             DoubleData derivedDoubleData = new DoubleData();
             derivedDoubleData.DerivedData = true;
@@ -795,6 +804,17 @@ namespace BelteTro
                 TPortfolioAttributeType.LogRetLPMHigh_Order_3_Gain, TPortfolioAttributeType.LogRetLPMHigh_Order_3_Loss, TPortfolioAttributeType.LogRetSkewness,
                 TPortfolioAttributeType.ExpectedGainExpectedLoss_Ratio, TPortfolioAttributeType.SecondOrderES_Threshold })
                 m_portfolioAttributes.Add(distributionMeasure, new DoubleData(double.NaN));
+            // The executive summary's holding figures, which no calculator here computes (none until set)
+            foreach (TPortfolioAttributeType holdingFigure in new[] { TPortfolioAttributeType.kAssetCount, TPortfolioAttributeType.kTotalWeight, TPortfolioAttributeType.kUncoveredAssets, TPortfolioAttributeType.kUncoveredWeight,
+                TPortfolioAttributeType.kSecurityCount, TPortfolioAttributeType.kSecurityWeight, TPortfolioAttributeType.kSecurityDurationWeightedWeight, TPortfolioAttributeType.kSecurityDurationWeightedCount,
+                TPortfolioAttributeType.kAssetCountEx, TPortfolioAttributeType.kTotalWeightEx, TPortfolioAttributeType.kSecurityCountEx, TPortfolioAttributeType.kSecurityWeightEx, TPortfolioAttributeType.kUnknownWeight })
+                m_portfolioAttributes.Add(holdingFigure, new DoubleData());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kUsingStandardSecurity, new BoolData());
+            foreach (TPortfolioAttributeType holdingValues in new[] { TPortfolioAttributeType.kAssetBasedValuesByHoldingProxyWithOverrides, TPortfolioAttributeType.kAssetBasedValuesByName,
+                TPortfolioAttributeType.kAssetBasedValuesByUniqueIDUnscaledSum, TPortfolioAttributeType.kAssetBasedValuesByUniqueIDUnscaled })
+                m_portfolioAttributes.Add(holdingValues, new MatrixData());
+            foreach (TPortfolioAttributeType holdingNames in new[] { TPortfolioAttributeType.kAssetBasedValuesByHoldingProxyWithOverridesNames, TPortfolioAttributeType.kAssetBasedValuesByNameNames, TPortfolioAttributeType.kAssetBasedValuesByUniqueIDUnscaledNames })
+                m_portfolioAttributes.Add(holdingNames, new CollectionData<LongKey, StringData>());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioType, new EnumData(typeof(TPortfolioType), TPortfolioType.New));
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingYTD, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITD, derivedDoubleData.Duplicate());

@@ -1010,8 +1010,6 @@ namespace BelteTroTypes
         TClientOnlyMode = 579,
         MainView = 580,
         OptimizationTabSelectdPortfolioListEntry = 589,
-        PortfolioAttributesControl = 590,
-        SelectedPortfolioAttributes = 591,
         ReturnViewsTable = 596,
         ReturnViewsSelectView = 597,
         RiskBudgetsSetActiveRiskBudgetsType = 598,

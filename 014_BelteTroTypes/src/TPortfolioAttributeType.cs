@@ -362,8 +362,6 @@ namespace BelteTroTypes
         kTotalWeight = 3313,
         kUncoveredAssets = 3314,
         kUncoveredWeight = 3315,
-        kSelectedReturnDistribution = 3316,
-        kSelectedReturnDistributionBenchmark = 3317,
         kUsingStandardSecurity = 3318,
         kSecurityCount = 3319,
         kSecurityWeight = 3320,

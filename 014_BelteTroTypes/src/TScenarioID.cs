@@ -23,12 +23,10 @@ namespace BelteTroTypes
         // Names the parts use beside the ones above.
         eConstraintsWorkplace = 313,
         MODEL_SCENARIO = 316,
-        Common = 319,
         RiskViewRetrospective = 321,
         first = 324,
         WF_FullScale = 325,
         kDefaultScenarioID = 326,
-        kPortfoliosConfiguration = 328,
         e_MinimumReturnScenario = 330,
         e_ClientDefinedReturnScenario = 331,
         kAssetAllocation = 333,

@@ -365,7 +365,6 @@ namespace BelteTroTypes
         e_TurbulencePeriodCount = 1046,
         e_SimulationPeriodCount = 1047,
         e_ProbabilityLevel = 1048,
-        ActiveSimulation = 1053,
         EffectiveTaxRate = 1054,
         SuggestedTaxRate = 1055,
         TimeSeriesExportsLinkearchyed = 1056,

@@ -235,13 +235,12 @@ namespace EvdeNor
         {
             Logger.DebugFormat("Entering: PortfolioAttributesViewController.SetSelectedPortfolioID(this = {{{0}}}, {1}, {{{2}}})", this, value, elementID);
 
-            // The selection is stored under the Common scenario, so one selected portfolio applies
-            // across scenarios.
+            // The selection is stored in the primary scenario, where the page's grids read it.
             this.SetScenarioVariable(
                 TScenarioParameterID.Int_ModelingSelPortfolio,
                 elementID,
                 value,
-                TScenarioID.Common);
+                TScenarioID.Default);
         }
         #endregion
 
@@ -250,8 +249,8 @@ namespace EvdeNor
             Logger.DebugFormat("Entering: PortfolioAttributesViewController.SetSelectedPortfolioAttributeList(this = {{{0}}})", this);
             // Both actions look up their control in m_GUIElementControlDictionary by element ID. A
             // missing entry makes the indexer throw KeyNotFoundException.
-            m_CommonViewController.InitiateScenarioVariableGUIElementAction(TGUIElementID.PortfolioAttributesControl, this.m_GUIElementControlDictionary[TGUIElementID.PortfolioAttributesControl]);
-            m_CommonViewController.InitiateGUIElementAction(TGUIElementID.SelectedPortfolioAttributes, this.m_GUIElementControlDictionary[TGUIElementID.SelectedPortfolioAttributes]);
+            m_CommonViewController.InitiateScenarioVariableGUIElementAction(TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridSelection, this.m_GUIElementControlDictionary[TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridSelection]);
+            m_CommonViewController.InitiateGUIElementAction(TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridPortfolios, this.m_GUIElementControlDictionary[TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridPortfolios]);
         }
 
         protected bool IsAttributeWithLegend(TPortfolioAttributeType attribute)

@@ -278,7 +278,7 @@ namespace EvdeNor
         {
             foreach (ReturnDataSet.AssetReturnRow assetReturnRow in ReturnDataSet.AssetReturn.Rows)
             {
-                GetAssetAttribute(assetReturnRow.SeriesName, TAssetAttributeType.BlendConfidence, id);
+                GetAssetAttribute(assetReturnRow.SeriesName, TAssetAttributeType.Confidence, id);
             }
         }
 

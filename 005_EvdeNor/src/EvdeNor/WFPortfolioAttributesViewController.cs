@@ -38,7 +38,7 @@ namespace EvdeNor
 
             // Portfolio dropdown
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationPortfolioListBox, 
-                                                                                 TMessageSubject.TPortfolios, 
+                                                                                 TMessageSubject.Portfolio, 
                                                                                  TMessageAction.Get, 
                                                                                  new PortfoliosCallbackDelegate(       GetPortfoliosForListBoxCallback ), 
                                                                                  true );
@@ -49,7 +49,7 @@ namespace EvdeNor
                        
             // portfolio weights
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGrid, 
-                                                                                 TMessageSubject.TPortfolios, 
+                                                                                 TMessageSubject.Portfolio, 
                                                                                  TMessageAction.Get, 
                                                                                  new PortfoliosCallbackDelegate(        GetPortfoliosForSelectedPortfolioWeightsGridCallback ), 
                                                                                  true );
@@ -60,7 +60,7 @@ namespace EvdeNor
 
             // portfolio attributes
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridPortfolios, 
-                                                                                 TMessageSubject.TPortfolios, 
+                                                                                 TMessageSubject.Portfolio, 
                                                                                  TMessageAction.Get, 
                                                                                  new PortfoliosCallbackDelegate(        GetPortfoliosForSelectedPortfolioAttributesGridCallback ), 
                                                                                  true );
@@ -71,7 +71,7 @@ namespace EvdeNor
 
             // absolute portfolio weights
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationAbsoluteWeightsGrid, 
-                                                                                 TMessageSubject.TPortfolios, 
+                                                                                 TMessageSubject.Portfolio, 
                                                                                  TMessageAction.Get, 
                                                                                  new PortfoliosCallbackDelegate(        GetPortfoliosForAbsoluteWeightsGridCallback ), 
                                                                                  true );
@@ -82,7 +82,7 @@ namespace EvdeNor
 
             // absolute portfolio attributes
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridPortfolios, 
-                                                                                 TMessageSubject.TPortfolios, 
+                                                                                 TMessageSubject.Portfolio, 
                                                                                  TMessageAction.Get, 
                                                                                  new PortfoliosCallbackDelegate(        GetPortfoliosForAbsoluteAttributesGridCallback ), 
                                                                                  true );
@@ -147,7 +147,7 @@ namespace EvdeNor
             // So wait for kSelectedPortfolioAttribute; and set the info.
             // kSelectedPortfolioAttribute
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGrid, 
-                                                                                 TMessageSubject.kSelectedPortfolioAttribute, 
+                                                                                 TMessageSubject.PortfolioAttribute, 
                                                                                  TMessageAction.Get, 
                                                                                  new PortfolioAttributeCallbackDelegate(   GetAttributeForSelectedPortfolioGridCallback ), 
                                                                                  false );
@@ -159,7 +159,7 @@ namespace EvdeNor
                                                                                  false );
             // kSelectedPortfolioAttributeWithLegend
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridWithLegend, 
-                                                                                 TMessageSubject.kSelectedPortfolioAttributeWithLegend, 
+                                                                                 TMessageSubject.BundledMessages, 
                                                                                  TMessageAction.Get, 
                                                                                  new BundledMessageCallbackDelegate(   GetAttributeWithLegendForSelectedPortfolioGridCallback ), 
                                                                                  false );
@@ -172,7 +172,7 @@ namespace EvdeNor
 
             // kSelectedPortfolioAttribute for the absolute attributes grid
             m_CommonViewController.PopulateInitiateActionDictionary( TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGrid, 
-                                                                                 TMessageSubject.kSelectedPortfolioAttribute, 
+                                                                                 TMessageSubject.PortfolioAttribute, 
                                                                                  TMessageAction.Get, 
                                                                                  new PortfolioAttributeCallbackDelegate(   GetAttributeForAbsolutePortfolioGridCallback ), 
                                                                                  false );
@@ -182,7 +182,7 @@ namespace EvdeNor
                                                                                  false );
             // kSelectedPortfolioAttributeWithLegend for the absolute attributes grid
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridWithLegend, 
-                                                                                 TMessageSubject.kSelectedPortfolioAttributeWithLegend, 
+                                                                                 TMessageSubject.BundledMessages, 
                                                                                  TMessageAction.Get, 
                                                                                  new BundledMessageCallbackDelegate(   GetAttributeWithLegendForAbsolutePortfolioGridCallback ), 
                                                                                  false );
@@ -268,13 +268,13 @@ namespace EvdeNor
                         GetPortfolioAttributeWithLegend(   attributeList[i],
                                                            TPortfolioAttributeType.kAssetBasedValuesByHoldingProxyWithOverridesNames,
                                                            idWithLegend,
-                                                           portfolioID, TScenarioID.kPortfoliosConfiguration );
+                                                           portfolioID, TScenarioID.Default );
                         break;
                     case TPortfolioAttributeType.kAssetBasedValuesByName:
                         GetPortfolioAttributeWithLegend(   attributeList[i],
                                                            TPortfolioAttributeType.kAssetBasedValuesByNameNames,
                                                            idWithLegend,
-                                                           portfolioID, TScenarioID.kPortfoliosConfiguration );
+                                                           portfolioID, TScenarioID.Default );
                         break;
                     // Both unscaled attribute kinds take their legend text from the same names
                     // attribute.
@@ -283,12 +283,12 @@ namespace EvdeNor
                         GetPortfolioAttributeWithLegend(   attributeList[i],
                                                            TPortfolioAttributeType.kAssetBasedValuesByUniqueIDUnscaledNames,
                                                            idWithLegend,
-                                                           portfolioID, TScenarioID.kPortfoliosConfiguration );
+                                                           portfolioID, TScenarioID.Default );
                         break;
                     // Any attribute not listed above is treated as having a single value without a
                     // legend.
                     default:
-                        GetPortfolioAttribute( attributeList[i], id, portfolioID, TScenarioID.kPortfoliosConfiguration );
+                        GetPortfolioAttribute( attributeList[i], id, portfolioID, TScenarioID.Default );
                         break;
                 }
             }
@@ -312,48 +312,48 @@ namespace EvdeNor
             m_portfolioAttributes = new Dictionary<TPortfolioAttributeType,TDisplayMode>();
             // Dictionary.Add throws on a duplicate key. No attribute may therefore appear both in
             // this base set and in either of the optional sets below.
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCount, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeight, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredAssets, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredWeight, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSelectedReturnDistribution, TDisplayMode.Percent);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSelectedReturnDistributionBenchmark, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCount, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeight, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredAssets, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredWeight, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.PortfolioReturn, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.RelativeReturnRB, TDisplayMode.Percent);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kUsingStandardSecurity, TDisplayMode.Integer);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityCount, TDisplayMode.Decimal);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityWeight, TDisplayMode.Decimal);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedWeight, TDisplayMode.Decimal);
             m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedCount, TDisplayMode.Decimal);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCountEx, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeightEx, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityCountEx, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityWeightEx, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetBasedValuesByHoldingProxyWithOverrides, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kUnknownWeight, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetBasedValuesByName, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetBasedValuesByUniqueIDUnscaledSum, TDisplayMode.kPercentageRounded);
-            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetBasedValuesByUniqueIDUnscaled, TDisplayMode.kPercentageRounded);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCountEx, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeightEx, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityCountEx, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityWeightEx, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetBasedValuesByHoldingProxyWithOverrides, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kUnknownWeight, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetBasedValuesByName, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetBasedValuesByUniqueIDUnscaledSum, TDisplayMode.Percent);
+            m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetBasedValuesByUniqueIDUnscaled, TDisplayMode.Percent);
 
             // Only the presence of a value matters here, not its size. A stored value of 0 still
             // adds the holding proxy attributes, and only a missing value leaves them out.
             if ( msgGPV.IntValue != null && msgGPV.IntValue.HasValue )
             {
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCountByHoldingProxy, TDisplayMode.kPercentageRounded);
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeightByHoldingProxy, TDisplayMode.kPercentageRounded);
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredAssetsByHoldingProxy, TDisplayMode.kPercentageRounded);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCountByHoldingProxy, TDisplayMode.Percent);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeightByHoldingProxy, TDisplayMode.Percent);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredAssetsByHoldingProxy, TDisplayMode.Percent);
                 m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityCountByHoldingProxy, TDisplayMode.Decimal);
                 m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityWeightByHoldingProxy, TDisplayMode.Decimal);
                 m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedWeightByHoldingProxy, TDisplayMode.Decimal);
                 m_portfolioAttributes.Add(TPortfolioAttributeType.kSecurityDurationWeightedCountByHoldingProxy, TDisplayMode.Decimal);
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCountExByHoldingProxy, TDisplayMode.kPercentageRounded);
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeightExByHoldingProxy, TDisplayMode.kPercentageRounded);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCountExByHoldingProxy, TDisplayMode.Percent);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeightExByHoldingProxy, TDisplayMode.Percent);
             }
 
             // As above, any stored value, including 0, adds the attributes with overrides.
             if ( msgProxyVal.IntValue != null && msgProxyVal.IntValue.HasValue )
             {
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCountByHoldingProxyWithOverrides, TDisplayMode.kPercentageRounded);
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeightByHoldingProxyWithOverrides, TDisplayMode.kPercentageRounded);
-                m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredAssetsByHoldingProxyWithOverrides, TDisplayMode.kPercentageRounded);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kAssetCountByHoldingProxyWithOverrides, TDisplayMode.Percent);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kTotalWeightByHoldingProxyWithOverrides, TDisplayMode.Percent);
+                m_portfolioAttributes.Add(TPortfolioAttributeType.kUncoveredAssetsByHoldingProxyWithOverrides, TDisplayMode.Percent);
             }
 
             // The finished map is handed to the base class, which decides the attribute rows
@@ -385,7 +385,7 @@ namespace EvdeNor
             // OnPortfolioAttributesExternalObjectChangeMessage. The changed attribute is requested
             // again for the portfolio and grid that the message itself names.
             OnPortfolioAttributesExternalObjectChangeMessage orm = m as OnPortfolioAttributesExternalObjectChangeMessage;
-            GetPortfolioAttribute( orm.AttributeType, orm.CallbackID, orm.PortfolioID, TScenarioID.kPortfoliosConfiguration );
+            GetPortfolioAttribute( orm.AttributeType, orm.CallbackID, orm.PortfolioID, TScenarioID.Default );
         }
         private void OnPortfolioAttributeWithLegendExternalObjectChange( object control, OnExternalObjectChangeMessage m)
         {
@@ -476,7 +476,7 @@ namespace EvdeNor
                 WFViewController.GridPortfolioColumnsFromIDToName( ref grid, m );
                 // Every column except the display name column is formatted as a rounded
                 // percentage.
-                WFFormattingHelper.FormatGridView( view, m_Session.Preferences, TDisplayMode.kPercentageRounded, 
+                WFFormattingHelper.FormatGridView( view, m_Session.Preferences, TDisplayMode.Percent, 
                     new List<string>(){ PortfoliosDataSource.PortfolioAssetWeights.DisplayNameColumn.ColumnName }, 
                     true, false, 120 );
                 // Negative weights are highlighted in every column except the display name column.
@@ -509,7 +509,7 @@ namespace EvdeNor
                 WFFormattingHelper.RenameGridColumn( view, PortfolioAttributesDataSource.AbsoluteAttributesDisplay.DisplayNameColumn.ColumnName, "Attribute" );
                 WFFormattingHelper.HideGridColumn( view, PortfolioAttributesDataSource.AbsoluteAttributesDisplay.AttributeColumn.ColumnName );
                 WFFormattingHelper.HideGridColumn( view, PortfolioAttributesDataSource.AbsoluteAttributesDisplay.LegendColumn.ColumnName );
-                WFFormattingHelper.FormatGridView( view, m_Session.Preferences, TDisplayMode.kPercentageRounded, 
+                WFFormattingHelper.FormatGridView( view, m_Session.Preferences, TDisplayMode.Percent, 
                     new List<string>(){ PortfolioAttributesDataSource.AbsoluteAttributesDisplay.DisplayNameColumn.ColumnName }, 
                     true, false, 120 );
                
@@ -583,7 +583,7 @@ namespace EvdeNor
                     }
                     // The selected portfolio's column is formatted as a rounded percentage, and
                     // negative weights in that column are highlighted.
-                    WFFormattingHelper.FormatGridView( grid.MainView as GridView, m_Session.Preferences, TDisplayMode.kPercentageRounded, 
+                    WFFormattingHelper.FormatGridView( grid.MainView as GridView, m_Session.Preferences, TDisplayMode.Percent, 
                         new List<string>(){ PortfoliosDataSource.PortfolioAssetWeights.DisplayNameColumn.ColumnName }, 
                         true, false, 120 );
                     WFFormattingHelper.HighlightNegativeWeightForColumn( grid.MainView as GridView, portfolioID.ToString());
@@ -613,7 +613,7 @@ namespace EvdeNor
                     WFFormattingHelper.HideAllGridColumns( view );
                     WFFormattingHelper.ShowGridColumn( view, PortfolioAttributesDataSource.SelectedPortfolioAttributesDisplay.DisplayNameColumn.ColumnName, "Attribute" );
                     WFFormattingHelper.ShowGridColumn( view, portfolioID.ToString(), "Value" );
-                    WFFormattingHelper.FormatGridView( view, m_Session.Preferences, TDisplayMode.kPercentageRounded, 
+                    WFFormattingHelper.FormatGridView( view, m_Session.Preferences, TDisplayMode.Percent, 
                         new List<string>(){ PortfolioAttributesDataSource.SelectedPortfolioAttributesDisplay.DisplayNameColumn.ColumnName }, 
                         true, false, 120 );
                 }

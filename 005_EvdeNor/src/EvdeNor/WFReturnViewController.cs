@@ -194,13 +194,13 @@ namespace EvdeNor
         }
 
         /// <summary>
-        /// Only BlendConfidence is fetched again, and its result always goes to the blend
+        /// Only Confidence is fetched again, and its result always goes to the blend
         /// confidence grid, whatever callback ID the message carries.
         /// </summary>
         private void OnBlendConfidenceExternalObjectChange(object control, OnExternalObjectChangeMessage m)
         {
             OnAssetAttributesExternalObjectChangeMessage message = m as OnAssetAttributesExternalObjectChangeMessage;
-            GetAssetAttribute(message.AssetID, TAssetAttributeType.BlendConfidence, TGUIElementID.BlendWeightConfidenceGridControl);
+            GetAssetAttribute(message.AssetID, TAssetAttributeType.Confidence, TGUIElementID.BlendWeightConfidenceGridControl);
         }
 
 		private void OnAssetBetaExternalObjectChange(object control, OnAssetAttributesExternalObjectChangeMessage m)
@@ -803,7 +803,7 @@ namespace EvdeNor
         /// <summary>
         /// Acts only during a paste, and uses the proposed value because the row has not been
         /// committed yet. Columns that parse as a return view type are sent as estimates. The
-        /// BlendConfidence column is sent as an attribute. An empty or DBNull cell is sent as NaN.
+        /// Confidence column is sent as an attribute. An empty or DBNull cell is sent as NaN.
         /// </summary>
         private void DoOnAssetReturnColumnChangedForPasteFromClipboard(object sender, DataColumnChangeEventArgs e)
         {
@@ -820,14 +820,14 @@ namespace EvdeNor
                         estimate = Convert.ToDouble(e.ProposedValue);
                     }
                     SetReturnViews(((ReturnDataSet.AssetReturnRow)e.Row).SeriesName, estimate, assetReturnEstimate);
-                }else if (e.Column.ColumnName.CompareTo(TAssetAttributeType.BlendConfidence.ToString()) == 0)
+                }else if (e.Column.ColumnName.CompareTo(TAssetAttributeType.Confidence.ToString()) == 0)
                 {
                     double confidence = Double.NaN;
                     if (e.ProposedValue != null && !e.ProposedValue.Equals(DBNull.Value))
                     {
                         confidence = Convert.ToDouble(e.ProposedValue);
                     }
-                    SetAssetAttribute(TAssetAttributeType.BlendConfidence, TGUIElementID.BlendWeightConfidenceGridControl, ((ReturnDataSet.AssetReturnRow)e.Row).SeriesName, confidence);
+                    SetAssetAttribute(TAssetAttributeType.Confidence, TGUIElementID.BlendWeightConfidenceGridControl, ((ReturnDataSet.AssetReturnRow)e.Row).SeriesName, confidence);
                 }
             }
         }
@@ -852,14 +852,14 @@ namespace EvdeNor
                         estimate = Convert.ToDouble(e.Value);
                     }
                     SetReturnViews(((ReturnDataSet.AssetReturnRow)estimateGrid.GetFocusedDataRow()).SeriesName, estimate, assetReturnEstimate);
-                }else if (e.Column.FieldName.CompareTo(TAssetAttributeType.BlendConfidence.ToString()) == 0)
+                }else if (e.Column.FieldName.CompareTo(TAssetAttributeType.Confidence.ToString()) == 0)
                 {
                     double confidence = Double.NaN;
                     if (e.Value != null && !e.Value.Equals(DBNull.Value))
                     {
                         confidence = Convert.ToDouble(e.Value);
                     }
-                    SetAssetAttribute(TAssetAttributeType.BlendConfidence, TGUIElementID.BlendWeightConfidenceGridControl, ((ReturnDataSet.AssetReturnRow)estimateGrid.GetFocusedDataRow()).SeriesName, confidence);
+                    SetAssetAttribute(TAssetAttributeType.Confidence, TGUIElementID.BlendWeightConfidenceGridControl, ((ReturnDataSet.AssetReturnRow)estimateGrid.GetFocusedDataRow()).SeriesName, confidence);
                 }
 			}
 		}

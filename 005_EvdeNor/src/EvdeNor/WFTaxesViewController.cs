@@ -28,15 +28,15 @@ namespace EvdeNor
         /// </summary>
         public WFTaxesViewController(WPA30Session.Session session) : base(session)
         {
-            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TMessageSubject.GMS_ASSETS, TMessageAction.Get, GetAssetsCallback, true);
-            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TMessageSubject.GMS_ASSET_ATTRIBUTES, TMessageAction.Get, GetTaxWorksheetAssetAttributesGridCallback, false);
+            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TMessageSubject.Asset, TMessageAction.Get, GetAssetsCallback, true);
+            m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TMessageSubject.AssetAttribute, TMessageAction.Get, GetTaxWorksheetAssetAttributesGridCallback, false);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TExternalObserverObject.SelectedAssets, OnSelectedAssetsExternalObjectChange, true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TExternalObserverObject.AssetTaxEstimates, OnAssetTaxEstimatesExternalObjectChange, false);
             
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAX_RATE_TYPE_SELECTOR, TMessageSubject.GMS_SCENARIO, TMessageAction.Get, TScenarioParameterID.ActiveEffectiveTaxRateType, GetActiveEffectiveTaxRateTypeListCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_GRID, TMessageSubject.GMS_SCENARIO, TMessageAction.Get, TScenarioParameterID.ActiveEffectiveTaxRateType, GetActiveEffectiveTaxRateTypeGridCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
-            m_CommonViewController.PopulateScenarioDictionary (TGUIElementID.GID_TAXES_CUSTOM_QUALIFIED_DIVIDENDS_TAX_RATE_SPINEDIT, TMessageSubject.GMS_SCENARIO, TMessageAction.Get, TScenarioParameterID.TaxDividendRate, GetScenarioVariableForSpinEditSwitchable, OnQualifiedDividendsTaxRateExternalObjectChange);
-            m_CommonViewController.PopulateScenarioDictionary (TGUIElementID.GID_TAXES_CUSTOM_LONG_TERM_CAPITAL_GAINS_TAX_RATE_SPINEDIT, TMessageSubject.GMS_SCENARIO, TMessageAction.Get, TScenarioParameterID.TaxLongTermRate, GetScenarioVariableForSpinEditSwitchable, OnLongTermCapitalGainsTaxRateExternalObjectChange);
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAX_RATE_TYPE_SELECTOR, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveEffectiveTaxRateType, GetActiveEffectiveTaxRateTypeListCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_GRID, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveEffectiveTaxRateType, GetActiveEffectiveTaxRateTypeGridCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
+            m_CommonViewController.PopulateScenarioDictionary (TGUIElementID.GID_TAXES_CUSTOM_QUALIFIED_DIVIDENDS_TAX_RATE_SPINEDIT, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.TaxDividendRate, GetScenarioVariableForSpinEditSwitchable, OnQualifiedDividendsTaxRateExternalObjectChange);
+            m_CommonViewController.PopulateScenarioDictionary (TGUIElementID.GID_TAXES_CUSTOM_LONG_TERM_CAPITAL_GAINS_TAX_RATE_SPINEDIT, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.TaxLongTermRate, GetScenarioVariableForSpinEditSwitchable, OnLongTermCapitalGainsTaxRateExternalObjectChange);
         }
 
         #endregion Constructors
@@ -83,14 +83,14 @@ namespace EvdeNor
                     // through GetTaxWorksheetAssetAttributesGridCallback, which fills one cell per
                     // reply into the row added above. The row therefore has to exist before any
                     // reply arrives.
-                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.GAA_EST_HISTORIC_NST_EFFECTIVE_TAX_RATE, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
-                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.GAA_EST_HISTORIC_NSLT_EFFECTIVE_TAX_RATE, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
-                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.GAA_AMT_EST_UNREALIZED_SHORT_TERM_GAINS_LOSSES, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID); 
-                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.GAA_AMT_EST_UNREALIZED_LONG_TERM_GAINS_LOSSES, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
-                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.GAA_AMT_EST_QUALIFIED_DIVIDENDS, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
-                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.GAA_AMT_EST_UNREALIZED_GAINS_LOSSES, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
-                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.GAA_AMT_EST_CUSTOM_TAX_RATE, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
-                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.GAA_AMT_EST_CUSTOM_EFFECTIVE_TAX_RATE, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
+                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.TaxFederal, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
+                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.TaxState, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
+                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.TaxIncomeWeight, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID); 
+                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.TaxLongTermGainsWeight, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
+                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.TaxDividendWeight, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
+                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.TaxUnrealizedGainsWeight, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
+                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.TaxCustomEffective, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
+                    GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.TaxEffective, TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID);
 
                     // Observing tax estimates per asset lets a later change to one attribute
                     // refetch only that attribute, through
@@ -110,7 +110,7 @@ namespace EvdeNor
                 // sort the grid based on ordering
                 WFViewController.SortByDisplayOrder (gridControl.MainView as GridView);
 
-                WFFormattingHelper.FormatGridView((GridView)gridControl.MainView, m_Session.Preferences, TDisplayMode.GDM_DEFAULT, new List<string> { m_taxesDataSet.AssetTax.DisplayNameColumn.ColumnName }, true, false, 120);
+                WFFormattingHelper.FormatGridView((GridView)gridControl.MainView, m_Session.Preferences, TDisplayMode.Switchable, new List<string> { m_taxesDataSet.AssetTax.DisplayNameColumn.ColumnName }, true, false, 120);
             }
         }
 
@@ -217,7 +217,7 @@ namespace EvdeNor
         /// <param name="m"></param>
         private void GetScenarioVariableForSpinEditSwitchable(object control, IScenarioVariableMessage m)
         {
-            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.GDM_DEFAULT);
+            WFViewController.SpinEditDoubleCallback(control, m, m_Session.Preferences, TDisplayMode.Switchable);
         }
 
         #endregion Callbacks
@@ -302,32 +302,32 @@ namespace EvdeNor
                     {
                         switch (type)
                         {
-                            // The custom effective tax rate attribute fills EffectiveTaxRates,
-                            // which is shown only in the GETR_GRID layout.
-                            // GAA_AMT_EST_CUSTOM_TAX_RATE fills CustomEffectiveTaxRates, which is
-                            // shown only in the GETR_CUSTOM layout.
-                            case TAssetAttributeType.GAA_AMT_EST_CUSTOM_EFFECTIVE_TAX_RATE:
+                            // The calculated effective tax rate fills EffectiveTaxRates, which is
+                            // shown only in the GETR_GRID layout. TaxCustomEffective fills
+                            // CustomEffectiveTaxRates, which is shown only in the GETR_CUSTOM
+                            // layout.
+                            case TAssetAttributeType.TaxEffective:
                                 ps.EffectiveTaxRates = value;
                                 break;
-                            case TAssetAttributeType.GAA_EST_HISTORIC_NST_EFFECTIVE_TAX_RATE:
+                            case TAssetAttributeType.TaxFederal:
                                 ps.FederalTaxRates = value;
                                 break;
-                            case TAssetAttributeType.GAA_EST_HISTORIC_NSLT_EFFECTIVE_TAX_RATE:
+                            case TAssetAttributeType.TaxState:
                                 ps.StateTaxRates = value;
                                 break;
-                            case TAssetAttributeType.GAA_AMT_EST_UNREALIZED_LONG_TERM_GAINS_LOSSES:
+                            case TAssetAttributeType.TaxLongTermGainsWeight:
                                 ps.UnrealizedLongTermGains = value;
                                 break;
-                            case TAssetAttributeType.GAA_AMT_EST_UNREALIZED_SHORT_TERM_GAINS_LOSSES:
+                            case TAssetAttributeType.TaxIncomeWeight:
                                 ps.UnrealizedShortTermGains = value;
                                 break;
-                            case TAssetAttributeType.GAA_AMT_EST_QUALIFIED_DIVIDENDS:
+                            case TAssetAttributeType.TaxDividendWeight:
                                 ps.QualifiedDividends = value;
                                 break;
-                            case TAssetAttributeType.GAA_AMT_EST_UNREALIZED_GAINS_LOSSES:
+                            case TAssetAttributeType.TaxUnrealizedGainsWeight:
                                 ps.UnrealizedGains = value;
                                 break;
-                            case TAssetAttributeType.GAA_AMT_EST_CUSTOM_TAX_RATE:
+                            case TAssetAttributeType.TaxCustomEffective:
                                 ps.CustomEffectiveTaxRates = value;
                                 break;
                         }
