@@ -15,9 +15,10 @@ namespace Tests
 {
 	/// <summary>
 	/// The Executive Summary, Define Taxes and Constraints pages of ElbeDex's main window, behind the
-	/// licence check: series A, B and C of monthly returns loaded and selected, portfolios P (30/50/20) and Q (60/40/0)
-	/// weighted, then each page opened as the main window opens it and driven through its own handlers;
-	/// its figures read from its own grids and checked against a hand computation from the series file.
+	/// licence check: series A, B and C of monthly returns loaded and selected, portfolios P (30/50/20)
+	/// and Q (60/40/0) weighted, then each page opened as the main window opens it and driven through
+	/// its own handlers; its figures read from its own grids and checked against a hand computation
+	/// from the series file.
 	/// Runs in a domain configured by ElbeDex's App.config.
 	/// </summary>
 	[Collection("SessionUserFiles")]
@@ -44,6 +45,23 @@ namespace Tests
 			Assert.Equal(new[] { 0.0, 0.0, 0.15, 0.2 }, shown[0]);
 			for (int i = 0; i < 3; i++)
 				Assert.Equal(shown[2][i], shown[1][i], 12);
+		}
+
+		[Fact]
+		public void ConstraintsPageAddsAGroupAndAGroupConstraintTheOptimizerHolds()
+		{
+			string[][] shown = InProgramDomain(r => r.Constraints());
+			// Add before an action is chosen creates nothing; the new case's return constraint stands.
+			Assert.Equal(new[] { "TCT_Return" }, shown[0]);
+			Assert.Equal(new[] { "TCT_Return", "GroupConstraint AB LessOrEqual 0.5 Weight" }, shown[1]);
+			Assert.Equal(new[] { "AB: A B" }, shown[2]);
+			// The page's grids: the groups, the constraint and the bound set in the min/max grid.
+			Assert.Equal(new[] { "AB", "C|0|0.6" }, shown[3]);
+			Assert.Contains("AB", shown[4].Single());
+			// Every optimal portfolio holds the group's and C's bounds; the highest-return one is the
+			// hand solution.
+			Assert.Equal("ok", shown[5][0]);
+			Assert.Equal(shown[5][1], shown[5][2]);
 		}
 	}
 
@@ -96,13 +114,23 @@ namespace Tests
 
 		private static GridView View(object form, string grid) => (GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(form, grid)).MainView;
 
+		/// <summary>The handle of the grid's row whose column holds the value.</summary>
+		private static int Row(GridView view, string column, object value)
+		{
+			int[] rows = Enumerable.Range(0, view.RowCount).Where(h => Equals(view.GetRowCellValue(h, column), value)).ToArray();
+			if (rows.Length != 1)
+				throw new Exception(column + " " + value + " is not one row of " + string.Join(", ", Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, column))));
+			return rows[0];
+		}
+
 		/// <summary>
 		/// The Executive Summary: its Customize Attributes button opens the attribute panel, Portfolio
 		/// Return is ticked there and the button closes it. The assets' historical return estimates are
 		/// calculated first, as the Return page has them (that page has no calculate request of its
-		/// own). Returns the attribute grid's Portfolio Return cells of P and Q, the same formatted from
-		/// the hand computation (weights times the mean monthly returns compounded over a year), and the
-		/// allocations grid's rows of P and Q.
+		/// own). P is then chosen in its portfolio list. Returns the attribute grid's Portfolio Return
+		/// cells of P and Q and the selected portfolio's, the same formatted from the hand computation
+		/// (weights times the mean monthly returns compounded over a year), and the allocations grid's
+		/// rows of P and Q.
 		/// </summary>
 		public string[][] ExecutiveSummary() => WithInput(formMain =>
 		{
@@ -113,25 +141,32 @@ namespace Tests
 			object page = OpenNavigationPage(formMain, "Executive Summary");
 			Invoke(page, "m_button_CustomizeAttributes_MouseClick", null, null);
 			GridView available = View(page, "m_grid_AvailableAttributes");
-			int row = Enumerable.Range(0, available.RowCount).Single(h => Convert.ToInt32(available.GetRowCellValue(h, "Attribute")) == (int)TPortfolioAttributeType.PortfolioReturn);
+			int row = Row(available, "Attribute", (int)TPortfolioAttributeType.PortfolioReturn);
 			available.FocusedRowHandle = row;
 			Invoke(page, "m_gridView_AvailableAttributes_CellValueChanging", available, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(row, available.Columns["Displayed"], true));
 			Invoke(page, "m_button_CustomizeAttributes_MouseClick", null, null);
 			Application.DoEvents();
 
+			// P chosen in its portfolio list: the selected portfolio's attribute grid.
+			DevExpress.XtraEditors.ListBoxControl list = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
+			list.SelectedItem = list.Items.Cast<System.Data.DataRowView>().Single(p => (string)p["PortfolioDisplayName"] == "P");
+			Invoke(page, "m_listBox_Portfolios_OnSelectedValueChanged", list, EventArgs.Empty);
+			GridView selected = View(page, "m_grid_PortfolioAttributes");
+
 			GridView attributes = View(page, "m_grid_AbsoluteAttributes"), allocations = View(page, "m_grid_AbsoluteAllocations");
-			Func<GridView, string, string> column = (view, caption) => view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == caption).FieldName;
-			int returnRow = Enumerable.Range(0, attributes.RowCount).Single(h => (string)attributes.GetRowCellValue(h, "DisplayName") == "Portfolio Return");
+			Func<GridView, string, string> column = (view, caption) => view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == caption && c.Visible).FieldName;
+			int returnRow = Row(attributes, "DisplayName", "Portfolio Return");
 			double a = HistoricalReturn("A"), b = HistoricalReturn("B"), c = HistoricalReturn("C");
 			string format = EvdeNor.WFFormattingHelper.GetFormatString(formMain.Session.Preferences, TDisplayMode.Percent);
 			return new[]
 			{
-				new[] { "P", "Q" }.Select(p => Convert.ToString(attributes.GetRowCellValue(returnRow, column(attributes, p)))).ToArray(),
-				new[] { 0.3 * a + 0.5 * b + 0.2 * c, 0.6 * a + 0.4 * b }.Select(r => r.ToString(format)).ToArray(),
+				new[] { "P", "Q" }.Select(p => Convert.ToString(attributes.GetRowCellValue(returnRow, column(attributes, p))))
+					.Concat(new[] { Convert.ToString(selected.GetRowCellValue(Row(selected, "DisplayName", "Portfolio Return"), column(selected, "Value"))) }).ToArray(),
+				new[] { 0.3 * a + 0.5 * b + 0.2 * c, 0.6 * a + 0.4 * b, 0.3 * a + 0.5 * b + 0.2 * c }.Select(r => r.ToString(format)).ToArray(),
 				Enumerable.Range(0, allocations.RowCount).Select(h => allocations.GetRowCellValue(h, "DisplayName") + "|" + allocations.GetRowCellValue(h, column(allocations, "P")) + "|" + allocations.GetRowCellValue(h, column(allocations, "Q"))).ToArray(),
 			};
 		});
-	
+
 		/// <summary>
 		/// Define Taxes: its spin editors' rates for qualified dividends and long-term gains (0.15,
 		/// 0.20) typed in, each asset's federal and state rates and shares of income, dividends and
@@ -156,7 +191,7 @@ namespace Tests
 			string[] columns = { "FederalTaxRates", "StateTaxRates", "UnrealizedShortTermGains", "QualifiedDividends", "UnrealizedLongTermGains" };
 			string[] editors = { "colFederalTaxRateEditor_OnLeave", "colStateTaxRateEditor_OnLeave", "colIncomeTaxWeightEditor_OnLeave", "colDividendsWeightEditor_OnLeave", "colLongTermWeightEditor_OnLeave" };
 			GridView grid = View(page, "m_grid_Taxes");
-			Func<string, int> row = name => Enumerable.Range(0, grid.RowCount).Single(h => (string)grid.GetRowCellValue(h, "DisplayName") == name);
+			Func<string, int> row = name => Row(grid, "DisplayName", name);
 			for (int c = 0; c < columns.Length; c++)
 			{
 				for (int a = 0; a < 3; a++)
@@ -177,6 +212,109 @@ namespace Tests
 				spins.ToArray(),
 				new[] { "A", "B", "C" }.Select(name => Convert.ToDouble(grid.GetRowCellValue(row(name), "EffectiveTaxRates"))).ToArray(),
 				figures.Select(f => f[2] * (f[0] + f[1]) + f[3] * (0.15 + f[1]) + f[4] * (0.2 + f[1])).ToArray(),
+			};
+		});
+	
+		/// <summary>
+		/// Constraints (licensed: created by the constructor the main window registers for it): Add
+		/// clicked before an action is chosen; then Manage Groups chosen in its action list, a group
+		/// "AB" added in its groups grid and A and B ticked in its assets grid; Create Group Constraint
+		/// chosen, the group picked in the parameters grid's combo, the operator set to Less Or Equal
+		/// and the value to 50%, and Add clicked; C's maximum set to 60% in its min/max grid. The
+		/// assets' historical estimates are calculated (as the return and risk pages have them) and
+		/// the efficient frontier optimized (the optimization page's request). Returns the model's
+		/// constraints before and after, its groups, the page's groups and C's bounds, the constraint
+		/// descriptions, and whether every optimal portfolio keeps A + B within 50% and C within 60%
+		/// with the highest-return one's weights beside the hand solution.
+		/// </summary>
+		public string[][] Constraints() => WithInput(formMain =>
+		{
+			BelteTro.Model model = formMain.Session.ModelManager.Model;
+			Func<string> describe = () => null;
+			Func<string[]> constraints = () => model.ScenarioModel.Constraints.Collection.OrderBy(c => c.Identifier).Select(c => c.Type == TConstraintType.GroupConstraint
+				? c.Type + " " + ((BelteTro.GroupDefinition)c.ActsOn).DisplayName + " " + c.Operator + " " + c.Value + " " + c.ValueType : c.Type.ToString()).ToArray();
+			WFFlowControl flow = (WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl");
+			var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(flow, "m_FormConstructorDictionary");
+			ISubForm page = ((WFFlowControl.FormCreateDelegate)constructors[WFFlowControl.TWPA30GUIForms.Constraints])(formMain);
+			((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add((Control)page);
+			page.OnFormStart();
+			Application.DoEvents();
+			Invoke(page, "m_button_AddConstraint_Click", null, EventArgs.Empty);
+			string[] before = constraints();
+
+			DevExpress.XtraEditors.ListBoxControl actions = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Actions");
+			Action<TConstraintActionType> choose = action =>
+			{
+				actions.SelectedItem = EvdeNor.Utility.ConstraintActionTypeToString(action);
+				Invoke(page, "m_listBox_Actions_SelectedValueChanged", actions, EventArgs.Empty);
+			};
+			choose(TConstraintActionType.ManageGroups);
+			// A name typed into the groups grid's new row: the row its table gains (the grid's
+			// InitNewRow handler numbers it by its row handle).
+			GridView groups = View(page, "m_grid_Groups");
+			EvdeNor.Datasets.ConstraintsDataSet.GroupsDataTable groupTable = ((EvdeNor.WFConstraintsViewController)ElbeDexRunner.Field(page, "m_ViewController")).ConstraintsDataSet.Groups;
+			EvdeNor.Datasets.ConstraintsDataSet.GroupsRow newGroup = groupTable.NewGroupsRow();
+			newGroup.GroupID = groups.RowCount;
+			newGroup.Name = "AB";
+			groupTable.AddGroupsRow(newGroup);
+			Application.DoEvents();
+			// The focus moved from the new row to the group's row, as a click on it moves it.
+			Delegate focusMoved = (Delegate)typeof(DevExpress.XtraGrid.Views.Base.ColumnView).GetField("FocusedRowChanged", Any).GetValue(groups);
+			focusMoved.DynamicInvoke(groups, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(DevExpress.XtraGrid.GridControl.NewItemRowHandle, 0));
+			GridView assets = View(page, "m_grid_Assets");
+			foreach (string name in new[] { "A", "B" })
+				assets.SetRowCellValue(Row(assets, "AssetDisplayName", name), "Selected", true);
+
+			choose(TConstraintActionType.CreateGroupConstraint);
+			GridView parameters = View(page, "m_grid_Parameters");
+			Func<string, int> parameter = label => Row(parameters, "ParameterLabel", label);
+			DevExpress.XtraEditors.Repository.RepositoryItemComboBox groupItems = (DevExpress.XtraEditors.Repository.RepositoryItemComboBox)ElbeDexRunner.Field(page, "m_comboBox_Groups_RepositoryItem");
+			DevExpress.XtraEditors.ComboBoxEdit groupEditor = new DevExpress.XtraEditors.ComboBoxEdit();
+			groupEditor.Properties.Items.AddRange(groupItems.Items.Cast<object>().ToArray());
+			groupEditor.SelectedIndex = groupEditor.Properties.Items.IndexOf("AB");
+			Invoke(page, "m_comboBox_Groups_RepositoryItem_SelectedIndexChanged", groupEditor, EventArgs.Empty);
+			parameters.SetRowCellValue(parameter("Group to restrict"), "ParameterValue", "AB");
+			parameters.SetRowCellValue(parameter("Operator"), "ParameterValue", EvdeNor.Utility.ConstraintOperatorToString(TConstraintOperator.LessOrEqual));
+			parameters.SetRowCellValue(parameter("Value"), "ParameterValue", 0.5);
+			Invoke(page, "m_button_AddConstraint_Click", null, EventArgs.Empty);
+
+			GridView bounds = View(page, "m_grid_MinMax");
+			int c = Row(bounds, "DisplayName", "C");
+			bounds.SetRowCellValue(c, "Max", 0.6);
+			Application.DoEvents();
+			GridView constraintGrid = View(page, "m_grid_Constraints");
+			// (The grids' last row is the row for a new entry.)
+			string[] pageRows = Enumerable.Range(0, groups.RowCount).Select(h => Convert.ToString(groups.GetRowCellValue(h, "Name"))).Where(n => n.Length > 0)
+				.Concat(new[] { "C|" + bounds.GetRowCellValue(c, "Min") + "|" + bounds.GetRowCellValue(c, "Max") }).ToArray();
+			string[] descriptions = Enumerable.Range(0, constraintGrid.RowCount).Select(h => Convert.ToString(constraintGrid.GetRowCellValue(h, "Description"))).Where(d => d.Length > 0).ToArray();
+			string[] modelGroups = model.AssetModel.GroupDefinitions.Collection.Select(g =>
+			{
+				string[] ids; double[] weights; bool[] selected;
+				g.GetGroupInfo(out ids, out weights, out selected);
+				return g.DisplayName + ":" + string.Concat(ids.Where((id, i) => selected[i]).Select(id => " " + id.Substring(0, 1)));
+			}).ToArray();
+
+			Message returns = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
+			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
+			formMain.Session.HandleSynchronousMessage(returns);
+			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
+			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
+			formMain.Session.HandleSynchronousMessage(risks);
+			int portfolios = model.PortfolioModel.Portfolios.Collection.Count();
+			formMain.Session.HandleSynchronousMessage(new Message(TMessageSubject.OptimalPortfolio, TMessageAction.Calculate));
+			Func<BelteTro.Portfolio, string, double> weight = (p, name) => p.PortfolioAssets.Collection.Single(pa => pa.Asset.AssetModelID.StartsWith(name)).Weight.Value.Value;
+			BelteTro.Portfolio[] optimal = model.PortfolioModel.Portfolios.Collection.Skip(portfolios).ToArray();
+			bool held = optimal.Length > 0 && optimal.All(p => weight(p, "A") + weight(p, "B") <= 0.5 + 1e-6 && weight(p, "C") <= 0.6 + 1e-6);
+			double[] r = { HistoricalReturn("A"), HistoricalReturn("B"), HistoricalReturn("C") };
+			// The highest return within the bounds: the group's share (50% at most, 40% at least as C
+			// takes 60% at most) in its better asset, the rest in C.
+			double group = Math.Max(r[0], r[1]) > r[2] ? 0.5 : 0.4;
+			string hand = string.Join(" ", new[] { r[0] > r[1] ? group : 0, r[0] > r[1] ? 0 : group, 1 - group }.Select(w => w.ToString("0.00")));
+			BelteTro.Portfolio top = optimal.OrderBy(p => weight(p, "A") * r[0] + weight(p, "B") * r[1] + weight(p, "C") * r[2]).Last();
+			return new[]
+			{
+				before, constraints(), modelGroups, pageRows, descriptions,
+				new[] { held ? "ok" : "not held", string.Join(" ", new[] { "A", "B", "C" }.Select(n => weight(top, n).ToString("0.00"))), hand },
 			};
 		});
 	}

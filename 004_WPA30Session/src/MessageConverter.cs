@@ -125,10 +125,10 @@ namespace WPA30Session
                 case TMessageSubject.MinMaxConstraint:
                     m = MessageConverter.ConvertMessageToMinMaxConstraints(m);
                     break;
-                case TMessageSubject.TGroupDefinitions:
+                case TMessageSubject.GroupDefinition:
                     m = MessageConverter.ConvertMessageToGroupDefinitions(m);
                     break;
-                case TMessageSubject.TConstraints:
+                case TMessageSubject.Constraint:
                     m = MessageConverter.ConvertMessageToConstraints(m);
                     break;
                 // These subjects need no typed wrapper, so the views get the plain Message.

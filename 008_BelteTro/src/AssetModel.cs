@@ -94,33 +94,33 @@ namespace BelteTro
             #region GroupDefinitions
             //GroupDefinitions
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageCreateGroupDefinition));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.Groups, TMessageAction.Load,
-                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ParentID, typeof(bool), false),
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.GroupDefinition, TMessageAction.Load,
+                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.Order, typeof(bool), false),
                                                  new MessageValidator.Triplet(TMessageData.AssetID, typeof(string[]), false),
-                                                 new MessageValidator.Triplet(TMessageData.IndependantDataValue, typeof(double[]), false),
-                                                 new MessageValidator.Triplet(TMessageData.DependencyType, typeof(bool[]), false),
-                                                 new MessageValidator.Triplet(TMessageData.GroupName, typeof(string), false)
+                                                 new MessageValidator.Triplet(TMessageData.Weights, typeof(double[]), false),
+                                                 new MessageValidator.Triplet(TMessageData.Selected, typeof(bool[]), false),
+                                                 new MessageValidator.Triplet(TMessageData.DisplayName, typeof(string), false)
 
                 } );
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageClearGroupDefinition));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.Groups, TMessageAction.Clear,
-                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ChildSeriesID, typeof(long), true)
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.GroupDefinition, TMessageAction.Clear,
+                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.GroupID, typeof(long), true)
 
                 } );
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageSetGroupDefinitionAsset));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.Groups, TMessageAction.MODIFY,
-                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.ChildSeriesID, typeof(long), true),
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.GroupDefinition, TMessageAction.MODIFY,
+                new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.GroupID, typeof(long), true),
                                                  new MessageValidator.Triplet(TMessageData.AssetID, typeof(string), false),
-                                                 new MessageValidator.Triplet(TMessageData.IndependantDataValue, typeof(double), false),
-                                                 new MessageValidator.Triplet(TMessageData.DependencyType, typeof(bool), false),
+                                                 new MessageValidator.Triplet(TMessageData.Data2, typeof(double), false),
+                                                 new MessageValidator.Triplet(TMessageData.Data4, typeof(bool), false),
                                                  new MessageValidator.Triplet(TMessageData.AssetAttributeType, typeof(TAssetAttributeType), false)
 
                 } );
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetGroupDefinitions));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.Groups, TMessageAction.Get,
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.GroupDefinition, TMessageAction.Get,
                 new MessageValidator.Triplet[] {
                 } );
             #endregion
@@ -854,12 +854,12 @@ namespace BelteTro
         Message MessageCreateGroupDefinition(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if(m.Subject == TMessageSubject.Groups && m.Action == TMessageAction.Load)
+            if(m.Subject == TMessageSubject.GroupDefinition && m.Action == TMessageAction.Load)
             {
                 bool public_group = false;
-                if(m.HasData(TMessageData.ParentID))
+                if(m.HasData(TMessageData.Order))
                 {
-                    public_group = (bool)m.GetData(TMessageData.ParentID);
+                    public_group = (bool)m.GetData(TMessageData.Order);
                 }
 
                 GroupDefinition G = new GroupDefinition(public_group); 
@@ -879,9 +879,9 @@ namespace BelteTro
                     }
                 }
                 G.Identifier = newkey;
-                if(m.HasData(TMessageData.GroupName))
+                if(m.HasData(TMessageData.DisplayName))
                 {
-                    G.DisplayName = (string)m.GetData(TMessageData.GroupName);
+                    G.DisplayName = (string)m.GetData(TMessageData.DisplayName);
                 }
 
                 // AssetModelID, IndependantDataValue and DependencyType are parallel arrays: entry
@@ -897,8 +897,8 @@ namespace BelteTro
                         if (m_AssetCollection.Contains(tempKey))
                         {
                             Asset tempAsset = m_AssetCollection[tempKey];
-                            double value = ((double[])m.GetData(TMessageData.IndependantDataValue))[i];
-                            bool is_contributed = ((bool[])m.GetData(TMessageData.DependencyType))[i];
+                            double value = ((double[])m.GetData(TMessageData.Weights))[i];
+                            bool is_contributed = ((bool[])m.GetData(TMessageData.Selected))[i];
                             G.SetGroupAsset(tempAsset, value, is_contributed);
                         }
                     }
@@ -919,9 +919,9 @@ namespace BelteTro
         Message MessageClearGroupDefinition(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.Groups && m.Action == TMessageAction.Clear)
+            if (m.Subject == TMessageSubject.GroupDefinition && m.Action == TMessageAction.Clear)
             {
-                long key = (long)m.GetData(TMessageData.ChildSeriesID);
+                long key = (long)m.GetData(TMessageData.GroupID);
                 if (m_GroupDefinitions.Contains((LongKey)key))
                 {
                     m_GroupDefinitions[new LongKey(key)].Destroy();
@@ -934,7 +934,7 @@ namespace BelteTro
         Message MessageSetGroupDefinitionAsset(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.Groups && m.Action == TMessageAction.MODIFY)
+            if (m.Subject == TMessageSubject.GroupDefinition && m.Action == TMessageAction.MODIFY)
             {
                 // This handler has two modes. If an asset ID is present, it sets that asset's
                 // value and contributing flag within the group. If instead the attribute type is
@@ -942,10 +942,10 @@ namespace BelteTro
                 if (m.HasData(TMessageData.AssetID))
                 {
                     Asset.Key tempKey = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
-                    long GID = (long)m.GetData(TMessageData.ChildSeriesID);
-                    double value = (double)m.GetData(TMessageData.IndependantDataValue);
+                    long GID = (long)m.GetData(TMessageData.GroupID);
+                    double value = (double)m.GetData(TMessageData.Data2);
 
-                    bool is_contributing = (bool)m.GetData(TMessageData.DependencyType);
+                    bool is_contributing = (bool)m.GetData(TMessageData.Data4);
 
                     if (m_GroupDefinitions.Contains((LongKey)GID) && m_AssetCollection.Contains(tempKey))
                     {
@@ -963,8 +963,8 @@ namespace BelteTro
                 }
                 else if (m.HasData(TMessageData.AssetAttributeType) && (TAssetAttributeType)m.GetData(TMessageData.AssetAttributeType) == TAssetAttributeType.FactorAnalysisName)
                 {
-                    string name = (string)m.GetData(TMessageData.GroupName);
-                    long GID = (long)m.GetData(TMessageData.ChildSeriesID);
+                    string name = (string)m.GetData(TMessageData.Data3);
+                    long GID = (long)m.GetData(TMessageData.GroupID);
 
                     if (m_GroupDefinitions.Contains((LongKey)GID))
                     {
@@ -987,7 +987,7 @@ namespace BelteTro
         Message MessageGetGroupDefinitions(Message m)
         {
             Message returnMessage = Message.NotHandledMessage;
-            if (m.Subject == TMessageSubject.Groups && m.Action == TMessageAction.Get)
+            if (m.Subject == TMessageSubject.GroupDefinition && m.Action == TMessageAction.Get)
             {
                 TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                 List<long> key = new List<long>();
@@ -1016,10 +1016,10 @@ namespace BelteTro
                 returnMessage.Action = m.Action;
                 returnMessage.Subject = m.Subject;
                 returnMessage.AddData(TMessageData.AssetID, assetNames);
-                returnMessage.AddData(TMessageData.ChildSeriesID, key);
-                returnMessage.AddData(TMessageData.IndependantDataValue, assetValues);
-                returnMessage.AddData(TMessageData.DependencyType, assetContributings);
-                returnMessage.AddData(TMessageData.GroupName, displayName);
+                returnMessage.AddData(TMessageData.GroupID, key);
+                returnMessage.AddData(TMessageData.Data2, assetValues);
+                returnMessage.AddData(TMessageData.Data4, assetContributings);
+                returnMessage.AddData(TMessageData.Data3, displayName);
 
             }
 

@@ -96,7 +96,7 @@ namespace BelteTro
 
                 switch (constraint.Type)
                 {
-                    case TConstraintType.AssetAllocationConstraint:
+                    case TConstraintType.AssetConstraint:
                         {
                             // The dictionary indexers throw KeyNotFoundException if the referenced
                             // asset or group was not loaded. Unlike portfolio assets, a constraint
@@ -109,7 +109,7 @@ namespace BelteTro
                             constraint.AddCriticalDependant(constraint.ActsOn);
                         }
                         break;
-                    case TConstraintType.GroupAllocationConstraint:
+                    case TConstraintType.GroupConstraint:
                         // Group constraints in files before version 115 are read but discarded by
                         // returning null, so callers must accept null for a row that exists.
                         if (m_case_file_version < 115)
@@ -125,7 +125,7 @@ namespace BelteTro
                             constraint.AddCriticalDependant(constraint.ActsOn);
                         }
                         break;
-                    case TConstraintType.GroupRelativeAllocationConstraint:
+                    case TConstraintType.RelativeGroupConstraint:
                         if (m_case_file_version < 115)
                         {
                             constraint = null;
@@ -802,7 +802,7 @@ namespace BelteTro
                 newCons.Identifier = Convert.ToInt32((long)key);
                 newCons.AddActiveScenario(TScenarioID.Default);
                 newCons.Type = TConstraintType.CashAllocationConstraint;
-                newCons.Operator = TConstraintOperator.eGreaterThanOrEqualTo;
+                newCons.Operator = TConstraintOperator.GreaterOrEqual;
                 newCons.ValueType = TConstraintValueType.Percent;
                 newCons.Value = 1;
                 // The added constraint is active only in the Default scenario and requires cash to

@@ -102,9 +102,9 @@ namespace BelteTro {
             m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioVariable, TMessageAction.Set, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true), new MessageValidator.Triplet(TMessageData.Data, typeof(ObjectModelData), true));
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageCreateOrSetConstraint));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.Constraint, TMessageAction.Create, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ConstraintType, typeof(TConstraintType), true), new MessageValidator.Triplet(TMessageData.ConstraintOperator, typeof(TConstraintOperator), true), new MessageValidator.Triplet(TMessageData.ConstraintValue, typeof(double), true), new MessageValidator.Triplet(TMessageData.ConstraintValueType, typeof(TConstraintValueType), true));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.Constraint, TMessageAction.Create, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.Type, typeof(TConstraintType), true), new MessageValidator.Triplet(TMessageData.Data3, typeof(TConstraintOperator), true), new MessageValidator.Triplet(TMessageData.Data4, typeof(double), true), new MessageValidator.Triplet(TMessageData.Data5, typeof(TConstraintValueType), true));
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageCreateOrSetConstraint));
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.Constraint, TMessageAction.Set, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ConstraintID, typeof(long), true), new MessageValidator.Triplet(TMessageData.ConstraintType, typeof(TConstraintType), true), new MessageValidator.Triplet(TMessageData.ConstraintOperator, typeof(TConstraintOperator), true), new MessageValidator.Triplet(TMessageData.ConstraintValue, typeof(double), true), new MessageValidator.Triplet(TMessageData.ConstraintValueType, typeof(TConstraintValueType), true));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.Constraint, TMessageAction.Set, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ConstraintID, typeof(long), true), new MessageValidator.Triplet(TMessageData.Type, typeof(TConstraintType), true), new MessageValidator.Triplet(TMessageData.Data3, typeof(TConstraintOperator), true), new MessageValidator.Triplet(TMessageData.Data4, typeof(double), true), new MessageValidator.Triplet(TMessageData.Data5, typeof(TConstraintValueType), true));
 
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageGetConstraints));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.Constraint, TMessageAction.Get, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true));
@@ -576,10 +576,10 @@ namespace BelteTro {
 
             if (m.Subject == TMessageSubject.Constraint && (m.Action == TMessageAction.Create || m.Action == TMessageAction.Set)) {
                 TScenarioID s = (TScenarioID)m.GetData(TMessageData.ScenarioID);
-                TConstraintType t = (TConstraintType)m.GetData(TMessageData.ConstraintType);
-                TConstraintOperator oper = (TConstraintOperator)m.GetData(TMessageData.ConstraintOperator);
-                double val = (double)m.GetData(TMessageData.ConstraintValue);
-                TConstraintValueType vt = (TConstraintValueType)m.GetData(TMessageData.ConstraintValueType);
+                TConstraintType t = (TConstraintType)m.GetData(TMessageData.Type);
+                TConstraintOperator oper = (TConstraintOperator)m.GetData(TMessageData.Data3);
+                double val = (double)m.GetData(TMessageData.Data4);
+                TConstraintValueType vt = (TConstraintValueType)m.GetData(TMessageData.Data5);
 
                 Constraint newC = new Constraint();
                 // Generate a unique identifier
@@ -613,26 +613,26 @@ namespace BelteTro {
                 newC.Value = val;
                 newC.Type = t;
 
-                // What the constraint acts on depends on its type. MaximumOnAsset reads
-                // ObjectModelID as a string asset id, with 0 as the second key part. The group
-                // types read ObjectModelID, and ObjectModelIDTwo for the difference type, as long
+                // What the constraint acts on depends on its type. AssetConstraint reads
+                // Data as a string asset id, with 0 as the second key part. The group
+                // types read Data, and Data2 for the relative group type, as long
                 // group identifiers. Each target becomes a critical dependant of the constraint.
                 // Other types act on nothing.
                 switch (newC.Type) {
-                    case TConstraintType.MaximumOnAsset:
-                        Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.ObjectModelID), 0);
+                    case TConstraintType.AssetConstraint:
+                        Asset.Key assetKey = new Asset.Key((string)m.GetData(TMessageData.Data), 0);
                         newC.ActsOn = m_Model.AssetModel.SelectedAssets[assetKey];
                         newC.ActsOnTwo = null;
                         newC.AddCriticalDependant(newC.ActsOn);
                         break;
-                    case TConstraintType.MinimumOnGroup:
-                        newC.ActsOn = m_Model.AssetModel.GroupDefinitions[(long)m.GetData(TMessageData.ObjectModelID)];
+                    case TConstraintType.GroupConstraint:
+                        newC.ActsOn = m_Model.AssetModel.GroupDefinitions[(long)m.GetData(TMessageData.Data)];
                         newC.ActsOnTwo = null;
                         newC.AddCriticalDependant(newC.ActsOn);
                         break;
-                    case TConstraintType.DifferenceBetweenGroups:
-                        newC.ActsOn = m_Model.AssetModel.GroupDefinitions[(long)m.GetData(TMessageData.ObjectModelID)];
-                        newC.ActsOnTwo = m_Model.AssetModel.GroupDefinitions[(long)m.GetData(TMessageData.ObjectModelIDTwo)];
+                    case TConstraintType.RelativeGroupConstraint:
+                        newC.ActsOn = m_Model.AssetModel.GroupDefinitions[(long)m.GetData(TMessageData.Data)];
+                        newC.ActsOnTwo = m_Model.AssetModel.GroupDefinitions[(long)m.GetData(TMessageData.Data2)];
                         newC.AddCriticalDependant(newC.ActsOn);
                         newC.AddCriticalDependant(newC.ActsOnTwo);
                         break;
@@ -693,21 +693,21 @@ namespace BelteTro {
                 List<double> vals = new List<double>();
 
                 // Only constraints active in the requested scenario are reported. All seven lists
-                // stay aligned by index. ObjectModelID entries hold a string asset id for
-                // MaximumOnAsset, a long group identifier for group types, and null otherwise.
+                // stay aligned by index. Data entries hold a string asset id for
+                // AssetConstraint, a long group identifier for group types, and null otherwise.
                 foreach (Constraint c in m_Constraints.Collection) {
                     if (c.IsActive(s)) {
                         ids.Add(c.Identifier);
                         types.Add(c.Type);
                         operators.Add(c.Operator);
                         if (c.ActsOn != null) {
-                            if (c.Type == TConstraintType.MaximumOnAsset) {
+                            if (c.Type == TConstraintType.AssetConstraint) {
                                 ids1.Add( ((Asset)c.ActsOn).AssetModelID );
                                 ids2.Add(null);
-                            } else if (c.Type == TConstraintType.MinimumOnGroup) {
+                            } else if (c.Type == TConstraintType.GroupConstraint) {
                                 ids1.Add(((GroupDefinition)c.ActsOn).Identifier);
                                 ids2.Add(null);
-                            } else if (c.Type == TConstraintType.DifferenceBetweenGroups) {
+                            } else if (c.Type == TConstraintType.RelativeGroupConstraint) {
                                 if (c.ActsOn != null) {
                                     ids1.Add(((GroupDefinition)c.ActsOn).Identifier);
                                 } else {
@@ -735,12 +735,12 @@ namespace BelteTro {
                 rc.Subject = m.Subject;
                 rc.Action = m.Action;
                 rc.AddData(TMessageData.ConstraintID, ids);
-                rc.AddData(TMessageData.ConstraintType, types);
-                rc.AddData(TMessageData.ObjectModelID, ids1);
-                rc.AddData(TMessageData.ObjectModelIDTwo, ids2);
-                rc.AddData(TMessageData.ConstraintOperator, operators);
-                rc.AddData(TMessageData.ConstraintValue, vals);
-                rc.AddData(TMessageData.ConstraintValueType, valueTypes);
+                rc.AddData(TMessageData.Type, types);
+                rc.AddData(TMessageData.Data, ids1);
+                rc.AddData(TMessageData.Data2, ids2);
+                rc.AddData(TMessageData.Data3, operators);
+                rc.AddData(TMessageData.Data4, vals);
+                rc.AddData(TMessageData.Data5, valueTypes);
             }
 
             return rc;
@@ -756,29 +756,29 @@ namespace BelteTro {
                 if (m_Constraints.Contains(id)) {
                     Constraint c = m_Constraints[id];
                     
-                    if (m.HasData(TMessageData.ConstraintType)) {
-                        TConstraintType type = (TConstraintType)m.GetData(TMessageData.ConstraintType);
+                    if (m.HasData(TMessageData.Type)) {
+                        TConstraintType type = (TConstraintType)m.GetData(TMessageData.Type);
                         c.Type = type;
                         // A type change also resets the value type, and for the difference type
                         // the operator, to what that type allows. A ValueType or
                         // ConstraintOperator later in the same message is applied after this and
                         // overrides the reset.
                         switch (type) {
-                            case (TConstraintType.MaximumOnAsset): {
+                            case (TConstraintType.AssetConstraint): {
                                 c.ValueType = TConstraintValueType.AsPercentOfTotalValue;
                                 break;
                             }
-                            case (TConstraintType.MinimumOnGroup): {
+                            case (TConstraintType.GroupConstraint): {
                                 c.ValueType = TConstraintValueType.AsPercentOfTotalValue;
                                 break;
                             }
-                            case (TConstraintType.PercentOfPortfolioValue): {
+                            case (TConstraintType.PortfolioConstraint): {
                                 if (c.ValueType == TConstraintValueType.AsPercentOfTotalValue) {
                                     c.ValueType = TConstraintValueType.AsAbsoluteValue;
                                 }
                                 break;
                             }
-                            case (TConstraintType.DifferenceBetweenGroups) : {
+                            case (TConstraintType.RelativeGroupConstraint) : {
                                 c.ValueType = TConstraintValueType.AbsoluteOrPercentage;
                                 c.Operator = TConstraintOperator.LessThan;
                                 break;
@@ -789,11 +789,11 @@ namespace BelteTro {
                         }
                     }
                     // Targets are resolved after any type change, so the new type decides whether
-                    // ObjectModelID is read as an asset id or a group id.
-                    if (m.HasData(TMessageData.ObjectModelID)) {
+                    // Data is read as an asset id or a group id.
+                    if (m.HasData(TMessageData.Data)) {
                         switch (c.Type) {
-                            case (TConstraintType.MaximumOnAsset): {
-                                string assetID = (string)m.GetData(TMessageData.ObjectModelID);
+                            case (TConstraintType.AssetConstraint): {
+                                string assetID = (string)m.GetData(TMessageData.Data);
                                 Asset.Key key = new Asset.Key(assetID, 0);
                                 if (m_Model.AssetModel.SelectedAssets.Contains(key)) {
                                     // The old target's dependency is removed before the new one is
@@ -807,12 +807,12 @@ namespace BelteTro {
                                     // A bad target sets an error reply but does not stop the
                                     // remaining fields in the message from being applied.
                                     rc = new ErrorMessage(TMessageErrorCode.PreConditionFailed, "The given Asset, " + assetID + ", is not in the set of Selected Assets");
-                                    rc.AddData(TMessageData.ObjectModelID, assetID);
+                                    rc.AddData(TMessageData.Data, assetID);
                                 }
                                 break;
                             }
-                            case (TConstraintType.MinimumOnGroup): {
-                                long gdID = (long)m.GetData(TMessageData.ObjectModelID);
+                            case (TConstraintType.GroupConstraint): {
+                                long gdID = (long)m.GetData(TMessageData.Data);
                                 LongKey gdKey = new LongKey(gdID);
                                 if (m_Model.AssetModel.GroupDefinitions.Contains(gdKey)) {
                                     RemoveOldActsOn(c);
@@ -820,12 +820,12 @@ namespace BelteTro {
                                     c.AddCriticalDependant(c.ActsOn);
                                 } else {
                                     rc = new ErrorMessage(TMessageErrorCode.PreConditionFailed, "The given group definition does not exist");
-                                    rc.AddData(TMessageData.ObjectModelID, gdID);
+                                    rc.AddData(TMessageData.Data, gdID);
                                 }
                                 break;
                             }
-                            case (TConstraintType.DifferenceBetweenGroups): {
-                                long gdID = (long)m.GetData(TMessageData.ObjectModelID);
+                            case (TConstraintType.RelativeGroupConstraint): {
+                                long gdID = (long)m.GetData(TMessageData.Data);
                                 LongKey gdKey = new LongKey(gdID);
                                 if (m_Model.AssetModel.GroupDefinitions.Contains(gdKey)) {
                                     RemoveOldActsOn(c);
@@ -833,11 +833,11 @@ namespace BelteTro {
                                     c.AddCriticalDependant(c.ActsOn);
                                 } else {
                                     rc = new ErrorMessage(TMessageErrorCode.PreConditionFailed, "The given group definition does not exist");
-                                    rc.AddData(TMessageData.ObjectModelID, gdID);
+                                    rc.AddData(TMessageData.Data, gdID);
                                 }
                                 break;
                             }
-                            case (TConstraintType.PercentOfPortfolioValue) : {
+                            case (TConstraintType.PortfolioConstraint) : {
                                 c.ActsOn = null;
                                 break;
                             }
@@ -846,8 +846,8 @@ namespace BelteTro {
                             }
                         }
                     }
-                    if (m.HasData(TMessageData.ObjectModelIDTwo)) {
-                        long gdID = (long)m.GetData(TMessageData.ObjectModelIDTwo);
+                    if (m.HasData(TMessageData.Data2)) {
+                        long gdID = (long)m.GetData(TMessageData.Data2);
                         LongKey gdKey = new LongKey(gdID);
                         if (m_Model.AssetModel.GroupDefinitions.Contains(gdKey)) {
                             RemoveOldActsOnTwo(c);
@@ -855,19 +855,19 @@ namespace BelteTro {
                             c.AddCriticalDependant(c.ActsOnTwo);
                         } else {
                             rc = new ErrorMessage(TMessageErrorCode.PreConditionFailed, "The given group definition does not exist");
-                            rc.AddData(TMessageData.ObjectModelIDTwo, gdID);
+                            rc.AddData(TMessageData.Data2, gdID);
                         }
                     }
-                    if (m.HasData(TMessageData.ConstraintOperator)) {
-                        TConstraintOperator op = (TConstraintOperator)m.GetData(TMessageData.ConstraintOperator);
+                    if (m.HasData(TMessageData.Data3)) {
+                        TConstraintOperator op = (TConstraintOperator)m.GetData(TMessageData.Data3);
                         c.Operator = op;
                     }
-                    if (m.HasData(TMessageData.ConstraintValue)) {
-                        double val = (double)m.GetData(TMessageData.ConstraintValue);
+                    if (m.HasData(TMessageData.Data4)) {
+                        double val = (double)m.GetData(TMessageData.Data4);
                         c.Value = val;
                     }
-                    if (m.HasData(TMessageData.ConstraintValueType)) {
-                        TConstraintValueType vt = (TConstraintValueType)m.GetData(TMessageData.ConstraintValueType);
+                    if (m.HasData(TMessageData.Data5)) {
+                        TConstraintValueType vt = (TConstraintValueType)m.GetData(TMessageData.Data5);
                         c.ValueType = vt;
                     }
                     // Dependants are told about the change once, after all fields are applied.

@@ -1528,7 +1528,7 @@ namespace BelteTroCalculator
 					switch( c.Type )
 					{
 						// asset class constraints.
-						case TConstraintType.asset_weight:
+						case TConstraintType.AssetConstraint:
 								// An asset weight constraint with no target asset is skipped
 								// rather than failing.
 								if ( c.ActsOn == null )
@@ -1550,7 +1550,7 @@ namespace BelteTroCalculator
 								}
 							    break;
 						// asset group constraints.
-						case TConstraintType.group_weight:
+						case TConstraintType.GroupConstraint:
 								{
 									// Group constraints are kept only when the membership check
 									// below finds the group's assets among the optimization
@@ -1587,7 +1587,7 @@ namespace BelteTroCalculator
 						// Relative group constraints are always added. Members missing from the
 						// asset list simply get a 0 coefficient in
 						// ConvertLinearConstraintsToMatrix.
-						case TConstraintType.group_relative_weight:
+						case TConstraintType.RelativeGroupConstraint:
                                 combinedConstraintsArr.Add(c);
                                 dependencies.Add(c);
 								break;
@@ -1620,14 +1620,14 @@ namespace BelteTroCalculator
                 // the row, while 0.05 with 0.05 adds nothing. NaN or invalid values are skipped.
                 if (maxExpRet.IsValidData() && !maxExpRet.IsNaN && lowerExpRetEndpoint.IsValidData() && !lowerExpRetEndpoint.IsNaN && (double)maxExpRet > (double)lowerExpRetEndpoint)
                 {
-                    combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.greatereq, TConstraintValueType.max_exp_ret, maxExpRet.Value.Value));
+                    combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_exp_ret, maxExpRet.Value.Value));
                 }
 
                 // Mirror of the rule above: the lower bound becomes a "<=" row only when it lies
                 // strictly below the upper endpoint.
                 if (minExpRet.IsValidData() && !minExpRet.IsNaN && upperExpRetEndpoint.IsValidData() && !upperExpRetEndpoint.IsNaN && (double)minExpRet < (double)upperExpRetEndpoint)
                 {
-                    combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.lesseq, TConstraintValueType.max_exp_ret, minExpRet.Value.Value));
+                    combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.LessOrEqual, TConstraintValueType.max_exp_ret, minExpRet.Value.Value));
                 }
             }
 
@@ -1727,12 +1727,12 @@ namespace BelteTroCalculator
                     // valid, not NaN, and strictly inside the corresponding endpoint.
                     if (rlRiskMaxLimit.IsValidData() && !rlRiskMaxLimit.IsNaN && riskLowerEndpoint.IsValidData() && !riskLowerEndpoint.IsNaN && (double)rlRiskMaxLimit > (double)riskLowerEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.greatereq, TConstraintValueType.max_risk, rlRiskMaxLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_risk, rlRiskMaxLimit.Value.Value));
                     }
 
                     if (rlRiskMinLimit.IsValidData() && !rlRiskMinLimit.IsNaN && riskUpperEndpoint.IsValidData() && !riskUpperEndpoint.IsNaN && (double)rlRiskMinLimit < (double)riskUpperEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.lesseq, TConstraintValueType.max_risk, rlRiskMinLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.LessOrEqual, TConstraintValueType.max_risk, rlRiskMinLimit.Value.Value));
                     }
                 }
 
@@ -1740,12 +1740,12 @@ namespace BelteTroCalculator
                 {
                     if (rlTEMaxLimit.IsValidData() && !rlTEMaxLimit.IsNaN && teLowerEndpoint.IsValidData() && !teLowerEndpoint.IsNaN && (double)rlTEMaxLimit > (double)teLowerEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.greatereq, TConstraintValueType.max_te, rlTEMaxLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_te, rlTEMaxLimit.Value.Value));
                     }
 
                     if (rlTEMinLimit.IsValidData() && !rlTEMinLimit.IsNaN && teUpperEndpoint.IsValidData() && !teUpperEndpoint.IsNaN && (double)rlTEMinLimit < (double)teUpperEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.lesseq, TConstraintValueType.max_te, rlTEMinLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.LessOrEqual, TConstraintValueType.max_te, rlTEMinLimit.Value.Value));
                     }
                 }
 
@@ -1753,12 +1753,12 @@ namespace BelteTroCalculator
                 {
                     if (rlTELongMaxLimit.IsValidData() && !rlTELongMaxLimit.IsNaN && teLongLowerEndpoint.IsValidData() && !teLongLowerEndpoint.IsNaN && (double)rlTELongMaxLimit > (double)teLongLowerEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.greatereq, TConstraintValueType.max_te_long, rlTELongMaxLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_te_long, rlTELongMaxLimit.Value.Value));
                     }
 
                     if (rlTELongMinLimit.IsValidData() && !rlTELongMinLimit.IsNaN && teLongUpperEndpoint.IsValidData() && !teLongUpperEndpoint.IsNaN && (double)rlTELongMinLimit < (double)teLongUpperEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.lesseq, TConstraintValueType.max_te_long, rlTELongMinLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.LessOrEqual, TConstraintValueType.max_te_long, rlTELongMinLimit.Value.Value));
                     }
                 }
             }
@@ -1813,13 +1813,13 @@ namespace BelteTroCalculator
             int retVal = -1;
             switch (op)
             {
-                case TConstraintOperator.lesseq:
+                case TConstraintOperator.LessOrEqual:
                     retVal = 0;
                     break;
-                case TConstraintOperator.eq:
+                case TConstraintOperator.Equal:
                     retVal = 1;
                     break;
-                case TConstraintOperator.greatereq:
+                case TConstraintOperator.GreaterOrEqual:
                     retVal = 2;
                     break;
             }
@@ -1841,7 +1841,7 @@ namespace BelteTroCalculator
             {
                 switch (c.Type)
                 {
-                    case TConstraintType.group_relative_weight:
+                    case TConstraintType.RelativeGroupConstraint:
                         rows += 2;
                         break;
                     default:
@@ -1877,7 +1877,7 @@ namespace BelteTroCalculator
             {
                 switch (c.Type)
                 {
-                    case TConstraintType.asset_weight:
+                    case TConstraintType.AssetConstraint:
                         if (c.ValueType == TConstraintValueType.Weight)
                         {
                             int assetIndex;
@@ -1945,7 +1945,7 @@ namespace BelteTroCalculator
                             linearConstraints[constraintIndex, assets.Length + 1] = c.Value;
                         }
                         break;
-                    case TConstraintType.group_weight:
+                    case TConstraintType.GroupConstraint:
                         if (c.ValueType == TConstraintValueType.Weight)
                         {
                             // Each group member's coefficient is its weight inside the group
@@ -1967,7 +1967,7 @@ namespace BelteTroCalculator
                             linearConstraints[constraintIndex, assets.Length + 1] = c.Value;
                         }
                         break;
-                    case TConstraintType.group_relative_weight:
+                    case TConstraintType.RelativeGroupConstraint:
                         {
                             double[] groupAWeight = new double[assets.Length];
                             double[] groupBWeight = new double[assets.Length];
@@ -1992,10 +1992,10 @@ namespace BelteTroCalculator
                                 // wide open end. For example, ">= 0.1" becomes [0.1, 999] and "<=
                                 // 0.1" becomes [-999, 0.1]. An equality operator keeps cmin = cmax
                                 // = value.
-                                case TConstraintOperator.greatereq:
+                                case TConstraintOperator.GreaterOrEqual:
                                     cmax = 999.0;
                                     break;
-                                case TConstraintOperator.lesseq:
+                                case TConstraintOperator.LessOrEqual:
                                     cmin = -999.0;
                                     break;
                             }

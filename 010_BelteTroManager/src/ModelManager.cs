@@ -359,8 +359,11 @@ namespace BelteTroManager
                         if ( childMessage.Subject != TMessageSubject.ScenarioVariable )
                             throw new Exception("see Dana - we are expecting only scenario variables...");
                         // Scenario-variable observers are always looked up in the primary
-                        // scenario, whatever scenario the child message names.
+                        // scenario, whatever scenario the child message names; a variable not
+                        // set yet is taken from its default, so its first change is heard too.
                         BelteTro.ScenarioModel.Key key = new BelteTro.ScenarioModel.Key(TScenarioID.Default, (TScenarioParameterID)childMessage.GetData(TMessageData.ParameterID));
+                        if ( !m_Model.ScenarioModel.ScenarioVariables.ContainsKey(key) && BelteTro.OMDInitializer.GetScenarioVariablesDictionary().ContainsKey(key.m_ParameterID) )
+                            m_Model.ScenarioModel.AddScenarioVariable(TScenarioID.Default, key.m_ParameterID, BelteTro.OMDInitializer.ScenarioVariableLookup(key.m_ParameterID));
                         if ( m_Model.ScenarioModel.ScenarioVariables.ContainsKey(key) )
                         {
                             objectModelData = m_Model.ScenarioModel.ScenarioVariables[key];

@@ -28,7 +28,9 @@ namespace BelteTroManager
                 TScenarioParameterID[] params1 = { TScenarioParameterID.CurrentPortfolioID, TScenarioParameterID.BenchmarkOnePortfolioID, TScenarioParameterID.BenchmarkTwoPortfolioID };
                 ObjectModelData[] data1;
                 Message msg = m_Rules.MManager.Model.ScenarioModel.MultipleScenarioVariableLookup(ObjectModelData.PrimaryScenarioID, params1, out data1);
-                if (msg.Successful)
+                // An empty slot (no ID yet) is answered as not existing, but its object is handed
+                // out all the same: that empty value is what this rule fills.
+                if (data1[0] is IntData && data1[1] is IntData && data1[2] is IntData)
                 {
                     // A new portfolio fills the current slot if it is empty, otherwise the
                     // benchmark slot; the slot is filled only if the portfolio is not already held

@@ -21,33 +21,13 @@ namespace BelteTroTypes
 			    ///to be applicable.
         None, /// enum can be set to indicate that no action is taken.
         // Names the parts use beside the ones above.
-        ePortfolioAtrribute = 1376,
-        eAssetAttribute = 1377,
-        eGroupAttribute = 1378,
-        eRelativeGroupRatios = 1379,
-        eDummyActionType = 1380,
         eDummyAction = 1381,
-        CONSTRAINT_ACTION_TYPE_INVALID_VALUE = 1382,
-        CONSTRAINT_ACTION_TYPE_MINMAX = 1383,
-        CONSTRAINT_ACTION_TYPE_ASSET = 1384,
-        CONSTRAINT_ACTION_TYPE_GROUP = 1385,
-        CONSTRAINT_ACTION_TYPE_RELATIVE_GROUP = 1386,
-        CONSTRAINT_ACTION_TYPE_TRANSACTION_COST = 1387,
-        catFilterConstraints = 1388,
-        catBuildConstraints = 1389,
-        catGroupBuildConstraints = 1390,
-        catGroupRelationConstraints = 1391,
         OptimizeToMinRisk = 1392,
         ACTION_NONE = 1393,
         USE_SELECTED_ASSETS = 1394,
         USE_ASSET_GROUPS = 1395,
         USE_PORTFOLIO = 1396,
         USE_TWO_ASSET_GROUPS = 1397,
-        ADD_USER_DEFINED_CONSTRAINT = 1398,
-        DefineAssetsOrGroups = 1399,
-        DefineConstraints = 1400,
-        EditConstraints = 1401,
-        DefineMinMaxBounds = 1402,
-        EditMinMaxBounds = 1403
+        ADD_USER_DEFINED_CONSTRAINT = 1398
     }
 }

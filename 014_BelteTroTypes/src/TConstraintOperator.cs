@@ -13,14 +13,7 @@ namespace BelteTroTypes
         LessOrEqual=1351,
         Equal=1352,
         // Names the parts use beside the ones above.
-        eGreaterThanOrEqualTo = 1353,
-        LESSTHAN_EQUAL = 1354,
-        GREATERTHAN_EQUAL = 1355,
         CONSTRAINT_OPERATOR_NO_CONSTRAINT = 1356,
-        LessThan = 1357,
-        greatereq = 1358,
-        lesseq = 1359,
-        eq = 1360,
-        Equals = 1361
+        LessThan = 1357
     }
 }

@@ -16,8 +16,6 @@ namespace BelteTroTypes
         DateTime = 106,
         String = 107,
         // Names the parts use beside the ones above.
-        GRAPH_SERIES_COLOR = 110,
-        ALERT_MODE = 111,
         kRawWeights = 112,
         Text = 114,
         light = 116,

@@ -124,11 +124,11 @@ namespace ElbeDex
             // The order here is the order shown in the action list; selection is mapped back by
             // text, not by index.
             m_listBox_Actions.Items.AddRange(new object[] {
-            Utility.ConstraintActionTypeToString(TConstraintActionType.DefineAssetsOrGroups),
-            Utility.ConstraintActionTypeToString(TConstraintActionType.DefineConstraints),
-            Utility.ConstraintActionTypeToString(TConstraintActionType.EditConstraints),
-            Utility.ConstraintActionTypeToString(TConstraintActionType.DefineMinMaxBounds),
-            Utility.ConstraintActionTypeToString(TConstraintActionType.EditMinMaxBounds)});
+            Utility.ConstraintActionTypeToString(TConstraintActionType.CreatePortfolioConstraint),
+            Utility.ConstraintActionTypeToString(TConstraintActionType.CreateAssetConstraint),
+            Utility.ConstraintActionTypeToString(TConstraintActionType.CreateGroupConstraint),
+            Utility.ConstraintActionTypeToString(TConstraintActionType.CreateRelativeGroupConstraint),
+            Utility.ConstraintActionTypeToString(TConstraintActionType.ManageGroups)});
         }
 
         // ------------------------------------------------------------

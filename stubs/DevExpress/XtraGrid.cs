@@ -828,7 +828,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var g = Grid;
                 if (g == null) return;
                 m_focused = value;
-                if (value >= 0 && value < g.Rows.Count)
+                if (value >= 0 && value < g.Rows.Count && !g.Rows[value].IsNewRow)
                 {
                     var col = FocusedColumn?.m_gridColumn ?? g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
                     try { if (col != null && g.Rows[value].Visible) g.CurrentCell = g.Rows[value].Cells[col.Index]; } catch (InvalidOperationException) { }

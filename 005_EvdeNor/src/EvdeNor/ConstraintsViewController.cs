@@ -58,11 +58,11 @@ namespace EvdeNor
             }
 
             GroupDefinitionsMessage newGroupDefinitionMessage = new GroupDefinitionsMessage();
-            // Group name and asset-weight updates both use eDummySetData on the group definitions
+            // Group name and asset-weight updates both use MODIFY on the group definitions
             // subject. The receiver tells them apart by which fields are filled: a display name
             // here, an asset ID and weight in the overload below.
-            newGroupDefinitionMessage.Action = TMessageAction.eDummySetData;
-            newGroupDefinitionMessage.Subject = TMessageSubject.eGroupDefinitionsSubject;
+            newGroupDefinitionMessage.Action = TMessageAction.MODIFY;
+            newGroupDefinitionMessage.Subject = TMessageSubject.GroupDefinition;
             newGroupDefinitionMessage.GroupID = groupID;
             newGroupDefinitionMessage.GroupDisplayName = groupDisplayName;
             HandleMessage(newGroupDefinitionMessage);
@@ -89,8 +89,8 @@ namespace EvdeNor
         
             GroupDefinitionsMessage groupDefinitionsMessage = new GroupDefinitionsMessage();
 
-            groupDefinitionsMessage.Action = TMessageAction.eDummySetData;
-            groupDefinitionsMessage.Subject = TMessageSubject.eGroupDefinitionsSubject;
+            groupDefinitionsMessage.Action = TMessageAction.MODIFY;
+            groupDefinitionsMessage.Subject = TMessageSubject.GroupDefinition;
             groupDefinitionsMessage.GroupID = groupID;
             groupDefinitionsMessage.AssetID = assetID;
             groupDefinitionsMessage.Weight = weight;
@@ -107,8 +107,8 @@ namespace EvdeNor
         {
             ConstraintsMessage constraintsMessage = new ConstraintsMessage();
 
-            constraintsMessage.Action = TMessageAction.eRequestData;
-            constraintsMessage.Subject = TMessageSubject.eGroupDefinitionsSubject;
+            constraintsMessage.Action = TMessageAction.Get;
+            constraintsMessage.Subject = TMessageSubject.GroupDefinition;
 
             constraintsMessage.CallbackID = callbackID;
 
@@ -127,8 +127,8 @@ namespace EvdeNor
 
             GroupDefinitionsMessage deleteGroupDefinitionsMessage = new GroupDefinitionsMessage();
 
-            deleteGroupDefinitionsMessage.Action = TMessageAction.eDeleteData;
-            deleteGroupDefinitionsMessage.Subject = TMessageSubject.eGroupDefinitionsSubject;
+            deleteGroupDefinitionsMessage.Action = TMessageAction.Clear;
+            deleteGroupDefinitionsMessage.Subject = TMessageSubject.GroupDefinition;
             deleteGroupDefinitionsMessage.GroupID = groupID;
 
             HandleMessage(deleteGroupDefinitionsMessage);
@@ -146,12 +146,12 @@ namespace EvdeNor
             TConstraintValueType valueType= TConstraintValueType.eDollars ;
             Utility.StringToConstraintValueType((String)GetConstraintParameter(typeof(TConstraintValueType)),out valueType);
 
-            TConstraintOperator op = TConstraintOperator.eGreaterThanOrEqualTo ;
+            TConstraintOperator op = TConstraintOperator.GreaterOrEqual ;
             Utility.StringToConstraintOperatorType((String)GetConstraintParameter(typeof(TConstraintOperator)),out op);
 
-            // The Value parameter row must exist and hold a double, because a null or non-double
-            // value cannot be unboxed to Double.
-            Double value = (double)GetConstraintParameter(typeof(Double));
+            // With no action chosen there is no Value row: it reads as 0 and the switch below
+            // creates nothing.
+            Double value = Convert.ToDouble(GetConstraintParameter(typeof(Double)));
 
 
             // The dummy action types have no case, so no constraint is created for them. Each case
@@ -159,27 +159,27 @@ namespace EvdeNor
             // first.
             switch (m_constraintActionType)
             {
-                case TConstraintActionType.ePortfolioAtrribute:
+                case TConstraintActionType.CreatePortfolioConstraint:
                     //portfolio constraint
-                    CreateConstraint(TConstraintType.ePortfolio, 
+                    CreateConstraint(TConstraintType.PortfolioConstraint, 
                                      null, 
                                      op, 
                                      null, 
                                      value, 
                                      valueType );
                     break;
-                case TConstraintActionType.eAssetAttribute:
+                case TConstraintActionType.CreateAssetConstraint:
                     //asset constraint
-                    CreateConstraint(TConstraintType.eAsset, 
+                    CreateConstraint(TConstraintType.AssetConstraint, 
                                      (String) m_assetIdToRestrict, 
                                      op, 
                                      null, 
                                      value, 
                                      valueType );
                   break;
-                case TConstraintActionType.eGroupAttribute:
+                case TConstraintActionType.CreateGroupConstraint:
                     //group constraint
-                   CreateConstraint(TConstraintType.eGroup, 
+                   CreateConstraint(TConstraintType.GroupConstraint, 
                                     (Int64) m_groupIdToRestrict, 
                                     op, 
                                     null, 
@@ -188,8 +188,8 @@ namespace EvdeNor
                     break;
                 // A ratio constraint needs both group IDs: the restricted group and the group it
                 // is measured against.
-                case TConstraintActionType.eRelativeGroupRatios:
-                    CreateConstraint(TConstraintType.eGroupRatio,
+                case TConstraintActionType.CreateRelativeGroupConstraint:
+                    CreateConstraint(TConstraintType.RelativeGroupConstraint,
                                     (Int64)m_groupIdToRestrict,
                                     op,
                                     (Int64)m_relativeGroupIdToRestrict,
@@ -215,8 +215,8 @@ namespace EvdeNor
 
             ConstraintsMessage constraintsMessage = new ConstraintsMessage();
 
-            constraintsMessage.Subject = TMessageSubject.eConstraintConfigSubject;
-            constraintsMessage.Action = TMessageAction.eDummySetData;
+            constraintsMessage.Subject = TMessageSubject.Constraint;
+            constraintsMessage.Action = TMessageAction.Set;
             constraintsMessage.CallbackID = callbackID;
 
             // Only ConstraintID is always sent. The optional fields below are copied only when
@@ -256,8 +256,8 @@ namespace EvdeNor
             ConstraintsMessage clearConstraintMessage = new ConstraintsMessage();
 
             // The delete request is keyed only by ConstraintID. Type and value are not needed.
-            clearConstraintMessage.Action = TMessageAction.eDeleteData;
-            clearConstraintMessage.Subject = TMessageSubject.eConstraintConfigSubject;
+            clearConstraintMessage.Action = TMessageAction.Clear;
+            clearConstraintMessage.Subject = TMessageSubject.Constraint;
 
             clearConstraintMessage.ConstraintID = constraintID;
             HandleMessage(clearConstraintMessage);
@@ -331,7 +331,7 @@ namespace EvdeNor
 
             // The action type is stored as its int value in the constraints workplace scenario,
             // and the typeof argument tells the receiver which enum to rebuild.
-            SetScenarioVariable(TScenarioParameterID.eConstraintActionType, callbackID, typeof(TConstraintActionType), (int)actionType, TScenarioID.eConstraintsWorkplace);
+            SetScenarioVariable(TScenarioParameterID.eConstraintActionType, callbackID, typeof(TConstraintActionType), (int)actionType, TScenarioID.Default);
         }
         /// <summary>
         /// Set the currently selected group ID used by the constraints groups grid to determine which group is selected
@@ -344,7 +344,7 @@ namespace EvdeNor
                 log.DebugFormat("Entering: ConstraintsViewController.SetGroupsGridSelectedGroupID(this = {{{0}}}, {1}, {{{2}}})", this, groupID, callbackID);
             }
 
-            SetScenarioVariable(TScenarioParameterID.eConstraintGroupsGridSelectedGroupID, callbackID, groupID, TScenarioID.eConstraintsWorkplace);
+            SetScenarioVariable(TScenarioParameterID.eConstraintGroupsGridSelectedGroupID, callbackID, groupID, TScenarioID.Default);
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace EvdeNor
                 log.DebugFormat("Entering: ConstraintsViewController.SetAssetsGridAdvancedMode(this = {{{0}}}, {1}, {{{2}}})", this, advancedOn, callbackID);
             }
 
-            SetScenarioVariable(TScenarioParameterID.eConstraintAssetsGridAdvancedOn, callbackID, advancedOn, TScenarioID.eConstraintsWorkplace);
+            SetScenarioVariable(TScenarioParameterID.eConstraintAssetsGridAdvancedOn, callbackID, advancedOn, TScenarioID.Default);
         }
         #endregion
 
@@ -374,10 +374,10 @@ namespace EvdeNor
             
             switch (actionType)
             {
-                case TConstraintActionType.eDummyActionType:
+                case TConstraintActionType.None:
                     returnString = "Constraint type must be selected first";
                     break;
-                case TConstraintActionType.ePortfolioAtrribute:
+                case TConstraintActionType.CreatePortfolioConstraint:
                     returnString = string.Format("{0} that restricts {1} to {2} {3}.",
                                    Utility.ConstraintActionTypeToString(actionType),
                                    GetConstraintValueTypeAsFormattedString(),
@@ -385,7 +385,7 @@ namespace EvdeNor
                                    GetConstraintValueAsFormattedString());
                 
                     break;
-                case TConstraintActionType.eAssetAttribute:
+                case TConstraintActionType.CreateAssetConstraint:
                     // An unset asset row returns null, which the getter maps to an empty string,
                     // so this covers both a missing row and a row with no asset chosen.
                     if (GetAssetDisplayNameToRestrictAsFormattedString() == string.Empty)
@@ -403,7 +403,7 @@ namespace EvdeNor
                     }
 
                     break;
-                case TConstraintActionType.eGroupAttribute:
+                case TConstraintActionType.CreateGroupConstraint:
                    
                     if (GetGroupDisplayNameToRestrictAsFormattedString() == string.Empty )
                     {
@@ -419,7 +419,7 @@ namespace EvdeNor
                                    GetConstraintValueAsFormattedString());
                     }
                    break;
-           case TConstraintActionType.eRelativeGroupRatios:
+           case TConstraintActionType.CreateRelativeGroupConstraint:
 
                     // A ratio constraint needs both group names; if either is missing, the prompt
                     // names both.
@@ -469,7 +469,7 @@ namespace EvdeNor
 
         /// <summary>
         /// Parameter rows are looked up by ParameterType using Equals. Most rows are keyed by a
-        /// System.Type, but the two group rows are keyed by the enum values eGroup and eGroupRatio.
+        /// System.Type, but the two group rows are keyed by the enum values GroupConstraint and RelativeGroupConstraint.
         /// Both group rows hold plain strings, so the enum values are what keep them apart. If
         /// several rows match, the last one wins. If none match, the result is null.
         /// </summary>
@@ -516,7 +516,7 @@ namespace EvdeNor
             }
             // The operator text is parsed back to the enum and formatted again, so the sentence
             // uses the canonical operator wording rather than the raw stored text.
-            TConstraintOperator op = TConstraintOperator.eGreaterThanOrEqualTo;
+            TConstraintOperator op = TConstraintOperator.GreaterOrEqual;
 
             Utility.StringToConstraintOperatorType(val, out op);
 
@@ -566,8 +566,8 @@ namespace EvdeNor
         protected String GetGroupDisplayNameToRestrictAsFormattedString()
         {
 
-            // Keyed by the enum value eGroup rather than a Type; see GetConstraintParameter.
-            string val = (String)GetConstraintParameter(TConstraintType.eGroup);
+            // Keyed by the enum value GroupConstraint rather than a Type; see GetConstraintParameter.
+            string val = (String)GetConstraintParameter(TConstraintType.GroupConstraint);
 
             if (val == null)
             {
@@ -580,8 +580,8 @@ namespace EvdeNor
         protected String GetRelativeGroupDisplayNameToRestrictAsFormattedString()
         {
 
-            // Keyed by eGroupRatio, which marks the "restrict against" group row.
-            string val = (String)GetConstraintParameter(TConstraintType.eGroupRatio);
+            // Keyed by RelativeGroupConstraint, which marks the "restrict against" group row.
+            string val = (String)GetConstraintParameter(TConstraintType.RelativeGroupConstraint);
 
             if (val == null)
             {
@@ -601,7 +601,7 @@ namespace EvdeNor
         /// added. Rows are added in the order they should be displayed.
         /// </summary>
         protected void PopulateParametersTableForPortfolioConstraint(TConstraintValueType  defaultValueType = TConstraintValueType.ePercentagePerYear,
-                                                                     TConstraintOperator defaultOperator = TConstraintOperator.eGreaterThanOrEqualTo,
+                                                                     TConstraintOperator defaultOperator = TConstraintOperator.GreaterOrEqual,
                                                                      Double defaultValue = .05)
         {
 
@@ -633,7 +633,7 @@ namespace EvdeNor
 
         protected void PopulateParametersTableForAssetConstraint(String defaultAssetId = null,
                                                                  TConstraintValueType defaultValueType = TConstraintValueType.eDollars,
-                                                                 TConstraintOperator defaultOperator = TConstraintOperator.eGreaterThanOrEqualTo,
+                                                                 TConstraintOperator defaultOperator = TConstraintOperator.GreaterOrEqual,
                                                                  Double defaultValue = .05)
         {
             //Assset to restrict
@@ -669,7 +669,7 @@ namespace EvdeNor
 
         protected void PopulateParametersTableForGroupConstraint(String defaultGroupName = null,
                                                                  TConstraintValueType defaultValueType =TConstraintValueType.eDollars,
-                                                                 TConstraintOperator defaultOperator = TConstraintOperator.eGreaterThanOrEqualTo,
+                                                                 TConstraintOperator defaultOperator = TConstraintOperator.GreaterOrEqual,
                                                                  Double defaultValue = .5)
         {
 		//group to restrict
@@ -679,7 +679,7 @@ namespace EvdeNor
             groupAttributeRow.ParameterValue = defaultGroupName; 
             // Keyed by the enum value, not typeof(TConstraintType), so the relative group row
             // below can share the same type without a clash.
-            groupAttributeRow.ParameterType = TConstraintType.eGroup;
+            groupAttributeRow.ParameterType = TConstraintType.GroupConstraint;
             m_constraintsDataSet.Parameters.AddParametersRow(groupAttributeRow);
 
             //group attribute to restrict
@@ -706,7 +706,7 @@ namespace EvdeNor
 
         protected void PopulateParametersTableForRelativeGroupConstraint(String defaultGroupName = null,
                                                                  TConstraintValueType defaultValueType = TConstraintValueType.ePercentageOfPortfolio,
-                                                                 TConstraintOperator defaultOperator = TConstraintOperator.eGreaterThanOrEqualTo,
+                                                                 TConstraintOperator defaultOperator = TConstraintOperator.GreaterOrEqual,
                                                                  Double defaultValue = 1.0,
                                                                  String defaultRelativeGroupName = null)
         {
@@ -715,7 +715,7 @@ namespace EvdeNor
             ConstraintsDataSet.ParametersRow groupAttributeRow = m_constraintsDataSet.Parameters.NewParametersRow();
             groupAttributeRow.ParameterLabel = "Group to restrict";
             groupAttributeRow.ParameterValue = defaultGroupName; 
-            groupAttributeRow.ParameterType = TConstraintType.eGroup;
+            groupAttributeRow.ParameterType = TConstraintType.GroupConstraint;
             m_constraintsDataSet.Parameters.AddParametersRow(groupAttributeRow);
 
             //group attribute to restrict
@@ -743,9 +743,9 @@ namespace EvdeNor
             ConstraintsDataSet.ParametersRow relativeGroupRow = m_constraintsDataSet.Parameters.NewParametersRow();
             relativeGroupRow.ParameterLabel = "Group to restrict against";
             relativeGroupRow.ParameterValue = defaultRelativeGroupName; 
-            // eGroupRatio keeps this row separate from the eGroup row above, even though both hold
+            // RelativeGroupConstraint keeps this row separate from the GroupConstraint row above, even though both hold
             // group names.
-            relativeGroupRow.ParameterType = TConstraintType.eGroupRatio;;
+            relativeGroupRow.ParameterType = TConstraintType.RelativeGroupConstraint;;
             m_constraintsDataSet.Parameters.AddParametersRow(relativeGroupRow);
         }
         #endregion
@@ -770,22 +770,22 @@ namespace EvdeNor
             switch (actionType)
             {
                 // A portfolio constraint has no target to choose, so it is always allowed.
-                case TConstraintActionType.ePortfolioAtrribute:
+                case TConstraintActionType.CreatePortfolioConstraint:
            
                     break;
-                case TConstraintActionType.eAssetAttribute:
+                case TConstraintActionType.CreateAssetConstraint:
                     if (GetAssetDisplayNameToRestrictAsFormattedString() == string.Empty)
                     {
                         returnValue = false;
                     }
                     break;
-                case TConstraintActionType.eGroupAttribute:        
+                case TConstraintActionType.CreateGroupConstraint:        
                    if (GetGroupDisplayNameToRestrictAsFormattedString() == string.Empty )
                     {
                         returnValue = false;
                     }
                    break;
-           case TConstraintActionType.eRelativeGroupRatios:
+           case TConstraintActionType.CreateRelativeGroupConstraint:
                    if (GetGroupDisplayNameToRestrictAsFormattedString() == string.Empty || GetRelativeGroupDisplayNameToRestrictAsFormattedString() == string.Empty)
                     {
                         returnValue = false;
@@ -793,7 +793,7 @@ namespace EvdeNor
                     break;
                // Both dummy action types mean no constraint kind is chosen yet, so adding is
                // blocked.
-               case TConstraintActionType.eDummyActionType:
+               case TConstraintActionType.None:
                 case TConstraintActionType.eDummyAction:
                    returnValue = false;   
                 break;

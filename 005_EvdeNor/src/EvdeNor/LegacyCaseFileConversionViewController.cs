@@ -711,7 +711,7 @@ namespace EvdeNor
                             // Ratio constraints need a second group, and the file must supply
                             // Group[1].
                             long group2ID = nameToIDMap[constraint.Group[1].m_group_definition_name];  
-                            CreateConstraint(TConstraintType.GROUP_RATIO_CONSTRAINT, group1ID, ConvertConstraintOperatorType(constraint.m_operator), group2ID, constraint.m_rhs, ConvertConstraintValueType(constraint.m_group_constraint_type));
+                            CreateConstraint(TConstraintType.RelativeGroupConstraint, group1ID, ConvertConstraintOperatorType(constraint.m_operator), group2ID, constraint.m_rhs, ConvertConstraintValueType(constraint.m_group_constraint_type));
                         }
                         else
                         {
@@ -1103,10 +1103,10 @@ namespace EvdeNor
                     opType = TConstraintOperator.Equal;
                     break;
                 case ConstraintOperatorType.LEEQ:
-                    opType = TConstraintOperator.LESSTHAN_EQUAL;
+                    opType = TConstraintOperator.LessOrEqual;
                     break;
                 case ConstraintOperatorType.LGEQ:
-                    opType = TConstraintOperator.GREATERTHAN_EQUAL;
+                    opType = TConstraintOperator.GreaterOrEqual;
                     break;
                 default:
                     throw new NotImplementedException("Unable to convert constraint operator type " + constraintOperatorType.ToString());
@@ -1153,7 +1153,7 @@ namespace EvdeNor
         public void SetMinMaxConstraintNoCallback(string assetID, double lowerBound, double upperBound)
         {
             MinMaxConstraintsMessage message = new MinMaxConstraintsMessage();
-            message.Subject = TMessageSubject.TConstraints;
+            message.Subject = TMessageSubject.MinMaxConstraint;
             message.Action = TMessageAction.Set;
             message.AssetID = assetID;
             message.Min = lowerBound;

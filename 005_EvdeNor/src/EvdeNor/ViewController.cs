@@ -1401,7 +1401,7 @@ namespace EvdeNor
         protected void GetConstraints(TGUIElementID callbackID)
         {
             Message m = new Message();
-            m.Subject = TMessageSubject.ConstraintSubject;
+            m.Subject = TMessageSubject.Constraint;
             m.Action = TMessageAction.Get;
             m.CallbackID = callbackID;
 
@@ -1477,8 +1477,8 @@ namespace EvdeNor
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.CreateConstraint(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, {{{4}}}, {5}, {{{6}}})", this, constraintType, actsOn, constraintOperator, actsOnTwo, value, valueType);
             ConstraintsMessage m = new ConstraintsMessage();
-            m.Action = TMessageAction.Initialize;
-            m.Subject = TMessageSubject.ConstraintSubject;
+            m.Action = TMessageAction.Create;
+            m.Subject = TMessageSubject.Constraint;
             m.ConstraintType = constraintType;
             m.Operator = constraintOperator;
             m.ValueType = valueType;
@@ -1497,8 +1497,8 @@ namespace EvdeNor
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.CreateGroupDefinition(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, \"{4}\", {5})", this, assetIDs, weights, selected, displayName, strongGroup);
 
             Message m = new Message();
-            m.Action = TMessageAction.Initialize;
-            m.Subject = TMessageSubject.GroupDefinitionSubject;
+            m.Action = TMessageAction.Load;
+            m.Subject = TMessageSubject.GroupDefinition;
             m.AddData(TMessageData.Order, strongGroup);
             m.AddData(TMessageData.AssetID, assetIDs.ToArray());
             m.AddData(TMessageData.Weights, weights.ToArray());

@@ -106,76 +106,76 @@ namespace EvdeNor
             // Initialize observer and initiate action data structures
 
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_SELECTED_ASSETS_MINMAX_GRID,
-                                                TMessageSubject.MESSAGE_SUBJECT_ASSET_WEIGHT_CONSTRAINT,
-                                                TMessageAction.Set,
-                                                TExternalObserverObject.OBSERVER_OBJECT_ASSET_WEIGHT_CONSTRAINT,
+                                                TMessageSubject.Asset,
+                                                TMessageAction.Get,
+                                                TExternalObserverObject.SelectedAssets,
                                                 GetSelectedAssetsMinMaxGridCallback,
                                                 OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_ASSET_WEIGHTS_CONSTRAINTS_GRID,
-                                                TMessageSubject.MESSAGE_SUBJECT_ASSET_MINMAX_CONSTRAINTS,
-                                                TMessageAction.Set,
+                                                TMessageSubject.MinMaxConstraint,
+                                                TMessageAction.Get,
                                                 TExternalObserverObject.MinMaxConstraints,
                                                 GetMinMaxConstraintsCallback,
                                                 OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINTS_MAIN_GRID,
-                                                TMessageSubject.TConstraints,
-                                                TMessageAction.Set,
+                                                TMessageSubject.Constraint,
+                                                TMessageAction.Get,
                                                 TExternalObserverObject.Constraints,
                                                 GetConstraintsGridCallback,
                                                 OnExternalObserverObjectChange);
             PopulateCommonObserverDictionary(TGUIElementID.GUI_ELEMENT_TRANSACTION_COST_GRID,
                                                 TMessageSubject.AssetAttribute,
-                                                TMessageAction.Set,
-                                                TExternalObserverObject.OBSERVER_OBJECT_DATABASE_ASSET_ATTRIBUTES,
+                                                TMessageAction.Get,
+                                                TExternalObserverObject.AssetAttributes,
                                                 GetTransactionCostGridCallback,
                                                 OnTransactionCostExternalObjectchange,
                                                 false);
 
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LIST,
                                                 TMessageSubject.ScenarioVariable,
-                                                TMessageAction.Set,
+                                                TMessageAction.Get,
                                                 TScenarioParameterID.eConstraintActionType,
                                                 GetConstraintActionTypeListCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_TAB,
                                                 TMessageSubject.ScenarioVariable,
-                                                TMessageAction.Set,
+                                                TMessageAction.Get,
                                                 TScenarioParameterID.eConstraintActionType,
                                                 GetConstraintActionTypeTabCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_PARAMETER_GRID,
                                                 TMessageSubject.ScenarioVariable,
-                                                TMessageAction.Set,
+                                                TMessageAction.Get,
                                                 TScenarioParameterID.eConstraintActionType,
                                                 GetConstraintActionTypeParameterGridCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_ADD_BUTTON,
                                                 TMessageSubject.ScenarioVariable,
-                                                TMessageAction.Set,
+                                                TMessageAction.Get,
                                                 TScenarioParameterID.eConstraintActionType,
                                                 GetConstraintActionTypeButtonCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_LABEL,
                                                 TMessageSubject.ScenarioVariable,
-                                                TMessageAction.Set,
+                                                TMessageAction.Get,
                                                 TScenarioParameterID.eConstraintActionType,
                                                 GetConstraintActionTypeLabelCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_CURRENT_PORTFOLIO_ID,
                                                 TMessageSubject.ScenarioVariable,
-                                                TMessageAction.Set,
+                                                TMessageAction.Get,
                                                 TScenarioParameterID.CurrentPortfolioID,
                                                 GetCurrentPortfolioIDCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_BENCHMARK_ONE_PORTFOLIO_ID,
                                                 TMessageSubject.ScenarioVariable,
-                                                TMessageAction.Set,
+                                                TMessageAction.Get,
                                                 TScenarioParameterID.BenchmarkOnePortfolioID,
                                                 GetBenchmarkOnePortfolioIDCallback,
                                                 OnScenarioVariableExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_BENCHMARK_TWO_PORTFOLIO_ID,
                                                 TMessageSubject.ScenarioVariable,
-                                                TMessageAction.Set,
+                                                TMessageAction.Get,
                                                 TScenarioParameterID.BenchmarkTwoPortfolioID,
                                                 GetBenchmarkTwoPortfolioIDCallback,
                                                 OnScenarioVariableExternalObjectChange);
@@ -183,19 +183,19 @@ namespace EvdeNor
             // This reads from the cache only, because the min/max grid already tracks the same
             // asset weight constraint.
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_SELECTED_ASSETS_REPOSITORY_COMBO,
-                                               TMessageSubject.MESSAGE_SUBJECT_ASSET_WEIGHT_CONSTRAINT,
-                                               TMessageAction.Set,
+                                               TMessageSubject.Asset,
+                                               TMessageAction.Get,
                                                GetSelectedAssetsRepositoryItemComboCallback,
                                                true); // get cache, don't need to monitor back since it would be same as minmaxconstraints
             // The combo watches the same asset weight object as the min/max grid, so it is updated
             // whenever the asset set changes.
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_SELECTED_ASSETS_REPOSITORY_COMBO,
-                                                TExternalObserverObject.OBSERVER_OBJECT_ASSET_WEIGHT_CONSTRAINT,
+                                                TExternalObserverObject.SelectedAssets,
                                                 OnExternalObserverObjectChange, true);
             // the repository combo used in the constraint description groups grid gets all the groups created
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_REPOSITORY_COMBO,
-                                               TMessageSubject.TGroupDefinitions,
-                                               TMessageAction.Set,
+                                               TMessageSubject.GroupDefinition,
+                                               TMessageAction.Get,
                                                GetGroupsRepositoryItemComboCallback,
                                                true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_REPOSITORY_COMBO,
@@ -203,8 +203,8 @@ namespace EvdeNor
                                                 OnExternalObserverObjectChange, true);
             // the combo used to create new groups gets all the groups created
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_RELATIVE_GROUPS_REPOSITORY_COMBO,
-                                               TMessageSubject.TGroupDefinitions,
-                                               TMessageAction.Set,
+                                               TMessageSubject.GroupDefinition,
+                                               TMessageAction.Get,
                                                GetGroupsRepositoryItemComboCallback,
                                                true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_RELATIVE_GROUPS_REPOSITORY_COMBO,
@@ -212,8 +212,8 @@ namespace EvdeNor
                                                 OnExternalObserverObjectChange, true);
             // the groups grid on the advanced mode
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_GRID,
-                                               TMessageSubject.TGroupDefinitions,
-                                               TMessageAction.Set,
+                                               TMessageSubject.GroupDefinition,
+                                               TMessageAction.Get,
                                                GetGroupDefinitionsGridCallback,
                                                true);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GUI_ELEMENT_CONSTRAINT_ACTION_TYPE_GROUPS_GRID,
@@ -224,13 +224,13 @@ namespace EvdeNor
             // group writes the ID, and the reply refills the assets grid.
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_SELECTED_GROUP_ID,
                                                TMessageSubject.ScenarioVariable,
-                                               TMessageAction.Set, // set is caching behaviors
+                                               TMessageAction.Get,
                                                TScenarioParameterID.eConstraintGroupsGridSelectedGroupID,
                                                GetGroupsGridSelectedGroupIDCallback,
                                                OnScenarioVariableExternalObjectChange); // connect the groups grid and the selected assets grid
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GUI_ELEMENT_PORTFOLIO_CONSTRAINTS_ASSETS_GRID_ADVANCED_MODE,
                                                TMessageSubject.ScenarioVariable,
-                                               TMessageAction.Set, // set is caching behaviors
+                                               TMessageAction.Get,
                                                TScenarioParameterID.eConstraintAssetsGridAdvancedOn,
                                                GetAssetsGridAdvancedModeGridCallback,
                                                OnScenarioVariableExternalObjectChange); // switch between simple mode and advanced mode
@@ -331,7 +331,7 @@ namespace EvdeNor
                 ListBoxControl listBoxControl = control as ListBoxControl;
                 // An invalid action type clears the list selection instead of looking up a display
                 // string for it.
-                if( m.EnumIntValue == (int) TConstraintActionType.CONSTRAINT_ACTION_TYPE_INVALID_VALUE)
+                if( m.EnumIntValue == (int) TConstraintActionType.None)
                 {
                     listBoxControl.SelectedIndex = -1;
                 }
@@ -355,16 +355,16 @@ namespace EvdeNor
                 // tab unchanged.
                 switch ((TConstraintActionType)m.EnumIntValue)
                 {
-                    case TConstraintActionType.CONSTRAINT_ACTION_TYPE_MINMAX:
-                    case TConstraintActionType.CONSTRAINT_ACTION_TYPE_ASSET:
-                    case TConstraintActionType.CONSTRAINT_ACTION_TYPE_GROUP:
-                    case TConstraintActionType.CONSTRAINT_ACTION_TYPE_RELATIVE_GROUP:
+                    case TConstraintActionType.CreatePortfolioConstraint:
+                    case TConstraintActionType.CreateAssetConstraint:
+                    case TConstraintActionType.CreateGroupConstraint:
+                    case TConstraintActionType.CreateRelativeGroupConstraint:
                         tabControl.SelectedTabPageIndex = 1;
                         break;
-                    case TConstraintActionType.CONSTRAINT_ACTION_TYPE_TRANSACTION_COST:
+                    case TConstraintActionType.ManageGroups:
                         tabControl.SelectedTabPageIndex = 2;
                         break;
-                    case TConstraintActionType.CONSTRAINT_ACTION_TYPE_INVALID_VALUE:
+                    case TConstraintActionType.None:
                         tabControl.SelectedTabPageIndex = 0;
                         break;
                 }
@@ -394,19 +394,19 @@ namespace EvdeNor
                     // The defaults differ by type: 0.05 for portfolio and asset limits, 0.50 for
                     // group limits, and a 1.00 ratio for relative groups. Transaction cost and
                     // invalid types leave the table empty.
-                    case TConstraintActionType.CONSTRAINT_ACTION_TYPE_MINMAX:
+                    case TConstraintActionType.CreatePortfolioConstraint:
                         PopulateParametersTableForPortfolioConstraint(TConstraintValueType.CONSTRAINT_VALUE_PERCENTAGE_BENCHMARK, TConstraintOperator.CONSTRAINT_OPERATOR_NO_CONSTRAINT
                                                                     , 0.05);
                         break;
-                    case TConstraintActionType.CONSTRAINT_ACTION_TYPE_ASSET:
-                        PopulateParametersTableForAssetConstraint("", TConstraintValueType.CONSTRAINT_VALUE_PERCENTAGE, TConstraintOperator.CONSTRAINT_OPERATOR_NO_CONSTRAINT
+                    case TConstraintActionType.CreateAssetConstraint:
+                        PopulateParametersTableForAssetConstraint("", TConstraintValueType.Weight, TConstraintOperator.CONSTRAINT_OPERATOR_NO_CONSTRAINT
                                                                     , 0.05);
                         break;
-                    case TConstraintActionType.CONSTRAINT_ACTION_TYPE_GROUP:
-                        PopulateParametersTableForGroupConstraint("", TConstraintValueType.CONSTRAINT_VALUE_PERCENTAGE, TConstraintOperator.CONSTRAINT_OPERATOR_NO_CONSTRAINT
+                    case TConstraintActionType.CreateGroupConstraint:
+                        PopulateParametersTableForGroupConstraint("", TConstraintValueType.Weight, TConstraintOperator.CONSTRAINT_OPERATOR_NO_CONSTRAINT
                                                                     , 0.50);
                         break;
-                    case TConstraintActionType.CONSTRAINT_ACTION_TYPE_RELATIVE_GROUP:
+                    case TConstraintActionType.CreateRelativeGroupConstraint:
                         PopulateParametersTableForRelativeGroupConstraint("", TConstraintValueType.CONSTRAINT_VALUE_RATIO, TConstraintOperator.CONSTRAINT_OPERATOR_NO_CONSTRAINT,
                                                                     1.00, "");
                         break;
@@ -519,7 +519,7 @@ namespace EvdeNor
                 m_constraintsDataSet.Groups.RowChanged += DoOnGroupsTableRowChanged;
                 gridView.FocusedRowChanged += DoOnGroupsGridFocusedRowChanged;
 
-                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.GRAPH_SERIES_COLOR
+                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.tdmGeneral
                     , new List<string> { m_constraintsDataSet.Groups.NameColumn.ColumnName }
                     , true, false, 120); // no need to sort grid
             }
@@ -649,7 +649,7 @@ namespace EvdeNor
                     GetAssetAttribute(m.AssetNames[i], TAssetAttributeType.TransactionCost
                                         , TGUIElementID.GUI_ELEMENT_TRANSACTION_COST_GRID);
                     RegisterToMonitorExternalAssetObserver(m.AssetNames[i], TGUIElementID.GUI_ELEMENT_TRANSACTION_COST_GRID
-                                        , TExternalObserverObject.OBSERVER_OBJECT_DATABASE_ASSET_ATTRIBUTES);
+                                        , TExternalObserverObject.AssetAttributes);
                 }
             }
         }
@@ -745,16 +745,16 @@ namespace EvdeNor
                 StringBuilder descriptionBuilder = new StringBuilder();
                 switch ((TConstraintType)newRow.ConstraintType)
                 {
-                    case TConstraintType.CONSTRAINT_TYPE_GLOBAL_MINMAX:
+                    case TConstraintType.PortfolioConstraint:
                         {
                             descriptionBuilder.AppendFormat("{0} that restricts {1} to {2} {3}.",
-                                                                Utility.ConstraintActionTypeToString(TConstraintActionType.CONSTRAINT_ACTION_TYPE_MINMAX),
+                                                                Utility.ConstraintActionTypeToString(TConstraintActionType.CreatePortfolioConstraint),
                                                                 Utility.ConstraintValueTypeToString(m.ValueTypes[i]).ToLower(),
                                                                 Utility.ConstraintOperatorToString(m.Operators[i]),
                                                                 FormatConstraintValueBasedOnValueType(m.Values[i], m.ValueTypes[i]));
                         }
                         break;
-                    case TConstraintType.CONSTRAINT_TYPE_ASSET_MINMAX:
+                    case TConstraintType.AssetConstraint:
                         {
                             // The asset ID is used as the display name when the asset is not in
                             // AssetsForRepositoryItem.
@@ -766,27 +766,27 @@ namespace EvdeNor
                             }
 
                             descriptionBuilder.AppendFormat("{0} that restricts {1}'s {2} to {3} {4}.",
-                                                                Utility.ConstraintActionTypeToString(TConstraintActionType.CONSTRAINT_ACTION_TYPE_ASSET),
+                                                                Utility.ConstraintActionTypeToString(TConstraintActionType.CreateAssetConstraint),
                                                                 assetDisplayName,
                                                                 Utility.ConstraintValueTypeToString(m.ValueTypes[i]).ToLower(),
                                                                 Utility.ConstraintOperatorToString(m.Operators[i]),
                                                                 FormatConstraintValueBasedOnValueType(m.Values[i], m.ValueTypes[i]));
                         }
                         break;
-                    case TConstraintType.CONSTRAINT_TYPE_GROUP_MINMAX:
+                    case TConstraintType.GroupConstraint:
                         {
                             descriptionBuilder.AppendFormat("{0} that restricts {1}'s {2} to {3} {4}.",
-                                                                Utility.ConstraintActionTypeToString(TConstraintActionType.CONSTRAINT_ACTION_TYPE_GROUP),
+                                                                Utility.ConstraintActionTypeToString(TConstraintActionType.CreateGroupConstraint),
                                                                 ((ConstraintsDataSet.GroupsRow)m_constraintsDataSet.Groups.Rows.Find(m.ActsOns[i])).Name,
                                                                 Utility.ConstraintValueTypeToString(m.ValueTypes[i]).ToLower(),
                                                                 Utility.ConstraintOperatorToString(m.Operators[i]),
                                                                 FormatConstraintValueBasedOnValueType(m.Values[i], m.ValueTypes[i]));
                         }
                         break;
-                    case TConstraintType.CONSTRAINT_TYPE_RELATIVE_GROUP_MINMAX:
+                    case TConstraintType.RelativeGroupConstraint:
                         {
                             descriptionBuilder.AppendFormat("{0} that restricts {1}'s  to {2}'s {3} ratio to {4} {5}.",
-                                                                Utility.ConstraintActionTypeToString(TConstraintActionType.CONSTRAINT_ACTION_TYPE_RELATIVE_GROUP),
+                                                                Utility.ConstraintActionTypeToString(TConstraintActionType.CreateRelativeGroupConstraint),
                                                                 ((ConstraintsDataSet.GroupsRow)m_constraintsDataSet.Groups.Rows.Find(m.ActsOns[i])).Name,
                                                                 ((ConstraintsDataSet.GroupsRow)m_constraintsDataSet.Groups.Rows.Find(m.ActsOnTwos[i])).Name,
                                                                 Utility.ConstraintValueTypeToString(m.ValueTypes[i]).ToLower(),
@@ -815,9 +815,9 @@ namespace EvdeNor
                                         , new List<string> { m_constraintsDataSet.Constraints.ConstraintIDColumn.ColumnName, m_constraintsDataSet.Constraints.DescriptionColumn.ColumnName }
                                         , true, false, 120);
             WFFormattingHelper.FormatGridColumn(gridView.Columns[m_constraintsDataSet.Constraints.ConstraintIDColumn.ColumnName]
-                                        , m_Session.Preferences, TDisplayMode.ALERT_MODE, false, false);
+                                        , m_Session.Preferences, TDisplayMode.tdmGeneral, false, false);
             WFFormattingHelper.FormatGridColumn(gridView.Columns[m_constraintsDataSet.Constraints.DescriptionColumn.ColumnName]
-                                        , m_Session.Preferences, TDisplayMode.GRAPH_SERIES_COLOR, false, false);
+                                        , m_Session.Preferences, TDisplayMode.tdmGeneral, false, false);
         }
         #endregion Messaging Callbacks
 

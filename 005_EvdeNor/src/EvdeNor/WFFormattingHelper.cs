@@ -528,7 +528,7 @@ namespace EvdeNor
 
 			switch (actionType)
 			{
-				case TConstraintActionType.catFilterConstraints:
+				case TConstraintActionType.CreatePortfolioConstraint:
 					// The cell is matched against a Type object, so only rows whose key column
 					// holds the type itself get these drop-downs.
 					if (cellValue.Equals(typeof(TConstraintValueType)))
@@ -550,7 +550,7 @@ namespace EvdeNor
 						}
 
 						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.cvtMCT));
-						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.cvtSecurityWeight));
+						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.Weight));
 						e.RepositoryItem = GetRepositoryItemDropDown(p, valueTypeList);
 					}
 					else if (cellValue.Equals(typeof(TConstraintOperator)))
@@ -561,13 +561,13 @@ namespace EvdeNor
 						e.RepositoryItem = GetRepositoryItemDropDown(p, valueOperatorList);
 					}
 					break;
-				case TConstraintActionType.catBuildConstraints:
+				case TConstraintActionType.CreateAssetConstraint:
 					if (cellValue.Equals(typeof(Asset)))
 						e.RepositoryItem = assetsRepoItem;
 					else if (cellValue.Equals(typeof(TConstraintValueType)))
 					{
 						List<string> valueTypeList = new List<string>();
-						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.cvtSecurityWeight));
+						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.Weight));
 						e.RepositoryItem = GetRepositoryItemDropDown(p, valueTypeList);
 					}
 					else if (cellValue.Equals(typeof(TConstraintOperator)))
@@ -578,13 +578,13 @@ namespace EvdeNor
 						e.RepositoryItem = GetRepositoryItemDropDown(p, valueOperatorList);
 					}
 					break;
-				case TConstraintActionType.catGroupBuildConstraints:
-					if (cellValue.Equals(TConstraintType.ctAssetClass))
+				case TConstraintActionType.CreateGroupConstraint:
+					if (cellValue.Equals(TConstraintType.GroupConstraint))
 						e.RepositoryItem = groupsRepoItem;
 					else if (cellValue.Equals(typeof(TConstraintValueType)))
 					{
 						List<string> valueTypeList = new List<string>();
-						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.cvtSecurityWeight));
+						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.Weight));
 						e.RepositoryItem = GetRepositoryItemDropDown(p, valueTypeList);
 					}
 					else if (cellValue.Equals(typeof(TConstraintOperator)))
@@ -595,13 +595,13 @@ namespace EvdeNor
 						e.RepositoryItem = GetRepositoryItemDropDown(p, valueOperatorList);
 					}
 					break;
-				case TConstraintActionType.catGroupRelationConstraints:
-					if (cellValue.Equals(TConstraintType.ctAssetClass))
+				case TConstraintActionType.CreateRelativeGroupConstraint:
+					if (cellValue.Equals(TConstraintType.GroupConstraint))
 						e.RepositoryItem = groupsRepoItem;
-					// This is a separate if, not an else if, so an ctAssetClass cell also falls
+					// This is a separate if, not an else if, so a GroupConstraint cell also falls
 					// through to the checks below. Those checks do not match it, so the groups
 					// item assigned above is kept.
-					if (cellValue.Equals(TConstraintType.ctAssetClassRelative))
+					if (cellValue.Equals(TConstraintType.RelativeGroupConstraint))
 						e.RepositoryItem = relativeGroupsRepoItem;
 					else if (cellValue.Equals(typeof(TConstraintValueType)))
 					{
