@@ -795,6 +795,17 @@ namespace BelteTro
                 TPortfolioAttributeType.LogRetLPMHigh_Order_3_Gain, TPortfolioAttributeType.LogRetLPMHigh_Order_3_Loss, TPortfolioAttributeType.LogRetSkewness,
                 TPortfolioAttributeType.ExpectedGainExpectedLoss_Ratio, TPortfolioAttributeType.SecondOrderES_Threshold })
                 m_portfolioAttributes.Add(distributionMeasure, new DoubleData(double.NaN));
+            // The exposure-to-loss page's figures of a portfolio and the relative return and risk they are worked out from
+            // (none until calculated; the relative and joint ones need a benchmark)
+            foreach (TPortfolioAttributeType lossFigure in new[] { TPortfolioAttributeType.RelativeReturnRB, TPortfolioAttributeType.PortfolioTrackingErrorOne,
+                TPortfolioAttributeType.ValueAtRiskPortfolioProportional, TPortfolioAttributeType.ContinuousValueAtRiskPortfolioProportional,
+                TPortfolioAttributeType.ValueAtRiskPositionProportional, TPortfolioAttributeType.ContinuousValueAtRiskPositionProportional,
+                TPortfolioAttributeType.ConditionalValueAtRiskPortfolioProportional, TPortfolioAttributeType.ContinuousConditionalValueAtRiskPortfolioProportional,
+                TPortfolioAttributeType.ConditionalValueAtRiskPositionProportional, TPortfolioAttributeType.ContinuousConditionalValueAtRiskPositionProportional,
+                TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional, TPortfolioAttributeType.ContinuousProbabilityOfLossPortfolioProportional,
+                TPortfolioAttributeType.ProbabilityOfLossPositionProportional, TPortfolioAttributeType.ContinuousProbabilityOfLossPositionProportional,
+                TPortfolioAttributeType.ProbabilityOfLossJoint, TPortfolioAttributeType.ProbabilityOfLossSingle })
+                m_portfolioAttributes.Add(lossFigure, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioType, new EnumData(typeof(TPortfolioType), TPortfolioType.New));
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingYTD, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITD, derivedDoubleData.Duplicate());

@@ -1128,7 +1128,7 @@ namespace BelteTroCalculator
             switch (portfolioType)
             {
             case TSpecialPortfolios.BenchmarkOnePortfolio:
-                    returnEstimateType = TPortfolioAttributeType.expected_excess_return;
+                    returnEstimateType = TPortfolioAttributeType.RelativeReturnRB;
                 break;
             case TSpecialPortfolios.BenchmarkTwoPortfolio:
                 returnEstimateType = TPortfolioAttributeType.expected_excess_return_against_benchmark2;
@@ -1376,7 +1376,7 @@ namespace BelteTroCalculator
             switch (portfolioType)
             {
                 case TSpecialPortfolios.BenchmarkOnePortfolio:
-                    riskEstimateType = TPortfolioAttributeType.benchmark_relative_risk;
+                    riskEstimateType = TPortfolioAttributeType.PortfolioTrackingErrorOne;
                     break;
                 case TSpecialPortfolios.BenchmarkTwoPortfolio:
                     riskEstimateType = TPortfolioAttributeType.benchmark_relative_risk_against_benchmark2;
@@ -2541,22 +2541,22 @@ namespace BelteTroCalculator
             {
                 if (isRelative)
                 {
-                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.relative_simulated_base_cumulative_portfolio_returns);
+                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeSimulatedCumulativeReturnsWithRebalancing);
                 }
                 else
                 {
-                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.absolute_simulated_base_cumulative_portfolio_returns);
+                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.SimulatedCumulativeReturnsWithRebalancing);
                 }
             }
             else
             {
                 if (isRelative)
                 {
-                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.relative_base_cumulative_portfolio_returns);
+                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeCumulativeReturnsWithRebalancing);
                 }
                 else
                 {
-                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.absolute_base_cumulative_portfolio_returns);
+                    key = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.CumulativeReturnsWithRebalancing);
                 }
             }
 

@@ -284,13 +284,13 @@ namespace BelteTroCalculator
                 // portfolio-proportional, excess keys with position-proportional.
                 if (isRelative == false)
                 {
-                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioMeanReturnAnnualized)];
-                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioTotalRiskAnnualized)];
+                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioReturn)];
+                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioRisk)];
                 }
                 else
                 {
-                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioMeanExcessReturnAnnualized)];
-                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioExcessReturnRiskAnnualized)];
+                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeReturnRB)];
+                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioTrackingErrorOne)];
                 }
                 // Reading p.Attributes with attributeKey assumes an earlier Calculate has already
                 // stored this attribute.
@@ -348,11 +348,11 @@ namespace BelteTroCalculator
             AttributesCollection<TPortfolioAttributeType>.Key relCumReturnsKey;            
             if (isRelative)
             {
-                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeCumulativeReturns);
+                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeSimulatedCumulativeReturnsWithRebalancing);
             }
             else
             {
-                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.TPortfolioAttributeType_CumulativeReturns);
+                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.SimulatedCumulativeReturnsWithRebalancing);
             }
 
             DoubleData value = new DoubleData();
@@ -563,13 +563,13 @@ namespace BelteTroCalculator
             {
                 if (isRelative == false)
                 {
-                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioMeanReturnAnnualized)];
-                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioTotalRiskAnnualized)];
+                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioReturn)];
+                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioRisk)];
                 }
                 else
                 {
-                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioMeanExcessReturnAnnualized)];
-                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioExcessReturnRiskAnnualized)];
+                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeReturnRB)];
+                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioTrackingErrorOne)];
                 }
                 value.CopyValue(p.Attributes[attributeKey]);
             }
@@ -621,11 +621,11 @@ namespace BelteTroCalculator
             AttributesCollection<TPortfolioAttributeType>.Key relCumReturnsKey;            
             if (isRelative)
             {
-                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeCumulativeReturns);
+                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeSimulatedCumulativeReturnsWithRebalancing);
             }
             else
             {
-                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.TPortfolioAttributeType_CumulativeReturns);
+                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.SimulatedCumulativeReturnsWithRebalancing);
             }
 
             DoubleData value = new DoubleData();
@@ -836,13 +836,13 @@ namespace BelteTroCalculator
             {
                 if (isRelative == false)
                 {
-                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioMeanReturnAnnualized)];
-                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioTotalRiskAnnualized)];
+                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioReturn)];
+                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioRisk)];
                 }
                 else
                 {
-                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioMeanExcessReturnAnnualized)];
-                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioExcessReturnRiskAnnualized)];
+                    returnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeReturnRB)];
+                    riskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioTrackingErrorOne)];
                 }
                 value.CopyValue(p.Attributes[attributeKey]);
             }
@@ -887,11 +887,11 @@ namespace BelteTroCalculator
             AttributesCollection<TPortfolioAttributeType>.Key relCumReturnsKey;            
             if (isRelative)
             {
-                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeCumulativeReturns);
+                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeSimulatedCumulativeReturnsWithRebalancing);
             }
             else
             {
-                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.TPortfolioAttributeType_CumulativeReturns);
+                relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.SimulatedCumulativeReturnsWithRebalancing);
             }
 
             DoubleData value = new DoubleData();
@@ -954,7 +954,7 @@ namespace BelteTroCalculator
 
         /// <summary>
         /// Joint probability of loss requires a benchmark portfolio named by the scenario's
-        /// BenchMarkID. Both the portfolio and the benchmark must exist before any calculation
+        /// BenchmarkOnePortfolioID. Both the portfolio and the benchmark must exist before any calculation
         /// runs.
         /// </summary>
         private WPA30Messaging.Message MessageCalculateJointProbabilityOfLoss(WPA30Messaging.Message m)
@@ -973,7 +973,7 @@ namespace BelteTroCalculator
                 IntData benchMarkId;
                 // This lookup overwrites ret. A failed calculation-type lookup above is therefore
                 // not returned on this path.
-                ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.BenchMarkID, out benchMarkId);
+                ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.BenchmarkOnePortfolioID, out benchMarkId);
 
                 if (ret.Successful)
                 {
@@ -1019,7 +1019,7 @@ namespace BelteTroCalculator
             DoubleData value = new DoubleData();        
 
             //look up the frequency, confidence level and break even returns
-            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.TimeHorizon, TScenarioParameterID.TimeHorizon, TScenarioParameterID.ABSOLUTE_THRESHOLD, TScenarioParameterID.RELATIVE_THRESHOLD };
+            TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.TimeHorizon, TScenarioParameterID.ABSOLUTE_THRESHOLD, TScenarioParameterID.RELATIVE_THRESHOLD };
             ObjectModelData[] scenarios;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarios));
             EnumData frequency = (EnumData)scenarios[0];
@@ -1071,13 +1071,13 @@ namespace BelteTroCalculator
             }
             else
             {
-                portfolioReturnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioMeanReturnAnnualized)];
-                portfolioReturnEstimateP = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioMeanExcessReturnAnnualized)];
-                portfolioRiskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioTotalRiskAnnualized)];
-                portfolioRiskEstimateP = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioExcessReturnRiskAnnualized)];
+                portfolioReturnEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioReturn)];
+                portfolioReturnEstimateP = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeReturnRB)];
+                portfolioRiskEstimate = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioRisk)];
+                portfolioRiskEstimateP = (DoubleData)p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioTrackingErrorOne)];
                 // The benchmark's cached risk is read from the benchmark's own attributes, not the
                 // portfolio's.
-                benchMarkRiskEstimate = (DoubleData)b.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioTotalRiskAnnualized)];
+                benchMarkRiskEstimate = (DoubleData)b.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.PortfolioRisk)];
                 value.CopyValue(p.Attributes[attributeKey]);
             }
             dependantData.Add(benchMarkRiskEstimate);
@@ -1106,7 +1106,7 @@ namespace BelteTroCalculator
             AttributesCollection<TPortfolioAttributeType>.Key attributeKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ProbabilityOfLossJoint);
             // Only absolute cumulative returns are used here, matching the false relative flag in
             // both recalculations below.
-            AttributesCollection<TPortfolioAttributeType>.Key relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.TPortfolioAttributeType_CumulativeReturns);
+            AttributesCollection<TPortfolioAttributeType>.Key relCumReturnsKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.SimulatedCumulativeReturnsWithRebalancing);
             DoubleData value = new DoubleData();       
 
             //look up the break even returns

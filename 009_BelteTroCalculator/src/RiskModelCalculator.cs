@@ -1538,11 +1538,11 @@ namespace BelteTroCalculator
 				// benchmark portfolio and which attribute key the result goes under.
 				if (isTrackingErrorOne)
 				{
-					key = new ScenarioModel.Key(sID, TScenarioParameterID.RiskModelTrackingErrorOneStandardBenchmark);
+					key = new ScenarioModel.Key(sID, TScenarioParameterID.BenchmarkOnePortfolioID);
 				}
 				else
 				{
-					key = new ScenarioModel.Key(sID, TScenarioParameterID.RiskModelTrackingErrorTwoStandardBenchmark);
+					key = new ScenarioModel.Key(sID, TScenarioParameterID.BenchmarkTwoPortfolioID);
 				}
 				// The benchmark is stored as a portfolio id; a failed lookup is returned as is.
 				returnMessage = m_Model.ScenarioModel.ScenarioLookup(sID, key.m_ParameterID, out IntData benchId);

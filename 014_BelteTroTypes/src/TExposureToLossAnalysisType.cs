@@ -10,10 +10,6 @@ namespace BelteTroTypes
         ConditionalValueAtRisk = 1901,
         JointProbabilityOfLoss = 1903,
         // Names the parts use beside the ones above.
-        ANALYTIC = 1904,
-        FREQUENTISTIC = 1905,
-        MIXED = 1906,
-        DISCRETE = 1907,
         CONDITIONAL = 1908,
         JOINT = 1909,
         POSITIONAL = 1910,

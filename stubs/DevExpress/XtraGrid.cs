@@ -536,6 +536,9 @@ namespace DevExpress.XtraGrid.Views.Base
         object m_viewSource;
         int m_focused = GridControl.InvalidRowHandle, m_update, m_prevFocused = GridControl.InvalidRowHandle;
         bool m_binding;
+        /// <summary>The table the view filled its columns from itself, and their fields.</summary>
+        object m_populatedFrom;
+        string[] m_populatedFields;
         readonly List<int> m_rowsOfHandles = new List<int>();
         string m_activeFilter = "";
 
@@ -650,7 +653,13 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 object source = grid.ResolvedSource();
-                if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && source != null) { m_binding = false; PopulateColumns(); m_binding = true; }
+                // columns the view made itself from another table are made again from the one now bound
+                bool ownColumns = m_populatedFrom != null && m_populatedFrom != source && Columns.Select(c => c.FieldName).SequenceEqual(m_populatedFields);
+                if ((Columns.Count == 0 || ownColumns) && OptionsBehavior.AutoPopulateColumns && source != null)
+                {
+                    m_binding = false; PopulateColumns(); m_binding = true;
+                    m_populatedFrom = source; m_populatedFields = Columns.Select(c => c.FieldName).ToArray();
+                }
                 ((DataGridView)grid).DataSource = null;
                 BuildColumns();
                 object shown = FilteredSource(source);

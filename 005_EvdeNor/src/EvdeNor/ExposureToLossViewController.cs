@@ -41,20 +41,26 @@ namespace EvdeNor
         protected List<TPortfolioAttributeType> ExposureToLossAttributes =
             new List<TPortfolioAttributeType> 
             {
-                TPortfolioAttributeType.ARITHMETIC_MEAN,
-                TPortfolioAttributeType.GEOMETRIC_MEAN,
+                TPortfolioAttributeType.PortfolioReturn,
+                TPortfolioAttributeType.GeometricReturn,
                 TPortfolioAttributeType.PortfolioRisk,
-                TPortfolioAttributeType.DOWNWARD_DEVIATION,
-                TPortfolioAttributeType.RETURN_SKEWNESS,
-                TPortfolioAttributeType.RANGE_OF_LIKELY_EXPERIENCE,
-                TPortfolioAttributeType.RANGE_OF_VALUE_AT_RISK,
-                TPortfolioAttributeType.PROBABILITY_RVAR_GREATER_THAN_POINT,
-                TPortfolioAttributeType.PEAK_TO_TROUGH_DRAWDOWN_LOWER_BOUND,	
-                TPortfolioAttributeType.PEAK_TO_TROUGH_DRAWDOWN_UPPER_BOUND,
-                TPortfolioAttributeType.ONE_YEAR_LOSS_LOWER_BOUND,
-                TPortfolioAttributeType.ONE_YEAR_LOSS_UPPER_BOUND,
-                TPortfolioAttributeType.PROBABILITY_PNL_LOSS_CONTINUOUS,
-                TPortfolioAttributeType.PROBABILITY_PNL_LOSS_DISCRETE
+                TPortfolioAttributeType.HigherMomentsSkewness,
+                TPortfolioAttributeType.ContinuousProbabilityOfLossPortfolioProportional,
+                TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional,
+                // The figures the selected portfolio's grid and chart show (end of horizon, and
+                // within it under the Continuous name).
+                TPortfolioAttributeType.ValueAtRiskPortfolioProportional,
+                TPortfolioAttributeType.ContinuousValueAtRiskPortfolioProportional,
+                TPortfolioAttributeType.ValueAtRiskPositionProportional,
+                TPortfolioAttributeType.ContinuousValueAtRiskPositionProportional,
+                TPortfolioAttributeType.ConditionalValueAtRiskPortfolioProportional,
+                TPortfolioAttributeType.ContinuousConditionalValueAtRiskPortfolioProportional,
+                TPortfolioAttributeType.ConditionalValueAtRiskPositionProportional,
+                TPortfolioAttributeType.ContinuousConditionalValueAtRiskPositionProportional,
+                TPortfolioAttributeType.ProbabilityOfLossPositionProportional,
+                TPortfolioAttributeType.ContinuousProbabilityOfLossPositionProportional,
+                TPortfolioAttributeType.ProbabilityOfLossJoint,
+                TPortfolioAttributeType.ProbabilityOfLossSingle
             };
 
         #endregion
@@ -71,18 +77,18 @@ namespace EvdeNor
 
         public void InitializeExposureToLossAnalysisTypeListbox(ListBoxControl listBox)
         {
-             // When the continuous loss feature is licensed, DISCRETE is left out of the list;
+             // When the continuous loss feature is licensed, the joint probability of loss is left out of the list;
              // otherwise the list has four entries.
              bool isContinuousLossEnabled = LicenseManager.QueryFeatureEnabled(WPA_LICENSE_FEATURES_MAPPING.PROBABALILITY_LOSS_CONTINUOUS);
 
              List<string> analysisTypes = new List<string>();                                          
-             analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.ANALYTIC));                 
-             analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.FREQUENTISTIC));
-             analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.MIXED));
+             analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.ValueAtRisk));                 
+             analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.ConditionalValueAtRisk));
+             analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.ProbabilityOfLoss));
 
              if (!isContinuousLossEnabled) 
              {
-                 analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.DISCRETE));
+                 analysisTypes.Add(Utility.ExposureToLossAnalysisTypeToString (TExposureToLossAnalysisType.JointProbabilityOfLoss));
              }
 
              // Tag is non-null only while the items are being replaced, which lets selection
@@ -127,14 +133,14 @@ namespace EvdeNor
                 // cells hold preformatted text.
                 InitializePortfoliosDataTable(m_exposureToLossDataSet.PortfoliosExposureToLossDisplay, m, typeof(String), false, true, false);
                 List<TPortfolioAttributeType> rowList = new List<TPortfolioAttributeType>();
-                rowList.Add( TPortfolioAttributeType.RETURN_SKEWNESS);
+                rowList.Add( TPortfolioAttributeType.HigherMomentsSkewness);
                 rowList.Add( TPortfolioAttributeType.RANGE_OF_LIKELY_EXPERIENCE);
                 rowList.Add( TPortfolioAttributeType.PEAK_TO_TROUGH_DRAWDOWN_LOWER_BOUND);
                 rowList.Add( TPortfolioAttributeType.PEAK_TO_TROUGH_DRAWDOWN_UPPER_BOUND);
-                rowList.Add( TPortfolioAttributeType.ARITHMETIC_MEAN);
-                rowList.Add( TPortfolioAttributeType.GEOMETRIC_MEAN);
-                rowList.Add( TPortfolioAttributeType.PROBABILITY_PNL_LOSS_CONTINUOUS);
-                rowList.Add( TPortfolioAttributeType.PROBABILITY_PNL_LOSS_DISCRETE);
+                rowList.Add( TPortfolioAttributeType.PortfolioReturn);
+                rowList.Add( TPortfolioAttributeType.GeometricReturn);
+                rowList.Add( TPortfolioAttributeType.ContinuousProbabilityOfLossPortfolioProportional);
+                rowList.Add( TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional);
                 foreach (TPortfolioAttributeType t in rowList)
                 {
                         // Rows are matched on the display name in RowName and added only when

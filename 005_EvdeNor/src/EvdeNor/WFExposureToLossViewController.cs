@@ -39,19 +39,19 @@ namespace EvdeNor
             // The portfolio list, weights grid and all-portfolio grid share the same subject and
             // external observer, so one portfolio change refreshes all three through
             // OnPortfoliosExternalObjectChange.
-            this.PopulateCommonObserverDictionary(TGUIElementID.ListOfPortfolios_ControllableItem, TMessageSubject.ListOfPortfolios, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForListBoxCallback,
+            this.PopulateCommonObserverDictionary(TGUIElementID.ListOfPortfolios_ControllableItem, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForListBoxCallback,
                 OnPortfoliosExternalObjectChange, true);
-            this.PopulateCommonObserverDictionary(TGUIElementID.PortfolioAssetWeightsETLDetailsGrid_ControllableItem, TMessageSubject.ListOfPortfolios, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForPortfolioWeightsGridCallback,
+            this.PopulateCommonObserverDictionary(TGUIElementID.PortfolioAssetWeightsETLDetailsGrid_ControllableItem, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForPortfolioWeightsGridCallback,
                 OnPortfoliosExternalObjectChange, true);
             // These attribute entries answer one attribute per message. A grid or chart is filled
             // cell by cell as answers arrive, not in one batch.
-            this.PopulateCommonObserverDictionary(TGUIElementID.SelectedPortfolioExposureToLossGrid_ControllableItem, TMessageSubject.ExposureToLossAttributes, TMessageAction.Get, TExternalObserverObject.PortfolioExposureToLoss_ExternalObserver, GetPortfolioAttributeForSelectedPortfolioETLGridCallback,
+            this.PopulateCommonObserverDictionary(TGUIElementID.SelectedPortfolioExposureToLossGrid_ControllableItem, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.PortfolioExposureToLoss_ExternalObserver, GetPortfolioAttributeForSelectedPortfolioETLGridCallback,
                 OnPortfolioExposureToLossEstimatesExternalObjectChange, false);
-            this.PopulateCommonObserverDictionary(TGUIElementID.AllPortfolioExposureToLossGrid_ControllableItem, TMessageSubject.ListOfPortfolios, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForAllETLGridCallback,
+            this.PopulateCommonObserverDictionary(TGUIElementID.AllPortfolioExposureToLossGrid_ControllableItem, TMessageSubject.Portfolio, TMessageAction.Get, TExternalObserverObject.Portfolios, GetPortfoliosForAllETLGridCallback,
                 OnPortfoliosExternalObjectChange, true);
-            this.PopulateCommonObserverDictionary(TGUIElementID.AllPortfolioExposureToLossGridAttributes_ControllableItem, TMessageSubject.ExposureToLossAttributes, TMessageAction.Get, TExternalObserverObject.PortfolioExposureToLoss_ExternalObserver, GetPortfolioAttributeForAllETLGridCallback,
+            this.PopulateCommonObserverDictionary(TGUIElementID.AllPortfolioExposureToLossGridAttributes_ControllableItem, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.PortfolioExposureToLoss_ExternalObserver, GetPortfolioAttributeForAllETLGridCallback,
                 OnPortfolioExposureToLossEstimatesExternalObjectChange, false);
-            this.PopulateCommonObserverDictionary(TGUIElementID.SelectedPortfolioExposureToLossChart_ControllableItem, TMessageSubject.ExposureToLossAttributes, TMessageAction.Get, TExternalObserverObject.PortfolioExposureToLoss_ExternalObserver, GetPortfolioAttributeForETLChartCallback,
+            this.PopulateCommonObserverDictionary(TGUIElementID.SelectedPortfolioExposureToLossChart_ControllableItem, TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.PortfolioExposureToLoss_ExternalObserver, GetPortfolioAttributeForETLChartCallback,
                 OnPortfolioExposureToLossEstimatesExternalObjectChange, false);
             #endregion
             #region Scenario Variable Level GUI Element Observers
@@ -181,7 +181,7 @@ namespace EvdeNor
                 {
                     _period = "Within-horizon";
                     // Maps a continuous attribute to its plain counterpart, for example
-                    // ValueAtRiskAggregateContinuous becomes ValueAtRiskAggregate, and stores it
+                    // ContinuousValueAtRiskPortfolioProportional becomes ValueAtRiskPortfolioProportional, and stores it
                     // in the within-horizon row. Enum.Parse throws if the enum has no member with
                     // the stripped name.
                     _attribType = (TPortfolioAttributeType)Enum.Parse(typeof(TPortfolioAttributeType), _attribType.ToString().Replace("Continuous", string.Empty));
@@ -294,8 +294,8 @@ namespace EvdeNor
         /// Stores one attribute value in the chart table. A continuous attribute and its plain
         /// counterpart share one row, named after the plain attribute, with the continuous value in
         /// the WH columns and the plain value in the EoH columns. For example,
-        /// ValueAtRiskAggregateContinuous and ValueAtRiskAggregate both land in row
-        /// "ValueAtRiskAggregate".
+        /// ContinuousValueAtRiskPortfolioProportional and ValueAtRiskPortfolioProportional both land in row
+        /// "ValueAtRiskPortfolioProportional".
         /// </summary>
         private void GetPortfolioAttributeForETLChartCallback(object control, IPortfolioAttributeMessage m)
         {            
@@ -408,31 +408,31 @@ namespace EvdeNor
                 switch (_type)
                 {
                     case TExposureToLossAnalysisType.JointProbabilityOfLoss:
-                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ProbabilityOfLossAggregate.ToString(), "Absolute");
-                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ProbabilityOfAggregateLossRelativeToBenchmark.ToString(), "Relative");
-                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.JointProbabilityOfLossContinuous.ToString(), "Joint");
-                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ProbabilityOfSeparateLossContinuous.ToString(), "Single");
+                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional.ToString(), "Absolute");
+                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ProbabilityOfLossPositionProportional.ToString(), "Relative");
+                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ProbabilityOfLossJoint.ToString(), "Joint");
+                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ProbabilityOfLossSingle.ToString(), "Single");
                         // Moves are applied in chain order, each column placed after the one just
                         // positioned, giving Absolute, Relative, Joint, Single.
-                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.ProbabilityOfAggregateLossRelativeToBenchmark.ToString(), TPortfolioAttributeType.ProbabilityOfLossAggregate.ToString());
-                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.JointProbabilityOfLossContinuous.ToString(), TPortfolioAttributeType.ProbabilityOfAggregateLossRelativeToBenchmark.ToString());
-                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.ProbabilityOfSeparateLossContinuous.ToString(), TPortfolioAttributeType.JointProbabilityOfLossContinuous.ToString());
+                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.ProbabilityOfLossPositionProportional.ToString(), TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional.ToString());
+                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.ProbabilityOfLossJoint.ToString(), TPortfolioAttributeType.ProbabilityOfLossPositionProportional.ToString());
+                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.ProbabilityOfLossSingle.ToString(), TPortfolioAttributeType.ProbabilityOfLossJoint.ToString());
                         ((ColumnView)_gridView).Columns[_dt.NameColumn.ColumnName].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo(@"[" + _dt.NameColumn.ColumnName + @"] = 'End-of-horizon'");
                         break;
                     case TExposureToLossAnalysisType.ProbabilityOfLoss:
-                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ProbabilityOfLossAggregate.ToString(), "Absolute");
-                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ProbabilityOfAggregateLossRelativeToBenchmark.ToString(), "Relative");
-                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.ProbabilityOfAggregateLossRelativeToBenchmark.ToString(), TPortfolioAttributeType.ProbabilityOfLossAggregate.ToString());
+                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional.ToString(), "Absolute");
+                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ProbabilityOfLossPositionProportional.ToString(), "Relative");
+                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.ProbabilityOfLossPositionProportional.ToString(), TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional.ToString());
                         break;
                     case TExposureToLossAnalysisType.ConditionalValueAtRisk:
-                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ConditionalValueAtRiskAggregate.ToString(), "Absolute");
-                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ConditionalValueAtRiskAggregateRelativeToBenchmark.ToString(), "Relative");
-                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.ConditionalValueAtRiskAggregateRelativeToBenchmark.ToString(), TPortfolioAttributeType.ConditionalValueAtRiskAggregate.ToString());
+                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ConditionalValueAtRiskPortfolioProportional.ToString(), "Absolute");
+                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ConditionalValueAtRiskPositionProportional.ToString(), "Relative");
+                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.ConditionalValueAtRiskPositionProportional.ToString(), TPortfolioAttributeType.ConditionalValueAtRiskPortfolioProportional.ToString());
                         break;
                     case TExposureToLossAnalysisType.ValueAtRisk:
-                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ValueAtRiskAggregateContinuous.ToString(), "Absolute");
-                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ValueAtRiskAggregateRelativeToBenchmarkContinuous.ToString(), "Relative");
-                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.ValueAtRiskAggregateRelativeToBenchmarkContinuous.ToString(), TPortfolioAttributeType.ValueAtRiskAggregateContinuous.ToString());
+                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ValueAtRiskPortfolioProportional.ToString(), "Absolute");
+                        WFFormattingHelper.ShowGridColumn(_gridView, TPortfolioAttributeType.ValueAtRiskPositionProportional.ToString(), "Relative");
+                        WFFormattingHelper.MoveGridColumnAfter(_gridView, TPortfolioAttributeType.ValueAtRiskPositionProportional.ToString(), TPortfolioAttributeType.ValueAtRiskPortfolioProportional.ToString());
                         break;
                     default:
                         break;
@@ -488,40 +488,40 @@ namespace EvdeNor
                         _title = "Value at Risk";
                         _filterArray = new DevExpress.XtraCharts.DataFilter[2];
                         _filterArray[0] = new DevExpress.XtraCharts.DataFilter(_dt.NameColumn.ColumnName,
-                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ValueAtRiskAggregateContinuous.ToString());
+                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ValueAtRiskPortfolioProportional.ToString());
                         _filterArray[1] = new DevExpress.XtraCharts.DataFilter(_dt.NameColumn.ColumnName,
-                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ValueAtRiskAggregateRelativeToBenchmarkContinuous.ToString());
+                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ValueAtRiskPositionProportional.ToString());
                         break;
                     case TExposureToLossAnalysisType.ProbabilityOfLoss:
                         ((DevExpress.XtraCharts.XYDiagram)_chart.Diagram).AxisY.NumericOptions.Format = NumericFormat.Percent;
                         _title = "Probability of Loss";
                         _filterArray = new DevExpress.XtraCharts.DataFilter[2];
                         _filterArray[0] = new DevExpress.XtraCharts.DataFilter(_dt.NameColumn.ColumnName,
-                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ProbabilityOfLossAggregate.ToString());
+                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional.ToString());
                         _filterArray[1] = new DevExpress.XtraCharts.DataFilter(_dt.NameColumn.ColumnName,
-                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ProbabilityOfAggregateLossRelativeToBenchmark.ToString());
+                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ProbabilityOfLossPositionProportional.ToString());
                         break;
                     case TExposureToLossAnalysisType.ConditionalValueAtRisk:
                         ((DevExpress.XtraCharts.XYDiagram)_chart.Diagram).AxisY.NumericOptions.Format = NumericFormat.Currency;
                         _title = "Conditional Value at Risk";
                         _filterArray = new DevExpress.XtraCharts.DataFilter[2];
                         _filterArray[0] = new DevExpress.XtraCharts.DataFilter(_dt.NameColumn.ColumnName,
-                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ConditionalValueAtRiskAggregate.ToString());
+                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ConditionalValueAtRiskPortfolioProportional.ToString());
                         _filterArray[1] = new DevExpress.XtraCharts.DataFilter(_dt.NameColumn.ColumnName,
-                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ConditionalValueAtRiskAggregateRelativeToBenchmark.ToString());
+                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ConditionalValueAtRiskPositionProportional.ToString());
                         break;
                     case TExposureToLossAnalysisType.JointProbabilityOfLoss:
                         ((DevExpress.XtraCharts.XYDiagram)_chart.Diagram).AxisY.NumericOptions.Format = NumericFormat.Percent;
                         _title = "Joint Probability of Loss";
                         _filterArray = new DevExpress.XtraCharts.DataFilter[4];
                         _filterArray[0] = new DevExpress.XtraCharts.DataFilter(_dt.NameColumn.ColumnName,
-                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ProbabilityOfLossAggregate.ToString());
+                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional.ToString());
                         _filterArray[1] = new DevExpress.XtraCharts.DataFilter(_dt.NameColumn.ColumnName,
-                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ProbabilityOfAggregateLossRelativeToBenchmark.ToString());
+                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ProbabilityOfLossPositionProportional.ToString());
                         _filterArray[2] = new DevExpress.XtraCharts.DataFilter(_dt.NameColumn.ColumnName,
-                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ProbabilityOfSeparateLossContinuous.ToString());
+                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ProbabilityOfLossSingle.ToString());
                         _filterArray[3] = new DevExpress.XtraCharts.DataFilter(_dt.NameColumn.ColumnName,
-                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.JointProbabilityOfLossContinuous.ToString());
+                            typeof(string).ToString(), DevExpress.XtraCharts.DataFilterCondition.Equal, TPortfolioAttributeType.ProbabilityOfLossJoint.ToString());
                         // The joint view shows end-of-horizon values only, so the within-horizon
                         // series is hidden along with its legend entry.
                         _withinHorizonSeries.Visible = false;

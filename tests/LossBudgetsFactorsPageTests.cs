@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelteTroTypes;
+using DevExpress.XtraEditors;
+using ElbeDex;
+using WPA30Messaging;
+using Message = WPA30Messaging.Message;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The exposure-to-loss, risk-budgets and factor-analysis pages of ElbeDex's main window, behind
+	/// the licence check: series A, B, C loaded and selected and a portfolio P of 30/50/20 defined,
+	/// then each page opened as the main window opens it and driven by its own handlers; the figures
+	/// are read from the page's grids and checked against the same figures worked out here from the
+	/// series.
+	/// </summary>
+	[Collection("SessionUserFiles")]
+	public class LossBudgetsFactorsPageTests
+	{
+		private const double Value = 1000, Horizon = 2, Level = 0.95, Z = 1.6448536269514722;
+		internal static readonly double[] Weights = { 0.3, 0.5, 0.2 };
+
+		private static T Run<T>(Func<LossBudgetsFactorsRunner, string, T> run)
+		{
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "LossBudgetsFactors-" + Guid.NewGuid().ToString("N"))).FullName;
+			try { return ProgramDomain.Run((LossBudgetsFactorsRunner r) => run(r, folder)); }
+			finally { Directory.Delete(folder, true); }
+		}
+
+		private static double Covariance(double[] x, double[] y)
+		{
+			double mx = x.Average(), my = y.Average();
+			return x.Select((v, t) => (v - mx) * (y[t] - my)).Sum() / (x.Length - 1);
+		}
+
+		/// <summary>
+		/// The assets' yearly expected returns and covariances from their monthly returns, as the
+		/// historical estimates compound them: (1 + m)^12 - 1 and (c + (1 + m_i)(1 + m_j))^12 - ((1 + m_i)(1 + m_j))^12.
+		/// </summary>
+		private static double[] Yearly(double[][] returns, out double[,] covariance)
+		{
+			double[] m = returns.Select(r => r.Average()).ToArray();
+			covariance = new double[m.Length, m.Length];
+			for (int i = 0; i < m.Length; i++)
+				for (int j = 0; j < m.Length; j++)
+				{
+					double growth = (1 + m[i]) * (1 + m[j]);
+					covariance[i, j] = Math.Pow(Covariance(returns[i], returns[j]) + growth, 12) - Math.Pow(growth, 12);
+				}
+			return m.Select(x => Math.Pow(1 + x, 12) - 1).ToArray();
+		}
+
+		/// <summary>The portfolio's yearly expected return and risk from the assets' (w'm, sqrt(w'Cw)).</summary>
+		private static double PortfolioRisk(double[] w, double[] mean, double[,] covariance, out double mu)
+		{
+			mu = w.Select((wi, i) => wi * mean[i]).Sum();
+			return Math.Sqrt(w.SelectMany((wi, i) => w.Select((wj, j) => wi * wj * covariance[i, j])).Sum());
+		}
+
+		private static double NormalDensity(double z) { return Math.Exp(-z * z / 2) / Math.Sqrt(2 * Math.PI); }
+
+		[Fact]
+		public void ExposureToLossPageShowsThePortfoliosValueAtRiskConditionalValueAtRiskAndProbabilityOfLoss()
+		{
+			ExposureFigures shown = Run((r, folder) => r.ExposureToLoss(folder, Value, Horizon, Level));
+			double[,] covariance;
+			double[] mean = Yearly(shown.Returns, out covariance);
+			double mu, sigma = PortfolioRisk(Weights, mean, covariance, out mu);
+			Assert.Equal(Value * (Z * sigma * Math.Sqrt(Horizon) - mu * Horizon), shown.ValueAtRisk, 4);
+			Assert.Equal(Value * (sigma * Math.Sqrt(Horizon) * NormalDensity(Z) / (1 - Level) - mu * Horizon), shown.ConditionalValueAtRisk, 4);
+			Assert.Equal(0.5 * (1 + Erf((0 - mu * Horizon) / (sigma * Math.Sqrt(Horizon)) / Math.Sqrt(2))), shown.ProbabilityOfLoss, 6);
+		}
+
+		/// <summary>The error function (Abramowitz and Stegun 7.1.26 is too coarse; this sums its series).</summary>
+		private static double Erf(double x)
+		{
+			double sum = 0, term = x;
+			for (int n = 0; n < 200; n++)
+			{
+				sum += term / (2 * n + 1);
+				term *= -x * x / (n + 1);
+			}
+			return 2 / Math.Sqrt(Math.PI) * sum;
+		}
+	}
+
+	[Serializable]
+	public class ExposureFigures
+	{
+		public double[][] Returns;
+		public double ValueAtRisk, ConditionalValueAtRisk, ProbabilityOfLoss;
+	}
+
+	public class LossBudgetsFactorsRunner : MarshalByRefObject
+	{
+		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+		private static void Handle(object form, string handler, object sender)
+		{
+			form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { sender, EventArgs.Empty });
+		}
+
+		/// <summary>
+		/// The main window with the series A, B, C of a test file selected and the portfolio P of
+		/// 30/50/20; the historical return and risk estimates calculated as the return and risk pages
+		/// have them calculated; the main window's calculation type set to Analytic on its own combo.
+		/// </summary>
+		private static FormMain Start(string folder, out double[][] returns)
+		{
+			FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes();
+			string xml = TimeSeriesFile.WriteReturns(folder, "A", "B", "C");
+			ProgramInput.LoadAndSelect(formMain, xml, "A", "B", "C");
+			ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", LossBudgetsFactorsPageTests.Weights[0]), Tuple.Create("B", LossBudgetsFactorsPageTests.Weights[1]), Tuple.Create("C", LossBudgetsFactorsPageTests.Weights[2]));
+			Message estimates = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
+			estimates.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
+			formMain.Session.HandleSynchronousMessage(estimates);
+			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
+			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
+			formMain.Session.HandleSynchronousMessage(risks);
+			Janus.Windows.EditControls.UIComboBox calculation = ((Janus.Windows.Ribbon.ComboBoxCommand)ElbeDexRunner.Field(formMain, "m_comboBox_CalulationType")).ComboBox;
+			calculation.SelectedIndex = calculation.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == TCalculationType.Analytic.ToString());
+			TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
+			document.ReadXml(xml);
+			returns = new[] { "A", "B", "C" }.Select(name => document.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
+			return formMain;
+		}
+
+		/// <summary>The navigation item's page, shown as the main window shows it.</summary>
+		private static Control Open(FormMain formMain, string key)
+		{
+			Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
+			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
+			Application.DoEvents();
+			return (Control)((WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl")).CurrentSubForm;
+		}
+
+		private static void SetSpin(Control page, string field, double value)
+		{
+			((SpinEdit)ElbeDexRunner.Field(page, field)).Value = (decimal)value;
+		}
+
+		/// <summary>Selects the list's row whose column holds the text, as a click on it does.</summary>
+		private static void SelectRow(Control page, string field, string column, string text)
+		{
+			ListBoxControl list = (ListBoxControl)ElbeDexRunner.Field(page, field);
+			list.SelectedItem = list.Items.Cast<DataRowView>().Single(row => (string)row[column] == text);
+		}
+
+		private static void SelectText(Control page, string field, string text)
+		{
+			ListBoxControl list = (ListBoxControl)ElbeDexRunner.Field(page, field);
+			list.SelectedItem = list.Items.Cast<object>().Single(item => item.ToString() == text);
+		}
+
+		/// <summary>The cell of the grid's shown row whose key column holds the key.</summary>
+		private static double Cell(Control page, string grid, string keyColumn, string key, string column)
+		{
+			DataGridView shown = (DataGridView)ElbeDexRunner.Field(page, grid);
+			DataRowView row = shown.Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).Single(r => r[keyColumn].ToString() == key);
+			Assert.Contains(shown.Columns.Cast<DataGridViewColumn>(), c => c.DataPropertyName == column && c.Visible);
+			return Convert.ToDouble(row[column]);
+		}
+
+		/// <summary>
+		/// The exposure-to-loss page from the navigation: its portfolio value, VaR threshold and
+		/// horizon set on its spin editors, P chosen in its portfolio list, then each risk measure
+		/// chosen in its list; the selected portfolio's grid's absolute end-of-horizon figure of each.
+		/// </summary>
+		public ExposureFigures ExposureToLoss(string folder, double value, double horizon, double level) => ElbeDexRunner.OnStaThread(() =>
+		{
+			ExposureFigures figures = new ExposureFigures();
+			using (FormMain formMain = Start(folder, out figures.Returns))
+			{
+				Control page = Open(formMain, "Exposure to Loss");
+				SetSpin(page, "m_spinEdit_PortfolioValue", value);
+				SetSpin(page, "m_spinEdit_VaRThreshold", level);
+				SetSpin(page, "m_spinEdit_HorizonVaR", horizon);
+				SelectRow(page, "m_listBox_Portfolios", "PortfolioDisplayName", "P");
+				Func<string, TPortfolioAttributeType, double> shown = (measure, column) =>
+				{
+					SelectText(page, "m_listBox_ExposureToLossMethods", measure);
+					return Cell(page, "m_grid_SelectedExposureToLoss", "Name", "End-of-horizon", column.ToString());
+				};
+				figures.ValueAtRisk = shown("Value At Risk", TPortfolioAttributeType.ValueAtRiskPortfolioProportional);
+				figures.ConditionalValueAtRisk = shown("Conditional Value At Risk", TPortfolioAttributeType.ConditionalValueAtRiskPortfolioProportional);
+				figures.ProbabilityOfLoss = shown("Probability Of Loss", TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional);
+			}
+			return figures;
+		});
+	}
+}
