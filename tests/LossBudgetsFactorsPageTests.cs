@@ -78,6 +78,18 @@ namespace Tests
 			Assert.Equal(0.5 * (1 + Erf((0 - mu * Horizon) / (sigma * Math.Sqrt(Horizon)) / Math.Sqrt(2))), shown.ProbabilityOfLoss, 6);
 		}
 
+		[Fact]
+		public void RiskBudgetsPageShowsEachAssetsRiskBudgetAndThePortfoliosValueAtRisk()
+		{
+			BudgetFigures shown = Run((r, folder) => r.RiskBudgets(folder, Value, Horizon, Level));
+			double[,] covariance;
+			double[] mean = Yearly(shown.Returns, out covariance);
+			for (int i = 0; i < 3; i++)
+				Assert.Equal(Value * Weights[i] * (Z * Math.Sqrt(covariance[i, i] * Horizon) - mean[i] * Horizon), shown.Budgets[i], 4);
+			double mu, sigma = PortfolioRisk(Weights, mean, covariance, out mu);
+			Assert.Equal(Value * (Z * sigma * Math.Sqrt(Horizon) - mu * Horizon), shown.ValueAtRisk, 4);
+		}
+
 		/// <summary>The error function (Abramowitz and Stegun 7.1.26 is too coarse; this sums its series).</summary>
 		private static double Erf(double x)
 		{
@@ -96,6 +108,14 @@ namespace Tests
 	{
 		public double[][] Returns;
 		public double ValueAtRisk, ConditionalValueAtRisk, ProbabilityOfLoss;
+	}
+
+	[Serializable]
+	public class BudgetFigures
+	{
+		public double[][] Returns;
+		public double[] Budgets;
+		public double ValueAtRisk;
 	}
 
 	public class LossBudgetsFactorsRunner : MarshalByRefObject
@@ -191,6 +211,29 @@ namespace Tests
 				figures.ValueAtRisk = shown("Value At Risk", TPortfolioAttributeType.ValueAtRiskPortfolioProportional);
 				figures.ConditionalValueAtRisk = shown("Conditional Value At Risk", TPortfolioAttributeType.ConditionalValueAtRiskPortfolioProportional);
 				figures.ProbabilityOfLoss = shown("Probability Of Loss", TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional);
+			}
+			return figures;
+		});
+	
+		/// <summary>
+		/// The risk-budgets page from the navigation: its portfolio value, horizon and probability
+		/// threshold set on its spin editors, P chosen in its portfolio list and the risk budget
+		/// chosen in its list; each asset's budget from the budgets grid and the end-of-horizon VaR
+		/// from the summary grid.
+		/// </summary>
+		public BudgetFigures RiskBudgets(string folder, double value, double horizon, double level) => ElbeDexRunner.OnStaThread(() =>
+		{
+			BudgetFigures figures = new BudgetFigures();
+			using (FormMain formMain = Start(folder, out figures.Returns))
+			{
+				Control page = Open(formMain, "Risk Budgets");
+				SetSpin(page, "m_spinEdit_PortfolioValue", value);
+				SetSpin(page, "m_spinEdit_TimeHorizon", horizon);
+				SetSpin(page, "m_spinEdit_ProbabilityThreshold", level);
+				SelectRow(page, "m_listBox_Portfolios", "PortfolioDisplayName", "P");
+				SelectText(page, "m_listBox_RiskBudgetMethod", "Risk Budget");
+				figures.Budgets = new[] { "A", "B", "C" }.Select(asset => Cell(page, "m_grid_RiskBudgets", "AssetDisplayName", asset, "RiskBudget")).ToArray();
+				figures.ValueAtRisk = Cell(page, "m_grid_AttributeSummary", "AttributeName", "End-of-horizon VaR", "Absolute");
 			}
 			return figures;
 		});

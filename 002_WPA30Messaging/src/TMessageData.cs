@@ -77,7 +77,6 @@ namespace WPA30Messaging
         WEIGHT = 469,
         kAttribute = 470,
         Data1 = 471,
-        eAssetList = 472,
         DataMatrix = 473,
         DataMessageString = 474,
         AvailableFrequencies = 475,

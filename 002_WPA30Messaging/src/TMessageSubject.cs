@@ -115,7 +115,6 @@ namespace WPA30Messaging
         mstOptimizationEndPoints = 422,
         kSelectedPortfolioAttribute = 423,
         kSelectedPortfolioAttributeWithLegend = 424,
-        eSettings = 428,
         SubjectAssets = 429,
         SubjectRiskEstimates = 430,
         SubjectScenarioVariable = 431,

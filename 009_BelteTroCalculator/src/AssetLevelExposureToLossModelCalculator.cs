@@ -316,10 +316,10 @@ namespace BelteTroCalculator
             ObjectModelData[] scenarioInputs;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] {
                         TScenarioParameterID.ActiveFrequency,
-                        TScenarioParameterID.RiskBudgetSimulationNumberOfCategoricalVariables,
+                        TScenarioParameterID.RebalancingFrequency,
                         TScenarioParameterID.PortfolioValue,
                         TScenarioParameterID.ProbabilityThreshold,
-                        TScenarioParameterID.RiskBudgetSimulationCategoricalVariableName
+                        TScenarioParameterID.SimulationType
                     }, out scenarioInputs));
             EnumData paramFrequency = (EnumData)scenarioInputs[0];
             EnumData paramVariableName = (EnumData)scenarioInputs[1];
@@ -699,7 +699,7 @@ namespace BelteTroCalculator
                         TScenarioParameterID.ActiveFrequency,
                         TScenarioParameterID.ActiveReturnEstimationType,
                         TScenarioParameterID.ActiveRiskEstimationType,
-                        TScenarioParameterID.ProposedPositionDelta
+                        TScenarioParameterID.Increment
                     }, out scenarioInputs));
             DoubleData confLevel = (DoubleData)scenarioInputs[0];
             DoubleData holdPer = (DoubleData)scenarioInputs[1];
@@ -860,10 +860,10 @@ namespace BelteTroCalculator
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] {
                         TScenarioParameterID.PortfolioValue,
                         TScenarioParameterID.ActiveFrequency,
-                        TScenarioParameterID.RiskBudgetSimulationNumberOfCategoricalVariables,
+                        TScenarioParameterID.RebalancingFrequency,
                         TScenarioParameterID.ProbabilityThreshold,
-                        TScenarioParameterID.ProposedPositionDelta,
-                        TScenarioParameterID.RiskBudgetSimulationCategoricalVariableName
+                        TScenarioParameterID.Increment,
+                        TScenarioParameterID.SimulationType
                     }, out scenarioInputs));
             DoubleData confLevel = (DoubleData)scenarioInputs[0];
             EnumData paramFrequency = (EnumData)scenarioInputs[1];

@@ -14,10 +14,6 @@ namespace BelteTroTypes
         VaRSensitivity,
         VaRSensitivityWithinHorizon,
         // Names the parts use beside the ones above.
-        HistoricalRiskBudgets = 4,
-        HistoricalRiskBudgetsContribution = 5,
-        SensitivityBudgets = 6,
-        SensitivityBudgetsContribution = 7,
         ByAsset = 8
     }
 }

@@ -89,33 +89,33 @@ namespace EvdeNor
                 m_riskBudgetsDataSet.Summary;
 
             // Risk rows
-            m_summaryAttributes.Add(TPortfolioAttributeType.RiskAbsolute,
+            m_summaryAttributes.Add(TPortfolioAttributeType.PortfolioRisk,
                 new string[] { "Risk", tSummary.AbsoluteColumn.ColumnName });
             // Each value is a pair of summary row label and column name. Attributes that share a
             // label land in the same grid row, in different columns.
-            m_summaryAttributes.Add(TPortfolioAttributeType.RiskRelative,
+            m_summaryAttributes.Add(TPortfolioAttributeType.PortfolioTrackingErrorOne,
                 new string[] { "Risk", tSummary.RelativeColumn.ColumnName });
-            m_summaryAttributes.Add(TPortfolioAttributeType.RiskRelativeIB,
+            m_summaryAttributes.Add(TPortfolioAttributeType.PortfolioTrackingErrorTwo,
                 new string[] { "Risk", tSummary.RelativeTwoColumn.ColumnName });
 
             // Return rows
-            m_summaryAttributes.Add(TPortfolioAttributeType.ReturnAbsolute,
+            m_summaryAttributes.Add(TPortfolioAttributeType.PortfolioReturn,
                 new string[] { "Return", tSummary.AbsoluteColumn.ColumnName });
-            m_summaryAttributes.Add(TPortfolioAttributeType.ReturnRelative,
+            m_summaryAttributes.Add(TPortfolioAttributeType.RelativeReturnRB,
                 new string[] { "Return", tSummary.RelativeColumn.ColumnName });
             m_summaryAttributes.Add(TPortfolioAttributeType.ReturnRelativeIB,
                 new string[] { "Return", tSummary.RelativeTwoColumn.ColumnName });
 
             // VAR rows
-            m_summaryAttributes.Add(TPortfolioAttributeType.VAREndOfHorizonAbsolute,
+            m_summaryAttributes.Add(TPortfolioAttributeType.ValueAtRiskPortfolioProportional,
                 new string[] { "End-of-horizon VaR", tSummary.AbsoluteColumn.ColumnName });
             // VaR rows have no RelativeTwo column, so that summary cell stays empty for both VaR
             // rows.
-            m_summaryAttributes.Add(TPortfolioAttributeType.VAREndOfHorizonRelative,
+            m_summaryAttributes.Add(TPortfolioAttributeType.ValueAtRiskPositionProportional,
                 new string[] { "End-of-horizon VaR", tSummary.RelativeColumn.ColumnName });
-            m_summaryAttributes.Add(TPortfolioAttributeType.VARWithinHorizonAbsolute,
+            m_summaryAttributes.Add(TPortfolioAttributeType.ContinuousValueAtRiskPortfolioProportional,
                 new string[] { "Within-horizon VaR", tSummary.AbsoluteColumn.ColumnName });
-            m_summaryAttributes.Add(TPortfolioAttributeType.VARWithinHorizonRelative,
+            m_summaryAttributes.Add(TPortfolioAttributeType.ContinuousValueAtRiskPositionProportional,
                 new string[] { "Within-horizon VaR", tSummary.RelativeColumn.ColumnName });
         }
 
@@ -226,19 +226,11 @@ namespace EvdeNor
         protected void GetPortfolioAttributesForRiskBudgetsGrid(int portfolioID,
             TGUIElementID callback)
         {
-            // Each quantity is requested as a prescribed and achieved pair, so the grid can show
-            // both side by side. Results come back through the given callback element.
-            GetPortfolioAttribute(TPortfolioAttributeType.RiskParametricPatternPrescribed,
+            // The budgets are requested at the end of the horizon and within it, so the grid can
+            // show either. Results come back through the given callback element.
+            GetPortfolioAttribute(TPortfolioAttributeType.RiskBudget,
                 callback, portfolioID, TScenarioID.Default);
-            GetPortfolioAttribute(TPortfolioAttributeType.RiskParametricPatternAchieved,
-                callback, portfolioID, TScenarioID.Default);
-            GetPortfolioAttribute(TPortfolioAttributeType.RiskAbsoluteContributionPrescribed,
-                callback, portfolioID, TScenarioID.Default);
-            GetPortfolioAttribute(TPortfolioAttributeType.RiskAbsoluteContributionAchieved,
-                callback, portfolioID, TScenarioID.Default);
-            GetPortfolioAttribute(TPortfolioAttributeType.RiskRelativeContributionPrescribed,
-                callback, portfolioID, TScenarioID.Default);
-            GetPortfolioAttribute(TPortfolioAttributeType.RiskRelativeContributionAchieved,
+            GetPortfolioAttribute(TPortfolioAttributeType.ContinuousRiskBudget,
                 callback, portfolioID, TScenarioID.Default);
         }
         #endregion Change portfolio attribute delegates

@@ -35,7 +35,7 @@ namespace EvdeNor
 
             // Portfolio List
             m_CommonViewController.PopulateInitiateActionDictionary((TGUIElementID.eWPARBPortfolioList),
-                TMessageSubject.TPortfolios,
+                TMessageSubject.Portfolio,
                 TMessageAction.Get,
                 GetPortfoliosForListBoxCallback,
                 true);
@@ -46,77 +46,77 @@ namespace EvdeNor
                 true);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBReportTypeList),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.RiskBudgetsType,
                 GetActiveRiskBudgetsEstimationTypeForListBoxCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBReportTypeGroup),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.RiskBudgetsType,
                 GetActiveRiskBudgetsEstimationTypeForGroupCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBRiskGrid),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.RiskBudgetsType,
                 GetActiveRiskBudgetsEstimationTypeForRiskGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSummaryGrid),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.RiskBudgetsType,
                 GetActiveRiskBudgetsEstimationTypeForSummaryGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioList),
-               TMessageSubject.eSettings,
+               TMessageSubject.ScenarioVariable,
                TMessageAction.Get,
                TScenarioParameterID.SelectedPortfolioID,
                GetSelectedPortfolioIDForListBoxCallback,
                OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioSummaryGrid),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.SelectedPortfolioID,
                 GetSelectedPortfolioIDForSummaryGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioRiskGrid),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.SelectedPortfolioID,
                 GetSelectedPortfolioIDForBudgetsGridCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBThresholdTimeHorizon),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.TimeHorizon,
                 GetTimeHorizonForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
             
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBThresholdProbability),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.ProbabilityThreshold,
                 GetProbabilityThresholdForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
             
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBPortfolioValue),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.PortfolioValue,
                 GetPortfolioValueForSpinEditCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBIncrement),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.Increment,
                 GetIncrementForSpinEditCallback,
@@ -148,14 +148,14 @@ namespace EvdeNor
                 false);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBSelectedPortfolioChart),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.SelectedPortfolioID,
                 GetSelectedPortfolioIDForChartCallback,
                 OnScenarioVariableExternalObjectChange);
 
             m_CommonViewController.PopulateScenarioDictionary((TGUIElementID.eWPARBChart),
-                TMessageSubject.eSettings,
+                TMessageSubject.ScenarioVariable,
                 TMessageAction.Get,
                 TScenarioParameterID.RiskBudgetsType,
                 GetActiveRiskBudgetsEstimationTypeForChartCallback,
@@ -255,7 +255,7 @@ namespace EvdeNor
                 listBox.Tag = null;
 
                 // Format the controls display options
-                WFFormattingHelper.FormatListBox(listBox, m_Session.Preferences, TDisplayMode.eDescription);
+                WFFormattingHelper.FormatListBox(listBox, m_Session.Preferences, TDisplayMode.Text);
             }
         }
 
@@ -266,12 +266,12 @@ namespace EvdeNor
                 // Hide the group for the historical report types
                 switch ((TRiskBudgetsType)m.EnumIntValue)
                 {
-                    case TRiskBudgetsType.HistoricalRiskBudgets:
-                    case TRiskBudgetsType.HistoricalRiskBudgetsContribution:
+                    case TRiskBudgetsType.RiskBudget:
+                    case TRiskBudgetsType.RiskBudgetWithinHorizon:
                         (control as DevExpress.XtraEditors.GroupControl).Visible = false;
                         break;
-                    case TRiskBudgetsType.SensitivityBudgets:
-                    case TRiskBudgetsType.SensitivityBudgetsContribution:
+                    case TRiskBudgetsType.VaRSensitivity:
+                    case TRiskBudgetsType.VaRSensitivityWithinHorizon:
                         (control as DevExpress.XtraEditors.GroupControl).Visible = true;
                         break;
                 }
@@ -313,36 +313,36 @@ namespace EvdeNor
 
                 switch (newReportType)
                 {
-                    case TRiskBudgetsType.HistoricalRiskBudgets:
-                    case TRiskBudgetsType.HistoricalRiskBudgetsContribution:
+                    case TRiskBudgetsType.RiskBudget:
+                    case TRiskBudgetsType.RiskBudgetWithinHorizon:
                         String budgetColumn = m_riskBudgetsDataSet.RiskBudgets.RiskBudgetColumn.ColumnName;
                         String pctColumn = m_riskBudgetsDataSet.RiskBudgets.PercentOfPortfolioColumn.ColumnName;
                         // The contribution variant reuses the same layout and captions but points
                         // at the Cont columns.
-                        if (newReportType == TRiskBudgetsType.HistoricalRiskBudgetsContribution)
+                        if (newReportType == TRiskBudgetsType.RiskBudgetWithinHorizon)
                         {
                             budgetColumn = m_riskBudgetsDataSet.RiskBudgets.RiskBudgetContColumn.ColumnName;
                             pctColumn = m_riskBudgetsDataSet.RiskBudgets.PercentOfPortfolioContColumn.ColumnName;
                         }
                         WFFormattingHelper.ShowGridColumn(gridView, budgetColumn, "Asset");
                         WFFormattingHelper.MoveGridColumnAfter(gridView, budgetColumn, m_riskBudgetsDataSet.RiskBudgets.WeightColumn.ColumnName);
-                        WFFormattingHelper.FormatGridColumn(gridView.Columns[budgetColumn], m_Session.Preferences, TDisplayMode.eAssetDeviation, true, false);
+                        WFFormattingHelper.FormatGridColumn(gridView.Columns[budgetColumn], m_Session.Preferences, TDisplayMode.Currency, true, false);
 
                         WFFormattingHelper.ShowGridColumn(gridView, pctColumn, "% of Portfolio");
                         WFFormattingHelper.MoveGridColumnAfter(gridView, pctColumn, budgetColumn);
                         WFFormattingHelper.FormatGridColumn(gridView.Columns[pctColumn], m_Session.Preferences, TDisplayMode.tdmGeneral, true, false);
 
                         break;
-                    case TRiskBudgetsType.SensitivityBudgets:
-                    case TRiskBudgetsType.SensitivityBudgetsContribution:
+                    case TRiskBudgetsType.VaRSensitivity:
+                    case TRiskBudgetsType.VaRSensitivityWithinHorizon:
                         String sensitivityColumn = m_riskBudgetsDataSet.RiskBudgets.SensitivityColumn.ColumnName;
-                        if (newReportType == TRiskBudgetsType.SensitivityBudgetsContribution)
+                        if (newReportType == TRiskBudgetsType.VaRSensitivityWithinHorizon)
                         {
                             sensitivityColumn = m_riskBudgetsDataSet.RiskBudgets.SensitivityContColumn.ColumnName;
                         }
                         WFFormattingHelper.ShowGridColumn(gridView, sensitivityColumn, "Sensitivity");
                         WFFormattingHelper.MoveGridColumnAfter(gridView, sensitivityColumn, m_riskBudgetsDataSet.RiskBudgets.WeightColumn.ColumnName);
-                        WFFormattingHelper.FormatGridColumn(gridView.Columns[sensitivityColumn], m_Session.Preferences, TDisplayMode.eAssetDeviation, true, false);
+                        WFFormattingHelper.FormatGridColumn(gridView.Columns[sensitivityColumn], m_Session.Preferences, TDisplayMode.Currency, true, false);
                         break;
                 }
             }
@@ -357,12 +357,12 @@ namespace EvdeNor
                 // Only one risk row is hidden at a time. The contribution report types keep this
                 // default and hide absolute risk. HistoricalRiskBudgets and SensitivityBudgets
                 // switch it to hide relative risk instead.
-                TPortfolioAttributeType hiddenAttributeType = TPortfolioAttributeType.eHistoricalRiskBudgetsAbsoluteRisk;
+                TPortfolioAttributeType hiddenAttributeType = TPortfolioAttributeType.PortfolioRisk;
                 switch ((TRiskBudgetsType)m.EnumIntValue)
                 {
-                    case TRiskBudgetsType.HistoricalRiskBudgets:
-                    case TRiskBudgetsType.SensitivityBudgets:
-                        hiddenAttributeType = TPortfolioAttributeType.eHistoricalRiskBudgetsRelativeRisk;
+                    case TRiskBudgetsType.RiskBudget:
+                    case TRiskBudgetsType.VaRSensitivity:
+                        hiddenAttributeType = TPortfolioAttributeType.PortfolioTrackingErrorOne;
                         break;
                 }
                 // The filter compares against the display name in slot 0 of m_summaryAttributes,
@@ -544,9 +544,9 @@ namespace EvdeNor
                 // RelativeTwo column and the name column keep the grid's general format, even on
                 // those rows.
                 if (summaryRow.AttributeName ==
-                    m_summaryAttributes[TPortfolioAttributeType.eHistoricalRiskBudgetsAbsoluteRisk][0] ||
+                    m_summaryAttributes[TPortfolioAttributeType.PortfolioRisk][0] ||
                     summaryRow.AttributeName ==
-                    m_summaryAttributes[TPortfolioAttributeType.eHistoricalRiskBudgetsRelativeRisk][0])
+                    m_summaryAttributes[TPortfolioAttributeType.PortfolioTrackingErrorOne][0])
                 {
                     if (e.Column.FieldName !=
                         m_riskBudgetsDataSet.Summary.RelativeTwoColumn.ColumnName &&
@@ -555,7 +555,7 @@ namespace EvdeNor
                     {
                         e.RepositoryItem =
                             WFFormattingHelper.GetRepositoryItemForGridCell(m_Session.Preferences,
-                                TDisplayMode.eAssetDeviation,
+                                TDisplayMode.Currency,
                                 e.CellValue);
                     }
 
@@ -579,7 +579,7 @@ namespace EvdeNor
                 int portfolioID = m.PortfolioID;
                 BelteTroTypes.CollectionData<BelteTro.Asset.Key, DoubleData> attributeValues =
                     ((CollectionData<BelteTro.Asset.Key, DoubleData>)
-                    m.GetData(TMessageData.eAssetList));
+                    m.GetData(TMessageData.Data));
                 // Keys are walked in sorted order. Each value is matched to its row by asset and
                 // portfolio ID, so the order does not decide which row gets which value.
                 List<BelteTro.Asset.Key> orderedKeyList = attributeValues.GetSortedKeyList();
@@ -588,11 +588,11 @@ namespace EvdeNor
                 // Each attribute type writes to exactly one column: the plain column, or its Cont
                 // column for the contribution variant. Types outside these six pairs change
                 // nothing but still pass through Begin/EndLoadData.
-                if (attributeType == TPortfolioAttributeType.eHistoricalRiskBudgets ||
-                    attributeType == TPortfolioAttributeType.eHistoricalRiskBudgetsContribution)
+                if (attributeType == TPortfolioAttributeType.RiskBudget ||
+                    attributeType == TPortfolioAttributeType.ContinuousRiskBudget)
                 {
                     String targetColumn = riskBudgetsTable.RiskBudgetColumn.ColumnName;
-                    if (attributeType == TPortfolioAttributeType.eHistoricalRiskBudgetsContribution)
+                    if (attributeType == TPortfolioAttributeType.ContinuousRiskBudget)
                     {
                         targetColumn = riskBudgetsTable.RiskBudgetContColumn.ColumnName;
                     }
@@ -634,11 +634,11 @@ namespace EvdeNor
                         }
                     }
                 }
-                else if (attributeType == TPortfolioAttributeType.eSensitivityBudgets ||
-                    attributeType == TPortfolioAttributeType.eSensitivityBudgetsContribution)
+                else if (attributeType == TPortfolioAttributeType.ValueAtRiskSensitivity ||
+                    attributeType == TPortfolioAttributeType.ContinuousValueAtRiskSensitivity)
                 {
                     String targetColumn = riskBudgetsTable.SensitivityColumn.ColumnName;
-                    if (attributeType == TPortfolioAttributeType.eSensitivityBudgetsContribution)
+                    if (attributeType == TPortfolioAttributeType.ContinuousValueAtRiskSensitivity)
                     {
                         targetColumn = riskBudgetsTable.SensitivityContColumn.ColumnName;
                     }
@@ -671,7 +671,7 @@ namespace EvdeNor
                 WFViewController.SpinEditDoubleCallback(control,
                     m,
                     m_Session.Preferences,
-                    TDisplayMode.eTimeHorizon);
+                    TDisplayMode.Decimal);
             }
         }
         #endregion
@@ -701,7 +701,7 @@ namespace EvdeNor
                 WFViewController.SpinEditDoubleCallback(control,
                     m,
                     m_Session.Preferences,
-                    TDisplayMode.eAssetDeviation);
+                    TDisplayMode.Currency);
             }
         }
         #endregion
@@ -716,7 +716,7 @@ namespace EvdeNor
                 WFViewController.SpinEditDoubleCallback(control,
                     m,
                     m_Session.Preferences,
-                    TDisplayMode.eWeight);
+                    TDisplayMode.Percent);
             }
         }
         #endregion
@@ -739,21 +739,21 @@ namespace EvdeNor
                     riskBudgetsTable.DefaultView.RowFilter = riskBudgetsTable.PortfolioIDColumn.ColumnName + " = " + m.IntValue;
 
                     // Populate Historical Budgets
-                    Series historicalChart = riskBudgetsChart.Series[TRiskBudgetsType.HistoricalRiskBudgets.ToString()];
+                    Series historicalChart = riskBudgetsChart.Series[TRiskBudgetsType.RiskBudget.ToString()];
                     historicalChart.DataSource = riskBudgetsTable;
                     historicalChart.ValueDataMembers[0] = riskBudgetsTable.RiskBudgetColumn.ColumnName;
                     historicalChart.ArgumentDataMember = riskBudgetsTable.AssetDisplayNameColumn.ColumnName;
                     WFFormattingHelper.EnableTopNOptions(historicalChart, Session);
 
                     // Populate Historical Budgets Contribution
-                    Series historicalContChart = riskBudgetsChart.Series[TRiskBudgetsType.HistoricalRiskBudgetsContribution.ToString()];
+                    Series historicalContChart = riskBudgetsChart.Series[TRiskBudgetsType.RiskBudgetWithinHorizon.ToString()];
                     historicalContChart.DataSource = riskBudgetsTable;
                     historicalContChart.ValueDataMembers[0] = riskBudgetsTable.RiskBudgetContColumn.ColumnName;
                     historicalContChart.ArgumentDataMember = riskBudgetsTable.AssetDisplayNameColumn.ColumnName;
                     WFFormattingHelper.EnableTopNOptions(historicalContChart, Session);
 
                     // Populate Sensitivity Budgets
-                    Series sensitivitybettingChart = riskBudgetsChart.Series[TRiskBudgetsType.SensitivityBudgets.ToString()];
+                    Series sensitivitybettingChart = riskBudgetsChart.Series[TRiskBudgetsType.VaRSensitivity.ToString()];
                     sensitivitybettingChart.DataSource = riskBudgetsTable;
                     sensitivitybettingChart.ValueDataMembers[0] = riskBudgetsTable.SensitivityColumn.ColumnName;
                     sensitivitybettingChart.ArgumentDataMember = riskBudgetsTable.AssetDisplayNameColumn.ColumnName;
@@ -858,12 +858,12 @@ namespace EvdeNor
                 // refetched. Other attribute changes are ignored by the risk grid and the chart.
                 switch (m.AttributeType)
                 {
-                    case TPortfolioAttributeType.eHistoricalRiskBudgets:
-                    case TPortfolioAttributeType.eHistoricalRiskBudgetsContribution:
+                    case TPortfolioAttributeType.RiskBudget:
+                    case TPortfolioAttributeType.ContinuousRiskBudget:
                     case TPortfolioAttributeType.eHistoricalPercentOfPortResRisk:
                     case TPortfolioAttributeType.eHistoricalPercentOfPortResRiskContribution:
-                    case TPortfolioAttributeType.eSensitivityBudgets:
-                    case TPortfolioAttributeType.eSensitivityBudgetsContribution:
+                    case TPortfolioAttributeType.ValueAtRiskSensitivity:
+                    case TPortfolioAttributeType.ContinuousValueAtRiskSensitivity:
                         GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);
                         break;
                 }
