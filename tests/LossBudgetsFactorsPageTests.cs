@@ -90,6 +90,18 @@ namespace Tests
 			Assert.Equal(Value * (Z * sigma * Math.Sqrt(Horizon) - mu * Horizon), shown.ValueAtRisk, 4);
 		}
 
+		[Fact]
+		public void FactorAnalysisPageShowsThePortfoliosRegressionOnTheChosenFactor()
+		{
+			FactorFigures shown = Run((r, folder) => r.FactorAnalysis(folder));
+			double[] f = shown.Returns[3];
+			double[] p = Enumerable.Range(0, f.Length).Select(t => Weights.Select((w, i) => w * shown.Returns[i][t]).Sum()).ToArray();
+			double beta = Covariance(p, f) / Covariance(f, f);
+			Assert.Equal(beta, shown.Loading, 9);
+			Assert.Equal(p.Average() - beta * f.Average(), shown.Intercept, 9);
+			Assert.Equal(beta * beta * Covariance(f, f) / Covariance(p, p), shown.RSquared, 9);
+		}
+
 		/// <summary>The error function (Abramowitz and Stegun 7.1.26 is too coarse; this sums its series).</summary>
 		private static double Erf(double x)
 		{
@@ -118,6 +130,13 @@ namespace Tests
 		public double ValueAtRisk;
 	}
 
+	[Serializable]
+	public class FactorFigures
+	{
+		public double[][] Returns;
+		public double Loading, Intercept, RSquared;
+	}
+
 	public class LossBudgetsFactorsRunner : MarshalByRefObject
 	{
 		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -128,14 +147,19 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The main window with the series A, B, C of a test file selected and the portfolio P of
+		/// The main window with the series A, B, C of a test file selected (and its factor series F) and the portfolio P of
 		/// 30/50/20; the historical return and risk estimates calculated as the return and risk pages
 		/// have them calculated; the main window's calculation type set to Analytic on its own combo.
 		/// </summary>
 		private static FormMain Start(string folder, out double[][] returns)
 		{
 			FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes();
-			string xml = TimeSeriesFile.WriteReturns(folder, "A", "B", "C");
+			// F is a factor series (asset class Factor), loaded beside the assets but not selected.
+			string xml = TimeSeriesFile.WriteReturns(folder, "A", "B", "C", "F");
+			TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
+			document.ReadXml(xml);
+			document.Series.Single(series => series.SeriesName == "F").AssetClass = "Factor";
+			document.WriteXml(xml);
 			ProgramInput.LoadAndSelect(formMain, xml, "A", "B", "C");
 			ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", LossBudgetsFactorsPageTests.Weights[0]), Tuple.Create("B", LossBudgetsFactorsPageTests.Weights[1]), Tuple.Create("C", LossBudgetsFactorsPageTests.Weights[2]));
 			Message estimates = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
@@ -146,9 +170,7 @@ namespace Tests
 			formMain.Session.HandleSynchronousMessage(risks);
 			Janus.Windows.EditControls.UIComboBox calculation = ((Janus.Windows.Ribbon.ComboBoxCommand)ElbeDexRunner.Field(formMain, "m_comboBox_CalulationType")).ComboBox;
 			calculation.SelectedIndex = calculation.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == TCalculationType.Analytic.ToString());
-			TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
-			document.ReadXml(xml);
-			returns = new[] { "A", "B", "C" }.Select(name => document.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
+			returns = new[] { "A", "B", "C", "F" }.Select(name => document.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
 			return formMain;
 		}
 
@@ -167,10 +189,11 @@ namespace Tests
 		}
 
 		/// <summary>Selects the list's row whose column holds the text, as a click on it does.</summary>
-		private static void SelectRow(Control page, string field, string column, string text)
+		private static DataRowView SelectRow(Control page, string field, string column, string text)
 		{
 			ListBoxControl list = (ListBoxControl)ElbeDexRunner.Field(page, field);
 			list.SelectedItem = list.Items.Cast<DataRowView>().Single(row => (string)row[column] == text);
+			return (DataRowView)list.SelectedItem;
 		}
 
 		private static void SelectText(Control page, string field, string text)
@@ -234,6 +257,33 @@ namespace Tests
 				SelectText(page, "m_listBox_RiskBudgetMethod", "Risk Budget");
 				figures.Budgets = new[] { "A", "B", "C" }.Select(asset => Cell(page, "m_grid_RiskBudgets", "AssetDisplayName", asset, "RiskBudget")).ToArray();
 				figures.ValueAtRisk = Cell(page, "m_grid_AttributeSummary", "AttributeName", "End-of-horizon VaR", "Absolute");
+			}
+			return figures;
+		});
+	
+		/// <summary>
+		/// The factor-analysis page (licensed, so created by the constructor the main window registers
+		/// for it): all risk factors chosen with its Select All Factors command and P in its portfolio
+		/// list, with its first regression and analysis types (multiple regression, factor loadings);
+		/// the selected portfolio's grid's loading on F, intercept and R2.
+		/// </summary>
+		public FactorFigures FactorAnalysis(string folder) => ElbeDexRunner.OnStaThread(() =>
+		{
+			FactorFigures figures = new FactorFigures();
+			using (FormMain formMain = Start(folder, out figures.Returns))
+			{
+				WFFlowControl flow = (WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl");
+				var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(flow, "m_FormConstructorDictionary");
+				Control page = (Control)((WFFlowControl.FormCreateDelegate)constructors[WFFlowControl.TWPA30GUIForms.RiskFactors])(formMain);
+				((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add(page);
+				((ISubForm)page).OnFormStart();
+				Application.DoEvents();
+				page.GetType().GetMethod("OnSelectAllFactorsBarButtonItemClick", Any).Invoke(page, new object[] { null, null });
+				string portfolio = SelectRow(page, "m_listBox_Portfolios", "PortfolioDisplayName", "P")["PortfolioID"].ToString();
+				Func<string, double> shown = row => Cell(page, "m_grid_SelectedPortfolio", "FactorDisplayName", row, portfolio);
+				figures.Loading = shown("F");
+				figures.Intercept = shown("Intercept");
+				figures.RSquared = shown("R²");
 			}
 			return figures;
 		});

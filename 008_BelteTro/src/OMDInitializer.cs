@@ -220,7 +220,6 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.HistoricalCalculationType, new EnumData(typeof(TFrequency), TFrequency.Quarterly));
             m_scenarioVariables.Add(TScenarioParameterID.BaseCurrency, new StringData(TCurrency.None.ToString()));
             m_scenarioVariables.Add(TScenarioParameterID.AdjustReturnsForInflation, new BoolData(false));
-            m_scenarioVariables.Add(TScenarioParameterID.FactorSelectionType, new CollectionData<LongKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.FactorDataStartDate, new DateData(DateTime.MinValue));
             m_scenarioVariables.Add(TScenarioParameterID.FactorDataEndDate, new DateData(DateTime.MaxValue));
             m_scenarioVariables.Add(TScenarioParameterID.RebalancedPortfolioReturnsAdjustedDates, new StringData(String.Empty));
@@ -288,6 +287,9 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.FactorAnalysisSourceFactors, new CollectionData<LongKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.eRiskFreeAsset, new StringData(String.Empty));
             m_scenarioVariables.Add(TScenarioParameterID.eModelStatisticsType, new BoolData(true));
+            // The factor analysis page's regression and analysis types (the first of its lists)
+            m_scenarioVariables.Add(TScenarioParameterID.FactorAnalysisRegressionType, new EnumData(typeof(TRegressionType), TRegressionType.Multiple));
+            m_scenarioVariables.Add(TScenarioParameterID.FactorAnalysisType, new EnumData(typeof(TFactorAnalysisType), TFactorAnalysisType.FactorLoadings));
             m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossAnalysisType, new EnumData(typeof(TExposureToLossAnalysisType), TExposureToLossAnalysisType.BasicAnalysis));
             // Exposure to loss: the horizon in years, the VaR confidence level, the loss thresholds (absolute, relative)
             m_scenarioVariables.Add(TScenarioParameterID.TimeHorizon, new DoubleData(1d));

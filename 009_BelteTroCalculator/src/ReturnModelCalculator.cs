@@ -1820,7 +1820,7 @@ namespace BelteTroCalculator
                     , TScenarioParameterID.AdjustReturnsForInflation
                     , TScenarioParameterID.ActiveFrequency
                     // Factor scenario Param
-                    , TScenarioParameterID.FactorSelectionType
+                    , TScenarioParameterID.FactorAnalysisSourceFactors
                     , TScenarioParameterID.FactorDataStartDate
                     , TScenarioParameterID.FactorDataEndDate
                     // MLE Scenario Param

@@ -20,8 +20,6 @@ namespace BelteTroTypes
         ALERT_MODE = 111,
         kRawWeights = 112,
         Text = 114,
-        light = 116,
-        dark = 117,
         tdmDate = 119,
         tdmGeneral = 124,
         Generic = 126,

@@ -10,9 +10,6 @@ namespace BelteTroTypes
         ReturnAttribution = 2,
         // Names the parts use beside the ones above.
         FromRiskFactor = 3,
-        factorBackedOut = 4,
-        mimicingPortfolio = 5,
-        factorAnalysis = 6,
         StandardReturns = 7,
         BestFitReturns = 8,
         NegativeCorrelation = 9,

@@ -10,11 +10,6 @@ namespace BelteTroTypes
         //Implies that common factors are selected.
         Single,
         // Names the parts use beside the ones above.
-        CrossSectional = 3,
-        TimeSeries = 4,
-        ordinaryLeastSquares = 5,
-        robust = 6,
-        vasicek = 7,
         ExOlsMarket = 8,
         FactorBased = 9,
         Histor = 10,

@@ -25,7 +25,6 @@ namespace BelteTroTypes
         MODEL_SCENARIO = 316,
         Common = 319,
         RiskViewRetrospective = 321,
-        first = 324,
         WF_FullScale = 325,
         kDefaultScenarioID = 326,
         kPortfoliosConfiguration = 328,

@@ -819,7 +819,6 @@ namespace BelteTroTypes
         ReturnDataAdjustedDatesUseMLE = 1572,
         ReturnDataAdjustedFactor = 1573,
         ReturnDataAdjustedDatesFactor = 1574,
-        FactorSelectionType = 1575,
         FactorDataStartDate = 1576,
         FactorDataEndDate = 1577,
         RebalancedPortfolioReturnsAdjustedDates = 1578,

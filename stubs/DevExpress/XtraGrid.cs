@@ -535,7 +535,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         object m_viewSource;
         int m_focused = GridControl.InvalidRowHandle, m_update, m_prevFocused = GridControl.InvalidRowHandle;
-        bool m_binding;
+        internal bool m_binding;
         /// <summary>The table the view filled its columns from itself, and their fields.</summary>
         object m_populatedFrom;
         string[] m_populatedFields;
@@ -695,6 +695,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.Width = Math.Max(2, c.Width);
                 if (c.MinWidth > 2) dc.MinimumWidth = c.MinWidth;
                 dc.Frozen = c.Fixed == FixedStyle.Left;
+                // a fixed column keeps its width when the others fill the grid (a frozen column cannot fill)
+                if (dc.Frozen) dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 dc.SortMode = c.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 dc.Tag = c;
                 c.m_gridColumn = dc;
@@ -1178,6 +1180,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.AllowUserToAddRows = OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable;
             grid.CellBorderStyle = OptionsView.ShowHorzLines && OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.Single
                 : OptionsView.ShowHorzLines ? DataGridViewCellBorderStyle.SingleHorizontal : OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
+            foreach (DataGridViewColumn frozen in grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Frozen))
+                frozen.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             grid.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
@@ -1244,7 +1248,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (args.Handled) e.Handled = true;
                 else { e.CellStyle.BackColor = app.BackColor; e.CellStyle.ForeColor = app.ForeColor; if (app.Font != null) e.CellStyle.Font = app.Font; }
             };
-            grid.ColumnWidthChanged += (s, e) => { if (grid.MainView == this && e.Column.Tag is GridColumn c) ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(c)); };
+            // the columns laid out again when the data is bound raise no change of width (only a resize does)
+            grid.ColumnWidthChanged += (s, e) => { if (grid.MainView == this && !m_binding && e.Column.Tag is GridColumn c) ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(c)); };
             grid.Scroll += (s, e) => { if (grid.MainView != this) return; if (e.ScrollOrientation == ScrollOrientation.HorizontalScroll) LeftCoordChanged?.Invoke(this, EventArgs.Empty); else TopRowChanged?.Invoke(this, EventArgs.Empty); };
             grid.UserAddedRow += (s, e) => { if (grid.MainView == this) RaiseInitNewRow(e.Row.Index - 1); };
         }

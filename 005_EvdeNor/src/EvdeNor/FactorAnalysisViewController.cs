@@ -44,78 +44,78 @@ namespace EvdeNor
 			m_factorAnalysisPortfolioAttributes = new Dictionary<TRegressionType, List<TPortfolioAttributeType>>();
 			m_factorAnalysisPortfolioAttributes.Add(TRegressionType.Stepwise, new List<TPortfolioAttributeType>
 			{
-				TPortfolioAttributeType.LinRegDeltaStatistics,
-				TPortfolioAttributeType.LinRegMultipleR,
-				TPortfolioAttributeType.LinRegRSquare,
-				TPortfolioAttributeType.LinRegAdjRSquare,
-				TPortfolioAttributeType.LinRegStandardError,
-				TPortfolioAttributeType.LinRegObservationsCount,
-				TPortfolioAttributeType.LinRegRatio,
-				TPortfolioAttributeType.LinRegPValue,
-				TPortfolioAttributeType.LinRegSignificance
+				TPortfolioAttributeType.eStepwiseR2,
+				TPortfolioAttributeType.eStepwiseLR2,
+				TPortfolioAttributeType.eStepwiseObservations,
+				TPortfolioAttributeType.eStepwiseRMSE,
+				TPortfolioAttributeType.eStepwiseLogLRMSE,
+				TPortfolioAttributeType.eStepwiseMAE,
+				TPortfolioAttributeType.eStepwiseLogLMAE,
+				TPortfolioAttributeType.eStepwiseFStat,
+				TPortfolioAttributeType.eStepwisePValue
 			});
-			m_factorAnalysisPortfolioAttributes.Add(TRegressionType.CrossSectional, new List<TPortfolioAttributeType>
+			m_factorAnalysisPortfolioAttributes.Add(TRegressionType.Multiple, new List<TPortfolioAttributeType>
 			{
-				TPortfolioAttributeType.CrosstRegDeltaStatistics,
-				TPortfolioAttributeType.CrosstRegMultipleR,
-				TPortfolioAttributeType.CrosstRegRSquare,
-				TPortfolioAttributeType.CrosstRegAdjRSquare,
-				TPortfolioAttributeType.CrosstRegStandardError,
-				TPortfolioAttributeType.CrosstRegObservationsCount,
-				TPortfolioAttributeType.CrosstRegRatio,
-				TPortfolioAttributeType.CrosstRegPValue,
-				TPortfolioAttributeType.CrosstRegSignificance
+				TPortfolioAttributeType.eMultipleR2,
+				TPortfolioAttributeType.eMultipleLR2,
+				TPortfolioAttributeType.eMultipleObservations,
+				TPortfolioAttributeType.eMultipleRMSE,
+				TPortfolioAttributeType.eMultipleLogLRMSE,
+				TPortfolioAttributeType.eMultipleMAE,
+				TPortfolioAttributeType.eMultipleLogLMAE,
+				TPortfolioAttributeType.eMultipleFStat,
+				TPortfolioAttributeType.eMultiplePValue
 			});
-			m_factorAnalysisPortfolioAttributes.Add(TRegressionType.TimeSeries, new List<TPortfolioAttributeType>
+			m_factorAnalysisPortfolioAttributes.Add(TRegressionType.Single, new List<TPortfolioAttributeType>
 			{
-				TPortfolioAttributeType.TimeRegDeltaStatistics,
-				TPortfolioAttributeType.TimeRegMultipleR,
-				TPortfolioAttributeType.TimeRegRSquare,
-				TPortfolioAttributeType.TimeRegAdjRSquare,
-				TPortfolioAttributeType.TimeRegStandardError,
-				TPortfolioAttributeType.TimeRegObservationsCount,
-				TPortfolioAttributeType.TimeRegRatio,
-				TPortfolioAttributeType.TimeRegPValue,
-				TPortfolioAttributeType.TimeRegSignificance
+				TPortfolioAttributeType.eSingleR2,
+				TPortfolioAttributeType.eSingleLR2,
+				TPortfolioAttributeType.eSingleObservations,
+				TPortfolioAttributeType.eSingleRMSE,
+				TPortfolioAttributeType.eSingleLogLRMSE,
+				TPortfolioAttributeType.eSingleMAE,
+				TPortfolioAttributeType.eSingleLogLMAE,
+				TPortfolioAttributeType.eSingleFStat,
+				TPortfolioAttributeType.eSinglePValue
 			});
 
 
 			m_factorAnalysisAssetAttributes = new Dictionary<TRegressionType, List<TAssetAttributeType>>();
 			m_factorAnalysisAssetAttributes.Add(TRegressionType.Stepwise, new List<TAssetAttributeType>
 			{
-				TAssetAttributeType.LinRegDeltaStatistics,
-				TAssetAttributeType.LinRegMultipleR,
-				TAssetAttributeType.LinRegRSquare,
-				TAssetAttributeType.LinRegAdjRSquare,
-				TAssetAttributeType.LinRegStandardError,
-				TAssetAttributeType.LinRegObservationsCount,
-				TAssetAttributeType.LinRegRatio,
-				TAssetAttributeType.LinRegPValue,
-				TAssetAttributeType.LinRegSignificance
+				TAssetAttributeType.eStepwiseR2,
+				TAssetAttributeType.eStepwiseLR2,
+				TAssetAttributeType.eStepwiseObservations,
+				TAssetAttributeType.eStepwiseRMSE,
+				TAssetAttributeType.eStepwiseLogLRMSE,
+				TAssetAttributeType.eStepwiseMAE,
+				TAssetAttributeType.eStepwiseLogLMAE,
+				TAssetAttributeType.eStepwiseFStat,
+				TAssetAttributeType.eStepwisePValue
 			});
-			m_factorAnalysisAssetAttributes.Add(TRegressionType.CrossSectional, new List<TAssetAttributeType>
+			m_factorAnalysisAssetAttributes.Add(TRegressionType.Multiple, new List<TAssetAttributeType>
 			{
-				TAssetAttributeType.CrosstRegDeltaStatistics,
-				TAssetAttributeType.CrosstRegMultipleR,
-				TAssetAttributeType.CrosstRegRSquare,
-				TAssetAttributeType.CrosstRegAdjRSquare,
-				TAssetAttributeType.CrosstRegStandardError,
-				TAssetAttributeType.CrosstRegObservationsCount,
-				TAssetAttributeType.CrosstRegRatio,
-				TAssetAttributeType.CrosstRegPValue,
-				TAssetAttributeType.CrosstRegSignificance
+				TAssetAttributeType.eMultipleR2,
+				TAssetAttributeType.eMultipleLR2,
+				TAssetAttributeType.eMultipleObservations,
+				TAssetAttributeType.eMultipleRMSE,
+				TAssetAttributeType.eMultipleLogLRMSE,
+				TAssetAttributeType.eMultipleMAE,
+				TAssetAttributeType.eMultipleLogLMAE,
+				TAssetAttributeType.eMultipleFStat,
+				TAssetAttributeType.eMultiplePValue
 			});
-			m_factorAnalysisAssetAttributes.Add(TRegressionType.TimeSeries, new List<TAssetAttributeType>
+			m_factorAnalysisAssetAttributes.Add(TRegressionType.Single, new List<TAssetAttributeType>
 			{
-				TAssetAttributeType.TimeRegDeltaStatistics,
-				TAssetAttributeType.TimeRegMultipleR,
-				TAssetAttributeType.TimeRegRSquare,
-				TAssetAttributeType.TimeRegAdjRSquare,
-				TAssetAttributeType.TimeRegStandardError,
-				TAssetAttributeType.TimeRegObservationsCount,
-				TAssetAttributeType.TimeRegRatio,
-				TAssetAttributeType.TimeRegPValue,
-				TAssetAttributeType.TimeRegSignificance
+				TAssetAttributeType.eSingleR2,
+				TAssetAttributeType.eSingleLR2,
+				TAssetAttributeType.eSingleObservations,
+				TAssetAttributeType.eSingleRMSE,
+				TAssetAttributeType.eSingleLogLRMSE,
+				TAssetAttributeType.eSingleMAE,
+				TAssetAttributeType.eSingleLogLMAE,
+				TAssetAttributeType.eSingleFStat,
+				TAssetAttributeType.eSinglePValue
 			});
 		}
 
@@ -148,7 +148,7 @@ namespace EvdeNor
 			this.FactorAnalysisDataSet.FactorAnalysis.AddFactorAnalysisRow(" ",
 				string.Empty,
 				" ",
-				TRegressionType.CrossSectional.ToString(),
+				TRegressionType.Multiple.ToString(),
 				" ",
 				100002);
 		}
@@ -161,7 +161,9 @@ namespace EvdeNor
 			listBox.Items.Clear();
 			foreach (TRegressionType regressionType in Enum.GetValues(typeof(TRegressionType)))
 			{
-				listBox.Items.Add(Utility.RegressionTypeToString(regressionType));
+				// The regression types the page has statistics for (the enum holds other parts' types beside them).
+				if (m_factorAnalysisPortfolioAttributes.ContainsKey(regressionType))
+					listBox.Items.Add(Utility.RegressionTypeToString(regressionType));
 			}
 			listBox.Tag = null;
 		}
@@ -171,7 +173,8 @@ namespace EvdeNor
 			// Tag is non-null only while the items are rebuilt, as in the regression type list.
 			listBox.Tag = new object();
 			listBox.Items.Clear();
-			foreach (TFactorAnalysisType factorAnalysisType in Enum.GetValues(typeof(TFactorAnalysisType)))
+			// The analysis types the page's grids show (the enum holds other parts' types beside them).
+			foreach (TFactorAnalysisType factorAnalysisType in new[] { TFactorAnalysisType.FactorLoadings, TFactorAnalysisType.RiskDecomposition, TFactorAnalysisType.ReturnAttribution })
 			{
 				listBox.Items.Add(Utility.FactorAnalysisTypeToString(factorAnalysisType));
 			}
@@ -293,9 +296,9 @@ namespace EvdeNor
 		protected void GetRiskFactorTimeSeriesList(TGUIElementID callback)
 		{
 			TimeSeriesMessage message = new TimeSeriesMessage();
-			message.Action = TMessageAction.TRead;
+			message.Action = TMessageAction.Get;
 			// Reads only time series of the Factor component.
-			message.AddData(TMessageData.TimeSeriesComponent, "Factor");
+			message.AddData(TMessageData.Type, "Factor");
 			message.CallbackID = callback;
 			HandleMessage(message);
 		}

@@ -30,8 +30,8 @@ namespace EvdeNor
             // Each entry binds a GUI element ID to the message it fetches, its callback and its
             // change handler. The final flag is passed as given, and its meaning is set in the
             // base class.
-            PopulateCommonObserverDictionary(TGUIElementID.portfolioSave_ListBox,              TMessageSubject.TPortfolios,       TMessageAction.Get, TExternalObserverObject.Portfolios,                   GetPortfoliosForListBoxCallback,                                             OnExternalObserverObjectChange, true);
-            PopulateCommonObserverDictionary(TGUIElementID.portfolioAnalysisAllPortfoliesGrid, TMessageSubject.TPortfolios,       TMessageAction.Get, TExternalObserverObject.Portfolios,                   GetPortfoliosForAllPortfoliosGridCallback,                                   OnExternalObserverObjectChange, true);
+            PopulateCommonObserverDictionary(TGUIElementID.portfolioSave_ListBox,              TMessageSubject.Portfolio,       TMessageAction.Get, TExternalObserverObject.Portfolios,                   GetPortfoliosForListBoxCallback,                                             OnExternalObserverObjectChange, true);
+            PopulateCommonObserverDictionary(TGUIElementID.portfolioAnalysisAllPortfoliesGrid, TMessageSubject.Portfolio,       TMessageAction.Get, TExternalObserverObject.Portfolios,                   GetPortfoliosForAllPortfoliosGridCallback,                                   OnExternalObserverObjectChange, true);
             PopulateCommonObserverDictionary(TGUIElementID.factorAnalysisPortfoliosGrid,                 TMessageSubject.PortfolioAttribute, TMessageAction.Get, TExternalObserverObject.PortfolioAttributeObserver,        GetFactorAnalysisPortfolioAttributesForAllPortfoliosGridCallback,            OnPortfolioAttributesExternalObjectChange, false);
             PopulateCommonObserverDictionary(TGUIElementID.riskFactorsGrid,                              TMessageSubject.TimeSeries,       TMessageAction.Get, TExternalObserverObject.AvailableTimeSeries,                  GetRiskFactorsForRiskFactorsGrid,                                            OnExternalObserverObjectChange, false);
             PopulateCommonObserverDictionary(TGUIElementID.factorAnalysisAssetsGrid,                     TMessageSubject.Asset,           TMessageAction.Get, TExternalObserverObject.SelectedAssets,                       GetAssetsForAllAssetsGridCallback,                                           OnExternalObserverObjectChange, true);
@@ -128,7 +128,8 @@ namespace EvdeNor
                         // the active type changes.
                         foreach (TRegressionType regressionType in Enum.GetValues(typeof(TRegressionType)))
                         {
-                            GetFactorAnalysisPortfolioAttributes(m.PortfolioIDs[i], regressionType, TGUIElementID.factorAnalysisPortfoliosGrid);
+                            if (m_factorAnalysisPortfolioAttributes.ContainsKey(regressionType))
+                                GetFactorAnalysisPortfolioAttributes(m.PortfolioIDs[i], regressionType, TGUIElementID.factorAnalysisPortfoliosGrid);
                         }
 
                         RegisterToMonitorExternalPortfolioAttributes(m.PortfolioIDs[i], TGUIElementID.factorAnalysisPortfoliosGrid);
@@ -157,7 +158,8 @@ namespace EvdeNor
                 {
                     foreach (TRegressionType regressionType in Enum.GetValues(typeof(TRegressionType)))
                     {                        
-                        GetFactorAnalysisAssetAttributes(m.AssetNames[i], regressionType, TGUIElementID.factorAnalysisAssetsGrid_Attributes);
+                        if (m_factorAnalysisAssetAttributes.ContainsKey(regressionType))
+                            GetFactorAnalysisAssetAttributes(m.AssetNames[i], regressionType, TGUIElementID.factorAnalysisAssetsGrid_Attributes);
                     }
 
                     RegisterToMonitorExternalAssetObserver(m.AssetNames[i], TGUIElementID.factorAnalysisAssetsGrid_Attributes, TExternalObserverObject.AssetAttributes);
@@ -182,187 +184,187 @@ namespace EvdeNor
                 // types not listed leave found false and are ignored.
                 switch (m.AttributeType)
                 {
-                    case TPortfolioAttributeType.ordinaryLeastSquaresRegResiduals:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                    case TPortfolioAttributeType.eMultipleR2:
+                        regressionType = TRegressionType.Multiple.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         found = true; 
                         break;
 
-                    case TPortfolioAttributeType.robustRegResiduals:
-                        regressionType = TRegressionType.robust.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                    case TPortfolioAttributeType.eSingleR2:
+                        regressionType = TRegressionType.Single.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         found = true; 
                         break;
 
-                    case TPortfolioAttributeType.vasicekRegResiduals:
-                        regressionType = TRegressionType.vasicek.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                    case TPortfolioAttributeType.eStepwiseR2:
+                        regressionType = TRegressionType.Stepwise.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         found = true; 
                         break;
 
-                    case TPortfolioAttributeType.ordinaryLeastSquaresRegIntercept:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
-                        factorAnalysisType = TFactorAnalysisType.mimicingPortfolio.ToString();
+                    case TPortfolioAttributeType.eMultipleLogLRMSE:
+                        regressionType = TRegressionType.Multiple.ToString();
+                        factorAnalysisType = TFactorAnalysisType.RiskDecomposition.ToString();
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.robustRegIntercept:
-                        regressionType = TRegressionType.robust.ToString();
-                        factorAnalysisType = TFactorAnalysisType.mimicingPortfolio.ToString();
+                    case TPortfolioAttributeType.eSingleLogLRMSE:
+                        regressionType = TRegressionType.Single.ToString();
+                        factorAnalysisType = TFactorAnalysisType.RiskDecomposition.ToString();
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.vasicekRegIntercept:
-                        regressionType = TRegressionType.vasicek.ToString();
-                        factorAnalysisType = TFactorAnalysisType.mimicingPortfolio.ToString();
+                    case TPortfolioAttributeType.eStepwiseLogLRMSE:
+                        regressionType = TRegressionType.Stepwise.ToString();
+                        factorAnalysisType = TFactorAnalysisType.RiskDecomposition.ToString();
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.ordinaryLeastSquaresRegFactorAnalysisRegressorIntercept:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorAnalysis.ToString();
+                    case TPortfolioAttributeType.eMultipleFStat:
+                        regressionType = TRegressionType.Multiple.ToString();
+                        factorAnalysisType = TFactorAnalysisType.ReturnAttribution.ToString();
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.robustRegFactorAnalysisRegressorIntercept:
-                        regressionType = TRegressionType.robust.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorAnalysis.ToString();
+                    case TPortfolioAttributeType.eSingleFStat:
+                        regressionType = TRegressionType.Single.ToString();
+                        factorAnalysisType = TFactorAnalysisType.ReturnAttribution.ToString();
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.vasicekRegFactorAnalysisRegressorIntercept:
-                        regressionType = TRegressionType.vasicek.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorAnalysis.ToString();
+                    case TPortfolioAttributeType.eStepwiseFStat:
+                        regressionType = TRegressionType.Stepwise.ToString();
+                        factorAnalysisType = TFactorAnalysisType.ReturnAttribution.ToString();
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.ordinaryLeastSquaresRegFactorAnalysisRegressorResiduals:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TPortfolioAttributeType.eMultipleLogLMAE:
+                        regressionType = TRegressionType.Multiple.ToString();
                         // Rows with an extra label ("Residuals", "Intercept", "t-Intercept", "R²")
                         // carry a non-zero setpoint, and each label keeps the same setpoint in
                         // every regression variant, for example R² is 100003 for OLS and Vasicek.
                         // Robust R² uses 200000 instead.
                         additionalRegressionType = "Residuals";
-                        factorAnalysisType = TFactorAnalysisType.mimicingPortfolio.ToString();
+                        factorAnalysisType = TFactorAnalysisType.RiskDecomposition.ToString();
                         setpoint = 99999;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.vasicekRegFactorAnalysisRegressorResiduals:
-                        regressionType = TRegressionType.vasicek.ToString();
+                    case TPortfolioAttributeType.eStepwiseLogLMAE:
+                        regressionType = TRegressionType.Stepwise.ToString();
                         additionalRegressionType = "Residuals";
-                        factorAnalysisType = TFactorAnalysisType.mimicingPortfolio.ToString();
+                        factorAnalysisType = TFactorAnalysisType.RiskDecomposition.ToString();
                         setpoint = 99999;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.ordinaryLeastSquaresRegFactorAnalysisRegressorTotalAlpha:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TPortfolioAttributeType.eMultiplePValue:
+                        regressionType = TRegressionType.Multiple.ToString();
                         additionalRegressionType = "Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorAnalysis.ToString();
+                        factorAnalysisType = TFactorAnalysisType.ReturnAttribution.ToString();
                         setpoint = 99998;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.vasicekRegFactorAnalysisRegressorTotalAlpha:
-                        regressionType = TRegressionType.vasicek.ToString();
+                    case TPortfolioAttributeType.eStepwisePValue:
+                        regressionType = TRegressionType.Stepwise.ToString();
                         additionalRegressionType = "Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorAnalysis.ToString();
+                        factorAnalysisType = TFactorAnalysisType.ReturnAttribution.ToString();
                         setpoint = 99998;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.ordinaryLeastSquaresRegIndicatorFunctionCoefficient:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TPortfolioAttributeType.eMultipleRMSE:
+                        regressionType = TRegressionType.Multiple.ToString();
                         additionalRegressionType = "Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100000;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.vasicekRegIndicatorFunctionCoefficient:
-                        regressionType = TRegressionType.vasicek.ToString();
+                    case TPortfolioAttributeType.eStepwiseRMSE:
+                        regressionType = TRegressionType.Stepwise.ToString();
                         additionalRegressionType = "Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100000;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.ordinaryLeastSquaresRegTStatIndicatorFunctionCoefficient:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TPortfolioAttributeType.eMultipleMAE:
+                        regressionType = TRegressionType.Multiple.ToString();
                         additionalRegressionType = "t-Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100001;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.ordinaryLeastSquaresRegRSquared:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TPortfolioAttributeType.eMultipleObservations:
+                        regressionType = TRegressionType.Multiple.ToString();
                         additionalRegressionType = "R²";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100003;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.vasicekRegRSquared:
-                        regressionType = TRegressionType.vasicek.ToString();
+                    case TPortfolioAttributeType.eStepwiseObservations:
+                        regressionType = TRegressionType.Stepwise.ToString();
                         additionalRegressionType = "R²";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100003;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.ordinaryLeastSquaresRegTStat:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TPortfolioAttributeType.eMultipleLR2:
+                        regressionType = TRegressionType.Multiple.ToString();
                         additionalRegressionType = "t-Stat";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
-                        // The t-Stat cases set removeRow with setpoint 0, as do the robust
-                        // indicator-function and robust R² cases below.
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
+                        // The t-Stat cases set removeRow with setpoint 0, as do the single
+                        // regression's intercept and R² cases below.
                         setpoint = 0;
                         removeRow = true;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.vasicekRegTStat:
-                        regressionType = TRegressionType.vasicek.ToString();
+                    case TPortfolioAttributeType.eStepwiseLR2:
+                        regressionType = TRegressionType.Stepwise.ToString();
                         additionalRegressionType = "t-Stat";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 0;
                         removeRow = true;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.robustRegTStat:
-                        regressionType = TRegressionType.robust.ToString();
+                    case TPortfolioAttributeType.eSingleLR2:
+                        regressionType = TRegressionType.Single.ToString();
                         additionalRegressionType = "t-Stat";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 0;
                         removeRow = true;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.robustRegIndicatorFunctionCoefficient:
-                        regressionType = TRegressionType.robust.ToString();
+                    case TPortfolioAttributeType.eSingleRMSE:
+                        regressionType = TRegressionType.Single.ToString();
                         additionalRegressionType = "Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100000;
                         removeRow = true;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.robustRegTStatIndicatorFunctionCoefficient:
-                        regressionType = TRegressionType.robust.ToString();
+                    case TPortfolioAttributeType.eSingleMAE:
+                        regressionType = TRegressionType.Single.ToString();
                         additionalRegressionType = "t-Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100001;
                         removeRow = true;
                         found = true;
                         break;
 
-                    case TPortfolioAttributeType.robustRegRSquared:
-                        regressionType = TRegressionType.robust.ToString();
+                    case TPortfolioAttributeType.eSingleObservations:
+                        regressionType = TRegressionType.Single.ToString();
                         additionalRegressionType = "R²";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 200000;
                         removeRow = true;
                         found = true;
@@ -371,7 +373,7 @@ namespace EvdeNor
 
                 if (found)
                 {
-                    WriteAttributeToFactorAnalysisTable(regressionType, factorAnalysisType, additionalRegressionType, removeRow, setpoint, m.PortfolioID.ToString(), (ObjectModelData)m.GetData(TMessageData.AttributeObject));
+                    WriteAttributeToFactorAnalysisTable(regressionType, factorAnalysisType, additionalRegressionType, removeRow, setpoint, m.PortfolioID.ToString(), (ObjectModelData)m.GetData(TMessageData.Data));
                 }
             }
         }
@@ -392,181 +394,181 @@ namespace EvdeNor
                 // rows.
                 switch (m.AttributeType)
                 {
-                    case TAssetAttributeType.ordinaryLeastSquaresRegResiduals:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                    case TAssetAttributeType.eMultipleR2:
+                        regressionType = TRegressionType.Multiple.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         found = true; 
                         break;
 
-                    case TAssetAttributeType.robustRegResiduals:
-                        regressionType = TRegressionType.robust.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                    case TAssetAttributeType.eSingleR2:
+                        regressionType = TRegressionType.Single.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         found = true; 
                         break;
 
-                    case TAssetAttributeType.vasicekRegResiduals:
-                        regressionType = TRegressionType.vasicek.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                    case TAssetAttributeType.eStepwiseR2:
+                        regressionType = TRegressionType.Stepwise.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         found = true; 
                         break;
 
-                    case TAssetAttributeType.ordinaryLeastSquaresRegIntercept:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
-                        factorAnalysisType = TFactorAnalysisType.mimicingPortfolio.ToString();
+                    case TAssetAttributeType.eMultipleLogLRMSE:
+                        regressionType = TRegressionType.Multiple.ToString();
+                        factorAnalysisType = TFactorAnalysisType.RiskDecomposition.ToString();
                         found = true;
                         break;
 
-                    case TAssetAttributeType.robustRegIntercept:
-                        regressionType = TRegressionType.robust.ToString();
-                        factorAnalysisType = TFactorAnalysisType.mimicingPortfolio.ToString();
+                    case TAssetAttributeType.eSingleLogLRMSE:
+                        regressionType = TRegressionType.Single.ToString();
+                        factorAnalysisType = TFactorAnalysisType.RiskDecomposition.ToString();
                         found = true;
                         break;
 
-                    case TAssetAttributeType.vasicekRegIntercept:
-                        regressionType = TRegressionType.vasicek.ToString();
-                        factorAnalysisType = TFactorAnalysisType.mimicingPortfolio.ToString();
+                    case TAssetAttributeType.eStepwiseLogLRMSE:
+                        regressionType = TRegressionType.Stepwise.ToString();
+                        factorAnalysisType = TFactorAnalysisType.RiskDecomposition.ToString();
                         found = true;
                         break;
 
-                    case TAssetAttributeType.ordinaryLeastSquaresRegFactorAnalysisRegressorIntercept:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorAnalysis.ToString();
+                    case TAssetAttributeType.eMultipleFStat:
+                        regressionType = TRegressionType.Multiple.ToString();
+                        factorAnalysisType = TFactorAnalysisType.ReturnAttribution.ToString();
                         found = true;
                         break;
 
-                    case TAssetAttributeType.robustRegFactorAnalysisRegressorIntercept:
-                        regressionType = TRegressionType.robust.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorAnalysis.ToString();
+                    case TAssetAttributeType.eSingleFStat:
+                        regressionType = TRegressionType.Single.ToString();
+                        factorAnalysisType = TFactorAnalysisType.ReturnAttribution.ToString();
                         found = true;
                         break;
 
-                    case TAssetAttributeType.vasicekRegFactorAnalysisRegressorIntercept:
-                        regressionType = TRegressionType.vasicek.ToString();
-                        factorAnalysisType = TFactorAnalysisType.factorAnalysis.ToString();
+                    case TAssetAttributeType.eStepwiseFStat:
+                        regressionType = TRegressionType.Stepwise.ToString();
+                        factorAnalysisType = TFactorAnalysisType.ReturnAttribution.ToString();
                         found = true;
                         break;
 
-                    case TAssetAttributeType.ordinaryLeastSquaresRegFactorAnalysisRegressorResiduals:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TAssetAttributeType.eMultipleLogLMAE:
+                        regressionType = TRegressionType.Multiple.ToString();
                         additionalRegressionType = "Residuals";
-                        factorAnalysisType = TFactorAnalysisType.mimicingPortfolio.ToString();
+                        factorAnalysisType = TFactorAnalysisType.RiskDecomposition.ToString();
                         setpoint = 99999;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.vasicekRegFactorAnalysisRegressorResiduals:
-                        regressionType = TRegressionType.vasicek.ToString();
+                    case TAssetAttributeType.eStepwiseLogLMAE:
+                        regressionType = TRegressionType.Stepwise.ToString();
                         additionalRegressionType = "Residuals";
-                        factorAnalysisType = TFactorAnalysisType.mimicingPortfolio.ToString();
+                        factorAnalysisType = TFactorAnalysisType.RiskDecomposition.ToString();
                         setpoint = 99999;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.ordinaryLeastSquaresRegFactorAnalysisRegressorTotalAlpha:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TAssetAttributeType.eMultiplePValue:
+                        regressionType = TRegressionType.Multiple.ToString();
                         additionalRegressionType = "Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorAnalysis.ToString();
+                        factorAnalysisType = TFactorAnalysisType.ReturnAttribution.ToString();
                         setpoint = 99998;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.vasicekRegFactorAnalysisRegressorTotalAlpha:
-                        regressionType = TRegressionType.vasicek.ToString();
+                    case TAssetAttributeType.eStepwisePValue:
+                        regressionType = TRegressionType.Stepwise.ToString();
                         additionalRegressionType = "Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorAnalysis.ToString();
+                        factorAnalysisType = TFactorAnalysisType.ReturnAttribution.ToString();
                         setpoint = 99998;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.ordinaryLeastSquaresRegIndicatorFunctionCoefficient:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TAssetAttributeType.eMultipleRMSE:
+                        regressionType = TRegressionType.Multiple.ToString();
                         additionalRegressionType = "Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100000;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.vasicekRegIndicatorFunctionCoefficient:
-                        regressionType = TRegressionType.vasicek.ToString();
+                    case TAssetAttributeType.eStepwiseRMSE:
+                        regressionType = TRegressionType.Stepwise.ToString();
                         additionalRegressionType = "Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100000;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.ordinaryLeastSquaresRegTStatIndicatorFunctionCoefficient:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TAssetAttributeType.eMultipleMAE:
+                        regressionType = TRegressionType.Multiple.ToString();
                         additionalRegressionType = "t-Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100001;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.ordinaryLeastSquaresRegRSquared:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TAssetAttributeType.eMultipleObservations:
+                        regressionType = TRegressionType.Multiple.ToString();
                         additionalRegressionType = "R²";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100003;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.vasicekRegRSquared:
-                        regressionType = TRegressionType.vasicek.ToString();
+                    case TAssetAttributeType.eStepwiseObservations:
+                        regressionType = TRegressionType.Stepwise.ToString();
                         additionalRegressionType = "R²";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100003;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.ordinaryLeastSquaresRegTStat:
-                        regressionType = TRegressionType.ordinaryLeastSquares.ToString();
+                    case TAssetAttributeType.eMultipleLR2:
+                        regressionType = TRegressionType.Multiple.ToString();
                         additionalRegressionType = "t-Stat";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 0;
                         removeRow = true;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.vasicekRegTStat:
-                        regressionType = TRegressionType.vasicek.ToString();
+                    case TAssetAttributeType.eStepwiseLR2:
+                        regressionType = TRegressionType.Stepwise.ToString();
                         additionalRegressionType = "t-Stat";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 0;
                         removeRow = true;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.robustRegTStat:
-                        regressionType = TRegressionType.robust.ToString();
+                    case TAssetAttributeType.eSingleLR2:
+                        regressionType = TRegressionType.Single.ToString();
                         additionalRegressionType = "t-Stat";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 0;
                         removeRow = true;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.robustRegIndicatorFunctionCoefficient:
-                        regressionType = TRegressionType.robust.ToString();
+                    case TAssetAttributeType.eSingleRMSE:
+                        regressionType = TRegressionType.Single.ToString();
                         additionalRegressionType = "Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100000;
                         removeRow = true;
                         found = true;
                         break;      
       
-                    case TAssetAttributeType.robustRegTStatIndicatorFunctionCoefficient:
-                        regressionType = TRegressionType.robust.ToString();
+                    case TAssetAttributeType.eSingleMAE:
+                        regressionType = TRegressionType.Single.ToString();
                         additionalRegressionType = "t-Intercept";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 100001;
                         removeRow = true;
                         found = true;
                         break;
 
-                    case TAssetAttributeType.robustRegRSquared:
-                        regressionType = TRegressionType.robust.ToString();
+                    case TAssetAttributeType.eSingleObservations:
+                        regressionType = TRegressionType.Single.ToString();
                         additionalRegressionType = "R²";
-                        factorAnalysisType = TFactorAnalysisType.factorBackedOut.ToString();
+                        factorAnalysisType = TFactorAnalysisType.FactorLoadings.ToString();
                         setpoint = 200000;
                         removeRow = true;
                         found = true;
@@ -575,7 +577,7 @@ namespace EvdeNor
 
                 if (found)
                 {
-                    WriteAttributeToFactorAnalysisTable(regressionType, factorAnalysisType, additionalRegressionType, removeRow, setpoint, m.AssetName, (ObjectModelData)m.GetData(TMessageData.AttributeObject));
+                    WriteAttributeToFactorAnalysisTable(regressionType, factorAnalysisType, additionalRegressionType, removeRow, setpoint, m.AssetName, (ObjectModelData)m.GetData(TMessageData.Data));
                 }
             }
         }
@@ -604,7 +606,7 @@ namespace EvdeNor
                 gridControl.EndUpdate();
                 gridControl.Refresh();
 
-                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.light, new List<string> { FactorAnalysisDataSet.RiskFactors.SelectedColumn.ColumnName, FactorAnalysisDataSet.RiskFactors.FactorDisplayNameColumn.ColumnName }, true, false, 120);
+                WFFormattingHelper.FormatGridView(gridView, m_Session.Preferences, TDisplayMode.tdmGeneral, new List<string> { FactorAnalysisDataSet.RiskFactors.SelectedColumn.ColumnName, FactorAnalysisDataSet.RiskFactors.FactorDisplayNameColumn.ColumnName }, true, false, 120);
                 WFFormattingHelper.HideAllGridColumns(gridView);
                 WFFormattingHelper.ShowGridColumn(gridView, FactorAnalysisDataSet.RiskFactors.FactorDisplayNameColumn.ColumnName, "Factor");
                 WFFormattingHelper.ShowGridColumn(gridView, FactorAnalysisDataSet.RiskFactors.SelectedColumn.ColumnName, "Selected");
@@ -714,7 +716,7 @@ namespace EvdeNor
                 listBox.SelectedItem = Utility.RegressionTypeToString((TRegressionType)m.EnumIntValue);
                 listBox.Tag = null;
 
-                WFFormattingHelper.FormatListBox(listBox, m_Session.Preferences, TDisplayMode.light);
+                WFFormattingHelper.FormatListBox(listBox, m_Session.Preferences, TDisplayMode.tdmGeneral);
             }
         }
 
@@ -755,7 +757,7 @@ namespace EvdeNor
                 listBox.SelectedItem = Utility.FactorAnalysisTypeToString((TFactorAnalysisType)m.EnumIntValue);
                 listBox.Tag = null;
 
-                WFFormattingHelper.FormatListBox(listBox, m_Session.Preferences, TDisplayMode.light);
+                WFFormattingHelper.FormatListBox(listBox, m_Session.Preferences, TDisplayMode.tdmGeneral);
             }
         }
 
@@ -767,21 +769,21 @@ namespace EvdeNor
                 GridView gridView = gridControl.MainView as GridView;
                 FactorAnalysisDataSet.FactorAnalysisDataTable factorAnalysisDataTable = FactorAnalysisDataSet.FactorAnalysis;
 
-                TFactorAnalysisType firstFilter = TFactorAnalysisType.mimicingPortfolio;
-                TFactorAnalysisType secondFilter = TFactorAnalysisType.factorAnalysis;
+                TFactorAnalysisType firstFilter = TFactorAnalysisType.RiskDecomposition;
+                TFactorAnalysisType secondFilter = TFactorAnalysisType.ReturnAttribution;
                 // The grid keeps only rows whose AnalysisType equals the active type, by excluding
-                // the other two of the three types. For example, mimicingPortfolio excludes
-                // factorBackedOut and factorAnalysis. Adding a TFactorAnalysisType value requires
+                // the other two of the three types. For example, RiskDecomposition excludes
+                // FactorLoadings and ReturnAttribution. Adding a TFactorAnalysisType value requires
                 // a new case here, otherwise the default case throws.
                 switch ((TFactorAnalysisType)m.EnumIntValue)
                 {
-                    case TFactorAnalysisType.mimicingPortfolio:
-                        firstFilter = TFactorAnalysisType.factorBackedOut;
+                    case TFactorAnalysisType.RiskDecomposition:
+                        firstFilter = TFactorAnalysisType.FactorLoadings;
                         break;
-                    case TFactorAnalysisType.factorAnalysis:
-                        secondFilter = TFactorAnalysisType.factorBackedOut;
+                    case TFactorAnalysisType.ReturnAttribution:
+                        secondFilter = TFactorAnalysisType.FactorLoadings;
                         break;
-                    case TFactorAnalysisType.factorBackedOut:
+                    case TFactorAnalysisType.FactorLoadings:
                         break;
                     default:
                         throw new NotImplementedException();
@@ -905,9 +907,9 @@ namespace EvdeNor
             if (e.Column.ColumnType == typeof(double))
             {
                 FactorAnalysisDataSet.FactorAnalysisRow row = (FactorAnalysisDataSet.FactorAnalysisRow)gridView.GetDataRow(e.RowHandle);
-                // Only rows that are not factorBackedOut get the masked editor. factorBackedOut
+                // Only rows that are not FactorLoadings get the masked editor. FactorLoadings
                 // rows keep the grid's default editor.
-                if (row.AnalysisType != TFactorAnalysisType.factorBackedOut.ToString())
+                if (row.AnalysisType != TFactorAnalysisType.FactorLoadings.ToString())
                 {
                     // One editor is built lazily and shared by all matching cells. Its formats are
                     // read from preferences only the first time, so later preference changes are
@@ -918,7 +920,7 @@ namespace EvdeNor
                         string parsingFormat;
                         string dateDisplayFormat;
                         MaskType numericMaskType;
-                        WFFormattingHelper.BuildFormattingStrings(Session.Preferences, TDisplayMode.dark, out numericDisplayFormat, out parsingFormat, out dateDisplayFormat, out numericMaskType);
+                        WFFormattingHelper.BuildFormattingStrings(Session.Preferences, TDisplayMode.Switchable, out numericDisplayFormat, out parsingFormat, out dateDisplayFormat, out numericMaskType);
 
                         m_SwitchableRepositoryItem = new RepositoryItemTextEdit();
                         m_SwitchableRepositoryItem.Mask.UseMaskAsDisplayFormat = true;
@@ -940,7 +942,7 @@ namespace EvdeNor
             {
                 if (kvp.Value.Contains(m.AttributeType))
                 {
-                    GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.first);
+                    GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);
 
                     break;
                 }
