@@ -102,7 +102,6 @@ namespace WPA30Messaging
         System = 413,
         SimulationStatus = 415,
         mstOptimizationEndPoints = 422,
-        eSettings = 428,
         SubjectAssets = 429,
         SubjectRiskEstimates = 430,
         SubjectScenarioVariable = 431,

@@ -220,7 +220,6 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.HistoricalCalculationType, new EnumData(typeof(TFrequency), TFrequency.Quarterly));
             m_scenarioVariables.Add(TScenarioParameterID.BaseCurrency, new StringData(TCurrency.None.ToString()));
             m_scenarioVariables.Add(TScenarioParameterID.AdjustReturnsForInflation, new BoolData(false));
-            m_scenarioVariables.Add(TScenarioParameterID.FactorSelectionType, new CollectionData<LongKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.FactorDataStartDate, new DateData(DateTime.MinValue));
             m_scenarioVariables.Add(TScenarioParameterID.FactorDataEndDate, new DateData(DateTime.MaxValue));
             m_scenarioVariables.Add(TScenarioParameterID.RebalancedPortfolioReturnsAdjustedDates, new StringData(String.Empty));
@@ -289,6 +288,9 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.FactorAnalysisSourceFactors, new CollectionData<LongKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.eRiskFreeAsset, new StringData(String.Empty));
             m_scenarioVariables.Add(TScenarioParameterID.eModelStatisticsType, new BoolData(true));
+            // The factor analysis page's regression and analysis types (the first of its lists)
+            m_scenarioVariables.Add(TScenarioParameterID.FactorAnalysisRegressionType, new EnumData(typeof(TRegressionType), TRegressionType.Multiple));
+            m_scenarioVariables.Add(TScenarioParameterID.FactorAnalysisType, new EnumData(typeof(TFactorAnalysisType), TFactorAnalysisType.FactorLoadings));
             m_scenarioVariables.Add(TScenarioParameterID.ExposureToLossAnalysisType, new EnumData(typeof(TExposureToLossAnalysisType), TExposureToLossAnalysisType.BasicAnalysis));
             // Exposure to loss: the horizon in years, the VaR confidence level, the loss thresholds (absolute, relative)
             m_scenarioVariables.Add(TScenarioParameterID.TimeHorizon, new DoubleData(1d));
@@ -810,6 +812,23 @@ namespace BelteTro
                 m_portfolioAttributes.Add(holdingValues, new MatrixData());
             foreach (TPortfolioAttributeType holdingNames in new[] { TPortfolioAttributeType.kAssetBasedValuesByHoldingProxyWithOverridesNames, TPortfolioAttributeType.kAssetBasedValuesByNameNames, TPortfolioAttributeType.kAssetBasedValuesByUniqueIDUnscaledNames })
                 m_portfolioAttributes.Add(holdingNames, new CollectionData<LongKey, StringData>());
+            // The exposure-to-loss page's figures of a portfolio and the relative return and risk they are worked out from
+            // (none until calculated; the relative and joint ones need a benchmark)
+            foreach (TPortfolioAttributeType lossFigure in new[] { TPortfolioAttributeType.RelativeReturnRB, TPortfolioAttributeType.PortfolioTrackingErrorOne,
+                TPortfolioAttributeType.ValueAtRiskPortfolioProportional, TPortfolioAttributeType.ContinuousValueAtRiskPortfolioProportional,
+                TPortfolioAttributeType.ValueAtRiskPositionProportional, TPortfolioAttributeType.ContinuousValueAtRiskPositionProportional,
+                TPortfolioAttributeType.ConditionalValueAtRiskPortfolioProportional, TPortfolioAttributeType.ContinuousConditionalValueAtRiskPortfolioProportional,
+                TPortfolioAttributeType.ConditionalValueAtRiskPositionProportional, TPortfolioAttributeType.ContinuousConditionalValueAtRiskPositionProportional,
+                TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional, TPortfolioAttributeType.ContinuousProbabilityOfLossPortfolioProportional,
+                TPortfolioAttributeType.ProbabilityOfLossPositionProportional, TPortfolioAttributeType.ContinuousProbabilityOfLossPositionProportional,
+                TPortfolioAttributeType.ProbabilityOfLossJoint, TPortfolioAttributeType.ProbabilityOfLossSingle })
+                m_portfolioAttributes.Add(lossFigure, derivedDoubleData.Duplicate());
+            // The risk budgets page's figures of a portfolio: per asset (none until calculated), the tracking error against
+            // the second benchmark (none until calculated) and the return relative to it, which no calculator computes (NaN)
+            foreach (TPortfolioAttributeType budget in new[] { TPortfolioAttributeType.RiskBudget, TPortfolioAttributeType.ContinuousRiskBudget })
+                m_portfolioAttributes.Add(budget, derivedCollectionUDData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.PortfolioTrackingErrorTwo, derivedDoubleData.Duplicate());
+            m_portfolioAttributes.Add(TPortfolioAttributeType.ReturnRelativeIB, new DoubleData(double.NaN));
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioType, new EnumData(typeof(TPortfolioType), TPortfolioType.New));
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingYTD, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITD, derivedDoubleData.Duplicate());

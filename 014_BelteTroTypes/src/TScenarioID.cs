@@ -24,7 +24,6 @@ namespace BelteTroTypes
         eConstraintsWorkplace = 313,
         MODEL_SCENARIO = 316,
         RiskViewRetrospective = 321,
-        first = 324,
         e_MinimumReturnScenario = 330,
         e_ClientDefinedReturnScenario = 331,
         kAssetAllocation = 333,
