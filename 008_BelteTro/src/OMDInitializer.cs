@@ -323,7 +323,12 @@ namespace BelteTro
             // move forward in a long-running process. ScenarioVariableLookup returns copies of
             // that one fixed date. ValidateMonthlyDate is applied to the date before storing.
             m_scenarioVariables.Add(TScenarioParameterID.BeginUserTime, new DateData(System.DateTime.Now.ValidateMonthlyDate()));
-            m_scenarioVariables.Add(TScenarioParameterID.SimulationType, new EnumData(typeof(TSimulationType), TSimulationType.Historical));
+            m_scenarioVariables.Add(TScenarioParameterID.SimulationType, new EnumData(typeof(TSimulationType), TSimulationType.Bootstrap));
+            // The Monte-Carlo simulation's risks and correlations (the active risk estimate's start), its
+            // draws neither made exactly uncorrelated (VolVolatility) nor lognormal (VolLiquidity)
+            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterCorrelationMatrixType, new EnumData(typeof(TAssetRiskEstimates), TAssetRiskEstimates.Historical));
+            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterVolLiquidity, new BoolData(false));
+            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterVolVolatility, new BoolData(false));
             m_scenarioVariables.Add(TScenarioParameterID.ConstructPortfolio, new BoolData(true));
             m_scenarioVariables.Add(TScenarioParameterID.RunAnalysisForFirstPeriod, new BoolData(false));
             // 2000 months is about 166.7 years.

@@ -194,9 +194,9 @@ namespace ElbeDex
 			}
 
 			List<UIComboBoxItem> items2 = new List<UIComboBoxItem>();
-			items2.Add(new UIComboBoxItem(EvdeNor.Utility.SimulationTypeToString(TSimulationType.Historical)));
-			items2.Add(new UIComboBoxItem(EvdeNor.Utility.SimulationTypeToString(TSimulationType.BootstrapParametric)));
-			items2.Add(new UIComboBoxItem(EvdeNor.Utility.SimulationTypeToString(TSimulationType.Random)));
+			items2.Add(new UIComboBoxItem(EvdeNor.Utility.SimulationTypeToString(TSimulationType.Bootstrap)));
+			items2.Add(new UIComboBoxItem(EvdeNor.Utility.SimulationTypeToString(TSimulationType.BlockBootstrap)));
+			items2.Add(new UIComboBoxItem(EvdeNor.Utility.SimulationTypeToString(TSimulationType.MonteCarlo)));
 
 			m_comboBox_SimulationMethod.ComboBox.Items.AddRange(items2.ToArray());
 			m_comboBox_CalulationType.ComboBox.Items.AddRange(items.ToArray());

@@ -110,8 +110,8 @@ namespace ElbeDex
             m_ViewController.RegisterScenarioComponent(TGUIElementID.eSpinEditParametersTimeHorizon, m_spinEdit_InvestmentHorizon);
             m_ViewController.RegisterScenarioComponent(TGUIElementID.eDateTimePickerDateSelector, m_calendarCombo_EffectiveStartDate);
             m_ViewController.RegisterScenarioComponent(TGUIElementID.eListBoxRuleTypes, m_listBox_RuleTypes);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGridControlRuleParameters, m_grid_Parameters);
-            m_ViewController.RegisterScenarioComponent(TGUIElementID.ePropertyGridRuleTypes, m_button_AddRule);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.eGridControlRuleParameters, m_button_AddRule);
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.ePropertyGridRuleTypes, m_grid_Parameters);
             m_ViewController.RegisterScenarioComponent(TGUIElementID.eLabelRuleDescription, m_label_RuleDescription);
             m_ViewController.RegisterScenarioComponent(TGUIElementID.eGridControlDefinedRules, m_grid_DefinedWealthRules);
         }

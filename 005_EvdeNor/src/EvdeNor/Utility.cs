@@ -163,12 +163,12 @@ namespace EvdeNor
         public static TDisplayMode CashFlowParameterTypeToDisplayMode(TCashFlowParameterType type)
         {
             string name = type.ToString();
-            if (name.Contains("Date")) return TDisplayMode.DateTime;
+            if (name.Contains("Date")) return TDisplayMode.tdmDate;
             if (name.Contains("Amount")) return TDisplayMode.Currency;
             if (name.Contains("Rate") || name.Contains("Growth") || name.Contains("Weight") || name.Contains("Surplus")
                 || name.Contains("Min") || name.Contains("Max") || name.EndsWith("Limit")) return TDisplayMode.Percent;
             if (name.Contains("ID") || name == "Index" || name == "Asset" || name.Contains("Window") && !name.Contains("Periodicity")) return TDisplayMode.Integer;
-            return TDisplayMode.String;
+            return TDisplayMode.tdmGeneral;
         }
 
         public static TDisplayMode ConstraintValueTypeToDisplayMode(TConstraintValueType type)

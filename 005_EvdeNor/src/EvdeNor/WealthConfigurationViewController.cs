@@ -524,9 +524,9 @@ namespace EvdeNor
             }
             else
             {
-                // New rules default to an inflow, monthly periodicity and a weight of 1.0.
+                // New rules default to an inflow (a contribution), monthly periodicity and a weight of 1.0.
                 WealthConfigDataSet.WealthRuleParameterConfig.AddWealthRuleParameterConfigRow(Utility.CashFlowParameterTypeToString(TCashFlowParameterType.Direction),
-                    TCashFlowDirectionType.Inflow.ToString(), TCashFlowDirectionType.Inflow.ToString());
+                    TCashFlowDirectionType.Contribution.ToString(), TCashFlowDirectionType.Contribution.ToString());
             }
 
             if (isEditingExistingRule)

@@ -331,6 +331,9 @@ namespace MathWorks.MATLAB.NET.Utility
             XDocument document;
             try
             {
+                // No rules defined (the rules text is empty): the wealth only earns its returns.
+                if (System.IO.File.ReadAllText(path).Trim().Length == 0)
+                    return new List<CashFlowRule>();
                 document = XDocument.Load(path);
             }
             catch (Exception e)

@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelteTro;
+using BelteTroTypes;
+using ElbeDex;
+using EvdeNor;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Simulation, wealth configuration, wealth analysis and the wealth export from ElbeDex's main
+	/// window, behind the licence check: three series loaded and selected, portfolios weighted, then
+	/// the ribbon's and the pages' own handlers. Runs in a domain configured by ElbeDex's App.config.
+	/// </summary>
+	[Collection("SessionUserFiles")]
+	public class WealthTests
+	{
+		[Fact]
+		public void RibbonRunSimulatesEachOfferedType()
+		{
+			string[] results = ProgramDomain.Run((WealthRunner r) => r.SimulateEachOfferedType());
+			Assert.Equal(new[] { "Bootstrap 24x3x5 drawn", "BlockBootstrap 24x3x5 drawn", "MonteCarlo 24x3x5" }, results);
+		}
+
+		[Fact]
+		public void ConfigurationPageStoresRulesOfTwoTypesAsEntered()
+		{
+			string[] rules = ProgramDomain.Run((WealthRunner r) => r.EnterRules());
+			Assert.Equal(new[] { "PercentOfPortfolioValueType 1 2023-01-31 2025-01-31 Disbursement Quarterly 0.01", "FixedNominalDollarType 2 2023-01-31 2025-01-31 Contribution Yearly 250" }, rules);
+		}
+	}
+
+	public class WealthRunner : MarshalByRefObject
+	{
+		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+		private string m_Folder;
+
+		private static void Call(object target, string method, params object[] args)
+		{
+			target.GetType().GetMethod(method, Any).Invoke(target, args);
+		}
+
+		/// <summary>The main window with A, B and C loaded and selected, portfolios P1 (30/50/20) and
+		/// P2 (10/80/10), and the ribbon's simulation set to 5 paths over 2 years of a value of 1000.</summary>
+		private T InMainWindow<T>(Func<FormMain, T> work) => ElbeDexRunner.OnStaThread(() =>
+		{
+			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "WealthTests-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+				{
+					ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.WriteReturns(m_Folder, "A", "B", "C"), "A", "B", "C");
+					ProgramInput.DefinePortfolio(formMain, "P1", Tuple.Create("A", 0.3), Tuple.Create("B", 0.5), Tuple.Create("C", 0.2));
+					ProgramInput.DefinePortfolio(formMain, "P2", Tuple.Create("A", 0.1), Tuple.Create("B", 0.8), Tuple.Create("C", 0.1));
+					// The historical return and risk estimates, as the return and risk pages have them calculated.
+					WPA30Messaging.Message returns = new WPA30Messaging.Message(WPA30Messaging.TMessageSubject.Asset, WPA30Messaging.TMessageAction.Calculate);
+					returns.AddData(WPA30Messaging.TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
+					formMain.Session.HandleSynchronousMessage(returns);
+					WPA30Messaging.Message risks = new WPA30Messaging.Message(WPA30Messaging.TMessageSubject.AssetCollection, WPA30Messaging.TMessageAction.Calculate);
+					risks.AddData(WPA30Messaging.TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
+					formMain.Session.HandleSynchronousMessage(risks);
+					((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_NumberOfPaths")).EditValue = 5;
+					((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_TimeHorizon")).EditValue = 2;
+					((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_PortfolioValue")).EditValue = 1000;
+					return work(formMain);
+				}
+			}
+			finally
+			{
+				try { Directory.Delete(m_Folder, true); } catch (IOException) { }
+			}
+		});
+
+		/// <summary>The monthly returns of the series in the file.</summary>
+		private double[][] Returns(params string[] names)
+		{
+			TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
+			document.ReadXml(Path.Combine(m_Folder, "series.xml"));
+			return names.Select(name => document.Series.First(s => s.SeriesName == name).GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray()).ToArray();
+		}
+
+		/// <summary>The main window's wealth configuration page (licensed, so created by the constructor
+		/// the window registers for it), shown and started as the flow control starts a page.</summary>
+		private static T OpenPage<T>(FormMain formMain, WFFlowControl.TWPA30GUIForms form) where T : Control, ISubForm
+		{
+			WFFlowControl flow = (WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl");
+			var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(flow, "m_FormConstructorDictionary");
+			T page = (T)((WFFlowControl.FormCreateDelegate)constructors[form])(formMain);
+			((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add(page);
+			page.OnFormStart();
+			Application.DoEvents();
+			return page;
+		}
+
+		/// <summary>
+		/// A rule entered on the wealth configuration page: its type chosen in the list, the given
+		/// parameters typed into the parameters grid, then Add Rule.
+		/// </summary>
+		private static void AddRule(FormWealthConfiguration page, string ruleType, params Tuple<string, object>[] parameters)
+		{
+			DevExpress.XtraEditors.ListBoxControl types = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_RuleTypes");
+			Call(page, "OnRuleTypeMouseDown", types, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+			types.SelectedIndex = Enumerable.Range(0, types.Items.Count).Single(i => types.GetItemText(types.Items[i]) == ruleType);
+			DevExpress.XtraGrid.Views.Grid.GridView grid = (DevExpress.XtraGrid.Views.Grid.GridView)ElbeDexRunner.Field(page, "m_gridView_Parameters");
+			foreach (Tuple<string, object> parameter in parameters)
+			{
+				grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(row => (string)grid.GetRowCellValue(row, "ParameterName") == parameter.Item1);
+				Call(page, "OnRuleParametersCellValueChanging", grid, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(grid.FocusedRowHandle, grid.Columns["Value"], parameter.Item2));
+			}
+			Call(page, "OnAddRuleClick", ElbeDexRunner.Field(page, "m_button_AddRule"), EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// On the wealth configuration page, the effective start date chosen, then a quarterly
+		/// disbursement of 1% of the portfolio's value and a yearly contribution of 250 (Fixed Nominal
+		/// Dollar, the type the page returns to after Add Rule, so it is listed second): the
+		/// rules the model holds, read from its rules XML (type, ID, start and end, which the page sets
+		/// from the start date and the 2-year horizon, direction, periodicity, amount or rate).
+		/// </summary>
+		public string[] EnterRules() => InMainWindow(formMain =>
+		{
+			FormWealthConfiguration page = OpenPage<FormWealthConfiguration>(formMain, WFFlowControl.TWPA30GUIForms.CashFlowDefine);
+			((Janus.Windows.CalendarCombo.CalendarCombo)ElbeDexRunner.Field(page, "m_calendarCombo_EffectiveStartDate")).Value = new DateTime(2023, 1, 31);
+			AddRule(page, "Percent Of Portfolio Value", Tuple.Create("Direction", (object)"Disbursement"), Tuple.Create("Periodicity", (object)"Quarterly"), Tuple.Create("Rate", (object)0.01));
+			AddRule(page, "Fixed Nominal Dollar", Tuple.Create("Amount", (object)250), Tuple.Create("Periodicity", (object)"Yearly"));
+			StringData xml;
+			formMain.Session.ModelManager.Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.CashFlowRules, out xml);
+			CashFlowRules rules = (CashFlowRules)new System.Xml.Serialization.XmlSerializer(typeof(CashFlowRules)).Deserialize(new StringReader(xml.Value));
+			return rules.Items.Select(rule => rule.GetType().Name + " " + rule.ID + " " + rule.StartDate.ToString("yyyy-MM-dd") + " " + rule.EndDate.ToString("yyyy-MM-dd") + " " + rule.CashFlowDirection + " " + rule.CashFlowPeriodicity + " "
+				+ (rule is FixedNominalDollarType ? ((FixedNominalDollarType)rule).Amount : ((PercentOfPortfolioValueType)rule).Rate)).ToArray();
+		});
+
+		/// <summary>
+		/// Each simulation type the ribbon's combo offers chosen, then the ribbon's Run: the matrix the
+		/// model holds for it, periods x assets x paths, and for the bootstraps whether every simulated
+		/// month is a month of the series (their expected returns are the series' historical ones, so
+		/// the draws are not shifted).
+		/// </summary>
+		public string[] SimulateEachOfferedType() => InMainWindow(formMain =>
+		{
+			Janus.Windows.Ribbon.ComboBoxCommand combo = (Janus.Windows.Ribbon.ComboBoxCommand)ElbeDexRunner.Field(formMain, "m_comboBox_SimulationMethod");
+			Janus.Windows.Ribbon.ButtonCommand run = (Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_Simulate");
+			ScenarioModel scenarios = formMain.Session.ModelManager.Model.ScenarioModel;
+			double[][] history = Returns("A", "B", "C");
+			List<string> results = new List<string>();
+			for (int item = 0; item < combo.ComboBox.Items.Count; item++)
+			{
+				combo.ComboBox.SelectedIndex = item;
+				run.PerformClick();
+				EnumData type;
+				scenarios.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.SimulationType, out type);
+				TSimulationType simulationType = (TSimulationType)type.Value.Value;
+				MatrixData matrix = scenarios.SimulationMatrices[new ScenarioModel.SimulationKey(ObjectModelData.PrimaryScenarioID, simulationType)];
+				int[] d = matrix.Dimensions;
+				string result = simulationType + " " + string.Join("x", d);
+				if (simulationType != TSimulationType.MonteCarlo)
+				{
+					byte[] bytes = File.ReadAllBytes(matrix.MatrixBinaryFile.FileName.Path);
+					Func<int, int, int, double> value = (t, asset, path) => BitConverter.ToDouble(bytes, 8 * (t + d[0] * (asset + d[1] * path)));
+					bool drawn = Enumerable.Range(0, d[2]).All(path => Enumerable.Range(0, d[0]).All(t =>
+						Enumerable.Range(0, history[0].Length).Any(m => Enumerable.Range(0, 3).All(a => Math.Abs(value(t, a, path) - history[a][m]) < 1e-9))));
+					result += drawn ? " drawn" : " not drawn";
+				}
+				results.Add(result);
+			}
+			return results.ToArray();
+		});
+
+	}
+}
