@@ -28,6 +28,13 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnalysisPageShowsTheDistributionChartsAndScheduleOfTheSelectedPortfolios()
+		{
+			string[] shown = ProgramDomain.Run((WealthRunner r) => r.AnalyzeSelectedPortfolios());
+			Assert.Equal(new[] { "P1 median ok, paid out ok", "P2 median ok, paid out ok", "charts with series 4" }, shown);
+		}
+
+		[Fact]
 		public void ConfigurationPageStoresRulesOfTwoTypesAsEntered()
 		{
 			string[] rules = ProgramDomain.Run((WealthRunner r) => r.EnterRules());
@@ -133,6 +140,71 @@ namespace Tests
 			CashFlowRules rules = (CashFlowRules)new System.Xml.Serialization.XmlSerializer(typeof(CashFlowRules)).Deserialize(new StringReader(xml.Value));
 			return rules.Items.Select(rule => rule.GetType().Name + " " + rule.ID + " " + rule.StartDate.ToString("yyyy-MM-dd") + " " + rule.EndDate.ToString("yyyy-MM-dd") + " " + rule.CashFlowDirection + " " + rule.CashFlowPeriodicity + " "
 				+ (rule is FixedNominalDollarType ? ((FixedNominalDollarType)rule).Amount : ((PercentOfPortfolioValueType)rule).Rate)).ToArray();
+		});
+
+		/// <summary>The wealth of each simulated path (value 1000, weights rebalanced monthly), 1% of it
+		/// paid out every third month from the start: the wealth after each month, path by path.</summary>
+		private static double[][] WealthPaths(FormMain formMain, double[] weights)
+		{
+			MatrixData matrix = formMain.Session.ModelManager.Model.ScenarioModel.SimulationMatrices[new ScenarioModel.SimulationKey(ObjectModelData.PrimaryScenarioID, TSimulationType.Bootstrap)];
+			int[] d = matrix.Dimensions;
+			byte[] bytes = File.ReadAllBytes(matrix.MatrixBinaryFile.FileName.Path);
+			return Enumerable.Range(0, d[2]).Select(path =>
+			{
+				double[] wealth = new double[d[0] + 1];
+				wealth[0] = 1000;
+				for (int t = 1; t <= d[0]; t++)
+					wealth[t] = wealth[t - 1] * (1 + Enumerable.Range(0, d[1]).Sum(a => weights[a] * BitConverter.ToDouble(bytes, 8 * (t - 1 + d[0] * (a + d[1] * path))))) * (t % 3 == 0 ? 0.99 : 1);
+				return wealth;
+			}).ToArray();
+		}
+
+		/// <summary>
+		/// The ribbon's Run (Historical simulation); on the wealth configuration page the start date and
+		/// a quarterly disbursement of 1%; then the wealth analysis page, its target horizon set to 2
+		/// years and P1 and P2 added with its Add Portfolio(s) button: its distribution table's median
+		/// row and its schedule's disbursement (at the target horizon) against the median of the paths'
+		/// wealth after 24 months worked out here and the 1% paid out of it, and the charts given series.
+		/// </summary>
+		public string[] AnalyzeSelectedPortfolios() => InMainWindow(formMain =>
+		{
+			Janus.Windows.Ribbon.ComboBoxCommand combo = (Janus.Windows.Ribbon.ComboBoxCommand)ElbeDexRunner.Field(formMain, "m_comboBox_SimulationMethod");
+			combo.ComboBox.SelectedIndex = 0;
+			((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_Simulate")).PerformClick();
+			FormWealthConfiguration configuration = OpenPage<FormWealthConfiguration>(formMain, WFFlowControl.TWPA30GUIForms.CashFlowDefine);
+			((Janus.Windows.CalendarCombo.CalendarCombo)ElbeDexRunner.Field(configuration, "m_calendarCombo_EffectiveStartDate")).Value = new DateTime(2023, 1, 31);
+			AddRule(configuration, "Percent Of Portfolio Value", Tuple.Create("Direction", (object)"Disbursement"), Tuple.Create("Periodicity", (object)"Quarterly"), Tuple.Create("Rate", (object)0.01));
+			configuration.OnFormExit();
+
+			FormWealthAnalysis page = OpenPage<FormWealthAnalysis>(formMain, WFFlowControl.TWPA30GUIForms.WealthAnalysis);
+			((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_TargetHorizon")).EditValue = 2;
+			DevExpress.XtraEditors.ListBoxControl portfolios = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
+			portfolios.ClearSelected();
+			for (int i = 0; i < portfolios.Items.Count; i++)
+				portfolios.SetSelected(i, new[] { "P1", "P2" }.Contains(portfolios.GetItemText(portfolios.Items[i])));
+			Call(page, "OnAddPortfoliosBarButtonClick", null, null);
+			Application.DoEvents();
+
+			List<string> shown = new List<string>();
+			DevExpress.XtraGrid.GridControl distribution = (DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_ChartDistributionData");
+			DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)distribution.MainView;
+			int medianRow = Enumerable.Range(0, view.RowCount).Single(row => Convert.ToDouble(view.GetRowCellValue(row, "Confidence")) == 0.5);
+			Nevron.Chart.WinForm.NChartControl charts = (Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "nChartControl");
+			DevExpress.XtraGrid.GridControl schedule = (DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_gridControl_CashFlowSchedule");
+			DevExpress.XtraGrid.Views.Base.ColumnView scheduleView = (DevExpress.XtraGrid.Views.Base.ColumnView)schedule.MainView;
+			foreach (var portfolio in new[] { Tuple.Create("P1", new[] { 0.3, 0.5, 0.2 }), Tuple.Create("P2", new[] { 0.1, 0.8, 0.1 }) })
+			{
+				// The median path after 24 months: its wealth, and the 1% paid out of it at its end.
+				double median = WealthPaths(formMain, portfolio.Item2).Select(w => w[24]).OrderBy(w => w).ElementAt(2);
+				DevExpress.XtraGrid.Columns.GridColumn column = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Visible && c.Caption == portfolio.Item1);
+				double shownMedian = Convert.ToDouble(view.GetRowCellValue(medianRow, column));
+				DevExpress.XtraGrid.Columns.GridColumn paidOut = scheduleView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Visible && c.FieldName.StartsWith("Disbursement") && c.Caption == portfolio.Item1);
+				double shownPaidOut = Convert.ToDouble(scheduleView.GetRowCellValue(0, paidOut));
+				shown.Add(portfolio.Item1 + (Math.Abs(shownMedian - median) < 1e-6 ? " median ok" : " median " + shownMedian + " != " + median)
+					+ (Math.Abs(shownPaidOut - median / 0.99 * 0.01) < 1e-6 ? ", paid out ok" : ", paid out " + shownPaidOut + " != " + median / 0.99 * 0.01));
+			}
+			shown.Add("charts with series " + charts.Charts.Cast<Nevron.Chart.NChart>().Count(chart => chart.Series.Count > 0));
+			return shown.ToArray();
 		});
 
 		/// <summary>

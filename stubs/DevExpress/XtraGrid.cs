@@ -630,10 +630,12 @@ namespace DevExpress.XtraGrid.Views.Base
             Columns.Clear();
             m_update++;
             int i = 0;
+            // a table's column shows its caption
+            DataTable table = source as DataTable ?? (source as DataView)?.Table;
             foreach (PropertyDescriptor pd in props)
             {
                 if (typeof(IList).IsAssignableFrom(pd.PropertyType) && pd.PropertyType != typeof(byte[])) continue;
-                Columns.Add(new GridColumn { FieldName = pd.Name, Caption = pd.DisplayName, Name = "col" + pd.Name, VisibleIndex = i++ });
+                Columns.Add(new GridColumn { FieldName = pd.Name, Caption = table?.Columns[pd.Name]?.Caption ?? pd.DisplayName, Name = "col" + pd.Name, VisibleIndex = i++ });
             }
             m_update--;
             Relayout();

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -6,6 +8,8 @@ using BelteTroTypes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using EvdeNor.Datasets;
+using Nevron.Chart;
+using Nevron.Chart.WinForm;
 using WPA30Messaging;
 using WPA30Session;
 
@@ -103,6 +107,13 @@ namespace EvdeNor
             { TGUIElementID.kguiWealthAnalysisTulipChart, new[] { TPortfolioAttributeType.TulipDistribution } },
         };
 
+        /// <summary>The cash-flow schedule's figures (contributions, disbursements, net cash flows at the
+        /// confidence), asked per selected portfolio under the schedule's element.</summary>
+        private static readonly TPortfolioAttributeType[] s_scheduleAttributes =
+        {
+            TPortfolioAttributeType.MedianSchedule, TPortfolioAttributeType.LowPercentileSchedule, TPortfolioAttributeType.HighPercentileSchedule
+        };
+
         /// <summary>The selected portfolios, in their order, as the model last gave them.</summary>
         private List<IntData> m_selectedPortfolios = new List<IntData>();
 
@@ -195,6 +206,16 @@ namespace EvdeNor
                 row.PortfolioDisplayName = GetPortfolioDisplayName(portfolioID.Value.Value, PortfoliosDataSet.PortfoliosList);
                 PortfoliosDataSet.SelectedPortfolios.AddSelectedPortfoliosRow(row);
             }
+            PrepareDateRows();
+            if (m_chartControl != null)
+            {
+                // The charts are drawn again for the new selection
+                m_chartControl.DataBindingManager.RemoveAllBindings();
+                foreach (NChart chart in m_chartControl.Charts)
+                {
+                    chart.Series.Clear();
+                }
+            }
             foreach (IntData portfolioID in m_selectedPortfolios)
             {
                 foreach (KeyValuePair<TGUIElementID, TPortfolioAttributeType[]> element in m_attributesByElement)
@@ -204,6 +225,64 @@ namespace EvdeNor
                         GetPortfolioAttribute(attribute, element.Key, portfolioID.Value.Value);
                     }
                 }
+                foreach (TPortfolioAttributeType attribute in s_scheduleAttributes)
+                {
+                    GetPortfolioAttribute(attribute, TGUIElementID.kguiWealthAnalysisGainDisplay, portfolioID.Value.Value);
+                }
+            }
+            // The grids show the columns their tables now have for the selection
+            foreach (TGUIElementID id in s_selectionGrids)
+            {
+                if (m_GUIElementControlDictionary.ContainsKey(id))
+                {
+                    InitiateScenarioVariableGUIElementAction(id);
+                }
+            }
+        }
+
+        private static readonly TGUIElementID[] s_selectionGrids = { TGUIElementID.kguiWealthAnalysisDistributionDataGrid, TGUIElementID.kguiWealthAnalysisProbabilityDataGrid,
+            TGUIElementID.kguiWealthAnalysisPotentialDataGrid, TGUIElementID.kguiWealthAnalysisValues };
+
+        /// <summary>The page's charts, as the model's answers for them name them.</summary>
+        private NChartControl m_chartControl;
+
+        /// <summary>A scenario value, as the model gives it to the page.</summary>
+        private IScenarioVariableMessage ScenarioValue(TScenarioParameterID parameterID)
+        {
+            return GetScenarioVariableSynchronous(parameterID) as IScenarioVariableMessage;
+        }
+
+        /// <summary>
+        /// The dates the page's time tables show: the figures at the target horizon (probability,
+        /// potential, schedule) in one row at that date, the wealth's percentiles (tulip) in a row for
+        /// each period of the simulation from the wealth's start date.
+        /// </summary>
+        private void PrepareDateRows()
+        {
+            IScenarioVariableMessage start = ScenarioValue(TScenarioParameterID.CashFlowStartDate);
+            IScenarioVariableMessage targetHorizon = ScenarioValue(TScenarioParameterID.WealthAnalysisTargetHorizon);
+            IScenarioVariableMessage horizon = ScenarioValue(TScenarioParameterID.TimeHorizon);
+            IScenarioVariableMessage frequency = ScenarioValue(TScenarioParameterID.ActiveFrequency);
+            if (start == null || !start.DateValue.HasValue || targetHorizon == null || !targetHorizon.DoubleValue.HasValue
+                || horizon == null || !horizon.DoubleValue.HasValue || frequency == null)
+            {
+                return;
+            }
+            int monthsPerPeriod = 12 / BelteTro.Utility.FrequencyToInt((TFrequency)frequency.EnumIntValue);
+            DateTime atTarget = start.DateValue.Value.AddMonths((int)Math.Round(targetHorizon.DoubleValue.Value * 12));
+            foreach (DataTable table in new DataTable[] { WealthDataSet.TargetWealthProbability, WealthDataSet.WealthPotential, WealthDataSet.CashFlowSchedule })
+            {
+                table.Rows.Clear();
+                table.Rows.Add(table.NewRow());
+                table.Rows[0]["Date"] = atTarget;
+            }
+            WealthDataSet.WealthDistributionTulip.Rows.Clear();
+            int periods = (int)Math.Round(horizon.DoubleValue.Value * BelteTro.Utility.FrequencyToInt((TFrequency)frequency.EnumIntValue));
+            for (int t = 0; t <= periods; t++)
+            {
+                DataRow row = WealthDataSet.WealthDistributionTulip.NewRow();
+                row[WealthDataSet.WealthDistributionTulip.DateColumn] = start.DateValue.Value.AddMonths(t * monthsPerPeriod);
+                WealthDataSet.WealthDistributionTulip.Rows.Add(row);
             }
         }
 
@@ -215,10 +294,14 @@ namespace EvdeNor
                 List<IntData> selected = m.IntCollection.Collection.ToList();
                 if (m.CallbackID == TGUIElementID.kguiWealthAnalysisValues)
                 {
+                    // The schedule shows in its banded view, a band for each kind of cash flow
+                    SetScheduleGridDataBindings((GridControl)control);
                     FilterScheduleGridWithSelectedPortfolios((GridControl)control, selected);
                 }
                 else
                 {
+                    // The grid's columns are its table's (a column per portfolio the page has figures for)
+                    (((GridControl)control).MainView as DevExpress.XtraGrid.Views.Grid.GridView).PopulateColumns();
                     FilterChartDataGridWithSelectedPortfolios((GridControl)control, selected);
                 }
             }
@@ -232,27 +315,41 @@ namespace EvdeNor
                 return;
             }
             string portfolioDisplayName = GetPortfolioDisplayName(m.PortfolioID, PortfoliosDataSet.PortfoliosList);
+            m_chartControl = control as NChartControl ?? m_chartControl;
+            Color color = PortfolioSeriesColor[Math.Max(0, m_selectedPortfolios.FindIndex(p => p.Value == m.PortfolioID)) % PortfolioSeriesColor.Count];
             switch (m.AttributeType)
             {
                 case TPortfolioAttributeType.WealthDistribution:
                     PopulateWealthDistributionTable(m.PortfolioID, m.MatrixData, portfolioDisplayName, WealthDataSet);
+                    if (m_chartControl != null)
+                        WFChartViewController.PopulateWealthDistributionChart(m_chartControl, m_chartControl.Charts[0], m_selectedPortfolios, WealthDataSet);
                     break;
                 case TPortfolioAttributeType.TargetWealthProbability:
                     PopulateTargetWealthProbabilityTable(m.PortfolioID, m.MatrixData, portfolioDisplayName);
+                    if (m_chartControl != null)
+                        WFChartViewController.LineSeriesCreator(m_chartControl, 1, m.PortfolioID, WealthDataSet.TargetWealthProbability, WealthDataSet.TargetWealthProbability.DateColumn.ColumnName, color);
                     break;
                 case TPortfolioAttributeType.WealthPotential:
                     PopulateWealthPotentialDataTable(m.PortfolioID, m.MatrixData, portfolioDisplayName);
+                    if (m_chartControl != null)
+                        WFChartViewController.LineSeriesCreator(m_chartControl, 2, m.PortfolioID, WealthDataSet.WealthPotential, WealthDataSet.WealthPotential.DateColumn.ColumnName, color);
                     break;
                 case TPortfolioAttributeType.TulipDistribution:
                     PopulateWealthDistributionTulipTable(m.MatrixData, WealthDataSet);
+                    IScenarioVariableMessage targetHorizon = ScenarioValue(TScenarioParameterID.WealthAnalysisTargetHorizon);
+                    IScenarioVariableMessage frequency = ScenarioValue(TScenarioParameterID.ActiveFrequency);
+                    if (m_chartControl != null && targetHorizon != null && targetHorizon.DoubleValue.HasValue && frequency != null)
+                        WFChartViewController.PopulateWealthDistributionTulipChart(m_chartControl, 3, WealthDataSet, targetHorizon.DoubleValue.Value, (TFrequency)frequency.EnumIntValue, PortfolioSeriesColor);
                     break;
-                case TPortfolioAttributeType.base_portfolio_daily_contributions:
+                // The schedule's contributions, disbursements and net cash flows, as the wealth
+                // calculator gives them from the cash-flow calculation's matrices
+                case TPortfolioAttributeType.MedianSchedule:
                     PopulateContributions(m.PortfolioID, m.MatrixData);
                     break;
-                case TPortfolioAttributeType.base_portfolio_daily_disbursements:
+                case TPortfolioAttributeType.LowPercentileSchedule:
                     PopulateDisbursements(m.PortfolioID, m.MatrixData);
                     break;
-                case TPortfolioAttributeType.base_portfolio_daily_net_cash_flows:
+                case TPortfolioAttributeType.HighPercentileSchedule:
                     PopulateNetCashFlowSchedule(m.PortfolioID, m.MatrixData);
                     break;
             }

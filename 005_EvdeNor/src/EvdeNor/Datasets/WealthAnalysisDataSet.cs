@@ -130,7 +130,6 @@ namespace EvdeNor.Datasets {
                 this.Columns.Add("Fifty", typeof(double));
                 this.Columns.Add("SeventyFive", typeof(double));
                 this.Columns.Add("NinetyFive", typeof(double));
-                this.PrimaryKey = new DataColumn[] { this.Columns["PortfolioID"] };
             }
             
             public DataColumn PortfolioIDColumn { get { return this.Columns["PortfolioID"]; } }
@@ -170,7 +169,6 @@ namespace EvdeNor.Datasets {
                 this.Columns.Add("Fifty", typeof(double));
                 this.Columns.Add("SeventyFive", typeof(double));
                 this.Columns.Add("NinetyFive", typeof(double));
-                this.PrimaryKey = new DataColumn[] { this.Columns["PortfolioID"] };
             }
             
             public DataColumn PortfolioIDColumn { get { return this.Columns["PortfolioID"]; } }
