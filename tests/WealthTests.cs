@@ -35,6 +35,13 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ExportWritesTheSelectedPortfoliosWealthAndCashFlowsToAWorkbook()
+		{
+			string[] read = ProgramDomain.Run((WealthRunner r) => r.ExportWealth());
+			Assert.Equal(new[] { "Wlth_P1 25x5 ok", "Ctrb_P1 25x5 ok", "Dsrb_P1 25x5 ok", "Wlth_P2 25x5 ok", "Ctrb_P2 25x5 ok", "Dsrb_P2 25x5 ok" }, read);
+		}
+
+		[Fact]
 		public void ConfigurationPageStoresRulesOfTwoTypesAsEntered()
 		{
 			string[] rules = ProgramDomain.Run((WealthRunner r) => r.EnterRules());
@@ -162,11 +169,9 @@ namespace Tests
 		/// <summary>
 		/// The ribbon's Run (Historical simulation); on the wealth configuration page the start date and
 		/// a quarterly disbursement of 1%; then the wealth analysis page, its target horizon set to 2
-		/// years and P1 and P2 added with its Add Portfolio(s) button: its distribution table's median
-		/// row and its schedule's disbursement (at the target horizon) against the median of the paths'
-		/// wealth after 24 months worked out here and the 1% paid out of it, and the charts given series.
+		/// years and P1 and P2 added with its Add Portfolio(s) button.
 		/// </summary>
-		public string[] AnalyzeSelectedPortfolios() => InMainWindow(formMain =>
+		private static FormWealthAnalysis AnalyzeP1AndP2(FormMain formMain)
 		{
 			Janus.Windows.Ribbon.ComboBoxCommand combo = (Janus.Windows.Ribbon.ComboBoxCommand)ElbeDexRunner.Field(formMain, "m_comboBox_SimulationMethod");
 			combo.ComboBox.SelectedIndex = 0;
@@ -184,7 +189,17 @@ namespace Tests
 				portfolios.SetSelected(i, new[] { "P1", "P2" }.Contains(portfolios.GetItemText(portfolios.Items[i])));
 			Call(page, "OnAddPortfoliosBarButtonClick", null, null);
 			Application.DoEvents();
+			return page;
+		}
 
+		/// <summary>
+		/// P1 and P2 analyzed on the wealth analysis page (AnalyzeP1AndP2): its distribution table's median
+		/// row and its schedule's disbursement (at the target horizon) against the median of the paths'
+		/// wealth after 24 months worked out here and the 1% paid out of it, and the charts given series.
+		/// </summary>
+		public string[] AnalyzeSelectedPortfolios() => InMainWindow(formMain =>
+		{
+			FormWealthAnalysis page = AnalyzeP1AndP2(formMain);
 			List<string> shown = new List<string>();
 			DevExpress.XtraGrid.GridControl distribution = (DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_ChartDistributionData");
 			DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)distribution.MainView;
@@ -205,6 +220,36 @@ namespace Tests
 			}
 			shown.Add("charts with series " + charts.Charts.Cast<Nevron.Chart.NChart>().Count(chart => chart.Series.Count > 0));
 			return shown.ToArray();
+		});
+
+		/// <summary>
+		/// P1 and P2 analyzed on the wealth analysis page (AnalyzeP1AndP2), then the ribbon's Export
+		/// Wealth Matrix To Excel as its button runs it once its file dialog gives the file: each sheet
+		/// read back (rows x paths) against the wealth, contributions (none) and disbursements of every
+		/// path and month worked out here, its dates the simulation's months from the start date.
+		/// </summary>
+		public string[] ExportWealth() => InMainWindow(formMain =>
+		{
+			AnalyzeP1AndP2(formMain);
+			string file = Path.Combine(m_Folder, "Wealth.xlsx");
+			((MainViewController)ElbeDexRunner.Field(formMain, "m_viewController")).ExportWealthMatrixToExcel(file);
+			List<string> read = new List<string>();
+			foreach (var portfolio in new[] { Tuple.Create("P1", new[] { 0.3, 0.5, 0.2 }), Tuple.Create("P2", new[] { 0.1, 0.8, 0.1 }) })
+			{
+				double[][] wealth = WealthPaths(formMain, portfolio.Item2);
+				// Before each payment the wealth is the payment's 100: paid out, 1% of it every third month.
+				Func<int, int, double>[] expected = { (t, p) => wealth[p][t], (t, p) => 0, (t, p) => t > 0 && t % 3 == 0 ? wealth[p][t] / 0.99 * 0.01 : 0 };
+				string[] groups = { "Wlth_", "Ctrb_", "Dsrb_" };
+				for (int g = 0; g < 3; g++)
+				{
+					List<IDictionary<string, object>> rows = MiniExcelLibs.MiniExcel.Query(file, true, groups[g] + portfolio.Item1).Cast<IDictionary<string, object>>().ToList();
+					int paths = rows[0].Keys.Count(k => k.StartsWith("Path"));
+					bool ok = Enumerable.Range(0, rows.Count).All(t => (string)rows[t]["Date"] == (t < 24 ? new DateTime(2023, 1, 31).AddMonths(t).ToShortDateString() : null)
+						&& Enumerable.Range(0, paths).All(p => Math.Abs(Convert.ToDouble(rows[t]["Path " + (p + 1)]) - expected[g](t, p)) < 1e-6));
+					read.Add(groups[g] + portfolio.Item1 + " " + rows.Count + "x" + paths + (ok ? " ok" : " differs"));
+				}
+			}
+			return read.ToArray();
 		});
 
 		/// <summary>

@@ -351,6 +351,8 @@ namespace BelteTro
             // The cash-flow rules the wealth configuration page sets (their XML) and the date they start from
             m_scenarioVariables.Add(TScenarioParameterID.CashFlowRules, new StringData(String.Empty));
             m_scenarioVariables.Add(TScenarioParameterID.CashFlowStartDate, new DateData());
+            // The simulation's dates, from that start date (calculated when asked for)
+            m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterSimulationDates, new CollectionData<LongKey, DateData> { DerivedData = true, Dirty = true });
             // Wealth analysis: the horizon (years) the distribution is read at and the target wealth
             m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisTargetHorizon, new DoubleData(1d));
             m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisTargetWealthAmount, new DoubleData(0d));

@@ -2705,15 +2705,16 @@ namespace BelteTroCalculator
             AttributesCollection<TPortfolioAttributeType>.Key netCFMatrixKey;
             if (isInflationAdjusted)
             {
-                cTMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.inflation_adjusted_base_portfolio_daily_contributions);
-                dTMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.inflation_adjusted_base_portfolio_daily_disbursements);
-                netCFMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.inflation_adjusted_base_portfolio_daily_net_cash_flows);
+                cTMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RealWealthStates);
+                dTMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RealWealthStateLabels);
+                netCFMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RealWealthInflationStateLabels);
             }
             else
             {
-                cTMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.base_portfolio_daily_contributions);
-                dTMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.base_portfolio_daily_disbursements);
-                netCFMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.base_portfolio_daily_net_cash_flows);
+                // The cash-flow calculation's contributions, disbursements and net cash flows
+                cTMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.WealthStates);
+                dTMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.WealthStateLabels);
+                netCFMatrixKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.InflationStateLabels);
             }
 
             PortfolioAttributeMessage cMessage = new PortfolioAttributeMessage() { Action = TMessageAction.TRead, Subject = TMessageSubject.DataHandlerPortfolioGetAttributes,

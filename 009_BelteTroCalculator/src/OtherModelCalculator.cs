@@ -250,9 +250,9 @@ namespace BelteTroCalculator
                 ret_msg = m_Model.ScenarioModel.MultipleScenarioVariableLookup(scenario_id,
                     new TScenarioParameterID[]
                     {
-                        TScenarioParameterID.OnlyMainRetReal,
-                        TScenarioParameterID.WealthMatrixDates,
-                        TScenarioParameterID.WealthMatrixIndices
+                        TScenarioParameterID.WealthAnalysisShowRealResults,
+                        TScenarioParameterID.ScenarioParameterSimulationDates,
+                        TScenarioParameterID.WealthAnalysisSelectedPortfolios
                     }, out omds);
 
                 BoolData use_real_returns = (BoolData)omds[0];

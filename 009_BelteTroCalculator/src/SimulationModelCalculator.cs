@@ -557,12 +557,12 @@ namespace BelteTroCalculator
                         CollectionData<LongKey, DateData> returnCollection = new CollectionData<LongKey, DateData>();
 
                         ObjectModelData[] dependants;
-                        // The values come back in request order: matrix type, history end, horizon
-                        // frequency, horizon.
+                        // The values come back in request order: matrix type, the simulation's start
+                        // (the date the wealth starts from), horizon frequency, horizon.
                         messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                                                                                   {
                                                                                       TScenarioParameterID.SimulationType,
-                                                                                      TScenarioParameterID.ScenarioParameterHistoryEnd,
+                                                                                      TScenarioParameterID.CashFlowStartDate,
                                                                                       TScenarioParameterID.ActiveFrequency,
                                                                                       TScenarioParameterID.TimeHorizon
                                                                                   }, out dependants));
@@ -585,7 +585,7 @@ namespace BelteTroCalculator
                                 // dates.
                                 horizonBucketsPerYear = Utility.FrequencyToInt(frequencyData) * Convert.ToInt32((double)horizonData);
                                 ArrayList simDates;
-                                // Dates are generated forward from the history end date at the
+                                // Dates are generated forward from the start date at the
                                 // horizon frequency.
                                 messages.Add(m_ModelCalculatorUtility.GenerateDateVector(sID, endDateData.Value.Value, Utility.FrequencyToInt(frequencyData), horizonBucketsPerYear, out simDates));
                                 if (messages.AllSuccessful())

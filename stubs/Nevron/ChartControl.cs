@@ -51,7 +51,14 @@ namespace Nevron.Chart.WinForm
 		public int Count => m_panels.OfType<T>().Count();
 		public void Add(T panel) => m_panels.Add(panel);
 		public void Remove(T panel) => m_panels.Remove(panel);
-		public void Clear() => m_panels.RemoveAll(p => p is T);
+		/// <summary>Removes the panels of this kind (a plain loop: Mono's JIT aborts on a lambda of this generic class
+		/// in an application domain created after another that compiled it was unloaded).</summary>
+		public void Clear()
+		{
+			for (int i = m_panels.Count - 1; i >= 0; i--)
+				if (m_panels[i] is T)
+					m_panels.RemoveAt(i);
+		}
 		public IEnumerator<T> GetEnumerator() => m_panels.OfType<T>().GetEnumerator();
 		IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 	}

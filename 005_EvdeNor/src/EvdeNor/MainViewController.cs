@@ -1018,9 +1018,9 @@ namespace EvdeNor
                 log.DebugFormat("Entering: MainViewController.ExportWealthMatrixToExcel(this = {{{0}}}, \"{1}\")", this, excelFilePath);
 
             Message request = new Message();
-            request.Action = TMessageAction.Export;
-            request.Subject = TMessageSubject.MSIMonteCarlo;
-            request.AddData(TMessageData.FilePath, excelFilePath);
+            request.Action = TMessageAction.Calculate;
+            request.Subject = TMessageSubject.WealthMatrix;
+            request.AddData(TMessageData.SaveFileName, excelFilePath);
 
             Message response = m_Session.HandleSynchronousMessage(request);
 

@@ -100,6 +100,32 @@ namespace MathWorks.MATLAB.NET.Utility
                     WriteMatrixFile("NetCashFlows", shape, contributions.Select((c, i) => c - disbursements[i]).ToArray())
                 };
             });
+            // ExcelFile, Dates (cell of text), Wealth (cell of matrix files, rows x paths), Names (cell of
+            // text): an .xlsx workbook (MiniExcel) with a sheet for each matrix, named by its name (the
+            // callers' Wlth_, Ctrb_ and Dsrb_ groups of each portfolio): a Date column holding the dates
+            // row by row (rows past the last date have none), then a column for each path. Output: none.
+            Register("ml_savewealthmatrixtoexcel", (n, a) =>
+            {
+                const string f = "ml_savewealthmatrixtoexcel";
+                string path = Argument(a, 0, f).ToString();
+                MWCellArray dates = Argument(a, 1, f) as MWCellArray, matrices = Argument(a, 2, f) as MWCellArray, names = Argument(a, 3, f) as MWCellArray;
+                if (dates == null || matrices == null || names == null || matrices.NumberOfElements != names.NumberOfElements)
+                    throw new MWException(f + ": the dates, wealth matrices and names are cell arrays, a name for each matrix");
+                var workbook = new System.Data.DataSet();
+                for (int m = 1; m <= matrices.NumberOfElements; m++)
+                {
+                    double[][] rows = WealthRows(matrices[m], f);
+                    System.Data.DataTable sheet = workbook.Tables.Add(names[m].ToString());
+                    sheet.Columns.Add("Date", typeof(string));
+                    for (int p = 0; p < (rows.Length > 0 ? rows[0].Length : 0); p++)
+                        sheet.Columns.Add("Path " + (p + 1), typeof(double));
+                    for (int t = 0; t < rows.Length; t++)
+                        sheet.Rows.Add(new object[] { t < dates.NumberOfElements ? dates[t + 1].ToString() : null }.Concat(rows[t].Cast<object>()).ToArray());
+                }
+                MiniExcelLibs.MiniExcel.SaveAs(path, workbook, overwriteFile: true);
+                // No figure comes back (an empty array for the interface that asks for one)
+                return new MWArray[] { new MWNumericArray() };
+            });
             // NominalWealth (matrix or matrix file), inflationRate, frequency: W_t / (1 + i)^(t / f).
             Register("ml_nominalwealthtorealwealth", (n, a) =>
             {
