@@ -42,6 +42,13 @@ namespace Tests
 		}
 
 		[Fact]
+		public void OpenedCaseGivesTheWealthOfItsSimulatedReturnsAgain()
+		{
+			string[] shown = ProgramDomain.Run((WealthRunner r) => r.WealthAfterOpen());
+			Assert.Equal(new[] { "P1 median ok", "P2 median ok" }, shown);
+		}
+
+		[Fact]
 		public void ConfigurationPageStoresRulesOfTwoTypesAsEntered()
 		{
 			string[] rules = ProgramDomain.Run((WealthRunner r) => r.EnterRules());
@@ -169,9 +176,9 @@ namespace Tests
 		/// <summary>
 		/// The ribbon's Run (Historical simulation); on the wealth configuration page the start date and
 		/// a quarterly disbursement of 1%; then the wealth analysis page, its target horizon set to 2
-		/// years and P1 and P2 added with its Add Portfolio(s) button.
+		/// years and the portfolios added with its Add Portfolio(s) button.
 		/// </summary>
-		private static FormWealthAnalysis AnalyzeP1AndP2(FormMain formMain)
+		private static FormWealthAnalysis Analyze(FormMain formMain, params string[] portfolios)
 		{
 			Janus.Windows.Ribbon.ComboBoxCommand combo = (Janus.Windows.Ribbon.ComboBoxCommand)ElbeDexRunner.Field(formMain, "m_comboBox_SimulationMethod");
 			combo.ComboBox.SelectedIndex = 0;
@@ -183,23 +190,29 @@ namespace Tests
 
 			FormWealthAnalysis page = OpenPage<FormWealthAnalysis>(formMain, WFFlowControl.TWPA30GUIForms.WealthAnalysis);
 			((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_TargetHorizon")).EditValue = 2;
-			DevExpress.XtraEditors.ListBoxControl portfolios = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
-			portfolios.ClearSelected();
-			for (int i = 0; i < portfolios.Items.Count; i++)
-				portfolios.SetSelected(i, new[] { "P1", "P2" }.Contains(portfolios.GetItemText(portfolios.Items[i])));
-			Call(page, "OnAddPortfoliosBarButtonClick", null, null);
-			Application.DoEvents();
+			AddPortfolios(page, portfolios);
 			return page;
 		}
 
+		/// <summary>The named portfolios chosen in the wealth analysis page's list, then its Add Portfolio(s) button.</summary>
+		private static void AddPortfolios(FormWealthAnalysis page, params string[] names)
+		{
+			DevExpress.XtraEditors.ListBoxControl portfolios = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
+			portfolios.ClearSelected();
+			for (int i = 0; i < portfolios.Items.Count; i++)
+				portfolios.SetSelected(i, names.Contains(portfolios.GetItemText(portfolios.Items[i])));
+			Call(page, "OnAddPortfoliosBarButtonClick", null, null);
+			Application.DoEvents();
+		}
+
 		/// <summary>
-		/// P1 and P2 analyzed on the wealth analysis page (AnalyzeP1AndP2): its distribution table's median
+		/// P1 and P2 analyzed on the wealth analysis page (Analyze): its distribution table's median
 		/// row and its schedule's disbursement (at the target horizon) against the median of the paths'
 		/// wealth after 24 months worked out here and the 1% paid out of it, and the charts given series.
 		/// </summary>
 		public string[] AnalyzeSelectedPortfolios() => InMainWindow(formMain =>
 		{
-			FormWealthAnalysis page = AnalyzeP1AndP2(formMain);
+			FormWealthAnalysis page = Analyze(formMain, "P1", "P2");
 			List<string> shown = new List<string>();
 			DevExpress.XtraGrid.GridControl distribution = (DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_ChartDistributionData");
 			DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)distribution.MainView;
@@ -223,14 +236,14 @@ namespace Tests
 		});
 
 		/// <summary>
-		/// P1 and P2 analyzed on the wealth analysis page (AnalyzeP1AndP2), then the ribbon's Export
+		/// P1 and P2 analyzed on the wealth analysis page (Analyze), then the ribbon's Export
 		/// Wealth Matrix To Excel as its button runs it once its file dialog gives the file: each sheet
 		/// read back (rows x paths) against the wealth, contributions (none) and disbursements of every
 		/// path and month worked out here, its dates the simulation's months from the start date.
 		/// </summary>
 		public string[] ExportWealth() => InMainWindow(formMain =>
 		{
-			AnalyzeP1AndP2(formMain);
+			Analyze(formMain, "P1", "P2");
 			string file = Path.Combine(m_Folder, "Wealth.xlsx");
 			((MainViewController)ElbeDexRunner.Field(formMain, "m_viewController")).ExportWealthMatrixToExcel(file);
 			List<string> read = new List<string>();
@@ -250,6 +263,35 @@ namespace Tests
 				}
 			}
 			return read.ToArray();
+		});
+
+		/// <summary>
+		/// P1 analyzed (Analyze), the case saved to a case file, New, and the case file opened again;
+		/// then the wealth analysis page, where P2 is added: the median wealth after 24 months its
+		/// distribution table shows for each (P2's calculated after the opening) against the paths of
+		/// the opened case's simulated returns.
+		/// </summary>
+		public string[] WealthAfterOpen() => InMainWindow(formMain =>
+		{
+			Analyze(formMain, "P1").OnFormExit();
+			string caseFile = Path.Combine(m_Folder, "Wealth.wpax");
+			((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_SaveAs")).FileName = caseFile;
+			Call(formMain, "OnFileDialogSaveAsOK", formMain, new System.ComponentModel.CancelEventArgs());
+			((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_New")).PerformClick();
+			((OpenFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_Open")).FileName = caseFile;
+			Call(formMain, "OnFileDialogOpenOK", formMain, new System.ComponentModel.CancelEventArgs());
+			FormWealthAnalysis page = OpenPage<FormWealthAnalysis>(formMain, WFFlowControl.TWPA30GUIForms.WealthAnalysis);
+			// P2's wealth is calculated after the case was opened.
+			AddPortfolios(page, "P2");
+			DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_ChartDistributionData")).MainView;
+			int medianRow = Enumerable.Range(0, view.RowCount).Single(row => Convert.ToDouble(view.GetRowCellValue(row, "Confidence")) == 0.5);
+			return new[] { Tuple.Create("P1", new[] { 0.3, 0.5, 0.2 }), Tuple.Create("P2", new[] { 0.1, 0.8, 0.1 }) }.Select(portfolio =>
+			{
+				double median = WealthPaths(formMain, portfolio.Item2).Select(w => w[24]).OrderBy(w => w).ElementAt(2);
+				DevExpress.XtraGrid.Columns.GridColumn column = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Visible && c.Caption == portfolio.Item1);
+				double shown = Convert.ToDouble(view.GetRowCellValue(medianRow, column));
+				return portfolio.Item1 + (Math.Abs(shown - median) < 1e-6 ? " median ok" : " median " + shown + " != " + median);
+			}).ToArray();
 		});
 
 		/// <summary>

@@ -42,9 +42,9 @@ namespace BelteTroCalculator
             m_MessageHandlers.Add(MessageCalculateSimulationMatrix);
             m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Calculate, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.SimulationType, typeof(TSimulationType), false));
             
-            //message handlers for recalculating simulation matrix
+            //message handlers for recalculating simulation matrix (a Write, the action the model manager and the calculator pass for a recalculation)
             m_MessageHandlers.Add(MessageCalculateSimulationMatrix);
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Recalculate, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.SimulationType, typeof(TSimulationType), false));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Write, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.SimulationType, typeof(TSimulationType), false));
 
             //message handlers for simulation matrix loading
             m_MessageHandlers.Add(MessageLoadSimulationMatrix);

@@ -197,14 +197,16 @@ namespace SoldaNor
             return msg;
         }
         /// <summary>
-        /// The simulation type is sent as message data, not as a field on the message.
+        /// The simulation type is sent as message data, not as a field on the message. A simulation
+        /// matrix is kept in a file the case file does not hold: it is made again by a Write, which the
+        /// simulation calculator answers as a recalculation, drawing with the seed the case file kept.
         /// </summary>
         public static Message LoadSimulationMatrixMessage(TScenarioID sID, TSimulationType simType)
         {
             Message msg = new Message()
             {
-                Subject = TMessageSubject.SimulationMessage,
-                Action = TMessageAction.MessageAction_Derive,
+                Subject = TMessageSubject.ScenarioSimulationMatrix,
+                Action = TMessageAction.Write,
                 ScenarioID = sID,
             };
             msg.AddData(TMessageData.SimulationType, simType);
