@@ -376,8 +376,9 @@ namespace WPA30ReportInterpreter
                     TGUIElementID callbackIDWealth = TGUIElementID.TGUIElementID_ReportPage_WealthDistributionTable;
                     methodTypes = new List<TPortfolioAttributeType>();
                     // The real or nominal variant is chosen once from ShowRealWealth, at the time
-                    // the node is interpreted.
-                    methodTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.e_RealWealth : TPortfolioAttributeType.e_NominalWealth);
+                    // the node is interpreted. The table shows the wealth's distribution by
+                    // confidence level (the wealth page's), not the wealth matrix itself.
+                    methodTypes.Add(m_ViewController.ShowRealWealth ? TPortfolioAttributeType.WealthDistributionInflationAdjusted : TPortfolioAttributeType.WealthDistribution);
                     HelperGetMultipleAttributesPerPortfolio(callbackIDWealth, methodTypes, nodeNavigator.Clone());
                     break;
                 case TReportTableTypes.CashFlowContributions:
