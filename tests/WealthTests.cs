@@ -74,8 +74,9 @@ namespace Tests
 			target.GetType().GetMethod(method, Any).Invoke(target, args);
 		}
 
-		/// <summary>The main window with A, B and C loaded and selected, portfolios P1 (30/50/20) and
-		/// P2 (10/80/10), and the ribbon's simulation set to 5 paths over 2 years of a value of 1000.</summary>
+		/// <summary>The main window with A, B and C (monthly returns) loaded and selected, portfolios P1
+		/// (30/50/20) and P2 (10/80/10), their historical estimates calculated, and the ribbon's
+		/// simulation set to 5 paths over 2 years of a value of 1000.</summary>
 		private T InMainWindow<T>(Func<FormMain, T> work) => ElbeDexRunner.OnStaThread(() =>
 		{
 			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "WealthTests-" + Guid.NewGuid().ToString("N"))).FullName;
@@ -113,8 +114,8 @@ namespace Tests
 			return names.Select(name => document.Series.First(s => s.SeriesName == name).GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray()).ToArray();
 		}
 
-		/// <summary>The main window's wealth configuration page (licensed, so created by the constructor
-		/// the window registers for it), shown and started as the flow control starts a page.</summary>
+		/// <summary>A licensed page of the main window (created by the constructor the window registers
+		/// for it), shown and started as the flow control starts a page.</summary>
 		private static T OpenPage<T>(FormMain formMain, WFFlowControl.TWPA30GUIForms form) where T : Control, ISubForm
 		{
 			WFFlowControl flow = (WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl");
