@@ -42,9 +42,9 @@ namespace BelteTroCalculator
             m_MessageHandlers.Add(MessageCalculateSimulationMatrix);
             m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Calculate, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.SimulationType, typeof(TSimulationType), false));
             
-            //message handlers for recalculating simulation matrix
+            //message handlers for recalculating simulation matrix (a Write, the action the model manager and the calculator pass for a recalculation)
             m_MessageHandlers.Add(MessageCalculateSimulationMatrix);
-            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Recalculate, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.SimulationType, typeof(TSimulationType), false));
+            m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioSimulationMatrix, TMessageAction.Write, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.SimulationType, typeof(TSimulationType), false));
 
             //message handlers for simulation matrix loading
             m_MessageHandlers.Add(MessageLoadSimulationMatrix);
@@ -557,12 +557,12 @@ namespace BelteTroCalculator
                         CollectionData<LongKey, DateData> returnCollection = new CollectionData<LongKey, DateData>();
 
                         ObjectModelData[] dependants;
-                        // The values come back in request order: matrix type, history end, horizon
-                        // frequency, horizon.
+                        // The values come back in request order: matrix type, the simulation's start
+                        // (the date the wealth starts from), horizon frequency, horizon.
                         messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[]
                                                                                   {
                                                                                       TScenarioParameterID.SimulationType,
-                                                                                      TScenarioParameterID.ScenarioParameterHistoryEnd,
+                                                                                      TScenarioParameterID.CashFlowStartDate,
                                                                                       TScenarioParameterID.ActiveFrequency,
                                                                                       TScenarioParameterID.TimeHorizon
                                                                                   }, out dependants));
@@ -585,7 +585,7 @@ namespace BelteTroCalculator
                                 // dates.
                                 horizonBucketsPerYear = Utility.FrequencyToInt(frequencyData) * Convert.ToInt32((double)horizonData);
                                 ArrayList simDates;
-                                // Dates are generated forward from the history end date at the
+                                // Dates are generated forward from the start date at the
                                 // horizon frequency.
                                 messages.Add(m_ModelCalculatorUtility.GenerateDateVector(sID, endDateData.Value.Value, Utility.FrequencyToInt(frequencyData), horizonBucketsPerYear, out simDates));
                                 if (messages.AllSuccessful())
