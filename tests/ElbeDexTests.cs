@@ -235,28 +235,16 @@ namespace Tests
 		}).ToArray());
 
 		/// <summary>
-		/// A series file loaded into the model, the Select Assets page's available series added with
-		/// its Add button, then the Return page; returns the series names the Select Assets grid lists
-		/// and the asset names the Return page's grid shows.
+		/// A series file loaded and its series added on the Select Assets page (ProgramInput), then
+		/// the Return page; returns the series names the Select Assets grid lists as selected and the
+		/// asset names the Return page's grid shows.
 		/// </summary>
 		public string[][] SelectAssetsAndShowReturns(string seriesFile) => OnStaThread(() =>
 		{
 			using (FormMain formMain = CreateMainWindowAsMainDoes())
 			{
-				WPA30Messaging.Message load = new WPA30Messaging.Message(WPA30Messaging.TMessageSubject.TimeSeriesModel, WPA30Messaging.TMessageAction.Load);
-				load.ScenarioID = BelteTroTypes.ObjectModelData.PrimaryScenarioID;
-				load.AddData(WPA30Messaging.TMessageData.Object, BelteTroTypes.TTimeSeriesSource.Custom);
-				load.AddData(WPA30Messaging.TMessageData.Value, seriesFile + "|" + Path.Combine(Path.GetDirectoryName(seriesFile), "tsdocument.xsd"));
-				load.AddData(WPA30Messaging.TMessageData.TIME_SERIES_SOURCE, BelteTroTypes.TTimeSeriesSourceType.XML);
-				formMain.Session.HandleSynchronousMessage(load);
-
-				string[] pages = OpenPages(formMain, "Select Assets");
+				string[] listed = ProgramInput.LoadAndSelect(formMain, seriesFile, "Bonds", "Stocks").Keys.OrderBy(n => n).ToArray();
 				WFFlowControl flow = (WFFlowControl)Field(formMain, "m_flowControl");
-				DataGridView available = (DataGridView)Field(flow.CurrentSubForm, "m_grid_AvailableTimeSeries");
-				string[] listed = available.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => (string)((System.Data.DataRowView)row.DataBoundItem)["SeriesName"]).OrderBy(n => n).ToArray();
-				available.SelectAll();
-				flow.CurrentSubForm.GetType().GetMethod("OnAddClick", Any).Invoke(flow.CurrentSubForm, new object[] { null, EventArgs.Empty });
-
 				OpenPages(formMain, "Return");
 				DataGridView returns = (DataGridView)Field(flow.CurrentSubForm, "m_grid_ExpectedReturn");
 				string[] shown = returns.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => (string)((System.Data.DataRowView)row.DataBoundItem)["DisplayName"]).OrderBy(n => n).ToArray();
@@ -274,7 +262,7 @@ namespace Tests
 			{
 				Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
 				((Janus.Windows.Ribbon.ButtonCommand)Field(formMain, "m_button_New")).PerformClick();
-				((EvdeNor.MainViewController)Field(formMain, "m_viewController")).CreatePortfolio("Saved portfolio");
+				ProgramInput.DefinePortfolio(formMain, "Saved portfolio");
 				bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == "Define Taxes"));
 				Application.DoEvents();
 				((SaveFileDialog)Field(formMain, "m_fileDialog_SaveAs")).FileName = file;

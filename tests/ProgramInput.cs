@@ -45,8 +45,10 @@ namespace Tests
 				throw new Exception("Select Assets lists " + string.Join(", ", ids.Keys) + " of " + string.Join(", ", names));
 
 			// Leaving the page (Next) sets the case's dates to the range the assets share.
-			((Button)Field(formMain, "m_button_NavigationNext")).PerformClick();
+			Invoke(formMain, "OnNavigationNextClick", null, EventArgs.Empty);
 			Application.DoEvents();
+			if (((WFFlowControl)Field(formMain, "m_flowControl")).CurrentSubForm == page)
+				throw new Exception("Next stays on Select Assets");
 			return ids;
 		}
 

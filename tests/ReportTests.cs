@@ -85,13 +85,8 @@ namespace Tests
 				{
 					m_Session = formMain.Session;
 					string xml = TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks");
-					Send(TimeSeriesFile.LoadMessage(xml));
-					Func<string, string> seriesID = name => m_Session.ModelManager.Model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID;
-					WFSelectAssetsViewController assets = new WFSelectAssetsViewController(m_Session);
-					string custom = TTimeSeriesSource.Custom.ToString();
-					assets.SelectMultipleAssets(new List<string> { seriesID("Bonds"), seriesID("Stocks") }, new List<string> { custom, custom });
-					assets.OnFormExit();
-					PortfolioMessages.Create(Send, "Balanced", Tuple.Create(seriesID("Bonds"), 0.4), Tuple.Create(seriesID("Stocks"), 0.6));
+					ProgramInput.LoadAndSelect(formMain, xml, "Bonds", "Stocks");
+					ProgramInput.DefinePortfolio(formMain, "Balanced", Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6));
 					// The risk page's historical risk estimates and correlations.
 					Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
 					risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
