@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
 using ElbeDex;
 using Xunit;
 
@@ -38,6 +40,26 @@ namespace Tests
 			string[] result = InFolder(folder => InProgramDomain(r => r.LoadSelectDefine(TimeSeriesFile.Write(folder, "A", "B", "C"))));
 			Assert.Equal(new[] { "A", "B", "P", "0.3", "0.7" }, result);
 		}
+
+		[Fact]
+		public void PortfolioDeletedFromTheDefinePortfoliosListLeavesTheModelTheListAndTheGrid()
+		{
+			string[][] result = InFolder(folder => InProgramDomain(r => r.DeletePortfolio(TimeSeriesFile.Write(folder, "A", "B"))));
+			Assert.Equal(new[] { "Delete P" }, result[0]);
+			Assert.Equal(new[] { "Benchmark", "Benchmark 2", "Current", "Q" }, result[1]);
+			Assert.Equal(result[1], result[2]);
+			Assert.Equal(result[1], result[3]);
+		}
+
+		[Fact]
+		public void AssetRemovedOnSelectAssetsLeavesTheModelAndTheSelectedGridAndIsAvailableAgain()
+		{
+			string[][] result = InFolder(folder => InProgramDomain(r => r.RemoveAsset(TimeSeriesFile.Write(folder, "A", "B", "C"))));
+			Assert.Equal(new[] { "A", "C" }, result[0]);
+			Assert.Equal(new[] { "A", "C" }, result[1]);
+			Assert.Equal(new[] { "Selected Assets (2)" }, result[2]);
+			Assert.Equal(new[] { "B" }, result[3]);
+		}
 	}
 
 	public class ProgramInputRunner : MarshalByRefObject
@@ -57,5 +79,80 @@ namespace Tests
 				return result.ToArray();
 			}
 		});
+
+		/// <summary>
+		/// A, B and C added, then B marked in the selected grid and removed with Remove: the model's
+		/// assets, the selected grid's series, the panel title and the available grid's series.
+		/// </summary>
+		public string[][] RemoveAsset(string xml) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				var ids = ProgramInput.LoadAndSelect(formMain, xml, "A", "B", "C");
+				Control page = Open(formMain, "Select Assets");
+				var selected = (GridView)ElbeDexRunner.Field(page, "m_gridView_SelectedAssets");
+				selected.GridControl.ClearSelection();
+				selected.SelectRow(Enumerable.Range(0, selected.DataRowCount).Single(row => (string)selected.GetDataRow(row)["SeriesName"] == ids["B"]));
+				Invoke(page, "OnRemoveClick");
+				var available = (GridView)ElbeDexRunner.Field(page, "m_gridView_AvailableTimeSeries");
+				return new[]
+				{
+					formMain.Session.ModelManager.Model.AssetModel.SelectedAssets.Collection.Select(a => a.AssetModelDisplayName).OrderBy(n => n).ToArray(),
+					Rows(selected, "DisplayName"),
+					new[] { ((Control)ElbeDexRunner.Field(page, "m_panel_SelectedAssets")).Text },
+					Rows(available, "SeriesName"),
+				};
+			}
+		});
+
+		/// <summary>
+		/// Portfolios P and Q defined, then P deleted from the Define Portfolios list's right-click
+		/// menu: the menu's entry, then the portfolios the model, the list and the grid's columns hold.
+		/// </summary>
+		public string[][] DeletePortfolio(string xml) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				ProgramInput.LoadAndSelect(formMain, xml, "A", "B");
+				ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 1.0));
+				ProgramInput.DefinePortfolio(formMain, "Q", Tuple.Create("B", 1.0));
+				Control page = Open(formMain, "Define Portfolios");
+				// The workspace's tab of the main panel group shown, where the page is.
+				((Janus.Windows.UI.Dock.UIPanelGroup)ElbeDexRunner.Field(formMain, "m_panel_Main")).SelectedPanel = (Janus.Windows.UI.Dock.UIPanel)ElbeDexRunner.Field(formMain, "m_panel_JanusWorkspace");
+				Application.DoEvents();
+				var list = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
+				int index = list.Items.Cast<System.Data.DataRowView>().ToList().FindIndex(row => (string)row["PortfolioDisplayName"] == "P");
+				System.Drawing.Rectangle item = list.GetItemRectangle(index);
+				Invoke(page, "OnPortfoliosListBoxMouseClick", list, new MouseEventArgs(MouseButtons.Right, 1, item.X + 2, item.Y + 2, 0));
+				var manager = (DevExpress.XtraBars.BarManager)ElbeDexRunner.Field(page, "m_barManager");
+				var delete = manager.Items.OfType<DevExpress.XtraBars.BarButtonItem>().Where(i => i.Caption.StartsWith("Delete")).ToList();
+				delete.Single().PerformClick();
+				Application.DoEvents();
+				var grid = (DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_Portfolios");
+				return new[]
+				{
+					delete.Select(i => i.Caption).ToArray(),
+					formMain.Session.ModelManager.Model.PortfolioModel.Portfolios.Collection.Select(p => p.DisplayName).OrderBy(n => n).ToArray(),
+					list.Items.Cast<System.Data.DataRowView>().Select(row => (string)row["PortfolioDisplayName"]).OrderBy(n => n).ToArray(),
+					grid.Columns.Cast<DataGridViewColumn>().Skip(2).Select(c => c.HeaderText).OrderBy(n => n).ToArray(),
+				};
+			}
+		});
+
+		private static string[] Rows(GridView view, string column) => Enumerable.Range(0, view.DataRowCount).Select(row => (string)view.GetDataRow(row)[column]).OrderBy(n => n).ToArray();
+
+		private static Control Open(FormMain formMain, string key)
+		{
+			var bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
+			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
+			Application.DoEvents();
+			return (Control)((WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl")).CurrentSubForm;
+		}
+
+		private static void Invoke(object target, string handler, params object[] args)
+		{
+			target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
+			Application.DoEvents();
+		}
 	}
 }

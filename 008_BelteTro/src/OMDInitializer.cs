@@ -312,6 +312,9 @@ namespace BelteTro
                 m_scenarioVariables.Add(curve, new DoubleData(0d));
             m_scenarioVariables.Add(TScenarioParameterID.UtilityPlotDataFunction, new MatrixData { DerivedData = true, Dirty = true });
             m_scenarioVariables.Add(TScenarioParameterID.SelectedPortfolioID, new IntData());
+            // The portfolio pointers a deleted portfolio is taken out of (none until set): the initial, prior, return-model and unconstrained frontier portfolio
+            foreach (TScenarioParameterID pointer in new[] { TScenarioParameterID.InitialPortfolio, TScenarioParameterID.PriorPortfolio, TScenarioParameterID.HypoReturnModelPortfolio, TScenarioParameterID.EFSetUnconstrainedPortfolio })
+                m_scenarioVariables.Add(pointer, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.HistogramBinCount, new IntData(10, "Number of bins for Histogram Chart"));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallMoments, new EnumData(typeof(THigherMomentsAnalysisType), THigherMomentsAnalysisType.Degenerate));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallDegenerateUtilityType, new EnumData(typeof(TUtilityType), TUtilityType.Power));

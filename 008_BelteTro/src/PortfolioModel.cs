@@ -214,6 +214,9 @@ namespace BelteTro
 
                     retMsg.AddData(TMessageData.PortfolioID, p);
                     retMsg.AddData(TMessageData.PortfolioWasRemoved, true);
+                    // The same under the keys the views' PortfoliosMessage reads the destroyed portfolio by.
+                    retMsg.AddData(TMessageData.Data, p);
+                    retMsg.AddData(TMessageData.Data2, true);
 
                     
                     //info for scenario model

@@ -44,7 +44,7 @@ namespace BelteTroManager
                 int portfolioID = m.PortfolioID;
                 // Indices 3 and 4 are the original portfolio and the efficient frontier portfolio
                 // to display.
-                TScenarioParameterID[] params1 = { TScenarioParameterID.CurrentPortfolioID, TScenarioParameterID.BenchmarkOnePortfolioID, TScenarioParameterID.BenchmarkTwoPortfolioID, TScenarioParameterID.OriginalPortfolio_715, TScenarioParameterID.EFPortfolioToDisplay_679 }; 
+                TScenarioParameterID[] params1 = { TScenarioParameterID.CurrentPortfolioID, TScenarioParameterID.BenchmarkOnePortfolioID, TScenarioParameterID.BenchmarkTwoPortfolioID, TScenarioParameterID.IPSPortfolio, TScenarioParameterID.SelectedPortfolioID }; 
                 ObjectModelData[] data1;
                 Message msg = m_Rules.MManager.Model.ScenarioModel.MultipleScenarioVariableLookup(ObjectModelData.PrimaryScenarioID, params1, out data1);
                 // The else chain clears at most one of current, benchmark and target, the first
@@ -80,8 +80,8 @@ namespace BelteTroManager
             {
                 IntData pID = new IntData(m.PortfolioID);
                 List<TScenarioParameterID> parameters = new List<TScenarioParameterID>();
-                parameters.Add(TScenarioParameterID.SelectedPortfolios_696);
-                parameters.Add(TScenarioParameterID.SelectedPortfoliosByName_714);
+                parameters.Add(TScenarioParameterID.SelectedWealthPortfolios);
+                parameters.Add(TScenarioParameterID.FeaturedPortfolios);
                 foreach (TScenarioParameterID pType in parameters)
                 {
                     CollectionData<LongKey, IntData> pData = new CollectionData<LongKey, IntData>();

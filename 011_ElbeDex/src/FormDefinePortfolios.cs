@@ -105,7 +105,7 @@ namespace ElbeDex
             {
                 m_listBox_Portfolios.SelectedIndex = m_listBox_Portfolios.IndexFromPoint(e.Location);
                 DevExpress.XtraBars.PopupMenu pm = new DevExpress.XtraBars.PopupMenu(m_barManager);
-                m_GUIClientHelper.AddDeletePortfolioToPopupMenuForListbox(m_barManager, pm, 0, m_listBox_Portfolios);
+                m_GUIClientHelper.AddDeletePortfolioToPopupMenuForListboxWithCallback(m_barManager, pm, 0, m_listBox_Portfolios, TGUIElementID.kDefinePortfolios_GridCleared);
                 pm.ShowPopup(m_listBox_Portfolios.PointToScreen(e.Location));
             }
         }

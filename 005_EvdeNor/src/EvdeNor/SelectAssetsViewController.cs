@@ -260,7 +260,7 @@ namespace EvdeNor
 
             // Each call removes one asset, and the result is reported back to the main window.
             AssetsMessage am = new AssetsMessage();
-            am.Action = TMessageAction.Remove;
+            am.Action = TMessageAction.Clear;
             am.AssetNames.Add(assetId);
             am.CallbackID = TGUIElementID.MainWindow;
             this.HandleMessage(am);
