@@ -52,6 +52,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void SaveAsAndOpenNameTheCaseInTheTitleAndAFileThatIsNoCaseGivesTheProgramsMessage()
+		{
+			string[] result = InFolder(folder => InProgramDomain(r => r.CaseFileTitles(folder)));
+			Assert.EndsWith(" - New Case.wpax", result[0]);
+			Assert.EndsWith(" - " + Path.Combine(result[4], "Saved.wpax"), result[1]);
+			Assert.EndsWith(" - New Case.wpax", result[2]);
+			Assert.Equal(result[1], result[3]);
+			Assert.StartsWith("Unable to load your case file. The following error occurred:", result[5]);
+		}
+
+		[Fact]
 		public void AssetRemovedOnSelectAssetsLeavesTheModelAndTheSelectedGridAndIsAvailableAgain()
 		{
 			string[][] result = InFolder(folder => InProgramDomain(r => r.RemoveAsset(TimeSeriesFile.Write(folder, "A", "B", "C"))));
@@ -136,6 +147,49 @@ namespace Tests
 					list.Items.Cast<System.Data.DataRowView>().Select(row => (string)row["PortfolioDisplayName"]).OrderBy(n => n).ToArray(),
 					grid.Columns.Cast<DataGridViewColumn>().Skip(2).Select(c => c.HeaderText).OrderBy(n => n).ToArray(),
 				};
+			}
+		});
+
+		/// <summary>
+		/// The main window's title at the start, after Save As, after New and after Open of the saved
+		/// file; the folder; then the text of the message box that Open of a file that is no case
+		/// file shows.
+		/// </summary>
+		public string[] CaseFileTitles(string folder) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				var titles = new System.Collections.Generic.List<string> { formMain.Text };
+				((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_SaveAs")).FileName = Path.Combine(folder, "Saved.wpax");
+				Invoke(formMain, "OnFileDialogSaveAsOK", formMain, new System.ComponentModel.CancelEventArgs());
+				titles.Add(formMain.Text);
+				((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_New")).PerformClick();
+				Application.DoEvents();
+				titles.Add(formMain.Text);
+				((OpenFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_Open")).FileName = Path.Combine(folder, "Saved.wpax");
+				Invoke(formMain, "OnFileDialogOpenOK", formMain, new System.ComponentModel.CancelEventArgs());
+				titles.Add(formMain.Text);
+				titles.Add(folder);
+
+				File.WriteAllText(Path.Combine(folder, "Notes.wpax"), "not a case file");
+				((OpenFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_Open")).FileName = Path.Combine(folder, "Notes.wpax");
+				var shown = new System.Collections.Generic.List<string>();
+				using (Timer timer = new Timer { Interval = 100 })
+				{
+					// The message box is answered OK once shown; its text kept.
+					timer.Tick += (s, e) =>
+					{
+						foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToArray())
+						{
+							shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+							box.DialogResult = DialogResult.OK;
+						}
+					};
+					timer.Start();
+					Invoke(formMain, "OnFileDialogOpenOK", formMain, new System.ComponentModel.CancelEventArgs());
+				}
+				titles.Add(string.Join("|", shown));
+				return titles.ToArray();
 			}
 		});
 

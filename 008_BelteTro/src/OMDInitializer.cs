@@ -482,8 +482,8 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.SelectedReportPages, new CollectionData<StringKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.PortfolfioFactorAnalysisReportOptions, new StringData(String.Empty));
 
-            // Portfolio file name
-            m_scenarioVariables.Add(TScenarioParameterID.PortfolioFileName, new StringData("New Case.wpax"));
+            // The case file (the window title shows it; Save As and Open set it)
+            m_scenarioVariables.Add(TScenarioParameterID.CaseFilePath, new StringData("New Case.wpax"));
             m_scenarioVariables.Add(TScenarioParameterID.PortfolioInEditMode, new BoolData(false));
             m_scenarioVariables.Add(TScenarioParameterID.ManagerPortfolioWeights, new CollectionData<Asset.Key,StringData>());
 

@@ -528,7 +528,6 @@ namespace BelteTroTypes
         ReportTitle = 1220,
         ReportSubtitle = 1221,
         ReportFootnote = 1222,
-        PortfolioFileName = 1223,
         PortfolioInEditMode = 1224,
         ManagerPortfolioWeights = 1225,
         FactorLongOnlyAssets = 1226,
