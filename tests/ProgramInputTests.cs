@@ -63,6 +63,14 @@ namespace Tests
 		}
 
 		[Fact]
+		public void PackageSavedHoldsTheCaseThePortfolioWeightsAndTheAssetsSeries()
+		{
+			string[] result = InFolder(folder => InProgramDomain(r => r.SavePackage(TimeSeriesFile.Write(folder, "A", "B"), Path.Combine(folder, "Package.wcax"))));
+			// The case, the information file and the custom series file exported beside them.
+			Assert.Equal(new[] { "Custom", "Package.wca", "Package.wpax", "A=0.3,B=0.7" }, result);
+		}
+
+		[Fact]
 		public void AssetRemovedOnSelectAssetsLeavesTheModelAndTheSelectedGridAndIsAvailableAgain()
 		{
 			string[][] result = InFolder(folder => InProgramDomain(r => r.RemoveAsset(TimeSeriesFile.Write(folder, "A", "B", "C"))));
@@ -190,6 +198,31 @@ namespace Tests
 				}
 				titles.Add(string.Join("|", shown));
 				return titles.ToArray();
+			}
+		});
+
+		/// <summary>
+		/// A and B added and P weighted 30/70, then the package saved as the Save IXDEVIO Package
+		/// dialog's OK saves it: the package's entries, then P's weights in its information file.
+		/// </summary>
+		public string[] SavePackage(string xml, string package) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				ProgramInput.LoadAndSelect(formMain, xml, "A", "B");
+				ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 0.3), Tuple.Create("B", 0.7));
+				((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_SaveIXDEVIOPackage")).FileName = package;
+				Invoke(formMain, "OnSaveIXDEVIOPackageOKClick", formMain, new System.ComponentModel.CancelEventArgs());
+				using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(package))
+				{
+					var entries = zip.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().ToList();
+					var info = entries.Single(e => e.Name == "Package.wca");
+					string text = new StreamReader(zip.GetInputStream(info)).ReadToEnd();
+					// The information file's portfolio P: its weights as asset=weight.
+					System.Xml.Linq.XElement portfolio = System.Xml.Linq.XDocument.Parse(text).Descendants().Single(e => e.Name.LocalName == "Portfolio" && (string)e.Attribute("portfolio_name") == "P");
+					string weights = string.Join(",", portfolio.Descendants().Where(e => e.Name.LocalName == "CollectionEntry").Select(e => (string)e.Attribute("key") + "=" + (string)e.Attribute("value")));
+					return entries.Select(e => e.Name).OrderBy(n => n).Concat(new[] { weights }).ToArray();
+				}
 			}
 		});
 

@@ -57,8 +57,6 @@ namespace WPA30Messaging
         FilePath = 442,
         SaveScenario = 443,
         SaveSimulationData = 444,
-        FileDialogFolderPath = 445,
-        ResultData = 446,
         Value = 448,
         SeriesSource = 449,
         TimeSeriesSourceType = 450,

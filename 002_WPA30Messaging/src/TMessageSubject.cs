@@ -91,8 +91,6 @@ namespace WPA30Messaging
         MSIDataRetrieval = 388,
         MSISaveLoad = 389,
         MSIMatlab = 390,
-        MSIPortfolio = 391,
-        MSIDataStore = 392,
         MSIMonteCarlo = 393,
         TimeSeriesDataSource = 395,
         PortfolioSubject = 399,

@@ -315,6 +315,9 @@ namespace BelteTro
             // The portfolio pointers a deleted portfolio is taken out of (none until set): the initial, prior, return-model and unconstrained frontier portfolio
             foreach (TScenarioParameterID pointer in new[] { TScenarioParameterID.InitialPortfolio, TScenarioParameterID.PriorPortfolio, TScenarioParameterID.HypoReturnModelPortfolio, TScenarioParameterID.EFSetUnconstrainedPortfolio })
                 m_scenarioVariables.Add(pointer, new IntData());
+            // The series the time-series export adds to the assets' (none until set): the risk-free rate's, the custom assumptions' ("series^^source")
+            m_scenarioVariables.Add(TScenarioParameterID.TimeSeriesModelID, new StringData());
+            m_scenarioVariables.Add(TScenarioParameterID.CustomAssumptions, new CollectionData<LongKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.HistogramBinCount, new IntData(10, "Number of bins for Histogram Chart"));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallMoments, new EnumData(typeof(THigherMomentsAnalysisType), THigherMomentsAnalysisType.Degenerate));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallDegenerateUtilityType, new EnumData(typeof(TUtilityType), TUtilityType.Power));
@@ -780,6 +783,13 @@ namespace BelteTro
             m_portfolioAttributes.Add(TPortfolioAttributeType.IsBetaOptimized, new DoubleData(0d));
             foreach (TPortfolioAttributeType optimalFigure in new[] { TPortfolioAttributeType.OptimalAlpha, TPortfolioAttributeType.OptimalDelta, TPortfolioAttributeType.OptimalTheta })
                 m_portfolioAttributes.Add(optimalFigure, new DoubleData());
+            // The simulation constraints a package releases, which Save IXDEVIO Package reads into each portfolio (none until set)
+            foreach (TPortfolioAttributeType releasedConstraint in new[] { TPortfolioAttributeType.MinAttCons, TPortfolioAttributeType.MinMaxAsset, TPortfolioAttributeType.MinMaxAssetRatio,
+                TPortfolioAttributeType.MinMaxAssetTypeRatio, TPortfolioAttributeType.MaxAverageRisk, TPortfolioAttributeType.MaxATCons, TPortfolioAttributeType.MaxLiqCons, TPortfolioAttributeType.MaxNALCons,
+                TPortfolioAttributeType.MaxRECons, TPortfolioAttributeType.MaxVolCons, TPortfolioAttributeType.MinATCons, TPortfolioAttributeType.MinLiqCons, TPortfolioAttributeType.MinRECons,
+                TPortfolioAttributeType.MinVolCons, TPortfolioAttributeType.MinSavings, TPortfolioAttributeType.MaxSavings, TPortfolioAttributeType.EvenSavings, TPortfolioAttributeType.IsInSimulation,
+                TPortfolioAttributeType.MinTimeHorizon, TPortfolioAttributeType.MaxTimeHorizon, TPortfolioAttributeType.TimeHorizonDefault, TPortfolioAttributeType.MinAvgBeta, TPortfolioAttributeType.MaxAvgBeta })
+                m_portfolioAttributes.Add(releasedConstraint, new DoubleData());
             // Factor analysis: per-factor figures of each regression keyed by factor, whole-model figures single values
             CollectionData<StringKey, DoubleData> derivedFactorData = new CollectionData<StringKey, DoubleData>();
             derivedFactorData.DerivedData = true;

@@ -290,8 +290,6 @@ namespace BelteTroTypes
         NumPaths = 835,
         BlockSize = 836,
         CaseFilePath = 837,
-        AssetRiskEstimateType = 839,
-        AssetReturnEstimateType = 840,
         Int_ModelingSelPortfolio = 851,
         UseHistoricalMLE = 855,
         RollingFrequency = 856,

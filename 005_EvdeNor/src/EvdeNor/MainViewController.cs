@@ -643,7 +643,7 @@ namespace EvdeNor
             
             // Create get portfolio ids message with callback from Main
             WPA30Messaging.Message msg_get_portfolios = new WPA30Messaging.Message();
-            msg_get_portfolios.Subject = TMessageSubject.MSIPortfolio;
+            msg_get_portfolios.Subject = TMessageSubject.Portfolio;
             msg_get_portfolios.Action = TMessageAction.Get;
             msg_get_portfolios.CallbackID = TGUIElementID.MainView;
             Message response_get_portfolios = m_Session.HandleSynchronousMessage(msg_get_portfolios);
@@ -686,7 +686,7 @@ namespace EvdeNor
 
                 // Get default estimates types.
                 TAssetRiskEstimates riskType = TAssetRiskEstimates.StandardDeviation;
-                msg_efficient_frontier.ParameterID = TScenarioParameterID.AssetRiskEstimateType;
+                msg_efficient_frontier.ParameterID = TScenarioParameterID.ActiveRiskEstimationType;
                 msg_efficient_frontier = (ScenarioVariableMessage)m_Session.HandleSynchronousMessage(msg_efficient_frontier);
                 if (msg_efficient_frontier.Code == TMessageResponseCode.Success)
                 {
@@ -695,7 +695,7 @@ namespace EvdeNor
                     riskType = (TAssetRiskEstimates)msg_efficient_frontier.EnumIntValue;
                 }
                 TAssetReturnEstimates returnType = TAssetReturnEstimates.HistoricalGeometric;
-                msg_efficient_frontier.ParameterID = TScenarioParameterID.AssetReturnEstimateType;
+                msg_efficient_frontier.ParameterID = TScenarioParameterID.ActiveReturnEstimationType;
                 msg_efficient_frontier = (ScenarioVariableMessage)m_Session.HandleSynchronousMessage(msg_efficient_frontier);
                 if (msg_efficient_frontier.Code == TMessageResponseCode.Success)
                 {
@@ -843,15 +843,15 @@ namespace EvdeNor
                 // export_time_series_files_data_only - will zip up exported time series files 
                 {
                     WPA30Messaging.Message export_time_series_files_data_only = new WPA30Messaging.Message();
-                    export_time_series_files_data_only.Subject = TMessageSubject.MSIDataStore;
+                    export_time_series_files_data_only.Subject = TMessageSubject.View;
                     export_time_series_files_data_only.Action = TMessageAction.Export;
-                    export_time_series_files_data_only.AddData(TMessageData.FileDialogFolderPath, Path.GetDirectoryName(ixdevioPackagePath) + "\\");
+                    export_time_series_files_data_only.AddData(TMessageData.Object, Path.GetDirectoryName(ixdevioPackagePath) + "\\");
                     export_time_series_files_data_only = m_Session.HandleSynchronousMessage(export_time_series_files_data_only);
                     if (export_time_series_files_data_only.Code == TMessageResponseCode.Success)
                     {
-                        // ResultData contains time series files created
-                        // ResultData example: <file>.dat|<file_type>
-                        String[] result_data = (String[])export_time_series_files_data_only.GetData(TMessageData.ResultData);
+                        // Data contains time series files created
+                        // Data example: <file>|<file_type>
+                        String[] result_data = (String[])export_time_series_files_data_only.GetData(TMessageData.Data);
 
                         List<IXDEVIOPackageInformationTimeSeriesEntry> entries = new List<IXDEVIOPackageInformationTimeSeriesEntry>();
                         // time_series_files stays null whenever the export request or the
@@ -974,7 +974,7 @@ namespace EvdeNor
             
             // Set Simulation attribute defaults per IXDEVIO requirements
             Message msg_get_portfolios = new Message();
-            msg_get_portfolios.Subject = TMessageSubject.MSIPortfolio;
+            msg_get_portfolios.Subject = TMessageSubject.Portfolio;
             msg_get_portfolios.Action = TMessageAction.Get;
             PortfoliosMessage msg_portfolios = (PortfoliosMessage)this.HandleMessageSynchronous(msg_get_portfolios);
 
