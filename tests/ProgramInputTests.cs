@@ -71,6 +71,13 @@ namespace Tests
 		}
 
 		[Fact]
+		public void StartAndEndDatesPickedInTheMainWindowReachTheModelAsMonthEnds()
+		{
+			string[] result = InFolder(folder => InProgramDomain(r => r.PickDates(TimeSeriesFile.Write(folder, "A", "B"), new DateTime(2021, 3, 10), new DateTime(2022, 6, 2))));
+			Assert.Equal(new[] { "2021-03-31", "2022-06-30" }, result);
+		}
+
+		[Fact]
 		public void AssetRemovedOnSelectAssetsLeavesTheModelAndTheSelectedGridAndIsAvailableAgain()
 		{
 			string[][] result = InFolder(folder => InProgramDomain(r => r.RemoveAsset(TimeSeriesFile.Write(folder, "A", "B", "C"))));
@@ -223,6 +230,26 @@ namespace Tests
 					string weights = string.Join(",", portfolio.Descendants().Where(e => e.Name.LocalName == "CollectionEntry").Select(e => (string)e.Attribute("key") + "=" + (string)e.Attribute("value")));
 					return entries.Select(e => e.Name).OrderBy(n => n).Concat(new[] { weights }).ToArray();
 				}
+			}
+		});
+
+		/// <summary>A and B added, then the start and end date picked in the main window's date
+		/// boxes: the dates the model's scenario holds.</summary>
+		public string[] PickDates(string xml, DateTime start, DateTime end) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				ProgramInput.LoadAndSelect(formMain, xml, "A", "B");
+				((Janus.Windows.CalendarCombo.CalendarCombo)ElbeDexRunner.Field(formMain, "m_calendar_StartDate")).Value = start;
+				((Janus.Windows.CalendarCombo.CalendarCombo)ElbeDexRunner.Field(formMain, "m_calendar_EndDate")).Value = end;
+				Application.DoEvents();
+				var scenario = formMain.Session.ModelManager.Model.ScenarioModel;
+				return new[] { BelteTroTypes.TScenarioParameterID.StartDate, BelteTroTypes.TScenarioParameterID.EndDate }.Select(date =>
+				{
+					BelteTroTypes.DateData value;
+					scenario.ScenarioLookup(BelteTroTypes.ObjectModelData.PrimaryScenarioID, date, out value);
+					return value.Value.Value.ToString("yyyy-MM-dd");
+				}).ToArray();
 			}
 		});
 

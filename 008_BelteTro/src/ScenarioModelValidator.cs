@@ -34,7 +34,7 @@ namespace BelteTro
             m_ValidationDictionary.Add(TScenarioParameterID.BACKGROUND_LTV, ValidateDoubleData);
             m_ValidationDictionary.Add(TScenarioParameterID.BETA_ENTRY_POINT, ValidateDoubleDataRange_Zero2One);            	
             m_ValidationDictionary.Add(TScenarioParameterID.CAPACITY_SCALING_BETA, ValidateDoubleDataRange_Zero2One);            	
-            m_ValidationDictionary.Add(TScenarioParameterID.EndDate, ValidateDoubleData);
+            m_ValidationDictionary.Add(TScenarioParameterID.EndDate, ValidateDateData);
             m_ValidationDictionary.Add(TScenarioParameterID.END_DATE_OFFSET_IN_MONTHS, ValidateDoubleData);
             m_ValidationDictionary.Add(TScenarioParameterID.FORWARD_ESTIMATE_BOOST, ValidateDoubleData);            	
             m_ValidationDictionary.Add(TScenarioParameterID.FORWARD_ESTIMATE_ERROR_BOOST, ValidateDoubleData);            	
@@ -82,7 +82,7 @@ namespace BelteTro
             m_ValidationDictionary.Add(TScenarioParameterID.SALE_COMMISSION, ValidateDoubleData);            
             m_ValidationDictionary.Add(TScenarioParameterID.SERVICE_FEE, ValidateDoubleData);            
             m_ValidationDictionary.Add(TScenarioParameterID.SRI, ValidateDoubleData);		    
-            m_ValidationDictionary.Add(TScenarioParameterID.StartDate, ValidateDoubleData);
+            m_ValidationDictionary.Add(TScenarioParameterID.StartDate, ValidateDateData);
             m_ValidationDictionary.Add(TScenarioParameterID.START_DATE_OFFSET_IN_MONTHS, ValidateDoubleData);
             m_ValidationDictionary.Add(TScenarioParameterID.TAC_ALLOCATION, ValidateDoubleData);
             m_ValidationDictionary.Add(TScenarioParameterID.TAC_RETURN, ValidateDoubleData);
