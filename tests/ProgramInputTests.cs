@@ -78,6 +78,15 @@ namespace Tests
 		}
 
 		[Fact]
+		public void RefreshReloadsTheCustomLocationAndTheNextStartLoadsItAgain()
+		{
+			string[][] result = InFolder(folder => InProgramDomain(r => r.RefreshAndRestart(TimeSeriesFile.Write(folder, "A", "B"), folder)));
+			Assert.Equal(new[] { "A", "B" }, result[0]);
+			Assert.Equal(new[] { "A", "B", "C" }, result[1]);
+			Assert.Equal(new[] { "A", "B", "C" }, result[2]);
+		}
+
+		[Fact]
 		public void AssetRemovedOnSelectAssetsLeavesTheModelAndTheSelectedGridAndIsAvailableAgain()
 		{
 			string[][] result = InFolder(folder => InProgramDomain(r => r.RemoveAsset(TimeSeriesFile.Write(folder, "A", "B", "C"))));
@@ -188,21 +197,7 @@ namespace Tests
 
 				File.WriteAllText(Path.Combine(folder, "Notes.wpax"), "not a case file");
 				((OpenFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_Open")).FileName = Path.Combine(folder, "Notes.wpax");
-				var shown = new System.Collections.Generic.List<string>();
-				using (Timer timer = new Timer { Interval = 100 })
-				{
-					// The message box is answered OK once shown; its text kept.
-					timer.Tick += (s, e) =>
-					{
-						foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToArray())
-						{
-							shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-							box.DialogResult = DialogResult.OK;
-						}
-					};
-					timer.Start();
-					Invoke(formMain, "OnFileDialogOpenOK", formMain, new System.ComponentModel.CancelEventArgs());
-				}
+				string[] shown = AnsweringMessageBoxes(DialogResult.OK, () => Invoke(formMain, "OnFileDialogOpenOK", formMain, new System.ComponentModel.CancelEventArgs()));
 				titles.Add(string.Join("|", shown));
 				return titles.ToArray();
 			}
@@ -252,6 +247,64 @@ namespace Tests
 				}).ToArray();
 			}
 		});
+
+		/// <summary>
+		/// The file (A, B) named as the custom time-series location in Options and the Options left
+		/// (which saves the preferences); the file rewritten with A, B, C and Options' Refresh
+		/// clicked; then a new start. The series Select Assets lists after each step. The location
+		/// is emptied again afterwards.
+		/// </summary>
+		public string[][] RefreshAndRestart(string xml, string folder) => ElbeDexRunner.OnStaThread(() =>
+		{
+			var listed = new System.Collections.Generic.List<string[]>();
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				((Control)ElbeDexRunner.Field(formMain, "m_comboBox_CustomTimeSeriesLocation")).Text = xml;
+				Invoke(formMain, "OnBackstageTabControlOptionsPageLeave");
+				listed.Add(Rows((GridView)ElbeDexRunner.Field(Open(formMain, "Select Assets"), "m_gridView_AvailableTimeSeries"), "SeriesName"));
+				// The question the changed file may raise is declined: Refresh reloads.
+				AnsweringMessageBoxes(DialogResult.No, () =>
+				{
+					TimeSeriesFile.Write(folder, "A", "B", "C");
+					Application.DoEvents();
+					Invoke(formMain, "OnRefreshTimeSeriesButtonClick");
+				});
+				listed.Add(Rows((GridView)ElbeDexRunner.Field(Open(formMain, "Select Assets"), "m_gridView_AvailableTimeSeries"), "SeriesName"));
+			}
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				try
+				{
+					listed.Add(Rows((GridView)ElbeDexRunner.Field(Open(formMain, "Select Assets"), "m_gridView_AvailableTimeSeries"), "SeriesName"));
+				}
+				finally
+				{
+					((Control)ElbeDexRunner.Field(formMain, "m_comboBox_CustomTimeSeriesLocation")).Text = "";
+					Invoke(formMain, "OnBackstageTabControlOptionsPageLeave");
+				}
+			}
+			return listed.ToArray();
+		});
+
+		/// <summary>Runs action while every message box it shows is answered; returns their texts.</summary>
+		private static string[] AnsweringMessageBoxes(DialogResult answer, Action action)
+		{
+			var shown = new System.Collections.Generic.List<string>();
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToArray())
+					{
+						shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+						box.DialogResult = answer;
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return shown.ToArray();
+		}
 
 		private static string[] Rows(GridView view, string column) => Enumerable.Range(0, view.DataRowCount).Select(row => (string)view.GetDataRow(row)[column]).OrderBy(n => n).ToArray();
 
