@@ -49,6 +49,8 @@ namespace Tests
 			// cannot be selected (Next has AllowFocus false and sits in a panel the window hides).
 			Invoke(formMain, "OnNavigationNextClick", Field(formMain, "m_button_NavigationNext"), EventArgs.Empty);
 			Application.DoEvents();
+			if (((WFFlowControl)Field(formMain, "m_flowControl")).CurrentSubForm == page)
+				throw new Exception("Next stays on Select Assets");
 			return ids;
 		}
 

@@ -315,6 +315,12 @@ namespace BelteTro
                 m_scenarioVariables.Add(curve, new DoubleData(0d));
             m_scenarioVariables.Add(TScenarioParameterID.UtilityPlotDataFunction, new MatrixData { DerivedData = true, Dirty = true });
             m_scenarioVariables.Add(TScenarioParameterID.SelectedPortfolioID, new IntData());
+            // The portfolio pointers a deleted portfolio is taken out of (none until set): the initial, prior, return-model and unconstrained frontier portfolio
+            foreach (TScenarioParameterID pointer in new[] { TScenarioParameterID.InitialPortfolio, TScenarioParameterID.PriorPortfolio, TScenarioParameterID.HypoReturnModelPortfolio, TScenarioParameterID.EFSetUnconstrainedPortfolio })
+                m_scenarioVariables.Add(pointer, new IntData());
+            // The series the time-series export adds to the assets' (none until set): the risk-free rate's, the custom assumptions' ("series^^source")
+            m_scenarioVariables.Add(TScenarioParameterID.TimeSeriesModelID, new StringData());
+            m_scenarioVariables.Add(TScenarioParameterID.CustomAssumptions, new CollectionData<LongKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.HistogramBinCount, new IntData(10, "Number of bins for Histogram Chart"));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallMoments, new EnumData(typeof(THigherMomentsAnalysisType), THigherMomentsAnalysisType.Degenerate));
             m_scenarioVariables.Add(TScenarioParameterID.WealthShortfallDegenerateUtilityType, new EnumData(typeof(TUtilityType), TUtilityType.Power));
@@ -489,8 +495,8 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.SelectedReportPages, new CollectionData<StringKey, StringData>());
             m_scenarioVariables.Add(TScenarioParameterID.PortfolfioFactorAnalysisReportOptions, new StringData(String.Empty));
 
-            // Portfolio file name
-            m_scenarioVariables.Add(TScenarioParameterID.PortfolioFileName, new StringData("New Case.wpax"));
+            // The case file (the window title shows it; Save As and Open set it)
+            m_scenarioVariables.Add(TScenarioParameterID.CaseFilePath, new StringData("New Case.wpax"));
             m_scenarioVariables.Add(TScenarioParameterID.PortfolioInEditMode, new BoolData(false));
             m_scenarioVariables.Add(TScenarioParameterID.ManagerPortfolioWeights, new CollectionData<Asset.Key,StringData>());
 
@@ -790,6 +796,13 @@ namespace BelteTro
             // user of that template.
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeMonthlyHistoricalDates, derivedCollectionDateTimeData);
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeView, new BoolData(false));
+            // The simulation constraints a package releases, which Save IXDEVIO Package reads into each portfolio (none until set)
+            foreach (TPortfolioAttributeType releasedConstraint in new[] { TPortfolioAttributeType.MinAttCons, TPortfolioAttributeType.MinMaxAsset, TPortfolioAttributeType.MinMaxAssetRatio,
+                TPortfolioAttributeType.MinMaxAssetTypeRatio, TPortfolioAttributeType.MaxAverageRisk, TPortfolioAttributeType.MaxATCons, TPortfolioAttributeType.MaxLiqCons, TPortfolioAttributeType.MaxNALCons,
+                TPortfolioAttributeType.MaxRECons, TPortfolioAttributeType.MaxVolCons, TPortfolioAttributeType.MinATCons, TPortfolioAttributeType.MinLiqCons, TPortfolioAttributeType.MinRECons,
+                TPortfolioAttributeType.MinVolCons, TPortfolioAttributeType.MinSavings, TPortfolioAttributeType.MaxSavings, TPortfolioAttributeType.EvenSavings, TPortfolioAttributeType.IsInSimulation,
+                TPortfolioAttributeType.MinTimeHorizon, TPortfolioAttributeType.MaxTimeHorizon, TPortfolioAttributeType.TimeHorizonDefault, TPortfolioAttributeType.MinAvgBeta, TPortfolioAttributeType.MaxAvgBeta })
+                m_portfolioAttributes.Add(releasedConstraint, new DoubleData());
             // Factor analysis: per-factor figures of each regression keyed by factor, whole-model figures single values
             CollectionData<StringKey, DoubleData> derivedFactorData = new CollectionData<StringKey, DoubleData>();
             derivedFactorData.DerivedData = true;
