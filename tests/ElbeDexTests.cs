@@ -18,6 +18,7 @@ namespace Tests
 	/// without the main window. Each test runs in an application domain of its own that reads the
 	/// program's App.config, as the program does.
 	/// </summary>
+	[Collection("SessionUserFiles")]
 	public class ElbeDexTests
 	{
 		private static T InProgramDomain<T>(Func<ElbeDexRunner, T> run)

@@ -15,6 +15,7 @@ namespace Tests
 	/// created as ElbeDex's start creates it (behind the licence check). Each test runs in a domain
 	/// configured by ElbeDex's App.config, which the session's preferences read.
 	/// </summary>
+	[Collection("SessionUserFiles")]
 	public class EvdeNorTests
 	{
 		private static T InProgramDomain<T>(Func<EvdeNorRunner, T> run)

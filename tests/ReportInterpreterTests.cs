@@ -18,6 +18,7 @@ namespace Tests
 	/// App.config. (A page's tables and charts answered by the model: ReportTests.)
 	/// Paths are the program's own (backslashes): run with MONO_IOMAP=all, as .ci/run does.
 	/// </summary>
+	[Collection("SessionUserFiles")]
 	public class ReportInterpreterTests
 	{
 		private static T InProgramDomain<T>(Func<ReportInterpreterRunner, T> run)

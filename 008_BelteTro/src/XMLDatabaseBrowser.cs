@@ -162,8 +162,9 @@ namespace BelteTro
                 m_timeSeriesXmlValidationErrors = string.Empty;
 
                 XmlDocument doc = new XmlDocument();
-                XmlReader reader = XmlReader.Create(m_XML_path, readerSettings);
-                doc.Load(reader);
+                // The reader is closed after the check, so the file can be written again (Refresh reloads it).
+                using (XmlReader reader = XmlReader.Create(m_XML_path, readerSettings))
+                    doc.Load(reader);
 
             }
             catch (Exception ex)
