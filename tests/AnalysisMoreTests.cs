@@ -103,7 +103,6 @@ namespace Tests
 
 	public class AnalysisMoreRunner : MarshalByRefObject
 	{
-		private ElbeDex.FormMain m_Window;
 		private Session m_Session;
 		private string m_Folder;
 		private string[] m_Assets;
@@ -111,14 +110,14 @@ namespace Tests
 		private TScenarioID m_Scenario { get { return ObjectModelData.PrimaryScenarioID; } }
 
 		/// <summary>
-		/// ElbeDex's main window as Program.Main creates it; the series of a time-series file of monthly returns loaded,
-		/// Bonds and Stocks selected as assets and a portfolio of 40% and 60% defined, with the
-		/// window's controls (ProgramInput).
+		/// A session as ElbeDex's Program.Main creates it; the series of a time-series file of monthly returns loaded,
+		/// Bonds and Stocks selected as assets through the select-assets page's controller and a
+		/// portfolio of 40% and 60% defined, by messages.
 		/// </summary>
 		private void Start(double[] constantReturns = null)
 		{
-			m_Window = ElbeDexRunner.CreateMainWindowAsMainDoes();
-			m_Session = m_Window.Session;
+			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
+			m_Session = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
 			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 			string xml = TimeSeriesFile.WriteReturns(m_Folder, "Bonds", "Stocks", "Market");
 			if (constantReturns != null)
@@ -130,8 +129,12 @@ namespace Tests
 					row.Value = constantReturns[row.ObservationsRow.SeriesRow.SeriesName == "Bonds" ? 0 : 1];
 				document.WriteXml(xml);
 			}
-			var ids = ProgramInput.LoadAndSelect(m_Window, xml, "Bonds", "Stocks");
-			m_Assets = new[] { ids["Bonds"], ids["Stocks"] };
+			Send(TimeSeriesFile.LoadMessage(xml));
+			m_Assets = new[] { "Bonds", "Stocks" }.Select(name => Model.TimeSeriesModel.TimeSeries.Collection.First(t => t.TimeSeriesModelID.StartsWith(name)).TimeSeriesModelID).ToArray();
+			EvdeNor.WFSelectAssetsViewController assets = new EvdeNor.WFSelectAssetsViewController(m_Session);
+			string custom = TTimeSeriesSource.Custom.ToString();
+			assets.SelectMultipleAssets(m_Assets.ToList(), new System.Collections.Generic.List<string> { custom, custom });
+			assets.OnFormExit();
 			// Historical return and risk estimates of the assets, as the return and risk pages have them calculated.
 			Message returns = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
 			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
@@ -139,12 +142,11 @@ namespace Tests
 			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
 			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
 			Send(risks);
-			m_PortfolioID = ProgramInput.DefinePortfolio(m_Window, "Balanced", Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6));
+			m_PortfolioID = PortfolioMessages.Create(Send, "Balanced", Tuple.Create(m_Assets[0], 0.4), Tuple.Create(m_Assets[1], 0.6));
 		}
 
 		private void Stop()
 		{
-			m_Window.Dispose();
 			try { Directory.Delete(m_Folder, true); } catch (IOException) { }
 		}
 

@@ -64,11 +64,11 @@ namespace Tests
 			Assert.Equal(0, figures[0]);
 			Assert.True(figures.Length > 2);
 			// The model's notice of the new portfolios reached the define-portfolios page open beside
-			// it, which listed the portfolios again: the frontier's beside those the case held.
-			Assert.Equal(figures.Length - 2, figures[1]);
+			// it, which listed the portfolios again: the first portfolio and the frontier's.
+			Assert.Equal(figures.Length - 1, figures[1]);
 			foreach (double sum in figures.Skip(2))
 				Assert.Equal(1, sum, 8);
-			// The page's frontier table holds a row per portfolio the optimization added, each fully invested.
+			// The page's frontier table holds a row per portfolio listed, each fully invested.
 			Assert.Equal(figures[1], answer[1].Length);
 			foreach (double sum in answer[1])
 				Assert.Equal(1, sum, 8);
@@ -99,7 +99,6 @@ namespace Tests
 
 	public class AnalysisRunner : MarshalByRefObject
 	{
-		private ElbeDex.FormMain m_Window;
 		private Session m_Session;
 		private string m_Folder;
 		private int m_PortfolioID;
@@ -117,22 +116,25 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// ElbeDex's main window as Program.Main creates it; the series of a time-series file loaded,
-		/// Bonds and Stocks selected as assets and a portfolio of 40% and 60% defined, with the
-		/// window's controls (ProgramInput).
+		/// A session as ElbeDex's Program.Main creates it; the series of a time-series file loaded,
+		/// Bonds and Stocks selected as assets and a portfolio of 40% and 60% defined, by messages.
 		/// </summary>
 		private void Start()
 		{
-			m_Window = ElbeDexRunner.CreateMainWindowAsMainDoes();
-			m_Session = m_Window.Session;
+			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
+			m_Session = Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
 			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 			string xml = TimeSeriesFile.WriteReturns(m_Folder, "Bonds", "Stocks");
+			Send(TimeSeriesFile.LoadMessage(xml));
 			// The select-assets page adds the series as assets, and on leaving sets the scenario's dates
 			// to the range the assets share.
-			ProgramInput.LoadAndSelect(m_Window, xml, "Bonds", "Stocks");
-			m_PortfolioID = ProgramInput.DefinePortfolio(m_Window, "Balanced", Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6));
+			EvdeNor.WFSelectAssetsViewController assets = new EvdeNor.WFSelectAssetsViewController(m_Session);
+			string custom = TTimeSeriesSource.Custom.ToString();
+			assets.SelectMultipleAssets(new System.Collections.Generic.List<string> { SeriesID("Bonds"), SeriesID("Stocks") }, new System.Collections.Generic.List<string> { custom, custom });
+			assets.OnFormExit();
+			m_PortfolioID = PortfolioMessages.Create(Send, "Balanced", Tuple.Create(SeriesID("Bonds"), 0.4), Tuple.Create(SeriesID("Stocks"), 0.6));
 			// The portfolio the optimizer starts from
-			new EvdeNor.WFSelectAssetsViewController(m_Session).SetScenarioVariable(TScenarioParameterID.CurrentPortfolioID, m_PortfolioID);
+			assets.SetScenarioVariable(TScenarioParameterID.CurrentPortfolioID, m_PortfolioID);
 		}
 
 		private string SeriesID(string name)
@@ -162,8 +164,8 @@ namespace Tests
 		/// <summary>
 		/// The parametric optimization page's controls registered as its form registers them and its
 		/// Optimize button's request sent (behind the button's licensed asset count): whether the
-		/// page is still calculating (1) or not (0), how many portfolios its list gained, then the sum of the weights of each portfolio
-		/// the optimization added; and per row of the page's frontier table of those portfolios their weights' sum.
+		/// page is still calculating (1) or not (0), then the sum of the weights of each portfolio
+		/// the optimization added; and per row of the page's frontier table its portfolio's weights' sum.
 		/// </summary>
 		public double[][] OptimizeOnThePage()
 		{
@@ -186,9 +188,9 @@ namespace Tests
 				int before = Model.PortfolioModel.Portfolios.Collection.Count();
 				page.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
 				int listed = portfolioList.DataSource == null ? 0 : ((System.Data.DataTable)portfolioList.DataSource).Rows.Count;
-				double[] figures = new double[] { page.OptimizationIsCalculating ? 1 : 0, listed - before }.Concat(Model.PortfolioModel.Portfolios.Collection.Skip(before).Select(p => p.PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value))).ToArray();
+				double[] figures = new double[] { page.OptimizationIsCalculating ? 1 : 0, listed }.Concat(Model.PortfolioModel.Portfolios.Collection.Skip(before).Select(p => p.PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value))).ToArray();
 				// The page's frontier table: per row the weights' sum of its portfolio.
-				return new[] { figures, page.PortfolioOptimizationDataSet.EfficientFrontier.Where(row => row.PortfolioID > m_PortfolioID).Select(row => Model.PortfolioModel.Portfolios[new Portfolio.Key(row.PortfolioID)].PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value)).ToArray() };
+				return new[] { figures, page.PortfolioOptimizationDataSet.EfficientFrontier.Select(row => Model.PortfolioModel.Portfolios[new Portfolio.Key(row.PortfolioID)].PortfolioAssets.Collection.Sum(pa => pa.Weight.Value.Value)).ToArray() };
 			}
 			finally { Stop(); }
 		}
@@ -228,7 +230,7 @@ namespace Tests
 		private void DefineTheMarket()
 		{
 			CalculateEstimates();
-			int market = ProgramInput.DefinePortfolio(m_Window, "Market", Tuple.Create("Bonds", 0.3), Tuple.Create("Stocks", 0.7));
+			int market = PortfolioMessages.Create(Send, "Market", Tuple.Create(SeriesID("Bonds"), 0.3), Tuple.Create(SeriesID("Stocks"), 0.7));
 			EvdeNor.WFMarketPortfolioViewController page = new EvdeNor.WFMarketPortfolioViewController(m_Session);
 			page.SetScenarioVariable(TScenarioParameterID.MarketPortfolioID, TGUIElementID.Form_MainForm, market);
 			page.SetScenarioVariable(TScenarioParameterID.UseZenrifenMarketPortfolio, TGUIElementID.Form_MainForm, false);
@@ -308,7 +310,6 @@ namespace Tests
 
 		private void Stop()
 		{
-			m_Window.Dispose();
 			try { Directory.Delete(m_Folder, true); } catch (IOException) { }
 		}
 
