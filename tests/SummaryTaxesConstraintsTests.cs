@@ -6,10 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using BelteTroTypes;
 using ElbeDex;
-using WPA30Messaging;
 using Xunit;
 using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
-using Message = WPA30Messaging.Message;
 
 namespace Tests
 {
@@ -112,6 +110,17 @@ namespace Tests
 			return ((WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl")).CurrentSubForm;
 		}
 
+		/// <summary>A licensed page, created by the constructor the main window registers for it, shown and started.</summary>
+		private static ISubForm OpenLicensedPage(FormMain formMain, WFFlowControl.TWPA30GUIForms form)
+		{
+			var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(ElbeDexRunner.Field(formMain, "m_flowControl"), "m_FormConstructorDictionary");
+			ISubForm page = ((WFFlowControl.FormCreateDelegate)constructors[form])(formMain);
+			((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add((Control)page);
+			page.OnFormStart();
+			Application.DoEvents();
+			return page;
+		}
+
 		private static GridView View(object form, string grid) => (GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(form, grid)).MainView;
 
 		/// <summary>The handle of the grid's row whose column holds the value.</summary>
@@ -125,19 +134,15 @@ namespace Tests
 
 		/// <summary>
 		/// The Executive Summary: its Customize Attributes button opens the attribute panel, Portfolio
-		/// Return is ticked there and the button closes it. The assets' historical return estimates are
-		/// calculated first, as the Return page has them (that page has no calculate request of its
-		/// own). P is then chosen in its portfolio list. Returns the attribute grid's Portfolio Return
+		/// Return is ticked there and the button closes it (the page's read has the return and the
+		/// assets' historical estimates it rests on calculated). P is then chosen in its portfolio
+		/// list. Returns the attribute grid's Portfolio Return
 		/// cells of P and Q and the selected portfolio's, the same formatted from the hand computation
 		/// (weights times the mean monthly returns compounded over a year), and the allocations grid's
 		/// rows of P and Q.
 		/// </summary>
 		public string[][] ExecutiveSummary() => WithInput(formMain =>
 		{
-			Message returns = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
-			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
-			formMain.Session.HandleSynchronousMessage(returns);
-
 			object page = OpenNavigationPage(formMain, "Executive Summary");
 			Invoke(page, "m_button_CustomizeAttributes_MouseClick", null, null);
 			GridView available = View(page, "m_grid_AvailableAttributes");
@@ -170,10 +175,9 @@ namespace Tests
 		/// <summary>
 		/// Define Taxes: its spin editors' rates for qualified dividends and long-term gains (0.15,
 		/// 0.20) typed in, each asset's federal and state rates and shares of income, dividends and
-		/// long-term gains typed into its grid, each column sent by its editor's Leave handler. The
-		/// effective tax rates are then calculated (the request the tax calculator answers: the page
-		/// has none of its own, and the model answers a stale rate as Dirty) and the page opened
-		/// again. Returns the spin editors' values as the page first opened and as it opened again,
+		/// long-term gains typed into its grid, each column sent by its editor's Leave handler; the
+		/// page is then opened again (its read of the stale effective rates has them calculated).
+		/// Returns the spin editors' values as the page first opened and as it opened again,
 		/// the grid's EffectiveTaxRates of A, B and C, and the same by hand:
 		/// o (f + s) + q (qd + s) + g (lt + s).
 		/// </summary>
@@ -198,9 +202,6 @@ namespace Tests
 					grid.SetRowCellValue(row("ABC".Substring(a, 1)), columns[c], figures[a][c]);
 				Invoke(page, editors[c], null, EventArgs.Empty);
 			}
-			Message calculate = new Message(TMessageSubject.AssetModelData, TMessageAction.Calculate);
-			calculate.AddData(TMessageData.kAttribute, TAssetAttributeType.TaxEffective);
-			formMain.Session.HandleSynchronousMessage(calculate);
 
 			OpenNavigationPage(formMain, "Welcome");
 			page = OpenNavigationPage(formMain, "Define Taxes");
@@ -220,12 +221,12 @@ namespace Tests
 		/// clicked before an action is chosen; then Manage Groups chosen in its action list, a group
 		/// "AB" added in its groups grid and A and B ticked in its assets grid; Create Group Constraint
 		/// chosen, the group picked in the parameters grid's combo, the operator set to Less Or Equal
-		/// and the value to 50%, and Add clicked; C's maximum set to 60% in its min/max grid. The
-		/// assets' historical estimates are calculated (as the return and risk pages have them) and
-		/// the efficient frontier optimized (the optimization page's request). Returns the model's
-		/// constraints before and after, its groups, the page's groups and C's bounds, the constraint
-		/// descriptions, and whether every optimal portfolio keeps A + B within 50% and C within 60%
-		/// with the highest-return one's weights beside the hand solution.
+		/// and the value to 50%, and Add clicked; C's maximum set to 60% in its min/max grid. Then the
+		/// optimization page's Optimize (the optimizer's reads have the assets' historical estimates
+		/// calculated). Returns the model's constraints before and after, its groups, the page's
+		/// groups and C's bounds, the constraint descriptions, and whether every frontier portfolio
+		/// of the optimization page keeps A + B within 50% and C within 60% with the highest-return
+		/// one's weights beside the hand solution.
 		/// </summary>
 		public string[][] Constraints() => WithInput(formMain =>
 		{
@@ -233,12 +234,7 @@ namespace Tests
 			Func<string> describe = () => null;
 			Func<string[]> constraints = () => model.ScenarioModel.Constraints.Collection.OrderBy(c => c.Identifier).Select(c => c.Type == TConstraintType.GroupConstraint
 				? c.Type + " " + ((BelteTro.GroupDefinition)c.ActsOn).DisplayName + " " + c.Operator + " " + c.Value + " " + c.ValueType : c.Type.ToString()).ToArray();
-			WFFlowControl flow = (WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl");
-			var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(flow, "m_FormConstructorDictionary");
-			ISubForm page = ((WFFlowControl.FormCreateDelegate)constructors[WFFlowControl.TWPA30GUIForms.Constraints])(formMain);
-			((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add((Control)page);
-			page.OnFormStart();
-			Application.DoEvents();
+			ISubForm page = OpenLicensedPage(formMain, WFFlowControl.TWPA30GUIForms.Constraints);
 			Invoke(page, "m_button_AddConstraint_Click", null, EventArgs.Empty);
 			string[] before = constraints();
 
@@ -294,23 +290,22 @@ namespace Tests
 				return g.DisplayName + ":" + string.Concat(ids.Where((id, i) => selected[i]).Select(id => " " + id.Substring(0, 1)));
 			}).ToArray();
 
-			Message returns = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
-			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
-			formMain.Session.HandleSynchronousMessage(returns);
-			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
-			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
-			formMain.Session.HandleSynchronousMessage(risks);
-			int portfolios = model.PortfolioModel.Portfolios.Collection.Count();
-			formMain.Session.HandleSynchronousMessage(new Message(TMessageSubject.OptimalPortfolio, TMessageAction.Calculate));
-			Func<BelteTro.Portfolio, string, double> weight = (p, name) => p.PortfolioAssets.Collection.Single(pa => pa.Asset.AssetModelID.StartsWith(name)).Weight.Value.Value;
-			BelteTro.Portfolio[] optimal = model.PortfolioModel.Portfolios.Collection.Skip(portfolios).ToArray();
+			// The optimization page's Optimize (what its button runs behind its licensed asset count);
+			// the weights of the frontier's portfolios from its weights grid.
+			ISubForm optimization = OpenLicensedPage(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
+			EvdeNor.WFPOptimizationViewController controller = (EvdeNor.WFPOptimizationViewController)ElbeDexRunner.Field(optimization, "m_ViewController");
+			controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
+			Application.DoEvents();
+			EvdeNor.Datasets.POptimizationDataSet table = controller.PortfolioOptimizationDataSet;
+			Func<string, string, double> weight = (p, name) => (double)table.AssetWeightsConstraints.Single(row => row.DisplayName == name)[p];
+			string[] optimal = table.EfficientFrontier.Where(row => !row.IsNull("isEfficient") && row.isEfficient).Select(row => row.PortfolioID.ToString()).ToArray();
 			bool held = optimal.Length > 0 && optimal.All(p => weight(p, "A") + weight(p, "B") <= 0.5 + 1e-6 && weight(p, "C") <= 0.6 + 1e-6);
 			double[] r = { HistoricalReturn("A"), HistoricalReturn("B"), HistoricalReturn("C") };
 			// The highest return within the bounds: the group's share (50% at most, 40% at least as C
 			// takes 60% at most) in its better asset, the rest in C.
 			double group = Math.Max(r[0], r[1]) > r[2] ? 0.5 : 0.4;
 			string hand = string.Join(" ", new[] { r[0] > r[1] ? group : 0, r[0] > r[1] ? 0 : group, 1 - group }.Select(w => w.ToString("0.00")));
-			BelteTro.Portfolio top = optimal.OrderBy(p => weight(p, "A") * r[0] + weight(p, "B") * r[1] + weight(p, "C") * r[2]).Last();
+			string top = optimal.OrderBy(p => weight(p, "A") * r[0] + weight(p, "B") * r[1] + weight(p, "C") * r[2]).Last();
 			return new[]
 			{
 				before, constraints(), modelGroups, pageRows, descriptions,

@@ -1053,6 +1053,7 @@ namespace BelteTroCalculator
                 assetReturnSendMessage.AddData(TMessageData.ScenarioID, sID);
                 assetReturnSendMessage.AddData(TMessageData.AssetID, assets[i].AssetModelID);
                 assetReturnSendMessage.AddData(TMessageData.EstimateType, returnType);
+                assetReturnSendMessage.AddData(TMessageData.ExecutionFrequency, freq);
 
                 // The model is asked to recompute first. On failure the cached estimate is used
                 // instead.
@@ -1198,6 +1199,7 @@ namespace BelteTroCalculator
                 assetRiskSendMessage.AddData(TMessageData.ScenarioID, sID);
                 assetRiskSendMessage.AddData(TMessageData.AssetID, assets[i].AssetModelID);
                 assetRiskSendMessage.AddData(TMessageData.EstimateType, riskType);
+                assetRiskSendMessage.AddData(TMessageData.ExecutionFrequency, freq);
 
                 Message responseMessage = m_Model.ModelManagerMessageHandler(assetRiskSendMessage);
                 if (responseMessage.Successful)

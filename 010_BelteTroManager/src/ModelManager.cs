@@ -171,6 +171,16 @@ namespace BelteTroManager
                 pos_msg_rtrn = false;
             }
 
+            // A calculator's read of an asset's return or risk estimate or of the correlations is
+            // the views' read of it (ReturnEstimate, RiskEstimate, AssetCorrelations Get), at the
+            // calculator's frequency, a stale value calculated first.
+            if ( pos_msg_rtrn && m.Action == TMessageAction.TRead && (m.Subject == TMessageSubject.DataHandlerAssetGetReturnEstimate
+                || m.Subject == TMessageSubject.DataHandlerAssetGetRiskEstimate || m.Subject == TMessageSubject.AssetCorrelations) )
+            {
+                resultMsg = ReadAssetEstimate(m);
+                pos_msg_rtrn = false;
+            }
+
             if ( pos_msg_rtrn )
             {
                 if ( !m.HasData(TMessageData.ScenarioID) )
@@ -362,6 +372,24 @@ namespace BelteTroManager
         }
 
         /// <summary>
+        /// Answers a calculator's read of an asset's return or risk estimate (AssetID, the type as
+        /// EstimateType) or of the correlations (the risk type as Type), in ScenarioID at
+        /// ExecutionFrequency, with the value under ModelData.
+        /// </summary>
+        private Message ReadAssetEstimate(Message m)
+        {
+            Message get = new Message(m.Subject == TMessageSubject.DataHandlerAssetGetReturnEstimate ? TMessageSubject.ReturnEstimate
+                : m.Subject == TMessageSubject.DataHandlerAssetGetRiskEstimate ? TMessageSubject.RiskEstimate : TMessageSubject.AssetCorrelations, TMessageAction.Get);
+            get.CopyData(m);
+            get.SetData(TMessageData.Type, m.GetData(m.HasData(TMessageData.EstimateType) ? TMessageData.EstimateType : TMessageData.Type));
+            get.SetData(TMessageData.RequestedFrequency, m.GetData(TMessageData.ExecutionFrequency));
+            Message answer = PrivateHandleMessage(get);
+            if ( answer.Successful )
+                answer.AddData(TMessageData.ModelData, answer.GetData(TMessageData.Data));
+            return answer;
+        }
+
+        /// <summary>
         /// Calculates a portfolio's attribute through the ModelCalculator, at the scenario's active
         /// frequency, when the portfolio holds none or a stale one; answers Success when there is
         /// nothing to calculate or the portfolio is unknown (the Model answers for it).
@@ -390,7 +418,8 @@ namespace BelteTroManager
         /// <summary>
         /// Sends the calculator the request that calculates a value the Model answered Dirty: an
         /// asset's return estimate (Asset/Calculate of its type), risk estimate or correlations
-        /// (AssetCollection/Calculate of the risk type), an asset attribute (AssetAttribute/Calculate),
+        /// (AssetCollection/Calculate of the risk type), an asset attribute (AssetAttribute/Calculate; a tax
+        /// figure AssetModelData/Calculate),
         /// in the read's scenario and frequency (the active one unless it asks for another); then
         /// the Model answers the read again (Dirty again when nothing could calculate the value).
         /// </summary>
@@ -409,9 +438,11 @@ namespace BelteTroManager
                     calculate.AddData(TMessageData.AssetRiskEstimates, dirty.GetData(TMessageData.Type));
                     break;
                 case TMessageSubject.AssetAttribute:
-                    calculate = new Message(TMessageSubject.AssetAttribute, TMessageAction.Calculate);
+                    // The tax calculator takes its figures as asset model data under kAttribute.
+                    bool tax = (TAssetAttributeType)m.GetData(TMessageData.Type) == TAssetAttributeType.TaxEffective || (TAssetAttributeType)m.GetData(TMessageData.Type) == TAssetAttributeType.OtherTax;
+                    calculate = new Message(tax ? TMessageSubject.AssetModelData : TMessageSubject.AssetAttribute, TMessageAction.Calculate);
                     calculate.AddData(TMessageData.AssetID, m.GetData(TMessageData.AssetID));
-                    calculate.AddData(TMessageData.AssetAttributeType, m.GetData(TMessageData.Type));
+                    calculate.AddData(tax ? TMessageData.kAttribute : TMessageData.AssetAttributeType, m.GetData(TMessageData.Type));
                     break;
                 default:
                     return dirty;
