@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using BelteTroTypes;
 using DevExpress.XtraEditors;
 using ElbeDex;
-using WPA30Messaging;
-using Message = WPA30Messaging.Message;
 using Xunit;
 
 namespace Tests
@@ -79,15 +77,30 @@ namespace Tests
 		}
 
 		[Fact]
-		public void RiskBudgetsPageShowsEachAssetsRiskBudgetAndThePortfoliosValueAtRisk()
+		public void ExposureToLossPageShowsTheSimulatedFiguresAfterTheRibbonsRun()
+		{
+			ExposureFigures shown = Run((r, folder) => r.ExposureToLoss(folder, Value, Horizon, Level, true));
+			// Each path's return over the horizon, the weights kept monthly; of 10 paths at 95% the
+			// value at risk and its tail are the worst path's loss.
+			double[] final = shown.Paths.Select(path => path.Aggregate(1.0, (g, month) => g * (1 + Weights.Select((w, i) => w * month[i]).Sum())) - 1).ToArray();
+			Assert.Equal(10, final.Length);
+			Assert.Equal(-Value * final.Min(), shown.ValueAtRisk, 6);
+			Assert.Equal(-Value * final.Min(), shown.ConditionalValueAtRisk, 6);
+			Assert.Equal(final.Count(r => r < 0) / 10.0, shown.ProbabilityOfLoss, 9);
+		}
+
+		[Fact]
+		public void RiskBudgetsPageShowsEachAssetsRiskBudgetSummingToThePortfoliosValueAtRisk()
 		{
 			BudgetFigures shown = Run((r, folder) => r.RiskBudgets(folder, Value, Horizon, Level));
 			double[,] covariance;
 			double[] mean = Yearly(shown.Returns, out covariance);
-			for (int i = 0; i < 3; i++)
-				Assert.Equal(Value * Weights[i] * (Z * Math.Sqrt(covariance[i, i] * Horizon) - mean[i] * Horizon), shown.Budgets[i], 4);
 			double mu, sigma = PortfolioRisk(Weights, mean, covariance, out mu);
+			// Each asset's part of the portfolio's value at risk: V w_i (z sqrt(H) (C w)_i / sigma - m_i H).
+			for (int i = 0; i < 3; i++)
+				Assert.Equal(Value * Weights[i] * (Z * Math.Sqrt(Horizon) * Weights.Select((w, j) => covariance[i, j] * w).Sum() / sigma - mean[i] * Horizon), shown.Budgets[i], 4);
 			Assert.Equal(Value * (Z * sigma * Math.Sqrt(Horizon) - mu * Horizon), shown.ValueAtRisk, 4);
+			Assert.Equal(shown.ValueAtRisk, shown.Budgets.Sum(), 6);
 		}
 
 		[Fact]
@@ -120,6 +133,8 @@ namespace Tests
 	{
 		public double[][] Returns;
 		public double ValueAtRisk, ConditionalValueAtRisk, ProbabilityOfLoss;
+		/// <summary>Under the Simulation type: the simulated monthly returns, path by path, month by month, asset by asset.</summary>
+		public double[][][] Paths;
 	}
 
 	[Serializable]
@@ -148,10 +163,10 @@ namespace Tests
 
 		/// <summary>
 		/// The main window with the series A, B, C of a test file selected (and its factor series F) and the portfolio P of
-		/// 30/50/20; the historical return and risk estimates calculated as the return and risk pages
-		/// have them calculated; the main window's calculation type set to Analytic on its own combo.
+		/// 30/50/20 (the pages' reads have the historical estimates they rest on calculated); the main
+		/// window's calculation type set to Analytic on its own combo, or left at its Simulation.
 		/// </summary>
-		private static FormMain Start(string folder, out double[][] returns)
+		private static FormMain Start(string folder, out double[][] returns, bool simulated = false)
 		{
 			FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes();
 			// F is a factor series (asset class Factor), loaded beside the assets but not selected.
@@ -162,14 +177,9 @@ namespace Tests
 			document.WriteXml(xml);
 			ProgramInput.LoadAndSelect(formMain, xml, "A", "B", "C");
 			ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", LossBudgetsFactorsPageTests.Weights[0]), Tuple.Create("B", LossBudgetsFactorsPageTests.Weights[1]), Tuple.Create("C", LossBudgetsFactorsPageTests.Weights[2]));
-			Message estimates = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
-			estimates.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
-			formMain.Session.HandleSynchronousMessage(estimates);
-			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
-			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
-			formMain.Session.HandleSynchronousMessage(risks);
 			Janus.Windows.EditControls.UIComboBox calculation = ((Janus.Windows.Ribbon.ComboBoxCommand)ElbeDexRunner.Field(formMain, "m_comboBox_CalulationType")).ComboBox;
-			calculation.SelectedIndex = calculation.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == TCalculationType.Analytic.ToString());
+			if (!simulated)
+				calculation.SelectedIndex = calculation.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == TCalculationType.Analytic.ToString());
 			returns = new[] { "A", "B", "C", "F" }.Select(name => document.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
 			return formMain;
 		}
@@ -213,18 +223,29 @@ namespace Tests
 
 		/// <summary>
 		/// The exposure-to-loss page from the navigation: its portfolio value, VaR threshold and
-		/// horizon set on its spin editors, P chosen in its portfolio list, then each risk measure
+		/// horizon set on its spin editors (under the Simulation type then the ribbon's Run, whose
+		/// simulated returns are returned), P chosen in its portfolio list, then each risk measure
 		/// chosen in its list; the selected portfolio's grid's absolute end-of-horizon figure of each.
 		/// </summary>
-		public ExposureFigures ExposureToLoss(string folder, double value, double horizon, double level) => ElbeDexRunner.OnStaThread(() =>
+		public ExposureFigures ExposureToLoss(string folder, double value, double horizon, double level, bool simulated = false) => ElbeDexRunner.OnStaThread(() =>
 		{
 			ExposureFigures figures = new ExposureFigures();
-			using (FormMain formMain = Start(folder, out figures.Returns))
+			using (FormMain formMain = Start(folder, out figures.Returns, simulated))
 			{
 				Control page = Open(formMain, "Exposure to Loss");
 				SetSpin(page, "m_spinEdit_PortfolioValue", value);
 				SetSpin(page, "m_spinEdit_VaRThreshold", level);
 				SetSpin(page, "m_spinEdit_HorizonVaR", horizon);
+				if (simulated)
+				{
+					// The ribbon's Run of 10 paths (the simulation covers the horizon just set).
+					((SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_NumberOfPaths")).EditValue = 10;
+					((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_Simulate")).PerformClick();
+					BelteTroTypes.MatrixData matrix = formMain.Session.ModelManager.Model.ScenarioModel.SimulationMatrices[new BelteTro.ScenarioModel.SimulationKey(TScenarioID.Default, TSimulationType.Bootstrap)];
+					int[] d = matrix.Dimensions;
+					byte[] bytes = System.IO.File.ReadAllBytes(matrix.MatrixBinaryFile.FileName.Path);
+					figures.Paths = Enumerable.Range(0, d[2]).Select(p => Enumerable.Range(0, d[0]).Select(t => Enumerable.Range(0, d[1]).Select(a => BitConverter.ToDouble(bytes, 8 * (t + d[0] * (a + d[1] * p)))).ToArray()).ToArray()).ToArray();
+				}
 				SelectRow(page, "m_listBox_Portfolios", "PortfolioDisplayName", "P");
 				Func<string, TPortfolioAttributeType, double> shown = (measure, column) =>
 				{

@@ -845,7 +845,7 @@ namespace BelteTro
                 m_portfolioAttributes.Add(lossFigure, derivedDoubleData.Duplicate());
             // The risk budgets page's figures of a portfolio: per asset (none until calculated), the tracking error against
             // the second benchmark (none until calculated) and the return relative to it, which no calculator computes (NaN)
-            foreach (TPortfolioAttributeType budget in new[] { TPortfolioAttributeType.RiskBudget, TPortfolioAttributeType.ContinuousRiskBudget })
+            foreach (TPortfolioAttributeType budget in new[] { TPortfolioAttributeType.ComponentValueAtRisk, TPortfolioAttributeType.ContinuousComponentValueAtRisk })
                 m_portfolioAttributes.Add(budget, derivedCollectionUDData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.PortfolioTrackingErrorTwo, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.ReturnRelativeIB, new DoubleData(double.NaN));

@@ -2523,7 +2523,7 @@ namespace BelteTroCalculator
             // create our local key class for instances of each container.
             ScenarioModel.SimulationKey keyToUse = new ScenarioModel.SimulationKey(sID, simType);
             // create a key to use for the base case.
-            ScenarioModel.SimulationKey templateKey = new ScenarioModel.SimulationKey(TScenarioID.base_case, simType);
+            ScenarioModel.SimulationKey templateKey = new ScenarioModel.SimulationKey(m_Model.ScenarioModel.PrimaryScenarioID, simType);
 
             // see if we can set our local reference based on if either of them match.
             if (m_Model.ScenarioModel.SimulationMatrices.Contains(keyToUse))

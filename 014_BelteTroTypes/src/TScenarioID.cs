@@ -34,7 +34,6 @@ namespace BelteTroTypes
         k312 = 338,
         TurbulentTimesTable = 339,
         NormalTimeTable = 340,
-        base_case = 342,
         TSID_BaseScenario = 345,
         ALL = 347,
         kScenarioEstimation = 348,

@@ -228,9 +228,9 @@ namespace EvdeNor
         {
             // The budgets are requested at the end of the horizon and within it, so the grid can
             // show either. Results come back through the given callback element.
-            GetPortfolioAttribute(TPortfolioAttributeType.RiskBudget,
+            GetPortfolioAttribute(TPortfolioAttributeType.ComponentValueAtRisk,
                 callback, portfolioID, TScenarioID.Default);
-            GetPortfolioAttribute(TPortfolioAttributeType.ContinuousRiskBudget,
+            GetPortfolioAttribute(TPortfolioAttributeType.ContinuousComponentValueAtRisk,
                 callback, portfolioID, TScenarioID.Default);
         }
         #endregion Change portfolio attribute delegates

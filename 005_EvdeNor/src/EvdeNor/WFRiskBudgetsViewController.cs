@@ -588,11 +588,11 @@ namespace EvdeNor
                 // Each attribute type writes to exactly one column: the plain column, or its Cont
                 // column for the contribution variant. Types outside these six pairs change
                 // nothing but still pass through Begin/EndLoadData.
-                if (attributeType == TPortfolioAttributeType.RiskBudget ||
-                    attributeType == TPortfolioAttributeType.ContinuousRiskBudget)
+                if (attributeType == TPortfolioAttributeType.ComponentValueAtRisk ||
+                    attributeType == TPortfolioAttributeType.ContinuousComponentValueAtRisk)
                 {
                     String targetColumn = riskBudgetsTable.RiskBudgetColumn.ColumnName;
-                    if (attributeType == TPortfolioAttributeType.ContinuousRiskBudget)
+                    if (attributeType == TPortfolioAttributeType.ContinuousComponentValueAtRisk)
                     {
                         targetColumn = riskBudgetsTable.RiskBudgetContColumn.ColumnName;
                     }
@@ -858,8 +858,8 @@ namespace EvdeNor
                 // refetched. Other attribute changes are ignored by the risk grid and the chart.
                 switch (m.AttributeType)
                 {
-                    case TPortfolioAttributeType.RiskBudget:
-                    case TPortfolioAttributeType.ContinuousRiskBudget:
+                    case TPortfolioAttributeType.ComponentValueAtRisk:
+                    case TPortfolioAttributeType.ContinuousComponentValueAtRisk:
                     case TPortfolioAttributeType.eHistoricalPercentOfPortResRisk:
                     case TPortfolioAttributeType.eHistoricalPercentOfPortResRiskContribution:
                     case TPortfolioAttributeType.ValueAtRiskSensitivity:
