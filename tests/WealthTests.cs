@@ -75,8 +75,8 @@ namespace Tests
 		}
 
 		/// <summary>The main window with A, B and C (monthly returns) loaded and selected, portfolios P1
-		/// (30/50/20) and P2 (10/80/10), their historical estimates calculated, and the ribbon's
-		/// simulation set to 5 paths over 2 years of a value of 1000.</summary>
+		/// (30/50/20) and P2 (10/80/10), and the ribbon's simulation set to 5 paths over 2 years of a
+		/// value of 1000 (its Run has the historical estimates it rests on calculated).</summary>
 		private T InMainWindow<T>(Func<FormMain, T> work) => ElbeDexRunner.OnStaThread(() =>
 		{
 			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "WealthTests-" + Guid.NewGuid().ToString("N"))).FullName;
@@ -87,13 +87,6 @@ namespace Tests
 					ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.WriteReturns(m_Folder, "A", "B", "C"), "A", "B", "C");
 					ProgramInput.DefinePortfolio(formMain, "P1", Tuple.Create("A", 0.3), Tuple.Create("B", 0.5), Tuple.Create("C", 0.2));
 					ProgramInput.DefinePortfolio(formMain, "P2", Tuple.Create("A", 0.1), Tuple.Create("B", 0.8), Tuple.Create("C", 0.1));
-					// The historical return and risk estimates, as the return and risk pages have them calculated.
-					WPA30Messaging.Message returns = new WPA30Messaging.Message(WPA30Messaging.TMessageSubject.Asset, WPA30Messaging.TMessageAction.Calculate);
-					returns.AddData(WPA30Messaging.TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
-					formMain.Session.HandleSynchronousMessage(returns);
-					WPA30Messaging.Message risks = new WPA30Messaging.Message(WPA30Messaging.TMessageSubject.AssetCollection, WPA30Messaging.TMessageAction.Calculate);
-					risks.AddData(WPA30Messaging.TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
-					formMain.Session.HandleSynchronousMessage(risks);
 					((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_NumberOfPaths")).EditValue = 5;
 					((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_TimeHorizon")).EditValue = 2;
 					((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_PortfolioValue")).EditValue = 1000;
