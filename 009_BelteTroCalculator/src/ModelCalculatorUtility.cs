@@ -1053,6 +1053,7 @@ namespace BelteTroCalculator
                 assetReturnSendMessage.AddData(TMessageData.ScenarioID, sID);
                 assetReturnSendMessage.AddData(TMessageData.AssetID, assets[i].AssetModelID);
                 assetReturnSendMessage.AddData(TMessageData.EstimateType, returnType);
+                assetReturnSendMessage.AddData(TMessageData.ExecutionFrequency, freq);
 
                 // The model is asked to recompute first. On failure the cached estimate is used
                 // instead.
@@ -1198,6 +1199,7 @@ namespace BelteTroCalculator
                 assetRiskSendMessage.AddData(TMessageData.ScenarioID, sID);
                 assetRiskSendMessage.AddData(TMessageData.AssetID, assets[i].AssetModelID);
                 assetRiskSendMessage.AddData(TMessageData.EstimateType, riskType);
+                assetRiskSendMessage.AddData(TMessageData.ExecutionFrequency, freq);
 
                 Message responseMessage = m_Model.ModelManagerMessageHandler(assetRiskSendMessage);
                 if (responseMessage.Successful)
@@ -2521,7 +2523,7 @@ namespace BelteTroCalculator
             // create our local key class for instances of each container.
             ScenarioModel.SimulationKey keyToUse = new ScenarioModel.SimulationKey(sID, simType);
             // create a key to use for the base case.
-            ScenarioModel.SimulationKey templateKey = new ScenarioModel.SimulationKey(TScenarioID.base_case, simType);
+            ScenarioModel.SimulationKey templateKey = new ScenarioModel.SimulationKey(m_Model.ScenarioModel.PrimaryScenarioID, simType);
 
             // see if we can set our local reference based on if either of them match.
             if (m_Model.ScenarioModel.SimulationMatrices.Contains(keyToUse))
