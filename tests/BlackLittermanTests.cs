@@ -3,10 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using BelteTroTypes;
 using ElbeDex;
-using WPA30Messaging;
-using Message = WPA30Messaging.Message;
 using Xunit;
 
 namespace Tests
@@ -16,9 +13,8 @@ namespace Tests
 	/// licence check: three assets selected from a file of monthly returns, the Return page's
 	/// risk-free rate (1%) and market return (6%) set in its spin editors, the market portfolio
 	/// entered on the main window's custom market portfolio form and a view on the views form the
-	/// Return page opens; the equilibrium and Black-Litterman returns read from the Return page.
-	/// The estimates are calculated by the requests the tests send (the pages do not recalculate by
-	/// themselves yet, see the README's known gaps).
+	/// Return page opens; the equilibrium and Black-Litterman returns chosen in the Return page's
+	/// list of return types and read from its grid.
 	/// </summary>
 	[Collection("SessionUserFiles")]
 	public class BlackLittermanTests
@@ -50,10 +46,11 @@ namespace Tests
 		}
 
 		[Fact]
-		public void EquilibriumWithoutAMarketPortfolioAnswersTheMissingMarketMessage()
+		public void EquilibriumChosenWithoutAMarketPortfolioLeavesItsColumnEmpty()
 		{
+			// The calculator answers that the market portfolio does not exist; the page shows no figure.
 			double[][] returns;
-			Assert.Contains("The defined Market Portfolio does not exist in the Portfolio Model", Run((r, folder) => r.EquilibriumError(folder), out returns));
+			Assert.All(Run((r, folder) => r.EquilibriumWithoutMarket(folder), out returns), x => Assert.True(double.IsNaN(x)));
 		}
 
 		/// <summary>The covariance of two series of monthly returns compounded over a year (the
@@ -106,7 +103,7 @@ namespace Tests
 		{
 			using (m_FormMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				Start(folder);
+				object page = Start(folder);
 				double[] shown = null;
 				if (market)
 				{
@@ -123,10 +120,10 @@ namespace Tests
 					shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (double)r.Cells[WeightColumn(grid)].Value).ToArray();
 					form.Close();
 				}
-				Calculate(TAssetReturnEstimates.Equilibrium);
+				Choose(page, "Equilibrium");
 				if (views)
 				{
-					typeof(FormReturn).GetMethod("m_button_ShowBlackLittermanViews_Click", Any).Invoke(Page("Return"), new object[] { null, EventArgs.Empty });
+					typeof(FormReturn).GetMethod("m_button_ShowBlackLittermanViews_Click", Any).Invoke(page, new object[] { null, EventArgs.Empty });
 					FormBlackLittermanViews form = Application.OpenForms.OfType<FormBlackLittermanViews>().Single();
 					typeof(FormBlackLittermanViews).GetMethod("OnAddViewButtonClick", Any).Invoke(form, new object[] { null, null });
 					DataGridView grid = (DataGridView)ElbeDexRunner.Field(form, "m_vGrid_BlackLittermanViews");
@@ -134,41 +131,38 @@ namespace Tests
 					cell(m_FormMain.Session.ModelManager.Model.AssetModel.SelectedAssets.Collection.Single(a => a.AssetModelDisplayName == "A").AssetModelID).Value = BelteTro.BlackLittermanView.ViewIndicator.Long;
 					cell("Views").Value = 0.05;
 					cell("Confidence").Value = 0.5;
+					// The page's Black-Litterman column follows the view, the page left open.
 					form.Close();
-					Calculate(TAssetReturnEstimates.BlackLitterman);
 				}
-				// The Return page opened again, after another page.
-				Page("Welcome");
-				DevExpress.XtraGrid.Views.Grid.GridView returns = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(Page("Return"), "m_grid_ExpectedReturn")).MainView;
+				DevExpress.XtraGrid.Views.Grid.GridView returns = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_ExpectedReturn")).MainView;
 				Func<string, double[]> column = type => new[] { "A", "B", "C" }.Select(name => (double)returns.GetRowCellValue(Enumerable.Range(0, returns.RowCount).Single(r => (string)returns.GetRowCellValue(r, "DisplayName") == name), type)).ToArray();
 				return views ? new[] { column("Equilibrium"), column("BlackLitterman") } : new[] { column("Equilibrium"), shown };
 			}
 		});
 
-		/// <summary>The error detail the equilibrium request answers without a market portfolio.</summary>
-		public string EquilibriumError(string folder) => ElbeDexRunner.OnStaThread(() =>
+		/// <summary>The Return page's equilibrium returns of A, B and C when Equilibrium is chosen without a market portfolio.</summary>
+		public double[] EquilibriumWithoutMarket(string folder) => ElbeDexRunner.OnStaThread(() =>
 		{
 			using (m_FormMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				Start(folder);
-				return ((ErrorMessage)Calculate(TAssetReturnEstimates.Equilibrium)).ErrorDetail;
+				object page = Start(folder);
+				Choose(page, "Equilibrium");
+				DevExpress.XtraGrid.Views.Grid.GridView returns = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_ExpectedReturn")).MainView;
+				return Enumerable.Range(0, returns.RowCount).Select(r => (double)returns.GetRowCellValue(r, "Equilibrium")).ToArray();
 			}
 		});
 
 		/// <summary>
-		/// A, B and C selected from a file of monthly returns, their historical return and risk
-		/// estimates calculated, and on the Return page the risk-free rate and the market return set.
+		/// A, B and C selected from a file of monthly returns, and on the Return page the risk-free
+		/// rate and the market return set; returns the Return page.
 		/// </summary>
-		private void Start(string folder)
+		private object Start(string folder)
 		{
 			ProgramInput.LoadAndSelect(m_FormMain, TimeSeriesFile.WriteReturns(folder, "A", "B", "C"), "A", "B", "C");
-			Calculate(TAssetReturnEstimates.Historical);
-			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
-			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
-			m_FormMain.Session.HandleSynchronousMessage(risks);
 			object page = Page("Return");
 			((NumericUpDown)ElbeDexRunner.Field(page, "m_spinEdit_RiskFreeRate")).Value = 0.01m;
 			((NumericUpDown)ElbeDexRunner.Field(page, "m_spinEdit_MarketReturn")).Value = 0.06m;
+			return page;
 		}
 
 		/// <summary>The market form's weight column (named after the market portfolio's ID).</summary>
@@ -177,12 +171,12 @@ namespace Tests
 			return grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible && c.DataPropertyName != "DisplayName").Index;
 		}
 
-		/// <summary>The calculate request for the assets' return estimates of the type.</summary>
-		private Message Calculate(TAssetReturnEstimates type)
+		/// <summary>The return type chosen in the Return page's list of return types.</summary>
+		private static void Choose(object page, string type)
 		{
-			Message calculate = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
-			calculate.AddData(TMessageData.AssetReturnEstimateType, type);
-			return m_FormMain.Session.HandleSynchronousMessage(calculate);
+			DevExpress.XtraEditors.ListBoxControl types = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_ReturnTypes");
+			types.SelectedItem = types.Items.Cast<System.Data.DataRowView>().Single(row => (string)row["ReturnType"] == type);
+			typeof(FormReturn).GetMethod("m_listBox_ReturnTypes_OnSelectedValueChanged", Any).Invoke(page, new object[] { types, EventArgs.Empty });
 		}
 
 		/// <summary>The page the navigation item opens.</summary>

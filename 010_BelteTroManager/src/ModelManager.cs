@@ -171,6 +171,14 @@ namespace BelteTroManager
                 pos_msg_rtrn = false;
             }
 
+            // A calculator's read of an asset's return or risk estimate or of the correlations is
+            // answered as a page's read of it, which has a stale one calculated.
+            if ( pos_msg_rtrn && m.Action == TMessageAction.TRead && (m.Subject == TMessageSubject.DataHandlerAssetGetReturnEstimate || m.Subject == TMessageSubject.DataHandlerAssetGetRiskEstimate || m.Subject == TMessageSubject.AssetCorrelations) )
+            {
+                resultMsg = ReadAssetEstimate(m);
+                pos_msg_rtrn = false;
+            }
+
             if ( pos_msg_rtrn )
             {
                 if ( !m.HasData(TMessageData.ScenarioID) )
@@ -358,6 +366,28 @@ namespace BelteTroManager
             answer.Subject = m.Subject;
             answer.Action = m.Action;
             answer.AddData(TMessageData.ModelData, m_Model.AssetModel.SelectedAssets[aID].Attributes[key]);
+            return answer;
+        }
+
+        /// <summary>
+        /// Answers a calculator's read of an asset's return or risk estimate (AssetID, the type as
+        /// EstimateType, ScenarioID) or of the correlations (the risk type as Type, the frequency as
+        /// ExecutionFrequency) with the value under ModelData: the read a page sends (ReturnEstimate,
+        /// RiskEstimate or AssetCorrelations Get), which has a stale value calculated first.
+        /// </summary>
+        private Message ReadAssetEstimate(Message m)
+        {
+            Message get = new Message(m.Subject == TMessageSubject.DataHandlerAssetGetReturnEstimate ? TMessageSubject.ReturnEstimate
+                : m.Subject == TMessageSubject.DataHandlerAssetGetRiskEstimate ? TMessageSubject.RiskEstimate : TMessageSubject.AssetCorrelations, TMessageAction.Get);
+            get.AddData(TMessageData.ScenarioID, m.GetData(TMessageData.ScenarioID));
+            get.AddData(TMessageData.Type, m.GetData(m.HasData(TMessageData.EstimateType) ? TMessageData.EstimateType : TMessageData.Type));
+            if ( m.HasData(TMessageData.AssetID) )
+                get.AddData(TMessageData.AssetID, m.GetData(TMessageData.AssetID));
+            if ( m.HasData(TMessageData.ExecutionFrequency) )
+                get.AddData(TMessageData.RequestedFrequency, m.GetData(TMessageData.ExecutionFrequency));
+            Message answer = PrivateHandleMessage(get);
+            if ( answer.Successful )
+                answer.AddData(TMessageData.ModelData, answer.GetData(TMessageData.Data));
             return answer;
         }
 
