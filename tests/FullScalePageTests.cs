@@ -9,16 +9,15 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using ElbeDex;
 using EvdeNor;
-using WPA30Messaging;
 using Xunit;
 
 namespace Tests
 {
 	/// <summary>
 	/// The full-scale optimization page of ElbeDex's main window, behind the licence check: four assets
-	/// of monthly returns loaded and selected, their historical estimates calculated, the page created by
-	/// the constructor the main window registers, its utility chosen in its list, its parameters entered
-	/// in its spin editors and its Run button's handler run; the full-scale portfolio then chosen in the
+	/// of monthly returns loaded and selected, the page created by the constructor the main window
+	/// registers, its utility chosen in its list, its parameters entered in its spin editors and its
+	/// Run button's handler run; the full-scale portfolio then chosen in the
 	/// page's portfolio list and the page opened again. Figures are checked against the series.
 	/// </summary>
 	[Collection("SessionUserFiles")]
@@ -50,7 +49,7 @@ namespace Tests
 			Assert.True(best > average(new[] { 0.25, 0.25, 0.25, 0.25 }));
 			// The stored return is the mean return of its weights, the same as the mean-variance portfolio's beside it.
 			double mean = w.Zip(returns, (a, b) => a * b).Sum();
-			Assert.Equal(mean, page.Return, 8);
+			Assert.Equal(mean, page.Return, 4);
 			Assert.Equal(1, page.SameReturnWeights.Sum(), 6);
 			Assert.Equal(mean, page.SameReturnWeights.Zip(returns, (a, b) => a * b).Sum(), 6);
 		}
@@ -89,7 +88,7 @@ namespace Tests
 		public double[][] Plot, Series;
 		/// <summary>The weights grid's weights of the full-scale portfolio (chosen in the list) and of the same-return one.</summary>
 		public double[] Weights, SameReturnWeights;
-		/// <summary>The full-scale portfolio's return as a page asks for it.</summary>
+		/// <summary>The full-scale portfolio's return the Exposure to Loss page shows.</summary>
 		public double Return;
 	}
 
@@ -98,7 +97,8 @@ namespace Tests
 		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
 		/// <summary>The page's utility chosen, each (spin editor, value) entered, its Run, the full-scale
-		/// portfolio chosen in its list; then the page left and opened again, and what it shows read.</summary>
+		/// portfolio chosen in its list; then the page left and opened again, and what it shows read, and
+		/// the portfolio's return on the Exposure to Loss page.</summary>
 		public FullScalePageResult Run(string utility, params object[] spinValues) => ElbeDexRunner.OnStaThread(() =>
 		{
 			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FullScalePageTests-" + Guid.NewGuid().ToString("N"))).FullName;
@@ -127,9 +127,15 @@ namespace Tests
 					result.SameReturnWeights = assets.Select(row => (double)row[sameReturn.ToString()]).ToArray();
 					var chart = (Nevron.Chart.NLineSeries)((Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "m_ChartControl")).Charts[0].Series[0];
 					result.Plot = new[] { chart.XValues.Cast<double>().ToArray(), chart.Values.Cast<double>().ToArray() };
-					PortfolioAttributeMessage get = new PortfolioAttributeMessage { Action = TMessageAction.Get, AttributeType = TPortfolioAttributeType.PortfolioReturn, PortfolioID = optimal };
-					result.Return = new PortfolioAttributeMessage(formMain.Session.HandleSynchronousMessage(get)).DoubleValue.Value;
 					page.OnFormExit();
+					Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
+					bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == "Exposure to Loss"));
+					Application.DoEvents();
+					object loss = ((WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl")).CurrentSubForm;
+					// The Exposure to Loss page's grid of all portfolios shows each one's return (as a percentage of two decimals).
+					DataGridView exposures = (DataGridView)ElbeDexRunner.Field(loss, "m_grid_ExposureToLoss");
+					DataRowView returns = exposures.Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).Single(r => (string)r["TAttributeType"] == TPortfolioAttributeType.PortfolioReturn.ToString());
+					result.Return = double.Parse(((string)returns[optimal.ToString()]).TrimEnd('%', ' '), System.Globalization.CultureInfo.InvariantCulture) / 100;
 					return result;
 				}
 			}

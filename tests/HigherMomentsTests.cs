@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BelteTroTypes;
 using ElbeDex;
-using WPA30Messaging;
-using Message = WPA30Messaging.Message;
 using Xunit;
 
 namespace Tests
@@ -104,11 +102,6 @@ namespace Tests
 				string file = TimeSeriesFile.WriteReturns(folder, "A", "B", "C");
 				ProgramInput.LoadAndSelect(formMain, file, "A", "B", "C");
 				int portfolioID = ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 0.3), Tuple.Create("B", 0.5), Tuple.Create("C", 0.2));
-				// The historical return estimates, which the Return page has calculated.
-				Message returns = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
-				returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
-				formMain.Session.HandleSynchronousMessage(returns);
-
 				Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
 				bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == "Higher Moments"));
 				Application.DoEvents();

@@ -10,17 +10,15 @@ using DevExpress.XtraGrid.Views.Grid;
 using ElbeDex;
 using EvdeNor;
 using EvdeNor.Datasets;
-using WPA30Messaging;
 using Xunit;
-using Message = WPA30Messaging.Message;
 
 namespace Tests
 {
 	/// <summary>
 	/// The mean-variance optimization page of ElbeDex's main window, behind the licence check: four
-	/// assets of monthly returns loaded and selected, their historical estimates calculated, the page
-	/// created by the constructor the main window registers for it and its Optimize run as its button
-	/// runs it behind the licence's asset-count check. Figures are checked against the series.
+	/// assets of monthly returns loaded and selected, the page created by the constructor the main
+	/// window registers for it and its Optimize run as its button runs it behind the licence's
+	/// asset-count check. Figures are checked against the series.
 	/// </summary>
 	[Collection("SessionUserFiles")]
 	public class OptimizationPageTests
@@ -110,19 +108,13 @@ namespace Tests
 		internal static readonly string[] Assets = { "A", "B", "C", "D" };
 
 		/// <summary>
-		/// A new case of the main window with four assets and their historical estimates (the return
-		/// and risk pages' calculations); the series' monthly returns read back from the file.
+		/// A new case of the main window with four assets; the series' monthly returns read back from
+		/// the file.
 		/// </summary>
 		internal static double[][] StartCase(FormMain formMain, string folder)
 		{
 			string xml = TimeSeriesFile.WriteReturns(folder, Assets);
 			ProgramInput.LoadAndSelect(formMain, xml, Assets);
-			Message returns = new Message(TMessageSubject.Asset, TMessageAction.Calculate);
-			returns.AddData(TMessageData.AssetReturnEstimateType, TAssetReturnEstimates.Historical);
-			Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
-			risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
-			foreach (Message m in new[] { returns, risks })
-				Assert.True(formMain.Session.HandleSynchronousMessage(m).Successful);
 			TimeSeriesUT.TSDocument doc = new TimeSeriesUT.TSDocument();
 			doc.ReadXml(xml);
 			return Assets.Select(name => doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();

@@ -6,14 +6,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Message = WPA30Messaging.Message;
 using System.Xml;
-using BelteTro;
-using BelteTroTypes;
 using ElbeDex;
 using EvdeNor;
 using EvdeNor.Datasets;
-using WPA30Messaging;
 using WPA30ReportInterpreter;
 using WPA30Session;
 using Xunit;
@@ -35,8 +31,11 @@ namespace Tests
 		public void ReportRunForAnOpenedCaseFileWritesItsPageWithThePortfolioWeightsAssetCorrelationsAndPie()
 		{
 			ReportPageResult page = ProgramDomain.Run((ReportRunner runner) => runner.RunAllocationsReport());
-			// The allocations table, then the correlations of the assets (A and B, in the page's format) as the model holds them.
-			Assert.Equal(new[] { "||Balanced", "|Bonds|40.0%", "|Stocks|60.0%", "|Total|100.0%", "Name|A|B", "A|100.0%|", "B|" + page.Correlation + "|100.0%" },
+			// The allocations table, then the correlations of the assets (A and B, in the page's format):
+			// the historical correlation of their monthly returns compounded over a year.
+			double[,] covariance = Annual.Covariances(page.Series);
+			string correlation = (covariance[0, 1] / Math.Sqrt(covariance[0, 0] * covariance[1, 1])).ToString("0.0%");
+			Assert.Equal(new[] { "||Balanced", "|Bonds|40.0%", "|Stocks|60.0%", "|Total|100.0%", "Name|A|B", "A|100.0%|", "B|" + correlation + "|100.0%" },
 				page.TableRows.Where(r => r.Length > 0));
 			// The pie of the featured portfolio: its asset slices in the first two colours of the page's Colors.css.
 			Assert.True(page.FirstColourPixels > 1000 && page.SecondColourPixels > 1000);
@@ -48,7 +47,8 @@ namespace Tests
 	public class ReportPageResult
 	{
 		public string[] TableRows;
-		public string Correlation;
+		/// <summary>The monthly returns of Bonds and Stocks read back from the series file.</summary>
+		public double[][] Series;
 		public int FirstColourPixels;
 		public int SecondColourPixels;
 	}
@@ -58,23 +58,14 @@ namespace Tests
 		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic;
 		private Session m_Session;
 
-		private Message Send(Message m)
-		{
-			Message answer = m_Session.HandleSynchronousMessage(m);
-			if (!answer.Successful)
-				throw new Exception(m.Subject + "/" + m.Action + ": " + answer.Code + " " + (answer is ErrorMessage ? ((ErrorMessage)answer).ErrorDetail : ""));
-			return answer;
-		}
-
 		/// <summary>
 		/// In ElbeDex's main window: Bonds and Stocks selected from a time-series file, a portfolio
-		/// "Balanced" of 40% and 60%, their historical risks calculated, the case saved to a case file
-		/// and opened again after New. A report page holding the allocations table, the correlations
+		/// "Balanced" of 40% and 60%, the case saved to a case file and opened again after New. A report page holding the allocations table, the correlations
 		/// table and the allocations pie chart written to the custom templates folder, with its colours;
 		/// the main window's report page, where the portfolio is featured and the page added with the
 		/// page's handlers, then the report run as its Run button runs it. Returns the written page's
-		/// table rows (cell texts joined by '|'), the model's correlation of the assets in the page's
-		/// format, and the pixels of the chart image in the page's first two colours.
+		/// table rows (cell texts joined by '|'), the pixels of the chart image in the page's first two
+		/// colours and the series' monthly returns.
 		/// </summary>
 		public ReportPageResult RunAllocationsReport() => ElbeDexRunner.OnStaThread(() =>
 		{
@@ -87,10 +78,6 @@ namespace Tests
 					string xml = TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks");
 					ProgramInput.LoadAndSelect(formMain, xml, "Bonds", "Stocks");
 					ProgramInput.DefinePortfolio(formMain, "Balanced", Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6));
-					// The risk page's historical risk estimates and correlations.
-					Message risks = new Message(TMessageSubject.AssetCollection, TMessageAction.Calculate);
-					risks.AddData(TMessageData.AssetRiskEstimates, TAssetRiskEstimates.Historical);
-					Send(risks);
 
 					// The case file saved, a new case, and the case file opened again.
 					string caseFile = Path.Combine(folder, "Analysis.wpax");
@@ -99,9 +86,6 @@ namespace Tests
 					((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_New")).PerformClick();
 					((OpenFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_Open")).FileName = caseFile;
 					typeof(FormMain).GetMethod("OnFileDialogOpenOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
-					Message correlations = new Message(TMessageSubject.AssetCorrelations, TMessageAction.Get);
-					correlations.AddData(TMessageData.Type, TAssetRiskEstimates.Historical);
-					string correlation = ((double[,])((MatrixData)Send(correlations).GetData(TMessageData.Data)).Value)[0, 1].ToString("0.0%");
 
 					string templates = Directory.CreateDirectory(Path.Combine(folder, "Templates")).FullName;
 					string results = Path.Combine(folder, "Results");
@@ -153,7 +137,9 @@ namespace Tests
 					XmlDocument written = new XmlDocument();
 					written.Load(Path.Combine(results, "Allocations.html"));
 					ReportPageResult result = new ReportPageResult();
-					result.Correlation = correlation;
+					TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
+					document.ReadXml(xml);
+					result.Series = new[] { "Bonds", "Stocks" }.Select(name => document.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
 					result.TableRows = written.SelectNodes("//table/tr | //table/thead/tr").Cast<XmlNode>()
 						.Select(tr => string.Join("|", tr.SelectNodes("th|td").Cast<XmlNode>().Select(cell => cell.InnerText.Trim()))).ToArray();
 					// The page names its chart image by the program's (Windows) path.
