@@ -17,8 +17,9 @@ namespace Tests
 	/// The full-scale optimization page of ElbeDex's main window, behind the licence check: four assets
 	/// of monthly returns loaded and selected, the page created by the constructor the main window
 	/// registers, its utility chosen in its list, its parameters entered in its spin editors and its
-	/// Run button's handler run; the full-scale portfolio then chosen in the
-	/// page's portfolio list and the page opened again. Figures are checked against the series.
+	/// Run button's handler run; the full-scale portfolio then chosen in the page's portfolio list, the
+	/// page opened again and its return read on the Exposure to Loss page. Figures are checked against
+	/// the series.
 	/// </summary>
 	[Collection("SessionUserFiles")]
 	public class FullScalePageTests
