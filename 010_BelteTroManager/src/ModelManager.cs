@@ -380,9 +380,12 @@ namespace BelteTroManager
         {
             Message get = new Message(m.Subject == TMessageSubject.DataHandlerAssetGetReturnEstimate ? TMessageSubject.ReturnEstimate
                 : m.Subject == TMessageSubject.DataHandlerAssetGetRiskEstimate ? TMessageSubject.RiskEstimate : TMessageSubject.AssetCorrelations, TMessageAction.Get);
-            get.CopyData(m);
-            get.SetData(TMessageData.Type, m.GetData(m.HasData(TMessageData.EstimateType) ? TMessageData.EstimateType : TMessageData.Type));
-            get.SetData(TMessageData.RequestedFrequency, m.GetData(TMessageData.ExecutionFrequency));
+            get.AddData(TMessageData.ScenarioID, m.GetData(TMessageData.ScenarioID));
+            get.AddData(TMessageData.Type, m.GetData(m.HasData(TMessageData.EstimateType) ? TMessageData.EstimateType : TMessageData.Type));
+            if ( m.HasData(TMessageData.AssetID) )
+                get.AddData(TMessageData.AssetID, m.GetData(TMessageData.AssetID));
+            if ( m.HasData(TMessageData.ExecutionFrequency) )
+                get.AddData(TMessageData.RequestedFrequency, m.GetData(TMessageData.ExecutionFrequency));
             Message answer = PrivateHandleMessage(get);
             if ( answer.Successful )
                 answer.AddData(TMessageData.ModelData, answer.GetData(TMessageData.Data));
