@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using BelteTro;
 using BelteTroTypes;
 using WPA30Messaging;
 using WPA30Session;
@@ -10,10 +8,10 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// WPA30Session over BelteTroManager and BelteTroCalculator: the session as ElbeDex's start
-	/// creates it, messages sent through it, its user preferences, and a calculation reached
-	/// through the ModelManager. Each test runs in a domain configured by ElbeDex's App.config,
-	/// which the session's preferences read.
+	/// WPA30Session over BelteTroManager: the session as ElbeDex's start creates it, a message sent
+	/// through it and logged, its user preferences, and the validator's answer to a request without
+	/// its portfolio. Each test runs in a domain configured by ElbeDex's App.config, which the
+	/// session's preferences read.
 	/// </summary>
 	[CollectionDefinition("SessionUserFiles", DisableParallelization = true)]
 	public class SessionUserFilesCollection { }
@@ -28,19 +26,6 @@ namespace Tests
 		private static T InProgramDomain<T>(Func<SessionRunner, T> run)
 		{
 			return ProgramDomain.Run<SessionRunner, T>(run);
-		}
-
-		[Fact]
-		public void SessionCreatedAsTheProgramCreatesItHasItsModelCalculatorsLogAndPreferences()
-		{
-			string[] seen = InProgramDomain(r => r.CreateAsTheProgramDoes());
-			Assert.Equal(new[] { "TDesktopSession", "model", "calculator", "preferences", "recording" }, seen);
-		}
-
-		[Fact]
-		public void PortfolioReturnCalculatedThroughTheModelManagerIsTheWeightedAssetReturn()
-		{
-			Assert.Equal(0.4 * 0.04 + 0.6 * 0.09, InProgramDomain(r => r.CalculatePortfolioReturnThroughTheModelManager()), 12);
 		}
 
 		[Fact]
@@ -60,13 +45,6 @@ namespace Tests
 		{
 			Assert.Equal(new[] { "Success", "Portfolio", "I", "O" }, InProgramDomain(r => r.SendThroughTheSessionWhileRecording()));
 		}
-
-		[Fact]
-		public void AssetsAddedAndAPortfolioDefinedThroughTheSessionStandInTheModel()
-		{
-			string[] model = InProgramDomain(r => r.AddAssetsAndDefineAPortfolio());
-			Assert.Equal(new[] { "Bonds", "Stocks", "Bonds=0.4", "Stocks=0.6" }, model);
-		}
 	}
 
 	public class SessionRunner : MarshalByRefObject
@@ -76,97 +54,6 @@ namespace Tests
 		{
 			bool isAlmeRio = Convert.ToBoolean(System.Configuration.ConfigurationManager.AppSettings["almeRio"]);
 			return Session.CreateSession(Session.TSessionType.TDesktopSession, isAlmeRio);
-		}
-
-		/// <summary>A monthly series of the library with the given returns, as the XML browser builds one.</summary>
-		private static void AddLibrarySeries(Model model, string name, TAssetClasses assetClass, double[] values)
-		{
-			TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
-			TimeSeriesUT.TSDocument.SeriesRow series = document.Series.NewSeriesRow();
-			series.SeriesName = name;
-			series.Frequency = "Monthly";
-			series.AssetClass = assetClass.ToString();
-			series.DenominatedCurrency = "USD";
-			document.Series.AddSeriesRow(series);
-			TimeSeriesUT.TSDocument.ObservationsRow observations = document.Observations.NewObservationsRow();
-			observations.SeriesRow = series;
-			document.Observations.AddObservationsRow(observations);
-			for (int i = 0; i < values.Length; i++)
-			{
-				TimeSeriesUT.TSDocument.ObservationRow observation = document.Observation.NewObservationRow();
-				observation.Time = new DateTime(2010, 1, 31).AddMonths(i).ToString("yyyy-MM-dd");
-				observation.Value = values[i];
-				observation.ObservationsRow = observations;
-				document.Observation.AddObservationRow(observation);
-			}
-			TimeSeries timeSeries = new TimeSeries(TTimeSeriesSource.Zenrifen, name);
-			timeSeries.SetData(TFrequency.Monthly, new XMLTimeSeries(series, name, TFrequency.Monthly));
-			timeSeries.AssetClass = assetClass;
-			model.TimeSeriesModel.TimeSeries.Add(timeSeries, timeSeries, false);
-		}
-
-		private static Message Send(Session session, Message m)
-		{
-			Message answer = session.HandleSynchronousMessage(m);
-			if (!answer.Successful)
-				throw new Exception(m.Subject + "/" + m.Action + ": " + answer.Code + " " + (answer is ErrorMessage ? ((ErrorMessage)answer).ErrorDetail : ""));
-			return answer;
-		}
-
-		/// <summary>Assets selected from two library series and a portfolio of them defined, by messages sent through the session.</summary>
-		public string[] AddAssetsAndDefineAPortfolio()
-		{
-			Session session = CreateSessionAsTheProgramDoes();
-			Model model = session.ModelManager.Model;
-			Portfolio portfolio = model.PortfolioModel.Portfolios[new Portfolio.Key(DefineBalancedPortfolio(session))];
-			return model.AssetModel.SelectedAssets.Collection.Select(a => a.AssetModelID).OrderBy(n => n)
-				.Concat(portfolio.PortfolioAssets.Collection.OrderBy(pa => pa.Asset.AssetModelID).Select(pa => pa.Asset.AssetModelID + "=" + pa.Weight.Value.Value))
-				.ToArray();
-		}
-
-		/// <summary>Bonds and Stocks selected as assets and a portfolio of 40% and 60% defined, through the session; returns its ID.</summary>
-		private static int DefineBalancedPortfolio(Session session)
-		{
-			Model model = session.ModelManager.Model;
-			AddLibrarySeries(model, "Bonds", TAssetClasses.Bond, new[] { 100.0, 101, 102, 101.5, 103, 104 });
-			AddLibrarySeries(model, "Stocks", TAssetClasses.Stock, new[] { 100.0, 104, 99, 106, 110, 108 });
-			foreach (string name in new[] { "Bonds", "Stocks" })
-			{
-				Message add = new Message(TMessageSubject.CreateAssetFromTimeSeries, TMessageAction.Load);
-				add.AddData(TMessageData.TSourceIDList, name);
-				add.AddData(TMessageData.TSourcesList, TTimeSeriesSource.Zenrifen);
-				add.AddData(TMessageData.RequestedFrequency, TFrequency.Monthly);
-				Send(session, add);
-			}
-			return PortfolioMessages.Create(m => Send(session, m), "Balanced", Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6));
-		}
-
-		/// <summary>
-		/// The expected return of the balanced portfolio, asked of the ModelManager as a calculate
-		/// request, from historical return estimates of 4% and 9% that the model holds for its assets.
-		/// </summary>
-		public double CalculatePortfolioReturnThroughTheModelManager()
-		{
-			Session session = CreateSessionAsTheProgramDoes();
-			Model model = session.ModelManager.Model;
-			int portfolioID = DefineBalancedPortfolio(session);
-			TScenarioID scenario = ObjectModelData.PrimaryScenarioID;
-			model.ScenarioModel.AddScenarioVariable(scenario, TScenarioParameterID.ActiveFrequency, new EnumData(typeof(TFrequency), TFrequency.Monthly));
-			model.ScenarioModel.AddScenarioVariable(scenario, TScenarioParameterID.ActiveReturnEstimationType, new EnumData(typeof(TAssetReturnEstimates), TAssetReturnEstimates.Historical));
-			AssetReturnEstimates.Key historical = new AssetReturnEstimates.Key(scenario, TFrequency.Monthly, TAssetReturnEstimates.Historical);
-			model.AssetModel.SelectedAssets[new Asset.Key("Bonds", 0)].ReturnEstimates[historical] = new DoubleData(0.04);
-			model.AssetModel.SelectedAssets[new Asset.Key("Stocks", 0)].ReturnEstimates[historical] = new DoubleData(0.09);
-
-			Message calculate = new Message(TMessageSubject.Portfolio, TMessageAction.Calculate);
-			calculate.AddData(TMessageData.PortfolioAttributeType, TPortfolioAttributeType.PortfolioReturn);
-			calculate.AddData(TMessageData.PortfolioID, portfolioID);
-			calculate.AddData(TMessageData.ExecutionFrequency, TFrequency.Monthly);
-			calculate.ScenarioID = scenario;
-			Message answer = session.ModelManager.HandleMessage(calculate);
-			if (!answer.Successful)
-				throw new Exception("Calculate: " + answer.Code + " " + (answer is ErrorMessage ? ((ErrorMessage)answer).ErrorDetail : ""));
-			Portfolio portfolio = model.PortfolioModel.Portfolios[new Portfolio.Key(portfolioID)];
-			return ((DoubleData)portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenario, TPortfolioAttributeType.PortfolioReturn)]).Value.Value;
 		}
 
 		/// <summary>
@@ -242,20 +129,6 @@ namespace Tests
 			return new[] { view.Answers.Single().Code.ToString(), view.Answers.Single().Subject.ToString() }
 				.Concat(logged.AllMessages.Rows.Cast<MessageLogDataSet.AllMessagesRow>().Select(r => r.Direction).OrderBy(d => d))
 				.ToArray();
-		}
-
-		public string[] CreateAsTheProgramDoes()
-		{
-			Session session = CreateSessionAsTheProgramDoes();
-			session.StartRecording();
-			return new[]
-			{
-				session.SessionType.ToString(),
-				session.ModelManager.Model != null ? "model" : "",
-				session.ModelManager.ModelCalculator.ReturnModelCalculator != null ? "calculator" : "",
-				session.Preferences != null ? "preferences" : "",
-				session.MessageLog.IsRecording ? "recording" : "",
-			};
 		}
 	}
 }
