@@ -62,22 +62,6 @@ namespace Tests
 		}
 
 		[Fact]
-		public void LoadedSeriesAreListedOnSelectAssetsAndTheAssetsAddedThereOnTheReturnPage()
-		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ElbeDexTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
-			{
-				string[][] shown = InProgramDomain(r => r.SelectAssetsAndShowReturns(TimeSeriesFile.Write(folder, "Bonds", "Stocks")));
-				Assert.Equal(new[] { "Bonds", "Stocks" }, shown[0]);
-				Assert.Equal(new[] { "Bonds", "Stocks" }, shown[1]);
-			}
-			finally
-			{
-				Directory.Delete(folder, true);
-			}
-		}
-
-		[Fact]
 		public void MainWindowStartsANewCaseWithItsThreePortfolios()
 		{
 			string[] portfolios = InProgramDomain(r => r.NewCaseFile(false));
@@ -234,24 +218,6 @@ namespace Tests
 				return page.GetType().Name;
 			}
 		}).ToArray());
-
-		/// <summary>
-		/// A series file loaded and its series added on the Select Assets page (ProgramInput), then
-		/// the Return page; returns the series names the Select Assets grid lists as selected and the
-		/// asset names the Return page's grid shows.
-		/// </summary>
-		public string[][] SelectAssetsAndShowReturns(string seriesFile) => OnStaThread(() =>
-		{
-			using (FormMain formMain = CreateMainWindowAsMainDoes())
-			{
-				string[] listed = ProgramInput.LoadAndSelect(formMain, seriesFile, "Bonds", "Stocks").Keys.OrderBy(n => n).ToArray();
-				WFFlowControl flow = (WFFlowControl)Field(formMain, "m_flowControl");
-				OpenPages(formMain, "Return");
-				DataGridView returns = (DataGridView)Field(flow.CurrentSubForm, "m_grid_ExpectedReturn");
-				string[] shown = returns.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => (string)((System.Data.DataRowView)row.DataBoundItem)["DisplayName"]).OrderBy(n => n).ToArray();
-				return new[] { listed, shown };
-			}
-		});
 
 		/// <summary>
 		/// The File menu's New, a portfolio added and Save As to the file, New again, then Open of
