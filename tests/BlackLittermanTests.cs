@@ -65,19 +65,17 @@ namespace Tests
 		/// <summary>Runs the runner in the program's domain; returns its result and the monthly returns of A, B and C read from the series file.</summary>
 		private static T Run<T>(Func<BlackLittermanRunner, string, T> run, out double[][] returns)
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "BlackLittermanTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			double[][] read = null;
+			T result = ElbeDexRunner.InTempFolder("BlackLittermanTests", folder =>
 			{
-				T result = ProgramDomain.Run((BlackLittermanRunner runner) => run(runner, folder));
+				T shown = ProgramDomain.Run((BlackLittermanRunner runner) => run(runner, folder));
 				TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
 				document.ReadXml(Path.Combine(folder, "series.xml"));
-				returns = new[] { "A", "B", "C" }.Select(name => document.Series.First(s => s.SeriesName == name).GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray()).ToArray();
-				return result;
-			}
-			finally
-			{
-				Directory.Delete(folder, true);
-			}
+				read = new[] { "A", "B", "C" }.Select(name => document.Series.First(s => s.SeriesName == name).GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray()).ToArray();
+				return shown;
+			});
+			returns = read;
+			return result;
 		}
 
 		private class Tolerance : System.Collections.Generic.IEqualityComparer<double>
@@ -135,7 +133,7 @@ namespace Tests
 					form.Close();
 				}
 				DevExpress.XtraGrid.Views.Grid.GridView returns = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_ExpectedReturn")).MainView;
-				Func<string, double[]> column = type => new[] { "A", "B", "C" }.Select(name => (double)returns.GetRowCellValue(Enumerable.Range(0, returns.RowCount).Single(r => (string)returns.GetRowCellValue(r, "DisplayName") == name), type)).ToArray();
+				Func<string, double[]> column = type => new[] { "A", "B", "C" }.Select(name => (double)returns.GetRowCellValue(ElbeDexRunner.Row(returns, "DisplayName", name), type)).ToArray();
 				return views ? new[] { column("Equilibrium"), column("BlackLitterman") } : new[] { column("Equilibrium"), shown };
 			}
 		});
@@ -148,7 +146,7 @@ namespace Tests
 				object page = Start(folder);
 				Choose(page, "Equilibrium");
 				DevExpress.XtraGrid.Views.Grid.GridView returns = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_ExpectedReturn")).MainView;
-				return Enumerable.Range(0, returns.RowCount).Select(r => (double)returns.GetRowCellValue(r, "Equilibrium")).ToArray();
+				return ElbeDexRunner.Column(returns, "Equilibrium").Cast<double>().ToArray();
 			}
 		});
 
@@ -159,7 +157,7 @@ namespace Tests
 		private object Start(string folder)
 		{
 			ProgramInput.LoadAndSelect(m_FormMain, TimeSeriesFile.WriteReturns(folder, "A", "B", "C"), "A", "B", "C");
-			object page = Page("Return");
+			object page = ElbeDexRunner.OpenNavigationPage(m_FormMain, "Return");
 			((NumericUpDown)ElbeDexRunner.Field(page, "m_spinEdit_RiskFreeRate")).Value = 0.01m;
 			((NumericUpDown)ElbeDexRunner.Field(page, "m_spinEdit_MarketReturn")).Value = 0.06m;
 			return page;
@@ -177,15 +175,6 @@ namespace Tests
 			DevExpress.XtraEditors.ListBoxControl types = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_ReturnTypes");
 			types.SelectedItem = types.Items.Cast<System.Data.DataRowView>().Single(row => (string)row["ReturnType"] == type);
 			typeof(FormReturn).GetMethod("m_listBox_ReturnTypes_OnSelectedValueChanged", Any).Invoke(page, new object[] { types, EventArgs.Empty });
-		}
-
-		/// <summary>The page the navigation item opens.</summary>
-		private object Page(string key)
-		{
-			Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(m_FormMain, "m_buttonBar_Navigation");
-			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
-			Application.DoEvents();
-			return ((WFFlowControl)ElbeDexRunner.Field(m_FormMain, "m_flowControl")).CurrentSubForm;
 		}
 	}
 }

@@ -169,6 +169,72 @@ namespace Tests
 
 		internal static object Field(object target, string name) => target.GetType().GetField(name, Any).GetValue(target);
 
+		/// <summary>Runs work with a new folder of the temp folder (its name begins with name), deleted afterwards.</summary>
+		internal static T InTempFolder<T>(string name, Func<string, T> work)
+		{
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), name + "-" + Guid.NewGuid().ToString("N"))).FullName;
+			try
+			{
+				return work(folder);
+			}
+			finally
+			{
+				try { Directory.Delete(folder, true); } catch (IOException) { }
+			}
+		}
+
+		internal static void InTempFolder(string name, Action<string> work) => InTempFolder(name, folder => { work(folder); return 0; });
+
+		/// <summary>Clicks the navigation item; returns the page the main window shows.</summary>
+		internal static Control OpenNavigationPage(FormMain formMain, string key)
+		{
+			Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
+			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
+			Application.DoEvents();
+			return (Control)((WFFlowControl)Field(formMain, "m_flowControl")).CurrentSubForm;
+		}
+
+		/// <summary>
+		/// A licensed page (hidden on the navigation without a licence) created by the constructor the
+		/// main window registers for it with its flow control, shown in the workspace and started as
+		/// the flow control starts a page.
+		/// </summary>
+		internal static T OpenLicensedPage<T>(FormMain formMain, WFFlowControl.TWPA30GUIForms form) where T : ISubForm
+		{
+			var constructors = (System.Collections.IDictionary)Field(Field(formMain, "m_flowControl"), "m_FormConstructorDictionary");
+			T page = (T)((WFFlowControl.FormCreateDelegate)constructors[form])(formMain);
+			((Control)Field(formMain, "m_panel_Workspace")).Controls.Add((Control)(object)page);
+			page.OnFormStart();
+			Application.DoEvents();
+			return page;
+		}
+
+		/// <summary>The case saved with Save As to the file, New, then the file opened again.</summary>
+		internal static void SaveNewOpen(FormMain formMain, string file)
+		{
+			((SaveFileDialog)Field(formMain, "m_fileDialog_SaveAs")).FileName = file;
+			typeof(FormMain).GetMethod("OnFileDialogSaveAsOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
+			((Janus.Windows.Ribbon.ButtonCommand)Field(formMain, "m_button_New")).PerformClick();
+			((OpenFileDialog)Field(formMain, "m_fileDialog_Open")).FileName = file;
+			typeof(FormMain).GetMethod("OnFileDialogOpenOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
+		}
+
+		/// <summary>The rows a grid shows (without its row for a new entry).</summary>
+		internal static System.Collections.Generic.IEnumerable<System.Data.DataRowView> Rows(DataGridView grid) =>
+			grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => (System.Data.DataRowView)row.DataBoundItem);
+
+		/// <summary>The grid's values in the column, row by row.</summary>
+		internal static object[] Column(DevExpress.XtraGrid.Views.Grid.GridView view, string column) => Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, column)).ToArray();
+
+		/// <summary>The handle of the grid's one row whose column holds the value.</summary>
+		internal static int Row(DevExpress.XtraGrid.Views.Grid.GridView view, string column, object value)
+		{
+			int[] rows = Enumerable.Range(0, view.RowCount).Where(h => Equals(view.GetRowCellValue(h, column), value)).ToArray();
+			if (rows.Length != 1)
+				throw new Exception(column + " " + value + " is not one row of " + string.Join(", ", Column(view, column)));
+			return rows[0];
+		}
+
 		/// <summary>The navigation items the main window shows, in order.</summary>
 		public string[] VisibleNavigationItems() => OnStaThread(() =>
 		{
@@ -184,38 +250,17 @@ namespace Tests
 		{
 			using (FormMain formMain = CreateMainWindowAsMainDoes())
 			{
-				return OpenPages(formMain, keys);
+				return keys.Select(key => OpenNavigationPage(formMain, key).GetType().Name).ToArray();
 			}
 		});
 
-		private static string[] OpenPages(FormMain formMain, params string[] keys)
-		{
-			Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
-			WFFlowControl flow = (WFFlowControl)Field(formMain, "m_flowControl");
-			return keys.Select(key => bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key)).Select(item =>
-			{
-				bar.PerformItemClick(item);
-				Application.DoEvents();
-				return flow.CurrentSubForm.GetType().Name;
-			}).ToArray();
-		}
 
-		/// <summary>
-		/// Licensed pages stay hidden on the navigation without a licence; each is created here by the
-		/// constructor the main window registers for it with its flow control, shown in the workspace
-		/// and started as the flow control starts a page.
-		/// </summary>
+		/// <summary>Each licensed page created, shown and started as the main window's flow control does.</summary>
 		public string[] CreateLicensedPages(params string[] forms) => OnStaThread(() => forms.Select(name =>
 		{
 			using (FormMain formMain = CreateMainWindowAsMainDoes())
 			{
-				WFFlowControl flow = (WFFlowControl)Field(formMain, "m_flowControl");
-				var constructors = (System.Collections.IDictionary)Field(flow, "m_FormConstructorDictionary");
-				ISubForm page = ((WFFlowControl.FormCreateDelegate)constructors[Enum.Parse(typeof(WFFlowControl.TWPA30GUIForms), name)])(formMain);
-				((Control)Field(formMain, "m_panel_Workspace")).Controls.Add((Control)page);
-				page.OnFormStart();
-				Application.DoEvents();
-				return page.GetType().Name;
+				return OpenLicensedPage<ISubForm>(formMain, (WFFlowControl.TWPA30GUIForms)Enum.Parse(typeof(WFFlowControl.TWPA30GUIForms), name)).GetType().Name;
 			}
 		}).ToArray());
 
@@ -227,17 +272,10 @@ namespace Tests
 		{
 			using (FormMain formMain = CreateMainWindowAsMainDoes())
 			{
-				Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
 				((Janus.Windows.Ribbon.ButtonCommand)Field(formMain, "m_button_New")).PerformClick();
 				ProgramInput.DefinePortfolio(formMain, "Saved portfolio");
-				bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == "Define Taxes"));
-				Application.DoEvents();
-				((SaveFileDialog)Field(formMain, "m_fileDialog_SaveAs")).FileName = file;
-				typeof(FormMain).GetMethod("OnFileDialogSaveAsOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
-
-				((Janus.Windows.Ribbon.ButtonCommand)Field(formMain, "m_button_New")).PerformClick();
-				((OpenFileDialog)Field(formMain, "m_fileDialog_Open")).FileName = file;
-				typeof(FormMain).GetMethod("OnFileDialogOpenOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
+				OpenNavigationPage(formMain, "Define Taxes");
+				SaveNewOpen(formMain, file);
 
 				var result = new System.Collections.Generic.List<string> { (string)Field(formMain, "m_currentCaseFile") };
 				result.AddRange(formMain.Session.ModelManager.Model.PortfolioModel.Portfolios.Collection.Select(p => p.DisplayName).OrderBy(n => n));

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -100,50 +99,39 @@ namespace Tests
 		/// <summary>The page's utility chosen, each (spin editor, value) entered, its Run, the full-scale
 		/// portfolio chosen in its list; then the page left and opened again, and what it shows read, and
 		/// the portfolio's return on the Exposure to Loss page.</summary>
-		public FullScalePageResult Run(string utility, params object[] spinValues) => ElbeDexRunner.OnStaThread(() =>
+		public FullScalePageResult Run(string utility, params object[] spinValues) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("FullScalePageTests", folder =>
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FullScalePageTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
-				{
-					FullScalePageResult result = new FullScalePageResult { Series = OptimizationPageRunner.StartCase(formMain, folder) };
-					FormFullScaleOptimization page = OptimizationPageRunner.OpenPage<FormFullScaleOptimization>(formMain, WFFlowControl.TWPA30GUIForms.FullScaleOptimization);
-					((ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_UtilityType")).SelectedItem = utility;
-					for (int k = 0; k < spinValues.Length; k += 2)
-						((SpinEdit)ElbeDexRunner.Field(page, (string)spinValues[k])).EditValue = spinValues[k + 1];
-					typeof(FormFullScaleOptimization).GetMethod("OnRunOptimizationButtonClick", Any).Invoke(page, new object[] { null, EventArgs.Empty });
-					ListBoxControl list = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
-					list.SelectedItem = list.Items.Cast<DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == "Full-Scale: Optimal");
-					page.OnFormExit();
+				FullScalePageResult result = new FullScalePageResult { Series = OptimizationPageRunner.StartCase(formMain, folder) };
+				FormFullScaleOptimization page = ElbeDexRunner.OpenLicensedPage<FormFullScaleOptimization>(formMain, WFFlowControl.TWPA30GUIForms.FullScaleOptimization);
+				((ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_UtilityType")).SelectedItem = utility;
+				for (int k = 0; k < spinValues.Length; k += 2)
+					((SpinEdit)ElbeDexRunner.Field(page, (string)spinValues[k])).EditValue = spinValues[k + 1];
+				typeof(FormFullScaleOptimization).GetMethod("OnRunOptimizationButtonClick", Any).Invoke(page, new object[] { null, EventArgs.Empty });
+				ListBoxControl list = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
+				list.SelectedItem = list.Items.Cast<DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == "Full-Scale: Optimal");
+				page.OnFormExit();
 
-					page = OptimizationPageRunner.OpenPage<FormFullScaleOptimization>(formMain, WFFlowControl.TWPA30GUIForms.FullScaleOptimization);
-					list = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
-					result.Portfolios = list.Items.Cast<DataRowView>().Select(row => (string)row["PortfolioDisplayName"]).ToArray();
-					int optimal = (int)((DataRowView)list.SelectedItem)["PortfolioID"];
-					int sameReturn = (int)list.Items.Cast<DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == "Full-Scale: MV Same-Return")["PortfolioID"];
-					GridControl grid = (GridControl)ElbeDexRunner.Field(page, "m_grid_PortfolioWeights");
-					DataRow[] assets = ((DataSet)grid.DataSource).Tables[grid.DataMember].Rows.Cast<DataRow>().OrderBy(row => (string)row["DisplayName"]).ToArray();
-					result.Weights = assets.Select(row => (double)row["Weight"]).ToArray();
-					result.SameReturnWeights = assets.Select(row => (double)row[sameReturn.ToString()]).ToArray();
-					var chart = (Nevron.Chart.NLineSeries)((Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "m_ChartControl")).Charts[0].Series[0];
-					result.Plot = new[] { chart.XValues.Cast<double>().ToArray(), chart.Values.Cast<double>().ToArray() };
-					page.OnFormExit();
-					Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
-					bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == "Exposure to Loss"));
-					Application.DoEvents();
-					object loss = ((WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl")).CurrentSubForm;
-					// The Exposure to Loss page's grid of all portfolios shows each one's return (as a percentage of two decimals).
-					DataGridView exposures = (DataGridView)ElbeDexRunner.Field(loss, "m_grid_ExposureToLoss");
-					DataRowView returns = exposures.Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).Single(r => (string)r["TAttributeType"] == TPortfolioAttributeType.PortfolioReturn.ToString());
-					result.Return = double.Parse(((string)returns[optimal.ToString()]).TrimEnd('%', ' '), System.Globalization.CultureInfo.InvariantCulture) / 100;
-					return result;
-				}
+				page = ElbeDexRunner.OpenLicensedPage<FormFullScaleOptimization>(formMain, WFFlowControl.TWPA30GUIForms.FullScaleOptimization);
+				list = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
+				result.Portfolios = list.Items.Cast<DataRowView>().Select(row => (string)row["PortfolioDisplayName"]).ToArray();
+				int optimal = (int)((DataRowView)list.SelectedItem)["PortfolioID"];
+				int sameReturn = (int)list.Items.Cast<DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == "Full-Scale: MV Same-Return")["PortfolioID"];
+				GridControl grid = (GridControl)ElbeDexRunner.Field(page, "m_grid_PortfolioWeights");
+				DataRow[] assets = ((DataSet)grid.DataSource).Tables[grid.DataMember].Rows.Cast<DataRow>().OrderBy(row => (string)row["DisplayName"]).ToArray();
+				result.Weights = assets.Select(row => (double)row["Weight"]).ToArray();
+				result.SameReturnWeights = assets.Select(row => (double)row[sameReturn.ToString()]).ToArray();
+				var chart = (Nevron.Chart.NLineSeries)((Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "m_ChartControl")).Charts[0].Series[0];
+				result.Plot = new[] { chart.XValues.Cast<double>().ToArray(), chart.Values.Cast<double>().ToArray() };
+				page.OnFormExit();
+				object loss = ElbeDexRunner.OpenNavigationPage(formMain, "Exposure to Loss");
+				// The Exposure to Loss page's grid of all portfolios shows each one's return (as a percentage of two decimals).
+				DataGridView exposures = (DataGridView)ElbeDexRunner.Field(loss, "m_grid_ExposureToLoss");
+				DataRowView returns = ElbeDexRunner.Rows(exposures).Single(r => (string)r["TAttributeType"] == TPortfolioAttributeType.PortfolioReturn.ToString());
+				result.Return = double.Parse(((string)returns[optimal.ToString()]).TrimEnd('%', ' '), System.Globalization.CultureInfo.InvariantCulture) / 100;
+				return result;
 			}
-			finally
-			{
-				try { Directory.Delete(folder, true); } catch (IOException) { }
-			}
-		});
+		}));
 	}
 }

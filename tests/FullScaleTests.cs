@@ -41,34 +41,26 @@ namespace Tests
 		/// invested portfolio meets it), then on the full-scale page the power utility of curvature 10
 		/// chosen and its Run; returns the portfolios the full-scale page's list shows afterwards.
 		/// </summary>
-		public string[] Infeasible() => ElbeDexRunner.OnStaThread(() =>
+		public string[] Infeasible() => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("FullScaleTests", folder =>
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "FullScaleTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
-				{
-					ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks"), "Bonds", "Stocks");
-					FormPOptimization optimization = OptimizationPageRunner.OpenPage<FormPOptimization>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
-					GridView constraints = (GridView)((GridControl)ElbeDexRunner.Field(optimization, "m_grid_WeightsConstraints")).MainView;
-					for (int row = 0; row < constraints.RowCount; row++)
-						constraints.SetRowCellValue(row, "Max", 0.3);
-					optimization.OnFormExit();
+				ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks"), "Bonds", "Stocks");
+				FormPOptimization optimization = ElbeDexRunner.OpenLicensedPage<FormPOptimization>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
+				GridView constraints = (GridView)((GridControl)ElbeDexRunner.Field(optimization, "m_grid_WeightsConstraints")).MainView;
+				for (int row = 0; row < constraints.RowCount; row++)
+					constraints.SetRowCellValue(row, "Max", 0.3);
+				optimization.OnFormExit();
 
-					FormFullScaleOptimization page = OptimizationPageRunner.OpenPage<FormFullScaleOptimization>(formMain, WFFlowControl.TWPA30GUIForms.FullScaleOptimization);
-					((ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_UtilityType")).SelectedItem = "Power";
-					((SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_PowerCurvature")).EditValue = 10m;
-					typeof(FormFullScaleOptimization).GetMethod("OnRunOptimizationButtonClick", Any).Invoke(page, new object[] { null, EventArgs.Empty });
-					ListBoxControl list = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
-					string[] portfolios = list.Items.Cast<DataRowView>().Select(row => (string)row["PortfolioDisplayName"]).ToArray();
-					page.OnFormExit();
-					return portfolios;
-				}
+				FormFullScaleOptimization page = ElbeDexRunner.OpenLicensedPage<FormFullScaleOptimization>(formMain, WFFlowControl.TWPA30GUIForms.FullScaleOptimization);
+				((ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_UtilityType")).SelectedItem = "Power";
+				((SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_PowerCurvature")).EditValue = 10m;
+				typeof(FormFullScaleOptimization).GetMethod("OnRunOptimizationButtonClick", Any).Invoke(page, new object[] { null, EventArgs.Empty });
+				ListBoxControl list = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
+				string[] portfolios = list.Items.Cast<DataRowView>().Select(row => (string)row["PortfolioDisplayName"]).ToArray();
+				page.OnFormExit();
+				return portfolios;
 			}
-			finally
-			{
-				try { Directory.Delete(folder, true); } catch (IOException) { }
-			}
-		});
+		}));
 	}
 }

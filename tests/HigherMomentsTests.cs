@@ -55,20 +55,18 @@ namespace Tests
 		/// <summary>The page's figures for the portfolio, and the monthly returns of P read from the series file.</summary>
 		private static HigherMomentsPage Run(string portfolio, out double[] returns)
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "HigherMomentsTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			double[] read = null;
+			HigherMomentsPage shown = ElbeDexRunner.InTempFolder("HigherMomentsTests", folder =>
 			{
 				HigherMomentsPage page = ProgramDomain.Run((HigherMomentsRunner runner) => runner.ShowPortfolio(folder, portfolio));
 				TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
 				document.ReadXml(Path.Combine(folder, "series.xml"));
 				double[][] assets = new[] { "A", "B", "C" }.Select(name => document.Series.First(s => s.SeriesName == name).GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray()).ToArray();
-				returns = assets[0].Select((x, t) => Enumerable.Range(0, 3).Sum(i => Weights[i] * assets[i][t])).ToArray();
+				read = assets[0].Select((x, t) => Enumerable.Range(0, 3).Sum(i => Weights[i] * assets[i][t])).ToArray();
 				return page;
-			}
-			finally
-			{
-				Directory.Delete(folder, true);
-			}
+			});
+			returns = read;
+			return shown;
 		}
 
 		private class Tolerance : System.Collections.Generic.IEqualityComparer<double>
@@ -102,10 +100,7 @@ namespace Tests
 				string file = TimeSeriesFile.WriteReturns(folder, "A", "B", "C");
 				ProgramInput.LoadAndSelect(formMain, file, "A", "B", "C");
 				int portfolioID = ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 0.3), Tuple.Create("B", 0.5), Tuple.Create("C", 0.2));
-				Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
-				bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == "Higher Moments"));
-				Application.DoEvents();
-				object page = ((WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl")).CurrentSubForm;
+				object page = ElbeDexRunner.OpenNavigationPage(formMain, "Higher Moments");
 				((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_SamplePoLThresh")).EditValue = 0m;
 				((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_SampleVaRThresh")).EditValue = 0.1m;
 				((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_PortfolioValue")).EditValue = 1000000m;
@@ -117,7 +112,7 @@ namespace Tests
 				DevExpress.XtraGrid.Views.Grid.GridView attributes = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_AllPortfolioAttributes")).MainView;
 				Func<TPortfolioAttributeType, double> figure = attribute =>
 				{
-					int row = Enumerable.Range(0, attributes.RowCount).Single(i => (int)attributes.GetRowCellValue(i, "Attribute") == (int)attribute);
+					int row = ElbeDexRunner.Row(attributes, "Attribute", (int)attribute);
 					string text = ((string)attributes.GetRowCellValue(row, portfolioID.ToString())).Replace(" %", "%");
 					return text.EndsWith("%") ? double.Parse(text.TrimEnd('%'), CultureInfo.InvariantCulture) / 100 : double.Parse(text, NumberStyles.Currency, CultureInfo.GetCultureInfo("en-US"));
 				};

@@ -27,9 +27,7 @@ namespace Tests
 
 		private static T Run<T>(Func<LossBudgetsFactorsRunner, string, T> run)
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "LossBudgetsFactors-" + Guid.NewGuid().ToString("N"))).FullName;
-			try { return ProgramDomain.Run((LossBudgetsFactorsRunner r) => run(r, folder)); }
-			finally { Directory.Delete(folder, true); }
+			return ElbeDexRunner.InTempFolder("LossBudgetsFactors", folder => ProgramDomain.Run((LossBudgetsFactorsRunner r) => run(r, folder)));
 		}
 
 		private static double Covariance(double[] x, double[] y)
@@ -184,15 +182,6 @@ namespace Tests
 			return formMain;
 		}
 
-		/// <summary>The navigation item's page, shown as the main window shows it.</summary>
-		private static Control Open(FormMain formMain, string key)
-		{
-			Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
-			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
-			Application.DoEvents();
-			return (Control)((WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl")).CurrentSubForm;
-		}
-
 		private static void SetSpin(Control page, string field, double value)
 		{
 			((SpinEdit)ElbeDexRunner.Field(page, field)).Value = (decimal)value;
@@ -216,7 +205,7 @@ namespace Tests
 		private static double Cell(Control page, string grid, string keyColumn, string key, string column)
 		{
 			DataGridView shown = (DataGridView)ElbeDexRunner.Field(page, grid);
-			DataRowView row = shown.Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).Single(r => r[keyColumn].ToString() == key);
+			DataRowView row = ElbeDexRunner.Rows(shown).Single(r => r[keyColumn].ToString() == key);
 			Assert.Contains(shown.Columns.Cast<DataGridViewColumn>(), c => c.DataPropertyName == column && c.Visible);
 			return Convert.ToDouble(row[column]);
 		}
@@ -232,7 +221,7 @@ namespace Tests
 			ExposureFigures figures = new ExposureFigures();
 			using (FormMain formMain = Start(folder, out figures.Returns, simulated))
 			{
-				Control page = Open(formMain, "Exposure to Loss");
+				Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Exposure to Loss");
 				SetSpin(page, "m_spinEdit_PortfolioValue", value);
 				SetSpin(page, "m_spinEdit_VaRThreshold", level);
 				SetSpin(page, "m_spinEdit_HorizonVaR", horizon);
@@ -270,7 +259,7 @@ namespace Tests
 			BudgetFigures figures = new BudgetFigures();
 			using (FormMain formMain = Start(folder, out figures.Returns))
 			{
-				Control page = Open(formMain, "Risk Budgets");
+				Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Risk Budgets");
 				SetSpin(page, "m_spinEdit_PortfolioValue", value);
 				SetSpin(page, "m_spinEdit_TimeHorizon", horizon);
 				SetSpin(page, "m_spinEdit_ProbabilityThreshold", level);
@@ -293,12 +282,7 @@ namespace Tests
 			FactorFigures figures = new FactorFigures();
 			using (FormMain formMain = Start(folder, out figures.Returns))
 			{
-				WFFlowControl flow = (WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl");
-				var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(flow, "m_FormConstructorDictionary");
-				Control page = (Control)((WFFlowControl.FormCreateDelegate)constructors[WFFlowControl.TWPA30GUIForms.RiskFactors])(formMain);
-				((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add(page);
-				((ISubForm)page).OnFormStart();
-				Application.DoEvents();
+				Control page = (Control)ElbeDexRunner.OpenLicensedPage<ISubForm>(formMain, WFFlowControl.TWPA30GUIForms.RiskFactors);
 				page.GetType().GetMethod("OnSelectAllFactorsBarButtonItemClick", Any).Invoke(page, new object[] { null, null });
 				string portfolio = SelectRow(page, "m_listBox_Portfolios", "PortfolioDisplayName", "P")["PortfolioID"].ToString();
 				Func<string, double> shown = row => Cell(page, "m_grid_SelectedPortfolio", "FactorDisplayName", row, portfolio);

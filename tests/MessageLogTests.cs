@@ -35,61 +35,52 @@ namespace Tests
 			return Enumerable.Range(0, view.RowCount).Count(i => direction == null || (string)view.GetDataRow(i)["Direction"] == direction);
 		}
 
-		public string[] ShowRefreshAndClear() => ElbeDexRunner.OnStaThread(() =>
+		public string[] ShowRefreshAndClear() => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("MessageLogTests", folder =>
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "MessageLogTests-" + Guid.NewGuid().ToString("N"))).FullName;
 			var seen = new System.Collections.Generic.List<string>();
-			try
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+				string logs = Path.Combine(folder, "Log Files") + Path.DirectorySeparatorChar;
+				formMain.Session.Preferences.SetSystemPreference(TSystemPreferences.LogsLocation, logs);
+				ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.Write(folder, "A", "B"), "A", "B");
+
+				((Janus.Windows.Ribbon.CommandBase)ElbeDexRunner.Field(formMain, "m_button_ShowMessageLog")).PerformClick();
+				FormMessageLog log = Application.OpenForms.OfType<FormMessageLog>().Single();
+				Application.DoEvents();
+				if (((Control)ElbeDexRunner.Field(log, "m_panel_MessageList")).Visible && ((Control)ElbeDexRunner.Field(log, "m_grid_Messages")).Visible)
+					seen.Add("list shown");
+
+				// The Return page asks for its scenario variables; the log's Refresh shows them.
+				ElbeDexRunner.OpenNavigationPage(formMain, "Return");
+				var all = (DevExpress.XtraGrid.Views.Grid.GridView)ElbeDexRunner.Field(log, "m_gridView_Messages");
+				Func<string, bool> listed = direction => Enumerable.Range(0, all.RowCount).Select(i => all.GetDataRow(i)).Any(r => (string)r["Subject"] == "ScenarioVariable" && (string)r["Direction"] == direction);
+				// The log's own thread writes the messages; Refresh until they are there.
+				for (int tries = 0; tries < 50 && !(listed("O") && listed("I")); tries++)
 				{
-					string logs = Path.Combine(folder, "Log Files") + Path.DirectorySeparatorChar;
-					formMain.Session.Preferences.SetSystemPreference(TSystemPreferences.LogsLocation, logs);
-					ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.Write(folder, "A", "B"), "A", "B");
-
-					((Janus.Windows.Ribbon.CommandBase)ElbeDexRunner.Field(formMain, "m_button_ShowMessageLog")).PerformClick();
-					FormMessageLog log = Application.OpenForms.OfType<FormMessageLog>().Single();
-					Application.DoEvents();
-					if (((Control)ElbeDexRunner.Field(log, "m_panel_MessageList")).Visible && ((Control)ElbeDexRunner.Field(log, "m_grid_Messages")).Visible)
-						seen.Add("list shown");
-
-					// The Return page asks for its scenario variables; the log's Refresh shows them.
-					Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
-					bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == "Return"));
-					var all = (DevExpress.XtraGrid.Views.Grid.GridView)ElbeDexRunner.Field(log, "m_gridView_Messages");
-					Func<string, bool> listed = direction => Enumerable.Range(0, all.RowCount).Select(i => all.GetDataRow(i)).Any(r => (string)r["Subject"] == "ScenarioVariable" && (string)r["Direction"] == direction);
-					// The log's own thread writes the messages; Refresh until they are there.
-					for (int tries = 0; tries < 50 && !(listed("O") && listed("I")); tries++)
-					{
-						System.Threading.Thread.Sleep(100);
-						((Button)ElbeDexRunner.Field(log, "m_button_Refresh")).PerformClick();
-					}
-					if (listed("O") && listed("I"))
-						seen.Add("ScenarioVariable requested and answered");
-					var incoming = (DevExpress.XtraGrid.Views.Grid.GridView)ElbeDexRunner.Field(log, "m_gridView_IncomingMessages");
-					var outgoing = (DevExpress.XtraGrid.Views.Grid.GridView)ElbeDexRunner.Field(log, "m_gridView_OutgoingMessages");
-					if (incoming.RowCount == Rows(all, "I") && outgoing.RowCount == Rows(all, "O") && incoming.RowCount > 0 && outgoing.RowCount > 0)
-						seen.Add("split grids match");
-					else
-						seen.Add("split grids: " + incoming.RowCount + "/" + Rows(all, "I") + " " + outgoing.RowCount + "/" + Rows(all, "O"));
-
-					((Button)ElbeDexRunner.Field(log, "m_button_Clear")).PerformClick();
-					seen.Add("cleared: " + all.RowCount);
-					log.Close();
-
-					// Options page: Clear Message Logs asks first, and on Yes deletes the log folder.
-					MessageBoxes.Answering(DialogResult.Yes, () => ((Button)ElbeDexRunner.Field(formMain, "m_button_ClearMessageLogs")).PerformClick());
-					ErrorHandlerDataSet alerts = ((ErrorHandler)formMain.Session.AlertHandler.Target).m_ErrorHandlerDataSet;
-					seen.AddRange(alerts.Messages.Rows.Cast<ErrorHandlerDataSet.MessagesRow>().Select(r => r.ShortName));
-					if (!Directory.Exists(logs))
-						seen.Add("log folder deleted");
-					return seen.ToArray();
+					System.Threading.Thread.Sleep(100);
+					((Button)ElbeDexRunner.Field(log, "m_button_Refresh")).PerformClick();
 				}
+				if (listed("O") && listed("I"))
+					seen.Add("ScenarioVariable requested and answered");
+				var incoming = (DevExpress.XtraGrid.Views.Grid.GridView)ElbeDexRunner.Field(log, "m_gridView_IncomingMessages");
+				var outgoing = (DevExpress.XtraGrid.Views.Grid.GridView)ElbeDexRunner.Field(log, "m_gridView_OutgoingMessages");
+				if (incoming.RowCount == Rows(all, "I") && outgoing.RowCount == Rows(all, "O") && incoming.RowCount > 0 && outgoing.RowCount > 0)
+					seen.Add("split grids match");
+				else
+					seen.Add("split grids: " + incoming.RowCount + "/" + Rows(all, "I") + " " + outgoing.RowCount + "/" + Rows(all, "O"));
+
+				((Button)ElbeDexRunner.Field(log, "m_button_Clear")).PerformClick();
+				seen.Add("cleared: " + all.RowCount);
+				log.Close();
+
+				// Options page: Clear Message Logs asks first, and on Yes deletes the log folder.
+				MessageBoxes.Answering(DialogResult.Yes, () => ((Button)ElbeDexRunner.Field(formMain, "m_button_ClearMessageLogs")).PerformClick());
+				ErrorHandlerDataSet alerts = ((ErrorHandler)formMain.Session.AlertHandler.Target).m_ErrorHandlerDataSet;
+				seen.AddRange(alerts.Messages.Rows.Cast<ErrorHandlerDataSet.MessagesRow>().Select(r => r.ShortName));
+				if (!Directory.Exists(logs))
+					seen.Add("log folder deleted");
+				return seen.ToArray();
 			}
-			finally
-			{
-				try { Directory.Delete(folder, true); } catch (IOException) { }
-			}
-		});
+		}));
 	}
 }

@@ -45,28 +45,20 @@ namespace Tests
 
 		/// <summary>Series A, B, C selected, portfolio P of 30%, 30%, 40%, then the ribbon's Model
 		/// Viewer; returns the viewer tree's nodes, each as its path and text.</summary>
-		public string[] ShowModelViewer() => ElbeDexRunner.OnStaThread(() =>
+		public string[] ShowModelViewer() => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("ModelViewerTests", folder =>
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ModelViewerTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
-				{
-					ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.Write(folder, "A", "B", "C"), "A", "B", "C");
-					ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 0.3), Tuple.Create("B", 0.3), Tuple.Create("C", 0.4));
-					// The ribbon's Model Viewer command is disabled in the designer; its handler is run as a click runs it.
-					typeof(FormMain).GetMethod("OnShowModelViewerClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(formMain, new object[] { null, null });
-					Application.DoEvents();
-					FormXmlModelViewer viewer = Application.OpenForms.OfType<FormXmlModelViewer>().Single();
-					string[] lines = Lines(((TreeView)ElbeDexRunner.Field(viewer, "m_trv_xmlmodel")).Nodes, "").ToArray();
-					viewer.Close();
-					return lines;
-				}
+				ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.Write(folder, "A", "B", "C"), "A", "B", "C");
+				ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 0.3), Tuple.Create("B", 0.3), Tuple.Create("C", 0.4));
+				// The ribbon's Model Viewer command is disabled in the designer; its handler is run as a click runs it.
+				typeof(FormMain).GetMethod("OnShowModelViewerClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(formMain, new object[] { null, null });
+				Application.DoEvents();
+				FormXmlModelViewer viewer = Application.OpenForms.OfType<FormXmlModelViewer>().Single();
+				string[] lines = Lines(((TreeView)ElbeDexRunner.Field(viewer, "m_trv_xmlmodel")).Nodes, "").ToArray();
+				viewer.Close();
+				return lines;
 			}
-			finally
-			{
-				try { Directory.Delete(folder, true); } catch (IOException) { }
-			}
-		});
+		}));
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -120,68 +119,41 @@ namespace Tests
 			return Assets.Select(name => doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
 		}
 
-		/// <summary>A licensed page created by the constructor the main window registers for it, shown and started.</summary>
-		internal static T OpenPage<T>(FormMain formMain, WFFlowControl.TWPA30GUIForms form) where T : Control, ISubForm
-		{
-			WFFlowControl flow = (WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl");
-			var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(flow, "m_FormConstructorDictionary");
-			T page = (T)((WFFlowControl.FormCreateDelegate)constructors[form])(formMain);
-			((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add(page);
-			page.OnFormStart();
-			Application.DoEvents();
-			return page;
-		}
-
 		/// <summary>
 		/// The optimization page of a new case; with a maximum, the case saved, New, opened again and
 		/// the maximum entered in each asset's Max cell of the page's constraints grid. Then the page's
 		/// Optimize; returns the page's frontier table, weights, bounds, chart points and button error.
 		/// </summary>
-		public OptimizationPageResult Optimize(double? max) => ElbeDexRunner.OnStaThread(() =>
+		public OptimizationPageResult Optimize(double? max) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("OptimizationPageTests", folder =>
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "OptimizationPageTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
-				{
-					OptimizationPageResult result = new OptimizationPageResult { Series = StartCase(formMain, folder) };
-					if (max != null)
-					{
-						string caseFile = Path.Combine(folder, "Optimization.wpax");
-						((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_SaveAs")).FileName = caseFile;
-						typeof(FormMain).GetMethod("OnFileDialogSaveAsOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
-						((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_New")).PerformClick();
-						((OpenFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_Open")).FileName = caseFile;
-						typeof(FormMain).GetMethod("OnFileDialogOpenOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
-					}
-					FormPOptimization page = OpenPage<FormPOptimization>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
-					WFPOptimizationViewController controller = (WFPOptimizationViewController)ElbeDexRunner.Field(page, "m_ViewController");
-					GridView grid = (GridView)((GridControl)ElbeDexRunner.Field(page, "m_grid_WeightsConstraints")).MainView;
-					POptimizationDataSet table = controller.PortfolioOptimizationDataSet;
-					if (max != null)
-						for (int row = 0; row < table.AssetWeightsConstraints.Rows.Count; row++)
-							grid.SetRowCellValue(row, "Max", max.Value);
-					// What the Optimize button runs behind its licensed asset count.
-					controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
-					Application.DoEvents();
+				OptimizationPageResult result = new OptimizationPageResult { Series = StartCase(formMain, folder) };
+				if (max != null)
+					ElbeDexRunner.SaveNewOpen(formMain, Path.Combine(folder, "Optimization.wpax"));
+				FormPOptimization page = ElbeDexRunner.OpenLicensedPage<FormPOptimization>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
+				WFPOptimizationViewController controller = (WFPOptimizationViewController)ElbeDexRunner.Field(page, "m_ViewController");
+				GridView grid = (GridView)((GridControl)ElbeDexRunner.Field(page, "m_grid_WeightsConstraints")).MainView;
+				POptimizationDataSet table = controller.PortfolioOptimizationDataSet;
+				if (max != null)
+					for (int row = 0; row < table.AssetWeightsConstraints.Rows.Count; row++)
+						grid.SetRowCellValue(row, "Max", max.Value);
+				// What the Optimize button runs behind its licensed asset count.
+				controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
+				Application.DoEvents();
 
-					var frontier = table.EfficientFrontier.Where(row => !row.IsNull("isEfficient") && row.isEfficient).OrderBy(row => row.Return).ToArray();
-					result.Frontier = frontier.Select(row => new[] { row.Return, row.Risk }).ToArray();
-					var assetRows = table.AssetWeightsConstraints.OrderBy(row => row.DisplayName).ToArray();
-					result.Weights = frontier.Select(f => assetRows.Select(row => (double)row[f.PortfolioID.ToString()]).ToArray()).ToArray();
-					result.Bounds = assetRows.Select(row => row.Min + "-" + row.Max).ToArray();
-					DevExpress.XtraCharts.ChartControl chart = (DevExpress.XtraCharts.ChartControl)ElbeDexRunner.Field(page, "m_chart_EfficientFrontier");
-					MethodInfo shown = typeof(DevExpress.XtraCharts.Series).GetMethod("ShownPoints", Any);
-					result.ChartPoints = ((System.Collections.ICollection)shown.Invoke(chart.Series[POptimizationViewController.EFChartSeries.MeanVarianceEfficientPointSeries.ToString()], new object[] { chart.DataSource })).Count;
-					result.Error = ((ErrorProvider)ElbeDexRunner.Field(page, "m_OptimizationErrorProvider")).GetError((Control)ElbeDexRunner.Field(page, "m_button_Optimize"));
-					page.OnFormExit();
-					return result;
-				}
+				var frontier = table.EfficientFrontier.Where(row => !row.IsNull("isEfficient") && row.isEfficient).OrderBy(row => row.Return).ToArray();
+				result.Frontier = frontier.Select(row => new[] { row.Return, row.Risk }).ToArray();
+				var assetRows = table.AssetWeightsConstraints.OrderBy(row => row.DisplayName).ToArray();
+				result.Weights = frontier.Select(f => assetRows.Select(row => (double)row[f.PortfolioID.ToString()]).ToArray()).ToArray();
+				result.Bounds = assetRows.Select(row => row.Min + "-" + row.Max).ToArray();
+				DevExpress.XtraCharts.ChartControl chart = (DevExpress.XtraCharts.ChartControl)ElbeDexRunner.Field(page, "m_chart_EfficientFrontier");
+				MethodInfo shown = typeof(DevExpress.XtraCharts.Series).GetMethod("ShownPoints", Any);
+				result.ChartPoints = ((System.Collections.ICollection)shown.Invoke(chart.Series[POptimizationViewController.EFChartSeries.MeanVarianceEfficientPointSeries.ToString()], new object[] { chart.DataSource })).Count;
+				result.Error = ((ErrorProvider)ElbeDexRunner.Field(page, "m_OptimizationErrorProvider")).GetError((Control)ElbeDexRunner.Field(page, "m_button_Optimize"));
+				page.OnFormExit();
+				return result;
 			}
-			finally
-			{
-				try { Directory.Delete(folder, true); } catch (IOException) { }
-			}
-		});
+		}));
 	}
 }

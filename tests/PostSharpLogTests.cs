@@ -29,35 +29,27 @@ namespace Tests
 	public class PostSharpLogRunner : MarshalByRefObject
 	{
 		/// <summary>Clicks Save PostSharp Log and answers its save dialog with a file; returns the file's text.</summary>
-		public string SaveLog() => ElbeDexRunner.OnStaThread(() =>
+		public string SaveLog() => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("PostSharpLogTests", folder =>
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "PostSharpLogTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+				formMain.Session.Preferences.SetSystemPreference(TSystemPreferences.PostSharpLogsLocation, folder + Path.DirectorySeparatorChar);
+				string file = Path.Combine(folder, "saved.log");
+				((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_saveFileDialog_SavePostSharpFile")).FileName = file;
+				// The save dialog, showing the file name it was given, is answered with its Save button.
+				using (Timer timer = new Timer { Interval = 100 })
 				{
-					formMain.Session.Preferences.SetSystemPreference(TSystemPreferences.PostSharpLogsLocation, folder + Path.DirectorySeparatorChar);
-					string file = Path.Combine(folder, "saved.log");
-					((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_saveFileDialog_SavePostSharpFile")).FileName = file;
-					// The save dialog, showing the file name it was given, is answered with its Save button.
-					using (Timer timer = new Timer { Interval = 100 })
+					timer.Tick += (s, e) =>
 					{
-						timer.Tick += (s, e) =>
-						{
-							foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToArray())
-								form.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-						};
-						timer.Start();
-						((Janus.Windows.Ribbon.CommandBase)ElbeDexRunner.Field(formMain, "m_button_SavePostSharpLog")).PerformClick();
-						timer.Stop();
-					}
-					return File.ReadAllText(file).Trim();
+						foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToArray())
+							form.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+					};
+					timer.Start();
+					((Janus.Windows.Ribbon.CommandBase)ElbeDexRunner.Field(formMain, "m_button_SavePostSharpLog")).PerformClick();
+					timer.Stop();
 				}
+				return File.ReadAllText(file).Trim();
 			}
-			finally
-			{
-				try { Directory.Delete(folder, true); } catch (IOException) { }
-			}
-		});
+		}));
 	}
 }

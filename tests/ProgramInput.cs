@@ -29,7 +29,7 @@ namespace Tests
 			Application.DoEvents();
 
 			// Select Assets: the named series marked in the available grid, then Add.
-			Control page = Open(formMain, "Select Assets");
+			Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Select Assets");
 			var available = (DevExpress.XtraGrid.Views.Grid.GridView)Field(page, "m_gridView_AvailableTimeSeries");
 			available.GridControl.ClearSelection();
 			for (int row = 0; row < available.DataRowCount; row++)
@@ -57,7 +57,7 @@ namespace Tests
 		/// <summary>A new portfolio of the given name and (asset name, weight) pairs; returns its ID.</summary>
 		public static int DefinePortfolio(FormMain formMain, string name, params Tuple<string, double>[] weights)
 		{
-			Control page = Open(formMain, "Define Portfolios");
+			Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Define Portfolios");
 			var list = (DevExpress.XtraEditors.ListBoxControl)Field(page, "m_listBox_Portfolios");
 			Func<IEnumerable<DataRowView>> listed = () => ((DataTable)list.DataSource).DefaultView.Cast<DataRowView>();
 			List<int> before = listed().Select(row => (int)row["PortfolioID"]).ToList();
@@ -86,15 +86,6 @@ namespace Tests
 				Application.DoEvents();
 			}
 			return portfolioID;
-		}
-
-		/// <summary>Clicks the navigation item and returns the page the main window shows.</summary>
-		private static Control Open(FormMain formMain, string key)
-		{
-			var bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
-			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
-			Application.DoEvents();
-			return (Control)((WFFlowControl)Field(formMain, "m_flowControl")).CurrentSubForm;
 		}
 
 		private static object Field(object target, string name) => target.GetType().GetField(name, Any).GetValue(target);

@@ -21,30 +21,17 @@ namespace Tests
 			return ProgramDomain.Run<ProgramInputRunner, T>(run);
 		}
 
-		private static T InFolder<T>(Func<string, T> run)
-		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ProgramInputTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
-			{
-				return run(folder);
-			}
-			finally
-			{
-				Directory.Delete(folder, true);
-			}
-		}
-
 		[Fact]
 		public void SeriesOfTheCustomLocationAreAddedAsAssetsAndAPortfolioIsWeightedInTheGrid()
 		{
-			string[] result = InFolder(folder => InProgramDomain(r => r.LoadSelectDefine(TimeSeriesFile.Write(folder, "A", "B", "C"))));
+			string[] result = ElbeDexRunner.InTempFolder("ProgramInputTests", folder => InProgramDomain(r => r.LoadSelectDefine(TimeSeriesFile.Write(folder, "A", "B", "C"))));
 			Assert.Equal(new[] { "A", "B", "P", "0.3", "0.7" }, result);
 		}
 
 		[Fact]
 		public void PortfolioDeletedFromTheDefinePortfoliosListLeavesTheModelTheListAndTheGrid()
 		{
-			string[][] result = InFolder(folder => InProgramDomain(r => r.DeletePortfolio(TimeSeriesFile.Write(folder, "A", "B"))));
+			string[][] result = ElbeDexRunner.InTempFolder("ProgramInputTests", folder => InProgramDomain(r => r.DeletePortfolio(TimeSeriesFile.Write(folder, "A", "B"))));
 			Assert.Equal(new[] { "Delete P" }, result[0]);
 			Assert.Equal(new[] { "Benchmark", "Benchmark 2", "Current", "Q" }, result[1]);
 			Assert.Equal(result[1], result[2]);
@@ -54,7 +41,7 @@ namespace Tests
 		[Fact]
 		public void SaveAsAndOpenNameTheCaseInTheTitleAndAFileThatIsNoCaseGivesTheProgramsMessage()
 		{
-			string[] result = InFolder(folder => InProgramDomain(r => r.CaseFileTitles(folder)));
+			string[] result = ElbeDexRunner.InTempFolder("ProgramInputTests", folder => InProgramDomain(r => r.CaseFileTitles(folder)));
 			Assert.EndsWith(" - New Case.wpax", result[0]);
 			Assert.EndsWith(" - " + Path.Combine(result[4], "Saved.wpax"), result[1]);
 			Assert.EndsWith(" - New Case.wpax", result[2]);
@@ -65,7 +52,7 @@ namespace Tests
 		[Fact]
 		public void PackageSavedHoldsTheCaseThePortfolioWeightsAndTheAssetsSeries()
 		{
-			string[] result = InFolder(folder => InProgramDomain(r => r.SavePackage(TimeSeriesFile.Write(folder, "A", "B"), Path.Combine(folder, "Package.wcax"))));
+			string[] result = ElbeDexRunner.InTempFolder("ProgramInputTests", folder => InProgramDomain(r => r.SavePackage(TimeSeriesFile.Write(folder, "A", "B"), Path.Combine(folder, "Package.wcax"))));
 			// The case, the information file and the custom series file exported beside them.
 			Assert.Equal(new[] { "Custom", "Package.wca", "Package.wpax", "A=0.3,B=0.7" }, result);
 		}
@@ -73,14 +60,14 @@ namespace Tests
 		[Fact]
 		public void StartAndEndDatesPickedInTheMainWindowReachTheModelAsMonthEnds()
 		{
-			string[] result = InFolder(folder => InProgramDomain(r => r.PickDates(TimeSeriesFile.Write(folder, "A", "B"), new DateTime(2021, 3, 10), new DateTime(2022, 6, 2))));
+			string[] result = ElbeDexRunner.InTempFolder("ProgramInputTests", folder => InProgramDomain(r => r.PickDates(TimeSeriesFile.Write(folder, "A", "B"), new DateTime(2021, 3, 10), new DateTime(2022, 6, 2))));
 			Assert.Equal(new[] { "2021-03-31", "2022-06-30" }, result);
 		}
 
 		[Fact]
 		public void RefreshReloadsTheCustomLocationAndTheNextStartLoadsItAgain()
 		{
-			string[][] result = InFolder(folder => InProgramDomain(r => r.RefreshAndRestart(TimeSeriesFile.Write(folder, "A", "B"), folder)));
+			string[][] result = ElbeDexRunner.InTempFolder("ProgramInputTests", folder => InProgramDomain(r => r.RefreshAndRestart(TimeSeriesFile.Write(folder, "A", "B"), folder)));
 			Assert.Equal(new[] { "A", "B" }, result[0]);
 			Assert.Equal(new[] { "A", "B", "C" }, result[1]);
 			Assert.Equal(new[] { "A", "B", "C" }, result[2]);
@@ -89,7 +76,7 @@ namespace Tests
 		[Fact]
 		public void AssetRemovedOnSelectAssetsLeavesTheModelAndTheSelectedGridAndIsAvailableAgain()
 		{
-			string[][] result = InFolder(folder => InProgramDomain(r => r.RemoveAsset(TimeSeriesFile.Write(folder, "A", "B", "C"))));
+			string[][] result = ElbeDexRunner.InTempFolder("ProgramInputTests", folder => InProgramDomain(r => r.RemoveAsset(TimeSeriesFile.Write(folder, "A", "B", "C"))));
 			Assert.Equal(new[] { "A", "C" }, result[0]);
 			Assert.Equal(new[] { "A", "C" }, result[1]);
 			Assert.Equal(new[] { "Selected Assets (2)" }, result[2]);
@@ -124,7 +111,7 @@ namespace Tests
 			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
 				var ids = ProgramInput.LoadAndSelect(formMain, xml, "A", "B", "C");
-				Control page = Open(formMain, "Select Assets");
+				Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Select Assets");
 				var selected = (GridView)ElbeDexRunner.Field(page, "m_gridView_SelectedAssets");
 				selected.GridControl.ClearSelection();
 				selected.SelectRow(Enumerable.Range(0, selected.DataRowCount).Single(row => (string)selected.GetDataRow(row)["SeriesName"] == ids["B"]));
@@ -151,7 +138,7 @@ namespace Tests
 				ProgramInput.LoadAndSelect(formMain, xml, "A", "B");
 				ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 1.0));
 				ProgramInput.DefinePortfolio(formMain, "Q", Tuple.Create("B", 1.0));
-				Control page = Open(formMain, "Define Portfolios");
+				Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Define Portfolios");
 				// The workspace's tab of the main panel group shown, where the page is.
 				((Janus.Windows.UI.Dock.UIPanelGroup)ElbeDexRunner.Field(formMain, "m_panel_Main")).SelectedPanel = (Janus.Windows.UI.Dock.UIPanel)ElbeDexRunner.Field(formMain, "m_panel_JanusWorkspace");
 				Application.DoEvents();
@@ -197,7 +184,7 @@ namespace Tests
 
 				File.WriteAllText(Path.Combine(folder, "Notes.wpax"), "not a case file");
 				((OpenFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_Open")).FileName = Path.Combine(folder, "Notes.wpax");
-				string[] shown = AnsweringMessageBoxes(DialogResult.OK, () => Invoke(formMain, "OnFileDialogOpenOK", formMain, new System.ComponentModel.CancelEventArgs()));
+				var shown = MessageBoxes.AnsweringMessages(DialogResult.OK, () => Invoke(formMain, "OnFileDialogOpenOK", formMain, new System.ComponentModel.CancelEventArgs()));
 				titles.Add(string.Join("|", shown));
 				return titles.ToArray();
 			}
@@ -261,21 +248,21 @@ namespace Tests
 			{
 				((Control)ElbeDexRunner.Field(formMain, "m_comboBox_CustomTimeSeriesLocation")).Text = xml;
 				Invoke(formMain, "OnBackstageTabControlOptionsPageLeave");
-				listed.Add(Rows((GridView)ElbeDexRunner.Field(Open(formMain, "Select Assets"), "m_gridView_AvailableTimeSeries"), "SeriesName"));
+				listed.Add(Rows((GridView)ElbeDexRunner.Field(ElbeDexRunner.OpenNavigationPage(formMain, "Select Assets"), "m_gridView_AvailableTimeSeries"), "SeriesName"));
 				// The question the changed file may raise is declined: Refresh reloads.
-				AnsweringMessageBoxes(DialogResult.No, () =>
+				MessageBoxes.Answering(DialogResult.No, () =>
 				{
 					TimeSeriesFile.Write(folder, "A", "B", "C");
 					Application.DoEvents();
 					Invoke(formMain, "OnRefreshTimeSeriesButtonClick");
 				});
-				listed.Add(Rows((GridView)ElbeDexRunner.Field(Open(formMain, "Select Assets"), "m_gridView_AvailableTimeSeries"), "SeriesName"));
+				listed.Add(Rows((GridView)ElbeDexRunner.Field(ElbeDexRunner.OpenNavigationPage(formMain, "Select Assets"), "m_gridView_AvailableTimeSeries"), "SeriesName"));
 			}
 			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
 				try
 				{
-					listed.Add(Rows((GridView)ElbeDexRunner.Field(Open(formMain, "Select Assets"), "m_gridView_AvailableTimeSeries"), "SeriesName"));
+					listed.Add(Rows((GridView)ElbeDexRunner.Field(ElbeDexRunner.OpenNavigationPage(formMain, "Select Assets"), "m_gridView_AvailableTimeSeries"), "SeriesName"));
 				}
 				finally
 				{
@@ -286,35 +273,7 @@ namespace Tests
 			return listed.ToArray();
 		});
 
-		/// <summary>Runs action while every message box it shows is answered; returns their texts.</summary>
-		private static string[] AnsweringMessageBoxes(DialogResult answer, Action action)
-		{
-			var shown = new System.Collections.Generic.List<string>();
-			using (Timer timer = new Timer { Interval = 100 })
-			{
-				timer.Tick += (s, e) =>
-				{
-					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToArray())
-					{
-						shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-						box.DialogResult = answer;
-					}
-				};
-				timer.Start();
-				action();
-			}
-			return shown.ToArray();
-		}
-
-		private static string[] Rows(GridView view, string column) => Enumerable.Range(0, view.DataRowCount).Select(row => (string)view.GetDataRow(row)[column]).OrderBy(n => n).ToArray();
-
-		private static Control Open(FormMain formMain, string key)
-		{
-			var bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
-			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
-			Application.DoEvents();
-			return (Control)((WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl")).CurrentSubForm;
-		}
+		private static string[] Rows(GridView view, string column) => ElbeDexRunner.Column(view, column).Cast<string>().OrderBy(n => n).ToArray();
 
 		private static void Invoke(object target, string handler, params object[] args)
 		{

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -67,99 +66,81 @@ namespace Tests
 		/// table rows (cell texts joined by '|'), the pixels of the chart image in the page's first two
 		/// colours and the series' monthly returns.
 		/// </summary>
-		public ReportPageResult RunAllocationsReport() => ElbeDexRunner.OnStaThread(() =>
+		public ReportPageResult RunAllocationsReport() => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("ReportTests", folder =>
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ReportTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+				m_Session = formMain.Session;
+				string xml = TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks");
+				ProgramInput.LoadAndSelect(formMain, xml, "Bonds", "Stocks");
+				ProgramInput.DefinePortfolio(formMain, "Balanced", Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6));
+
+				// The case file saved, a new case, and the case file opened again.
+				ElbeDexRunner.SaveNewOpen(formMain, Path.Combine(folder, "Analysis.wpax"));
+
+				string templates = Directory.CreateDirectory(Path.Combine(folder, "Templates")).FullName;
+				string results = Path.Combine(folder, "Results");
+				File.WriteAllText(Path.Combine(templates, "Allocations.xml"),
+					"<page descriptiveName=\"Allocations\" format=\"0.0%\"><h1>Allocations</h1><div type=\"Table\" element=\"PortfolioAllocations\" />" +
+					"<div type=\"Table\" element=\"AssetCorrelations\" />" +
+					"<div type=\"Chart\" element=\"PortfolioAllocations\" chartWidth=\"400\" chartHeight=\"300\" showLegend=\"false\" /></page>");
+				Directory.CreateDirectory(Path.Combine(templates, "CSS"));
+				File.WriteAllText(Path.Combine(templates, "CSS", "Colors.css"), ".color1\n{\nbackground-color:#FF0000;\n}\n.color2\n{\nbackground-color:#0000FF;\n}\n");
+				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.CustomReportTemplateLocation, templates + Path.DirectorySeparatorChar);
+				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.UseReportDefaults, true);
+				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.ReportResultsLocation, results + Path.DirectorySeparatorChar);
+				// The chart layouts ship in the program folder (a stored preference may name another one).
+				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);
+
+				// The main window's report page (licensed, so created by the constructor the window registers
+				// for it); the opened case's portfolio featured and the page added with the page's bar buttons.
+				FormReportConfig form = ElbeDexRunner.OpenLicensedPage<FormReportConfig>(formMain, WFFlowControl.TWPA30GUIForms.ReportConfig);
+				DevExpress.XtraEditors.ListBoxControl portfolios = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(form, "m_listBox_Portfolios");
+				portfolios.ClearSelected(); // Mono's list box selects its first row when bound
+				portfolios.SelectedItem = portfolios.Items.Cast<System.Data.DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == "Balanced");
+				typeof(FormReportConfig).GetMethod("OnAddPortfoliosBarButtonClick", Any).Invoke(form, new object[] { null, null });
+				ListBox available = (ListBox)ElbeDexRunner.Field(form, "m_listBox_AvailablePages");
+				available.SelectedItem = available.Items.Cast<ReportConfigDataSet.ReportPagesRow>().Single(row => row.PageName == "Allocations.xml");
+				typeof(FormReportConfig).GetMethod("DoOnAddPageBarButtonClick", Any).Invoke(form, new object[] { null, null });
+
+				// What the Run button gathers after the PDF viewer check, then the run by the page's interpreter.
+				WFReportConfigViewController configuration = (WFReportConfigViewController)ElbeDexRunner.Field(form, "m_ViewController");
+				Dictionary<string, string> assetNames;
+				List<int> portfolioIDs;
+				Dictionary<int, string> portfolioLabels;
+				List<string> pages;
+				string client2Name;
+				// GetAssets fills the assets from the model's list before its licence limit check, which an
+				// unlicensed run fails: the run goes on behind that check with the assets it read.
+				configuration.GetAssets(out assetNames);
+				string refusal = configuration.GetFeaturedPortfoliosIDs(out portfolioIDs, out portfolioLabels)
+					+ configuration.GetReportPages(out pages) + configuration.GetSecondClientName(out client2Name);
+				if (refusal.Length > 0)
+					throw new Exception(refusal);
+				((ReportInterpreter)ElbeDexRunner.Field(form, "m_ReportInterpreter")).RunReport(pages, portfolioIDs, portfolioLabels, 0, assetNames, client2Name.Length > 0);
+				form.OnFormExit();
+
+				XmlDocument written = new XmlDocument();
+				written.Load(Path.Combine(results, "Allocations.html"));
+				ReportPageResult result = new ReportPageResult();
+				TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
+				document.ReadXml(xml);
+				result.Series = new[] { "Bonds", "Stocks" }.Select(name => document.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
+				result.TableRows = written.SelectNodes("//table/tr | //table/thead/tr").Cast<XmlNode>()
+					.Select(tr => string.Join("|", tr.SelectNodes("th|td").Cast<XmlNode>().Select(cell => cell.InnerText.Trim()))).ToArray();
+				// The page names its chart image by the program's (Windows) path.
+				using (Bitmap chart = new Bitmap(written.SelectSingleNode("//img/@src").Value.Replace('\\', Path.DirectorySeparatorChar)))
 				{
-					m_Session = formMain.Session;
-					string xml = TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks");
-					ProgramInput.LoadAndSelect(formMain, xml, "Bonds", "Stocks");
-					ProgramInput.DefinePortfolio(formMain, "Balanced", Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6));
-
-					// The case file saved, a new case, and the case file opened again.
-					string caseFile = Path.Combine(folder, "Analysis.wpax");
-					((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_SaveAs")).FileName = caseFile;
-					typeof(FormMain).GetMethod("OnFileDialogSaveAsOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
-					((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_New")).PerformClick();
-					((OpenFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_Open")).FileName = caseFile;
-					typeof(FormMain).GetMethod("OnFileDialogOpenOK", Any).Invoke(formMain, new object[] { formMain, new CancelEventArgs() });
-
-					string templates = Directory.CreateDirectory(Path.Combine(folder, "Templates")).FullName;
-					string results = Path.Combine(folder, "Results");
-					File.WriteAllText(Path.Combine(templates, "Allocations.xml"),
-						"<page descriptiveName=\"Allocations\" format=\"0.0%\"><h1>Allocations</h1><div type=\"Table\" element=\"PortfolioAllocations\" />" +
-						"<div type=\"Table\" element=\"AssetCorrelations\" />" +
-						"<div type=\"Chart\" element=\"PortfolioAllocations\" chartWidth=\"400\" chartHeight=\"300\" showLegend=\"false\" /></page>");
-					Directory.CreateDirectory(Path.Combine(templates, "CSS"));
-					File.WriteAllText(Path.Combine(templates, "CSS", "Colors.css"), ".color1\n{\nbackground-color:#FF0000;\n}\n.color2\n{\nbackground-color:#0000FF;\n}\n");
-					m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.CustomReportTemplateLocation, templates + Path.DirectorySeparatorChar);
-					m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.UseReportDefaults, true);
-					m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.ReportResultsLocation, results + Path.DirectorySeparatorChar);
-					// The chart layouts ship in the program folder (a stored preference may name another one).
-					m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);
-
-					// The main window's report page (licensed, so created by the constructor the window registers
-					// for it); the opened case's portfolio featured and the page added with the page's bar buttons.
-					WFFlowControl flow = (WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl");
-					var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(flow, "m_FormConstructorDictionary");
-					FormReportConfig form = (FormReportConfig)((WFFlowControl.FormCreateDelegate)constructors[WFFlowControl.TWPA30GUIForms.ReportConfig])(formMain);
-					((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add(form);
-					form.OnFormStart();
-					Application.DoEvents();
-					DevExpress.XtraEditors.ListBoxControl portfolios = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(form, "m_listBox_Portfolios");
-					portfolios.ClearSelected(); // Mono's list box selects its first row when bound
-					portfolios.SelectedItem = portfolios.Items.Cast<System.Data.DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == "Balanced");
-					typeof(FormReportConfig).GetMethod("OnAddPortfoliosBarButtonClick", Any).Invoke(form, new object[] { null, null });
-					ListBox available = (ListBox)ElbeDexRunner.Field(form, "m_listBox_AvailablePages");
-					available.SelectedItem = available.Items.Cast<ReportConfigDataSet.ReportPagesRow>().Single(row => row.PageName == "Allocations.xml");
-					typeof(FormReportConfig).GetMethod("DoOnAddPageBarButtonClick", Any).Invoke(form, new object[] { null, null });
-
-					// What the Run button gathers after the PDF viewer check, then the run by the page's interpreter.
-					WFReportConfigViewController configuration = (WFReportConfigViewController)ElbeDexRunner.Field(form, "m_ViewController");
-					Dictionary<string, string> assetNames;
-					List<int> portfolioIDs;
-					Dictionary<int, string> portfolioLabels;
-					List<string> pages;
-					string client2Name;
-					// GetAssets fills the assets from the model's list before its licence limit check, which an
-					// unlicensed run fails: the run goes on behind that check with the assets it read.
-					configuration.GetAssets(out assetNames);
-					string refusal = configuration.GetFeaturedPortfoliosIDs(out portfolioIDs, out portfolioLabels)
-						+ configuration.GetReportPages(out pages) + configuration.GetSecondClientName(out client2Name);
-					if (refusal.Length > 0)
-						throw new Exception(refusal);
-					((ReportInterpreter)ElbeDexRunner.Field(form, "m_ReportInterpreter")).RunReport(pages, portfolioIDs, portfolioLabels, 0, assetNames, client2Name.Length > 0);
-					form.OnFormExit();
-
-					XmlDocument written = new XmlDocument();
-					written.Load(Path.Combine(results, "Allocations.html"));
-					ReportPageResult result = new ReportPageResult();
-					TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
-					document.ReadXml(xml);
-					result.Series = new[] { "Bonds", "Stocks" }.Select(name => document.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
-					result.TableRows = written.SelectNodes("//table/tr | //table/thead/tr").Cast<XmlNode>()
-						.Select(tr => string.Join("|", tr.SelectNodes("th|td").Cast<XmlNode>().Select(cell => cell.InnerText.Trim()))).ToArray();
-					// The page names its chart image by the program's (Windows) path.
-					using (Bitmap chart = new Bitmap(written.SelectSingleNode("//img/@src").Value.Replace('\\', Path.DirectorySeparatorChar)))
-					{
-						for (int x = 0; x < chart.Width; x++)
-							for (int y = 0; y < chart.Height; y++)
-							{
-								int argb = chart.GetPixel(x, y).ToArgb();
-								if (argb == Color.FromArgb(255, 0, 0).ToArgb()) result.FirstColourPixels++;
-								if (argb == Color.FromArgb(0, 0, 255).ToArgb()) result.SecondColourPixels++;
-							}
-					}
-					return result;
+					for (int x = 0; x < chart.Width; x++)
+						for (int y = 0; y < chart.Height; y++)
+						{
+							int argb = chart.GetPixel(x, y).ToArgb();
+							if (argb == Color.FromArgb(255, 0, 0).ToArgb()) result.FirstColourPixels++;
+							if (argb == Color.FromArgb(0, 0, 255).ToArgb()) result.SecondColourPixels++;
+						}
 				}
+				return result;
 			}
-			finally
-			{
-				try { Directory.Delete(folder, true); } catch (IOException) { }
-			}
-		});
+		}));
 	}
 }

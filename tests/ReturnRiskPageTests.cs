@@ -24,8 +24,7 @@ namespace Tests
 		[Fact]
 		public void ReturnPageShowsTheHistoricalReturnsOfTheChosenTypeAndRefreshesThemWhenTheEstimationChanges()
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ReturnRiskPageTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			ElbeDexRunner.InTempFolder("ReturnRiskPageTests", folder =>
 			{
 				double[][] shown = ProgramDomain.Run((ReturnRiskPageRunner r) => r.ReturnPage(folder));
 				double[][] monthly = Assets.Select(a => MonthlyReturns(folder, a)).ToArray();
@@ -33,18 +32,13 @@ namespace Tests
 				Assert.Equal(monthly.Select(r => Math.Pow(1 + r.Average(), 12) - 1), shown[0], new Close(10));
 				// Low frequency: the months compounded into quarters, their mean compounded over the year.
 				Assert.Equal(monthly.Select(r => Math.Pow(1 + Quarters(r).Average(), 4) - 1), shown[1], new Close(10));
-			}
-			finally
-			{
-				Directory.Delete(folder, true);
-			}
+			});
 		}
 
 		[Fact]
 		public void RiskPageShowsTheRisksAndTheWholeCorrelationMatrixOfTheChosenTypeWithTheDecayTypedOnIt()
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ReturnRiskPageTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			ElbeDexRunner.InTempFolder("ReturnRiskPageTests", folder =>
 			{
 				double[][] shown = ProgramDomain.Run((ReturnRiskPageRunner r) => r.RiskPage(folder));
 				// Exponentially weighted: the month s back from the last weighs 0.9^s; mean and
@@ -67,11 +61,7 @@ namespace Tests
 				// A turbulence threshold typed on one of its editors shows on the others; the blend
 				// probability keeps its start value.
 				Assert.Equal(new[] { 0.3, 0.3, 0.3, 0.5 }, shown[2]);
-			}
-			finally
-			{
-				Directory.Delete(folder, true);
-			}
+			});
 		}
 
 		private static double[] Quarters(double[] months)
@@ -137,8 +127,7 @@ namespace Tests
 				((SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_ExponentialDecay")).Value = 0.9m;
 				((SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_TurbulenceThreshold")).Value = 0.3m;
 				DataGridView correlations = (DataGridView)ElbeDexRunner.Field(page, "m_grid_AssetCorrelation");
-				string[] ids = correlations.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => ((DataRowView)row.DataBoundItem).Row)
-					.OrderBy(row => (string)row["DisplayName"]).Select(row => (string)row["AssetID"]).ToArray();
+				string[] ids = ElbeDexRunner.Rows(correlations).OrderBy(row => (string)row["DisplayName"]).Select(row => (string)row["AssetID"]).ToArray();
 				double[] matrix = ids.SelectMany(id => Column(correlations, id)).ToArray();
 				double[] editors = new[] { "m_spinEdit_TurbulenceThreshold", "m_spinEdit_TurbulenceThresholdForQuiet", "m_spinEdit_TurbulenceThresholdForQuietTurbulentBlend", "m_spinEdit_QuietTurbulentBlendProbability" }
 					.Select(editor => (double)((SpinEdit)ElbeDexRunner.Field(page, editor)).Value).ToArray();
@@ -151,17 +140,13 @@ namespace Tests
 		{
 			ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.WriteReturns(folder, "A", "B", "C"), "A", "B", "C");
 			ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 0.3), Tuple.Create("B", 0.5), Tuple.Create("C", 0.2));
-			Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
-			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
-			Application.DoEvents();
-			return (Control)((WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl")).CurrentSubForm;
+			return ElbeDexRunner.OpenNavigationPage(formMain, key);
 		}
 
 		/// <summary>A column of the grid, in the order of its rows' display names.</summary>
 		private static double[] Column(DataGridView grid, string column)
 		{
-			return grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => ((DataRowView)row.DataBoundItem).Row)
-				.OrderBy(row => (string)row["DisplayName"]).Select(row => (double)row[column]).ToArray();
+			return ElbeDexRunner.Rows(grid).OrderBy(row => (string)row["DisplayName"]).Select(row => (double)row[column]).ToArray();
 		}
 	}
 }

@@ -72,24 +72,17 @@ namespace Tests
 
 		/// <summary>The main window with A, B and C selected and P and Q weighted; work runs on it in a
 		/// folder of its own.</summary>
-		private T WithInput<T>(Func<FormMain, T> work) => ElbeDexRunner.OnStaThread(() =>
+		private T WithInput<T>(Func<FormMain, T> work) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("SummaryTaxesConstraints", folder =>
 		{
-			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "SummaryTaxesConstraints-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			m_Folder = folder;
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
-				{
-					ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.WriteReturns(m_Folder, "A", "B", "C"), "A", "B", "C");
-					ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 0.3), Tuple.Create("B", 0.5), Tuple.Create("C", 0.2));
-					ProgramInput.DefinePortfolio(formMain, "Q", Tuple.Create("A", 0.6), Tuple.Create("B", 0.4), Tuple.Create("C", 0.0));
-					return work(formMain);
-				}
+				ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.WriteReturns(m_Folder, "A", "B", "C"), "A", "B", "C");
+				ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 0.3), Tuple.Create("B", 0.5), Tuple.Create("C", 0.2));
+				ProgramInput.DefinePortfolio(formMain, "Q", Tuple.Create("A", 0.6), Tuple.Create("B", 0.4), Tuple.Create("C", 0.0));
+				return work(formMain);
 			}
-			finally
-			{
-				try { Directory.Delete(m_Folder, true); } catch (IOException) { }
-			}
-		});
+		}));
 
 		/// <summary>The monthly returns of a series, read back from the file.</summary>
 		private double[] MonthlyReturns(string name)
@@ -102,35 +95,7 @@ namespace Tests
 		/// <summary>The historical return estimate: the mean monthly return compounded over a year.</summary>
 		private double HistoricalReturn(string name) => Math.Pow(1 + MonthlyReturns(name).Average(), 12) - 1;
 
-		private static ISubForm OpenNavigationPage(FormMain formMain, string key)
-		{
-			Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)ElbeDexRunner.Field(formMain, "m_buttonBar_Navigation");
-			bar.PerformItemClick(bar.Groups.SelectMany(g => g.Items).Single(i => i.Key == key));
-			Application.DoEvents();
-			return ((WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl")).CurrentSubForm;
-		}
-
-		/// <summary>A licensed page, created by the constructor the main window registers for it, shown and started.</summary>
-		private static ISubForm OpenLicensedPage(FormMain formMain, WFFlowControl.TWPA30GUIForms form)
-		{
-			var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(ElbeDexRunner.Field(formMain, "m_flowControl"), "m_FormConstructorDictionary");
-			ISubForm page = ((WFFlowControl.FormCreateDelegate)constructors[form])(formMain);
-			((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add((Control)page);
-			page.OnFormStart();
-			Application.DoEvents();
-			return page;
-		}
-
 		private static GridView View(object form, string grid) => (GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(form, grid)).MainView;
-
-		/// <summary>The handle of the grid's row whose column holds the value.</summary>
-		private static int Row(GridView view, string column, object value)
-		{
-			int[] rows = Enumerable.Range(0, view.RowCount).Where(h => Equals(view.GetRowCellValue(h, column), value)).ToArray();
-			if (rows.Length != 1)
-				throw new Exception(column + " " + value + " is not one row of " + string.Join(", ", Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, column))));
-			return rows[0];
-		}
 
 		/// <summary>
 		/// The Executive Summary: its Customize Attributes button opens the attribute panel, Portfolio
@@ -143,10 +108,10 @@ namespace Tests
 		/// </summary>
 		public string[][] ExecutiveSummary() => WithInput(formMain =>
 		{
-			object page = OpenNavigationPage(formMain, "Executive Summary");
+			object page = ElbeDexRunner.OpenNavigationPage(formMain, "Executive Summary");
 			Invoke(page, "m_button_CustomizeAttributes_MouseClick", null, null);
 			GridView available = View(page, "m_grid_AvailableAttributes");
-			int row = Row(available, "Attribute", (int)TPortfolioAttributeType.PortfolioReturn);
+			int row = ElbeDexRunner.Row(available, "Attribute", (int)TPortfolioAttributeType.PortfolioReturn);
 			available.FocusedRowHandle = row;
 			Invoke(page, "m_gridView_AvailableAttributes_CellValueChanging", available, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(row, available.Columns["Displayed"], true));
 			Invoke(page, "m_button_CustomizeAttributes_MouseClick", null, null);
@@ -160,13 +125,13 @@ namespace Tests
 
 			GridView attributes = View(page, "m_grid_AbsoluteAttributes"), allocations = View(page, "m_grid_AbsoluteAllocations");
 			Func<GridView, string, string> column = (view, caption) => view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == caption && c.Visible).FieldName;
-			int returnRow = Row(attributes, "DisplayName", "Portfolio Return");
+			int returnRow = ElbeDexRunner.Row(attributes, "DisplayName", "Portfolio Return");
 			double a = HistoricalReturn("A"), b = HistoricalReturn("B"), c = HistoricalReturn("C");
 			string format = EvdeNor.WFFormattingHelper.GetFormatString(formMain.Session.Preferences, TDisplayMode.Percent);
 			return new[]
 			{
 				new[] { "P", "Q" }.Select(p => Convert.ToString(attributes.GetRowCellValue(returnRow, column(attributes, p))))
-					.Concat(new[] { Convert.ToString(selected.GetRowCellValue(Row(selected, "DisplayName", "Portfolio Return"), column(selected, "Value"))) }).ToArray(),
+					.Concat(new[] { Convert.ToString(selected.GetRowCellValue(ElbeDexRunner.Row(selected, "DisplayName", "Portfolio Return"), column(selected, "Value"))) }).ToArray(),
 				new[] { 0.3 * a + 0.5 * b + 0.2 * c, 0.6 * a + 0.4 * b, 0.3 * a + 0.5 * b + 0.2 * c }.Select(r => r.ToString(format)).ToArray(),
 				Enumerable.Range(0, allocations.RowCount).Select(h => allocations.GetRowCellValue(h, "DisplayName") + "|" + allocations.GetRowCellValue(h, column(allocations, "P")) + "|" + allocations.GetRowCellValue(h, column(allocations, "Q"))).ToArray(),
 			};
@@ -183,7 +148,7 @@ namespace Tests
 		/// </summary>
 		public double[][] DefineTaxes() => WithInput(formMain =>
 		{
-			object page = OpenNavigationPage(formMain, "Define Taxes");
+			object page = ElbeDexRunner.OpenNavigationPage(formMain, "Define Taxes");
 			DevExpress.XtraEditors.SpinEdit dividends = (DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_QualifiedDividendsTaxRate");
 			DevExpress.XtraEditors.SpinEdit gains = (DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_LongTermGainsTaxRate");
 			List<double> spins = new List<double> { (double)dividends.Value, (double)gains.Value };
@@ -195,7 +160,7 @@ namespace Tests
 			string[] columns = { "FederalTaxRates", "StateTaxRates", "UnrealizedShortTermGains", "QualifiedDividends", "UnrealizedLongTermGains" };
 			string[] editors = { "colFederalTaxRateEditor_OnLeave", "colStateTaxRateEditor_OnLeave", "colIncomeTaxWeightEditor_OnLeave", "colDividendsWeightEditor_OnLeave", "colLongTermWeightEditor_OnLeave" };
 			GridView grid = View(page, "m_grid_Taxes");
-			Func<string, int> row = name => Row(grid, "DisplayName", name);
+			Func<string, int> row = name => ElbeDexRunner.Row(grid, "DisplayName", name);
 			for (int c = 0; c < columns.Length; c++)
 			{
 				for (int a = 0; a < 3; a++)
@@ -203,8 +168,8 @@ namespace Tests
 				Invoke(page, editors[c], null, EventArgs.Empty);
 			}
 
-			OpenNavigationPage(formMain, "Welcome");
-			page = OpenNavigationPage(formMain, "Define Taxes");
+			ElbeDexRunner.OpenNavigationPage(formMain, "Welcome");
+			page = ElbeDexRunner.OpenNavigationPage(formMain, "Define Taxes");
 			spins.Add((double)((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_QualifiedDividendsTaxRate")).Value);
 			spins.Add((double)((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_LongTermGainsTaxRate")).Value);
 			grid = View(page, "m_grid_Taxes");
@@ -234,7 +199,7 @@ namespace Tests
 			Func<string> describe = () => null;
 			Func<string[]> constraints = () => model.ScenarioModel.Constraints.Collection.OrderBy(c => c.Identifier).Select(c => c.Type == TConstraintType.GroupConstraint
 				? c.Type + " " + ((BelteTro.GroupDefinition)c.ActsOn).DisplayName + " " + c.Operator + " " + c.Value + " " + c.ValueType : c.Type.ToString()).ToArray();
-			ISubForm page = OpenLicensedPage(formMain, WFFlowControl.TWPA30GUIForms.Constraints);
+			ISubForm page = ElbeDexRunner.OpenLicensedPage<ISubForm>(formMain, WFFlowControl.TWPA30GUIForms.Constraints);
 			Invoke(page, "m_button_AddConstraint_Click", null, EventArgs.Empty);
 			string[] before = constraints();
 
@@ -259,11 +224,11 @@ namespace Tests
 			focusMoved.DynamicInvoke(groups, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(DevExpress.XtraGrid.GridControl.NewItemRowHandle, 0));
 			GridView assets = View(page, "m_grid_Assets");
 			foreach (string name in new[] { "A", "B" })
-				assets.SetRowCellValue(Row(assets, "AssetDisplayName", name), "Selected", true);
+				assets.SetRowCellValue(ElbeDexRunner.Row(assets, "AssetDisplayName", name), "Selected", true);
 
 			choose(TConstraintActionType.CreateGroupConstraint);
 			GridView parameters = View(page, "m_grid_Parameters");
-			Func<string, int> parameter = label => Row(parameters, "ParameterLabel", label);
+			Func<string, int> parameter = label => ElbeDexRunner.Row(parameters, "ParameterLabel", label);
 			DevExpress.XtraEditors.Repository.RepositoryItemComboBox groupItems = (DevExpress.XtraEditors.Repository.RepositoryItemComboBox)ElbeDexRunner.Field(page, "m_comboBox_Groups_RepositoryItem");
 			DevExpress.XtraEditors.ComboBoxEdit groupEditor = new DevExpress.XtraEditors.ComboBoxEdit();
 			groupEditor.Properties.Items.AddRange(groupItems.Items.Cast<object>().ToArray());
@@ -275,14 +240,14 @@ namespace Tests
 			Invoke(page, "m_button_AddConstraint_Click", null, EventArgs.Empty);
 
 			GridView bounds = View(page, "m_grid_MinMax");
-			int c = Row(bounds, "DisplayName", "C");
+			int c = ElbeDexRunner.Row(bounds, "DisplayName", "C");
 			bounds.SetRowCellValue(c, "Max", 0.6);
 			Application.DoEvents();
 			GridView constraintGrid = View(page, "m_grid_Constraints");
 			// (The grids' last row is the row for a new entry.)
-			string[] pageRows = Enumerable.Range(0, groups.RowCount).Select(h => Convert.ToString(groups.GetRowCellValue(h, "Name"))).Where(n => n.Length > 0)
+			string[] pageRows = ElbeDexRunner.Column(groups, "Name").Select(Convert.ToString).Where(n => n.Length > 0)
 				.Concat(new[] { "C|" + bounds.GetRowCellValue(c, "Min") + "|" + bounds.GetRowCellValue(c, "Max") }).ToArray();
-			string[] descriptions = Enumerable.Range(0, constraintGrid.RowCount).Select(h => Convert.ToString(constraintGrid.GetRowCellValue(h, "Description"))).Where(d => d.Length > 0).ToArray();
+			string[] descriptions = ElbeDexRunner.Column(constraintGrid, "Description").Select(Convert.ToString).Where(d => d.Length > 0).ToArray();
 			string[] modelGroups = model.AssetModel.GroupDefinitions.Collection.Select(g =>
 			{
 				string[] ids; double[] weights; bool[] selected;
@@ -292,7 +257,7 @@ namespace Tests
 
 			// The optimization page's Optimize (what its button runs behind its licensed asset count);
 			// the weights of the frontier's portfolios from its weights grid.
-			ISubForm optimization = OpenLicensedPage(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
+			ISubForm optimization = ElbeDexRunner.OpenLicensedPage<ISubForm>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
 			EvdeNor.WFPOptimizationViewController controller = (EvdeNor.WFPOptimizationViewController)ElbeDexRunner.Field(optimization, "m_ViewController");
 			controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
 			Application.DoEvents();

@@ -98,23 +98,7 @@ namespace Tests
         /// </summary>
         private void AnsweringMessageBoxes(DialogResult answer, Action action)
         {
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        if (form.GetType().Name == "MessageBoxForm" && form.Visible && !form.InvokeRequired)
-                        {
-                            m_MessageBoxCaptions.Add(form.Text);
-                            form.DialogResult = answer;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-                timer.Stop();
-            }
+            m_MessageBoxCaptions.AddRange(MessageBoxes.Answering(answer, action));
         }
 
         /// <summary>Closes the time data dialog the way Finish does, answering Yes to saving.</summary>

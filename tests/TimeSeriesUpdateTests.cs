@@ -38,23 +38,15 @@ namespace Tests
 
 	public class TimeSeriesUpdateRunner : MarshalByRefObject
 	{
-		private static T InMainWindow<T>(Func<FormMain, string, T> work) => ElbeDexRunner.OnStaThread(() =>
+		private static T InMainWindow<T>(Func<FormMain, string, T> work) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("TimeSeriesUpdateTests", folder =>
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "TimeSeriesUpdateTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
-				{
-					string file = Path.Combine(folder, "tsdocument.xml");
-					formMain.Session.Preferences.SetSystemPreference(TSystemPreferences.ZenrifenTimeSeriesLocation, file);
-					return work(formMain, file);
-				}
+				string file = Path.Combine(folder, "tsdocument.xml");
+				formMain.Session.Preferences.SetSystemPreference(TSystemPreferences.ZenrifenTimeSeriesLocation, file);
+				return work(formMain, file);
 			}
-			finally
-			{
-				try { Directory.Delete(folder, true); } catch (IOException) { }
-			}
-		});
+		}));
 
 		private static string Label(Form form, string name) => ((Control)ElbeDexRunner.Field(form, name)).Text;
 

@@ -77,27 +77,20 @@ namespace Tests
 		/// <summary>The main window with A, B and C (monthly returns) loaded and selected, portfolios P1
 		/// (30/50/20) and P2 (10/80/10), and the ribbon's simulation set to 5 paths over 2 years of a
 		/// value of 1000 (its Run has the historical estimates it rests on calculated).</summary>
-		private T InMainWindow<T>(Func<FormMain, T> work) => ElbeDexRunner.OnStaThread(() =>
+		private T InMainWindow<T>(Func<FormMain, T> work) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("WealthTests", folder =>
 		{
-			m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "WealthTests-" + Guid.NewGuid().ToString("N"))).FullName;
-			try
+			m_Folder = folder;
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
-				{
-					ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.WriteReturns(m_Folder, "A", "B", "C"), "A", "B", "C");
-					ProgramInput.DefinePortfolio(formMain, "P1", Tuple.Create("A", 0.3), Tuple.Create("B", 0.5), Tuple.Create("C", 0.2));
-					ProgramInput.DefinePortfolio(formMain, "P2", Tuple.Create("A", 0.1), Tuple.Create("B", 0.8), Tuple.Create("C", 0.1));
-					((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_NumberOfPaths")).EditValue = 5;
-					((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_TimeHorizon")).EditValue = 2;
-					((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_PortfolioValue")).EditValue = 1000;
-					return work(formMain);
-				}
+				ProgramInput.LoadAndSelect(formMain, TimeSeriesFile.WriteReturns(m_Folder, "A", "B", "C"), "A", "B", "C");
+				ProgramInput.DefinePortfolio(formMain, "P1", Tuple.Create("A", 0.3), Tuple.Create("B", 0.5), Tuple.Create("C", 0.2));
+				ProgramInput.DefinePortfolio(formMain, "P2", Tuple.Create("A", 0.1), Tuple.Create("B", 0.8), Tuple.Create("C", 0.1));
+				((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_NumberOfPaths")).EditValue = 5;
+				((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_TimeHorizon")).EditValue = 2;
+				((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_PortfolioValue")).EditValue = 1000;
+				return work(formMain);
 			}
-			finally
-			{
-				try { Directory.Delete(m_Folder, true); } catch (IOException) { }
-			}
-		});
+		}));
 
 		/// <summary>The monthly returns of the series in the file.</summary>
 		private double[][] Returns(params string[] names)
@@ -105,19 +98,6 @@ namespace Tests
 			TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
 			document.ReadXml(Path.Combine(m_Folder, "series.xml"));
 			return names.Select(name => document.Series.First(s => s.SeriesName == name).GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray()).ToArray();
-		}
-
-		/// <summary>A licensed page of the main window (created by the constructor the window registers
-		/// for it), shown and started as the flow control starts a page.</summary>
-		private static T OpenPage<T>(FormMain formMain, WFFlowControl.TWPA30GUIForms form) where T : Control, ISubForm
-		{
-			WFFlowControl flow = (WFFlowControl)ElbeDexRunner.Field(formMain, "m_flowControl");
-			var constructors = (System.Collections.IDictionary)ElbeDexRunner.Field(flow, "m_FormConstructorDictionary");
-			T page = (T)((WFFlowControl.FormCreateDelegate)constructors[form])(formMain);
-			((Control)ElbeDexRunner.Field(formMain, "m_panel_Workspace")).Controls.Add(page);
-			page.OnFormStart();
-			Application.DoEvents();
-			return page;
 		}
 
 		/// <summary>
@@ -132,7 +112,7 @@ namespace Tests
 			DevExpress.XtraGrid.Views.Grid.GridView grid = (DevExpress.XtraGrid.Views.Grid.GridView)ElbeDexRunner.Field(page, "m_gridView_Parameters");
 			foreach (Tuple<string, object> parameter in parameters)
 			{
-				grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(row => (string)grid.GetRowCellValue(row, "ParameterName") == parameter.Item1);
+				grid.FocusedRowHandle = ElbeDexRunner.Row(grid, "ParameterName", parameter.Item1);
 				Call(page, "OnRuleParametersCellValueChanging", grid, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(grid.FocusedRowHandle, grid.Columns["Value"], parameter.Item2));
 			}
 			Call(page, "OnAddRuleClick", ElbeDexRunner.Field(page, "m_button_AddRule"), EventArgs.Empty);
@@ -147,7 +127,7 @@ namespace Tests
 		/// </summary>
 		public string[] EnterRules() => InMainWindow(formMain =>
 		{
-			FormWealthConfiguration page = OpenPage<FormWealthConfiguration>(formMain, WFFlowControl.TWPA30GUIForms.CashFlowDefine);
+			FormWealthConfiguration page = ElbeDexRunner.OpenLicensedPage<FormWealthConfiguration>(formMain, WFFlowControl.TWPA30GUIForms.CashFlowDefine);
 			((Janus.Windows.CalendarCombo.CalendarCombo)ElbeDexRunner.Field(page, "m_calendarCombo_EffectiveStartDate")).Value = new DateTime(2023, 1, 31);
 			AddRule(page, "Percent Of Portfolio Value", Tuple.Create("Direction", (object)"Disbursement"), Tuple.Create("Periodicity", (object)"Quarterly"), Tuple.Create("Rate", (object)0.01));
 			AddRule(page, "Fixed Nominal Dollar", Tuple.Create("Amount", (object)250), Tuple.Create("Periodicity", (object)"Yearly"));
@@ -185,12 +165,12 @@ namespace Tests
 			Janus.Windows.Ribbon.ComboBoxCommand combo = (Janus.Windows.Ribbon.ComboBoxCommand)ElbeDexRunner.Field(formMain, "m_comboBox_SimulationMethod");
 			combo.ComboBox.SelectedIndex = 0;
 			((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_Simulate")).PerformClick();
-			FormWealthConfiguration configuration = OpenPage<FormWealthConfiguration>(formMain, WFFlowControl.TWPA30GUIForms.CashFlowDefine);
+			FormWealthConfiguration configuration = ElbeDexRunner.OpenLicensedPage<FormWealthConfiguration>(formMain, WFFlowControl.TWPA30GUIForms.CashFlowDefine);
 			((Janus.Windows.CalendarCombo.CalendarCombo)ElbeDexRunner.Field(configuration, "m_calendarCombo_EffectiveStartDate")).Value = new DateTime(2023, 1, 31);
 			AddRule(configuration, "Percent Of Portfolio Value", Tuple.Create("Direction", (object)"Disbursement"), Tuple.Create("Periodicity", (object)"Quarterly"), Tuple.Create("Rate", (object)0.01));
 			configuration.OnFormExit();
 
-			FormWealthAnalysis page = OpenPage<FormWealthAnalysis>(formMain, WFFlowControl.TWPA30GUIForms.WealthAnalysis);
+			FormWealthAnalysis page = ElbeDexRunner.OpenLicensedPage<FormWealthAnalysis>(formMain, WFFlowControl.TWPA30GUIForms.WealthAnalysis);
 			((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_TargetHorizon")).EditValue = 2;
 			AddPortfolios(page, portfolios);
 			return page;
@@ -276,13 +256,8 @@ namespace Tests
 		public string[] WealthAfterOpen() => InMainWindow(formMain =>
 		{
 			Analyze(formMain, "P1").OnFormExit();
-			string caseFile = Path.Combine(m_Folder, "Wealth.wpax");
-			((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_SaveAs")).FileName = caseFile;
-			Call(formMain, "OnFileDialogSaveAsOK", formMain, new System.ComponentModel.CancelEventArgs());
-			((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_New")).PerformClick();
-			((OpenFileDialog)ElbeDexRunner.Field(formMain, "m_fileDialog_Open")).FileName = caseFile;
-			Call(formMain, "OnFileDialogOpenOK", formMain, new System.ComponentModel.CancelEventArgs());
-			FormWealthAnalysis page = OpenPage<FormWealthAnalysis>(formMain, WFFlowControl.TWPA30GUIForms.WealthAnalysis);
+			ElbeDexRunner.SaveNewOpen(formMain, Path.Combine(m_Folder, "Wealth.wpax"));
+			FormWealthAnalysis page = ElbeDexRunner.OpenLicensedPage<FormWealthAnalysis>(formMain, WFFlowControl.TWPA30GUIForms.WealthAnalysis);
 			// P2's wealth is calculated after the case was opened.
 			AddPortfolios(page, "P2");
 			DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_ChartDistributionData")).MainView;
@@ -315,7 +290,7 @@ namespace Tests
 			preferences.SetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.UseReportDefaults, true);
 			preferences.SetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.ReportResultsLocation, results + Path.DirectorySeparatorChar);
 			preferences.SetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);
-			FormReportConfig form = OpenPage<FormReportConfig>(formMain, WFFlowControl.TWPA30GUIForms.ReportConfig);
+			FormReportConfig form = ElbeDexRunner.OpenLicensedPage<FormReportConfig>(formMain, WFFlowControl.TWPA30GUIForms.ReportConfig);
 			DevExpress.XtraEditors.ListBoxControl portfolios = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(form, "m_listBox_Portfolios");
 			portfolios.ClearSelected();
 			foreach (System.Data.DataRowView row in portfolios.Items.Cast<System.Data.DataRowView>().Where(row => new[] { "P1", "P2" }.Contains((string)row["PortfolioDisplayName"])))
