@@ -57,6 +57,8 @@ namespace Tests
 			// The last is the asset of the highest return alone.
 			Assert.Equal(1, page.Weights.Last()[Array.IndexOf(returns, returns.Max())], 6);
 			Assert.Equal("", page.Error);
+			// The page's callback took the answer: it ends the calculation the request began.
+			Assert.False(page.Calculating);
 		}
 
 		[Fact]
@@ -80,6 +82,8 @@ namespace Tests
 		public string[] Bounds;
 		public int ChartPoints;
 		public string Error;
+		/// <summary>Whether the page still counts itself calculating after the optimizer's answer.</summary>
+		public bool Calculating;
 	}
 
 	/// <summary>The annual return and covariance of monthly returns compounded over a year, as the model estimates them.</summary>
@@ -151,6 +155,7 @@ namespace Tests
 				MethodInfo shown = typeof(DevExpress.XtraCharts.Series).GetMethod("ShownPoints", Any);
 				result.ChartPoints = ((System.Collections.ICollection)shown.Invoke(chart.Series[POptimizationViewController.EFChartSeries.MeanVarianceEfficientPointSeries.ToString()], new object[] { chart.DataSource })).Count;
 				result.Error = ((ErrorProvider)ElbeDexRunner.Field(page, "m_OptimizationErrorProvider")).GetError((Control)ElbeDexRunner.Field(page, "m_button_Optimize"));
+				result.Calculating = controller.OptimizationIsCalculating;
 				page.OnFormExit();
 				return result;
 			}
