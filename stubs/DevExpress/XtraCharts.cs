@@ -733,7 +733,9 @@ namespace DevExpress.XtraCharts
             if (!diagram.AxisX.Range.Auto && !qualitative) { xmin = ToDouble(diagram.AxisX.Range.MinValue, xmin); xmax = ToDouble(diagram.AxisX.Range.MaxValue, xmax); }
             if (xmax <= xmin) { xmin -= 0.5; xmax += 0.5; }
 
-            int left = area.Left + 60, bottom = area.Bottom - font.Height - 8;
+            // The value axis takes the room its widest label needs.
+            float labelWidth = Enumerable.Range(0, 6).Max(i => g.MeasureString(AxisText(diagram.AxisY, ymin + (ymax - ymin) * i / 5, ymin + (ymax - ymin) * i / 5, false), font).Width);
+            int left = area.Left + Math.Max(20, (int)Math.Ceiling(labelWidth) + 8), bottom = area.Bottom - font.Height - 8;
             if (diagram.AxisY.Title.Visible) left += font.Height + 4;
             if (diagram.AxisX.Title.Visible) bottom -= font.Height + 4;
             var plot = new Rectangle(left, area.Top + 4, Math.Max(10, area.Right - left - 8), Math.Max(10, bottom - area.Top - 4));
@@ -751,12 +753,18 @@ namespace DevExpress.XtraCharts
                 g.DrawString(text, font, Brushes.Black, plot.Left - sz.Width - 4, y - sz.Height / 2);
             }
             if (qualitative)
+            {
+                // A label that would run into the one drawn before it is left out.
+                float drawnRight = float.MinValue;
                 for (int i = 0; i < categories.Count; i++)
                 {
                     string text = AxisText(diagram.AxisX, categories[i], i, false);
                     var sz = g.MeasureString(text, font);
+                    if (PX(i) - sz.Width / 2 < drawnRight + 4) continue;
                     g.DrawString(text, font, Brushes.Black, PX(i) - sz.Width / 2, plot.Bottom + 4);
+                    drawnRight = PX(i) + sz.Width / 2;
                 }
+            }
             else
                 for (int i = 0; i <= 4; i++)
                 {

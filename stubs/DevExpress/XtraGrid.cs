@@ -647,6 +647,15 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void PopulateColumns(object dataSource) { m_viewSource = dataSource; PopulateColumnsFrom(dataSource); }
 
+        /// <summary>
+        /// Mono's X11 message loops take this lock to read the X server's events. Binding again moves
+        /// a scrolled grid's scroll bars, and Mono then waits for the server's answer to the scroll; while
+        /// another thread runs a window's message loop (the status window during a calculation) that
+        /// loop could take the answer and the wait would never end. Holding the lock keeps the answer
+        /// for the wait. (A plain object where the program runs without Mono's X11 driver.)
+        /// </summary>
+        static readonly object XlibLock = Type.GetType("System.Windows.Forms.XplatUIX11, System.Windows.Forms")?.GetField("XlibLock", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.GetValue(null) ?? new object();
+
         /// <summary>Binds the grid to the source (through a filtered, sorted view of a table) and lays out the columns.</summary>
         internal void BindToGrid()
         {
@@ -664,10 +673,13 @@ namespace DevExpress.XtraGrid.Views.Base
                     m_binding = false; PopulateColumns(); m_binding = true;
                     m_populatedFrom = source; m_populatedFields = Columns.Select(c => c.FieldName).ToArray();
                 }
-                ((DataGridView)grid).DataSource = null;
-                BuildColumns();
-                object shown = FilteredSource(source);
-                ((DataGridView)grid).DataSource = shown;
+                lock (XlibLock)
+                {
+                    ((DataGridView)grid).DataSource = null;
+                    BuildColumns();
+                    object shown = FilteredSource(source);
+                    ((DataGridView)grid).DataSource = shown;
+                }
                 ApplyOptions();
                 ApplyRowFilter();
                 DataSourceChanged?.Invoke(this, EventArgs.Empty);
