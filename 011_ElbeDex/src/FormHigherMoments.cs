@@ -680,6 +680,7 @@ namespace ElbeDex
             this.m_panel_Main.Name = "m_panel_Main";
             this.m_panel_Main.Panels.AddRange(new Janus.Windows.UI.Dock.UIPanelBase[] {
             this.m_panel_TopContent,
+            this.m_panel_SelectedPortfolioSummary,
             this.m_panel_BottomContent});
             this.m_panel_Main.Size = new System.Drawing.Size(601, 569);
             this.m_panel_Main.StaticGroup = true;

@@ -1,6 +1,6 @@
 // Stands in for the Janus Windows Forms control suite (Janus.Windows.ButtonBar): the navigation button bar,
-// groups of items under their headers. Clicking an item selects it and raises ItemClick. Visual style,
-// drag and hover members only keep their values.
+// groups of items under their headers, scrolled when they run past its foot. Clicking an item selects it
+// and raises ItemClick. Visual style, drag and hover members only keep their values.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -76,7 +76,7 @@ namespace Janus.Windows.ButtonBar
 	}
 
 	/// <summary>Draws each visible group's header and its visible items; a click selects an item.</summary>
-	public class ButtonBar : Control, System.ComponentModel.ISupportInitialize
+	public class ButtonBar : ScrollableControl, System.ComponentModel.ISupportInitialize
 	{
 		public void BeginInit() { }
 		public void EndInit() { Invalidate(); }
@@ -89,6 +89,7 @@ namespace Janus.Windows.ButtonBar
 			Groups = new ButtonBarGroupCollection(this);
 			SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
 			BackColor = SystemColors.Window;
+			AutoScroll = true;
 		}
 
 		public ButtonBarGroupCollection Groups { get; }
@@ -118,23 +119,33 @@ namespace Janus.Windows.ButtonBar
 		{
 			base.OnPaint(e);
 			m_itemRects.Clear();
-			int y = 0;
+			int rows = Groups.Where(g => g.Visible).Sum(g => 1 + g.Items.Count(i => i.Visible));
+			if (AutoScrollMinSize.Height != rows * RowHeight)
+				AutoScrollMinSize = new Size(0, rows * RowHeight);
+			int y = AutoScrollPosition.Y;
+			int width = ClientSize.Width;
 			foreach (ButtonBarGroup g in Groups.Where(g => g.Visible))
 			{
-				Rectangle header = new Rectangle(0, y, Width, RowHeight);
+				Rectangle header = new Rectangle(0, y, width, RowHeight);
 				e.Graphics.FillRectangle(SystemBrushes.Control, header);
-				TextRenderer.DrawText(e.Graphics, g.Text, new Font(Font, FontStyle.Bold), new Rectangle(4, y, Width - 4, RowHeight), SystemColors.ControlText, TextFormatFlags.VerticalCenter);
+				TextRenderer.DrawText(e.Graphics, g.Text, new Font(Font, FontStyle.Bold), new Rectangle(4, y, width - 4, RowHeight), SystemColors.ControlText, TextFormatFlags.VerticalCenter);
 				y += RowHeight;
 				foreach (ButtonBarItem item in g.Items.Where(i => i.Visible))
 				{
-					Rectangle r = new Rectangle(0, y, Width, RowHeight);
+					Rectangle r = new Rectangle(0, y, width, RowHeight);
 					m_itemRects.Add(new KeyValuePair<Rectangle, ButtonBarItem>(r, item));
 					if (item == m_selected)
 						e.Graphics.FillRectangle(SystemBrushes.Highlight, r);
-					TextRenderer.DrawText(e.Graphics, item.Text, Font, new Rectangle(16, y, Width - 16, RowHeight), item == m_selected ? SystemColors.HighlightText : SystemColors.ControlText, TextFormatFlags.VerticalCenter);
+					TextRenderer.DrawText(e.Graphics, item.Text, Font, new Rectangle(16, y, width - 16, RowHeight), item == m_selected ? SystemColors.HighlightText : SystemColors.ControlText, TextFormatFlags.VerticalCenter);
 					y += RowHeight;
 				}
 			}
+		}
+
+		protected override void OnScroll(ScrollEventArgs se)
+		{
+			base.OnScroll(se);
+			Invalidate();
 		}
 
 		protected override void OnMouseClick(MouseEventArgs e)

@@ -1,8 +1,9 @@
 // Stands in for the Janus Windows Forms control suite (Janus.Windows.UI.Dock): dock panels, panel groups
 // and the panel manager. Panels hold their controls in an inner container; groups lay their panels out
-// as tiles (side by side or one above the other, sized from the design-time panel info; the Default style
-// stacks them in a group docked at the top or bottom) or as tabs that switch the shown panel. Style,
-// caption and drag settings only keep their values.
+// as the designer placed them: side by side or one above the other as tiles (sized from the design-time
+// panel info), or, where the panels share one place, as tabs that switch the shown panel (the forms spell
+// a group's style in several ways, one name for tabs and tiles alike, so the style decides only where the
+// placement does not). Style, caption and drag settings only keep their values.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -151,6 +152,9 @@ namespace Janus.Windows.UI.Dock
 		/// <summary>Kept apart from the control's own limits: -1 leaves a side free. Read by the group layout.</summary>
 		public new Size MaximumSize { get; set; }
 		public new Size MinimumSize { get; set; }
+		/// <summary>The place the designer gives the panel in its group; the layout itself sets Bounds.</summary>
+		public new Point Location { get => base.Location; set { DesignLocation = value; base.Location = value; } }
+		internal Point DesignLocation { get; private set; }
 		/// <summary>Size from the design-time panel info, the weight of this panel in its group's tiles.</summary>
 		internal int TileSize { get; set; }
 
@@ -185,7 +189,8 @@ namespace Janus.Windows.UI.Dock
 			}
 		}
 
-		public override string Text { get => base.Text; set { base.Text = value; Invalidate(); ParentGroup?.Invalidate(); } }
+		/// <summary>A new text redraws the caption and the group's tab strip (its tab takes the text's width).</summary>
+		public override string Text { get => base.Text; set { base.Text = value; Invalidate(); ParentGroup?.PerformLayout(); ParentGroup?.Invalidate(); } }
 
 		/// <summary>The panel shows a caption unless told not to, or unless its group shows it as a tab.</summary>
 		protected bool ShowsCaption
@@ -197,6 +202,9 @@ namespace Janus.Windows.UI.Dock
 				if (m_captionVisible == InheritableBoolean.True)
 					return true;
 				if (m_captionVisible == InheritableBoolean.False)
+					return false;
+				// A group that is not told to show a caption shows none while it has no text to show.
+				if (this is UIPanelGroup && string.IsNullOrEmpty(Text))
 					return false;
 				return m_manager == null || m_manager.DefaultPanelSettings.CaptionVisible;
 			}
@@ -289,7 +297,31 @@ namespace Janus.Windows.UI.Dock
 			set { m_tabAlignment = value; PerformLayout(); Invalidate(); }
 		}
 
-		internal bool IsTabbed => m_groupStyle != PanelGroupStyle.HorizontalTiles && m_groupStyle != PanelGroupStyle.VerticalTiles && m_groupStyle != PanelGroupStyle.VerticalGroup && m_groupStyle != PanelGroupStyle.SplitGroup && m_groupStyle != PanelGroupStyle.Default;
+		/// <summary>Tabs where the designer put the panels (the open ones, or all when one is open) in one place.</summary>
+		internal bool IsTabbed
+		{
+			get
+			{
+				List<UIPanelBase> placed = Placed;
+				if (placed.Count > 1)
+					return placed.All(p => p.DesignLocation == placed[0].DesignLocation);
+				return m_groupStyle != PanelGroupStyle.HorizontalTiles && m_groupStyle != PanelGroupStyle.VerticalTiles && m_groupStyle != PanelGroupStyle.VerticalGroup && m_groupStyle != PanelGroupStyle.SplitGroup && m_groupStyle != PanelGroupStyle.Default;
+			}
+		}
+
+		/// <summary>Tiles one above the other where the designer put them so, else side by side.</summary>
+		private bool IsStacked
+		{
+			get
+			{
+				List<UIPanelBase> placed = Placed;
+				if (placed.Count > 1)
+					return placed.Max(p => p.DesignLocation.Y) - placed.Min(p => p.DesignLocation.Y) > placed.Max(p => p.DesignLocation.X) - placed.Min(p => p.DesignLocation.X);
+				return m_groupStyle == PanelGroupStyle.HorizontalTiles || m_groupStyle == PanelGroupStyle.Default && (Dock == DockStyle.Top || Dock == DockStyle.Bottom);
+			}
+		}
+
+		private List<UIPanelBase> Placed => OpenPanels.Count > 1 ? OpenPanels : Panels.ToList();
 
 		private List<UIPanelBase> OpenPanels => Panels.Where(p => !p.Closed).ToList();
 
@@ -330,7 +362,7 @@ namespace Janus.Windows.UI.Dock
 			if (IsTabbed)
 				LayoutTabs(area, open);
 			else
-				LayoutTiles(area, open, m_groupStyle == PanelGroupStyle.HorizontalTiles || m_groupStyle == PanelGroupStyle.Default && (Dock == DockStyle.Top || Dock == DockStyle.Bottom));
+				LayoutTiles(area, open, IsStacked);
 		}
 
 		private void LayoutTabs(Rectangle area, List<UIPanelBase> open)
@@ -413,7 +445,7 @@ namespace Janus.Windows.UI.Dock
 				Rectangle r = m_tabRects[i];
 				e.Graphics.FillRectangle(open[i] == selected ? SystemBrushes.Window : SystemBrushes.Control, r);
 				e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
-				TextRenderer.DrawText(e.Graphics, open[i].Text, Font, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+				TextRenderer.DrawText(e.Graphics, open[i].Text, Font, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
 			}
 		}
 
@@ -561,6 +593,20 @@ namespace Janus.Windows.UI.Dock
 		}
 
 		public void BeginInit() { }
-		public void EndInit() { ArrangeRootPanels(); }
+
+		/// <summary>
+		/// Panel groups the designer put straight into the container, not into Panels, are the manager's
+		/// too: they take its panel settings and fill the container, as a page's main group does.
+		/// </summary>
+		public void EndInit()
+		{
+			if (ContainerControl != null)
+				foreach (UIPanelBase p in ContainerControl.Controls.OfType<UIPanelBase>().Where(p => !Panels.Contains(p)).ToList())
+				{
+					Panels.Add(p);
+					p.Dock = DockStyle.Fill;
+				}
+			ArrangeRootPanels();
+		}
 	}
 }

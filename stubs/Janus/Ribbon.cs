@@ -485,7 +485,7 @@ namespace Janus.Windows.Ribbon
 			if (tab != null)
 				foreach (RibbonGroup group in tab.Groups.Where(g => g.Visible))
 				{
-					Panel box = new Panel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = new Padding(2), Padding = new Padding(0, 0, 4, 0) };
+					Panel box = new Panel { Margin = new Padding(2), Padding = new Padding(0, 0, 4, 0) };
 					Label caption = new Label { Text = group.Text, Dock = DockStyle.Bottom, TextAlign = ContentAlignment.MiddleCenter, Height = 16, ForeColor = SystemColors.GrayText };
 					// Commands fill columns top to bottom; the group is as wide as its columns.
 					FlowLayoutPanel commands = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = true, Size = new Size(2000, Math.Max(40, Height - StripHeight - 24)) };
@@ -494,6 +494,8 @@ namespace Janus.Windows.Ribbon
 					commands.PerformLayout();
 					int width = commands.Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Right + c.Margin.Right).DefaultIfEmpty(40).Max();
 					commands.Width = Math.Max(width, TextRenderer.MeasureText(group.Text ?? string.Empty, Font).Width + 8);
+					// The caption goes below the commands, not over them.
+					box.Size = new Size(commands.Width + box.Padding.Horizontal, commands.Height + caption.Height);
 					box.Controls.Add(commands);
 					box.Controls.Add(caption);
 					m_groups.Controls.Add(box);
