@@ -46,7 +46,7 @@ namespace Tests
 
 			// Leaving the page (Next) sets the case's dates to the range the assets share. The click
 			// goes to the handler the button's Click calls: PerformClick is ignored on a button that
-			// cannot be selected (Next has AllowFocus false and sits in a panel the window hides).
+			// cannot be selected (Next has AllowFocus false).
 			Invoke(formMain, "OnNavigationNextClick", Field(formMain, "m_button_NavigationNext"), EventArgs.Empty);
 			Application.DoEvents();
 			if (((WFFlowControl)Field(formMain, "m_flowControl")).CurrentSubForm == page)

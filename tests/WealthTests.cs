@@ -31,7 +31,7 @@ namespace Tests
 		public void AnalysisPageShowsTheDistributionChartsAndScheduleOfTheSelectedPortfolios()
 		{
 			string[] shown = ProgramDomain.Run((WealthRunner r) => r.AnalyzeSelectedPortfolios());
-			Assert.Equal(new[] { "P1 median ok, paid out ok", "P2 median ok, paid out ok", "charts with series 4" }, shown);
+			Assert.Equal(new[] { "P1 median ok, paid out ok", "P2 median ok, paid out ok", "charts with series 4", "3 types, TargetWealthProbability chosen" }, shown);
 		}
 
 		[Fact]
@@ -214,6 +214,12 @@ namespace Tests
 					+ (Math.Abs(shownPaidOut - median / 0.99 * 0.01) < 1e-6 ? ", paid out ok" : ", paid out " + shownPaidOut + " != " + median / 0.99 * 0.01));
 			}
 			shown.Add("charts with series " + charts.Charts.Cast<Nevron.Chart.NChart>().Count(chart => chart.Series.Count > 0));
+			// The analysis type list offers the three analyses; the one chosen is the model's analysis type.
+			DevExpress.XtraEditors.ListBoxControl types = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_AnalysisType");
+			types.SelectedIndex = 1;
+			EnumData chosen;
+			formMain.Session.ModelManager.Model.ScenarioModel.ScenarioLookup(TScenarioID.Default, TScenarioParameterID.WealthAnalysisAnalysisType, out chosen);
+			shown.Add(types.Items.Count + " types, " + (TWealthAnalysisType)chosen.Value.Value + " chosen");
 			return shown.ToArray();
 		});
 

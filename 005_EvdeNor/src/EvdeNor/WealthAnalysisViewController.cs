@@ -54,6 +54,9 @@ namespace EvdeNor
             {
                 m_wealthAnalysisDataSet = new WealthAnalysisDataSet();
                 InitializeWealthDistributionDataTable();
+                // The analysis type list offers the page's three analyses, by the names its selection parses.
+                foreach (TWealthAnalysisType type in new[] { TWealthAnalysisType.WealthDistribution, TWealthAnalysisType.TargetWealthProbability, TWealthAnalysisType.WealthPotential })
+                    m_wealthAnalysisDataSet.WealthAnalysisTypes.Rows.Add(type.ToString(), type.ToString());
             }
         }
 
