@@ -27,7 +27,7 @@ namespace Tests
 		{
 			double[][] returns;
 			double[][] page = Run((r, folder) => r.Returns(folder, true, false), out returns);
-			double[] marketCovariances = Enumerable.Range(0, 3).Select(i => Enumerable.Range(0, 3).Sum(j => Market[j] * Covariance(returns[i], returns[j]))).ToArray();
+			double[] marketCovariances = Enumerable.Range(0, 3).Select(i => Enumerable.Range(0, 3).Sum(j => Market[j] * Annual.Covariance(returns[i], returns[j]))).ToArray();
 			double marketVariance = Enumerable.Range(0, 3).Sum(i => Market[i] * marketCovariances[i]);
 			// rf + beta (rm - rf), beta the asset's covariance with the market over the market's variance.
 			Assert.Equal(marketCovariances.Select(c => 0.01 + c / marketVariance * 0.05), page[0], new Tolerance(1e-9));
@@ -42,7 +42,7 @@ namespace Tests
 			double[] equilibrium = page[0];
 			// One view, A returns 5% held with 50% confidence: each asset moves by the confidence
 			// times its covariance with A over A's variance towards the view.
-			Assert.Equal(Enumerable.Range(0, 3).Select(i => equilibrium[i] + 0.5 * Covariance(returns[i], returns[0]) / Covariance(returns[0], returns[0]) * (0.05 - equilibrium[0])), page[1], new Tolerance(1e-9));
+			Assert.Equal(Enumerable.Range(0, 3).Select(i => equilibrium[i] + 0.5 * Annual.Covariance(returns[i], returns[0]) / Annual.Covariance(returns[0], returns[0]) * (0.05 - equilibrium[0])), page[1], new Tolerance(1e-9));
 		}
 
 		[Fact]
@@ -53,15 +53,6 @@ namespace Tests
 			Assert.All(Run((r, folder) => r.EquilibriumWithoutMarket(folder), out returns), x => Assert.True(double.IsNaN(x)));
 		}
 
-		/// <summary>The covariance of two series of monthly returns compounded over a year (the
-		/// periods independent), as the model's historical risks and correlations give it.</summary>
-		private static double Covariance(double[] x, double[] y)
-		{
-			double mx = x.Average(), my = y.Average();
-			double cov = x.Select((v, t) => (v - mx) * (y[t] - my)).Sum() / (x.Length - 1);
-			return Math.Pow(cov + (1 + mx) * (1 + my), 12) - Math.Pow((1 + mx) * (1 + my), 12);
-		}
-
 		/// <summary>Runs the runner in the program's domain; returns its result and the monthly returns of A, B and C read from the series file.</summary>
 		private static T Run<T>(Func<BlackLittermanRunner, string, T> run, out double[][] returns)
 		{
@@ -69,21 +60,11 @@ namespace Tests
 			T result = ElbeDexRunner.InTempFolder("BlackLittermanTests", folder =>
 			{
 				T shown = ProgramDomain.Run((BlackLittermanRunner runner) => run(runner, folder));
-				TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
-				document.ReadXml(Path.Combine(folder, "series.xml"));
-				read = new[] { "A", "B", "C" }.Select(name => document.Series.First(s => s.SeriesName == name).GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray()).ToArray();
+				read = TimeSeriesFile.Read(Path.Combine(folder, "series.xml"), "A", "B", "C");
 				return shown;
 			});
 			returns = read;
 			return result;
-		}
-
-		private class Tolerance : System.Collections.Generic.IEqualityComparer<double>
-		{
-			private readonly double m_Tolerance;
-			public Tolerance(double tolerance) { m_Tolerance = tolerance; }
-			public bool Equals(double x, double y) { return Math.Abs(x - y) <= m_Tolerance; }
-			public int GetHashCode(double x) { return 0; }
 		}
 	}
 

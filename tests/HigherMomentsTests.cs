@@ -59,22 +59,12 @@ namespace Tests
 			HigherMomentsPage shown = ElbeDexRunner.InTempFolder("HigherMomentsTests", folder =>
 			{
 				HigherMomentsPage page = ProgramDomain.Run((HigherMomentsRunner runner) => runner.ShowPortfolio(folder, portfolio));
-				TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
-				document.ReadXml(Path.Combine(folder, "series.xml"));
-				double[][] assets = new[] { "A", "B", "C" }.Select(name => document.Series.First(s => s.SeriesName == name).GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray()).ToArray();
+				double[][] assets = TimeSeriesFile.Read(Path.Combine(folder, "series.xml"), "A", "B", "C");
 				read = assets[0].Select((x, t) => Enumerable.Range(0, 3).Sum(i => Weights[i] * assets[i][t])).ToArray();
 				return page;
 			});
 			returns = read;
 			return shown;
-		}
-
-		private class Tolerance : System.Collections.Generic.IEqualityComparer<double>
-		{
-			private readonly double m_Tolerance;
-			public Tolerance(double tolerance) { m_Tolerance = tolerance; }
-			public bool Equals(double x, double y) { return Math.Abs(x - y) <= m_Tolerance; }
-			public int GetHashCode(double x) { return 0; }
 		}
 	}
 

@@ -36,23 +36,6 @@ namespace Tests
 			return x.Select((v, t) => (v - mx) * (y[t] - my)).Sum() / (x.Length - 1);
 		}
 
-		/// <summary>
-		/// The assets' yearly expected returns and covariances from their monthly returns, as the
-		/// historical estimates compound them: (1 + m)^12 - 1 and (c + (1 + m_i)(1 + m_j))^12 - ((1 + m_i)(1 + m_j))^12.
-		/// </summary>
-		private static double[] Yearly(double[][] returns, out double[,] covariance)
-		{
-			double[] m = returns.Select(r => r.Average()).ToArray();
-			covariance = new double[m.Length, m.Length];
-			for (int i = 0; i < m.Length; i++)
-				for (int j = 0; j < m.Length; j++)
-				{
-					double growth = (1 + m[i]) * (1 + m[j]);
-					covariance[i, j] = Math.Pow(Covariance(returns[i], returns[j]) + growth, 12) - Math.Pow(growth, 12);
-				}
-			return m.Select(x => Math.Pow(1 + x, 12) - 1).ToArray();
-		}
-
 		/// <summary>The portfolio's yearly expected return and risk from the assets' (w'm, sqrt(w'Cw)).</summary>
 		private static double PortfolioRisk(double[] w, double[] mean, double[,] covariance, out double mu)
 		{
@@ -66,8 +49,8 @@ namespace Tests
 		public void ExposureToLossPageShowsThePortfoliosValueAtRiskConditionalValueAtRiskAndProbabilityOfLoss()
 		{
 			ExposureFigures shown = Run((r, folder) => r.ExposureToLoss(folder, Value, Horizon, Level));
-			double[,] covariance;
-			double[] mean = Yearly(shown.Returns, out covariance);
+			double[,] covariance = Annual.Covariances(shown.Returns);
+			double[] mean = Annual.Returns(shown.Returns);
 			double mu, sigma = PortfolioRisk(Weights, mean, covariance, out mu);
 			Assert.Equal(Value * (Z * sigma * Math.Sqrt(Horizon) - mu * Horizon), shown.ValueAtRisk, 4);
 			Assert.Equal(Value * (sigma * Math.Sqrt(Horizon) * NormalDensity(Z) / (1 - Level) - mu * Horizon), shown.ConditionalValueAtRisk, 4);
@@ -91,8 +74,8 @@ namespace Tests
 		public void RiskBudgetsPageShowsEachAssetsRiskBudgetSummingToThePortfoliosValueAtRisk()
 		{
 			BudgetFigures shown = Run((r, folder) => r.RiskBudgets(folder, Value, Horizon, Level));
-			double[,] covariance;
-			double[] mean = Yearly(shown.Returns, out covariance);
+			double[,] covariance = Annual.Covariances(shown.Returns);
+			double[] mean = Annual.Returns(shown.Returns);
 			double mu, sigma = PortfolioRisk(Weights, mean, covariance, out mu);
 			// Each asset's part of the portfolio's value at risk: V w_i (z sqrt(H) (C w)_i / sigma - m_i H).
 			for (int i = 0; i < 3; i++)

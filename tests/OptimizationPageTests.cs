@@ -86,6 +86,15 @@ namespace Tests
 		public bool Calculating;
 	}
 
+	/// <summary>Doubles equal within a tolerance.</summary>
+	class Tolerance : System.Collections.Generic.IEqualityComparer<double>
+	{
+		private readonly double m_Tolerance;
+		public Tolerance(double tolerance) { m_Tolerance = tolerance; }
+		public bool Equals(double x, double y) { return Math.Abs(x - y) <= m_Tolerance; }
+		public int GetHashCode(double x) { return 0; }
+	}
+
 	/// <summary>The annual return and covariance of monthly returns compounded over a year, as the model estimates them.</summary>
 	static class Annual
 	{
@@ -96,12 +105,16 @@ namespace Tests
 			double[,] c = new double[series.Length, series.Length];
 			for (int i = 0; i < series.Length; i++)
 				for (int j = 0; j < series.Length; j++)
-				{
-					double mi = series[i].Average(), mj = series[j].Average();
-					double cov = series[i].Zip(series[j], (a, b) => (a - mi) * (b - mj)).Sum() / (series[i].Length - 1);
-					c[i, j] = Math.Pow(cov + (1 + mi) * (1 + mj), 12) - Math.Pow((1 + mi) * (1 + mj), 12);
-				}
+					c[i, j] = Covariance(series[i], series[j]);
 			return c;
+		}
+
+		/// <summary>The covariance of two series of monthly returns compounded over a year (the periods independent).</summary>
+		public static double Covariance(double[] x, double[] y)
+		{
+			double mx = x.Average(), my = y.Average();
+			double cov = x.Zip(y, (a, b) => (a - mx) * (b - my)).Sum() / (x.Length - 1);
+			return Math.Pow(cov + (1 + mx) * (1 + my), 12) - Math.Pow((1 + mx) * (1 + my), 12);
 		}
 	}
 
@@ -118,9 +131,7 @@ namespace Tests
 		{
 			string xml = TimeSeriesFile.WriteReturns(folder, Assets);
 			ProgramInput.LoadAndSelect(formMain, xml, Assets);
-			TimeSeriesUT.TSDocument doc = new TimeSeriesUT.TSDocument();
-			doc.ReadXml(xml);
-			return Assets.Select(name => doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
+			return TimeSeriesFile.Read(xml, Assets);
 		}
 
 		/// <summary>

@@ -55,7 +55,6 @@ namespace Tests
 	public class ReportRunner : MarshalByRefObject
 	{
 		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic;
-		private Session m_Session;
 
 		/// <summary>
 		/// In ElbeDex's main window: Bonds and Stocks selected from a time-series file, a portfolio
@@ -70,7 +69,6 @@ namespace Tests
 		{
 			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
-				m_Session = formMain.Session;
 				string xml = TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks");
 				ProgramInput.LoadAndSelect(formMain, xml, "Bonds", "Stocks");
 				ProgramInput.DefinePortfolio(formMain, "Balanced", Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6));
@@ -78,56 +76,14 @@ namespace Tests
 				// The case file saved, a new case, and the case file opened again.
 				ElbeDexRunner.SaveNewOpen(formMain, Path.Combine(folder, "Analysis.wpax"));
 
-				string templates = Directory.CreateDirectory(Path.Combine(folder, "Templates")).FullName;
-				string results = Path.Combine(folder, "Results");
-				File.WriteAllText(Path.Combine(templates, "Allocations.xml"),
+				XmlDocument written = RunReportPage(formMain, folder, "Allocations.xml",
 					"<page descriptiveName=\"Allocations\" format=\"0.0%\"><h1>Allocations</h1><div type=\"Table\" element=\"PortfolioAllocations\" />" +
 					"<div type=\"Table\" element=\"AssetCorrelations\" />" +
-					"<div type=\"Chart\" element=\"PortfolioAllocations\" chartWidth=\"400\" chartHeight=\"300\" showLegend=\"false\" /></page>");
-				Directory.CreateDirectory(Path.Combine(templates, "CSS"));
-				File.WriteAllText(Path.Combine(templates, "CSS", "Colors.css"), ".color1\n{\nbackground-color:#FF0000;\n}\n.color2\n{\nbackground-color:#0000FF;\n}\n");
-				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.CustomReportTemplateLocation, templates + Path.DirectorySeparatorChar);
-				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.UseReportDefaults, true);
-				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.ReportResultsLocation, results + Path.DirectorySeparatorChar);
-				// The chart layouts ship in the program folder (a stored preference may name another one).
-				m_Session.Preferences.SetSystemPreference(UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);
-
-				// The main window's report page (licensed, so created by the constructor the window registers
-				// for it); the opened case's portfolio featured and the page added with the page's bar buttons.
-				FormReportConfig form = ElbeDexRunner.OpenLicensedPage<FormReportConfig>(formMain, WFFlowControl.TWPA30GUIForms.ReportConfig);
-				DevExpress.XtraEditors.ListBoxControl portfolios = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(form, "m_listBox_Portfolios");
-				portfolios.ClearSelected(); // Mono's list box selects its first row when bound
-				portfolios.SelectedItem = portfolios.Items.Cast<System.Data.DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == "Balanced");
-				typeof(FormReportConfig).GetMethod("OnAddPortfoliosBarButtonClick", Any).Invoke(form, new object[] { null, null });
-				ListBox available = (ListBox)ElbeDexRunner.Field(form, "m_listBox_AvailablePages");
-				available.SelectedItem = available.Items.Cast<ReportConfigDataSet.ReportPagesRow>().Single(row => row.PageName == "Allocations.xml");
-				typeof(FormReportConfig).GetMethod("DoOnAddPageBarButtonClick", Any).Invoke(form, new object[] { null, null });
-
-				// What the Run button gathers after the PDF viewer check, then the run by the page's interpreter.
-				WFReportConfigViewController configuration = (WFReportConfigViewController)ElbeDexRunner.Field(form, "m_ViewController");
-				Dictionary<string, string> assetNames;
-				List<int> portfolioIDs;
-				Dictionary<int, string> portfolioLabels;
-				List<string> pages;
-				string client2Name;
-				// GetAssets fills the assets from the model's list before its licence limit check, which an
-				// unlicensed run fails: the run goes on behind that check with the assets it read.
-				configuration.GetAssets(out assetNames);
-				string refusal = configuration.GetFeaturedPortfoliosIDs(out portfolioIDs, out portfolioLabels)
-					+ configuration.GetReportPages(out pages) + configuration.GetSecondClientName(out client2Name);
-				if (refusal.Length > 0)
-					throw new Exception(refusal);
-				((ReportInterpreter)ElbeDexRunner.Field(form, "m_ReportInterpreter")).RunReport(pages, portfolioIDs, portfolioLabels, 0, assetNames, client2Name.Length > 0);
-				form.OnFormExit();
-
-				XmlDocument written = new XmlDocument();
-				written.Load(Path.Combine(results, "Allocations.html"));
+					"<div type=\"Chart\" element=\"PortfolioAllocations\" chartWidth=\"400\" chartHeight=\"300\" showLegend=\"false\" /></page>",
+					".color1\n{\nbackground-color:#FF0000;\n}\n.color2\n{\nbackground-color:#0000FF;\n}\n", "Balanced");
 				ReportPageResult result = new ReportPageResult();
-				TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
-				document.ReadXml(xml);
-				result.Series = new[] { "Bonds", "Stocks" }.Select(name => document.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
-				result.TableRows = written.SelectNodes("//table/tr | //table/thead/tr").Cast<XmlNode>()
-					.Select(tr => string.Join("|", tr.SelectNodes("th|td").Cast<XmlNode>().Select(cell => cell.InnerText.Trim()))).ToArray();
+				result.Series = TimeSeriesFile.Read(xml, "Bonds", "Stocks");
+				result.TableRows = TableRows(written);
 				// The page names its chart image by the program's (Windows) path.
 				using (Bitmap chart = new Bitmap(written.SelectSingleNode("//img/@src").Value.Replace('\\', Path.DirectorySeparatorChar)))
 				{
@@ -142,5 +98,64 @@ namespace Tests
 				return result;
 			}
 		}));
+
+		/// <summary>
+		/// A report page (pageName, its XML) and its colours (Colors.css) written to a custom templates
+		/// folder under folder; the main window's report page (licensed, so created by the constructor the
+		/// window registers for it), where the named portfolios are featured and the page added with the
+		/// page's bar buttons, then the report run as its Run button runs it. Returns the written page.
+		/// </summary>
+		internal static XmlDocument RunReportPage(FormMain formMain, string folder, string pageName, string page, string colors, params string[] portfolioNames)
+		{
+			string templates = Directory.CreateDirectory(Path.Combine(folder, "Templates")).FullName;
+			string results = Path.Combine(folder, "Results");
+			File.WriteAllText(Path.Combine(templates, pageName), page);
+			Directory.CreateDirectory(Path.Combine(templates, "CSS"));
+			File.WriteAllText(Path.Combine(templates, "CSS", "Colors.css"), colors);
+			UserPreferences preferences = formMain.Session.Preferences;
+			preferences.SetSystemPreference(UserPreferences.TSystemPreferences.CustomReportTemplateLocation, templates + Path.DirectorySeparatorChar);
+			preferences.SetSystemPreference(UserPreferences.TSystemPreferences.UseReportDefaults, true);
+			preferences.SetSystemPreference(UserPreferences.TSystemPreferences.ReportResultsLocation, results + Path.DirectorySeparatorChar);
+			// The chart layouts ship in the program folder (a stored preference may name another one).
+			preferences.SetSystemPreference(UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);
+
+			FormReportConfig form = ElbeDexRunner.OpenLicensedPage<FormReportConfig>(formMain, WFFlowControl.TWPA30GUIForms.ReportConfig);
+			DevExpress.XtraEditors.ListBoxControl portfolios = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(form, "m_listBox_Portfolios");
+			portfolios.ClearSelected(); // Mono's list box selects its first row when bound
+			foreach (System.Data.DataRowView row in portfolios.Items.Cast<System.Data.DataRowView>().Where(row => portfolioNames.Contains((string)row["PortfolioDisplayName"])).ToArray())
+				portfolios.SetSelected(portfolios.Items.IndexOf(row), true);
+			typeof(FormReportConfig).GetMethod("OnAddPortfoliosBarButtonClick", Any).Invoke(form, new object[] { null, null });
+			ListBox available = (ListBox)ElbeDexRunner.Field(form, "m_listBox_AvailablePages");
+			available.SelectedItem = available.Items.Cast<ReportConfigDataSet.ReportPagesRow>().Single(row => row.PageName == pageName);
+			typeof(FormReportConfig).GetMethod("DoOnAddPageBarButtonClick", Any).Invoke(form, new object[] { null, null });
+
+			// What the Run button gathers after the PDF viewer check, then the run by the page's interpreter.
+			WFReportConfigViewController configuration = (WFReportConfigViewController)ElbeDexRunner.Field(form, "m_ViewController");
+			Dictionary<string, string> assetNames;
+			List<int> portfolioIDs;
+			Dictionary<int, string> portfolioLabels;
+			List<string> pages;
+			string client2Name;
+			// GetAssets fills the assets from the model's list before its licence limit check, which an
+			// unlicensed run fails: the run goes on behind that check with the assets it read.
+			configuration.GetAssets(out assetNames);
+			string refusal = configuration.GetFeaturedPortfoliosIDs(out portfolioIDs, out portfolioLabels)
+				+ configuration.GetReportPages(out pages) + configuration.GetSecondClientName(out client2Name);
+			if (refusal.Length > 0)
+				throw new Exception(refusal);
+			((ReportInterpreter)ElbeDexRunner.Field(form, "m_ReportInterpreter")).RunReport(pages, portfolioIDs, portfolioLabels, 0, assetNames, client2Name.Length > 0);
+			form.OnFormExit();
+
+			XmlDocument written = new XmlDocument();
+			written.Load(Path.Combine(results, Path.ChangeExtension(pageName, ".html")));
+			return written;
+		}
+
+		/// <summary>The rows of a written page's tables, their cell texts joined by '|'.</summary>
+		internal static string[] TableRows(XmlDocument written)
+		{
+			return written.SelectNodes("//table/tr | //table/thead/tr").Cast<XmlNode>()
+				.Select(tr => string.Join("|", tr.SelectNodes("th|td").Cast<XmlNode>().Select(cell => cell.InnerText.Trim()))).ToArray();
+		}
 	}
 }

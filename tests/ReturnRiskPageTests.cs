@@ -72,9 +72,7 @@ namespace Tests
 		/// <summary>The monthly returns of a series, read back from the file.</summary>
 		private static double[] MonthlyReturns(string folder, string name)
 		{
-			TimeSeriesUT.TSDocument doc = new TimeSeriesUT.TSDocument();
-			doc.ReadXml(Path.Combine(folder, "series.xml"));
-			return doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray();
+			return TimeSeriesFile.Read(Path.Combine(folder, "series.xml"), name)[0];
 		}
 
 		private class Close : IEqualityComparer<double>

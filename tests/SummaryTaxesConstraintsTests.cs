@@ -87,9 +87,7 @@ namespace Tests
 		/// <summary>The monthly returns of a series, read back from the file.</summary>
 		private double[] MonthlyReturns(string name)
 		{
-			TimeSeriesUT.TSDocument doc = new TimeSeriesUT.TSDocument();
-			doc.ReadXml(Path.Combine(m_Folder, "series.xml"));
-			return doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray();
+			return TimeSeriesFile.Read(Path.Combine(m_Folder, "series.xml"), name)[0];
 		}
 
 		/// <summary>The historical return estimate: the mean monthly return compounded over a year.</summary>

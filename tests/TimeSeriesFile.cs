@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using BelteTroTypes;
 using TimeSeriesUT;
 using WPA30Messaging;
@@ -32,6 +33,14 @@ namespace Tests
             source.AddData(TMessageData.Value, xml + "|" + Path.Combine(Path.GetDirectoryName(xml), "tsdocument.xsd"));
             source.AddData(TMessageData.TIME_SERIES_SOURCE, TTimeSeriesSourceType.XML);
             return source;
+        }
+
+        /// <summary>The values of the named series of a file written here, series by series.</summary>
+        public static double[][] Read(string xml, params string[] names)
+        {
+            var doc = new TSDocument();
+            doc.ReadXml(xml);
+            return names.Select(name => doc.Observation.Where(o => o.ObservationsRow.SeriesRow.SeriesName == name).Select(o => o.Value).ToArray()).ToArray();
         }
 
         private static string Write(string folder, bool returns, string[] names)

@@ -95,9 +95,7 @@ namespace Tests
 		/// <summary>The monthly returns of the series in the file.</summary>
 		private double[][] Returns(params string[] names)
 		{
-			TimeSeriesUT.TSDocument document = new TimeSeriesUT.TSDocument();
-			document.ReadXml(Path.Combine(m_Folder, "series.xml"));
-			return names.Select(name => document.Series.First(s => s.SeriesName == name).GetObservationsRows()[0].GetObservationRows().Select(o => o.Value).ToArray()).ToArray();
+			return TimeSeriesFile.Read(Path.Combine(m_Folder, "series.xml"), names);
 		}
 
 		/// <summary>
@@ -286,42 +284,9 @@ namespace Tests
 		public string[] ReportWealthDistribution() => InMainWindow(formMain =>
 		{
 			Analyze(formMain, "P1", "P2").OnFormExit();
-			string templates = Directory.CreateDirectory(Path.Combine(m_Folder, "Templates")).FullName;
-			string results = Path.Combine(m_Folder, "Results");
-			File.WriteAllText(Path.Combine(templates, "Wealth.xml"), "<page descriptiveName=\"Wealth\" format=\"0.00\"><div type=\"Table\" element=\"WealthDistribution\" /></page>");
-			Directory.CreateDirectory(Path.Combine(templates, "CSS"));
-			File.WriteAllText(Path.Combine(templates, "CSS", "Colors.css"), ".color1\n{\nbackground-color:#FF0000;\n}\n");
-			WPA30Session.UserPreferences preferences = formMain.Session.Preferences;
-			preferences.SetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.CustomReportTemplateLocation, templates + Path.DirectorySeparatorChar);
-			preferences.SetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.UseReportDefaults, true);
-			preferences.SetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.ReportResultsLocation, results + Path.DirectorySeparatorChar);
-			preferences.SetSystemPreference(WPA30Session.UserPreferences.TSystemPreferences.RootPath, AppDomain.CurrentDomain.BaseDirectory);
-			FormReportConfig form = ElbeDexRunner.OpenLicensedPage<FormReportConfig>(formMain, WFFlowControl.TWPA30GUIForms.ReportConfig);
-			DevExpress.XtraEditors.ListBoxControl portfolios = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(form, "m_listBox_Portfolios");
-			portfolios.ClearSelected();
-			foreach (System.Data.DataRowView row in portfolios.Items.Cast<System.Data.DataRowView>().Where(row => new[] { "P1", "P2" }.Contains((string)row["PortfolioDisplayName"])))
-				portfolios.SetSelected(portfolios.Items.IndexOf(row), true);
-			Call(form, "OnAddPortfoliosBarButtonClick", null, null);
-			ListBox available = (ListBox)ElbeDexRunner.Field(form, "m_listBox_AvailablePages");
-			available.SelectedItem = available.Items.Cast<EvdeNor.Datasets.ReportConfigDataSet.ReportPagesRow>().Single(row => row.PageName == "Wealth.xml");
-			Call(form, "DoOnAddPageBarButtonClick", null, null);
-			WFReportConfigViewController configuration = (WFReportConfigViewController)ElbeDexRunner.Field(form, "m_ViewController");
-			Dictionary<string, string> assetNames;
-			List<int> portfolioIDs;
-			Dictionary<int, string> portfolioLabels;
-			List<string> pages;
-			string client2Name;
-			// What the Run button gathers behind its licence's asset limit (see ReportTests).
-			configuration.GetAssets(out assetNames);
-			string refusal = configuration.GetFeaturedPortfoliosIDs(out portfolioIDs, out portfolioLabels) + configuration.GetReportPages(out pages) + configuration.GetSecondClientName(out client2Name);
-			if (refusal.Length > 0)
-				throw new Exception(refusal);
-			((WPA30ReportInterpreter.ReportInterpreter)ElbeDexRunner.Field(form, "m_ReportInterpreter")).RunReport(pages, portfolioIDs, portfolioLabels, 0, assetNames, client2Name.Length > 0);
-			form.OnFormExit();
-			System.Xml.XmlDocument written = new System.Xml.XmlDocument();
-			written.Load(Path.Combine(results, "Wealth.html"));
-			string[] rows = written.SelectNodes("//table/tr | //table/thead/tr").Cast<System.Xml.XmlNode>()
-				.Select(tr => string.Join("|", tr.SelectNodes("th|td").Cast<System.Xml.XmlNode>().Select(cell => cell.InnerText.Trim()))).ToArray();
+			string[] rows = ReportRunner.TableRows(ReportRunner.RunReportPage(formMain, m_Folder, "Wealth.xml",
+				"<page descriptiveName=\"Wealth\" format=\"0.00\"><div type=\"Table\" element=\"WealthDistribution\" /></page>",
+				".color1\n{\nbackground-color:#FF0000;\n}\n", "P1", "P2"));
 			string medians = "50%|" + string.Join("|", new[] { new[] { 0.3, 0.5, 0.2 }, new[] { 0.1, 0.8, 0.1 } }.Select(weights =>
 				WealthPaths(formMain, weights).Select(w => w[24]).OrderBy(w => w).ElementAt(2).ToString("0.00")));
 			return new[] { rows[0], rows.Single(row => row.StartsWith("50%")), medians };
