@@ -192,9 +192,18 @@ namespace BelteTroCalculator
                 // The response from the first handler that does not answer NOTHANDLED is returned
                 // as is, whether it reports success, a warning or an error. The remaining handlers
                 // are never asked.
+                // A handler that throws (a MATLAB function refusing its input, say) answers with
+                // the calculation's error, carrying the exception's message.
                 foreach (IntraModelMessageHandlerDelegate del in m_MessageHandlers)
                 {
-                    returnMsg = del(m);
+                    try
+                    {
+                        returnMsg = del(m);
+                    }
+                    catch (Exception ex)
+                    {
+                        returnMsg = new ErrorMessage(WPA30MessageErrorCode.CalculatorError, ex.Message);
+                    }
                     if (returnMsg.Code != WPA30MessageResponseCode.NotHandled)
                         break;
                 }                

@@ -83,54 +83,59 @@ namespace BelteTroManager
         {
             // Counts how deeply HandleMessage is nested, including calls back into it from the
             // Model, the business rules and the ModelObserver. SendExternalObserverMessages only
-            // flushes when this is back at zero, so every increment must be matched by the
-            // decrement below. If the handler throws, the decrement is skipped, the counter stays
-            // above zero and queued notifications are no longer sent.
+            // flushes when this is back at zero, so every increment is matched by the decrement
+            // below, however the handling ends.
             m_MessageProcessingCounter++;
             Message resultMsg;
-            if ( m is BundledMessage )
+            try
             {
-                BundledMessage msg = m as BundledMessage;
-                // The reply is a new bundle of the same shape, not the incoming one. Each cell
-                // holds the result of handling the matching cell of the request, so the caller can
-                // pair a reply with its request by position.
-                BundledMessage bundle = new BundledMessage();
-                if ( msg.PrimerMessage != null )
+                if ( m is BundledMessage )
                 {
-                    // The primer is handled before the array cells, so any state it sets is
-                    // already in place when the cells are processed.
-                    bundle.PrimerMessage = PrivateHandleMessage(msg.PrimerMessage);
-                }
-                Message[,] messagearray = new Message[msg.Rows, msg.Columns];
-                for ( int i = 0; i < msg.Rows; i++ )
-                {
-                    for ( int j = 0; j < msg.Columns; j++ )
+                    BundledMessage msg = m as BundledMessage;
+                    // The reply is a new bundle of the same shape, not the incoming one. Each cell
+                    // holds the result of handling the matching cell of the request, so the caller can
+                    // pair a reply with its request by position.
+                    BundledMessage bundle = new BundledMessage();
+                    if ( msg.PrimerMessage != null )
                     {
-                        // Each cell goes through PrivateHandleMessage, not HandleMessage, so a
-                        // bundle nested inside a cell is not unpacked. The counter is raised only
-                        // once for the whole bundle.
-                        messagearray[i, j] = PrivateHandleMessage(msg.MessageArray[i, j]);
+                        // The primer is handled before the array cells, so any state it sets is
+                        // already in place when the cells are processed.
+                        bundle.PrimerMessage = PrivateHandleMessage(msg.PrimerMessage);
                     }
+                    Message[,] messagearray = new Message[msg.Rows, msg.Columns];
+                    for ( int i = 0; i < msg.Rows; i++ )
+                    {
+                        for ( int j = 0; j < msg.Columns; j++ )
+                        {
+                            // Each cell goes through PrivateHandleMessage, not HandleMessage, so a
+                            // bundle nested inside a cell is not unpacked. The counter is raised only
+                            // once for the whole bundle.
+                            messagearray[i, j] = PrivateHandleMessage(msg.MessageArray[i, j]);
+                        }
+                    }
+                    bundle.MessageArray = messagearray;
+                    // The bundle always reports Success, even when some cells failed. Callers must
+                    // check each cell in MessageArray to find failures.
+                    bundle.Code = TMessageResponseCode.Success;
+                    bundle.Subject = msg.Subject;
+                    bundle.Action = msg.Action;
+                    if ( msg.HasData(TMessageData.CallbackID) )
+                    {
+                        // The presence of a GUIElementID decides whether the callback ID is copied, so
+                        // a bundle without that data comes back with no callback ID.
+                        bundle.CallbackID = msg.CallbackID;
+                    }
+                    resultMsg = bundle;
                 }
-                bundle.MessageArray = messagearray;
-                // The bundle always reports Success, even when some cells failed. Callers must
-                // check each cell in MessageArray to find failures.
-                bundle.Code = TMessageResponseCode.Success;
-                bundle.Subject = msg.Subject;
-                bundle.Action = msg.Action;
-                if ( msg.HasData(TMessageData.CallbackID) )
+                else
                 {
-                    // The presence of a GUIElementID decides whether the callback ID is copied, so
-                    // a bundle without that data comes back with no callback ID.
-                    bundle.CallbackID = msg.CallbackID;
+                    resultMsg = PrivateHandleMessage(m);
                 }
-                resultMsg = bundle;
             }
-            else
+            finally
             {
-                resultMsg = PrivateHandleMessage(m);
+                m_MessageProcessingCounter--;
             }
-            m_MessageProcessingCounter--;
             return resultMsg;
         }
 
@@ -781,22 +786,28 @@ namespace BelteTroManager
                 // The keys are copied first because HandleCallback can call back into the model
                 // and add to or remove from the dictionary during the loop. The ContainsKey check
                 // skips entries that were removed along the way.
-                int[] temp = new int[m_ExternalObserverMessageHash.Keys.Count];
-                m_ExternalObserverMessageHash.Keys.CopyTo(temp, 0);
-                for ( int i = 0; i < temp.Length; i++ )
+                // A callback that throws does not leave the flag set, so later passes still send.
+                try
                 {
-                    int key = temp[i];
-                    if ( m_ExternalObserverMessageHash.ContainsKey(key) )
+                    int[] temp = new int[m_ExternalObserverMessageHash.Keys.Count];
+                    m_ExternalObserverMessageHash.Keys.CopyTo(temp, 0);
+                    for ( int i = 0; i < temp.Length; i++ )
                     {
-                        OnExternalObjectChangeMessage m2 = m_ExternalObserverMessageHash[key];
-                        // The entry is removed before the callback, so a notification raised
-                        // during the callback with the same hash is queued again rather than lost.
-                        m_ExternalObserverMessageHash.Remove(key);
-                        m_HigherLayer.HandleCallback(m2);
+                        int key = temp[i];
+                        if ( m_ExternalObserverMessageHash.ContainsKey(key) )
+                        {
+                            OnExternalObjectChangeMessage m2 = m_ExternalObserverMessageHash[key];
+                            // The entry is removed before the callback, so a notification raised
+                            // during the callback with the same hash is queued again rather than lost.
+                            m_ExternalObserverMessageHash.Remove(key);
+                            m_HigherLayer.HandleCallback(m2);
+                        }
                     }
                 }
-             
-                m_currentlySending = false;
+                finally
+                {
+                    m_currentlySending = false;
+                }
                 if ( m_ExternalObserverMessageHash.Count > 0 )
                 {
                     // Messages queued by callbacks during this pass are sent by a further pass.
