@@ -48,7 +48,8 @@ namespace Tests
 		[Fact]
 		public void ExposureToLossPageShowsThePortfoliosValueAtRiskConditionalValueAtRiskAndProbabilityOfLoss()
 		{
-			ExposureFigures shown = Run((r, folder) => r.ExposureToLoss(folder, Value, Horizon, Level));
+			// A threshold of 1.5 typed first is refused by the calculation; the page follows the next one.
+			ExposureFigures shown = Run((r, folder) => r.ExposureToLoss(folder, Value, Horizon, Level, mistakenLevel: 1.5));
 			double[,] covariance = Annual.Covariances(shown.Returns);
 			double[] mean = Annual.Returns(shown.Returns);
 			double mu, sigma = PortfolioRisk(Weights, mean, covariance, out mu);
@@ -198,13 +199,19 @@ namespace Tests
 		/// horizon set on its spin editors (under the Simulation type then the ribbon's Run, whose
 		/// simulated returns are returned), P chosen in its portfolio list, then each risk measure
 		/// chosen in its list; the selected portfolio's grid's absolute end-of-horizon figure of each.
+		/// A mistaken threshold, if given, is typed first, once P is chosen.
 		/// </summary>
-		public ExposureFigures ExposureToLoss(string folder, double value, double horizon, double level, bool simulated = false) => ElbeDexRunner.OnStaThread(() =>
+		public ExposureFigures ExposureToLoss(string folder, double value, double horizon, double level, bool simulated = false, double mistakenLevel = double.NaN) => ElbeDexRunner.OnStaThread(() =>
 		{
 			ExposureFigures figures = new ExposureFigures();
 			using (FormMain formMain = Start(folder, out figures.Returns, simulated))
 			{
 				Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Exposure to Loss");
+				if (!double.IsNaN(mistakenLevel))
+				{
+					SelectRow(page, "m_listBox_Portfolios", "PortfolioDisplayName", "P");
+					SetSpin(page, "m_spinEdit_VaRThreshold", mistakenLevel);
+				}
 				SetSpin(page, "m_spinEdit_PortfolioValue", value);
 				SetSpin(page, "m_spinEdit_VaRThreshold", level);
 				SetSpin(page, "m_spinEdit_HorizonVaR", horizon);

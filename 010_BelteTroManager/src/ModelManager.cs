@@ -420,7 +420,12 @@ namespace BelteTroManager
             calculate.AddData(TMessageData.PortfolioID, portfolioID);
             calculate.AddData(TMessageData.PortfolioAttributeType, attribute);
             calculate.AddData(TMessageData.ExecutionFrequency, (TFrequency)frequency.Value.Value);
-            return m_ModelCalculator.HandleMessage(calculate);
+            Message calculated = m_ModelCalculator.HandleMessage(calculate);
+            // A calculation that answers an error (a calculator refusing its input) leaves the attribute it
+            // did not replace no longer stale, so the next change of an input it rests on is sent on again.
+            if ( !calculated.Successful && portfolio.Attributes.Contains(key) )
+                portfolio.Attributes[key].Dirty = false;
+            return calculated;
         }
 
         /// <summary>
