@@ -98,15 +98,31 @@ namespace Tests
 			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
 				Control page = Start(formMain, folder, "Return");
-				ListBoxControl types = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_ReturnTypes");
-				types.SelectedItem = types.Items.Cast<DataRowView>().Single(row => (string)row["ReturnType"] == "Historical");
-				page.GetType().GetMethod("m_listBox_ReturnTypes_OnSelectedValueChanged", Any).Invoke(page, new object[] { types, EventArgs.Empty });
-				DataGridView grid = (DataGridView)ElbeDexRunner.Field(page, "m_grid_ExpectedReturn");
-				double[] arithmetic = Column(grid, "Historical");
+				double[] arithmetic = Historical(page);
 				((RadioGroup)ElbeDexRunner.Field(page, "m_radioGroup_Historical")).SelectedIndex = 2;
-				return new[] { arithmetic, Column(grid, "Historical") };
+				return new[] { arithmetic, Column((DataGridView)ElbeDexRunner.Field(page, "m_grid_ExpectedReturn"), "Historical") };
 			}
 		});
+
+		/// <summary>The named series of a file selected as assets, then the Return page opened from the
+		/// navigation and Historical chosen in its list of return types: the Historical column of its grid.</summary>
+		public double[] HistoricalReturns(string xml, params string[] assets) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				ProgramInput.LoadAndSelect(formMain, xml, assets);
+				return Historical(ElbeDexRunner.OpenNavigationPage(formMain, "Return"));
+			}
+		});
+
+		/// <summary>Historical chosen in the Return page's list of return types: the Historical column of its grid.</summary>
+		private static double[] Historical(Control page)
+		{
+			ListBoxControl types = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_ReturnTypes");
+			types.SelectedItem = types.Items.Cast<DataRowView>().Single(row => (string)row["ReturnType"] == "Historical");
+			page.GetType().GetMethod("m_listBox_ReturnTypes_OnSelectedValueChanged", Any).Invoke(page, new object[] { types, EventArgs.Empty });
+			return Column((DataGridView)ElbeDexRunner.Field(page, "m_grid_ExpectedReturn"), "Historical");
+		}
 
 		/// <summary>
 		/// The Risk page opened from the navigation; Exponential chosen in its list of risk types, a

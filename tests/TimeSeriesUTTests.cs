@@ -184,7 +184,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PricesDownloaded_FromTheStandIn_IntoTheYahooSeries()
+        public void ReturnsDownloaded_FromTheStandIn_IntoTheYahooSeries_AreElbeDexsHistoricalReturn()
         {
             string address = ConfigurationManager.OpenExeConfiguration(Path.Combine(s_BaseDir, "TimeSeriesUT.exe"))
                 .AppSettings.Settings["YahooFinanceAddress"].Value;
@@ -205,12 +205,19 @@ namespace Tests
 
             TSDocument doc = ReadFile();
             TSDocument.ObservationRow[] msft = doc.Series[0].GetObservationsRows()[0].GetObservationRows();
-            Assert.Equal(Enumerable.Range(1, 12).Select(m => string.Format("{0:00}/2025", m)), msft.Select(o => o.Time));
-            // A month holds the close of its last trading day in the stand-in's file.
-            string lastJanuaryClose = File.ReadLines(Path.Combine(s_BaseDir, "prices.txt"))
-                .Where(l => l.StartsWith("MSFT\t2025-01-")).Last().Split('\t')[2];
-            Assert.Equal(double.Parse(lastJanuaryClose, CultureInfo.InvariantCulture), msft[0].Value, 4);
+            // A month holds its return: the close of its last trading day in the stand-in's file over
+            // the month before's, less 1 (January, the first month, has none), kept to the seven decimals
+            // the program keeps.
+            Assert.Equal(Enumerable.Range(2, 11).Select(m => string.Format("{0:00}/2025", m)), msft.Select(o => o.Time));
+            double[] closes = Enumerable.Range(1, 12).Select(m => double.Parse(File.ReadLines(Path.Combine(s_BaseDir, "prices.txt"))
+                .Where(l => l.StartsWith(string.Format("MSFT\t2025-{0:00}-", m))).Last().Split('\t')[2], CultureInfo.InvariantCulture)).ToArray();
+            double[] returns = closes.Skip(1).Select((close, m) => close / closes[m] - 1).ToArray();
+            Assert.Equal(returns.Select(r => Math.Round(r, 7)), msft.Select(o => Math.Round(o.Value, 10)));
             Assert.Empty(doc.Series[1].GetObservationsRows().SelectMany(o => o.GetObservationRows()));
+
+            // The file loaded in ElbeDex: its Return page's historical return is the months' mean compounded over the year.
+            double shown = ProgramDomain.Run((ReturnRiskPageRunner r) => r.HistoricalReturns(m_File, "Microsoft Corporation")).Single();
+            Assert.Equal(Math.Pow(1 + msft.Average(o => o.Value), 12) - 1, shown, 10);
         }
 
         [Fact]

@@ -19,9 +19,11 @@ namespace MathWorks.MATLAB.NET.Utility
 
         static partial void RegisterYahooFetch()
         {
-            // [dates, prices] = ml_yahoofetch(ticker, start, end, period): start and end are MATLAB
+            // [dates, returns] = ml_yahoofetch(ticker, start, end, period): start and end are MATLAB
             // date numbers, period 'd', 'm' or 'q'. The dates come back as a character matrix, one
-            // yyyy-MM-dd date a row, and the closing prices as a column, oldest first.
+            // yyyy-MM-dd date a row, and each period's return over the period before (its closing
+            // price over the last one, less 1) as a column, oldest first; the first period, which
+            // has none before it, gives none.
             Register("ml_yahoofetch", (n, a) => YahooFetch(a));
         }
 
@@ -65,9 +67,12 @@ namespace MathWorks.MATLAB.NET.Utility
                     prices.Add(double.Parse(fields[1], CultureInfo.InvariantCulture));
                 }
             }
-            if (dates.Count == 0)
-                throw new MWException(function + ": no prices for " + ticker + " from " + address);
-            return new MWArray[] { new MWCharArray(dates.ToArray()), new MWNumericArray(prices.Count, 1, prices.ToArray()) };
+            if (dates.Count < 2)
+                throw new MWException(function + ": no returns for " + ticker + " from " + address);
+            double[] returns = new double[prices.Count - 1];
+            for (int i = 1; i < prices.Count; i++)
+                returns[i - 1] = prices[i] / prices[i - 1] - 1;
+            return new MWArray[] { new MWCharArray(dates.GetRange(1, returns.Length).ToArray()), new MWNumericArray(returns.Length, 1, returns) };
         }
 
         /// <summary>A MATLAB date number (days from year 0, 1 Jan 0001 being 367) as a DateTime.</summary>
