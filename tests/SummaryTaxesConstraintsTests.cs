@@ -50,16 +50,30 @@ namespace Tests
 		{
 			string[][] shown = InProgramDomain(r => r.Constraints());
 			// Add before an action is chosen creates nothing; the new case's return constraint stands.
-			Assert.Equal(new[] { "TCT_Return" }, shown[0]);
-			Assert.Equal(new[] { "TCT_Return", "GroupConstraint AB LessOrEqual 0.5 Weight" }, shown[1]);
+			Assert.Equal(new[] { "PortfolioConstraint" }, shown[0]);
+			Assert.Equal(new[] { "PortfolioConstraint", "GroupConstraint AB LessOrEqual 0.5 Weight" }, shown[1]);
 			Assert.Equal(new[] { "AB: A B" }, shown[2]);
-			// The page's grids: the groups, the constraint and the bound set in the min/max grid.
+			// The page's grids: the groups, the constraints and the bound set in the min/max grid.
 			Assert.Equal(new[] { "AB", "C|0|0.6" }, shown[3]);
-			Assert.Contains("AB", shown[4].Single());
+			Assert.Equal(2, shown[4].Length);
+			Assert.Contains(shown[4], d => d.Contains("AB"));
 			// Every optimal portfolio holds the group's and C's bounds; the highest-return one is the
 			// hand solution.
 			Assert.Equal("ok", shown[5][0]);
 			Assert.Equal(shown[5][1], shown[5][2]);
+		}
+
+		[Fact]
+		public void PortfolioRiskLimitEnteredOnTheConstraintsPageHoldsInEveryFrontierPortfolio()
+		{
+			double[][] shown = InProgramDomain(r => r.PortfolioRiskLimit());
+			double limit = shown[0][0];
+			// Each frontier portfolio's risk, worked out from its weights, is within the limit, and
+			// the riskiest reaches it (without the limit the frontier runs on to the riskier asset).
+			Assert.NotEmpty(shown[1]);
+			Assert.All(shown[1], risk => Assert.True(risk <= limit + 1e-6, risk + " exceeds " + limit));
+			Assert.Equal(limit, shown[1].Max(), 5);
+			Assert.True(shown[0][1] > limit);
 		}
 	}
 
@@ -274,6 +288,45 @@ namespace Tests
 				before, constraints(), modelGroups, pageRows, descriptions,
 				new[] { held ? "ok" : "not held", string.Join(" ", new[] { "A", "B", "C" }.Select(n => weight(top, n).ToString("0.00"))), hand },
 			};
+		});
+
+		/// <summary>
+		/// Constraints: Create Portfolio Constraint chosen in its action list, the portfolio's risk
+		/// picked as the attribute in its parameters grid, the operator set to Less Or Equal and the
+		/// value to a limit halfway between the least risk of any fully invested portfolio (searched
+		/// in steps of 1%) and the risk of the asset of highest return, and Add clicked; then the optimization page's Optimize. Returns the limit
+		/// with the risk of the asset of highest return, and the risk of each frontier portfolio's
+		/// weights (from the page's weights grid) under the annual covariance of the series.
+		/// </summary>
+		public double[][] PortfolioRiskLimit() => WithInput(formMain =>
+		{
+			double[][] series = new[] { "A", "B", "C" }.Select(MonthlyReturns).ToArray();
+			double[] returns = Annual.Returns(series);
+			double[,] covariance = Annual.Covariances(series);
+			double highest = Math.Sqrt(covariance[Array.IndexOf(returns, returns.Max()), Array.IndexOf(returns, returns.Max())]);
+			Func<double[], double> risk = w => Math.Sqrt(Enumerable.Range(0, 3).Sum(i => Enumerable.Range(0, 3).Sum(j => w[i] * w[j] * covariance[i, j])));
+			double least = Enumerable.Range(0, 101).SelectMany(a => Enumerable.Range(0, 101 - a).Select(b => risk(new[] { a / 100.0, b / 100.0, (100 - a - b) / 100.0 }))).Min();
+			double limit = (least + highest) / 2;
+
+			ISubForm page = ElbeDexRunner.OpenLicensedPage<ISubForm>(formMain, WFFlowControl.TWPA30GUIForms.Constraints);
+			DevExpress.XtraEditors.ListBoxControl actions = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Actions");
+			actions.SelectedItem = EvdeNor.Utility.ConstraintActionTypeToString(TConstraintActionType.CreatePortfolioConstraint);
+			Invoke(page, "m_listBox_Actions_SelectedValueChanged", actions, EventArgs.Empty);
+			GridView parameters = View(page, "m_grid_Parameters");
+			Func<string, int> parameter = label => ElbeDexRunner.Row(parameters, "ParameterLabel", label);
+			parameters.SetRowCellValue(parameter("Portfolio attribute to restrict"), "ParameterValue", EvdeNor.Utility.ConstraintValueTypeToString(TConstraintValueType.max_risk));
+			parameters.SetRowCellValue(parameter("Operator"), "ParameterValue", EvdeNor.Utility.ConstraintOperatorToString(TConstraintOperator.LessOrEqual));
+			parameters.SetRowCellValue(parameter("Value"), "ParameterValue", limit);
+			Invoke(page, "m_button_AddConstraint_Click", null, EventArgs.Empty);
+
+			ISubForm optimization = ElbeDexRunner.OpenLicensedPage<ISubForm>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
+			EvdeNor.WFPOptimizationViewController controller = (EvdeNor.WFPOptimizationViewController)ElbeDexRunner.Field(optimization, "m_ViewController");
+			controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
+			Application.DoEvents();
+			EvdeNor.Datasets.POptimizationDataSet table = controller.PortfolioOptimizationDataSet;
+			Func<string, double[]> weights = p => new[] { "A", "B", "C" }.Select(name => (double)table.AssetWeightsConstraints.Single(row => row.DisplayName == name)[p]).ToArray();
+			double[] risks = table.EfficientFrontier.Where(row => !row.IsNull("isEfficient") && row.isEfficient).Select(row => risk(weights(row.PortfolioID.ToString()))).ToArray();
+			return new[] { new[] { limit, highest }, risks };
 		});
 	}
 }

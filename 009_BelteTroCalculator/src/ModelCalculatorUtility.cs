@@ -1594,8 +1594,8 @@ namespace BelteTroCalculator
                                 combinedConstraintsArr.Add(c);
                                 dependencies.Add(c);
 								break;
-						case TConstraintType.utility:
-								// nonlinear utility constraints are handled by GetNonLinearConstraints.
+						case TConstraintType.PortfolioConstraint:
+								// the portfolio risk and tracking error constraints are handled by GetNonLinearConstraints.
 								Boolean isConstraintNull = (c.ValueType == TConstraintValueType.max_te || c.ValueType == TConstraintValueType.max_te_long || c.ValueType == TConstraintValueType.max_risk);
 								if (!isConstraintNull)
 								{
@@ -1623,14 +1623,14 @@ namespace BelteTroCalculator
                 // the row, while 0.05 with 0.05 adds nothing. NaN or invalid values are skipped.
                 if (maxExpRet.IsValidData() && !maxExpRet.IsNaN && lowerExpRetEndpoint.IsValidData() && !lowerExpRetEndpoint.IsNaN && (double)maxExpRet > (double)lowerExpRetEndpoint)
                 {
-                    combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_exp_ret, maxExpRet.Value.Value));
+                    combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_exp_ret, maxExpRet.Value.Value));
                 }
 
                 // Mirror of the rule above: the lower bound becomes a "<=" row only when it lies
                 // strictly below the upper endpoint.
                 if (minExpRet.IsValidData() && !minExpRet.IsNaN && upperExpRetEndpoint.IsValidData() && !upperExpRetEndpoint.IsNaN && (double)minExpRet < (double)upperExpRetEndpoint)
                 {
-                    combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.LessOrEqual, TConstraintValueType.max_exp_ret, minExpRet.Value.Value));
+                    combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_exp_ret, minExpRet.Value.Value));
                 }
             }
 
@@ -1661,8 +1661,8 @@ namespace BelteTroCalculator
                 {
                     switch (c.Type)
                     {
-                        case TConstraintType.utility:
-                            // only add nonlinear utility constraints.
+                        case TConstraintType.PortfolioConstraint:
+                            // only add the nonlinear portfolio constraints (risk, tracking errors).
                             if (c.ValueType == TConstraintValueType.max_te || c.ValueType == TConstraintValueType.max_te_long || c.ValueType == TConstraintValueType.max_risk)
                             {
                                 combinedConstraintsArr.Add(c);
@@ -1730,12 +1730,12 @@ namespace BelteTroCalculator
                     // valid, not NaN, and strictly inside the corresponding endpoint.
                     if (rlRiskMaxLimit.IsValidData() && !rlRiskMaxLimit.IsNaN && riskLowerEndpoint.IsValidData() && !riskLowerEndpoint.IsNaN && (double)rlRiskMaxLimit > (double)riskLowerEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_risk, rlRiskMaxLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_risk, rlRiskMaxLimit.Value.Value));
                     }
 
                     if (rlRiskMinLimit.IsValidData() && !rlRiskMinLimit.IsNaN && riskUpperEndpoint.IsValidData() && !riskUpperEndpoint.IsNaN && (double)rlRiskMinLimit < (double)riskUpperEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.LessOrEqual, TConstraintValueType.max_risk, rlRiskMinLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_risk, rlRiskMinLimit.Value.Value));
                     }
                 }
 
@@ -1743,12 +1743,12 @@ namespace BelteTroCalculator
                 {
                     if (rlTEMaxLimit.IsValidData() && !rlTEMaxLimit.IsNaN && teLowerEndpoint.IsValidData() && !teLowerEndpoint.IsNaN && (double)rlTEMaxLimit > (double)teLowerEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_te, rlTEMaxLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_te, rlTEMaxLimit.Value.Value));
                     }
 
                     if (rlTEMinLimit.IsValidData() && !rlTEMinLimit.IsNaN && teUpperEndpoint.IsValidData() && !teUpperEndpoint.IsNaN && (double)rlTEMinLimit < (double)teUpperEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.LessOrEqual, TConstraintValueType.max_te, rlTEMinLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_te, rlTEMinLimit.Value.Value));
                     }
                 }
 
@@ -1756,12 +1756,12 @@ namespace BelteTroCalculator
                 {
                     if (rlTELongMaxLimit.IsValidData() && !rlTELongMaxLimit.IsNaN && teLongLowerEndpoint.IsValidData() && !teLongLowerEndpoint.IsNaN && (double)rlTELongMaxLimit > (double)teLongLowerEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_te_long, rlTELongMaxLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_te_long, rlTELongMaxLimit.Value.Value));
                     }
 
                     if (rlTELongMinLimit.IsValidData() && !rlTELongMinLimit.IsNaN && teLongUpperEndpoint.IsValidData() && !teLongUpperEndpoint.IsNaN && (double)rlTELongMinLimit < (double)teLongUpperEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.utility, TConstraintOperator.LessOrEqual, TConstraintValueType.max_te_long, rlTELongMinLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_te_long, rlTELongMinLimit.Value.Value));
                     }
                 }
             }
@@ -1899,7 +1899,7 @@ namespace BelteTroCalculator
                             linearConstraints[constraintIndex, assets.Length + 1] = c.Value;
                         }
                         break;
-                    case TConstraintType.utility:
+                    case TConstraintType.PortfolioConstraint:
 
                         if (c.ValueType == TConstraintValueType.max_exp_ret)
                         {
@@ -2039,7 +2039,7 @@ namespace BelteTroCalculator
         }
 
         /// <summary>
-        /// Retrieves the utility constraints and converts them into an nonlinear constraint vector.
+        /// Retrieves the portfolio risk and tracking error constraints and converts them into an nonlinear constraint vector.
         /// </summary>
         /// <param name="constraints"></param>
         /// <returns></returns>
@@ -2047,13 +2047,13 @@ namespace BelteTroCalculator
         {
             Message message = Message.NotHandledMessage;
             // One row per constraint: [kind, operator code, bound]. Kind is 1 for max_risk, 2 for
-            // max_te and 3 for max_te_long. Rows for other value types or non-utility constraints
+            // max_te and 3 for max_te_long. Rows for other value types or non-portfolio constraints
             // stay all zeros.
             nonlinearConstraints = new double[constraints.Length, 3];
 
             for (int i = 0; i < constraints.Length; i++)
             {
-                if (constraints[i].Type == TConstraintType.utility)
+                if (constraints[i].Type == TConstraintType.PortfolioConstraint)
                 {
                     if (constraints[i].ValueType == TConstraintValueType.max_risk)
                     {
@@ -2067,7 +2067,7 @@ namespace BelteTroCalculator
                     {
                         nonlinearConstraints[i, 0] = 3.0;
                     }
-                    // The operator and bound are written for every utility constraint, even one
+                    // The operator and bound are written for every portfolio constraint, even one
                     // whose value type left the kind column at 0.
                     nonlinearConstraints[i, 1] = this.ConstraintOperatorToInt(constraints[i].Operator);
                     nonlinearConstraints[i, 2] = constraints[i].Value;

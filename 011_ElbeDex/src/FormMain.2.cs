@@ -422,7 +422,7 @@ namespace ElbeDex
 			}
 
 			// Default Return Constraint
-			m_viewController.CreateConstraint(TConstraintType.TCT_Return, null, TConstraintOperator.GreaterOrEqual, null, 1, TConstraintValueType.TCV_Relative);
+			m_viewController.CreateConstraint(TConstraintType.PortfolioConstraint, null, TConstraintOperator.GreaterOrEqual, null, 1, TConstraintValueType.TCV_Relative);
 
 			// Default Analysis run
 			m_viewController.SetScenarioVariable(TScenarioParameterID.ParameterId_AnalysisRun, TGUIElementID.Menu_Analysis, false, TScenarioID.Default);

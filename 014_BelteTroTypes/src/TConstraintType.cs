@@ -12,8 +12,6 @@ namespace BelteTroTypes
         // Names the parts use beside the ones above.
         INVALID_CONSTRAINT = 1315,
         CashAllocationConstraint = 1319,
-        utility = 1327,
-        TCT_Return = 1328,
         MeetBenchmark = 1329
     }
 }

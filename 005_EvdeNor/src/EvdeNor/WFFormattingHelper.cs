@@ -534,19 +534,22 @@ namespace EvdeNor
 					if (cellValue.Equals(typeof(TConstraintValueType)))
 					{
 						List<string> valueTypeList = new List<string>();
-						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.cvtConstraintLimit));
-						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.cvtVariability));
+						// The portfolio's return, risk and tracking errors under the names the
+						// optimizer's constraint builders read (cvtConstraintLimit, cvtVariability,
+						// cvtBenchmarkOne and cvtBenchmarkTwo were other names, which none read).
+						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.max_exp_ret));
+						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.max_risk));
 
 						// Benchmark options appear only when that benchmark exists. Their position
-						// in the list puts them between Variability and MCT.
+						// in the list puts them between the risk and MCT.
 						if (hasBenchmarkOne)
 						{
-							valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.cvtBenchmarkOne));
+							valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.max_te));
 						}
 
 						if (hasBenchmarkTwo)
 						{
-							valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.cvtBenchmarkTwo));
+							valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.max_te_long));
 						}
 
 						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.cvtMCT));
