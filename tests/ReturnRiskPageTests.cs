@@ -64,6 +64,59 @@ namespace Tests
 			});
 		}
 
+		[Fact]
+		public void RiskPagesTurbulenceTabChartsEachMonthsTurbulenceOfTheAssetsAndTheTurbulentCutoff()
+		{
+			ElbeDexRunner.InTempFolder("ReturnRiskPageTests", folder =>
+			{
+				double[][] shown = ProgramDomain.Run((ReturnRiskPageRunner r) => r.TurbulenceChart(folder));
+				// Each month's squared Mahalanobis distance: its returns less their means, under the
+				// inverse of their sample covariance.
+				double[][] monthly = Assets.Select(a => MonthlyReturns(folder, a)).ToArray();
+				int t = monthly[0].Length;
+				double[] mean = monthly.Select(r => r.Average()).ToArray();
+				double[,] cov = new double[3, 3];
+				for (int j = 0; j < 3; j++)
+					for (int k = 0; k < 3; k++)
+						cov[j, k] = Enumerable.Range(0, t).Sum(i => (monthly[j][i] - mean[j]) * (monthly[k][i] - mean[k])) / (t - 1);
+				double[] distances = Enumerable.Range(0, t).Select(i =>
+				{
+					double[] d = Enumerable.Range(0, 3).Select(j => monthly[j][i] - mean[j]).ToArray();
+					return d.Zip(Solve(cov, d), (a, b) => a * b).Sum();
+				}).ToArray();
+				// The months from January 2020 on, as year * 12 + month - 1, then their turbulence.
+				Assert.Equal(Enumerable.Range(0, t).Select(i => 2020 * 12.0 + i), shown[0]);
+				Assert.Equal(distances, shown[1], new Close(10));
+				// The cutoff the calculation works out: the median of the distances (the quantile of
+				// the blend probability, 0.5, that the calculation passes as its threshold).
+				double[] sorted = distances.OrderBy(d => d).ToArray();
+				Assert.Equal((sorted[t / 2 - 1] + sorted[t / 2]) / 2, shown[2].Single(), 10);
+			});
+		}
+
+		/// <summary>The solution x of a x = b (Gaussian elimination with partial pivoting).</summary>
+		private static double[] Solve(double[,] a, double[] b)
+		{
+			int n = b.Length;
+			double[,] m = (double[,])a.Clone();
+			double[] x = (double[])b.Clone();
+			for (int c = 0; c < n; c++)
+			{
+				int p = Enumerable.Range(c, n - c).OrderBy(r => -Math.Abs(m[r, c])).First();
+				for (int k = 0; k < n; k++) { double tmp = m[c, k]; m[c, k] = m[p, k]; m[p, k] = tmp; }
+				double tb = x[c]; x[c] = x[p]; x[p] = tb;
+				for (int r = 0; r < n; r++)
+					if (r != c)
+					{
+						double f = m[r, c] / m[c, c];
+						for (int k = 0; k < n; k++)
+							m[r, k] -= f * m[c, k];
+						x[r] -= f * x[c];
+					}
+			}
+			return Enumerable.Range(0, n).Select(i => x[i] / m[i, i]).ToArray();
+		}
+
 		private static double[] Quarters(double[] months)
 		{
 			return Enumerable.Range(0, months.Length / 3).Select(q => months.Skip(3 * q).Take(3).Aggregate(1.0, (g, r) => g * (1 + r)) - 1).ToArray();
@@ -130,6 +183,31 @@ namespace Tests
 				double[] editors = new[] { "m_spinEdit_TurbulenceThreshold", "m_spinEdit_TurbulenceThresholdForQuiet", "m_spinEdit_TurbulenceThresholdForQuietTurbulentBlend", "m_spinEdit_QuietTurbulentBlendProbability" }
 					.Select(editor => (double)((SpinEdit)ElbeDexRunner.Field(page, editor)).Value).ToArray();
 				return new[] { Column((DataGridView)ElbeDexRunner.Field(page, "m_grid_ExpectedRisk"), "Exponential"), matrix, editors };
+			}
+		});
+
+		/// <summary>
+		/// The Risk page opened from the navigation and its Turbulence tab chosen in its bottom group.
+		/// Returns the months its turbulence chart shows bars for (year * 12 + month - 1, in order), the
+		/// bars' values in the same order, and the value of its threshold line.
+		/// </summary>
+		public double[][] TurbulenceChart(string folder) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				Control page = Start(formMain, folder, "Risk");
+				((Janus.Windows.UI.Dock.UIPanelGroup)ElbeDexRunner.Field(page, "m_panel_BottomContent")).SelectedPanel = (Janus.Windows.UI.Dock.UIPanelBase)ElbeDexRunner.Field(page, "m_panel_Turbulence");
+				Application.DoEvents();
+				Nevron.Chart.NChart chart = ((Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "m_ChartControl")).Charts[0];
+				// One bar series a year; its slot s holds month 12 - s.
+				var bars = chart.Series.Cast<Nevron.Chart.NSeries>().SelectMany(series => Enumerable.Range(0, series.Values.Count)
+					.Where(s => !double.IsNaN(series.Values[s])).Select(s => new { Month = int.Parse(series.Name) * 12.0 + 11 - s, Value = series.Values[s] }))
+					.OrderBy(bar => bar.Month).ToArray();
+				return new[]
+				{
+					bars.Select(bar => bar.Month).ToArray(), bars.Select(bar => bar.Value).ToArray(),
+					chart.Axis(Nevron.Chart.StandardAxis.PrimaryY).ConstLines.Select(line => line.Value).ToArray(),
+				};
 			}
 		});
 

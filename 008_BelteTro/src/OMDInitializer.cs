@@ -227,13 +227,12 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.CorrelationProcedure, new StringData(String.Empty));
             // Historical risk estimation: plain, MLE or low-frequency estimates, and the low frequency
             m_scenarioVariables.Add(TScenarioParameterID.RiskViewsUseHistoricalMLE, new EnumData(typeof(THistoricalEstimationType), THistoricalEstimationType.Arithmetic));
-            // The risk page's exponential decay factor (its spin editor starts at 0.95) and the decay rate its turbulence chart is labelled with
+            // The risk page's exponential decay factor (its spin editor starts at 0.95)
             m_scenarioVariables.Add(TScenarioParameterID.RiskViewsExponentialDecayRate, new DoubleData(0.95d));
-            m_scenarioVariables.Add(TScenarioParameterID.ExponentialDecayRate, new DoubleData(0.95d));
-            // The turbulence chart's data: the index's dates, its values and the threshold (none until calculated)
-            m_scenarioVariables.Add(TScenarioParameterID.TurbulenceIndex, new CollectionData<LongKey, DateData>());
-            m_scenarioVariables.Add(TScenarioParameterID.TurbulentProbability, new MatrixData());
-            m_scenarioVariables.Add(TScenarioParameterID.TurbulentThreshold, new DoubleData());
+            // The turbulence the quiet/turbulent calculation works out, which the risk page's chart shows:
+            // each period's distance and the turbulent cutoff (calculated when first read)
+            m_scenarioVariables.Add(TScenarioParameterID.RiskModelQuietTurbulentDistances, derivedMatrixData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.RiskModelQuietTurbulentOutlier, derivedDoubleData.Duplicate());
             m_scenarioVariables.Add(TScenarioParameterID.RiskModelInversionDevelopmentLag, new EnumData(typeof(TFrequency), TFrequency.Quarterly));
             m_scenarioVariables.Add(TScenarioParameterID.ActiveRiskEstimationType, new EnumData(typeof(TAssetRiskEstimates), TAssetRiskEstimates.Historical));
             // Mean-variance optimization: the special portfolios (none until chosen), the account type, the frontier's size

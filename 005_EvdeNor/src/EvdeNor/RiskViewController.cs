@@ -116,28 +116,32 @@ using Message = WPA30Messaging.Message;
             }
 
             BundledMessage msg = new BundledMessage();
-            msg.Subject = TMessageSubject.ScenarioVariable;
-            msg.Action = TMessageAction.Subscribe;
-            msg.CallbackID = TGUIElementID.eCopyTurbulenceChartDataButton;
+            msg.Subject = TMessageSubject.BundledMessages;
+            msg.Action = TMessageAction.Get;
+            msg.CallbackID = TGUIElementID.GUIElementIdRiskTurbulenceChart;
             // There is one row of four slots. Readers index the slots by position, so changing the
-            // order changes what they read.
+            // order changes what they read: the dates of the returns, each period's turbulence and
+            // the turbulent cutoff as the quiet/turbulent calculation keeps them, and the frequency
+            // (it was sent as ScenarioVariable/Subscribe to eCopyTurbulenceChartDataButton, which no
+            // element registers, for TurbulenceIndex, TurbulentProbability and TurbulentThreshold,
+            // which nothing computes, and a decay rate where the chart reads the frequency).
             msg.MessageArray = new Message[1, 4];
-            ScenarioVariableMessage turbulenceIndex = new ScenarioVariableMessage();
-            turbulenceIndex.Action = TMessageAction.Get;
-            turbulenceIndex.ParameterID = TScenarioParameterID.TurbulenceIndex;
-            msg.MessageArray[0, 0] = turbulenceIndex;
-            ScenarioVariableMessage turbulentProbability = new ScenarioVariableMessage();
-            turbulentProbability.Action = TMessageAction.Get;
-            turbulentProbability.ParameterID = TScenarioParameterID.TurbulentProbability;
-            msg.MessageArray[0, 1] = turbulentProbability;
-            ScenarioVariableMessage turbulentThreshold = new ScenarioVariableMessage();
-            turbulentThreshold.Action = TMessageAction.Get;
-            turbulentThreshold.ParameterID = TScenarioParameterID.TurbulentThreshold;
-            msg.MessageArray[0, 2] = turbulentThreshold;
-            ScenarioVariableMessage decayRate = new ScenarioVariableMessage();
-            decayRate.Action = TMessageAction.Get;
-            decayRate.ParameterID = TScenarioParameterID.ExponentialDecayRate;
-            msg.MessageArray[0, 3] = decayRate;
+            ScenarioVariableMessage dates = new ScenarioVariableMessage();
+            dates.Action = TMessageAction.Get;
+            dates.ParameterID = TScenarioParameterID.ReturnDataAdjustedDates;
+            msg.MessageArray[0, 0] = dates;
+            ScenarioVariableMessage distances = new ScenarioVariableMessage();
+            distances.Action = TMessageAction.Get;
+            distances.ParameterID = TScenarioParameterID.RiskModelQuietTurbulentDistances;
+            msg.MessageArray[0, 1] = distances;
+            ScenarioVariableMessage cutoff = new ScenarioVariableMessage();
+            cutoff.Action = TMessageAction.Get;
+            cutoff.ParameterID = TScenarioParameterID.RiskModelQuietTurbulentOutlier;
+            msg.MessageArray[0, 2] = cutoff;
+            ScenarioVariableMessage frequency = new ScenarioVariableMessage();
+            frequency.Action = TMessageAction.Get;
+            frequency.ParameterID = TScenarioParameterID.ActiveFrequency;
+            msg.MessageArray[0, 3] = frequency;
 
             // When synchronous, the reply is returned. Otherwise the request itself is returned
             // and the results arrive later through the callback ID.

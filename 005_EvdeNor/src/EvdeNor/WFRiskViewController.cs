@@ -303,8 +303,8 @@ namespace EvdeNor
 
             PopulateCommonObserverDictionary(
                 TGUIElementID.GUIElementIdRiskTurbulenceChart,
-                TMessageSubject.SubjectBundle,
-                TMessageAction.ActionGetList,
+                TMessageSubject.BundledMessages,
+                TMessageAction.Get,
                 TExternalObserverObject.ExternalObserverObjectAAADV1D,
                 GetTurbulenceChartDataCallback,
                 DummyOnExternalObjectChange,
@@ -1294,24 +1294,27 @@ namespace EvdeNor
                 // The bundle slots are read by position: slot 0 holds the dates, 1 the values, 2
                 // the threshold and 3 the frequency. Their order must match the request that built
                 // the bundle.
-                CollectionData<LongKey, DateData> dates = bundle.MessageArray[0,0].GetData(TMessageData.DataMatrix) as CollectionData<LongKey, DateData>;
-                MatrixData values = bundle.MessageArray[0, 1].GetData(TMessageData.DataMatrix) as MatrixData;
+                // The answers carry their values under Data (DataMatrix was another name); the
+                // dates are those of the returns' rows, a vector of DateTime.
+                MatrixData dateMatrix = bundle.MessageArray[0,0].GetData(TMessageData.Data) as MatrixData;
+                MatrixData values = bundle.MessageArray[0, 1].GetData(TMessageData.Data) as MatrixData;
 
                 // When there are no dates or the value matrix is invalid, the chart is hidden and
                 // a feedback message is shown instead of an empty chart.
-                if (dates.Collection.Count > 0 && values.IsValidData())
+                if (dateMatrix.IsValidData() && values.IsValidData())
                 {
+                    DateTime[] dates = (DateTime[])dateMatrix.Value;
                     double[] valueData = values.Value as double[];
-                    double threshold = (double)(bundle.MessageArray[0, 2].GetData(TMessageData.DataMatrix) as DoubleData);
+                    double threshold = (double)(bundle.MessageArray[0, 2].GetData(TMessageData.Data) as DoubleData);
                     
-                    TFrequency frequency = (TFrequency)(bundle.MessageArray[0, 3].GetData(TMessageData.DataMatrix) as EnumData).Value.Value;
+                    TFrequency frequency = (TFrequency)(bundle.MessageArray[0, 3].GetData(TMessageData.Data) as EnumData).Value.Value;
 
                     // The chart lays out only monthly or quarterly slots, so daily and weekly data
                     // are refused. Values are also refused when there are more of them than dates,
                     // because each value reads the date at the same index.
                     if ( frequency == TFrequency.Daily || 
                         frequency == TFrequency.Weekly || 
-                        valueData.Length > dates.Collection.Count)
+                        valueData.Length > dates.Length)
                     {
                         aChart.Visible = false;
                         ShowUIFeedbackOverlay(nChartControl, "Unable to render chart. Please check your data.");
@@ -1402,12 +1405,12 @@ namespace EvdeNor
                     // The start is one year before the first date, so the very first point always
                     // opens a new bar series. If this started at the first date's year, aBarSeries
                     // would still be null when the first point is stored.
-                    int index = dates.Collection.ElementAt(0).Value.Value.Year - 1;
+                    int index = dates[0].Year - 1;
                     NBarSeries aBarSeries = null;
 
                     for( int i = 0; i < valueData.Length; i++ )
                     {
-                        DateTime ddt = (DateTime)( dates.Collection.ElementAt(i));
+                        DateTime ddt = dates[i];
 
                         double val1 = valueData[i];
 

@@ -106,7 +106,8 @@ namespace MathWorks.MATLAB.NET.Utility
             // the blend weighs the turbulent covariance by q and the quiet one by 1 - q. Outputs: full
             // sample risks, turbulent risks and correlations, quiet risks and correlations, blend risks
             // and correlations, the distances (T x 1), the outlier flags (T x 1 logical) and the
-            // 1-based periods that are outliers (K x 1).
+            // cutoff above which a distance is turbulent (1 x 1; its caller keeps it as the scalar
+            // that identifies the turbulent periods).
             Register("ml_outlierrisk", (n, a) =>
             {
                 const string f = "ml_outlierrisk";
@@ -146,7 +147,7 @@ namespace MathWorks.MATLAB.NET.Utility
                     OutRow(Numerics.Risks(blend)), Out(Numerics.Correlation(blend)),
                     OutColumn(distance),
                     new MWLogicalArray(new int[] { t, 1 }, outlier),
-                    OutColumn(turbulentRows.Select(i => (double)(i + 1)).ToArray())
+                    Out(cut)
                 };
             });
             // Annualised geometric mean return of a series: (prod(1 + r))^(f / T) - 1.
