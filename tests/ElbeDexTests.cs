@@ -49,6 +49,12 @@ namespace Tests
 		}
 
 		[Fact]
+		public void WithoutALicenceTheRibbonHidesCustomReports()
+		{
+			Assert.Equal("Custom Reports hidden, FormWelcome shown", InProgramDomain(r => r.CustomReportsWithoutALicence()));
+		}
+
+		[Fact]
 		public void BehindTheCheckTheOtherPagesOpen()
 		{
 			Assert.Equal(new[] { "FormDefinePortfolios", "FormRisk", "FormPortfolioAttributes", "FormHigherMoments" }, InProgramDomain(r => r.OpenNavigationPages("Define Portfolios", "Risk", "Executive Summary", "Higher Moments")));
@@ -242,6 +248,16 @@ namespace Tests
 			{
 				Janus.Windows.ButtonBar.ButtonBar bar = (Janus.Windows.ButtonBar.ButtonBar)Field(formMain, "m_buttonBar_Navigation");
 				return bar.Groups.Where(g => g.Visible).SelectMany(g => g.Items).Where(i => i.Visible).Select(i => i.Key).ToArray();
+			}
+		});
+
+		/// <summary>The ribbon's Custom Reports in the main window started unlicensed, and the page shown.</summary>
+		public string CustomReportsWithoutALicence() => OnStaThread(() =>
+		{
+			using (FormMain formMain = CreateMainWindowAsMainDoes())
+			{
+				bool shown = ((Janus.Windows.Ribbon.ButtonCommand)Field(formMain, "m_button_PrintCustomReports")).Visible;
+				return "Custom Reports " + (shown ? "shown" : "hidden") + ", " + ((Control)Field(formMain, "m_panel_Workspace")).Controls[0].GetType().Name + " shown";
 			}
 		});
 

@@ -363,6 +363,13 @@ namespace ElbeDex
                 this.m_labelCommand_Status.Visible = false;
             }
 
+            // Custom Reports opens the report configuration page: hidden, as the page's navigation
+            // button is, when the licence does not enable the page
+            if (WPA30Licensing.LicenseManager.QueryFeatureEnabled(WPA_LICENSE_FEATURES_MAPPING.WPA_LICENSE_FEATURE_REPORT_CONFIG) == false)
+            {
+                this.m_button_PrintCustomReports.Visible = false;
+            }
+
             // file watcher for Zenrifen TS cache
             string zenrifenPath = (string)Session.Preferences.GetSystemPreference(
                 TSystemPreferences.ZenrifenTimeSeriesLocation);
