@@ -225,7 +225,7 @@ namespace Tests
 		/// P1 and P2 analyzed on the wealth analysis page (Analyze), then the ribbon's Export
 		/// Wealth Matrix To Excel as its button runs it once its file dialog gives the file: each sheet
 		/// read back (rows x paths) against the wealth, contributions (none) and disbursements of every
-		/// path and month worked out here, its dates the simulation's months from the start date.
+		/// path and month worked out here, its dates the start date and the simulation's months.
 		/// </summary>
 		public string[] ExportWealth() => InMainWindow(formMain =>
 		{
@@ -243,7 +243,7 @@ namespace Tests
 				{
 					List<IDictionary<string, object>> rows = MiniExcelLibs.MiniExcel.Query(file, true, groups[g] + portfolio.Item1).Cast<IDictionary<string, object>>().ToList();
 					int paths = rows[0].Keys.Count(k => k.StartsWith("Path"));
-					bool ok = Enumerable.Range(0, rows.Count).All(t => (string)rows[t]["Date"] == (t < 24 ? new DateTime(2023, 1, 31).AddMonths(t).ToShortDateString() : null)
+					bool ok = Enumerable.Range(0, rows.Count).All(t => (string)rows[t]["Date"] == new DateTime(2023, 1, 31).AddMonths(t).ToShortDateString()
 						&& Enumerable.Range(0, paths).All(p => Math.Abs(Convert.ToDouble(rows[t]["Path " + (p + 1)]) - expected[g](t, p)) < 1e-6));
 					read.Add(groups[g] + portfolio.Item1 + " " + rows.Count + "x" + paths + (ok ? " ok" : " differs"));
 				}

@@ -252,7 +252,8 @@ namespace BelteTroCalculator
                     {
                         TScenarioParameterID.WealthAnalysisShowRealResults,
                         TScenarioParameterID.ScenarioParameterSimulationDates,
-                        TScenarioParameterID.WealthAnalysisSelectedPortfolios
+                        TScenarioParameterID.WealthAnalysisSelectedPortfolios,
+                        TScenarioParameterID.CashFlowStartDate
                     }, out omds);
 
                 BoolData use_real_returns = (BoolData)omds[0];
@@ -260,7 +261,8 @@ namespace BelteTroCalculator
                 CollectionData<LongKey, IntData> idxs = (CollectionData<LongKey, IntData>)omds[2];
                 if (ret_msg.Successful)
                 {
-                    List<string> dates_str = new List<string>();
+                    // The wealth's first row is its start, the others the simulated periods' ends
+                    List<string> dates_str = new List<string>() { ((DateTime)(DateData)omds[3]).ToShortDateString() };
                     // The dates become short date strings in the current culture, so their text
                     // format depends on the machine's regional settings.
                     dates.Collection.ToList().ForEach(dd => dates_str.Add(((DateTime)dd.Value).ToShortDateString()));

@@ -586,10 +586,12 @@ namespace BelteTroCalculator
                                 horizonBucketsPerYear = Utility.FrequencyToInt(frequencyData) * Convert.ToInt32((double)horizonData);
                                 ArrayList simDates;
                                 // Dates are generated forward from the start date at the
-                                // horizon frequency.
-                                messages.Add(m_ModelCalculatorUtility.GenerateDateVector(sID, endDateData.Value.Value, Utility.FrequencyToInt(frequencyData), horizonBucketsPerYear, out simDates));
+                                // horizon frequency; each simulated period is dated at its end,
+                                // so the start date itself is not one of them.
+                                messages.Add(m_ModelCalculatorUtility.GenerateDateVector(sID, endDateData.Value.Value, Utility.FrequencyToInt(frequencyData), horizonBucketsPerYear + 1, out simDates));
                                 if (messages.AllSuccessful())
                                 {
+                                    simDates.RemoveAt(0);
                                     int simDatesIndex = 0;
                                     foreach (DateTime date in simDates)
                                     {
