@@ -35,6 +35,12 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DistributionChartShowsOneBoxPerPortfolio()
+		{
+			Assert.Equal(new[] { "P1 median ok", "P2 median ok" }, ProgramDomain.Run((WealthRunner r) => r.DistributionBoxes()));
+		}
+
+		[Fact]
 		public void ExportWritesTheSelectedPortfoliosWealthAndCashFlowsToAWorkbook()
 		{
 			string[] read = ProgramDomain.Run((WealthRunner r) => r.ExportWealth());
@@ -219,6 +225,20 @@ namespace Tests
 			formMain.Session.ModelManager.Model.ScenarioModel.ScenarioLookup(TScenarioID.Default, TScenarioParameterID.WealthAnalysisAnalysisType, out chosen);
 			shown.Add(types.Items.Count + " types, " + (TWealthAnalysisType)chosen.Value.Value + " chosen");
 			return shown.ToArray();
+		});
+
+		/// <summary>P1 and P2 analyzed (Analyze): the distribution chart's boxes, each box's median
+		/// against the median of its portfolio's paths after 24 months worked out here.</summary>
+		public string[] DistributionBoxes() => InMainWindow(formMain =>
+		{
+			FormWealthAnalysis page = Analyze(formMain, "P1", "P2");
+			Nevron.Chart.NBoxAndWhiskersSeries boxes = (Nevron.Chart.NBoxAndWhiskersSeries)((Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "nChartControl")).Charts[0].Series[0];
+			double[][] weights = { new[] { 0.3, 0.5, 0.2 }, new[] { 0.1, 0.8, 0.1 } };
+			return boxes.MedianValues.Select((shown, i) =>
+			{
+				double median = WealthPaths(formMain, weights[Math.Min(i, 1)]).Select(w => w[24]).OrderBy(w => w).ElementAt(2);
+				return "P" + (i + 1) + (Math.Abs(shown - median) < 1e-6 ? " median ok" : " median " + shown + " != " + median);
+			}).ToArray();
 		});
 
 		/// <summary>

@@ -259,7 +259,7 @@ namespace Nevron.Chart
 				InteractivityStyles[index] = interactivity;
 		}
 
-		public void ClearDataPoints()
+		public virtual void ClearDataPoints()
 		{
 			Values.Clear();
 			XValues.Clear();
@@ -317,6 +317,17 @@ namespace Nevron.Chart
 		public float WidthPercent { get; set; } = 50;
 		/// <summary>The box width, as a percentage of the category (WidthPercent).</summary>
 		public float BoxWidthPercent { get => WidthPercent; set => WidthPercent = value; }
+
+		/// <summary>Clears the boxes' values too.</summary>
+		public override void ClearDataPoints()
+		{
+			base.ClearDataPoints();
+			LowerWhiskerValues.Clear();
+			LowerBoxValues.Clear();
+			MedianValues.Clear();
+			UpperBoxValues.Clear();
+			UpperWhiskerValues.Clear();
+		}
 	}
 
 	public class NSeriesCollection : List<NSeriesBase>
