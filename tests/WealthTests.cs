@@ -41,6 +41,14 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnalysisTypeChosenShowsItsChartAndDataGrid()
+		{
+			string[] shown = ProgramDomain.Run((WealthRunner r) => r.ChartsShownForEachType());
+			Assert.Equal(new[] { "WealthDistribution: Distribution, m_grid_ChartDistributionData", "TargetWealthProbability: Probability, m_grid_ChartProbabilityData",
+				"WealthPotential: Potential, m_grid_ChartPotentialData" }, shown);
+		}
+
+		[Fact]
 		public void ExportWritesTheSelectedPortfoliosWealthAndCashFlowsToAWorkbook()
 		{
 			string[] read = ProgramDomain.Run((WealthRunner r) => r.ExportWealth());
@@ -238,6 +246,23 @@ namespace Tests
 			{
 				double median = WealthPaths(formMain, weights[Math.Min(i, 1)]).Select(w => w[24]).OrderBy(w => w).ElementAt(2);
 				return "P" + (i + 1) + (Math.Abs(shown - median) < 1e-6 ? " median ok" : " median " + shown + " != " + median);
+			}).ToArray();
+		});
+
+		/// <summary>P1 analyzed (Analyze), then each analysis type chosen in the page's list: the
+		/// charts the chart control draws and the chart data grid docked to fill its panel.</summary>
+		public string[] ChartsShownForEachType() => InMainWindow(formMain =>
+		{
+			FormWealthAnalysis page = Analyze(formMain, "P1");
+			DevExpress.XtraEditors.ListBoxControl types = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_AnalysisType");
+			Nevron.Chart.WinForm.NChartControl charts = (Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "nChartControl");
+			string[] grids = { "m_grid_ChartDistributionData", "m_grid_ChartProbabilityData", "m_grid_ChartPotentialData", "m_grid_ChartDistributionTulipData" };
+			return Enumerable.Range(0, types.Items.Count).Select(i =>
+			{
+				types.SelectedIndex = i;
+				Application.DoEvents();
+				return types.GetItemText(types.Items[i]) + ": " + string.Join(" ", charts.Charts.Where(c => c.VisibilityMode != Nevron.Chart.VisibilityMode.HideElement).Select(c => c.Name))
+					+ ", " + string.Join(" ", grids.Where(g => ((Control)ElbeDexRunner.Field(page, g)).Dock == DockStyle.Fill));
 			}).ToArray();
 		});
 

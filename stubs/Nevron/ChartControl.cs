@@ -309,6 +309,10 @@ namespace Nevron.Chart.WinForm
 
 		private static void DrawPanel(Graphics g, NDockPanel panel, Rectangle r, NChartControl control)
 		{
+			// Child panels docked to a side take their room from the panel's (a chart keeps its plot
+			// beside them)
+			Rectangle rest = r;
+			List<Tuple<NDockPanel, Rectangle>> children = panel.ChildPanels.Select(child => Tuple.Create(child, Place(g, child, r, ref rest, control))).ToList();
 			if (panel is NLabel label)
 			{
 				using (Font f = label.TextStyle.FontStyle.CreateFont())
@@ -318,15 +322,11 @@ namespace Nevron.Chart.WinForm
 			else if (panel is NLegend legend)
 				DrawLegend(g, legend, r, control);
 			else if (panel is NChart chart)
-				DrawChart(g, chart, r);
+				DrawChart(g, chart, rest);
 			else if (panel.FillStyle is NImageFillStyle image && image.Image != null)
 				g.DrawImage(image.Image, r);
-			foreach (NDockPanel child in panel.ChildPanels)
-			{
-				Rectangle rest = r;
-				Rectangle cr = Place(g, child, r, ref rest, control);
-				DrawPanel(g, child, cr, control);
-			}
+			foreach (Tuple<NDockPanel, Rectangle> child in children)
+				DrawPanel(g, child.Item1, child.Item2, control);
 		}
 
 		private static Color SeriesColor(NSeriesBase s, int index)

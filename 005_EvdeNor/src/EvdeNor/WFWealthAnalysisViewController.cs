@@ -144,6 +144,8 @@ namespace EvdeNor
             InitiateGUIElementAction(TGUIElementID.kguiWealthAnalysisPortfolios);
             InitiateGUIElementAction(TGUIElementID.kguiInflationAdjustmentInstrument);
             foreach (TGUIElementID id in new[] { TGUIElementID.kguiWealthAnalysisInflationInstrument, TGUIElementID.kguiWealthAnalysisType,
+                TGUIElementID.kguiWealthAnalysisDistributionChartControl, TGUIElementID.kguiWealthAnalysisDistributionDataTable,
+                TGUIElementID.kguiWealthAnalysisProbabilityDataTable, TGUIElementID.kguiWealthAnalysisPotentialDataTable,
                 TGUIElementID.kguiWealthAnalysisCummulativeImpactPanel, TGUIElementID.kguiWealthAnalysisDefinedWealthRules, TGUIElementID.kguiWealthAnalysisSelectedPortfolios })
             {
                 InitiateScenarioVariableGUIElementAction(id);
@@ -378,7 +380,16 @@ namespace EvdeNor
             }
         }
 
-        /// <summary>Keeps the analysis type and the confidence the page's tables are filled by.</summary>
+        /// <summary>The analysis type each chart data grid shows the figures of.</summary>
+        private static readonly Dictionary<TGUIElementID, TWealthAnalysisType> s_dataGridTypes = new Dictionary<TGUIElementID, TWealthAnalysisType>
+        {
+            { TGUIElementID.kguiWealthAnalysisDistributionDataTable, TWealthAnalysisType.WealthDistribution },
+            { TGUIElementID.kguiWealthAnalysisProbabilityDataTable, TWealthAnalysisType.TargetWealthProbability },
+            { TGUIElementID.kguiWealthAnalysisPotentialDataTable, TWealthAnalysisType.WealthPotential },
+        };
+
+        /// <summary>Keeps the analysis type and the confidence the page's tables are filled by, and
+        /// shows the chosen type's chart and data grid.</summary>
         private void GetWealthAnalysisScenarioValueCallback(object control, IScenarioVariableMessage m)
         {
             if (!m.Successful)
@@ -388,6 +399,13 @@ namespace EvdeNor
             if (m.ParameterID == TScenarioParameterID.WealthAnalysisAnalysisType)
             {
                 SelectedAnalysisType = (TWealthAnalysisType)m.EnumIntValue;
+                // The chosen type's chart (the charts stand in the types' order) and data grid are
+                // shown, the others hidden
+                TWealthAnalysisType gridType;
+                if (m.CallbackID == TGUIElementID.kguiWealthAnalysisDistributionChartControl && control is NChartControl && (int)SelectedAnalysisType < ((NChartControl)control).Charts.Count)
+                    WFChartViewController.ChartVisibilityToggle((NChartControl)control, (int)SelectedAnalysisType, true);
+                else if (s_dataGridTypes.TryGetValue(m.CallbackID, out gridType) && control is GridControl)
+                    WFChartViewController.GridControlVisibilityToggle((GridControl)control, gridType == SelectedAnalysisType);
             }
             else if (m.ParameterID == TScenarioParameterID.WealthAnalysisWealthConfidence && m.DoubleValue.HasValue)
             {
