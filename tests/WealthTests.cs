@@ -49,6 +49,13 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ProbabilityPotentialAndScheduleShowARowForEachPeriod()
+		{
+			string[] shown = ProgramDomain.Run((WealthRunner r) => r.FiguresForEachPeriod());
+			Assert.Equal(new[] { "probability 25 rows ok", "potential 25 rows ok", "disbursements 25 rows ok" }, shown);
+		}
+
+		[Fact]
 		public void ExportWritesTheSelectedPortfoliosWealthAndCashFlowsToAWorkbook()
 		{
 			string[] read = ProgramDomain.Run((WealthRunner r) => r.ExportWealth());
@@ -170,7 +177,7 @@ namespace Tests
 		/// <summary>
 		/// The ribbon's Run (Historical simulation); on the wealth configuration page the start date and
 		/// a quarterly disbursement of 1%; then the wealth analysis page, its target horizon set to 2
-		/// years and the portfolios added with its Add Portfolio(s) button.
+		/// years, its target wealth to 1010 and the portfolios added with its Add Portfolio(s) button.
 		/// </summary>
 		private static FormWealthAnalysis Analyze(FormMain formMain, params string[] portfolios)
 		{
@@ -184,6 +191,7 @@ namespace Tests
 
 			FormWealthAnalysis page = ElbeDexRunner.OpenLicensedPage<FormWealthAnalysis>(formMain, WFFlowControl.TWPA30GUIForms.WealthAnalysis);
 			((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_TargetHorizon")).EditValue = 2;
+			((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_TargetWealth")).EditValue = 1010;
 			AddPortfolios(page, portfolios);
 			return page;
 		}
@@ -201,7 +209,7 @@ namespace Tests
 
 		/// <summary>
 		/// P1 and P2 analyzed on the wealth analysis page (Analyze): its distribution table's median
-		/// row and its schedule's disbursement (at the target horizon) against the median of the paths'
+		/// row and its schedule's disbursement (its row at the target horizon) against the median of the paths'
 		/// wealth after 24 months worked out here and the 1% paid out of it, and the charts given series.
 		/// </summary>
 		public string[] AnalyzeSelectedPortfolios() => InMainWindow(formMain =>
@@ -221,7 +229,7 @@ namespace Tests
 				DevExpress.XtraGrid.Columns.GridColumn column = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Visible && c.Caption == portfolio.Item1);
 				double shownMedian = Convert.ToDouble(view.GetRowCellValue(medianRow, column));
 				DevExpress.XtraGrid.Columns.GridColumn paidOut = scheduleView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Visible && c.FieldName.StartsWith("Disbursement") && c.Caption == portfolio.Item1);
-				double shownPaidOut = Convert.ToDouble(scheduleView.GetRowCellValue(0, paidOut));
+				double shownPaidOut = Convert.ToDouble(scheduleView.GetRowCellValue(ElbeDexRunner.Row((DevExpress.XtraGrid.Views.Grid.GridView)scheduleView, "Date", new DateTime(2025, 1, 31)), paidOut));
 				shown.Add(portfolio.Item1 + (Math.Abs(shownMedian - median) < 1e-6 ? " median ok" : " median " + shownMedian + " != " + median)
 					+ (Math.Abs(shownPaidOut - median / 0.99 * 0.01) < 1e-6 ? ", paid out ok" : ", paid out " + shownPaidOut + " != " + median / 0.99 * 0.01));
 			}
@@ -263,6 +271,34 @@ namespace Tests
 				Application.DoEvents();
 				return types.GetItemText(types.Items[i]) + ": " + string.Join(" ", charts.Charts.Where(c => c.VisibilityMode != Nevron.Chart.VisibilityMode.HideElement).Select(c => c.Name))
 					+ ", " + string.Join(" ", grids.Where(g => ((Control)ElbeDexRunner.Field(page, g)).Dock == DockStyle.Fill));
+			}).ToArray();
+		});
+
+		/// <summary>
+		/// P1 analyzed (Analyze; target wealth 1010, confidence 50%): the probability, potential and
+		/// schedule grids' rows, one for each month from the start date to the simulation's end,
+		/// against the paths worked out here at each month: the share of paths at or above the
+		/// target, their median wealth and the median disbursement (1% of the wealth before it, every
+		/// third month).
+		/// </summary>
+		public string[] FiguresForEachPeriod() => InMainWindow(formMain =>
+		{
+			FormWealthAnalysis page = Analyze(formMain, "P1");
+			double[][] wealth = WealthPaths(formMain, new[] { 0.3, 0.5, 0.2 });
+			Func<int, double> median = t => wealth.Select(w => w[t]).OrderBy(w => w).ElementAt(2);
+			var tables = new[]
+			{
+				Tuple.Create("probability", "m_grid_ChartProbabilityData", (Func<int, double>)(t => wealth.Count(w => w[t] >= 1010) / 5.0)),
+				Tuple.Create("potential", "m_grid_ChartPotentialData", median),
+				Tuple.Create("disbursements", "m_gridControl_CashFlowSchedule", (Func<int, double>)(t => t > 0 && t % 3 == 0 ? median(t) / 0.99 * 0.01 : 0)),
+			};
+			return tables.Select(table =>
+			{
+				DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, table.Item2)).MainView;
+				DevExpress.XtraGrid.Columns.GridColumn column = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Visible && c.Caption == "P1" && (table.Item1 != "disbursements" || c.FieldName.StartsWith("Disbursement")));
+				bool ok = Enumerable.Range(0, view.RowCount).All(t => (DateTime)view.GetRowCellValue(t, "Date") == new DateTime(2023, 1, 31).AddMonths(t)
+					&& Math.Abs(Convert.ToDouble(view.GetRowCellValue(t, column)) - table.Item3(t)) < 1e-6);
+				return table.Item1 + " " + view.RowCount + " rows" + (ok ? " ok" : " differ");
 			}).ToArray();
 		});
 

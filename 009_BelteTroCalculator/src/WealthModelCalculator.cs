@@ -644,9 +644,9 @@ namespace BelteTroCalculator
                         percentileProb = 1.0 - (double)percentileValue;
                     }
 
-                    // WealthPotential is reused here, with the WealthValue parameter supplied as
-                    // the cash flow amount.
-                    double[,] wealthPotential = m_WealthCalculator.WealthPotential(wsInputMatrix.MatrixBinaryFile, percentileProb, (double)cashFlow, BelteTro.Utility.FrequencyToInt(frequency));
+                    // WealthPotential is reused here, at the horizon of each period of the cash
+                    // flows (the schedule's row for each period, as PopulateCashFlowDataTable reads it).
+                    double[,] wealthPotential = AtEachPeriod(wsInputMatrix, frequency, horizon => m_WealthCalculator.WealthPotential(wsInputMatrix.MatrixBinaryFile, percentileProb, horizon, BelteTro.Utility.FrequencyToInt(frequency)));
 
                     schedMatrix.Value = wealthPotential;
                     schedMatrix.Dimensions = wealthPotential.GetDimensions();
@@ -941,10 +941,11 @@ namespace BelteTroCalculator
 
                 if (messages.AllSuccessful() && !sWealthMatrix.IsEmpty)
                 {
-                    // The target bracket value, the wealth value and the frequency are all
-                    // forwarded to MATLAB. Only the resulting array is stored.
-                    double[,] targetProb = m_WealthCalculator.TargetWealthProbability(sWealthMatrix.MatrixBinaryFile,
-                        (double)targetValue, (double)wealthValue, BelteTro.Utility.FrequencyToInt(frequency));
+                    // The target bracket value, each period's horizon and the frequency are all
+                    // forwarded to MATLAB: the probability at each period, in a row. Only the
+                    // resulting array is stored.
+                    double[,] targetProb = AtEachPeriod(sWealthMatrix, frequency, horizon => m_WealthCalculator.TargetWealthProbability(sWealthMatrix.MatrixBinaryFile,
+                        (double)targetValue, horizon, BelteTro.Utility.FrequencyToInt(frequency)));
 
                     tpMatrix.Value = targetProb;
                     tpMatrix.Dimensions = targetProb.GetDimensions();
@@ -1042,9 +1043,9 @@ namespace BelteTroCalculator
 
                 if (messages.AllSuccessful() && !sWealthMatrix.IsEmpty)
                 {
-                    // Argument order is matrix, percentile, wealth value, frequency. The schedule
-                    // calculation passes its cash flow in the wealth value position.
-                    double[,] wealthPotential = m_WealthCalculator.WealthPotential(sWealthMatrix.MatrixBinaryFile, (double)percentileValue, (double)wealthValue, BelteTro.Utility.FrequencyToInt(frequency));
+                    // Argument order is matrix, percentile, horizon, frequency: the potential at
+                    // each period's horizon, in a row.
+                    double[,] wealthPotential = AtEachPeriod(sWealthMatrix, frequency, horizon => m_WealthCalculator.WealthPotential(sWealthMatrix.MatrixBinaryFile, (double)percentileValue, horizon, BelteTro.Utility.FrequencyToInt(frequency)));
 
                     pMatrix.Value = wealthPotential;
                     pMatrix.Dimensions = wealthPotential.GetDimensions();
@@ -1071,6 +1072,19 @@ namespace BelteTroCalculator
             return messages.ConstructReturnMessage(m);
         }
         #endregion
+
+        /// <summary>
+        /// A figure at each period of a wealth or cash-flow matrix (its rows, the start's first), in
+        /// a row: the calculation at each period's horizon in years.
+        /// </summary>
+        private static double[,] AtEachPeriod(MatrixData matrix, EnumData frequency, Func<double, double[,]> atHorizon)
+        {
+            int periodsPerYear = BelteTro.Utility.FrequencyToInt(frequency);
+            double[,] row = new double[1, matrix.Dimensions[0]];
+            for (int t = 0; t < row.GetLength(1); t++)
+                row[0, t] = atHorizon((double)t / periodsPerYear)[0, 0];
+            return row;
+        }
 
         #region Income Implementation
 

@@ -255,36 +255,30 @@ namespace EvdeNor
         }
 
         /// <summary>
-        /// The dates the page's time tables show: the figures at the target horizon (probability,
-        /// potential, schedule) in one row at that date, the wealth's percentiles (tulip) in a row for
-        /// each period of the simulation from the wealth's start date.
+        /// The dates the page's time tables show (probability, potential, schedule and the wealth's
+        /// percentiles, tulip): a row for each period of the simulation from the wealth's start date,
+        /// the start's first, as the wealth matrix's rows.
         /// </summary>
         private void PrepareDateRows()
         {
             IScenarioVariableMessage start = ScenarioValue(TScenarioParameterID.CashFlowStartDate);
-            IScenarioVariableMessage targetHorizon = ScenarioValue(TScenarioParameterID.WealthAnalysisTargetHorizon);
             IScenarioVariableMessage horizon = ScenarioValue(TScenarioParameterID.TimeHorizon);
             IScenarioVariableMessage frequency = ScenarioValue(TScenarioParameterID.ActiveFrequency);
-            if (start == null || !start.DateValue.HasValue || targetHorizon == null || !targetHorizon.DoubleValue.HasValue
-                || horizon == null || !horizon.DoubleValue.HasValue || frequency == null)
+            if (start == null || !start.DateValue.HasValue || horizon == null || !horizon.DoubleValue.HasValue || frequency == null)
             {
                 return;
             }
             int monthsPerPeriod = 12 / BelteTro.Utility.FrequencyToInt((TFrequency)frequency.EnumIntValue);
-            DateTime atTarget = start.DateValue.Value.AddMonths((int)Math.Round(targetHorizon.DoubleValue.Value * 12));
-            foreach (DataTable table in new DataTable[] { WealthDataSet.TargetWealthProbability, WealthDataSet.WealthPotential, WealthDataSet.CashFlowSchedule })
+            int periods = (int)Math.Round(horizon.DoubleValue.Value * BelteTro.Utility.FrequencyToInt((TFrequency)frequency.EnumIntValue));
+            foreach (DataTable table in new DataTable[] { WealthDataSet.TargetWealthProbability, WealthDataSet.WealthPotential, WealthDataSet.CashFlowSchedule, WealthDataSet.WealthDistributionTulip })
             {
                 table.Rows.Clear();
-                table.Rows.Add(table.NewRow());
-                table.Rows[0]["Date"] = atTarget;
-            }
-            WealthDataSet.WealthDistributionTulip.Rows.Clear();
-            int periods = (int)Math.Round(horizon.DoubleValue.Value * BelteTro.Utility.FrequencyToInt((TFrequency)frequency.EnumIntValue));
-            for (int t = 0; t <= periods; t++)
-            {
-                DataRow row = WealthDataSet.WealthDistributionTulip.NewRow();
-                row[WealthDataSet.WealthDistributionTulip.DateColumn] = start.DateValue.Value.AddMonths(t * monthsPerPeriod);
-                WealthDataSet.WealthDistributionTulip.Rows.Add(row);
+                for (int t = 0; t <= periods; t++)
+                {
+                    DataRow row = table.NewRow();
+                    row["Date"] = start.DateValue.Value.AddMonths(t * monthsPerPeriod);
+                    table.Rows.Add(row);
+                }
             }
         }
 
@@ -329,12 +323,18 @@ namespace EvdeNor
                 case TPortfolioAttributeType.TargetWealthProbability:
                     PopulateTargetWealthProbabilityTable(m.PortfolioID, m.MatrixData, portfolioDisplayName);
                     if (m_chartControl != null)
+                    {
                         WFChartViewController.LineSeriesCreator(m_chartControl, 1, m.PortfolioID, WealthDataSet.TargetWealthProbability, WealthDataSet.TargetWealthProbability.DateColumn.ColumnName, color);
+                        FormatDateChart(1, WFChartViewController.FormatAxisForPercentNevron);
+                    }
                     break;
                 case TPortfolioAttributeType.WealthPotential:
                     PopulateWealthPotentialDataTable(m.PortfolioID, m.MatrixData, portfolioDisplayName);
                     if (m_chartControl != null)
+                    {
                         WFChartViewController.LineSeriesCreator(m_chartControl, 2, m.PortfolioID, WealthDataSet.WealthPotential, WealthDataSet.WealthPotential.DateColumn.ColumnName, color);
+                        FormatDateChart(2, WFChartViewController.FormatAxisForCurrencyNevron);
+                    }
                     break;
                 case TPortfolioAttributeType.TulipDistribution:
                     PopulateWealthDistributionTulipTable(m.MatrixData, WealthDataSet);
@@ -355,6 +355,18 @@ namespace EvdeNor
                     PopulateNetCashFlowSchedule(m.PortfolioID, m.MatrixData);
                     break;
             }
+        }
+
+        /// <summary>A chart of figures for each period: the periods' dates along it, the figures
+        /// in their format up it.</summary>
+        private void FormatDateChart(int chartIndex, Action<NAxis> formatFigures)
+        {
+            IScenarioVariableMessage targetHorizon = ScenarioValue(TScenarioParameterID.WealthAnalysisTargetHorizon);
+            IScenarioVariableMessage frequency = ScenarioValue(TScenarioParameterID.ActiveFrequency);
+            NChart chart = m_chartControl.Charts[chartIndex];
+            if (targetHorizon != null && targetHorizon.DoubleValue.HasValue && frequency != null)
+                WFChartViewController.FormatAxisForDateTimeNevron(chart.Axis(StandardAxis.PrimaryX), targetHorizon.DoubleValue.Value, (TFrequency)frequency.EnumIntValue);
+            formatFigures(chart.Axis(StandardAxis.PrimaryY));
         }
 
         /// <summary>The analysis type list selects the model's analysis type.</summary>
