@@ -35,6 +35,27 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DistributionChartShowsOneBoxPerPortfolio()
+		{
+			Assert.Equal(new[] { "P1 median ok", "P2 median ok" }, ProgramDomain.Run((WealthRunner r) => r.DistributionBoxes()));
+		}
+
+		[Fact]
+		public void AnalysisTypeChosenShowsItsChartAndDataGrid()
+		{
+			string[] shown = ProgramDomain.Run((WealthRunner r) => r.ChartsShownForEachType());
+			Assert.Equal(new[] { "WealthDistribution: Distribution, m_grid_ChartDistributionData", "TargetWealthProbability: Probability, m_grid_ChartProbabilityData",
+				"WealthPotential: Potential, m_grid_ChartPotentialData" }, shown);
+		}
+
+		[Fact]
+		public void ProbabilityPotentialAndScheduleShowARowForEachPeriod()
+		{
+			string[] shown = ProgramDomain.Run((WealthRunner r) => r.FiguresForEachPeriod());
+			Assert.Equal(new[] { "probability 25 rows ok", "potential 25 rows ok", "disbursements 25 rows ok" }, shown);
+		}
+
+		[Fact]
 		public void ExportWritesTheSelectedPortfoliosWealthAndCashFlowsToAWorkbook()
 		{
 			string[] read = ProgramDomain.Run((WealthRunner r) => r.ExportWealth());
@@ -156,7 +177,7 @@ namespace Tests
 		/// <summary>
 		/// The ribbon's Run (Historical simulation); on the wealth configuration page the start date and
 		/// a quarterly disbursement of 1%; then the wealth analysis page, its target horizon set to 2
-		/// years and the portfolios added with its Add Portfolio(s) button.
+		/// years, its target wealth to 1010 and the portfolios added with its Add Portfolio(s) button.
 		/// </summary>
 		private static FormWealthAnalysis Analyze(FormMain formMain, params string[] portfolios)
 		{
@@ -170,6 +191,7 @@ namespace Tests
 
 			FormWealthAnalysis page = ElbeDexRunner.OpenLicensedPage<FormWealthAnalysis>(formMain, WFFlowControl.TWPA30GUIForms.WealthAnalysis);
 			((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_TargetHorizon")).EditValue = 2;
+			((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_TargetWealth")).EditValue = 1010;
 			AddPortfolios(page, portfolios);
 			return page;
 		}
@@ -187,7 +209,7 @@ namespace Tests
 
 		/// <summary>
 		/// P1 and P2 analyzed on the wealth analysis page (Analyze): its distribution table's median
-		/// row and its schedule's disbursement (at the target horizon) against the median of the paths'
+		/// row and its schedule's disbursement (its row at the target horizon) against the median of the paths'
 		/// wealth after 24 months worked out here and the 1% paid out of it, and the charts given series.
 		/// </summary>
 		public string[] AnalyzeSelectedPortfolios() => InMainWindow(formMain =>
@@ -207,7 +229,7 @@ namespace Tests
 				DevExpress.XtraGrid.Columns.GridColumn column = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Visible && c.Caption == portfolio.Item1);
 				double shownMedian = Convert.ToDouble(view.GetRowCellValue(medianRow, column));
 				DevExpress.XtraGrid.Columns.GridColumn paidOut = scheduleView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Visible && c.FieldName.StartsWith("Disbursement") && c.Caption == portfolio.Item1);
-				double shownPaidOut = Convert.ToDouble(scheduleView.GetRowCellValue(0, paidOut));
+				double shownPaidOut = Convert.ToDouble(scheduleView.GetRowCellValue(ElbeDexRunner.Row((DevExpress.XtraGrid.Views.Grid.GridView)scheduleView, "Date", new DateTime(2025, 1, 31)), paidOut));
 				shown.Add(portfolio.Item1 + (Math.Abs(shownMedian - median) < 1e-6 ? " median ok" : " median " + shownMedian + " != " + median)
 					+ (Math.Abs(shownPaidOut - median / 0.99 * 0.01) < 1e-6 ? ", paid out ok" : ", paid out " + shownPaidOut + " != " + median / 0.99 * 0.01));
 			}
@@ -221,11 +243,70 @@ namespace Tests
 			return shown.ToArray();
 		});
 
+		/// <summary>P1 and P2 analyzed (Analyze): the distribution chart's boxes, each box's median
+		/// against the median of its portfolio's paths after 24 months worked out here.</summary>
+		public string[] DistributionBoxes() => InMainWindow(formMain =>
+		{
+			FormWealthAnalysis page = Analyze(formMain, "P1", "P2");
+			Nevron.Chart.NBoxAndWhiskersSeries boxes = (Nevron.Chart.NBoxAndWhiskersSeries)((Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "nChartControl")).Charts[0].Series[0];
+			double[][] weights = { new[] { 0.3, 0.5, 0.2 }, new[] { 0.1, 0.8, 0.1 } };
+			return boxes.MedianValues.Select((shown, i) =>
+			{
+				double median = WealthPaths(formMain, weights[Math.Min(i, 1)]).Select(w => w[24]).OrderBy(w => w).ElementAt(2);
+				return "P" + (i + 1) + (Math.Abs(shown - median) < 1e-6 ? " median ok" : " median " + shown + " != " + median);
+			}).ToArray();
+		});
+
+		/// <summary>P1 analyzed (Analyze), then each analysis type chosen in the page's list: the
+		/// charts the chart control draws and the chart data grid docked to fill its panel.</summary>
+		public string[] ChartsShownForEachType() => InMainWindow(formMain =>
+		{
+			FormWealthAnalysis page = Analyze(formMain, "P1");
+			DevExpress.XtraEditors.ListBoxControl types = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_AnalysisType");
+			Nevron.Chart.WinForm.NChartControl charts = (Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "nChartControl");
+			string[] grids = { "m_grid_ChartDistributionData", "m_grid_ChartProbabilityData", "m_grid_ChartPotentialData", "m_grid_ChartDistributionTulipData" };
+			return Enumerable.Range(0, types.Items.Count).Select(i =>
+			{
+				types.SelectedIndex = i;
+				Application.DoEvents();
+				return types.GetItemText(types.Items[i]) + ": " + string.Join(" ", charts.Charts.Where(c => c.VisibilityMode != Nevron.Chart.VisibilityMode.HideElement).Select(c => c.Name))
+					+ ", " + string.Join(" ", grids.Where(g => ((Control)ElbeDexRunner.Field(page, g)).Dock == DockStyle.Fill));
+			}).ToArray();
+		});
+
+		/// <summary>
+		/// P1 analyzed (Analyze; target wealth 1010, confidence 50%): the probability, potential and
+		/// schedule grids' rows, one for each month from the start date to the simulation's end,
+		/// against the paths worked out here at each month: the share of paths at or above the
+		/// target, their median wealth and the median disbursement (1% of the wealth before it, every
+		/// third month).
+		/// </summary>
+		public string[] FiguresForEachPeriod() => InMainWindow(formMain =>
+		{
+			FormWealthAnalysis page = Analyze(formMain, "P1");
+			double[][] wealth = WealthPaths(formMain, new[] { 0.3, 0.5, 0.2 });
+			Func<int, double> median = t => wealth.Select(w => w[t]).OrderBy(w => w).ElementAt(2);
+			var tables = new[]
+			{
+				Tuple.Create("probability", "m_grid_ChartProbabilityData", (Func<int, double>)(t => wealth.Count(w => w[t] >= 1010) / 5.0)),
+				Tuple.Create("potential", "m_grid_ChartPotentialData", median),
+				Tuple.Create("disbursements", "m_gridControl_CashFlowSchedule", (Func<int, double>)(t => t > 0 && t % 3 == 0 ? median(t) / 0.99 * 0.01 : 0)),
+			};
+			return tables.Select(table =>
+			{
+				DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, table.Item2)).MainView;
+				DevExpress.XtraGrid.Columns.GridColumn column = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Visible && c.Caption == "P1" && (table.Item1 != "disbursements" || c.FieldName.StartsWith("Disbursement")));
+				bool ok = Enumerable.Range(0, view.RowCount).All(t => (DateTime)view.GetRowCellValue(t, "Date") == new DateTime(2023, 1, 31).AddMonths(t)
+					&& Math.Abs(Convert.ToDouble(view.GetRowCellValue(t, column)) - table.Item3(t)) < 1e-6);
+				return table.Item1 + " " + view.RowCount + " rows" + (ok ? " ok" : " differ");
+			}).ToArray();
+		});
+
 		/// <summary>
 		/// P1 and P2 analyzed on the wealth analysis page (Analyze), then the ribbon's Export
 		/// Wealth Matrix To Excel as its button runs it once its file dialog gives the file: each sheet
 		/// read back (rows x paths) against the wealth, contributions (none) and disbursements of every
-		/// path and month worked out here, its dates the simulation's months from the start date.
+		/// path and month worked out here, its dates the start date and the simulation's months.
 		/// </summary>
 		public string[] ExportWealth() => InMainWindow(formMain =>
 		{
@@ -243,7 +324,7 @@ namespace Tests
 				{
 					List<IDictionary<string, object>> rows = MiniExcelLibs.MiniExcel.Query(file, true, groups[g] + portfolio.Item1).Cast<IDictionary<string, object>>().ToList();
 					int paths = rows[0].Keys.Count(k => k.StartsWith("Path"));
-					bool ok = Enumerable.Range(0, rows.Count).All(t => (string)rows[t]["Date"] == (t < 24 ? new DateTime(2023, 1, 31).AddMonths(t).ToShortDateString() : null)
+					bool ok = Enumerable.Range(0, rows.Count).All(t => (string)rows[t]["Date"] == new DateTime(2023, 1, 31).AddMonths(t).ToShortDateString()
 						&& Enumerable.Range(0, paths).All(p => Math.Abs(Convert.ToDouble(rows[t]["Path " + (p + 1)]) - expected[g](t, p)) < 1e-6));
 					read.Add(groups[g] + portfolio.Item1 + " " + rows.Count + "x" + paths + (ok ? " ok" : " differs"));
 				}
