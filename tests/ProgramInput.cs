@@ -73,19 +73,24 @@ namespace Tests
 			Invoke(page, "OnPortfolioNameKeyDown", nameBox, new KeyEventArgs(Keys.Enter));
 
 			// Each weight typed into the portfolio's column on its asset's row.
+			foreach (Tuple<string, double> weight in weights)
+				TypeWeight(page, portfolioID, weight.Item1, weight.Item2.ToString(CultureInfo.CurrentCulture));
+			return portfolioID;
+		}
+
+		/// <summary>Text typed into the Define Portfolios grid's cell of a portfolio and an asset (by
+		/// name), then the edit ended as leaving the cell ends it.</summary>
+		public static void TypeWeight(Control page, int portfolioID, string asset, string text)
+		{
 			var grid = (DevExpress.XtraGrid.GridControl)Field(page, "m_grid_Portfolios");
 			var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
-			foreach (Tuple<string, double> weight in weights)
-			{
-				int row = Enumerable.Range(0, view.DataRowCount).Single(r => (string)view.GetDataRow(r)["DisplayName"] == weight.Item1);
-				DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == portfolioID.ToString());
-				grid.CurrentCell = grid.Rows[row].Cells[column.Index];
-				grid.BeginEdit(true);
-				grid.EditingControl.Text = weight.Item2.ToString(CultureInfo.CurrentCulture);
-				grid.EndEdit();
-				Application.DoEvents();
-			}
-			return portfolioID;
+			int row = Enumerable.Range(0, view.DataRowCount).Single(r => (string)view.GetDataRow(r)["DisplayName"] == asset);
+			DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == portfolioID.ToString());
+			grid.CurrentCell = grid.Rows[row].Cells[column.Index];
+			grid.BeginEdit(true);
+			grid.EditingControl.Text = text;
+			grid.EndEdit();
+			Application.DoEvents();
 		}
 
 		private static object Field(object target, string name) => target.GetType().GetField(name, Any).GetValue(target);

@@ -39,6 +39,15 @@ namespace Tests
 		}
 
 		[Fact]
+		public void PortfolioDeletedAfterAWeightTypedAsTextLeavesTheModelTheListAndTheGrid()
+		{
+			string[][] result = ElbeDexRunner.InTempFolder("ProgramInputTests", folder => InProgramDomain(r => r.DeletePortfolio(TimeSeriesFile.Write(folder, "A", "B"), "abc")));
+			Assert.Equal(new[] { "Benchmark", "Benchmark 2", "Current", "Q" }, result[1]);
+			Assert.Equal(result[1], result[2]);
+			Assert.Equal(result[1], result[3]);
+		}
+
+		[Fact]
 		public void SaveAsAndOpenNameTheCaseInTheTitleAndAFileThatIsNoCaseGivesTheProgramsMessage()
 		{
 			string[] result = ElbeDexRunner.InTempFolder("ProgramInputTests", folder => InProgramDomain(r => r.CaseFileTitles(folder)));
@@ -129,16 +138,19 @@ namespace Tests
 
 		/// <summary>
 		/// Portfolios P and Q defined, then P deleted from the Define Portfolios list's right-click
-		/// menu: the menu's entry, then the portfolios the model, the list and the grid's columns hold.
+		/// menu (after the entry, when one is given, typed as P's weight of B): the menu's entry, then
+		/// the portfolios the model, the list and the grid's columns hold.
 		/// </summary>
-		public string[][] DeletePortfolio(string xml) => ElbeDexRunner.OnStaThread(() =>
+		public string[][] DeletePortfolio(string xml, string entry = null) => ElbeDexRunner.OnStaThread(() =>
 		{
 			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
 				ProgramInput.LoadAndSelect(formMain, xml, "A", "B");
-				ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 1.0));
+				int p = ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", 1.0));
 				ProgramInput.DefinePortfolio(formMain, "Q", Tuple.Create("B", 1.0));
 				Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Define Portfolios");
+				if (entry != null)
+					ProgramInput.TypeWeight(page, p, "B", entry);
 				// The workspace's tab of the main panel group shown, where the page is.
 				((Janus.Windows.UI.Dock.UIPanelGroup)ElbeDexRunner.Field(formMain, "m_panel_Main")).SelectedPanel = (Janus.Windows.UI.Dock.UIPanel)ElbeDexRunner.Field(formMain, "m_panel_JanusWorkspace");
 				Application.DoEvents();

@@ -563,9 +563,12 @@ namespace EvdeNor
         {
 			OnPortfolioCollectionExternalObjectChangeMessage message = m as OnPortfolioCollectionExternalObjectChangeMessage;
 			// On critical loss the portfolio's data column is dropped before the grid is rebuilt.
-			// This keeps a stale column from outliving the portfolio.
+			// This keeps a stale column from outliving the portfolio. A weight still in the grid's
+			// editor (one the column could not take, such as text) is dropped first: the edit would
+			// otherwise outlive its column.
 			if (message.CriticalLoss)
 			{
+				((GridView)((GridControl)control).MainView).HideEditor();
 				if (PortfoliosDataSet.Portfolios.Columns.Contains(message.PortfolioID.ToString()))
 				{
 					PortfoliosDataSet.Portfolios.Columns.Remove(message.PortfolioID.ToString());
