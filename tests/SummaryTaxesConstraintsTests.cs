@@ -36,6 +36,13 @@ namespace Tests
 		}
 
 		[Fact]
+		public void OpenedCaseSummaryShowsTheReturnOfTheSavedWeightsAndFollowsTheWeightsAndDatesChangedAfter()
+		{
+			string[][] shown = InProgramDomain(r => r.OpenedCaseSummary());
+			Assert.Equal(shown[1], shown[0]);
+		}
+
+		[Fact]
 		public void DefineTaxesShowsEachAssetsEffectiveTaxRateFromItsGridAndSpinEditors()
 		{
 			double[][] shown = InProgramDomain(r => r.DefineTaxes());
@@ -90,8 +97,9 @@ namespace Tests
 			return TimeSeriesFile.Read(Path.Combine(m_Folder, "series.xml"), name)[0];
 		}
 
-		/// <summary>The historical return estimate: the mean monthly return compounded over a year.</summary>
-		private double HistoricalReturn(string name) => Math.Pow(1 + MonthlyReturns(name).Average(), 12) - 1;
+		/// <summary>The historical return estimate: the mean monthly return (from the month given on)
+		/// compounded over a year.</summary>
+		private double HistoricalReturn(string name, int from = 0) => Math.Pow(1 + MonthlyReturns(name).Skip(from).Average(), 12) - 1;
 
 		private static GridView View(object form, string grid) => (GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(form, grid)).MainView;
 
@@ -106,6 +114,30 @@ namespace Tests
 		/// </summary>
 		public string[][] ExecutiveSummary() => WithInput(formMain =>
 		{
+			object page = ShowPortfolioReturn(formMain);
+
+			// P chosen in its portfolio list: the selected portfolio's attribute grid.
+			DevExpress.XtraEditors.ListBoxControl list = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
+			list.SelectedItem = list.Items.Cast<System.Data.DataRowView>().Single(p => (string)p["PortfolioDisplayName"] == "P");
+			Invoke(page, "m_listBox_Portfolios_OnSelectedValueChanged", list, EventArgs.Empty);
+
+			GridView allocations = View(page, "m_grid_AbsoluteAllocations");
+			return new[]
+			{
+				new[] { "P", "Q" }.Select(p => PortfolioReturnShown(page, "m_grid_AbsoluteAttributes", p))
+					.Concat(new[] { PortfolioReturnShown(page, "m_grid_PortfolioAttributes", "Value") }).ToArray(),
+				new[] { HandReturn(formMain, 0.3, 0.5, 0.2), HandReturn(formMain, 0.6, 0.4, 0), HandReturn(formMain, 0.3, 0.5, 0.2) },
+				Enumerable.Range(0, allocations.RowCount).Select(h => allocations.GetRowCellValue(h, "DisplayName") + "|" + allocations.GetRowCellValue(h, Column(allocations, "P")) + "|" + allocations.GetRowCellValue(h, Column(allocations, "Q"))).ToArray(),
+			};
+		});
+
+		/// <summary>
+		/// The Executive Summary opened, its Customize Attributes button opening the attribute panel,
+		/// Portfolio Return ticked there and the button closing it (the page's read has the return and
+		/// the assets' historical estimates it rests on calculated); returns the page.
+		/// </summary>
+		private object ShowPortfolioReturn(FormMain formMain)
+		{
 			object page = ElbeDexRunner.OpenNavigationPage(formMain, "Executive Summary");
 			Invoke(page, "m_button_CustomizeAttributes_MouseClick", null, null);
 			GridView available = View(page, "m_grid_AvailableAttributes");
@@ -114,25 +146,52 @@ namespace Tests
 			Invoke(page, "m_gridView_AvailableAttributes_CellValueChanging", available, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(row, available.Columns["Displayed"], true));
 			Invoke(page, "m_button_CustomizeAttributes_MouseClick", null, null);
 			Application.DoEvents();
+			return page;
+		}
 
-			// P chosen in its portfolio list: the selected portfolio's attribute grid.
-			DevExpress.XtraEditors.ListBoxControl list = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
-			list.SelectedItem = list.Items.Cast<System.Data.DataRowView>().Single(p => (string)p["PortfolioDisplayName"] == "P");
-			Invoke(page, "m_listBox_Portfolios_OnSelectedValueChanged", list, EventArgs.Empty);
-			GridView selected = View(page, "m_grid_PortfolioAttributes");
+		private static string Column(GridView view, string caption) => view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == caption && c.Visible).FieldName;
 
-			GridView attributes = View(page, "m_grid_AbsoluteAttributes"), allocations = View(page, "m_grid_AbsoluteAllocations");
-			Func<GridView, string, string> column = (view, caption) => view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == caption && c.Visible).FieldName;
-			int returnRow = ElbeDexRunner.Row(attributes, "DisplayName", "Portfolio Return");
-			double a = HistoricalReturn("A"), b = HistoricalReturn("B"), c = HistoricalReturn("C");
-			string format = EvdeNor.WFFormattingHelper.GetFormatString(formMain.Session.Preferences, TDisplayMode.Percent);
-			return new[]
+		/// <summary>The Portfolio Return row's cell in the summary grid's column of that caption.</summary>
+		private static string PortfolioReturnShown(object page, string grid, string caption)
+		{
+			GridView view = View(page, grid);
+			return Convert.ToString(view.GetRowCellValue(ElbeDexRunner.Row(view, "DisplayName", "Portfolio Return"), Column(view, caption)));
+		}
+
+		/// <summary>A portfolio's return by hand, formatted as the summary shows it: the weights of A, B
+		/// and C times their mean monthly returns (from the month given on) compounded over a year.</summary>
+		private string HandReturn(FormMain formMain, double a, double b, double c, int from = 0) =>
+			(a * HistoricalReturn("A", from) + b * HistoricalReturn("B", from) + c * HistoricalReturn("C", from)).ToString(EvdeNor.WFFormattingHelper.GetFormatString(formMain.Session.Preferences, TDisplayMode.Percent));
+
+		/// <summary>
+		/// The Executive Summary's Portfolio Return shown for P (30/50/20) and the case saved, New and
+		/// opened again; P's weights of A and B typed as 25% and 55% on Define Portfolios, the case
+		/// saved and opened again; the summary; then P's weights of A and B typed as 70% and 10%, and
+		/// the summary opened again; then January 2021 picked as the main window's start date (the
+		/// series begin January 2020), and the summary opened again. Returns P's Portfolio Return as
+		/// the opened case's summary shows it each time, and the same by hand.
+		/// </summary>
+		public string[][] OpenedCaseSummary() => WithInput(formMain =>
+		{
+			string file = Path.Combine(m_Folder, "Summary.wpax");
+			Action<double, double> type = (a, b) =>
 			{
-				new[] { "P", "Q" }.Select(p => Convert.ToString(attributes.GetRowCellValue(returnRow, column(attributes, p))))
-					.Concat(new[] { Convert.ToString(selected.GetRowCellValue(ElbeDexRunner.Row(selected, "DisplayName", "Portfolio Return"), column(selected, "Value"))) }).ToArray(),
-				new[] { 0.3 * a + 0.5 * b + 0.2 * c, 0.6 * a + 0.4 * b, 0.3 * a + 0.5 * b + 0.2 * c }.Select(r => r.ToString(format)).ToArray(),
-				Enumerable.Range(0, allocations.RowCount).Select(h => allocations.GetRowCellValue(h, "DisplayName") + "|" + allocations.GetRowCellValue(h, column(allocations, "P")) + "|" + allocations.GetRowCellValue(h, column(allocations, "Q"))).ToArray(),
+				Control weights = ElbeDexRunner.OpenNavigationPage(formMain, "Define Portfolios");
+				int p = formMain.Session.ModelManager.Model.PortfolioModel.Portfolios.Collection.Single(x => x.DisplayName == "P").PortfolioID;
+				ProgramInput.TypeWeight(weights, p, "A", a.ToString(System.Globalization.CultureInfo.CurrentCulture));
+				ProgramInput.TypeWeight(weights, p, "B", b.ToString(System.Globalization.CultureInfo.CurrentCulture));
 			};
+			ShowPortfolioReturn(formMain);
+			ElbeDexRunner.SaveNewOpen(formMain, file);
+			type(0.25, 0.55);
+			ElbeDexRunner.SaveNewOpen(formMain, file);
+			List<string> shown = new List<string> { PortfolioReturnShown(ElbeDexRunner.OpenNavigationPage(formMain, "Executive Summary"), "m_grid_AbsoluteAttributes", "P") };
+			type(0.7, 0.1);
+			shown.Add(PortfolioReturnShown(ElbeDexRunner.OpenNavigationPage(formMain, "Executive Summary"), "m_grid_AbsoluteAttributes", "P"));
+			((Janus.Windows.CalendarCombo.CalendarCombo)ElbeDexRunner.Field(formMain, "m_calendar_StartDate")).Value = new DateTime(2021, 1, 10);
+			Application.DoEvents();
+			shown.Add(PortfolioReturnShown(ElbeDexRunner.OpenNavigationPage(formMain, "Executive Summary"), "m_grid_AbsoluteAttributes", "P"));
+			return new[] { shown.ToArray(), new[] { HandReturn(formMain, 0.25, 0.55, 0.2), HandReturn(formMain, 0.7, 0.1, 0.2), HandReturn(formMain, 0.7, 0.1, 0.2, 12) } };
 		});
 
 		/// <summary>

@@ -186,6 +186,14 @@ namespace BelteTroManager
                 pos_msg_rtrn = false;
             }
 
+            // A case file's load names each value it kept as derived (MessageAction_Derive): the
+            // value is marked stale, so that the next read calculates it from the case's inputs.
+            if ( pos_msg_rtrn && m.Action == TMessageAction.MessageAction_Derive )
+            {
+                resultMsg = MarkDerivedValuesStale(m);
+                pos_msg_rtrn = false;
+            }
+
             if ( pos_msg_rtrn )
             {
                 if ( !m.HasData(TMessageData.ScenarioID) )
@@ -421,6 +429,56 @@ namespace BelteTroManager
             calculate.AddData(TMessageData.PortfolioAttributeType, attribute);
             calculate.AddData(TMessageData.ExecutionFrequency, (TFrequency)frequency.Value.Value);
             return m_ModelCalculator.HandleMessage(calculate);
+        }
+
+        /// <summary>
+        /// Marks stale a value a case file's load names as derived, in ScenarioID: a scenario
+        /// variable (ParameterID), a portfolio's attribute (PortfolioID, Type), or every selected
+        /// asset's attribute, return estimate or risk estimate and the correlations beside it (Type,
+        /// at TimeSeriesFrequency). A read then has it calculated (the scenario model's lookup,
+        /// CalculateStalePortfolioAttribute, CalculateStaleValue), which links it to its inputs
+        /// again. A value the case holds as entered (views' correlations) is not derived and stays.
+        /// </summary>
+        private Message MarkDerivedValuesStale(Message m)
+        {
+            TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
+            ICollection<Asset> assets = m_Model.AssetModel.SelectedAssets.Collection;
+            List<ObjectModelData> values = new List<ObjectModelData>();
+            switch ( m.Subject )
+            {
+                case TMessageSubject.ScenarioVariable:
+                    ScenarioModel.Key variableKey = new ScenarioModel.Key(sID, (TScenarioParameterID)m.GetData(TMessageData.ParameterID));
+                    if ( m_Model.ScenarioModel.ScenarioVariables.ContainsKey(variableKey) )
+                        values.Add(m_Model.ScenarioModel.ScenarioVariables[variableKey]);
+                    break;
+                case TMessageSubject.PortfolioAttribute:
+                    Portfolio.Key pID = new Portfolio.Key((int)m.GetData(TMessageData.PortfolioID));
+                    AttributesCollection<TPortfolioAttributeType>.Key portfolioKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, (TPortfolioAttributeType)m.GetData(TMessageData.Type));
+                    if ( m_Model.PortfolioModel.Portfolios.Contains(pID) && m_Model.PortfolioModel.Portfolios[pID].Attributes.Contains(portfolioKey) )
+                        values.Add(m_Model.PortfolioModel.Portfolios[pID].Attributes[portfolioKey]);
+                    break;
+                case TMessageSubject.AssetAttribute:
+                    AttributesCollection<TAssetAttributeType>.Key assetKey = new AttributesCollection<TAssetAttributeType>.Key(sID, (TAssetAttributeType)m.GetData(TMessageData.Type));
+                    values.AddRange(assets.Where(a => a.Attributes.Contains(assetKey)).Select(a => a.Attributes[assetKey]));
+                    break;
+                case TMessageSubject.ReturnEstimate:
+                    AssetReturnEstimates.Key returnKey = new AssetReturnEstimates.Key(sID, (TFrequency)m.GetData(TMessageData.TimeSeriesFrequency), (TAssetReturnEstimates)m.GetData(TMessageData.Type));
+                    values.AddRange(assets.Where(a => a.ReturnEstimates.HasReturnEstimate(returnKey)).Select(a => a.ReturnEstimates[returnKey]));
+                    break;
+                case TMessageSubject.RiskEstimate:
+                case TMessageSubject.AssetCorrelations:
+                    AssetRiskEstimates.Key riskKey = new AssetRiskEstimates.Key(sID, (TFrequency)m.GetData(TMessageData.TimeSeriesFrequency), (TAssetRiskEstimates)m.GetData(TMessageData.Type));
+                    values.AddRange(assets.Where(a => a.RiskEstimates.HasRiskEstimate(riskKey)).Select(a => a.RiskEstimates[riskKey]));
+                    AssetCorrelations.Key correlationsKey = new AssetCorrelations.Key(sID, riskKey.m_Frequency, riskKey.m_RiskType);
+                    if ( m_Model.AssetModel.AssetCorrelations.CorrelationsDictionary.ContainsKey(correlationsKey) )
+                        values.Add(m_Model.AssetModel.AssetCorrelations.CorrelationsDictionary[correlationsKey]);
+                    break;
+                default:
+                    return Message.NotHandledMessage;
+            }
+            foreach ( ObjectModelData value in values.Where(v => v.DerivedData) )
+                value.Dirty = true;
+            return new Message(TMessageResponseCode.Success);
         }
 
         /// <summary>

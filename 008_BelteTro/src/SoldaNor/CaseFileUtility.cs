@@ -12,13 +12,14 @@ namespace SoldaNor
     public static class CaseFileUtility
     {
         /// <summary>
-        /// Derive messages ask the model to recompute a value rather than carry one.
+        /// Derive messages ask the model to recompute a value rather than carry one. The derived
+        /// value messages below go under the subjects the model reads the values by.
         /// </summary>
         public static Message LoadDerivedScenarioVariableMessage(TScenarioID scenarioID, TScenarioParameterID parameterID)
         {
             Message msg = new ScenarioVariableMessage()
             {
-                Subject = TMessageSubject.ScenariosScenarioVariablesMessage,
+                Subject = TMessageSubject.ScenarioVariable,
                 Action = TMessageAction.MessageAction_Derive,
                 ScenarioID = scenarioID,
                 ParameterID = parameterID
@@ -60,7 +61,7 @@ namespace SoldaNor
         {
             Message msg = new AssetAttributeMessage()
             {
-                Subject = TMessageSubject.AssetAttributesMessage,
+                Subject = TMessageSubject.AssetAttribute,
                 Action = TMessageAction.MessageAction_Derive,
                 ScenarioID = scenarioID,
                 AttributeType = attributeType
@@ -76,7 +77,7 @@ namespace SoldaNor
         {
             Message msg = new ReturnEstimateMessage()
             {
-                Subject = TMessageSubject.ReturnEstimateMessage,
+                Subject = TMessageSubject.ReturnEstimate,
                 Action = TMessageAction.MessageAction_Derive,
                 ScenarioID = scenarioID,
                 ReturnType = estimateType
@@ -93,7 +94,7 @@ namespace SoldaNor
         {
             Message msg = new RiskEstimateMessage()
             {
-                Subject = TMessageSubject.RiskEstimateMessage,
+                Subject = TMessageSubject.RiskEstimate,
                 Action = TMessageAction.MessageAction_Derive,
                 ScenarioID = scenarioID,
                 RiskType = estimateType
@@ -110,7 +111,7 @@ namespace SoldaNor
         {
             Message msg = new CorrelationMessage()
             {
-                Subject = TMessageSubject.CorrelationMessage,
+                Subject = TMessageSubject.AssetCorrelations,
                 Action = TMessageAction.MessageAction_Derive,
                 ScenarioID = scenarioID,
                 RiskType = estimateType
@@ -124,7 +125,7 @@ namespace SoldaNor
         {
             Message msg = new PortfolioAttributeMessage()
             {
-                Subject = TMessageSubject.PortfolioAttributesMessage,
+                Subject = TMessageSubject.PortfolioAttribute,
                 Action = TMessageAction.MessageAction_Derive,
                 ScenarioID = scenarioID,
                 AttributeType = attributeType,
