@@ -23,7 +23,7 @@ namespace Tests
 	public class LossBudgetsFactorsPageTests
 	{
 		private const double Value = 1000, Horizon = 2, Level = 0.95, Z = 1.6448536269514722;
-		internal static readonly double[] Weights = { 0.3, 0.5, 0.2 };
+		internal static readonly double[] Weights = { 0.3, 0.5, 0.2 }, Benchmark = { 0.2, 0.3, 0.5 }, BenchmarkTwo = { 0.6, 0.2, 0.2 };
 
 		private static T Run<T>(Func<LossBudgetsFactorsRunner, string, T> run)
 		{
@@ -71,6 +71,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ExposureToLossPageShowsTheSimulatedFiguresRelativeToTheBenchmarkAfterTheRibbonsRun()
+		{
+			ExposureFigures shown = Run((r, folder) => r.ExposureToLoss(folder, Value, Horizon, Level, true, Benchmark));
+			// Rebalanced monthly, each side kept at its weights of the starting value: the relative path adds up
+			// the portfolio's monthly returns less the benchmark's; the joint loss compares the two grown paths.
+			Func<double[], double[], double> month = (w, m) => w.Select((wi, i) => wi * m[i]).Sum();
+			double[] relative = shown.Paths.Select(path => path.Sum(m => month(Weights, m) - month(Benchmark, m))).ToArray();
+			Func<double[], double[]> grown = w => shown.Paths.Select(path => path.Aggregate(1.0, (g, m) => g * (1 + month(w, m))) - 1).ToArray();
+			double[] final = grown(Weights), benchmark = grown(Benchmark);
+			double joint = Enumerable.Range(0, 10).Count(p => final[p] < 0 && final[p] - benchmark[p] < 0) / 10.0;
+			Assert.Equal(-Value * relative.Min(), shown.RelativeValueAtRisk, 6);
+			Assert.Equal(-Value * relative.Min(), shown.RelativeConditionalValueAtRisk, 6);
+			Assert.Equal(relative.Count(x => x < 0) / 10.0, shown.RelativeProbabilityOfLoss, 9);
+			Assert.Equal(final.Count(x => x < 0) / 10.0 + relative.Count(x => x < 0) / 10.0 - 2 * joint, shown.SingleProbabilityOfLoss, 9);
+		}
+
+		[Fact]
 		public void RiskBudgetsPageShowsEachAssetsRiskBudgetSummingToThePortfoliosValueAtRisk()
 		{
 			BudgetFigures shown = Run((r, folder) => r.RiskBudgets(folder, Value, Horizon, Level));
@@ -82,6 +99,12 @@ namespace Tests
 				Assert.Equal(Value * Weights[i] * (Z * Math.Sqrt(Horizon) * Weights.Select((w, j) => covariance[i, j] * w).Sum() / sigma - mean[i] * Horizon), shown.Budgets[i], 4);
 			Assert.Equal(Value * (Z * sigma * Math.Sqrt(Horizon) - mu * Horizon), shown.ValueAtRisk, 4);
 			Assert.Equal(shown.ValueAtRisk, shown.Budgets.Sum(), 6);
+			// "% of Portfolio": each budget's share of the VaR, shown as a percent, adding up to 100%.
+			for (int i = 0; i < 3; i++)
+				Assert.Equal(shown.Budgets[i] / shown.ValueAtRisk, shown.Shares[i], 4);
+			Assert.Equal(1, shown.Shares.Sum(), 4);
+			// The summary's return relative to the second benchmark: (w - b2)'m.
+			Assert.Equal(Weights.Select((w, i) => (w - BenchmarkTwo[i]) * mean[i]).Sum(), shown.ReturnRelativeTwo, 9);
 		}
 
 		[Fact]
@@ -114,6 +137,8 @@ namespace Tests
 	{
 		public double[][] Returns;
 		public double ValueAtRisk, ConditionalValueAtRisk, ProbabilityOfLoss;
+		/// <summary>Against the benchmark (typed for the case's Benchmark when given).</summary>
+		public double RelativeValueAtRisk, RelativeConditionalValueAtRisk, RelativeProbabilityOfLoss, SingleProbabilityOfLoss;
 		/// <summary>Under the Simulation type: the simulated monthly returns, path by path, month by month, asset by asset.</summary>
 		public double[][][] Paths;
 	}
@@ -122,8 +147,8 @@ namespace Tests
 	public class BudgetFigures
 	{
 		public double[][] Returns;
-		public double[] Budgets;
-		public double ValueAtRisk;
+		public double[] Budgets, Shares;
+		public double ValueAtRisk, ReturnRelativeTwo;
 	}
 
 	[Serializable]
@@ -145,9 +170,10 @@ namespace Tests
 		/// <summary>
 		/// The main window with the series A, B, C of a test file selected (and its factor series F) and the portfolio P of
 		/// 30/50/20 (the pages' reads have the historical estimates they rest on calculated); the main
-		/// window's calculation type set to Analytic on its own combo, or left at its Simulation.
+		/// window's calculation type set to Analytic on its own combo, or left at its Simulation; the case's
+		/// Benchmark and Benchmark 2 weighted when weights are given for them.
 		/// </summary>
-		private static FormMain Start(string folder, out double[][] returns, bool simulated = false)
+		private static FormMain Start(string folder, out double[][] returns, bool simulated = false, double[] benchmark = null, double[] benchmarkTwo = null)
 		{
 			FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes();
 			// F is a factor series (asset class Factor), loaded beside the assets but not selected.
@@ -158,6 +184,8 @@ namespace Tests
 			document.WriteXml(xml);
 			ProgramInput.LoadAndSelect(formMain, xml, "A", "B", "C");
 			ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", LossBudgetsFactorsPageTests.Weights[0]), Tuple.Create("B", LossBudgetsFactorsPageTests.Weights[1]), Tuple.Create("C", LossBudgetsFactorsPageTests.Weights[2]));
+			foreach (Tuple<string, double[]> weighted in new[] { Tuple.Create("Benchmark", benchmark), Tuple.Create("Benchmark 2", benchmarkTwo) }.Where(b => b.Item2 != null))
+				ProgramInput.WeighPortfolio(formMain, weighted.Item1, new[] { "A", "B", "C" }.Select((a, i) => Tuple.Create(a, weighted.Item2[i])).ToArray());
 			Janus.Windows.EditControls.UIComboBox calculation = ((Janus.Windows.Ribbon.ComboBoxCommand)ElbeDexRunner.Field(formMain, "m_comboBox_CalulationType")).ComboBox;
 			if (!simulated)
 				calculation.SelectedIndex = calculation.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == TCalculationType.Analytic.ToString());
@@ -193,16 +221,26 @@ namespace Tests
 			return Convert.ToDouble(row[column]);
 		}
 
+		/// <summary>The shown text of that cell, a percent (as "25.00 %"), as a fraction.</summary>
+		private static double Percent(Control page, string grid, string keyColumn, string key, string column)
+		{
+			DataGridView shown = (DataGridView)ElbeDexRunner.Field(page, grid);
+			int row = ElbeDexRunner.Rows(shown).ToList().FindIndex(r => r[keyColumn].ToString() == key);
+			string text = shown.Rows[row].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == column).FormattedValue.ToString().Replace(" ", "");
+			Assert.EndsWith("%", text);
+			return double.Parse(text.TrimEnd('%'), System.Globalization.CultureInfo.CurrentCulture) / 100;
+		}
+
 		/// <summary>
 		/// The exposure-to-loss page from the navigation: its portfolio value, VaR threshold and
 		/// horizon set on its spin editors (under the Simulation type then the ribbon's Run, whose
 		/// simulated returns are returned), P chosen in its portfolio list, then each risk measure
 		/// chosen in its list; the selected portfolio's grid's absolute end-of-horizon figure of each.
 		/// </summary>
-		public ExposureFigures ExposureToLoss(string folder, double value, double horizon, double level, bool simulated = false) => ElbeDexRunner.OnStaThread(() =>
+		public ExposureFigures ExposureToLoss(string folder, double value, double horizon, double level, bool simulated = false, double[] benchmark = null) => ElbeDexRunner.OnStaThread(() =>
 		{
 			ExposureFigures figures = new ExposureFigures();
-			using (FormMain formMain = Start(folder, out figures.Returns, simulated))
+			using (FormMain formMain = Start(folder, out figures.Returns, simulated, benchmark))
 			{
 				Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Exposure to Loss");
 				SetSpin(page, "m_spinEdit_PortfolioValue", value);
@@ -227,6 +265,13 @@ namespace Tests
 				figures.ValueAtRisk = shown("Value At Risk", TPortfolioAttributeType.ValueAtRiskPortfolioProportional);
 				figures.ConditionalValueAtRisk = shown("Conditional Value At Risk", TPortfolioAttributeType.ConditionalValueAtRiskPortfolioProportional);
 				figures.ProbabilityOfLoss = shown("Probability Of Loss", TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional);
+				if (benchmark != null)
+				{
+					figures.RelativeValueAtRisk = shown("Value At Risk", TPortfolioAttributeType.ValueAtRiskPositionProportional);
+					figures.RelativeConditionalValueAtRisk = shown("Conditional Value At Risk", TPortfolioAttributeType.ConditionalValueAtRiskPositionProportional);
+					figures.RelativeProbabilityOfLoss = shown("Probability Of Loss", TPortfolioAttributeType.ProbabilityOfLossPositionProportional);
+					figures.SingleProbabilityOfLoss = shown("Joint Probability Of Loss", TPortfolioAttributeType.ProbabilityOfLossSingle);
+				}
 			}
 			return figures;
 		});
@@ -240,7 +285,7 @@ namespace Tests
 		public BudgetFigures RiskBudgets(string folder, double value, double horizon, double level) => ElbeDexRunner.OnStaThread(() =>
 		{
 			BudgetFigures figures = new BudgetFigures();
-			using (FormMain formMain = Start(folder, out figures.Returns))
+			using (FormMain formMain = Start(folder, out figures.Returns, false, null, LossBudgetsFactorsPageTests.BenchmarkTwo))
 			{
 				Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Risk Budgets");
 				SetSpin(page, "m_spinEdit_PortfolioValue", value);
@@ -249,7 +294,9 @@ namespace Tests
 				SelectRow(page, "m_listBox_Portfolios", "PortfolioDisplayName", "P");
 				SelectText(page, "m_listBox_RiskBudgetMethod", "Risk Budget");
 				figures.Budgets = new[] { "A", "B", "C" }.Select(asset => Cell(page, "m_grid_RiskBudgets", "AssetDisplayName", asset, "RiskBudget")).ToArray();
+				figures.Shares = new[] { "A", "B", "C" }.Select(asset => Percent(page, "m_grid_RiskBudgets", "AssetDisplayName", asset, "PercentOfPortfolio")).ToArray();
 				figures.ValueAtRisk = Cell(page, "m_grid_AttributeSummary", "AttributeName", "End-of-horizon VaR", "Absolute");
+				figures.ReturnRelativeTwo = Cell(page, "m_grid_AttributeSummary", "AttributeName", "Return", "RelativeTwo");
 			}
 			return figures;
 		});

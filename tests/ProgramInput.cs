@@ -72,7 +72,21 @@ namespace Tests
 			nameBox.Text = name;
 			Invoke(page, "OnPortfolioNameKeyDown", nameBox, new KeyEventArgs(Keys.Enter));
 
-			// Each weight typed into the portfolio's column on its asset's row.
+			TypeWeights(page, portfolioID, weights);
+			return portfolioID;
+		}
+
+		/// <summary>Weights typed for the named portfolio the case already has (as Benchmark).</summary>
+		public static void WeighPortfolio(FormMain formMain, string name, params Tuple<string, double>[] weights)
+		{
+			Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Define Portfolios");
+			var list = (DevExpress.XtraEditors.ListBoxControl)Field(page, "m_listBox_Portfolios");
+			TypeWeights(page, (int)((DataTable)list.DataSource).DefaultView.Cast<DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == name)["PortfolioID"], weights);
+		}
+
+		/// <summary>Each weight typed into the portfolio's column on its asset's row.</summary>
+		private static void TypeWeights(Control page, int portfolioID, Tuple<string, double>[] weights)
+		{
 			var grid = (DevExpress.XtraGrid.GridControl)Field(page, "m_grid_Portfolios");
 			var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
 			foreach (Tuple<string, double> weight in weights)
@@ -85,7 +99,6 @@ namespace Tests
 				grid.EndEdit();
 				Application.DoEvents();
 			}
-			return portfolioID;
 		}
 
 		private static object Field(object target, string name) => target.GetType().GetField(name, Any).GetValue(target);

@@ -843,12 +843,13 @@ namespace BelteTro
                 TPortfolioAttributeType.ProbabilityOfLossPositionProportional, TPortfolioAttributeType.ContinuousProbabilityOfLossPositionProportional,
                 TPortfolioAttributeType.ProbabilityOfLossJoint, TPortfolioAttributeType.ProbabilityOfLossSingle })
                 m_portfolioAttributes.Add(lossFigure, derivedDoubleData.Duplicate());
-            // The risk budgets page's figures of a portfolio: per asset (none until calculated), the tracking error against
-            // the second benchmark (none until calculated) and the return relative to it, which no calculator computes (NaN)
-            foreach (TPortfolioAttributeType budget in new[] { TPortfolioAttributeType.ComponentValueAtRisk, TPortfolioAttributeType.ContinuousComponentValueAtRisk })
+            // The risk budgets page's figures of a portfolio: per asset, the budgets and their shares of the VaR, the tracking
+            // error against the second benchmark and the return relative to it (none until calculated)
+            foreach (TPortfolioAttributeType budget in new[] { TPortfolioAttributeType.ComponentValueAtRisk, TPortfolioAttributeType.ContinuousComponentValueAtRisk,
+                TPortfolioAttributeType.MarginalValueAtRisk, TPortfolioAttributeType.ContinuousMarginalValueAtRisk })
                 m_portfolioAttributes.Add(budget, derivedCollectionUDData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.PortfolioTrackingErrorTwo, derivedDoubleData.Duplicate());
-            m_portfolioAttributes.Add(TPortfolioAttributeType.ReturnRelativeIB, new DoubleData(double.NaN));
+            m_portfolioAttributes.Add(TPortfolioAttributeType.ReturnRelativeIB, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioType, new EnumData(typeof(TPortfolioType), TPortfolioType.New));
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingYTD, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITD, derivedDoubleData.Duplicate());

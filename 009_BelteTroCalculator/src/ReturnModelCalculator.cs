@@ -1173,11 +1173,9 @@ namespace BelteTroCalculator
                             break;
 
                         case TPortfolioAttributeType.RelativeReturnRB:
-                            ret = this.MessageCalculateRelativePortfolioReturn(m, true);
-                            break;
-
                         case TPortfolioAttributeType.RelativeReturnCB:
-                            ret = this.MessageCalculateRelativePortfolioReturn(m, false);
+                        case TPortfolioAttributeType.ReturnRelativeIB:
+                            ret = this.MessageCalculateRelativePortfolioReturn(m, portfolioAttributeType);
                             break;
 
                         case TPortfolioAttributeType.HistoricalGeometricReturn:
@@ -1321,9 +1319,10 @@ namespace BelteTroCalculator
             return messages.ConstructReturnMessage(m);
         }
         /// <summary>
-        /// Calculate the Portfolio Return relative to the benchmark or risk adjusted portfolio
+        /// Calculate the Portfolio Return relative to the benchmark (RelativeReturnRB), the second benchmark
+        /// (ReturnRelativeIB) or risk adjusted portfolio (RelativeReturnCB)
         /// </summary>
-        private Message MessageCalculateRelativePortfolioReturn(Message m, bool isRelativeOne)
+        private Message MessageCalculateRelativePortfolioReturn(Message m, TPortfolioAttributeType relativeType)
         {
             Message ret = Message.NotHandledMessage;
 
@@ -1335,9 +1334,13 @@ namespace BelteTroCalculator
             {
                 // get the name of the benchmark portfolio
                 IntData cbid;
-                if (isRelativeOne)
+                if (relativeType == TPortfolioAttributeType.RelativeReturnRB)
                 {
                     ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.BenchmarkOnePortfolioID, out cbid);
+                }
+                else if (relativeType == TPortfolioAttributeType.ReturnRelativeIB)
+                {
+                    ret = m_Model.ScenarioModel.ScenarioLookup(scenarioID, TScenarioParameterID.BenchmarkTwoPortfolioID, out cbid);
                 }
                 else
                 {
@@ -1354,7 +1357,7 @@ namespace BelteTroCalculator
 
                         if (ret.Successful)
                         {
-                            ret = CalculateRelativePortfolioReturn(assets, scenarioID, portfolioID, cbid, isRelativeOne, m);
+                            ret = CalculateRelativePortfolioReturn(assets, scenarioID, portfolioID, cbid, relativeType, m);
                         }
                     }
                     // Else we can not find the PortfolioID in the Portfolios collection, so return an Error Message
@@ -1376,21 +1379,13 @@ namespace BelteTroCalculator
         /// The relative return uses the same asset returns weighted by the difference between the
         /// two portfolios' weights; both weight vectors must follow the assets order.
         /// </summary>
-        private Message CalculateRelativePortfolioReturn(Asset[] assets, TScenarioID sID, Portfolio.Key pID, IntData benchID, bool isRelativeOne, Message m)
+        private Message CalculateRelativePortfolioReturn(Asset[] assets, TScenarioID sID, Portfolio.Key pID, IntData benchID, TPortfolioAttributeType relativeType, Message m)
         {
             List<ObjectModelData> scenarioVariables = new List<ObjectModelData>();
             List<Message> messages = new List<Message>();
 
             // get scenario data and benchmark return 
-            AttributesCollection<TPortfolioAttributeType>.Key portRelRetKey;
-            if (isRelativeOne)
-            {
-                portRelRetKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeReturnRB);
-            }
-            else
-            {
-                portRelRetKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.RelativeReturnCB);
-            }
+            AttributesCollection<TPortfolioAttributeType>.Key portRelRetKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, relativeType);
             
             DoubleData portfolioRelativeReturn = new DoubleData();
 

@@ -32,12 +32,14 @@ namespace BelteTroManager
                 if (System.Array.TrueForAll(data1, slot => slot != null))
                 {
                     // A new portfolio fills the current slot if it is empty, otherwise the
-                    // benchmark slot; the slot is filled only if the portfolio is not already held
-                    // by the other two.
+                    // benchmark slot, otherwise the second benchmark's; the slot is filled only if
+                    // the portfolio is not already held by the other two.
                     if (((IntData)data1[0]).Value == null && (((IntData)data1[1]).Value != portfolioID || ((IntData)data1[1]).Value == null) && (((IntData)data1[2]).Value != portfolioID || ((IntData)data1[2]).Value == null))
                         ((IntData)data1[0]).Value = portfolioID;
                     else if (((IntData)data1[1]).Value == null && (((IntData)data1[0]).Value != portfolioID || ((IntData)data1[0]).Value == null) && (((IntData)data1[2]).Value != portfolioID || ((IntData)data1[2]).Value == null))
                         ((IntData)data1[1]).Value = portfolioID;
+                    else if (((IntData)data1[2]).Value == null && ((IntData)data1[0]).Value != portfolioID && ((IntData)data1[1]).Value != portfolioID)
+                        ((IntData)data1[2]).Value = portfolioID;
                 }
             }
             else if (m.CriticalLoss)

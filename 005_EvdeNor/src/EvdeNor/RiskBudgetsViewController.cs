@@ -226,11 +226,15 @@ namespace EvdeNor
         protected void GetPortfolioAttributesForRiskBudgetsGrid(int portfolioID,
             TGUIElementID callback)
         {
-            // The budgets are requested at the end of the horizon and within it, so the grid can
-            // show either. Results come back through the given callback element.
+            // The budgets and each asset's share of the portfolio's VaR are requested at the end of
+            // the horizon and within it, so the grid can show either. Results come back through the given callback element.
             GetPortfolioAttribute(TPortfolioAttributeType.ComponentValueAtRisk,
                 callback, portfolioID, TScenarioID.Default);
             GetPortfolioAttribute(TPortfolioAttributeType.ContinuousComponentValueAtRisk,
+                callback, portfolioID, TScenarioID.Default);
+            GetPortfolioAttribute(TPortfolioAttributeType.MarginalValueAtRisk,
+                callback, portfolioID, TScenarioID.Default);
+            GetPortfolioAttribute(TPortfolioAttributeType.ContinuousMarginalValueAtRisk,
                 callback, portfolioID, TScenarioID.Default);
         }
         #endregion Change portfolio attribute delegates

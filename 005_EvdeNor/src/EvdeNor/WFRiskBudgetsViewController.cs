@@ -330,7 +330,7 @@ namespace EvdeNor
 
                         WFFormattingHelper.ShowGridColumn(gridView, pctColumn, "% of Portfolio");
                         WFFormattingHelper.MoveGridColumnAfter(gridView, pctColumn, budgetColumn);
-                        WFFormattingHelper.FormatGridColumn(gridView.Columns[pctColumn], m_Session.Preferences, TDisplayMode.tdmGeneral, true, false);
+                        WFFormattingHelper.FormatGridColumn(gridView.Columns[pctColumn], m_Session.Preferences, TDisplayMode.Percent, true, false);
 
                         break;
                     case TRiskBudgetsType.VaRSensitivity:
@@ -613,11 +613,11 @@ namespace EvdeNor
                     }
 
                 }
-                else if (attributeType == TPortfolioAttributeType.eHistoricalPercentOfPortResRisk ||
-                    attributeType == TPortfolioAttributeType.eHistoricalPercentOfPortResRiskContribution)
+                else if (attributeType == TPortfolioAttributeType.MarginalValueAtRisk ||
+                    attributeType == TPortfolioAttributeType.ContinuousMarginalValueAtRisk)
                 {
                     String targetColumn = riskBudgetsTable.PercentOfPortfolioColumn.ColumnName;
-                    if (attributeType == TPortfolioAttributeType.eHistoricalPercentOfPortResRiskContribution)
+                    if (attributeType == TPortfolioAttributeType.ContinuousMarginalValueAtRisk)
                     {
                         targetColumn = riskBudgetsTable.PercentOfPortfolioContColumn.ColumnName;
                     }
@@ -860,8 +860,8 @@ namespace EvdeNor
                 {
                     case TPortfolioAttributeType.ComponentValueAtRisk:
                     case TPortfolioAttributeType.ContinuousComponentValueAtRisk:
-                    case TPortfolioAttributeType.eHistoricalPercentOfPortResRisk:
-                    case TPortfolioAttributeType.eHistoricalPercentOfPortResRiskContribution:
+                    case TPortfolioAttributeType.MarginalValueAtRisk:
+                    case TPortfolioAttributeType.ContinuousMarginalValueAtRisk:
                     case TPortfolioAttributeType.ValueAtRiskSensitivity:
                     case TPortfolioAttributeType.ContinuousValueAtRiskSensitivity:
                         GetPortfolioAttribute(m.AttributeType, m.CallbackID, m.PortfolioID, TScenarioID.Default);

@@ -99,7 +99,8 @@ namespace MathWorks.MATLAB.NET.Utility
             // Returns (T x N, or a matrix file of T x N x P paths), frequency, rebalanceFrequency,
             // Weights, isAssetOnly, dollarValue, serializeToFile: the portfolio held at the weights,
             // drifting with the returns and set back to the weights every f / rebalanceFrequency
-            // periods (never when that is 0). Outputs: cumulative returns (growth of 1, minus 1) and
+            // periods (never when that is 0); weights summing to 0 are measured on the starting value
+            // (see PortfolioPath). Outputs: cumulative returns (growth of 1, minus 1) and
             // the periodic portfolio returns, T x 1 for a matrix, matrix files of T x P for paths.
             Register("ml_cumulateportfolioreturns", (n, a) =>
             {
@@ -325,21 +326,25 @@ namespace MathWorks.MATLAB.NET.Utility
             return WriteMatrixFile("SimulatedReturns", new[] { periods, assets, paths }, values);
         }
 
-        /// <summary>Periodic and cumulative returns of a portfolio held at the weights, rebalanced every interval periods.</summary>
+        /// <summary>Periodic and cumulative returns of a portfolio held at the weights, rebalanced every interval periods.
+        /// A position whose weights sum to 0 (a portfolio less its benchmark) is worth nothing itself: each period's
+        /// gain is measured on the starting value of 1 that each side holds, and a rebalancing sets the sides back to
+        /// their weights of that value, so it cumulates as the portfolio's path less the benchmark's.</summary>
         private static void PortfolioPath(int periods, double[] w, int interval, Func<int, int, double> assetReturn, double[] periodic, double[] cumulative, int offset)
         {
             double[] holding = (double[])w.Clone();
             double wealth = 1;
+            bool position = Math.Abs(w.Sum()) < 1e-12;
             for (int t = 0; t < periods; t++)
             {
                 if (t > 0 && t % interval == 0)
-                    holding = w.Select(x => x * wealth).ToArray();
+                    holding = w.Select(x => position ? x : x * wealth).ToArray();
                 double before = holding.Sum();
                 for (int i = 0; i < holding.Length; i++)
                     holding[i] *= 1 + assetReturn(t, i);
                 double after = holding.Sum();
-                periodic[offset + t] = before != 0 ? after / before - 1 : 0;
-                wealth = wealth * (1 + periodic[offset + t]);
+                periodic[offset + t] = position ? after - before : before != 0 ? after / before - 1 : 0;
+                wealth = position ? wealth + periodic[offset + t] : wealth * (1 + periodic[offset + t]);
                 cumulative[offset + t] = wealth - 1;
             }
         }
