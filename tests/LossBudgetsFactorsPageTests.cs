@@ -108,7 +108,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void FactorAnalysisPageShowsThePortfoliosRegressionOnTheChosenFactor()
+		public void FactorAnalysisPageShowsThePortfoliosAndEachAssetsRegressionOnTheChosenFactor()
 		{
 			FactorFigures shown = Run((r, folder) => r.FactorAnalysis(folder));
 			double[] f = shown.Returns[3];
@@ -117,6 +117,15 @@ namespace Tests
 			Assert.Equal(beta, shown.Loading, 9);
 			Assert.Equal(p.Average() - beta * f.Average(), shown.Intercept, 9);
 			Assert.Equal(beta * beta * Covariance(f, f) / Covariance(p, p), shown.RSquared, 9);
+			// The assets tab: each asset's own regression on F.
+			for (int i = 0; i < 3; i++)
+			{
+				double[] a = shown.Returns[i];
+				double b = Covariance(a, f) / Covariance(f, f);
+				Assert.Equal(b, shown.AssetLoadings[i], 9);
+				Assert.Equal(a.Average() - b * f.Average(), shown.AssetIntercepts[i], 9);
+				Assert.Equal(b * b * Covariance(f, f) / Covariance(a, a), shown.AssetRSquared[i], 9);
+			}
 		}
 
 		/// <summary>The error function (Abramowitz and Stegun 7.1.26 is too coarse; this sums its series).</summary>
@@ -156,6 +165,8 @@ namespace Tests
 	{
 		public double[][] Returns;
 		public double Loading, Intercept, RSquared;
+		/// <summary>A, B and C's in the page's assets tab.</summary>
+		public double[] AssetLoadings, AssetIntercepts, AssetRSquared;
 	}
 
 	public class LossBudgetsFactorsRunner : MarshalByRefObject
@@ -305,7 +316,7 @@ namespace Tests
 		/// The factor-analysis page (licensed, so created by the constructor the main window registers
 		/// for it): all risk factors chosen with its Select All Factors command and P in its portfolio
 		/// list, with its first regression and analysis types (multiple regression, factor loadings);
-		/// the selected portfolio's grid's loading on F, intercept and R2.
+		/// the selected portfolio's grid's loading on F, intercept and R2, and those of each asset in its assets grid.
 		/// </summary>
 		public FactorFigures FactorAnalysis(string folder) => ElbeDexRunner.OnStaThread(() =>
 		{
@@ -319,6 +330,10 @@ namespace Tests
 				figures.Loading = shown("F");
 				figures.Intercept = shown("Intercept");
 				figures.RSquared = shown("R²");
+				Func<string, double[]> assets = row => new[] { "A", "B", "C" }.Select(asset => Cell(page, "m_grid_AllAssets", "FactorDisplayName", row, asset)).ToArray();
+				figures.AssetLoadings = assets("F");
+				figures.AssetIntercepts = assets("Intercept");
+				figures.AssetRSquared = assets("R²");
 			}
 			return figures;
 		});

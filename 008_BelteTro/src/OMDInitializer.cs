@@ -741,6 +741,16 @@ namespace BelteTro
             m_assetAttributes.Add(TAssetAttributeType.AttributeInterestReceivedShort, derivedDoubleData.Duplicate());
             m_assetAttributes.Add(TAssetAttributeType.AttributeDividendReceived, derivedDoubleData.Duplicate());
             m_assetAttributes.Add(TAssetAttributeType.AttributeCouponReceived, derivedDoubleData.Duplicate());
+            // Factor analysis of each asset, as of a portfolio: per-factor figures of each regression keyed by factor, whole-model figures single values
+            foreach (TAssetAttributeType factorAttribute in new[] { TAssetAttributeType.eMultipleR2, TAssetAttributeType.eMultipleLR2, TAssetAttributeType.eMultipleLogLRMSE, TAssetAttributeType.eMultipleFStat,
+                                                                    TAssetAttributeType.eStepwiseR2, TAssetAttributeType.eStepwiseLR2, TAssetAttributeType.eStepwiseLogLRMSE, TAssetAttributeType.eStepwiseFStat,
+                                                                    TAssetAttributeType.eSingleR2, TAssetAttributeType.eSingleLR2, TAssetAttributeType.eSingleLogLRMSE, TAssetAttributeType.eSingleFStat,
+                                                                    TAssetAttributeType.eSingleRMSE, TAssetAttributeType.eSingleMAE, TAssetAttributeType.eSingleObservations })
+                m_assetAttributes.Add(factorAttribute, derivedCollectionData.Duplicate());
+            foreach (TAssetAttributeType factorAttribute in new[] { TAssetAttributeType.eMultipleRMSE, TAssetAttributeType.eMultipleObservations, TAssetAttributeType.eMultipleMAE, TAssetAttributeType.eMultipleLogLMAE, TAssetAttributeType.eMultiplePValue,
+                                                                    TAssetAttributeType.eStepwiseRMSE, TAssetAttributeType.eStepwiseObservations, TAssetAttributeType.eStepwiseMAE, TAssetAttributeType.eStepwiseLogLMAE, TAssetAttributeType.eStepwisePValue,
+                                                                    TAssetAttributeType.eSingleLogLMAE, TAssetAttributeType.eSinglePValue })
+                m_assetAttributes.Add(factorAttribute, derivedDoubleData.Duplicate());
         }
 
         /// <summary>
