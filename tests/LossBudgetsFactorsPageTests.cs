@@ -23,7 +23,7 @@ namespace Tests
 	public class LossBudgetsFactorsPageTests
 	{
 		private const double Value = 1000, Horizon = 2, Level = 0.95, Z = 1.6448536269514722;
-		internal static readonly double[] Weights = { 0.3, 0.5, 0.2 };
+		internal static readonly double[] Weights = { 0.3, 0.5, 0.2 }, Benchmark = { 0.2, 0.3, 0.5 }, BenchmarkTwo = { 0.6, 0.2, 0.2 };
 
 		private static T Run<T>(Func<LossBudgetsFactorsRunner, string, T> run)
 		{
@@ -72,6 +72,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ExposureToLossPageShowsTheSimulatedFiguresRelativeToTheBenchmarkAfterTheRibbonsRun()
+		{
+			ExposureFigures shown = Run((r, folder) => r.ExposureToLoss(folder, Value, Horizon, Level, true, Benchmark));
+			// Rebalanced monthly, each side kept at its weights of the starting value: the relative path adds up
+			// the portfolio's monthly returns less the benchmark's; the joint loss compares the two grown paths.
+			Func<double[], double[], double> month = (w, m) => w.Select((wi, i) => wi * m[i]).Sum();
+			double[] relative = shown.Paths.Select(path => path.Sum(m => month(Weights, m) - month(Benchmark, m))).ToArray();
+			Func<double[], double[]> grown = w => shown.Paths.Select(path => path.Aggregate(1.0, (g, m) => g * (1 + month(w, m))) - 1).ToArray();
+			double[] final = grown(Weights), benchmark = grown(Benchmark);
+			double joint = Enumerable.Range(0, 10).Count(p => final[p] < 0 && final[p] - benchmark[p] < 0) / 10.0;
+			Assert.Equal(-Value * relative.Min(), shown.RelativeValueAtRisk, 6);
+			Assert.Equal(-Value * relative.Min(), shown.RelativeConditionalValueAtRisk, 6);
+			Assert.Equal(relative.Count(x => x < 0) / 10.0, shown.RelativeProbabilityOfLoss, 9);
+			Assert.Equal(final.Count(x => x < 0) / 10.0 + relative.Count(x => x < 0) / 10.0 - 2 * joint, shown.SingleProbabilityOfLoss, 9);
+		}
+
+		[Fact]
 		public void RiskBudgetsPageShowsEachAssetsRiskBudgetSummingToThePortfoliosValueAtRisk()
 		{
 			BudgetFigures shown = Run((r, folder) => r.RiskBudgets(folder, Value, Horizon, Level));
@@ -83,10 +100,16 @@ namespace Tests
 				Assert.Equal(Value * Weights[i] * (Z * Math.Sqrt(Horizon) * Weights.Select((w, j) => covariance[i, j] * w).Sum() / sigma - mean[i] * Horizon), shown.Budgets[i], 4);
 			Assert.Equal(Value * (Z * sigma * Math.Sqrt(Horizon) - mu * Horizon), shown.ValueAtRisk, 4);
 			Assert.Equal(shown.ValueAtRisk, shown.Budgets.Sum(), 6);
+			// "% of Portfolio": each budget's share of the VaR, shown as a percent, adding up to 100%.
+			for (int i = 0; i < 3; i++)
+				Assert.Equal(shown.Budgets[i] / shown.ValueAtRisk, shown.Shares[i], 4);
+			Assert.Equal(1, shown.Shares.Sum(), 4);
+			// The summary's return relative to the second benchmark: (w - b2)'m.
+			Assert.Equal(Weights.Select((w, i) => (w - BenchmarkTwo[i]) * mean[i]).Sum(), shown.ReturnRelativeTwo, 9);
 		}
 
 		[Fact]
-		public void FactorAnalysisPageShowsThePortfoliosRegressionOnTheChosenFactor()
+		public void FactorAnalysisPageShowsThePortfoliosAndEachAssetsRegressionOnTheChosenFactor()
 		{
 			FactorFigures shown = Run((r, folder) => r.FactorAnalysis(folder));
 			double[] f = shown.Returns[3];
@@ -95,6 +118,15 @@ namespace Tests
 			Assert.Equal(beta, shown.Loading, 9);
 			Assert.Equal(p.Average() - beta * f.Average(), shown.Intercept, 9);
 			Assert.Equal(beta * beta * Covariance(f, f) / Covariance(p, p), shown.RSquared, 9);
+			// The assets tab: each asset's own regression on F.
+			for (int i = 0; i < 3; i++)
+			{
+				double[] a = shown.Returns[i];
+				double b = Covariance(a, f) / Covariance(f, f);
+				Assert.Equal(b, shown.AssetLoadings[i], 9);
+				Assert.Equal(a.Average() - b * f.Average(), shown.AssetIntercepts[i], 9);
+				Assert.Equal(b * b * Covariance(f, f) / Covariance(a, a), shown.AssetRSquared[i], 9);
+			}
 		}
 
 		/// <summary>The error function (Abramowitz and Stegun 7.1.26 is too coarse; this sums its series).</summary>
@@ -115,6 +147,8 @@ namespace Tests
 	{
 		public double[][] Returns;
 		public double ValueAtRisk, ConditionalValueAtRisk, ProbabilityOfLoss;
+		/// <summary>Against the benchmark (typed for the case's Benchmark when given).</summary>
+		public double RelativeValueAtRisk, RelativeConditionalValueAtRisk, RelativeProbabilityOfLoss, SingleProbabilityOfLoss;
 		/// <summary>Under the Simulation type: the simulated monthly returns, path by path, month by month, asset by asset.</summary>
 		public double[][][] Paths;
 	}
@@ -123,8 +157,8 @@ namespace Tests
 	public class BudgetFigures
 	{
 		public double[][] Returns;
-		public double[] Budgets;
-		public double ValueAtRisk;
+		public double[] Budgets, Shares;
+		public double ValueAtRisk, ReturnRelativeTwo;
 	}
 
 	[Serializable]
@@ -132,6 +166,8 @@ namespace Tests
 	{
 		public double[][] Returns;
 		public double Loading, Intercept, RSquared;
+		/// <summary>A, B and C's in the page's assets tab.</summary>
+		public double[] AssetLoadings, AssetIntercepts, AssetRSquared;
 	}
 
 	public class LossBudgetsFactorsRunner : MarshalByRefObject
@@ -146,9 +182,10 @@ namespace Tests
 		/// <summary>
 		/// The main window with the series A, B, C of a test file selected (and its factor series F) and the portfolio P of
 		/// 30/50/20 (the pages' reads have the historical estimates they rest on calculated); the main
-		/// window's calculation type set to Analytic on its own combo, or left at its Simulation.
+		/// window's calculation type set to Analytic on its own combo, or left at its Simulation; the case's
+		/// Benchmark and Benchmark 2 weighted when weights are given for them.
 		/// </summary>
-		private static FormMain Start(string folder, out double[][] returns, bool simulated = false)
+		private static FormMain Start(string folder, out double[][] returns, bool simulated = false, double[] benchmark = null, double[] benchmarkTwo = null)
 		{
 			FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes();
 			// F is a factor series (asset class Factor), loaded beside the assets but not selected.
@@ -159,6 +196,8 @@ namespace Tests
 			document.WriteXml(xml);
 			ProgramInput.LoadAndSelect(formMain, xml, "A", "B", "C");
 			ProgramInput.DefinePortfolio(formMain, "P", Tuple.Create("A", LossBudgetsFactorsPageTests.Weights[0]), Tuple.Create("B", LossBudgetsFactorsPageTests.Weights[1]), Tuple.Create("C", LossBudgetsFactorsPageTests.Weights[2]));
+			foreach (Tuple<string, double[]> weighted in new[] { Tuple.Create("Benchmark", benchmark), Tuple.Create("Benchmark 2", benchmarkTwo) }.Where(b => b.Item2 != null))
+				ProgramInput.WeighPortfolio(formMain, weighted.Item1, new[] { "A", "B", "C" }.Select((a, i) => Tuple.Create(a, weighted.Item2[i])).ToArray());
 			Janus.Windows.EditControls.UIComboBox calculation = ((Janus.Windows.Ribbon.ComboBoxCommand)ElbeDexRunner.Field(formMain, "m_comboBox_CalulationType")).ComboBox;
 			if (!simulated)
 				calculation.SelectedIndex = calculation.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == TCalculationType.Analytic.ToString());
@@ -194,6 +233,16 @@ namespace Tests
 			return Convert.ToDouble(row[column]);
 		}
 
+		/// <summary>The shown text of that cell, a percent (as "25.00 %"), as a fraction.</summary>
+		private static double Percent(Control page, string grid, string keyColumn, string key, string column)
+		{
+			DataGridView shown = (DataGridView)ElbeDexRunner.Field(page, grid);
+			int row = ElbeDexRunner.Rows(shown).ToList().FindIndex(r => r[keyColumn].ToString() == key);
+			string text = shown.Rows[row].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == column).FormattedValue.ToString().Replace(" ", "");
+			Assert.EndsWith("%", text);
+			return double.Parse(text.TrimEnd('%'), System.Globalization.CultureInfo.CurrentCulture) / 100;
+		}
+
 		/// <summary>
 		/// The exposure-to-loss page from the navigation: its portfolio value, VaR threshold and
 		/// horizon set on its spin editors (under the Simulation type then the ribbon's Run, whose
@@ -201,10 +250,10 @@ namespace Tests
 		/// chosen in its list; the selected portfolio's grid's absolute end-of-horizon figure of each.
 		/// A mistaken threshold, if given, is typed first, once P is chosen.
 		/// </summary>
-		public ExposureFigures ExposureToLoss(string folder, double value, double horizon, double level, bool simulated = false, double mistakenLevel = double.NaN) => ElbeDexRunner.OnStaThread(() =>
+		public ExposureFigures ExposureToLoss(string folder, double value, double horizon, double level, bool simulated = false, double[] benchmark = null, double mistakenLevel = double.NaN) => ElbeDexRunner.OnStaThread(() =>
 		{
 			ExposureFigures figures = new ExposureFigures();
-			using (FormMain formMain = Start(folder, out figures.Returns, simulated))
+			using (FormMain formMain = Start(folder, out figures.Returns, simulated, benchmark))
 			{
 				Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Exposure to Loss");
 				if (!double.IsNaN(mistakenLevel))
@@ -234,6 +283,13 @@ namespace Tests
 				figures.ValueAtRisk = shown("Value At Risk", TPortfolioAttributeType.ValueAtRiskPortfolioProportional);
 				figures.ConditionalValueAtRisk = shown("Conditional Value At Risk", TPortfolioAttributeType.ConditionalValueAtRiskPortfolioProportional);
 				figures.ProbabilityOfLoss = shown("Probability Of Loss", TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional);
+				if (benchmark != null)
+				{
+					figures.RelativeValueAtRisk = shown("Value At Risk", TPortfolioAttributeType.ValueAtRiskPositionProportional);
+					figures.RelativeConditionalValueAtRisk = shown("Conditional Value At Risk", TPortfolioAttributeType.ConditionalValueAtRiskPositionProportional);
+					figures.RelativeProbabilityOfLoss = shown("Probability Of Loss", TPortfolioAttributeType.ProbabilityOfLossPositionProportional);
+					figures.SingleProbabilityOfLoss = shown("Joint Probability Of Loss", TPortfolioAttributeType.ProbabilityOfLossSingle);
+				}
 			}
 			return figures;
 		});
@@ -247,7 +303,7 @@ namespace Tests
 		public BudgetFigures RiskBudgets(string folder, double value, double horizon, double level) => ElbeDexRunner.OnStaThread(() =>
 		{
 			BudgetFigures figures = new BudgetFigures();
-			using (FormMain formMain = Start(folder, out figures.Returns))
+			using (FormMain formMain = Start(folder, out figures.Returns, false, null, LossBudgetsFactorsPageTests.BenchmarkTwo))
 			{
 				Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Risk Budgets");
 				SetSpin(page, "m_spinEdit_PortfolioValue", value);
@@ -256,7 +312,9 @@ namespace Tests
 				SelectRow(page, "m_listBox_Portfolios", "PortfolioDisplayName", "P");
 				SelectText(page, "m_listBox_RiskBudgetMethod", "Risk Budget");
 				figures.Budgets = new[] { "A", "B", "C" }.Select(asset => Cell(page, "m_grid_RiskBudgets", "AssetDisplayName", asset, "RiskBudget")).ToArray();
+				figures.Shares = new[] { "A", "B", "C" }.Select(asset => Percent(page, "m_grid_RiskBudgets", "AssetDisplayName", asset, "PercentOfPortfolio")).ToArray();
 				figures.ValueAtRisk = Cell(page, "m_grid_AttributeSummary", "AttributeName", "End-of-horizon VaR", "Absolute");
+				figures.ReturnRelativeTwo = Cell(page, "m_grid_AttributeSummary", "AttributeName", "Return", "RelativeTwo");
 			}
 			return figures;
 		});
@@ -265,7 +323,7 @@ namespace Tests
 		/// The factor-analysis page (licensed, so created by the constructor the main window registers
 		/// for it): all risk factors chosen with its Select All Factors command and P in its portfolio
 		/// list, with its first regression and analysis types (multiple regression, factor loadings);
-		/// the selected portfolio's grid's loading on F, intercept and R2.
+		/// the selected portfolio's grid's loading on F, intercept and R2, and those of each asset in its assets grid.
 		/// </summary>
 		public FactorFigures FactorAnalysis(string folder) => ElbeDexRunner.OnStaThread(() =>
 		{
@@ -279,6 +337,10 @@ namespace Tests
 				figures.Loading = shown("F");
 				figures.Intercept = shown("Intercept");
 				figures.RSquared = shown("R²");
+				Func<string, double[]> assets = row => new[] { "A", "B", "C" }.Select(asset => Cell(page, "m_grid_AllAssets", "FactorDisplayName", row, asset)).ToArray();
+				figures.AssetLoadings = assets("F");
+				figures.AssetIntercepts = assets("Intercept");
+				figures.AssetRSquared = assets("R²");
 			}
 			return figures;
 		});

@@ -78,6 +78,16 @@ namespace Tests
 			return portfolioID;
 		}
 
+		/// <summary>Weights typed for the named portfolio the case already has (as Benchmark).</summary>
+		public static void WeighPortfolio(FormMain formMain, string name, params Tuple<string, double>[] weights)
+		{
+			Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Define Portfolios");
+			var list = (DevExpress.XtraEditors.ListBoxControl)Field(page, "m_listBox_Portfolios");
+			int portfolioID = (int)((DataTable)list.DataSource).DefaultView.Cast<DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == name)["PortfolioID"];
+			foreach (Tuple<string, double> weight in weights)
+				TypeWeight(page, portfolioID, weight.Item1, weight.Item2.ToString(CultureInfo.CurrentCulture));
+		}
+
 		/// <summary>Text typed into the Define Portfolios grid's cell of a portfolio and an asset (by
 		/// name), then the edit ended as leaving the cell ends it.</summary>
 		public static void TypeWeight(Control page, int portfolioID, string asset, string text)

@@ -740,6 +740,16 @@ namespace BelteTro
             m_assetAttributes.Add(TAssetAttributeType.AttributeInterestReceivedShort, derivedDoubleData.Duplicate());
             m_assetAttributes.Add(TAssetAttributeType.AttributeDividendReceived, derivedDoubleData.Duplicate());
             m_assetAttributes.Add(TAssetAttributeType.AttributeCouponReceived, derivedDoubleData.Duplicate());
+            // Factor analysis of each asset, as of a portfolio: per-factor figures of each regression keyed by factor, whole-model figures single values
+            foreach (TAssetAttributeType factorAttribute in new[] { TAssetAttributeType.eMultipleR2, TAssetAttributeType.eMultipleLR2, TAssetAttributeType.eMultipleLogLRMSE, TAssetAttributeType.eMultipleFStat,
+                                                                    TAssetAttributeType.eStepwiseR2, TAssetAttributeType.eStepwiseLR2, TAssetAttributeType.eStepwiseLogLRMSE, TAssetAttributeType.eStepwiseFStat,
+                                                                    TAssetAttributeType.eSingleR2, TAssetAttributeType.eSingleLR2, TAssetAttributeType.eSingleLogLRMSE, TAssetAttributeType.eSingleFStat,
+                                                                    TAssetAttributeType.eSingleRMSE, TAssetAttributeType.eSingleMAE, TAssetAttributeType.eSingleObservations })
+                m_assetAttributes.Add(factorAttribute, derivedCollectionData.Duplicate());
+            foreach (TAssetAttributeType factorAttribute in new[] { TAssetAttributeType.eMultipleRMSE, TAssetAttributeType.eMultipleObservations, TAssetAttributeType.eMultipleMAE, TAssetAttributeType.eMultipleLogLMAE, TAssetAttributeType.eMultiplePValue,
+                                                                    TAssetAttributeType.eStepwiseRMSE, TAssetAttributeType.eStepwiseObservations, TAssetAttributeType.eStepwiseMAE, TAssetAttributeType.eStepwiseLogLMAE, TAssetAttributeType.eStepwisePValue,
+                                                                    TAssetAttributeType.eSingleLogLMAE, TAssetAttributeType.eSinglePValue })
+                m_assetAttributes.Add(factorAttribute, derivedDoubleData.Duplicate());
         }
 
         /// <summary>
@@ -842,12 +852,13 @@ namespace BelteTro
                 TPortfolioAttributeType.ProbabilityOfLossPositionProportional, TPortfolioAttributeType.ContinuousProbabilityOfLossPositionProportional,
                 TPortfolioAttributeType.ProbabilityOfLossJoint, TPortfolioAttributeType.ProbabilityOfLossSingle })
                 m_portfolioAttributes.Add(lossFigure, derivedDoubleData.Duplicate());
-            // The risk budgets page's figures of a portfolio: per asset (none until calculated), the tracking error against
-            // the second benchmark (none until calculated) and the return relative to it, which no calculator computes (NaN)
-            foreach (TPortfolioAttributeType budget in new[] { TPortfolioAttributeType.ComponentValueAtRisk, TPortfolioAttributeType.ContinuousComponentValueAtRisk })
+            // The risk budgets page's figures of a portfolio: per asset, the budgets and their shares of the VaR, the tracking
+            // error against the second benchmark and the return relative to it (none until calculated)
+            foreach (TPortfolioAttributeType budget in new[] { TPortfolioAttributeType.ComponentValueAtRisk, TPortfolioAttributeType.ContinuousComponentValueAtRisk,
+                TPortfolioAttributeType.MarginalValueAtRisk, TPortfolioAttributeType.ContinuousMarginalValueAtRisk })
                 m_portfolioAttributes.Add(budget, derivedCollectionUDData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.PortfolioTrackingErrorTwo, derivedDoubleData.Duplicate());
-            m_portfolioAttributes.Add(TPortfolioAttributeType.ReturnRelativeIB, new DoubleData(double.NaN));
+            m_portfolioAttributes.Add(TPortfolioAttributeType.ReturnRelativeIB, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePortfolioType, new EnumData(typeof(TPortfolioType), TPortfolioType.New));
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingYTD, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccountingITD, derivedDoubleData.Duplicate());
