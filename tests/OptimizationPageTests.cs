@@ -62,6 +62,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void FrontierPortfolioSavedFromThePortfolioListIsARegularPortfolioOnDefinePortfolios()
+		{
+			string[][] listed = null;
+			double[][] weights = ProgramDomain.Run((OptimizationPageRunner r) => r.SaveOptimalPortfolio(5, "Kept", out listed));
+			// The optimization page lists it as a regular portfolio, Define Portfolios lists it beside
+			// the frontier portfolio, with the frontier portfolio's weights.
+			Assert.Contains("Kept", listed[0]);
+			Assert.Contains("Kept", listed[1]);
+			Assert.Contains("Optimal Portfolio 5", listed[1]);
+			Assert.Equal(1, weights[0].Sum(), 8);
+			Assert.Equal(weights[0], weights[1]);
+		}
+
+		[Fact]
 		public void MaximaNoFullyInvestedPortfolioMeetsShowTheInfeasibleErrorOnAnOpenedCase()
 		{
 			OptimizationPageResult page = ProgramDomain.Run((OptimizationPageRunner r) => r.Optimize(0.2));
@@ -171,5 +185,51 @@ namespace Tests
 				return result;
 			}
 		}));
+
+		/// <summary>
+		/// The optimization page of a new case optimized; then on its portfolio list the right-click
+		/// menu of Optimal Portfolio n, its Save, the name typed in the popup and the popup's save
+		/// button. Returns the frontier portfolio's weights on the page's weights grid and the saved
+		/// portfolio's weights on Define Portfolios, asset by asset; listed: the portfolios the
+		/// optimization page lists as regular, then those Define Portfolios lists.
+		/// </summary>
+		public double[][] SaveOptimalPortfolio(int n, string name, out string[][] listed)
+		{
+			string[][] names = null;
+			double[][] weights = ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("OptimizationPageTests", folder =>
+			{
+				using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+				{
+					StartCase(formMain, folder);
+					FormPOptimization page = ElbeDexRunner.OpenLicensedPage<FormPOptimization>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
+					WFPOptimizationViewController controller = (WFPOptimizationViewController)ElbeDexRunner.Field(page, "m_ViewController");
+					controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
+					Application.DoEvents();
+
+					DevExpress.XtraEditors.ListBoxControl list = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
+					int index = list.Items.Cast<System.Data.DataRowView>().ToList().FindIndex(row => (string)row["PortfolioDisplayName"] == "Optimal Portfolio " + n);
+					string frontierID = ((System.Data.DataRowView)list.Items[index])["PortfolioID"].ToString();
+					System.Drawing.Rectangle item = list.GetItemRectangle(index);
+					typeof(FormPOptimization).GetMethod("m_listBox_Portfolios_MouseClick", Any).Invoke(page, new object[] { list, new MouseEventArgs(MouseButtons.Right, 1, item.X + 2, item.Y + 2, 0) });
+					((DevExpress.XtraBars.BarButtonItem)ElbeDexRunner.Field(page, "m_barButton_SaveOptimalPortfolio")).PerformClick();
+					Control nameBox = (Control)ElbeDexRunner.Field(page, "m_button_SaveOptimalPortfolioAs");
+					nameBox.Text = name;
+					typeof(FormPOptimization).GetMethod("OnSaveOptimalPortfolioAsButtonEditClick", Any).Invoke(page, new object[] { nameBox, null });
+					Application.DoEvents();
+					double[] frontier = controller.PortfolioOptimizationDataSet.AssetWeightsConstraints.OrderBy(row => row.DisplayName).Select(row => (double)row[frontierID]).ToArray();
+					string[] regular = list.Items.Cast<System.Data.DataRowView>().Where(row => !(bool)row["EfficientFrontier"]).Select(row => (string)row["PortfolioDisplayName"]).ToArray();
+					page.OnFormExit();
+
+					Control define = ElbeDexRunner.OpenNavigationPage(formMain, "Define Portfolios");
+					var defined = ((DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(define, "m_listBox_Portfolios")).Items.Cast<System.Data.DataRowView>().ToArray();
+					names = new[] { regular, defined.Select(row => (string)row["PortfolioDisplayName"]).ToArray() };
+					string savedID = defined.Single(row => (string)row["PortfolioDisplayName"] == name)["PortfolioID"].ToString();
+					double[] kept = ElbeDexRunner.Rows((DataGridView)ElbeDexRunner.Field(define, "m_grid_Portfolios")).OrderBy(row => (string)row["DisplayName"]).Select(row => Convert.ToDouble(row[savedID])).ToArray();
+					return new[] { frontier, kept };
+				}
+			}));
+			listed = names;
+			return weights;
+		}
 	}
 }

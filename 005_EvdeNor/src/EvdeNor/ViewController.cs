@@ -1200,7 +1200,8 @@ namespace EvdeNor
         }
 
         /// <summary>
-        /// A non-null new name travels under the Order data key. Null leaves the naming to the
+        /// The model's Copy of the portfolio (its weights under a new portfolio). A non-null new
+        /// name travels under the PORTFOLIO_NAME key the Copy reads. Null leaves the naming to the
         /// core.
         /// </summary>
         public virtual void DuplicatePortfolio(TGUIElementID callbackID, int portfolioID, string newName = null)
@@ -1208,12 +1209,12 @@ namespace EvdeNor
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.DuplicatePortfolio(this = {{{0}}}, {{{1}}}, {2}, \"{3}\")", this, callbackID, portfolioID, newName);
 
             PortfoliosMessage m = new PortfoliosMessage();
-            m.Action = TMessageAction.Duplicate;
+            m.Action = TMessageAction.Copy;
             m.PortfolioID = portfolioID;
             m.CallbackID = callbackID;
             if (newName != null)
             {
-                m.AddData(TMessageData.Order, newName);
+                m.AddData(TMessageData.PORTFOLIO_NAME, newName);
             }
             HandleMessage(m);
         }
@@ -1223,11 +1224,11 @@ namespace EvdeNor
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.DuplicatePortfolio(this = {{{0}}}, {1}, \"{2}\")", this, portfolioID, newName);
 
             PortfoliosMessage m = new PortfoliosMessage();
-            m.Action = TMessageAction.Duplicate;
+            m.Action = TMessageAction.Copy;
             m.PortfolioID = portfolioID;
             if (newName != null)
             {
-                m.AddData(TMessageData.Order, newName);
+                m.AddData(TMessageData.PORTFOLIO_NAME, newName);
             }
             HandleMessage(m);
         }
