@@ -71,6 +71,18 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ExposureToLossPageOpensAfterOptimizeWithAColumnForEachPortfolioBesideTheFrontiers()
+		{
+			ExposureFigures shown = Run((r, folder) => r.ExposureToLossAfterOptimize(folder));
+			double mu, sigma = PortfolioRisk(Weights, Annual.Returns(shown.Returns), Annual.Covariances(shown.Returns), out mu);
+			Assert.Equal(1, shown.Horizon);
+			// The new case's three portfolios and P; none for the frontier portfolios.
+			Assert.Equal(new[] { "Current", "Benchmark", "Benchmark 2", "P" }, shown.Portfolios);
+			// P's probability of loss over the page's horizon of a year, shown in percent to two decimals.
+			Assert.Equal(0.5 * (1 + Erf(-mu / sigma / Math.Sqrt(2))), shown.ProbabilityOfLoss, 4);
+		}
+
+		[Fact]
 		public void RiskBudgetsPageShowsEachAssetsRiskBudgetSummingToThePortfoliosValueAtRisk()
 		{
 			BudgetFigures shown = Run((r, folder) => r.RiskBudgets(folder, Value, Horizon, Level));
@@ -116,6 +128,9 @@ namespace Tests
 		public double ValueAtRisk, ConditionalValueAtRisk, ProbabilityOfLoss;
 		/// <summary>Under the Simulation type: the simulated monthly returns, path by path, month by month, asset by asset.</summary>
 		public double[][][] Paths;
+		/// <summary>The portfolios the all-portfolios grid has a column for; the horizon its spin editor shows.</summary>
+		public string[] Portfolios;
+		public double Horizon;
 	}
 
 	[Serializable]
@@ -231,6 +246,31 @@ namespace Tests
 			return figures;
 		});
 	
+		/// <summary>
+		/// The optimization page's Optimize (what its button runs behind its licensed asset count),
+		/// then the exposure-to-loss page from the navigation; the captions of the all-portfolios
+		/// grid's portfolio columns, P's probability of loss in that grid and the page's horizon.
+		/// </summary>
+		public ExposureFigures ExposureToLossAfterOptimize(string folder) => ElbeDexRunner.OnStaThread(() =>
+		{
+			ExposureFigures figures = new ExposureFigures();
+			using (FormMain formMain = Start(folder, out figures.Returns))
+			{
+				FormPOptimization optimization = ElbeDexRunner.OpenLicensedPage<FormPOptimization>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
+				((EvdeNor.WFPOptimizationViewController)ElbeDexRunner.Field(optimization, "m_ViewController")).CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
+				Application.DoEvents();
+				optimization.OnFormExit();
+				Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Exposure to Loss");
+				figures.Horizon = (double)((SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_HorizonVaR")).Value;
+				DataGridView grid = (DataGridView)ElbeDexRunner.Field(page, "m_grid_ExposureToLoss");
+				DataGridViewColumn[] portfolios = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.DataPropertyName != "RowName").ToArray();
+				figures.Portfolios = portfolios.Select(c => c.HeaderText).ToArray();
+				string cell = (string)ElbeDexRunner.Rows(grid).Single(r => (string)r["TAttributeType"] == TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional.ToString())[portfolios.Single(c => c.HeaderText == "P").DataPropertyName];
+				figures.ProbabilityOfLoss = double.Parse(cell.TrimEnd('%', ' '), System.Globalization.CultureInfo.InvariantCulture) / 100;
+			}
+			return figures;
+		});
+
 		/// <summary>
 		/// The risk-budgets page from the navigation: its portfolio value, horizon and probability
 		/// threshold set on its spin editors, P chosen in its portfolio list and the risk budget

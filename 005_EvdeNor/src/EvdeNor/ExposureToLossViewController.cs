@@ -171,10 +171,10 @@ namespace EvdeNor
                 // "42".
                 String portfolioIDString = portfolioID.ToString();
 
-                if (row != null)
+                // A portfolio the table has no column for (a frontier portfolio, which
+                // InitializePortfoliosExposureToLossDataTable leaves out) is passed over.
+                if (row != null && row.Table.Columns.Contains(portfolioIDString))
                 {
-                    // The DataRow indexer throws ArgumentException if no column exists for this
-                    // portfolio, so the table must be built from a message that listed it.
                     row[portfolioIDString] = value.ToString(WFFormattingHelper.GetFormatString(Session.Preferences, Utility.PortfolioAttributeTypeToDisplayMode(attributeType)));
                 }
             }
