@@ -46,6 +46,14 @@ namespace Tests
 		}
 
 		[Fact]
+		public void OpenMarketFormShowsTheMarketPortfoliosWeightsTypedOnDefinePortfolios()
+		{
+			double[] typed = { 0.1, 0.6, 0.3 };
+			double[][] returns;
+			Assert.Equal(typed, Run((r, folder) => r.MarketFormAfterDefinePortfolios(folder, typed), out returns));
+		}
+
+		[Fact]
 		public void EquilibriumChosenWithoutAMarketPortfolioLeavesItsColumnEmpty()
 		{
 			// The calculator answers that the market portfolio does not exist; the page shows no figure.
@@ -86,17 +94,9 @@ namespace Tests
 				double[] shown = null;
 				if (market)
 				{
-					((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(m_FormMain, "m_button_CustomMarketPortfolio")).PerformClick();
-					FormMarketPortfolio form = Application.OpenForms.OfType<FormMarketPortfolio>().Single();
-					DataGridView grid = (DataGridView)ElbeDexRunner.Field(form, "m_grid_portfolioWeights");
-					for (int i = 0; i < 3; i++)
-						grid.Rows[i].Cells[WeightColumn(grid)].Value = BlackLittermanTests.Market[i];
-					typeof(FormMarketPortfolio).GetMethod("m_button_OkButton_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
 					// The form opened again shows the market portfolio's weights.
-					((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(m_FormMain, "m_button_CustomMarketPortfolio")).PerformClick();
-					form = Application.OpenForms.OfType<FormMarketPortfolio>().Single();
-					grid = (DataGridView)ElbeDexRunner.Field(form, "m_grid_portfolioWeights");
-					shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (double)r.Cells[WeightColumn(grid)].Value).ToArray();
+					FormMarketPortfolio form = EnterMarket();
+					shown = Shown(form);
 					form.Close();
 				}
 				Choose(page, "Equilibrium");
@@ -118,6 +118,48 @@ namespace Tests
 				return views ? new[] { column("Equilibrium"), column("BlackLitterman") } : new[] { column("Equilibrium"), shown };
 			}
 		});
+
+		/// <summary>
+		/// The market portfolio entered on the market form and the form opened again; then, the form
+		/// left open, the market portfolio's weights of A, B and C typed on Define Portfolios. Returns
+		/// the weights the open form shows.
+		/// </summary>
+		public double[] MarketFormAfterDefinePortfolios(string folder, double[] weights) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (m_FormMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				Start(folder);
+				FormMarketPortfolio form = EnterMarket();
+				Control page = ElbeDexRunner.OpenNavigationPage(m_FormMain, "Define Portfolios");
+				var list = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
+				int market = (int)list.Items.Cast<System.Data.DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == "Market")["PortfolioID"];
+				ProgramInput.TypeWeights(page, market, new[] { "A", "B", "C" }.Select((name, i) => Tuple.Create(name, weights[i])).ToArray());
+				return Shown(form);
+			}
+		});
+
+		/// <summary>
+		/// The market portfolio's weights typed into the custom market portfolio form (opened from the
+		/// main window's ribbon) and its OK; returns the form opened again.
+		/// </summary>
+		private FormMarketPortfolio EnterMarket()
+		{
+			((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(m_FormMain, "m_button_CustomMarketPortfolio")).PerformClick();
+			FormMarketPortfolio form = Application.OpenForms.OfType<FormMarketPortfolio>().Single();
+			DataGridView grid = (DataGridView)ElbeDexRunner.Field(form, "m_grid_portfolioWeights");
+			for (int i = 0; i < 3; i++)
+				grid.Rows[i].Cells[WeightColumn(grid)].Value = BlackLittermanTests.Market[i];
+			typeof(FormMarketPortfolio).GetMethod("m_button_OkButton_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+			((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(m_FormMain, "m_button_CustomMarketPortfolio")).PerformClick();
+			return Application.OpenForms.OfType<FormMarketPortfolio>().Single();
+		}
+
+		/// <summary>The weights the market form's grid shows, row by row.</summary>
+		private static double[] Shown(FormMarketPortfolio form)
+		{
+			DataGridView grid = (DataGridView)ElbeDexRunner.Field(form, "m_grid_portfolioWeights");
+			return grid.Rows.Cast<DataGridViewRow>().Select(r => (double)r.Cells[WeightColumn(grid)].Value).ToArray();
+		}
 
 		/// <summary>The Return page's equilibrium returns of A, B and C when Equilibrium is chosen without a market portfolio.</summary>
 		public double[] EquilibriumWithoutMarket(string folder) => ElbeDexRunner.OnStaThread(() =>

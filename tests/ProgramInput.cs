@@ -71,8 +71,13 @@ namespace Tests
 			Control nameBox = (Control)Field(page, "m_textEdit_PortfolioName");
 			nameBox.Text = name;
 			Invoke(page, "OnPortfolioNameKeyDown", nameBox, new KeyEventArgs(Keys.Enter));
+			TypeWeights(page, portfolioID, weights);
+			return portfolioID;
+		}
 
-			// Each weight typed into the portfolio's column on its asset's row.
+		/// <summary>On the Define Portfolios page, each weight typed into the portfolio's column on its asset's row.</summary>
+		public static void TypeWeights(Control page, int portfolioID, params Tuple<string, double>[] weights)
+		{
 			var grid = (DevExpress.XtraGrid.GridControl)Field(page, "m_grid_Portfolios");
 			var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
 			foreach (Tuple<string, double> weight in weights)
@@ -85,7 +90,6 @@ namespace Tests
 				grid.EndEdit();
 				Application.DoEvents();
 			}
-			return portfolioID;
 		}
 
 		private static object Field(object target, string name) => target.GetType().GetField(name, Any).GetValue(target);

@@ -60,16 +60,18 @@ namespace EvdeNor
                 new BaseCallbackDelegate(GetMarketPortfolioAssetWeightCallback), true);
 
 
+			// The market portfolio is one of the model's portfolios: a change to them (its weights
+			// typed elsewhere) rebuilds the grid from the market portfolio's weights.
 			m_CommonViewController.PopulateObserverDictionary(TGUIElementID.WFMarket_MarketPortfolioAssetWeight,
-                TExternalObserverObject.MARKET, 
-                new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), true);
+                TExternalObserverObject.Portfolios, 
+                new OnExternalObjectChangeCallbackDelegate(OnExternalSelectedAssetsChange), true);
 
 			m_CommonViewController.PopulateInitiateActionDictionary( TGUIElementID.WFMarket_MarketPortfolioCreated,
 			TMessageSubject.Portfolio, TMessageAction.Create,
 			new PortfoliosCallbackDelegate(CreateMarketPortfolioCallback),false);
 
 			m_CommonViewController.PopulateObserverDictionary(TGUIElementID.WFMarket_MarketPortfolioCreated,
-               TExternalObserverObject.MARKET,
+               TExternalObserverObject.Portfolios,
                new OnExternalObjectChangeCallbackDelegate(OnExternalObserverObjectChange), false);
 
         }
