@@ -71,10 +71,7 @@ namespace Tests
 			Control nameBox = (Control)Field(page, "m_textEdit_PortfolioName");
 			nameBox.Text = name;
 			Invoke(page, "OnPortfolioNameKeyDown", nameBox, new KeyEventArgs(Keys.Enter));
-
-			// Each weight typed into the portfolio's column on its asset's row.
-			foreach (Tuple<string, double> weight in weights)
-				TypeWeight(page, portfolioID, weight.Item1, weight.Item2.ToString(CultureInfo.CurrentCulture));
+			TypeWeights(page, portfolioID, weights);
 			return portfolioID;
 		}
 
@@ -83,7 +80,12 @@ namespace Tests
 		{
 			Control page = ElbeDexRunner.OpenNavigationPage(formMain, "Define Portfolios");
 			var list = (DevExpress.XtraEditors.ListBoxControl)Field(page, "m_listBox_Portfolios");
-			int portfolioID = (int)((DataTable)list.DataSource).DefaultView.Cast<DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == name)["PortfolioID"];
+			TypeWeights(page, (int)((DataTable)list.DataSource).DefaultView.Cast<DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == name)["PortfolioID"], weights);
+		}
+
+		/// <summary>On the Define Portfolios page, each weight typed into the portfolio's column on its asset's row.</summary>
+		public static void TypeWeights(Control page, int portfolioID, params Tuple<string, double>[] weights)
+		{
 			foreach (Tuple<string, double> weight in weights)
 				TypeWeight(page, portfolioID, weight.Item1, weight.Item2.ToString(CultureInfo.CurrentCulture));
 		}
