@@ -26,6 +26,7 @@ namespace Tests
 		/// <summary>Checks what the page shows against the utility u of a period's return, worked out by hand.</summary>
 		private static void Check(FullScalePageResult page, Func<double, double> u)
 		{
+			Assert.False(page.StatusWindowOpen);
 			Assert.Contains("Full-Scale: Optimal", page.Portfolios);
 			Assert.Contains("Full-Scale: MV Same-Return", page.Portfolios);
 			// The chart plots the utility from -100% to 100% (rounded as the chart shows it).
@@ -78,6 +79,22 @@ namespace Tests
 					"m_spinEdit_SShapedLeftCurvature", 0.8m, "m_spinEdit_SShapedShiftParameter", 2.5m)),
 				r => r >= 0.01 ? Math.Pow(r - 0.01, 0.5) : -2.5 * Math.Pow(0.01 - r, 0.8));
 		}
+
+		[Theory]
+		[InlineData("Prospect CRRA")]
+		[InlineData("Kim Sharpe Optimization")]
+		[InlineData("semi sigmoidal")]
+		[InlineData("exp sigmoidal")]
+		public void UtilitiesPastSShapeChosenOnThePageGiveTheFullyInvestedPortfolioOfGreatestAverageUtility(string utility)
+		{
+			// Curvature 3 entered; the model's minimum returns and transition points 0, the sigmoidal rates and scales 1. Prospect CRRA:
+			// the power utility over the minimum return; Kim-Sharpe: the return less 3 times the shortfall below it; the sigmoidals:
+			// exponential gains and losses about the transition point.
+			Func<double, double> u = utility == "Prospect CRRA" ? r => Power(r, 3)
+				: utility == "Kim Sharpe Optimization" ? r => r - 3 * Math.Max(-r, 0)
+				: (Func<double, double>)(r => r >= 0 ? 1 - Math.Exp(-r) : Math.Exp(r) - 1);
+			Check(ProgramDomain.Run((FullScalePageRunner r) => r.Run(utility, "m_spinEdit_PowerCurvature", 3m)), u);
+		}
 	}
 
 	[Serializable]
@@ -90,6 +107,8 @@ namespace Tests
 		public double[] Weights, SameReturnWeights;
 		/// <summary>The full-scale portfolio's return the Exposure to Loss page shows.</summary>
 		public double Return;
+		/// <summary>Whether Run's status window was still open after it.</summary>
+		public bool StatusWindowOpen;
 	}
 
 	public class FullScalePageRunner : MarshalByRefObject
@@ -109,6 +128,7 @@ namespace Tests
 				for (int k = 0; k < spinValues.Length; k += 2)
 					((SpinEdit)ElbeDexRunner.Field(page, (string)spinValues[k])).EditValue = spinValues[k + 1];
 				typeof(FormFullScaleOptimization).GetMethod("OnRunOptimizationButtonClick", Any).Invoke(page, new object[] { null, EventArgs.Empty });
+				result.StatusWindowOpen = Application.OpenForms.OfType<WPA30FormStatus.FormFullScaleFeedback>().Any();
 				ListBoxControl list = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
 				list.SelectedItem = list.Items.Cast<DataRowView>().Single(row => (string)row["PortfolioDisplayName"] == "Full-Scale: Optimal");
 				page.OnFormExit();

@@ -313,6 +313,12 @@ namespace BelteTro
             foreach (TScenarioParameterID curve in new[] { TScenarioParameterID.UtilityCurveX2, TScenarioParameterID.UtilityCurveB2, TScenarioParameterID.UtilityCurveA2,
                 TScenarioParameterID.UtilityCurveX1, TScenarioParameterID.UtilityCurveB1, TScenarioParameterID.UtilityCurveA1, TScenarioParameterID.UtilityCurveC })
                 m_scenarioVariables.Add(curve, new DoubleData(0d));
+            // The other utilities' parameters, which no control sets: the minimum returns and transition points 0, the sigmoidal rates (weights) and scales (slopes) 1
+            foreach (TScenarioParameterID zero in new[] { TScenarioParameterID.RiskOfShortfall_R0, TScenarioParameterID.KimSharpe_R0, TScenarioParameterID.transition_point, TScenarioParameterID.es_transition_point })
+                m_scenarioVariables.Add(zero, new DoubleData(0d));
+            foreach (TScenarioParameterID one in new[] { TScenarioParameterID.weight_on_max_ret, TScenarioParameterID.weight_on_max_risk, TScenarioParameterID.es_weight_on_risk,
+                TScenarioParameterID.es_weight_on_ret, TScenarioParameterID.SSlopeA, TScenarioParameterID.SSlopeB })
+                m_scenarioVariables.Add(one, new DoubleData(1d));
             m_scenarioVariables.Add(TScenarioParameterID.UtilityPlotDataFunction, new MatrixData { DerivedData = true, Dirty = true });
             m_scenarioVariables.Add(TScenarioParameterID.SelectedPortfolioID, new IntData());
             // The portfolio pointers a deleted portfolio is taken out of (none until set): the initial, prior, return-model and unconstrained frontier portfolio

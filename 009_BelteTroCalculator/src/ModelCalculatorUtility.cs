@@ -2485,8 +2485,26 @@ namespace BelteTroCalculator
                     slopeA = (DoubleData)portfolioModel[3];
                     slopeB = new DoubleData(1d);
 					break;
+				case TUtilityType.ProspectCRRA:
+				case TUtilityType.KimSharpeOptimization:
+                    // The curvature and the minimum return R0 that the success rate reads for the type.
+                    message = m_Model.ScenarioModel.MultipleScenarioVariableLookup(
+                                sID,
+                                new TScenarioParameterID[]
+                                    {
+                                        TScenarioParameterID.gamma1,
+                                        utilityType == TUtilityType.ProspectCRRA ? TScenarioParameterID.RiskOfShortfall_R0 : TScenarioParameterID.KimSharpe_R0
+                                    }
+                                , out portfolioModel);
+
+                    gamma1 = (DoubleData)portfolioModel[0];
+                    gamma2 = new DoubleData();
+                    theta = (DoubleData)portfolioModel[1];
+                    slopeA = new DoubleData();
+                    slopeB = new DoubleData();
+					break;
 				default:
-                    // Other utility types use gamma1 only.
+                    // The power utility uses gamma1 only.
                     message = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.gamma1, out gamma1);
                     gamma2 = new DoubleData();
                     theta = new DoubleData();

@@ -10,7 +10,17 @@
 //   2 Kink (the power utility of curvature gamma1 right of the kink theta, a line of slope A left of
 //     it): U = Power(R) for R >= theta, Power(theta) + A (R - theta) otherwise;
 //   3 S-shape (a value function about the reference return theta, left of it A and gamma1, right of it
-//     B and gamma2): U = -A (theta - R)^gamma1 for R < theta, B (R - theta)^gamma2 otherwise.
+//     B and gamma2): U = -A (theta - R)^gamma1 for R < theta, B (R - theta)^gamma2 otherwise;
+//   8 Prospect CRRA (the power utility of the return over the reference return R0, handed as theta):
+//     U = Power(R - theta);
+//   9 Kim-Sharpe (the return less gamma1 times its shortfall below the minimum return R0, handed as
+//     theta): U = R - gamma1 max(theta - R, 0);
+//   10 semi-sigmoidal (exponential gains and losses about the transition point theta, at rates
+//     gamma1, the weight on return, and gamma2, the weight on risk): U = 1 - exp(-gamma1 (R - theta))
+//     for R >= theta, -(1 - exp(-gamma2 (theta - R))) otherwise;
+//   11 exponential sigmoidal (the same scaled: losses at rate gamma1, the weight on risk, times A, gains
+//     at rate gamma2, the weight on return, times B): U = B (1 - exp(-gamma2 (R - theta))) for
+//     R >= theta, -A (1 - exp(-gamma1 (theta - R))) otherwise.
 // Other codes throw MWException. The weights are fully invested within lb <= w <= ub and the linear
 // constraint rows [a_1 .. a_N, operator, bound] (operator 0: a w <= bound, 1: =, 2: >=).
 using System;
@@ -167,11 +177,24 @@ namespace MathWorks.MATLAB.NET.Utility
                         m_A = Parameter(a, first + 3, "A", function);
                         break;
                     case 3:
+                    case 11:
                         m_Gamma1 = Parameter(a, first, "gamma1", function);
                         m_Gamma2 = Parameter(a, first + 1, "gamma2", function);
                         m_Theta = Parameter(a, first + 2, "theta", function);
                         m_A = Parameter(a, first + 3, "A", function);
                         m_B = Parameter(a, first + 4, "B", function);
+                        break;
+                    case 8:
+                    case 9:
+                        m_Gamma1 = Parameter(a, first, "gamma1", function);
+                        m_Theta = Parameter(a, first + 2, "theta", function);
+                        break;
+                    case 10:
+                        // The semi-sigmoidal utility's gains are at rate gamma1, its losses at rate gamma2, both unscaled.
+                        m_Gamma2 = Parameter(a, first, "gamma1", function);
+                        m_Gamma1 = Parameter(a, first + 1, "gamma2", function);
+                        m_Theta = Parameter(a, first + 2, "theta", function);
+                        m_A = m_B = 1;
                         break;
                     default:
                         throw new MWException(function + ": utility type " + m_Type + " is not available in this runtime");
@@ -203,8 +226,24 @@ namespace MathWorks.MATLAB.NET.Utility
                     d2 = 0;
                     return atKink + m_A * (r - m_Theta);
                 }
-                // The derivatives at the reference return itself are taken a little off it.
+                if (m_Type == 8)
+                    return Power(r - m_Theta, out d1, out d2);
                 double x = r - m_Theta;
+                if (m_Type == 9)
+                {
+                    d1 = x < 0 ? 1 + m_Gamma1 : 1;
+                    d2 = 0;
+                    return x < 0 ? r + m_Gamma1 * x : r;
+                }
+                if (m_Type >= 10)
+                {
+                    // Losses at rate gamma1 scaled by A, gains at rate gamma2 scaled by B.
+                    double rate = x < 0 ? m_Gamma1 : m_Gamma2, scale = x < 0 ? m_A : m_B, e = Math.Exp(-rate * Math.Abs(x));
+                    d1 = scale * rate * e;
+                    d2 = (x < 0 ? 1 : -1) * scale * rate * rate * e;
+                    return (x < 0 ? -1 : 1) * scale * (1 - e);
+                }
+                // The derivatives at the reference return itself are taken a little off it.
                 double distance = Math.Max(Math.Abs(x), 1e-9);
                 if (x < 0)
                 {
