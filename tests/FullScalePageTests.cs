@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,10 +15,11 @@ namespace Tests
 {
 	/// <summary>
 	/// The full-scale optimization page of ElbeDex's main window, behind the licence check: four assets
-	/// of monthly returns loaded and selected, the page created by the constructor the main window
-	/// registers, its utility chosen in its list, its parameters entered in its spin editors and its
-	/// Run button's handler run; the full-scale portfolio then chosen in the page's portfolio list, the
-	/// page opened again and its return read on the Exposure to Loss page. Figures are checked against
+	/// of monthly returns loaded and selected, the loss threshold set on the Higher Moments page, the page
+	/// created by the constructor the main window registers, its utility chosen in its list, its
+	/// parameters entered in its spin editors and its Run button's handler run; the full-scale portfolio
+	/// then chosen in the page's portfolio list, the page opened again (its figures read from its
+	/// attributes grid) and its return read on the Exposure to Loss page. Figures are checked against
 	/// the series.
 	/// </summary>
 	[Collection("SessionUserFiles")]
@@ -53,6 +55,15 @@ namespace Tests
 			Assert.Equal(mean, page.Return, 4);
 			Assert.Equal(1, page.SameReturnWeights.Sum(), 6);
 			Assert.Equal(mean, page.SameReturnWeights.Zip(returns, (a, b) => a * b).Sum(), 6);
+			// Its loss figures: the share of its monthly returns below the loss threshold 0, and the value at risk at the model's 95% of
+			// the portfolio value (2,097,879), its 5% quantile (position 0.05 n - 0.5 among the sorted returns) lost.
+			double[] monthly = Enumerable.Range(0, page.Series[0].Length).Select(t => Enumerable.Range(0, 4).Sum(i => w[i] * page.Series[i][t])).OrderBy(x => x).ToArray();
+			double position = 0.05 * monthly.Length - 0.5;
+			int below = (int)position;
+			double quantile = monthly[below] + (position - below) * (monthly[below + 1] - monthly[below]);
+			Func<string, double> shown = name => double.Parse(new string(page.Attributes[name].Where(c => char.IsDigit(c) || c == '.' || c == '-').ToArray()), CultureInfo.InvariantCulture);
+			Assert.Equal(monthly.Count(x => x < 0) / (double)monthly.Length, shown("Sample Probability Of Loss") / 100, 4);
+			Assert.InRange(shown("Sample Value At Risk"), -2097879 * quantile - 0.5, -2097879 * quantile + 0.5);
 		}
 
 		private static double Power(double r, double curvature) => curvature == 1 ? Math.Log(1 + r) : (Math.Pow(1 + r, 1 - curvature) - 1) / (1 - curvature);
@@ -109,6 +120,8 @@ namespace Tests
 		public double Return;
 		/// <summary>Whether Run's status window was still open after it.</summary>
 		public bool StatusWindowOpen;
+		/// <summary>The full-scale portfolio's figures as the page's attributes grid shows them, by name.</summary>
+		public System.Collections.Generic.Dictionary<string, string> Attributes;
 	}
 
 	public class FullScalePageRunner : MarshalByRefObject
@@ -123,6 +136,8 @@ namespace Tests
 			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
 				FullScalePageResult result = new FullScalePageResult { Series = OptimizationPageRunner.StartCase(formMain, folder) };
+				// The loss threshold of the probability of loss, set on the Higher Moments page: 0.
+				((SpinEdit)ElbeDexRunner.Field(ElbeDexRunner.OpenNavigationPage(formMain, "Higher Moments"), "m_spinEdit_SamplePoLThresh")).EditValue = 0m;
 				FormFullScaleOptimization page = ElbeDexRunner.OpenLicensedPage<FormFullScaleOptimization>(formMain, WFFlowControl.TWPA30GUIForms.FullScaleOptimization);
 				((ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_UtilityType")).SelectedItem = utility;
 				for (int k = 0; k < spinValues.Length; k += 2)
@@ -144,6 +159,8 @@ namespace Tests
 				result.SameReturnWeights = assets.Select(row => (double)row[sameReturn.ToString()]).ToArray();
 				var chart = (Nevron.Chart.NLineSeries)((Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "m_ChartControl")).Charts[0].Series[0];
 				result.Plot = new[] { chart.XValues.Cast<double>().ToArray(), chart.Values.Cast<double>().ToArray() };
+				GridControl attributes = (GridControl)ElbeDexRunner.Field(page, "m_grid_PortfolioAttributes");
+				result.Attributes = ((DataSet)attributes.DataSource).Tables[attributes.DataMember].Rows.Cast<DataRow>().ToDictionary(row => (string)row["DisplayName"], row => (string)row["Value"]);
 				page.OnFormExit();
 				object loss = ElbeDexRunner.OpenNavigationPage(formMain, "Exposure to Loss");
 				// The Exposure to Loss page's grid of all portfolios shows each one's return (as a percentage of two decimals).

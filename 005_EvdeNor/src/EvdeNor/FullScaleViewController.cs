@@ -67,8 +67,8 @@ namespace EvdeNor
             m_displayedPortfolioAttributes =
                 new List<TPortfolioAttributeType>
                     {
-                        TPortfolioAttributeType.POL_Threshold,
-                        TPortfolioAttributeType.VaR_Threshold,
+                        TPortfolioAttributeType.SampleProbabilityOfLoss,
+                        TPortfolioAttributeType.SampleValueAtRisk,
                         TPortfolioAttributeType.ExpectedShortfall_Threshold,
                         TPortfolioAttributeType.ExpectedLoss_Threshold,
                         TPortfolioAttributeType.ExpectedGain_Threshold,
