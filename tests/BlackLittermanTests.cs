@@ -12,7 +12,7 @@ namespace Tests
 	/// The market portfolio and the Black-Litterman views from ElbeDex's main window, behind the
 	/// licence check: three assets selected from a file of monthly returns, the Return page's
 	/// risk-free rate (1%) and market return (6%) set in its spin editors, the market portfolio
-	/// entered on the main window's custom market portfolio form and a view on the views form the
+	/// entered on the main window's custom market portfolio form and views on the views form the
 	/// Return page opens; the equilibrium and Black-Litterman returns chosen in the Return page's
 	/// list of return types and read from its grid.
 	/// </summary>
@@ -26,7 +26,7 @@ namespace Tests
 		public void MarketPortfolioEnteredOnTheMarketFormGivesTheEquilibriumReturnsOnTheReturnPage()
 		{
 			double[][] returns;
-			double[][] page = Run((r, folder) => r.Returns(folder, true, false), out returns);
+			double[][] page = Run((r, folder) => r.Returns(folder, true, 0), out returns);
 			double[] marketCovariances = Enumerable.Range(0, 3).Select(i => Enumerable.Range(0, 3).Sum(j => Market[j] * Annual.Covariance(returns[i], returns[j]))).ToArray();
 			double marketVariance = Enumerable.Range(0, 3).Sum(i => Market[i] * marketCovariances[i]);
 			// rf + beta (rm - rf), beta the asset's covariance with the market over the market's variance.
@@ -38,11 +38,29 @@ namespace Tests
 		public void ViewEnteredOnTheViewsFormGivesTheBlackLittermanReturnsOnTheReturnPage()
 		{
 			double[][] returns;
-			double[][] page = Run((r, folder) => r.Returns(folder, true, true), out returns);
+			double[][] page = Run((r, folder) => r.Returns(folder, true, 1), out returns);
 			double[] equilibrium = page[0];
 			// One view, A returns 5% held with 50% confidence: each asset moves by the confidence
 			// times its covariance with A over A's variance towards the view.
 			Assert.Equal(Enumerable.Range(0, 3).Select(i => equilibrium[i] + 0.5 * Annual.Covariance(returns[i], returns[0]) / Annual.Covariance(returns[0], returns[0]) * (0.05 - equilibrium[0])), page[1], new Tolerance(1e-9));
+		}
+
+		[Fact]
+		public void SecondViewEnteredOnTheViewsFormGivesThePosteriorOfBothOnTheReturnPage()
+		{
+			double[][] returns;
+			double[][] page = Run((r, folder) => r.Returns(folder, true, 2), out returns);
+			double[] equilibrium = page[0];
+			double[,] sigma = Annual.Covariances(returns);
+			// A long 5% with 50% confidence, B long and C short 2% with 40%: the equilibrium plus S P' (P S P' + O)^-1 (q - P pi), the
+			// views' variances O their p S p' times (1 - c) / c, so P S P' + O has p S p' / c on its diagonal.
+			double[][] p = { new[] { 1.0, 0, 0 }, new[] { 0, 1.0, -1 } };
+			double[] q = { 0.05, 0.02 }, c = { 0.5, 0.4 };
+			Func<double[], double[], double> s = (x, y) => Enumerable.Range(0, 3).Sum(i => Enumerable.Range(0, 3).Sum(j => x[i] * sigma[i, j] * y[j]));
+			double a = s(p[0], p[0]) / c[0], b = s(p[0], p[1]), d = s(p[1], p[1]) / c[1];
+			double[] gap = Enumerable.Range(0, 2).Select(k => q[k] - p[k].Zip(equilibrium, (x, y) => x * y).Sum()).ToArray();
+			double[] solved = { (d * gap[0] - b * gap[1]) / (a * d - b * b), (a * gap[1] - b * gap[0]) / (a * d - b * b) };
+			Assert.Equal(Enumerable.Range(0, 3).Select(i => equilibrium[i] + Enumerable.Range(0, 2).Sum(k => Enumerable.Range(0, 3).Sum(j => sigma[i, j] * p[k][j]) * solved[k])), page[1], new Tolerance(1e-9));
 		}
 
 		[Fact]
@@ -75,10 +93,11 @@ namespace Tests
 
 		/// <summary>
 		/// The equilibrium returns of A, B and C on the Return page after the market portfolio is
-		/// entered on the market form (when market), and their Black-Litterman returns after a view
-		/// is entered on the views form (when views).
+		/// entered on the market form (when market), and their Black-Litterman returns after the
+		/// first views are entered on the views form (when views: A long 5% held with 50%
+		/// confidence; B long, C short 2% with 40%).
 		/// </summary>
-		public double[][] Returns(string folder, bool market, bool views) => ElbeDexRunner.OnStaThread(() =>
+		public double[][] Returns(string folder, bool market, int views) => ElbeDexRunner.OnStaThread(() =>
 		{
 			using (m_FormMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
@@ -100,22 +119,28 @@ namespace Tests
 					form.Close();
 				}
 				Choose(page, "Equilibrium");
-				if (views)
+				if (views > 0)
 				{
 					typeof(FormReturn).GetMethod("m_button_ShowBlackLittermanViews_Click", Any).Invoke(page, new object[] { null, EventArgs.Empty });
 					FormBlackLittermanViews form = Application.OpenForms.OfType<FormBlackLittermanViews>().Single();
-					typeof(FormBlackLittermanViews).GetMethod("OnAddViewButtonClick", Any).Invoke(form, new object[] { null, null });
 					DataGridView grid = (DataGridView)ElbeDexRunner.Field(form, "m_vGrid_BlackLittermanViews");
-					Func<string, DataGridViewCell> cell = field => grid.Rows.Cast<DataGridViewRow>().Single(r => ((DevExpress.XtraVerticalGrid.Rows.BaseRow)r.Tag).Properties.FieldName == field).Cells[0];
-					cell(m_FormMain.Session.ModelManager.Model.AssetModel.SelectedAssets.Collection.Single(a => a.AssetModelDisplayName == "A").AssetModelID).Value = BelteTro.BlackLittermanView.ViewIndicator.Long;
-					cell("Views").Value = 0.05;
-					cell("Confidence").Value = 0.5;
-					// The page's Black-Litterman column follows the view, the page left open.
+					Func<string, int, DataGridViewCell> cell = (field, view) => grid.Rows.Cast<DataGridViewRow>().Single(r => ((DevExpress.XtraVerticalGrid.Rows.BaseRow)r.Tag).Properties.FieldName == field).Cells[view];
+					Func<string, string> asset = name => m_FormMain.Session.ModelManager.Model.AssetModel.SelectedAssets.Collection.Single(a => a.AssetModelDisplayName == name).AssetModelID;
+					for (int view = 0; view < views; view++)
+					{
+						typeof(FormBlackLittermanViews).GetMethod("OnAddViewButtonClick", Any).Invoke(form, new object[] { null, null });
+						cell(asset(view == 0 ? "A" : "B"), view).Value = BelteTro.BlackLittermanView.ViewIndicator.Long;
+						if (view == 1)
+							cell(asset("C"), view).Value = BelteTro.BlackLittermanView.ViewIndicator.Short;
+						cell("Views", view).Value = view == 0 ? 0.05 : 0.02;
+						cell("Confidence", view).Value = view == 0 ? 0.5 : 0.4;
+					}
+					// The page's Black-Litterman column follows the views, the page left open.
 					form.Close();
 				}
 				DevExpress.XtraGrid.Views.Grid.GridView returns = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_ExpectedReturn")).MainView;
 				Func<string, double[]> column = type => new[] { "A", "B", "C" }.Select(name => (double)returns.GetRowCellValue(ElbeDexRunner.Row(returns, "DisplayName", name), type)).ToArray();
-				return views ? new[] { column("Equilibrium"), column("BlackLitterman") } : new[] { column("Equilibrium"), shown };
+				return views > 0 ? new[] { column("Equilibrium"), column("BlackLitterman") } : new[] { column("Equilibrium"), shown };
 			}
 		});
 

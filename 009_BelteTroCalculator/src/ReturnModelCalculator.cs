@@ -856,8 +856,9 @@ namespace BelteTroCalculator
                 {
                     // The indicator is looked up by AssetModelID but stored at this array
                     // position, so the index of each asset here must match its position in the
-                    // covariance and equilibrium returns.
-                    pick[view * assets.Length + a] = (int)(views[view].GetIndicator(assets[a].AssetModelID)); // use the index in the passed in array.  so they better be the same...
+                    // covariance and equilibrium returns. The views-by-assets matrix is laid out
+                    // column by column, the order the MATLAB array reads it.
+                    pick[a * views.Count + view] = (int)(views[view].GetIndicator(assets[a].AssetModelID));
                 }
             }
             for (int view = 0; view < views.Count; ++view)
