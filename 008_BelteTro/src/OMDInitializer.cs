@@ -905,7 +905,7 @@ namespace BelteTro
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeTrackingError, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeInformationRatio, derivedDoubleData.Duplicate());
             // The loss and exposure figures the higher-moments and full-scale pages show for a portfolio (calculated when asked for)
-            foreach (TPortfolioAttributeType lossAttribute in new[] { TPortfolioAttributeType.AssetExposure, TPortfolioAttributeType.VaR_Threshold, TPortfolioAttributeType.POL_Threshold,
+            foreach (TPortfolioAttributeType lossAttribute in new[] { TPortfolioAttributeType.AssetExposure,
                                                                       TPortfolioAttributeType.ExpectedLoss_Threshold, TPortfolioAttributeType.ExpectedGain_Threshold,
                                                                       TPortfolioAttributeType.ExpectedShortfall_Threshold })
                 m_portfolioAttributes.Add(lossAttribute, derivedDoubleData.Duplicate());

@@ -30,7 +30,6 @@ namespace BelteTroTypes
         PortfolioExposureToLoss_ExternalObserver = 1829,
         PortfolioAttributeObserver = 1831,
         Internal = 1841,
-        MARKET = 1843,
         eoPortfolioAttribute = 1845,
         kSelectedPortfolioAttribute = 1847,
         AssetReturnEstimatesBeta = 1849,
