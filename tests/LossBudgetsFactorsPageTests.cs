@@ -98,6 +98,8 @@ namespace Tests
 			Assert.Equal(new[] { "Current", "Benchmark", "Benchmark 2", "P" }, shown.Portfolios);
 			// P's probability of loss over the page's horizon of a year, shown in percent to two decimals.
 			Assert.Equal(0.5 * (1 + Erf(-mu / sigma / Math.Sqrt(2))), shown.ProbabilityOfLoss, 4);
+			// And over two years once that horizon is set on the page: Phi(-2m / (s sqrt(2))).
+			Assert.Equal(0.5 * (1 + Erf(-mu * 2 / (sigma * Math.Sqrt(2)) / Math.Sqrt(2))), shown.ProbabilityOfLossOverTwoYears, 4);
 		}
 
 		[Fact]
@@ -166,6 +168,8 @@ namespace Tests
 		/// <summary>The portfolios the all-portfolios grid has a column for; the horizon its spin editor shows.</summary>
 		public string[] Portfolios;
 		public double Horizon;
+		/// <summary>P's probability of loss in the all-portfolios grid once a horizon of two years is set on the page.</summary>
+		public double ProbabilityOfLossOverTwoYears;
 	}
 
 	[Serializable]
@@ -312,7 +316,9 @@ namespace Tests
 		/// <summary>
 		/// The optimization page's Optimize (what its button runs behind its licensed asset count),
 		/// then the exposure-to-loss page from the navigation; the captions of the all-portfolios
-		/// grid's portfolio columns, P's probability of loss in that grid and the page's horizon.
+		/// grid's portfolio columns, P's probability of loss in that grid and the page's horizon;
+		/// then a horizon of two years set on the page's spin editor (the selected portfolio's tab shown) and
+		/// the All Portfolios tab chosen, P's probability of loss in that grid again.
 		/// </summary>
 		public ExposureFigures ExposureToLossAfterOptimize(string folder) => ElbeDexRunner.OnStaThread(() =>
 		{
@@ -328,8 +334,11 @@ namespace Tests
 				DataGridView grid = (DataGridView)ElbeDexRunner.Field(page, "m_grid_ExposureToLoss");
 				DataGridViewColumn[] portfolios = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.DataPropertyName != "RowName").ToArray();
 				figures.Portfolios = portfolios.Select(c => c.HeaderText).ToArray();
-				string cell = (string)ElbeDexRunner.Rows(grid).Single(r => (string)r["TAttributeType"] == TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional.ToString())[portfolios.Single(c => c.HeaderText == "P").DataPropertyName];
-				figures.ProbabilityOfLoss = double.Parse(cell.TrimEnd('%', ' '), System.Globalization.CultureInfo.InvariantCulture) / 100;
+				Func<double> shown = () => double.Parse(((string)ElbeDexRunner.Rows(grid).Single(r => (string)r["TAttributeType"] == TPortfolioAttributeType.ProbabilityOfLossPortfolioProportional.ToString())[portfolios.Single(c => c.HeaderText == "P").DataPropertyName]).TrimEnd('%', ' '), System.Globalization.CultureInfo.InvariantCulture) / 100;
+				figures.ProbabilityOfLoss = shown();
+				SetSpin(page, "m_spinEdit_HorizonVaR", 2);
+				((Janus.Windows.UI.Dock.UIPanelGroup)ElbeDexRunner.Field(page, "m_panel_BottomContent")).SelectedPanel = (Janus.Windows.UI.Dock.UIPanel)ElbeDexRunner.Field(page, "m_panel_AllPortfolioETL");
+				figures.ProbabilityOfLossOverTwoYears = shown();
 			}
 			return figures;
 		});

@@ -324,6 +324,11 @@ namespace EvdeNor
             }
             set
             {
+                // Shown again, the all-portfolios grid asks for the figures whose changes it passed over while hidden.
+                if (value && !this.m_allPortfoliosDisplayed)
+                {
+                    InitiateGUIElementAction(TGUIElementID.AllPortfolioExposureToLossGrid_ControllableItem);
+                }
                 this.m_allPortfoliosDisplayed = value;
             }
         }
