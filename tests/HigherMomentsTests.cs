@@ -35,6 +35,9 @@ namespace Tests
 			Assert.Equal(moment(3) / Math.Pow(moment(2), 1.5), page.Skewness, 2);
 			Assert.Equal(moment(4) / Math.Pow(moment(2), 2) - 3, page.ExcessKurtosis, 2);
 			Assert.Equal(-1000000 * quantile, page.SampleValueAtRisk, 0);
+			// The distribution grid's Sample VaR row shows the same dollar figure in currency.
+			Assert.DoesNotContain("%", page.DistributionValueAtRiskText);
+			Assert.Equal(-1000000 * quantile, double.Parse(page.DistributionValueAtRiskText, NumberStyles.Currency, CultureInfo.GetCultureInfo("en-US")), 1);
 			Assert.Equal(r.Count(x => x < 0) / 36.0, page.ProbabilityOfLoss, 4);
 			// Four equal bins from the least to the greatest return: their centres and densities.
 			double low = sorted[0], width = (sorted[35] - low) / 4;
@@ -72,6 +75,8 @@ namespace Tests
 	public class HigherMomentsPage
 	{
 		public double Skewness, ExcessKurtosis, SampleValueAtRisk, ProbabilityOfLoss;
+		/// <summary>The shown text of the distribution grid's Sample VaR row.</summary>
+		public string DistributionValueAtRiskText;
 		public double[] HistogramX, HistogramY;
 	}
 
@@ -81,7 +86,8 @@ namespace Tests
 		/// The page opened after A, B and C are selected from a file of monthly returns and P weighted
 		/// 30/50/20; its probability-of-loss threshold set to 0, its VaR threshold to 10%, its portfolio
 		/// value to 1,000,000 and its bins to 4, then the portfolio chosen in its list. Returns the
-		/// portfolio's figures in the attributes grid and the empirical series of the chart.
+		/// portfolio's figures in the attributes grid, the shown text of the distribution grid's
+		/// Sample VaR row and the empirical series of the chart.
 		/// </summary>
 		public HigherMomentsPage ShowPortfolio(string folder, string portfolio) => ElbeDexRunner.OnStaThread(() =>
 		{
@@ -106,6 +112,8 @@ namespace Tests
 					string text = ((string)attributes.GetRowCellValue(row, portfolioID.ToString())).Replace(" %", "%");
 					return text.EndsWith("%") ? double.Parse(text.TrimEnd('%'), CultureInfo.InvariantCulture) / 100 : double.Parse(text, NumberStyles.Currency, CultureInfo.GetCultureInfo("en-US"));
 				};
+				DevExpress.XtraGrid.GridControl distribution = (DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(page, "m_grid_SelectedPortfolioDistributionMetrics");
+				int varRow = ElbeDexRunner.Row((DevExpress.XtraGrid.Views.Grid.GridView)distribution.MainView, "Attribute", TPortfolioAttributeType.SampleValueAtRisk.ToString());
 				DevExpress.XtraCharts.ChartControl chart = (DevExpress.XtraCharts.ChartControl)ElbeDexRunner.Field(page, "m_chart_DistributionMetrics");
 				DataTable empirical = (DataTable)chart.Series.Cast<DevExpress.XtraCharts.Series>().Single(s => s.Name == "Empirical").DataSource;
 				return new HigherMomentsPage
@@ -114,6 +122,7 @@ namespace Tests
 					ExcessKurtosis = portfolio == "P" ? figure(TPortfolioAttributeType.HigherMomentsExcessKurtosis) : double.NaN,
 					SampleValueAtRisk = portfolio == "P" ? figure(TPortfolioAttributeType.SampleValueAtRisk) : double.NaN,
 					ProbabilityOfLoss = portfolio == "P" ? figure(TPortfolioAttributeType.SampleProbabilityOfLoss) : double.NaN,
+					DistributionValueAtRiskText = (string)distribution.Rows[varRow].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "Value").FormattedValue,
 					HistogramX = empirical.Rows.Cast<DataRow>().Select(row => (double)row["EmpiricalX"]).ToArray(),
 					HistogramY = empirical.Rows.Cast<DataRow>().Select(row => (double)row["EmpiricalY"]).ToArray()
 				};

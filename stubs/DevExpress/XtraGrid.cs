@@ -807,6 +807,9 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (column == null) return value?.ToString() ?? "";
             var fmt = column.DisplayFormat.FormatType != FormatType.None ? column.DisplayFormat : column.ColumnEdit?.DisplayFormat ?? column.DisplayFormat;
+            // A cell whose editor (the one the view picks for its row) uses its mask as its display format shows its value by that mask.
+            if (rowHandle >= 0 && rowHandle < RowCount && CellEditor(rowHandle, column, value) is RepositoryItemTextEdit edit && edit.Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(edit.Mask.EditMask))
+                fmt = new FormatInfo { FormatType = FormatType.Custom, FormatString = edit.Mask.EditMask };
             string text = fmt.GetDisplayText(value);
             if (CustomColumnDisplayText != null)
             {
