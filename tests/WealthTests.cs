@@ -49,6 +49,13 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ChartShownAgainListsItsPortfoliosOnItsLegend()
+		{
+			string[] shown = ProgramDomain.Run((WealthRunner r) => r.LegendsShownForEachType());
+			Assert.Equal(new[] { "WealthDistribution:", "TargetWealthProbability: P1 P2", "WealthPotential: P1 P2" }, shown);
+		}
+
+		[Fact]
 		public void ProbabilityPotentialAndScheduleShowARowForEachPeriod()
 		{
 			string[] shown = ProgramDomain.Run((WealthRunner r) => r.FiguresForEachPeriod());
@@ -271,6 +278,23 @@ namespace Tests
 				Application.DoEvents();
 				return types.GetItemText(types.Items[i]) + ": " + string.Join(" ", charts.Charts.Where(c => c.VisibilityMode != Nevron.Chart.VisibilityMode.HideElement).Select(c => c.Name))
 					+ ", " + string.Join(" ", grids.Where(g => ((Control)ElbeDexRunner.Field(page, g)).Dock == DockStyle.Fill));
+			}).ToArray();
+		});
+
+		/// <summary>P1 and P2 analyzed (Analyze; the page's start hid the probability and potential
+		/// charts), then each analysis type chosen in the page's list: the series the shown legends list,
+		/// those of the shown charts that display on them.</summary>
+		public string[] LegendsShownForEachType() => InMainWindow(formMain =>
+		{
+			FormWealthAnalysis page = Analyze(formMain, "P1", "P2");
+			DevExpress.XtraEditors.ListBoxControl types = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_AnalysisType");
+			Nevron.Chart.WinForm.NChartControl charts = (Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "nChartControl");
+			return Enumerable.Range(0, types.Items.Count).Select(i =>
+			{
+				types.SelectedIndex = i;
+				Application.DoEvents();
+				return (types.GetItemText(types.Items[i]) + ": " + string.Join(" ", charts.Legends.Where(l => l.VisibilityMode != Nevron.Chart.VisibilityMode.HideElement)
+					.SelectMany(l => charts.Charts.Where(c => c.DisplayOnLegend == l && c.VisibilityMode != Nevron.Chart.VisibilityMode.HideElement)).SelectMany(c => c.Series.Select(s => s.Name)))).TrimEnd();
 			}).ToArray();
 		});
 

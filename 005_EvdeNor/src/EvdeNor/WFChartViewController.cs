@@ -344,7 +344,8 @@ namespace EvdeNor
             if (isVisible)
             {
                 // Only the chart at chartIndex is shown and stretched to fill; every other chart
-                // and its legend is hidden. Legends are indexed in step with charts, so the
+                // and its legend is hidden (the chart stays on its legend, which lists its series
+                // again when it is shown). Legends are indexed in step with charts, so the
                 // control needs at least as many legends as charts.
                 for (int i = 0; i < chartControl.Charts.Count; i++)
                 {
@@ -377,7 +378,6 @@ namespace EvdeNor
                         chartControl.Charts[i].BoundsMode = BoundsMode.None;
                         chartControl.Charts[i].Dock = System.Windows.Forms.DockStyle.None;
                         chartControl.Charts[i].VisibilityMode = VisibilityMode.HideElement;
-                        chartControl.Charts[i].DisplayOnLegend = null;
 
                         chartControl.Legends[i].VisibilityMode = VisibilityMode.HideElement;
                     }
