@@ -94,6 +94,15 @@ namespace Tests
 			});
 		}
 
+		[Fact]
+		public void RiskPagesTurbulenceChartDrawsItsCutoffLine()
+		{
+			ElbeDexRunner.InTempFolder("ReturnRiskPageTests", folder =>
+			{
+				Assert.Equal("line drawn, quiet bars above it 0, turbulent bars above it True", ProgramDomain.Run((ReturnRiskPageRunner r) => r.TurbulenceCutoffDrawn(folder)));
+			});
+		}
+
 		/// <summary>The solution x of a x = b (Gaussian elimination with partial pivoting).</summary>
 		private static double[] Solve(double[,] a, double[] b)
 		{
@@ -224,6 +233,40 @@ namespace Tests
 					bars.Select(bar => bar.Month).ToArray(), bars.Select(bar => bar.Value).ToArray(),
 					chart.Axis(Nevron.Chart.StandardAxis.PrimaryY).ConstLines.Select(line => line.Value).ToArray(),
 				};
+			}
+		});
+
+		/// <summary>
+		/// The Risk page's Turbulence tab chosen (as in TurbulenceChart) and its chart control drawn as it
+		/// paints: where the threshold line's pale yellow (its plane's fill as the page sets it) runs across
+		/// the plot (rows with at least 30 such pixels), and whether quiet (blue) and turbulent (dark red)
+		/// bars reach above it.
+		/// </summary>
+		public string TurbulenceCutoffDrawn(string folder) => ElbeDexRunner.OnStaThread(() =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				Control page = Start(formMain, folder, "Risk");
+				((Janus.Windows.UI.Dock.UIPanelGroup)ElbeDexRunner.Field(page, "m_panel_BottomContent")).SelectedPanel = (Janus.Windows.UI.Dock.UIPanelBase)ElbeDexRunner.Field(page, "m_panel_Turbulence");
+				Application.DoEvents();
+				Control chart = (Control)ElbeDexRunner.Field(page, "m_ChartControl");
+				using (System.Drawing.Bitmap drawn = new System.Drawing.Bitmap(chart.Width, chart.Height))
+				{
+					chart.DrawToBitmap(drawn, new System.Drawing.Rectangle(0, 0, chart.Width, chart.Height));
+					Func<int, int, bool> pale = (x, y) =>
+					{
+						System.Drawing.Color c = drawn.GetPixel(x, y);
+						return c.R >= 240 && Math.Abs(c.R - c.G) <= 2 && c.B <= c.R - 4;
+					};
+					int[] line = Enumerable.Range(0, drawn.Height).Where(y => Enumerable.Range(0, drawn.Width).Count(x => pale(x, y)) >= 30).ToArray();
+					if (line.Length == 0)
+						return "no line";
+					// The bars' pixels above the line, in the columns the line runs across
+					int[] across = Enumerable.Range(0, drawn.Width).Where(x => pale(x, line[0])).ToArray();
+					Func<System.Drawing.Color, int> above = colour => Enumerable.Range(0, line.Min()).Sum(y => Enumerable.Range(across.Min(), across.Max() - across.Min() + 1).Count(x => drawn.GetPixel(x, y).ToArgb() == colour.ToArgb()));
+					return (line.Max() - line.Min() < 3 ? "line drawn" : "line over " + (line.Max() - line.Min() + 1) + " rows") + ", quiet bars above it " + above(System.Drawing.Color.FromArgb(93, 125, 161))
+						+ ", turbulent bars above it " + (above(System.Drawing.Color.FromArgb(162, 0, 0)) > 0);
+				}
 			}
 		});
 

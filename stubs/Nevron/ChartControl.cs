@@ -526,8 +526,9 @@ namespace Nevron.Chart.WinForm
 					}
 				}
 			}
+			// A const line shown as a plane is drawn in its fill (seen flat, the plane is a line at its value)
 			foreach (NAxisConstLine line in yAxis.ConstLines)
-				using (Pen pen = new Pen(line.StrokeStyle?.Color ?? Color.Red, 2))
+				using (Pen pen = new Pen(line.Mode == ConstLineMode.Plane && line.FillStyle != null ? line.FillStyle.GetPrimaryColor() : line.StrokeStyle?.Color ?? Color.Red, 2))
 					g.DrawLine(pen, plot.Left, py(line.Value), plot.Right, py(line.Value));
 		}
 
