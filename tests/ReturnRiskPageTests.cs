@@ -65,7 +65,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void RiskPagesTurbulenceTabChartsEachMonthsTurbulenceOfTheAssetsAndTheTurbulentCutoff()
+		public void RiskPagesTurbulenceTabChartsEachMonthsTurbulenceOfTheAssetsAndTheTurbulentCutoffAndCopiesThem()
 		{
 			ElbeDexRunner.InTempFolder("ReturnRiskPageTests", folder =>
 			{
@@ -91,6 +91,9 @@ namespace Tests
 				// the blend probability, 0.5, that the calculation passes as its threshold).
 				double[] sorted = distances.OrderBy(d => d).ToArray();
 				Assert.Equal((sorted[t / 2 - 1] + sorted[t / 2]) / 2, shown[2].Single(), 10);
+				// The chart's Copy puts each month and its turbulence on the clipboard.
+				Assert.Equal(shown[0], shown[3]);
+				Assert.Equal(distances, shown[4], new Close(10));
 			});
 		}
 
@@ -205,7 +208,9 @@ namespace Tests
 		/// <summary>
 		/// The Risk page opened from the navigation and its Turbulence tab chosen in its bottom group.
 		/// Returns the months its turbulence chart shows bars for (year * 12 + month - 1, in order), the
-		/// bars' values in the same order, and the value of its threshold line.
+		/// bars' values in the same order, and the value of its threshold line; then the chart's Copy
+		/// turbulence chart data clicked: the months and the turbulence of the clipboard's lines after
+		/// its header.
 		/// </summary>
 		public double[][] TurbulenceChart(string folder) => ElbeDexRunner.OnStaThread(() =>
 		{
@@ -219,10 +224,16 @@ namespace Tests
 				var bars = chart.Series.Cast<Nevron.Chart.NSeries>().SelectMany(series => Enumerable.Range(0, series.Values.Count)
 					.Where(s => !double.IsNaN(series.Values[s])).Select(s => new { Month = int.Parse(series.Name) * 12.0 + 11 - s, Value = series.Values[s] }))
 					.OrderBy(bar => bar.Month).ToArray();
+				((DevExpress.XtraBars.BarButtonItem)ElbeDexRunner.Field(page, "m_barButtonItem_ExtractData")).PerformClick();
+				string[] lines = Clipboard.GetText().TrimEnd('\n').Split('\n');
+				Assert.Equal("Date\tTurbulence Index", lines[0]);
+				var copied = lines.Skip(1).Select(line => line.Split('\t')).ToArray();
 				return new[]
 				{
 					bars.Select(bar => bar.Month).ToArray(), bars.Select(bar => bar.Value).ToArray(),
 					chart.Axis(Nevron.Chart.StandardAxis.PrimaryY).ConstLines.Select(line => line.Value).ToArray(),
+					copied.Select(cells => DateTime.Parse(cells[0])).Select(date => date.Year * 12.0 + date.Month - 1).ToArray(),
+					copied.Select(cells => double.Parse(cells[1])).ToArray(),
 				};
 			}
 		});

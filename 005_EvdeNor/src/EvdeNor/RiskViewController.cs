@@ -173,15 +173,16 @@ using Message = WPA30Messaging.Message;
             BundledMessage msg = (BundledMessage)GetTurbulenceChartData(true);
             if (msg.Successful)
             {
-                // Slot [0,0] is read as the date collection and slot [0,1] as the value matrix.
-                // Their order follows the slot order built in GetTurbulenceChartData.
-                CollectionData<LongKey, DateData> dateData = msg.MessageArray[0, 0].GetData(TMessageData.Value) as CollectionData<LongKey, DateData>;
-                MatrixData doubleMatrix = msg.MessageArray[0, 1].GetData(TMessageData.Value) as MatrixData;
+                // Slot [0,0] is read as the dates and slot [0,1] as the value matrix, under Data as
+                // the chart's callback reads them. Their order follows the slot order built in
+                // GetTurbulenceChartData.
+                MatrixData dateData = msg.MessageArray[0, 0].GetData(TMessageData.Data) as MatrixData;
+                MatrixData doubleMatrix = msg.MessageArray[0, 1].GetData(TMessageData.Data) as MatrixData;
                 // The values are paired with dates by position. If there are more values than
                 // dates, nothing is copied. A failed or empty reply leaves the clipboard
                 // unchanged.
-                if (dateData.Collection.Count > 0 &&  // only run if there's valid data
-                    doubleMatrix.IsValidData() && ((double[])doubleMatrix.Value).Length <= dateData.Collection.Count)
+                if (dateData.IsValidData() && ((DateTime[])dateData.Value).Length > 0 &&  // only run if there's valid data
+                    doubleMatrix.IsValidData() && ((double[])doubleMatrix.Value).Length <= ((DateTime[])dateData.Value).Length)
                 {
                     double[] turbulenceData = (double[])doubleMatrix.Value;
                     StringBuilder stringBuilder = new StringBuilder();
@@ -190,7 +191,7 @@ using Message = WPA30Messaging.Message;
                     stringBuilder.Append("Date\tTurbulence Index\n");
                     for (int i = 0; i < turbulenceData.Length; ++i)
                     {
-                        DateTime collectionDate = (DateTime)dateData.Collection.ElementAt(i);
+                        DateTime collectionDate = ((DateTime[])dateData.Value)[i];
                         stringBuilder.AppendFormat("{0}\t{1}\n", collectionDate.ToShortDateString(), turbulenceData[i].ToString());
                     }
                     // The clipboard is cleared first so none of its earlier formats remain next to
