@@ -62,6 +62,46 @@ namespace Tests
 		}
 
 		[Fact]
+		public void RiskRangeSetOnThePageHoldsInEveryFrontierPortfolio()
+		{
+			OptimizationPageResult page = ProgramDomain.Run((OptimizationPageRunner r) => r.OptimizeWithinRange("m_rangeTrackBar_MVRisk", 2, 7));
+			double[] returns = Annual.Returns(page.Series);
+			double[,] covariance = Annual.Covariances(page.Series);
+			Func<double[], double> risk = w => Math.Sqrt(Enumerable.Range(0, 4).Sum(i => Enumerable.Range(0, 4).Sum(j => w[i] * w[j] * covariance[i, j])));
+			// The range's ten steps run from the least risk (the unlimited frontier's first portfolio) to
+			// the risk of the asset of the highest return alone.
+			double least = risk(page.Unlimited[0]), highest = Math.Sqrt(covariance[Array.IndexOf(returns, returns.Max()), Array.IndexOf(returns, returns.Max())]);
+			double lower = least + 2 * (highest - least) / 10, upper = least + 7 * (highest - least) / 10;
+			Assert.Equal("", page.Error);
+			Assert.Equal(10, page.Frontier.Length);
+			for (int k = 0; k < page.Frontier.Length; k++)
+			{
+				Assert.Equal(1, page.Weights[k].Sum(), 8);
+				Assert.Equal(risk(page.Weights[k]), page.Frontier[k][1], 8);
+				Assert.InRange(risk(page.Weights[k]), lower - 1e-6, upper + 1e-6);
+			}
+			// The frontier runs from the range's lower end to its upper end.
+			Assert.Equal(lower, risk(page.Weights[0]), 5);
+			Assert.Equal(upper, risk(page.Weights.Last()), 5);
+		}
+
+		[Fact]
+		public void ReturnRangeSetOnThePageHoldsInEveryFrontierPortfolio()
+		{
+			OptimizationPageResult page = ProgramDomain.Run((OptimizationPageRunner r) => r.OptimizeWithinRange("m_rangeTrackBar_MVReturn", 3, 8));
+			double[] returns = Annual.Returns(page.Series);
+			Func<double[], double> portfolioReturn = w => w.Zip(returns, (a, b) => a * b).Sum();
+			// The range's ten steps run from the least risky portfolio's return to the highest return.
+			double least = portfolioReturn(page.Unlimited[0]);
+			double lower = least + 3 * (returns.Max() - least) / 10, upper = least + 8 * (returns.Max() - least) / 10;
+			Assert.Equal("", page.Error);
+			Assert.Equal(10, page.Frontier.Length);
+			Assert.All(page.Weights, w => Assert.InRange(portfolioReturn(w), lower - 1e-6, upper + 1e-6));
+			Assert.Equal(lower, portfolioReturn(page.Weights[0]), 6);
+			Assert.Equal(upper, portfolioReturn(page.Weights.Last()), 6);
+		}
+
+		[Fact]
 		public void FrontierPortfolioSavedFromThePortfolioListIsARegularPortfolioOnDefinePortfolios()
 		{
 			string[][] listed = null;
@@ -90,6 +130,8 @@ namespace Tests
 	{
 		/// <summary>Per frontier row of the page's table: return, risk; the weights grid's weights of its portfolio.</summary>
 		public double[][] Frontier, Weights;
+		/// <summary>The weights of the frontier optimized before a limit was set on the page.</summary>
+		public double[][] Unlimited;
 		/// <summary>The monthly returns of the assets, asset by asset.</summary>
 		public double[][] Series;
 		/// <summary>The constraints grid's "min-max" per asset.</summary>
@@ -181,6 +223,37 @@ namespace Tests
 				result.ChartPoints = ((System.Collections.ICollection)shown.Invoke(chart.Series[POptimizationViewController.EFChartSeries.MeanVarianceEfficientPointSeries.ToString()], new object[] { chart.DataSource })).Count;
 				result.Error = ((ErrorProvider)ElbeDexRunner.Field(page, "m_OptimizationErrorProvider")).GetError((Control)ElbeDexRunner.Field(page, "m_button_Optimize"));
 				result.Calculating = controller.OptimizationIsCalculating;
+				page.OnFormExit();
+				return result;
+			}
+		}));
+
+		/// <summary>
+		/// The optimization page of a new case optimized (its frontier's weights kept in Unlimited),
+		/// then the thumbs of its range track bar given (risk or return) moved to the steps given (of
+		/// its 10) and Optimize again;
+		/// returns the page's frontier table, weights and button error.
+		/// </summary>
+		public OptimizationPageResult OptimizeWithinRange(string rangeBar, int minimum, int maximum) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("OptimizationPageTests", folder =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				OptimizationPageResult result = new OptimizationPageResult { Series = StartCase(formMain, folder) };
+				FormPOptimization page = ElbeDexRunner.OpenLicensedPage<FormPOptimization>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
+				WFPOptimizationViewController controller = (WFPOptimizationViewController)ElbeDexRunner.Field(page, "m_ViewController");
+				POptimizationDataSet table = controller.PortfolioOptimizationDataSet;
+				Func<POptimizationDataSet.EfficientFrontierRow[]> frontier = () => table.EfficientFrontier.Where(row => !row.IsNull("isEfficient") && row.isEfficient).OrderBy(row => row.Return).ToArray();
+				Func<double[][]> weights = () => frontier().Select(f => table.AssetWeightsConstraints.OrderBy(row => row.DisplayName).Select(row => (double)row[f.PortfolioID.ToString()]).ToArray()).ToArray();
+				controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
+				Application.DoEvents();
+				result.Unlimited = weights();
+				((DevExpress.XtraEditors.RangeTrackBarControl)ElbeDexRunner.Field(page, rangeBar)).Value = new DevExpress.XtraEditors.Repository.TrackBarRange(minimum, maximum);
+				Application.DoEvents();
+				controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
+				Application.DoEvents();
+				result.Frontier = frontier().Select(row => new[] { row.Return, row.Risk }).ToArray();
+				result.Weights = weights();
+				result.Error = ((ErrorProvider)ElbeDexRunner.Field(page, "m_OptimizationErrorProvider")).GetError((Control)ElbeDexRunner.Field(page, "m_button_Optimize"));
 				page.OnFormExit();
 				return result;
 			}

@@ -248,23 +248,24 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.BenchmarkWeightColumnChoice, new CollectionData<LongKey, IntData>());
             // The last optimization's flag, shown on the parametric optimization page's Optimize button (no error before one runs)
             m_scenarioVariables.Add(TScenarioParameterID.LastOptFlag, new EnumData(typeof(TOptimizationFlag), TOptimizationFlag.OptimalSolution));
-            // Return, risk and tracking-error limits on the frontier and the frontier's end points: none set (NaN)
+            // Return, risk and tracking-error limits on the frontier: none set (NaN); the frontier's end points
+            // (the long tracking error's none set; the others calculated when first read)
             m_scenarioVariables.Add(TScenarioParameterID.upper_risk, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.lower_risk, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.upper_te, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.lower_te, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.upper_te_long, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.lower_te_long, new DoubleData(double.NaN));
-            m_scenarioVariables.Add(TScenarioParameterID.lower_risk_endpoint, new DoubleData(double.NaN));
-            m_scenarioVariables.Add(TScenarioParameterID.upper_risk_endpoint, new DoubleData(double.NaN));
-            m_scenarioVariables.Add(TScenarioParameterID.lower_te_endpoint, new DoubleData(double.NaN));
-            m_scenarioVariables.Add(TScenarioParameterID.upper_te_endpoint, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.lower_risk_endpoint, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.upper_risk_endpoint, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.lower_te_endpoint, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.upper_te_endpoint, derivedDoubleData.Duplicate());
             m_scenarioVariables.Add(TScenarioParameterID.lower_te_long_endpoint, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.upper_te_long_endpoint, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.upper_exp_ret, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.lower_exp_ret, new DoubleData(double.NaN));
-            m_scenarioVariables.Add(TScenarioParameterID.lower_exp_ret_endpoint, new DoubleData(double.NaN));
-            m_scenarioVariables.Add(TScenarioParameterID.upper_exp_ret_endpoint, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.lower_exp_ret_endpoint, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.upper_exp_ret_endpoint, derivedDoubleData.Duplicate());
             // Equilibrium returns (CAPM over the market portfolio the market page defines) and Black-Litterman views
             m_scenarioVariables.Add(TScenarioParameterID.MarketPortfolioID, new IntData());
             m_scenarioVariables.Add(TScenarioParameterID.UseZenrifenMarketPortfolio, new BoolData(false));

@@ -1618,19 +1618,19 @@ namespace BelteTroCalculator
                 DoubleData lowerExpRetEndpoint = (DoubleData)this.m_Model.ScenarioModel.ScenarioLookup(TScenarioParameterID.lower_exp_ret_endpoint);
                 DoubleData upperExpRetEndpoint = (DoubleData)this.m_Model.ScenarioModel.ScenarioLookup(TScenarioParameterID.upper_exp_ret_endpoint);
                 
-                // The upper expected-return bound becomes a ">=" row only when it lies strictly
+                // The upper expected-return bound becomes a "<=" row only when it lies strictly
                 // above the lower endpoint. For example, bound 0.08 with lower endpoint 0.05 adds
                 // the row, while 0.05 with 0.05 adds nothing. NaN or invalid values are skipped.
                 if (maxExpRet.IsValidData() && !maxExpRet.IsNaN && lowerExpRetEndpoint.IsValidData() && !lowerExpRetEndpoint.IsNaN && (double)maxExpRet > (double)lowerExpRetEndpoint)
                 {
-                    combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_exp_ret, maxExpRet.Value.Value));
+                    combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_exp_ret, maxExpRet.Value.Value));
                 }
 
-                // Mirror of the rule above: the lower bound becomes a "<=" row only when it lies
+                // Mirror of the rule above: the lower bound becomes a ">=" row only when it lies
                 // strictly below the upper endpoint.
                 if (minExpRet.IsValidData() && !minExpRet.IsNaN && upperExpRetEndpoint.IsValidData() && !upperExpRetEndpoint.IsNaN && (double)minExpRet < (double)upperExpRetEndpoint)
                 {
-                    combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_exp_ret, minExpRet.Value.Value));
+                    combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_exp_ret, minExpRet.Value.Value));
                 }
             }
 
@@ -1707,18 +1707,18 @@ namespace BelteTroCalculator
                 {
                     // Types not listed here add no endpoint-derived nonlinear constraints. Only
                     // the scenario's own active constraints remain.
-                    case TOptimizationType.risk_aver:
+                    case TOptimizationType.MeanVariance:
                         calcRisk = true;
                         break;
-                    case TOptimizationType.te_aver:
+                    case TOptimizationType.MeanTrackingError:
                         calcTE = true;
                         break;
-                    case TOptimizationType.risk_aver_te_aver:
-                    case TOptimizationType.generic:
+                    case TOptimizationType.MeanVarianceTrackingError:
+                    case TOptimizationType.MeanTrackingErrorVariance:
                         calcRisk = true;
                         calcTE = true;
                         break;
-                    case TOptimizationType.risk_aver_te_aver_series_two:
+                    case TOptimizationType.MeanTrackingErrorTwoBenchmarks:
                         calcTE = true;
                         calcLongTE = true;
                         break;
@@ -1730,12 +1730,12 @@ namespace BelteTroCalculator
                     // valid, not NaN, and strictly inside the corresponding endpoint.
                     if (rlRiskMaxLimit.IsValidData() && !rlRiskMaxLimit.IsNaN && riskLowerEndpoint.IsValidData() && !riskLowerEndpoint.IsNaN && (double)rlRiskMaxLimit > (double)riskLowerEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_risk, rlRiskMaxLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_risk, rlRiskMaxLimit.Value.Value));
                     }
 
                     if (rlRiskMinLimit.IsValidData() && !rlRiskMinLimit.IsNaN && riskUpperEndpoint.IsValidData() && !riskUpperEndpoint.IsNaN && (double)rlRiskMinLimit < (double)riskUpperEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_risk, rlRiskMinLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_risk, rlRiskMinLimit.Value.Value));
                     }
                 }
 
@@ -1743,12 +1743,12 @@ namespace BelteTroCalculator
                 {
                     if (rlTEMaxLimit.IsValidData() && !rlTEMaxLimit.IsNaN && teLowerEndpoint.IsValidData() && !teLowerEndpoint.IsNaN && (double)rlTEMaxLimit > (double)teLowerEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_te, rlTEMaxLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_te, rlTEMaxLimit.Value.Value));
                     }
 
                     if (rlTEMinLimit.IsValidData() && !rlTEMinLimit.IsNaN && teUpperEndpoint.IsValidData() && !teUpperEndpoint.IsNaN && (double)rlTEMinLimit < (double)teUpperEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_te, rlTEMinLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_te, rlTEMinLimit.Value.Value));
                     }
                 }
 
@@ -1756,12 +1756,12 @@ namespace BelteTroCalculator
                 {
                     if (rlTELongMaxLimit.IsValidData() && !rlTELongMaxLimit.IsNaN && teLongLowerEndpoint.IsValidData() && !teLongLowerEndpoint.IsNaN && (double)rlTELongMaxLimit > (double)teLongLowerEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_te_long, rlTELongMaxLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_te_long, rlTELongMaxLimit.Value.Value));
                     }
 
                     if (rlTELongMinLimit.IsValidData() && !rlTELongMinLimit.IsNaN && teLongUpperEndpoint.IsValidData() && !teLongUpperEndpoint.IsNaN && (double)rlTELongMinLimit < (double)teLongUpperEndpoint)
                     {
-                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.LessOrEqual, TConstraintValueType.max_te_long, rlTELongMinLimit.Value.Value));
+                        combinedConstraintsArr.Add(new Constraint(TConstraintType.PortfolioConstraint, TConstraintOperator.GreaterOrEqual, TConstraintValueType.max_te_long, rlTELongMinLimit.Value.Value));
                     }
                 }
             }
@@ -2358,7 +2358,7 @@ namespace BelteTroCalculator
                 case TScenarioParameterID.lower_exp_ret_endpoint:
                     // For tracking-error-driven types, the low-return endpoint is reached through
                     // tracking error aversion instead of risk aversion.
-                    if (optimizationType == TOptimizationType.risk_aver_te_aver_series_two || optimizationType == TOptimizationType.te_aver)
+                    if (optimizationType == TOptimizationType.MeanTrackingErrorTwoBenchmarks || optimizationType == TOptimizationType.MeanTrackingError)
                     {
                         teAversion = Math.Pow(10.0, 6.0);
                     }

@@ -84,6 +84,12 @@ namespace BelteTroCalculator
                     case TScenarioParameterID.MarginalPortfolioRelativeEndPoint:
                     case TScenarioParameterID.AcceptedMarginalUnderperformanceEndPoint:
                     case TScenarioParameterID.AcceptedMarginalOutperformanceEndPoint:
+                    case TScenarioParameterID.lower_risk_endpoint:
+                    case TScenarioParameterID.upper_risk_endpoint:
+                    case TScenarioParameterID.lower_exp_ret_endpoint:
+                    case TScenarioParameterID.upper_exp_ret_endpoint:
+                    case TScenarioParameterID.lower_te_endpoint:
+                    case TScenarioParameterID.upper_te_endpoint:
                         // The parameter is cast from m's ScenarioParameterID data. The validator
                         // for this subject registers OptimizationType with a TScenarioParameterID
                         // type, while the dispatch reads ScenarioParameterID.
@@ -227,15 +233,21 @@ namespace BelteTroCalculator
                         {
                             case TScenarioParameterID.TargetPortfolioEndPoint:
                             case TScenarioParameterID.MarginalPortfolioEndPoint:
+                            case TScenarioParameterID.lower_risk_endpoint:
+                            case TScenarioParameterID.upper_risk_endpoint:
                                 endPointPortfolio.Value = m_UtilityCalculator.CalculatePortfolioRisk(
                                                                 m_UtilityCalculator.CorrelationToCovariance(assetReturns, correlationMatrix), xOut); 
                                 break;
                             case TScenarioParameterID.TargetPortfolioReturn:
                             case TScenarioParameterID.AcceptedPortfolioReturn:
+                            case TScenarioParameterID.lower_exp_ret_endpoint:
+                            case TScenarioParameterID.upper_exp_ret_endpoint:
                                 endPointPortfolioReturn.Value = m_UtilityCalculator.CalculatePortfolioReturn(fundReturns, xOut);
                                 break;
                             case TScenarioParameterID.TargetPortfolioRelativeEndPoint:
                             case TScenarioParameterID.MarginalPortfolioRelativeEndPoint:
+                            case TScenarioParameterID.lower_te_endpoint:
+                            case TScenarioParameterID.upper_te_endpoint:
                                 endPointPortfolioRelativeRisk.Value = m_UtilityCalculator.CalculateRelativePortfolioRisk(
                                     m_UtilityCalculator.CorrelationToCovariance(assetReturns, correlationMatrix), xOut, defaultBenchmarkWeights);
                                 break;
@@ -342,14 +354,20 @@ namespace BelteTroCalculator
                 {
                     case TScenarioParameterID.TargetPortfolioEndPoint:
                     case TScenarioParameterID.MarginalPortfolioEndPoint:
+                    case TScenarioParameterID.lower_risk_endpoint:
+                    case TScenarioParameterID.upper_risk_endpoint:
                         endPointPortfolio.CopyValue(m_Model.ScenarioModel.ScenarioVariables[key]);
                         break;
                     case TScenarioParameterID.TargetPortfolioReturn:
                     case TScenarioParameterID.AcceptedPortfolioReturn:
+                    case TScenarioParameterID.lower_exp_ret_endpoint:
+                    case TScenarioParameterID.upper_exp_ret_endpoint:
                         endPointPortfolioReturn.CopyValue(m_Model.ScenarioModel.ScenarioVariables[key]);
                         break;
                     case TScenarioParameterID.TargetPortfolioRelativeEndPoint:
                     case TScenarioParameterID.MarginalPortfolioRelativeEndPoint:
+                    case TScenarioParameterID.lower_te_endpoint:
+                    case TScenarioParameterID.upper_te_endpoint:
                         endPointPortfolioRelativeRisk.CopyValue(m_Model.ScenarioModel.ScenarioVariables[key]);
                         break;
                     case TScenarioParameterID.AcceptedMarginalUnderperformanceEndPoint:
@@ -390,14 +408,20 @@ namespace BelteTroCalculator
             {
                 case TScenarioParameterID.TargetPortfolioEndPoint:
                 case TScenarioParameterID.MarginalPortfolioEndPoint:
+                case TScenarioParameterID.lower_risk_endpoint:
+                case TScenarioParameterID.upper_risk_endpoint:
                     m_Model.ScenarioModel.AddScenarioVariable(key.m_ScenarioID, key.m_ParameterID, endPointPortfolio);
                     break;
                 case TScenarioParameterID.TargetPortfolioReturn:
                 case TScenarioParameterID.AcceptedPortfolioReturn:
+                case TScenarioParameterID.lower_exp_ret_endpoint:
+                case TScenarioParameterID.upper_exp_ret_endpoint:
                     m_Model.ScenarioModel.AddScenarioVariable(key.m_ScenarioID, key.m_ParameterID, endPointPortfolioReturn);
                     break;
                 case TScenarioParameterID.TargetPortfolioRelativeEndPoint:
                 case TScenarioParameterID.MarginalPortfolioRelativeEndPoint:
+                case TScenarioParameterID.lower_te_endpoint:
+                case TScenarioParameterID.upper_te_endpoint:
                     m_Model.ScenarioModel.AddScenarioVariable(key.m_ScenarioID, key.m_ParameterID, endPointPortfolioRelativeRisk);
                     break;
                 case TScenarioParameterID.AcceptedMarginalUnderperformanceEndPoint:

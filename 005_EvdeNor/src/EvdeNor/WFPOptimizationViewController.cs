@@ -89,37 +89,37 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationTypeForTE2FilterLayoutCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));            
 
             //Optimization Filters
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_exp_ret_endpoint,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturn, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_exp_ret_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMaxReturnCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_exp_ret_endpoint,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturn, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_exp_ret_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinReturnCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_risk_endpoint,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRisk, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_risk_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMaxRiskCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_risk_endpoint,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRisk, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_risk_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinRiskCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_te_endpoint,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTE, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_te_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMaxTrackingErrorCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_te_endpoint,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTE, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_te_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinTrackingErrorCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            // The TE2 entries use the common scenario helper instead of an explicit message
-            // subject like the other filters. Keep this in mind when adding a new filter.
+            // The TE2 entries use the common scenario helper, which asks under the same subject as
+            // the other filters.
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTE, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoOptimal,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMaxTrackingErrorTwoCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMinTE, TScenarioParameterID.spOptimizationMinTrackingErrorTwoOptimal,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinTrackingErrorTwoCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Filter labels
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturnLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_exp_ret,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxReturnLabel, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturnLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_exp_ret,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinReturnLabel, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRiskLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_risk,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxRiskLabel, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRiskLabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_risk,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinRiskLabel, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTELabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_te,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTELabel, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTELabel, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_te,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTELabel, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTELabel, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -127,17 +127,17 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Optimization Chart Filters
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_exp_ret,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxReturn, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxReturnForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinReturn, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_exp_ret,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinReturn, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinReturnForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_risk,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxRisk, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxRiskForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinRisk, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_risk,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinRisk, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinRiskForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_te,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxTE, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxTEForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinTE, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_te,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinTE, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinTEForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxTE2, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxTE2ForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -145,17 +145,17 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinTE2ForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Filter Trackbars
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_exp_ret,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMinTrackbar, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_exp_ret,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationReturnFilterMaxTrackbar, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_exp_ret,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_risk,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMinTrackbar, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_risk,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationRiskFilterMaxTrackbar, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_risk,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.lower_te,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTrackbar, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTrackbar, TMessageSubject.mstOptimizationEndPoints, TMessageAction.Get, TScenarioParameterID.upper_te,
+            m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTrackbar, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTrackbar, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));

@@ -3,9 +3,12 @@
 //
 // The weights w are fully invested (sum w = 1) within lb <= w <= ub and the linear constraint rows
 // [a_1 .. a_N, operator, bound] (operator 0: a w <= bound, 1: =, 2: >=). Transaction costs TC are paid
-// on |w - wCurrent|. Nonlinear constraint rows [kind, operator, bound] cap the risk (kind 1), the
-// tracking error against benchmark one (kind 2) or against benchmark two (kind 3); they are met by
-// raising the aversion to that risk until it lies within its bound.
+// on |w - wCurrent|. Nonlinear constraint rows [kind, operator, bound] bound the risk (kind 1), the
+// tracking error against benchmark one (kind 2) or against benchmark two (kind 3), from above
+// (operator 0: risk <= bound) or from below (2: risk >= bound), as the linear rows read their
+// operators; a bound from above is met by raising the aversion to that risk until it lies within
+// it, one from below by moving up the frontier (as a lowered aversion would) until the risk
+// reaches it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -140,9 +143,9 @@ namespace MathWorks.MATLAB.NET.Utility
                             continue;
                         if (kind < 1 || kind > 3 || (kind > 1 && m_Benchmarks[kind - 1] == null))
                             throw new MWException(function + ": the nonlinear constraint " + (r + 1) + " names no risk that can be computed");
-                        if ((int)nonlinear[r, 1] != 0)
-                            throw new MWException(function + ": a risk can only be capped (operator 0)");
-                        m_RiskCaps.Add(new[] { kind - 1, nonlinear[r, 2] });
+                        if ((int)nonlinear[r, 1] != 0 && (int)nonlinear[r, 1] != 2)
+                            throw new MWException(function + ": a risk can only be bounded from above (operator 0) or below (2)");
+                        m_RiskCaps.Add(new[] { kind - 1, nonlinear[r, 2], nonlinear[r, 1] });
                     }
                 }
                 m_LowerBounds = IsGiven(a, first + 2) ? Vector(a, first + 2, function) : Enumerable.Repeat(double.NegativeInfinity, Assets).ToArray();
@@ -223,6 +226,15 @@ namespace MathWorks.MATLAB.NET.Utility
                     {
                         int risk = (int)m_RiskCaps[c][0];
                         double cap = m_RiskCaps[c][1] * m_RiskCaps[c][1];
+                        if (m_RiskCaps[c][2] == 2)
+                        {
+                            if (Variance(w, risk) >= cap * (1 - 1e-6) - 1e-12)
+                                continue;
+                            if (!Lower(w, aversions, penalties, c, target, out w, out flag))
+                                return w;
+                            changed = true;
+                            continue;
+                        }
                         if (Variance(w, risk) <= cap * (1 + 1e-6) + 1e-12)
                             continue;
                         double low = penalties[c], high = Math.Max(1, penalties[c] * 2);
@@ -254,6 +266,37 @@ namespace MathWorks.MATLAB.NET.Utility
                         break;
                 }
                 return w;
+            }
+
+            /// <summary>Brings the risk of bound c up to the bound: the frontier portfolio of the
+            /// least net return (between w's and the highest) whose risk reaches it, which is where a
+            /// lowered aversion to that risk moves the optimum; false (flag -2) for a portfolio of a
+            /// given return or when even the highest return's risk stays below the bound.</summary>
+            private bool Lower(double[] w, double[] aversions, double[] penalties, int c, double? target, out double[] result, out int flag)
+            {
+                int risk = (int)m_RiskCaps[c][0];
+                double floor = m_RiskCaps[c][1] * m_RiskCaps[c][1];
+                result = w;
+                flag = -2;
+                if (target.HasValue)
+                    return false;
+                double[] highest = Solve(aversions.Select(v => v * 1e-9).ToArray(), new double[penalties.Length], 1, null, out flag);
+                if (flag != 1 || Variance(highest, risk) < floor)
+                {
+                    flag = flag == 1 ? -2 : flag;
+                    return false;
+                }
+                double low = NetReturn(w), high = NetReturn(highest);
+                for (int step = 0; step < 60; step++)
+                {
+                    double middle = (low + high) / 2;
+                    if (Variance(Solve(aversions, penalties, 0, middle, out flag), risk) < floor)
+                        low = middle;
+                    else
+                        high = middle;
+                }
+                result = Solve(aversions, penalties, 0, high, out flag);
+                return flag == 1;
             }
 
             private double[] Solve(double[] aversions, double[] penalties, double returnWeight, double? target, out int flag)
@@ -291,8 +334,14 @@ namespace MathWorks.MATLAB.NET.Utility
                 }
                 Func<double[], double[]> widen = row => row.Concat(new double[variables - n]).ToArray();
                 qp.AddConstraint(widen(Enumerable.Repeat(1.0, n).ToArray()), 1, 1);
+                // Each row scaled to a largest coefficient of 1 (a row of returns has coefficients
+                // far below 1, which leaves the solver short of iterations where it binds).
                 for (int r = 0; r < m_Rows.Count; r++)
-                    qp.AddConstraint(widen(m_Rows[r]), m_RowLower[r], m_RowUpper[r]);
+                {
+                    double size = m_Rows[r].Max(v => Math.Abs(v));
+                    size = size > 0 ? size : 1;
+                    qp.AddConstraint(widen(m_Rows[r].Select(v => v / size).ToArray()), m_RowLower[r] / size, m_RowUpper[r] / size);
+                }
                 for (int i = 0; i < n; i++)
                 {
                     var unit = new double[variables];
