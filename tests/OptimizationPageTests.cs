@@ -102,6 +102,34 @@ namespace Tests
 		}
 
 		[Fact]
+		public void SecondTrackingErrorRangeSetOnThePageHoldsInEveryFrontierPortfolio()
+		{
+			double[] benchmarkTwo = { 0.4, 0.3, 0.2, 0.1 };
+			OptimizationPageResult page = ProgramDomain.Run((OptimizationPageRunner r) => r.OptimizeWithinRange("m_rangeTrackBar_TrackingErrorTwo", 3, 8, benchmarkTwo));
+			double[] returns = Annual.Returns(page.Series);
+			double[,] covariance = Annual.Covariances(page.Series);
+			Func<double[], double> trackingErrorTwo = w =>
+			{
+				double[] d = w.Zip(benchmarkTwo, (a, b) => a - b).ToArray();
+				return Math.Sqrt(Enumerable.Range(0, 4).Sum(i => Enumerable.Range(0, 4).Sum(j => d[i] * d[j] * covariance[i, j])));
+			};
+			// The range's ten steps run from the least tracking error against Benchmark 2 (none: Benchmark 2
+			// itself) to that of the asset of the highest return alone.
+			int best = Array.IndexOf(returns, returns.Max());
+			double highest = trackingErrorTwo(Enumerable.Range(0, 4).Select(i => i == best ? 1.0 : 0.0).ToArray());
+			double lower = 3 * highest / 10, upper = 8 * highest / 10;
+			Assert.Equal("", page.Error);
+			// Without the range some frontier portfolios lie outside it.
+			Assert.Contains(page.Unlimited, w => trackingErrorTwo(w) < lower - 1e-4 || trackingErrorTwo(w) > upper + 1e-4);
+			Assert.Equal(10, page.Frontier.Length);
+			Assert.All(page.Weights, w => Assert.Equal(1, w.Sum(), 8));
+			Assert.All(page.Weights, w => Assert.InRange(trackingErrorTwo(w), lower - 1e-5, upper + 1e-5));
+			// The frontier runs from the range's lower end to its upper end.
+			Assert.Equal(lower, trackingErrorTwo(page.Weights[0]), 5);
+			Assert.Equal(upper, trackingErrorTwo(page.Weights.Last()), 5);
+		}
+
+		[Fact]
 		public void FrontierPortfolioSavedFromThePortfolioListIsARegularPortfolioOnDefinePortfolios()
 		{
 			string[][] listed = null;
@@ -230,17 +258,27 @@ namespace Tests
 
 		/// <summary>
 		/// The optimization page of a new case optimized (its frontier's weights kept in Unlimited),
-		/// then the thumbs of its range track bar given (risk or return) moved to the steps given (of
-		/// its 10) and Optimize again;
-		/// returns the page's frontier table, weights and button error.
+		/// then the thumbs of its range track bar given (risk, return or the second tracking error)
+		/// moved to the steps given (of its 10) and Optimize again; with weights for Benchmark 2, they
+		/// are typed on Define Portfolios first and the page's type is Mean Tracking Error with its
+		/// Variance box checked (the two-benchmark type). Returns the page's frontier table, weights
+		/// and button error.
 		/// </summary>
-		public OptimizationPageResult OptimizeWithinRange(string rangeBar, int minimum, int maximum) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("OptimizationPageTests", folder =>
+		public OptimizationPageResult OptimizeWithinRange(string rangeBar, int minimum, int maximum, double[] benchmarkTwo = null) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("OptimizationPageTests", folder =>
 		{
 			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
 				OptimizationPageResult result = new OptimizationPageResult { Series = StartCase(formMain, folder) };
+				if (benchmarkTwo != null)
+					ProgramInput.WeighPortfolio(formMain, "Benchmark 2", Assets.Select((a, i) => Tuple.Create(a, benchmarkTwo[i])).ToArray());
 				FormPOptimization page = ElbeDexRunner.OpenLicensedPage<FormPOptimization>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
 				WFPOptimizationViewController controller = (WFPOptimizationViewController)ElbeDexRunner.Field(page, "m_ViewController");
+				if (benchmarkTwo != null)
+				{
+					((DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_OptimizationType")).SelectedItem = "Mean Tracking Error";
+					((DevExpress.XtraEditors.CheckEdit)ElbeDexRunner.Field(page, "m_check_MTVariance")).Checked = true;
+					Application.DoEvents();
+				}
 				POptimizationDataSet table = controller.PortfolioOptimizationDataSet;
 				Func<POptimizationDataSet.EfficientFrontierRow[]> frontier = () => table.EfficientFrontier.Where(row => !row.IsNull("isEfficient") && row.isEfficient).OrderBy(row => row.Return).ToArray();
 				Func<double[][]> weights = () => frontier().Select(f => table.AssetWeightsConstraints.OrderBy(row => row.DisplayName).Select(row => (double)row[f.PortfolioID.ToString()]).ToArray()).ToArray();

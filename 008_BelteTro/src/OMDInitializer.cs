@@ -249,7 +249,7 @@ namespace BelteTro
             // The last optimization's flag, shown on the parametric optimization page's Optimize button (no error before one runs)
             m_scenarioVariables.Add(TScenarioParameterID.LastOptFlag, new EnumData(typeof(TOptimizationFlag), TOptimizationFlag.OptimalSolution));
             // Return, risk and tracking-error limits on the frontier: none set (NaN); the frontier's end points
-            // (the long tracking error's none set; the others calculated when first read)
+            // (calculated when first read)
             m_scenarioVariables.Add(TScenarioParameterID.upper_risk, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.lower_risk, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.upper_te, new DoubleData(double.NaN));
@@ -260,8 +260,8 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.upper_risk_endpoint, derivedDoubleData.Duplicate());
             m_scenarioVariables.Add(TScenarioParameterID.lower_te_endpoint, derivedDoubleData.Duplicate());
             m_scenarioVariables.Add(TScenarioParameterID.upper_te_endpoint, derivedDoubleData.Duplicate());
-            m_scenarioVariables.Add(TScenarioParameterID.lower_te_long_endpoint, new DoubleData(double.NaN));
-            m_scenarioVariables.Add(TScenarioParameterID.upper_te_long_endpoint, new DoubleData(double.NaN));
+            m_scenarioVariables.Add(TScenarioParameterID.lower_te_long_endpoint, derivedDoubleData.Duplicate());
+            m_scenarioVariables.Add(TScenarioParameterID.upper_te_long_endpoint, derivedDoubleData.Duplicate());
             m_scenarioVariables.Add(TScenarioParameterID.upper_exp_ret, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.lower_exp_ret, new DoubleData(double.NaN));
             m_scenarioVariables.Add(TScenarioParameterID.lower_exp_ret_endpoint, derivedDoubleData.Duplicate());
@@ -530,10 +530,6 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.UseAfterTax, new BoolData(false));
             // Select assets: the frequencies the selected series have in common (calculated when asked for)
             m_scenarioVariables.Add(TScenarioParameterID.AvailableFrequencies, new CollectionData<StringKey, EnumData> { DerivedData = true, Dirty = true });
-            // Parametric optimization: the second tracking error's end points and limits (none)
-            foreach (TScenarioParameterID trackingErrorTwo in new[] { TScenarioParameterID.spOptimizationMaxTrackingErrorTwoOptimal, TScenarioParameterID.spOptimizationMinTrackingErrorTwoOptimal,
-                TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual, TScenarioParameterID.spOptimizationMinTrackingErrorTwoActual })
-                m_scenarioVariables.Add(trackingErrorTwo, new DoubleData(double.NaN));
             // Risk: the series filter (instrument, operator, value type and value), the turbulence threshold and blend probability, the low-frequency
             // estimate's rolling frequency, and the risk views' custom labels and visibility (none: the built-in names, all shown)
             m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterBasicSelectedSeries, new StringData(String.Empty));

@@ -90,6 +90,8 @@ namespace BelteTroCalculator
                     case TScenarioParameterID.upper_exp_ret_endpoint:
                     case TScenarioParameterID.lower_te_endpoint:
                     case TScenarioParameterID.upper_te_endpoint:
+                    case TScenarioParameterID.lower_te_long_endpoint:
+                    case TScenarioParameterID.upper_te_long_endpoint:
                         // The parameter is cast from m's ScenarioParameterID data. The validator
                         // for this subject registers OptimizationType with a TScenarioParameterID
                         // type, while the dispatch reads ScenarioParameterID.
@@ -253,6 +255,8 @@ namespace BelteTroCalculator
                                 break;
                             case TScenarioParameterID.AcceptedMarginalUnderperformanceEndPoint:
                             case TScenarioParameterID.AcceptedMarginalOutperformanceEndPoint:
+                            case TScenarioParameterID.lower_te_long_endpoint:
+                            case TScenarioParameterID.upper_te_long_endpoint:
                                 endPointPortfolioICRelativeRisk.Value = m_UtilityCalculator.CalculateRelativePortfolioRisk(
                                     m_UtilityCalculator.CorrelationToCovariance(assetReturns, correlationMatrix), xOut, relativeIndexWeights);
                                 break;
@@ -372,6 +376,8 @@ namespace BelteTroCalculator
                         break;
                     case TScenarioParameterID.AcceptedMarginalUnderperformanceEndPoint:
                     case TScenarioParameterID.AcceptedMarginalOutperformanceEndPoint:
+                    case TScenarioParameterID.lower_te_long_endpoint:
+                    case TScenarioParameterID.upper_te_long_endpoint:
                         endPointPortfolioICRelativeRisk.CopyValue(m_Model.ScenarioModel.ScenarioVariables[key]);
                         break;
                     default:
@@ -426,6 +432,8 @@ namespace BelteTroCalculator
                     break;
                 case TScenarioParameterID.AcceptedMarginalUnderperformanceEndPoint:
                 case TScenarioParameterID.AcceptedMarginalOutperformanceEndPoint:
+                case TScenarioParameterID.lower_te_long_endpoint:
+                case TScenarioParameterID.upper_te_long_endpoint:
                     m_Model.ScenarioModel.AddScenarioVariable(key.m_ScenarioID, key.m_ParameterID, endPointPortfolioICRelativeRisk);
                     break;    
                 default:

@@ -320,11 +320,11 @@ namespace ElbeDex
 						break;
 					case TOptimizationType.MeanTrackingError:
 						if (m_check_MTVariance.Checked)
-							val = TOptimizationType.geMeanTrackingErrorTwoPort;
+							val = TOptimizationType.MeanTrackingErrorTwoBenchmarks;
 						break;
 					case TOptimizationType.geMeanVarianceTrackingErrorPort:
 						break;
-					case TOptimizationType.geMeanTrackingErrorTwoPort:
+					case TOptimizationType.MeanTrackingErrorTwoBenchmarks:
 						break;
 					case TOptimizationType.geIterativeMeanVariance:
 						break;

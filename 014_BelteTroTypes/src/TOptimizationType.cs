@@ -27,7 +27,6 @@ namespace BelteTroTypes
         otcMaxActiveReturnGivenRisk = 18,
         BlackLitterman = 19,
         geMeanVarianceTrackingErrorPort = 25,
-        geMeanTrackingErrorTwoPort = 26,
         geIterativeMeanVariance = 27,
         MV = 28,
         MVTrackingError = 29,

@@ -256,7 +256,7 @@ namespace EvdeNor
             }
 
             SetScenarioVariable(
-                TScenarioParameterID.spOptimizationMinTrackingErrorTwoActual,
+                TScenarioParameterID.lower_te_long,
                 callbackID,
                 minTrackingError2,
                 TScenarioID.Default);
@@ -277,7 +277,7 @@ namespace EvdeNor
             }
 
             SetScenarioVariable(
-                TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
+                TScenarioParameterID.upper_te_long,
                 callbackID,
                 maxTrackingError2,
                 TScenarioID.Default);

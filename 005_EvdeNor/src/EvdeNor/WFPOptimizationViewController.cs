@@ -103,9 +103,9 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinTrackingErrorCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             // The TE2 entries use the common scenario helper, which asks under the same subject as
             // the other filters.
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTE, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoOptimal,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTE, TScenarioParameterID.upper_te_long_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMaxTrackingErrorTwoCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMinTE, TScenarioParameterID.spOptimizationMinTrackingErrorTwoOptimal,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMinTE, TScenarioParameterID.lower_te_long_endpoint,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointOptimalMinTrackingErrorTwoCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Filter labels
@@ -121,9 +121,9 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMinTELabel, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTELabel, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTELabel, TScenarioParameterID.upper_te_long,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMinTELabel, TScenarioParameterID.spOptimizationMinTrackingErrorTwoActual,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMinTELabel, TScenarioParameterID.lower_te_long,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointForLabelCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Optimization Chart Filters
@@ -139,9 +139,9 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxTEForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinTE, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.lower_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinTEForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxTE2, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMaxTE2, TScenarioParameterID.upper_te_long,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMaxTE2ForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinTE2, TScenarioParameterID.spOptimizationMinTrackingErrorTwoActual,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimalPortfolioChartMinTE2, TScenarioParameterID.lower_te_long,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointMinTE2ForChartCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
 
             //Filter Trackbars
@@ -157,9 +157,9 @@ namespace EvdeNor
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.geeOptimizationTEFilterMaxTrackbar, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.upper_te,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTrackbar, TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMaxTrackbar, TScenarioParameterID.upper_te_long,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMinTrackbar, TScenarioParameterID.spOptimizationMinTrackingErrorTwoActual,
+            PopulateCommonScenarioDictionary(TGUIElementID.geeOptimizationTE2FilterMinTrackbar, TScenarioParameterID.lower_te_long,
                 new ScenarioCallbackDelegate(GetOptimizationEndPointSetValueForTrackbarCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             
             //Optimization Process
@@ -888,14 +888,14 @@ namespace EvdeNor
                                 trackbar.Value = new TrackBarRange(trackbar.Value.Minimum, maxValue);
                             }
                             break;
-                        case TScenarioParameterID.spOptimizationMinTrackingErrorTwoActual:
+                        case TScenarioParameterID.lower_te_long:
                             if (!double.IsNaN(m_trackBarMinTrackingErrorTwo.Value) && !double.IsNaN(m_trackingErrorTwoIntervalValue))
                             {
                                 int minValue = Convert.ToInt32((m.DoubleValue - m_trackBarMinTrackingErrorTwo) / m_trackingErrorTwoIntervalValue);
                                 trackbar.Value = new TrackBarRange(minValue, trackbar.Value.Maximum);
                             }
                             break;
-                        case TScenarioParameterID.spOptimizationMaxTrackingErrorTwoActual:
+                        case TScenarioParameterID.upper_te_long:
                             if (!double.IsNaN(m_trackBarMaxTrackingErrorTwo.Value) && !double.IsNaN(m_trackingErrorTwoIntervalValue))
                             {
                                 int maxValue = 10 - Convert.ToInt32((m_trackBarMaxTrackingErrorTwo - m.DoubleValue) / m_trackingErrorTwoIntervalValue);
