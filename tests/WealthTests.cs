@@ -264,20 +264,22 @@ namespace Tests
 			}).ToArray();
 		});
 
-		/// <summary>P1 analyzed (Analyze), then each analysis type chosen in the page's list: the
-		/// charts the chart control draws and the chart data grid docked to fill its panel.</summary>
+		/// <summary>P1 analyzed (Analyze) and the Chart Data tab chosen, then each analysis type chosen in
+		/// the page's list: the charts the chart control draws and the chart data grids shown on the tab
+		/// (with their bounds where one is not docked to fill it).</summary>
 		public string[] ChartsShownForEachType() => InMainWindow(formMain =>
 		{
 			FormWealthAnalysis page = Analyze(formMain, "P1");
 			DevExpress.XtraEditors.ListBoxControl types = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_AnalysisType");
 			Nevron.Chart.WinForm.NChartControl charts = (Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "nChartControl");
-			string[] grids = { "m_grid_ChartDistributionData", "m_grid_ChartProbabilityData", "m_grid_ChartPotentialData", "m_grid_ChartDistributionTulipData" };
+			((Janus.Windows.UI.Dock.UIPanelGroup)ElbeDexRunner.Field(page, "m_panel_Results")).SelectedPanel = (Janus.Windows.UI.Dock.UIPanel)ElbeDexRunner.Field(page, "m_panel_ChartData");
+			Control[] grids = new[] { "m_grid_ChartDistributionData", "m_grid_ChartProbabilityData", "m_grid_ChartPotentialData", "m_grid_ChartDistributionTulipData" }.Select(g => (Control)ElbeDexRunner.Field(page, g)).ToArray();
 			return Enumerable.Range(0, types.Items.Count).Select(i =>
 			{
 				types.SelectedIndex = i;
 				Application.DoEvents();
 				return types.GetItemText(types.Items[i]) + ": " + string.Join(" ", charts.Charts.Where(c => c.VisibilityMode != Nevron.Chart.VisibilityMode.HideElement).Select(c => c.Name))
-					+ ", " + string.Join(" ", grids.Where(g => ((Control)ElbeDexRunner.Field(page, g)).Dock == DockStyle.Fill));
+					+ ", " + string.Join(" ", grids.Where(g => g.Visible).Select(g => g.Dock == DockStyle.Fill ? g.Name : g.Name + " at " + g.Bounds));
 			}).ToArray();
 		});
 

@@ -145,7 +145,7 @@ namespace EvdeNor
             InitiateGUIElementAction(TGUIElementID.kguiInflationAdjustmentInstrument);
             foreach (TGUIElementID id in new[] { TGUIElementID.kguiWealthAnalysisInflationInstrument, TGUIElementID.kguiWealthAnalysisType,
                 TGUIElementID.kguiWealthAnalysisDistributionChartControl, TGUIElementID.kguiWealthAnalysisDistributionDataTable,
-                TGUIElementID.kguiWealthAnalysisProbabilityDataTable, TGUIElementID.kguiWealthAnalysisPotentialDataTable,
+                TGUIElementID.kguiWealthAnalysisProbabilityDataTable, TGUIElementID.kguiWealthAnalysisPotentialDataTable, TGUIElementID.kguiWealthAnalysisTulipDataTable,
                 TGUIElementID.kguiWealthAnalysisCummulativeImpactPanel, TGUIElementID.kguiWealthAnalysisDefinedWealthRules, TGUIElementID.kguiWealthAnalysisSelectedPortfolios })
             {
                 InitiateScenarioVariableGUIElementAction(id);
@@ -392,12 +392,14 @@ namespace EvdeNor
             }
         }
 
-        /// <summary>The analysis type each chart data grid shows the figures of.</summary>
+        /// <summary>The analysis type each chart data grid shows the figures of (the tulip grid's, as its
+        /// chart's, is none the list offers).</summary>
         private static readonly Dictionary<TGUIElementID, TWealthAnalysisType> s_dataGridTypes = new Dictionary<TGUIElementID, TWealthAnalysisType>
         {
             { TGUIElementID.kguiWealthAnalysisDistributionDataTable, TWealthAnalysisType.WealthDistribution },
             { TGUIElementID.kguiWealthAnalysisProbabilityDataTable, TWealthAnalysisType.TargetWealthProbability },
             { TGUIElementID.kguiWealthAnalysisPotentialDataTable, TWealthAnalysisType.WealthPotential },
+            { TGUIElementID.kguiWealthAnalysisTulipDataTable, TWealthAnalysisType.None },
         };
 
         /// <summary>Keeps the analysis type and the confidence the page's tables are filled by, and
