@@ -44,8 +44,8 @@ namespace Tests
 		public void AnalysisTypeChosenShowsItsChartAndDataGrid()
 		{
 			string[] shown = ProgramDomain.Run((WealthRunner r) => r.ChartsShownForEachType());
-			Assert.Equal(new[] { "WealthDistribution: Distribution, m_grid_ChartDistributionData", "TargetWealthProbability: Probability, m_grid_ChartProbabilityData",
-				"WealthPotential: Potential, m_grid_ChartPotentialData" }, shown);
+			Assert.Equal(new[] { "WealthDistribution: Distribution, m_grid_ChartDistributionData (Confidence P1)", "TargetWealthProbability: Probability, m_grid_ChartProbabilityData (Date P1)",
+				"WealthPotential: Potential, m_grid_ChartPotentialData (Date P1)" }, shown);
 		}
 
 		[Fact]
@@ -266,7 +266,7 @@ namespace Tests
 
 		/// <summary>P1 analyzed (Analyze) and the Chart Data tab chosen, then each analysis type chosen in
 		/// the page's list: the charts the chart control draws and the chart data grids shown on the tab
-		/// (with their bounds where one is not docked to fill it).</summary>
+		/// (with their bounds where one is not docked to fill it) and their columns shown.</summary>
 		public string[] ChartsShownForEachType() => InMainWindow(formMain =>
 		{
 			FormWealthAnalysis page = Analyze(formMain, "P1");
@@ -279,7 +279,8 @@ namespace Tests
 				types.SelectedIndex = i;
 				Application.DoEvents();
 				return types.GetItemText(types.Items[i]) + ": " + string.Join(" ", charts.Charts.Where(c => c.VisibilityMode != Nevron.Chart.VisibilityMode.HideElement).Select(c => c.Name))
-					+ ", " + string.Join(" ", grids.Where(g => g.Visible).Select(g => g.Dock == DockStyle.Fill ? g.Name : g.Name + " at " + g.Bounds));
+					+ ", " + string.Join(" ", grids.Where(g => g.Visible).Select(g => (g.Dock == DockStyle.Fill ? g.Name : g.Name + " at " + g.Bounds)
+					+ " (" + string.Join(" ", ((DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)g).MainView).VisibleColumns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.Caption)) + ")"));
 			}).ToArray();
 		});
 

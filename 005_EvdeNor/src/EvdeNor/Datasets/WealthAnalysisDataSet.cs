@@ -162,40 +162,21 @@ namespace EvdeNor.Datasets {
         public partial class WealthPotentialDataTable : TypedTable<WealthPotentialRow> {
             
             public WealthPotentialDataTable() : base("WealthPotential", b => new WealthPotentialRow(b)) {
-                this.Columns.Add("PortfolioID", typeof(int));
                 this.Columns.Add("Date", typeof(System.DateTime));
-                this.Columns.Add("Five", typeof(double));
-                this.Columns.Add("TwentyFive", typeof(double));
-                this.Columns.Add("Fifty", typeof(double));
-                this.Columns.Add("SeventyFive", typeof(double));
-                this.Columns.Add("NinetyFive", typeof(double));
             }
             
-            public DataColumn PortfolioIDColumn { get { return this.Columns["PortfolioID"]; } }
             public DataColumn DateColumn { get { return this.Columns["Date"]; } }
-            public DataColumn FiveColumn { get { return this.Columns["Five"]; } }
-            public DataColumn TwentyFiveColumn { get { return this.Columns["TwentyFive"]; } }
-            public DataColumn FiftyColumn { get { return this.Columns["Fifty"]; } }
-            public DataColumn SeventyFiveColumn { get { return this.Columns["SeventyFive"]; } }
-            public DataColumn NinetyFiveColumn { get { return this.Columns["NinetyFive"]; } }
             
             public WealthPotentialRow NewWealthPotentialRow() { return (WealthPotentialRow)this.NewRow(); }
             public void AddWealthPotentialRow(WealthPotentialRow row) { this.Rows.Add(row); }
             public void RemoveWealthPotentialRow(WealthPotentialRow row) { this.Rows.Remove(row); }
-            public WealthPotentialRow FindByPortfolioID(int portfolioID) { return (WealthPotentialRow)this.Rows.Find(new object[] { portfolioID }); }
         }
         
         public partial class WealthPotentialRow : DataRow {
             
             internal WealthPotentialRow(DataRowBuilder rb) : base(rb) { }
             
-            public int PortfolioID { get { return TypedTable<WealthPotentialRow>.Get<int>(this, "PortfolioID"); } set { this["PortfolioID"] = value; } }
             public System.DateTime Date { get { return TypedTable<WealthPotentialRow>.Get<System.DateTime>(this, "Date"); } set { this["Date"] = value; } }
-            public double Five { get { return TypedTable<WealthPotentialRow>.Get<double>(this, "Five"); } set { this["Five"] = value; } }
-            public double TwentyFive { get { return TypedTable<WealthPotentialRow>.Get<double>(this, "TwentyFive"); } set { this["TwentyFive"] = value; } }
-            public double Fifty { get { return TypedTable<WealthPotentialRow>.Get<double>(this, "Fifty"); } set { this["Fifty"] = value; } }
-            public double SeventyFive { get { return TypedTable<WealthPotentialRow>.Get<double>(this, "SeventyFive"); } set { this["SeventyFive"] = value; } }
-            public double NinetyFive { get { return TypedTable<WealthPotentialRow>.Get<double>(this, "NinetyFive"); } set { this["NinetyFive"] = value; } }
         }
         
         public partial class CashFlowScheduleDataTable : TypedTable<CashFlowScheduleRow> {
