@@ -53,6 +53,30 @@ namespace DevExpress.XtraGrid
         }
         void OnEditorKeyDown(object sender, KeyEventArgs e) => EditorKeyDown?.Invoke(this, e);
 
+        /// <summary>A banded view's band captions, each over its shown columns in the header's upper half,
+        /// the columns' captions in its lower half.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!(m_mainView is Views.BandedGrid.BandedGridView view)) return;
+            int half = ColumnHeadersHeight / 2;
+            foreach (var band in view.CaptionedBands())
+            {
+                var shown = band.Columns.Where(c => c?.m_gridColumn?.DataGridView == this && c.m_gridColumn.Displayed).Select(c => c.m_gridColumn).ToList();
+                if (shown.Count == 0) continue;
+                var cells = shown.Select(c => GetColumnDisplayRectangle(c.Index, false)).ToList();
+                DrawHeader(e.Graphics, band.Caption, new Rectangle(cells.Min(c => c.Left), 0, cells.Max(c => c.Right) - cells.Min(c => c.Left), half), TextFormatFlags.HorizontalCenter);
+                for (int i = 0; i < shown.Count; i++)
+                    DrawHeader(e.Graphics, shown[i].HeaderText, new Rectangle(cells[i].Left, half, cells[i].Width, ColumnHeadersHeight - half), TextFormatFlags.Left);
+            }
+        }
+        void DrawHeader(Graphics g, string text, Rectangle r, TextFormatFlags align)
+        {
+            g.FillRectangle(SystemBrushes.Control, r);
+            g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
+            TextRenderer.DrawText(g, text, Font, r, ForeColor, align | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+        }
+
         public new object DataSource { get => m_source; set { m_source = value; Bind(); } }
         public new string DataMember { get => m_member; set { m_member = value ?? ""; Bind(); } }
         /// <summary>The grid's view: a grid view until another is set, as the grid creates one by default.</summary>
@@ -717,6 +741,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.Tag = c;
                 c.m_gridColumn = dc;
                 grid.Columns.Add(dc);
+            }
+            // a banded view's captioned bands take the header's upper half, their columns' captions its lower (the grid draws both)
+            if (this is BandedGrid.BandedGridView banded && banded.CaptionedBands().Any())
+            {
+                grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                grid.ColumnHeadersHeight = 2 * grid.RowTemplate.Height;
             }
         }
         void ApplyOptions()
@@ -1424,11 +1454,12 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBand AddBand(string caption) { var b = new GridBand { Caption = caption }; Add(b); return b; }
     }
 
-    /// <summary>A table view whose columns sit under band captions; the stand-in shows the columns.</summary>
+    /// <summary>A table view whose columns sit under band captions.</summary>
     public class BandedGridView : GridView
     {
         public BandedGridView() { }
         public BandedGridView(GridControl grid) : base(grid) { }
         public GridBandCollection Bands { get; } = new GridBandCollection();
+        internal IEnumerable<GridBand> CaptionedBands() => Bands.Where(b => b.Visible && b.OptionsBand.ShowCaption && !string.IsNullOrEmpty(b.Caption));
     }
 }
