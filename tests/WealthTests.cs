@@ -44,8 +44,8 @@ namespace Tests
 		public void AnalysisTypeChosenShowsItsChartAndDataGrid()
 		{
 			string[] shown = ProgramDomain.Run((WealthRunner r) => r.ChartsShownForEachType());
-			Assert.Equal(new[] { "WealthDistribution: Distribution, m_grid_ChartDistributionData (Confidence P1)", "TargetWealthProbability: Probability, m_grid_ChartProbabilityData (Date P1)",
-				"WealthPotential: Potential, m_grid_ChartPotentialData (Date P1)" }, shown);
+			Assert.Equal(new[] { "WealthDistribution: Distribution, m_grid_ChartDistributionData (Confidence P1) 5.00 %", "TargetWealthProbability: Probability, m_grid_ChartProbabilityData (Date P1) 1/31/2023",
+				"WealthPotential: Potential, m_grid_ChartPotentialData (Date P1) 1/31/2023" }, shown);
 		}
 
 		[Fact]
@@ -266,13 +266,15 @@ namespace Tests
 
 		/// <summary>P1 analyzed (Analyze) and the Chart Data tab chosen, then each analysis type chosen in
 		/// the page's list: the charts the chart control draws and the chart data grids shown on the tab
-		/// (with their bounds where one is not docked to fill it) and their columns shown.</summary>
+		/// (with their bounds where one is not docked to fill it), their columns shown and their first row's
+		/// confidence or date as the grid shows it.</summary>
 		public string[] ChartsShownForEachType() => InMainWindow(formMain =>
 		{
 			FormWealthAnalysis page = Analyze(formMain, "P1");
 			DevExpress.XtraEditors.ListBoxControl types = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_AnalysisType");
 			Nevron.Chart.WinForm.NChartControl charts = (Nevron.Chart.WinForm.NChartControl)ElbeDexRunner.Field(page, "nChartControl");
 			((Janus.Windows.UI.Dock.UIPanelGroup)ElbeDexRunner.Field(page, "m_panel_Results")).SelectedPanel = (Janus.Windows.UI.Dock.UIPanel)ElbeDexRunner.Field(page, "m_panel_ChartData");
+			Func<Control, DevExpress.XtraGrid.Views.Grid.GridView> view = g => (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)g).MainView;
 			Control[] grids = new[] { "m_grid_ChartDistributionData", "m_grid_ChartProbabilityData", "m_grid_ChartPotentialData", "m_grid_ChartDistributionTulipData" }.Select(g => (Control)ElbeDexRunner.Field(page, g)).ToArray();
 			return Enumerable.Range(0, types.Items.Count).Select(i =>
 			{
@@ -280,7 +282,7 @@ namespace Tests
 				Application.DoEvents();
 				return types.GetItemText(types.Items[i]) + ": " + string.Join(" ", charts.Charts.Where(c => c.VisibilityMode != Nevron.Chart.VisibilityMode.HideElement).Select(c => c.Name))
 					+ ", " + string.Join(" ", grids.Where(g => g.Visible).Select(g => (g.Dock == DockStyle.Fill ? g.Name : g.Name + " at " + g.Bounds)
-					+ " (" + string.Join(" ", ((DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)g).MainView).VisibleColumns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.Caption)) + ")"));
+					+ " (" + string.Join(" ", view(g).VisibleColumns.Select(c => c.Caption)) + ") " + view(g).GetRowCellDisplayText(0, view(g).VisibleColumns[0])));
 			}).ToArray();
 		});
 

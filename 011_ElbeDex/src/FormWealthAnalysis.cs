@@ -349,25 +349,25 @@ namespace ElbeDex
             m_grid_ChartDistributionData.DataSource = m_ViewController.WealthDataSet;
             m_grid_ChartDistributionData.DataMember = m_ViewController.WealthDataSet.WealthDistribution.TableName;
             m_grid_ChartDistributionData.RefreshDataSource();
-            m_ViewController.FormatChartDataGrid(m_grid_ChartDistributionData, TWealthAnalysisType.kwatWealthDistribution);
+            m_ViewController.FormatChartDataGrid(m_grid_ChartDistributionData, TWealthAnalysisType.WealthDistribution);
 
             // Probability Data grid control
             m_grid_ChartProbabilityData.DataSource = m_ViewController.WealthDataSet;
             m_grid_ChartProbabilityData.DataMember = m_ViewController.WealthDataSet.TargetWealthProbability.TableName;
             m_grid_ChartProbabilityData.RefreshDataSource();
-            m_ViewController.FormatChartDataGrid(m_grid_ChartProbabilityData, TWealthAnalysisType.kwatTargetWealthProbabilityOfSuccess);
+            m_ViewController.FormatChartDataGrid(m_grid_ChartProbabilityData, TWealthAnalysisType.TargetWealthProbability);
 
             // Potential Data grid control
             m_grid_ChartPotentialData.DataSource = m_ViewController.WealthDataSet;
             m_grid_ChartPotentialData.DataMember = m_ViewController.WealthDataSet.WealthPotential.TableName;
             m_grid_ChartPotentialData.RefreshDataSource();
-            m_ViewController.FormatChartDataGrid(m_grid_ChartPotentialData, TWealthAnalysisType.kwatWealthPotential);
+            m_ViewController.FormatChartDataGrid(m_grid_ChartPotentialData, TWealthAnalysisType.WealthPotential);
 
             // Tulip Data grid control
             m_grid_ChartDistributionTulipData.DataSource = m_ViewController.WealthDataSet;
             m_grid_ChartDistributionTulipData.DataMember = m_ViewController.WealthDataSet.WealthDistributionTulip.TableName;
             m_grid_ChartDistributionTulipData.RefreshDataSource();
-            m_ViewController.FormatChartDataGrid(m_grid_ChartDistributionTulipData, TWealthAnalysisType.kwatWealthPotential);
+            m_ViewController.FormatChartDataGrid(m_grid_ChartDistributionTulipData, TWealthAnalysisType.WealthPotential);
         }
 
         /// <summary>

@@ -10,12 +10,7 @@ namespace BelteTroTypes
         WealthPotential,
         None,
         // Names the parts use beside the ones above.
-        ContributionsWealthTarget = 4,
-        ProbabilityWealthTarget = 5,
         ManageSelectedPortfolios = 6,
         DeterministicCashFlow = 7,
-        kwatWealthDistribution = 8,
-        kwatTargetWealthProbabilityOfSuccess = 9,
-        kwatWealthPotential = 10
     }
 }

@@ -282,6 +282,14 @@ namespace EvdeNor
             }
         }
 
+        /// <summary>The analysis type each chart data grid's figures are formatted for.</summary>
+        private static readonly Dictionary<TGUIElementID, TWealthAnalysisType> s_dataGridFormats = new Dictionary<TGUIElementID, TWealthAnalysisType>
+        {
+            { TGUIElementID.kguiWealthAnalysisDistributionDataGrid, TWealthAnalysisType.WealthDistribution },
+            { TGUIElementID.kguiWealthAnalysisProbabilityDataGrid, TWealthAnalysisType.TargetWealthProbability },
+            { TGUIElementID.kguiWealthAnalysisPotentialDataGrid, TWealthAnalysisType.WealthPotential },
+        };
+
         /// <summary>A chart data grid or the schedule grid shows the selected portfolios' columns in their order.</summary>
         private void FilterGridWithSelectedPortfoliosCallback(object control, IScenarioVariableMessage m)
         {
@@ -296,8 +304,10 @@ namespace EvdeNor
                 }
                 else
                 {
-                    // The grid's columns are its table's (a column per portfolio the page has figures for)
+                    // The grid's columns are its table's (a column per portfolio the page has figures for),
+                    // formatted for the grid's analysis type as the page formats them at its start
                     (((GridControl)control).MainView as DevExpress.XtraGrid.Views.Grid.GridView).PopulateColumns();
+                    FormatChartDataGrid((GridControl)control, s_dataGridFormats[m.CallbackID]);
                     FilterChartDataGridWithSelectedPortfolios((GridControl)control, selected);
                 }
             }

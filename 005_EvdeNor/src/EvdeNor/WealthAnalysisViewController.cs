@@ -325,7 +325,7 @@ namespace EvdeNor
                 case TWealthAnalysisType.None:
                     // Do nothing
                     break;
-                case TWealthAnalysisType.ContributionsWealthTarget:
+                case TWealthAnalysisType.WealthDistribution:
                     {
                         // Hide some columns and format
                         WFFormattingHelper.FormatGridView(gridView, Session.Preferences, TDisplayMode.Currency, 
@@ -340,7 +340,7 @@ namespace EvdeNor
                         WFFormattingHelper.SetColumnFixed(gridView.Columns[WealthDataSet.WealthDistribution.ConfidenceColumn.ColumnName], FixedStyle.Left);
                     }
                     break;
-                case TWealthAnalysisType.ProbabilityWealthTarget:
+                case TWealthAnalysisType.TargetWealthProbability:
                     // Format Date column                            
                     WFFormattingHelper.FormatGridView(gridView, Session.Preferences, TDisplayMode.tdmGeneral, 
                         new List<String>() { WealthDataSet.TargetWealthProbability.DateColumn.ColumnName }, true, false,
