@@ -145,7 +145,7 @@ namespace EvdeNor
             InitiateGUIElementAction(TGUIElementID.kguiInflationAdjustmentInstrument);
             foreach (TGUIElementID id in new[] { TGUIElementID.kguiWealthAnalysisInflationInstrument, TGUIElementID.kguiWealthAnalysisType,
                 TGUIElementID.kguiWealthAnalysisDistributionChartControl, TGUIElementID.kguiWealthAnalysisDistributionDataTable,
-                TGUIElementID.kguiWealthAnalysisProbabilityDataTable, TGUIElementID.kguiWealthAnalysisPotentialDataTable,
+                TGUIElementID.kguiWealthAnalysisProbabilityDataTable, TGUIElementID.kguiWealthAnalysisPotentialDataTable, TGUIElementID.kguiWealthAnalysisTulipDataTable,
                 TGUIElementID.kguiWealthAnalysisCummulativeImpactPanel, TGUIElementID.kguiWealthAnalysisDefinedWealthRules, TGUIElementID.kguiWealthAnalysisSelectedPortfolios })
             {
                 InitiateScenarioVariableGUIElementAction(id);
@@ -282,6 +282,14 @@ namespace EvdeNor
             }
         }
 
+        /// <summary>The analysis type each chart data grid's figures are formatted for.</summary>
+        private static readonly Dictionary<TGUIElementID, TWealthAnalysisType> s_dataGridFormats = new Dictionary<TGUIElementID, TWealthAnalysisType>
+        {
+            { TGUIElementID.kguiWealthAnalysisDistributionDataGrid, TWealthAnalysisType.WealthDistribution },
+            { TGUIElementID.kguiWealthAnalysisProbabilityDataGrid, TWealthAnalysisType.TargetWealthProbability },
+            { TGUIElementID.kguiWealthAnalysisPotentialDataGrid, TWealthAnalysisType.WealthPotential },
+        };
+
         /// <summary>A chart data grid or the schedule grid shows the selected portfolios' columns in their order.</summary>
         private void FilterGridWithSelectedPortfoliosCallback(object control, IScenarioVariableMessage m)
         {
@@ -296,8 +304,10 @@ namespace EvdeNor
                 }
                 else
                 {
-                    // The grid's columns are its table's (a column per portfolio the page has figures for)
+                    // The grid's columns are its table's (a column per portfolio the page has figures for),
+                    // formatted for the grid's analysis type as the page formats them at its start
                     (((GridControl)control).MainView as DevExpress.XtraGrid.Views.Grid.GridView).PopulateColumns();
+                    FormatChartDataGrid((GridControl)control, s_dataGridFormats[m.CallbackID]);
                     FilterChartDataGridWithSelectedPortfolios((GridControl)control, selected);
                 }
             }
@@ -392,12 +402,14 @@ namespace EvdeNor
             }
         }
 
-        /// <summary>The analysis type each chart data grid shows the figures of.</summary>
+        /// <summary>The analysis type each chart data grid shows the figures of (the tulip grid's, as its
+        /// chart's, is none the list offers).</summary>
         private static readonly Dictionary<TGUIElementID, TWealthAnalysisType> s_dataGridTypes = new Dictionary<TGUIElementID, TWealthAnalysisType>
         {
             { TGUIElementID.kguiWealthAnalysisDistributionDataTable, TWealthAnalysisType.WealthDistribution },
             { TGUIElementID.kguiWealthAnalysisProbabilityDataTable, TWealthAnalysisType.TargetWealthProbability },
             { TGUIElementID.kguiWealthAnalysisPotentialDataTable, TWealthAnalysisType.WealthPotential },
+            { TGUIElementID.kguiWealthAnalysisTulipDataTable, TWealthAnalysisType.None },
         };
 
         /// <summary>Keeps the analysis type and the confidence the page's tables are filled by, and
