@@ -130,6 +130,52 @@ namespace Tests
 		}
 
 		[Fact]
+		public void MeanVarianceWithTrackingErrorTickedWeighsVarianceAndTrackingErrorAgainstBenchmarkOne()
+		{
+			double[] benchmarkOne = { 0.1, 0.2, 0.3, 0.4 };
+			OptimizationPageResult page = ProgramDomain.Run((OptimizationPageRunner r) => r.OptimizeAs("Mean Variance", "m_check_MVTrackingError", "Benchmark", benchmarkOne));
+			double[] returns = Annual.Returns(page.Series);
+			double[,] covariance = Annual.Covariances(page.Series);
+			Func<double[], double> variance = d => Enumerable.Range(0, 4).Sum(i => Enumerable.Range(0, 4).Sum(j => d[i] * d[j] * covariance[i, j]));
+			Func<double[], double> trackingError = w => Math.Sqrt(variance(w.Zip(benchmarkOne, (a, b) => a - b).ToArray()));
+			// What the type weighs: the variance and the squared tracking error against the first benchmark.
+			Func<double[], double> weighed = w => variance(w) + Math.Pow(trackingError(w), 2);
+			Assert.Equal("", page.Error);
+			Assert.Equal(10, page.Frontier.Length);
+			for (int k = 0; k < page.Frontier.Length; k++)
+			{
+				double[] w = page.Weights[k];
+				Assert.Equal(1, w.Sum(), 8);
+				Assert.Equal(w.Zip(returns, (a, b) => a * b).Sum(), page.Frontier[k][0], 8);
+				Assert.Equal(Math.Sqrt(variance(w)), page.Frontier[k][1], 8);
+				Assert.Equal(trackingError(w), page.Frontier[k][2], 8);
+				// No 2% shift among three assets that keeps the return (and between two assets for the
+				// first, of the least weighed risk) lowers what the type weighs.
+				for (int i = 0; i < 4; i++)
+					for (int j = 0; j < 4; j++)
+						for (int l = 0; l < 4; l++)
+						{
+							double[] d = new double[4];
+							if (k == 0 && i != j && l == i) { d[i] = 1; d[j] = -1; }
+							else if (i < j && j < l) { d[i] = returns[j] - returns[l]; d[j] = returns[l] - returns[i]; d[l] = returns[i] - returns[j]; }
+							else continue;
+							double scale = 0.02 / d.Max(x => Math.Abs(x));
+							foreach (int sign in new[] { -1, 1 })
+							{
+								double[] shifted = w.Zip(d, (a, b) => a + sign * scale * b).ToArray();
+								if (shifted.All(x => x >= 0 && x <= 1))
+									Assert.True(weighed(shifted) >= weighed(w) - 1e-9);
+							}
+						}
+			}
+			// The first is not the least variance alone: a 2% shift between two assets lowers its variance.
+			double[] first = page.Weights[0];
+			Assert.Contains(Enumerable.Range(0, 16).Where(n => n / 4 != n % 4 && first[n / 4] >= 0.02), n =>
+				variance(first.Select((x, i) => i == n / 4 ? x - 0.02 : i == n % 4 ? x + 0.02 : x).ToArray()) < variance(first) - 1e-9);
+			Assert.Equal(1, page.Weights.Last()[Array.IndexOf(returns, returns.Max())], 6);
+		}
+
+		[Fact]
 		public void FrontierPortfolioSavedFromThePortfolioListIsARegularPortfolioOnDefinePortfolios()
 		{
 			string[][] listed = null;
@@ -264,19 +310,29 @@ namespace Tests
 		/// Variance box checked (the two-benchmark type). Returns the page's frontier table, weights
 		/// and button error.
 		/// </summary>
-		public OptimizationPageResult OptimizeWithinRange(string rangeBar, int minimum, int maximum, double[] benchmarkTwo = null) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("OptimizationPageTests", folder =>
+		public OptimizationPageResult OptimizeWithinRange(string rangeBar, int minimum, int maximum, double[] benchmarkTwo = null) =>
+			benchmarkTwo == null ? OptimizeAs(null, null, null, null, rangeBar, minimum, maximum)
+				: OptimizeAs("Mean Tracking Error", "m_check_MTVariance", "Benchmark 2", benchmarkTwo, rangeBar, minimum, maximum);
+
+		/// <summary>
+		/// The optimization page of a new case, the benchmark given weighed on Define Portfolios first,
+		/// the type given chosen in the page's list and its check box given checked, and Optimize; with
+		/// a range track bar, as OptimizeWithinRange. Frontier rows: return, risk, tracking error
+		/// against Benchmark 1.
+		/// </summary>
+		public OptimizationPageResult OptimizeAs(string type, string checkBox, string benchmark, double[] benchmarkWeights, string rangeBar = null, int minimum = 0, int maximum = 10) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("OptimizationPageTests", folder =>
 		{
 			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
 				OptimizationPageResult result = new OptimizationPageResult { Series = StartCase(formMain, folder) };
-				if (benchmarkTwo != null)
-					ProgramInput.WeighPortfolio(formMain, "Benchmark 2", Assets.Select((a, i) => Tuple.Create(a, benchmarkTwo[i])).ToArray());
+				if (benchmark != null)
+					ProgramInput.WeighPortfolio(formMain, benchmark, Assets.Select((a, i) => Tuple.Create(a, benchmarkWeights[i])).ToArray());
 				FormPOptimization page = ElbeDexRunner.OpenLicensedPage<FormPOptimization>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
 				WFPOptimizationViewController controller = (WFPOptimizationViewController)ElbeDexRunner.Field(page, "m_ViewController");
-				if (benchmarkTwo != null)
+				if (type != null)
 				{
-					((DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_OptimizationType")).SelectedItem = "Mean Tracking Error";
-					((DevExpress.XtraEditors.CheckEdit)ElbeDexRunner.Field(page, "m_check_MTVariance")).Checked = true;
+					((DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_OptimizationType")).SelectedItem = type;
+					((DevExpress.XtraEditors.CheckEdit)ElbeDexRunner.Field(page, checkBox)).Checked = true;
 					Application.DoEvents();
 				}
 				POptimizationDataSet table = controller.PortfolioOptimizationDataSet;
@@ -285,11 +341,14 @@ namespace Tests
 				controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
 				Application.DoEvents();
 				result.Unlimited = weights();
-				((DevExpress.XtraEditors.RangeTrackBarControl)ElbeDexRunner.Field(page, rangeBar)).Value = new DevExpress.XtraEditors.Repository.TrackBarRange(minimum, maximum);
-				Application.DoEvents();
-				controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
-				Application.DoEvents();
-				result.Frontier = frontier().Select(row => new[] { row.Return, row.Risk }).ToArray();
+				if (rangeBar != null)
+				{
+					((DevExpress.XtraEditors.RangeTrackBarControl)ElbeDexRunner.Field(page, rangeBar)).Value = new DevExpress.XtraEditors.Repository.TrackBarRange(minimum, maximum);
+					Application.DoEvents();
+					controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
+					Application.DoEvents();
+				}
+				result.Frontier = frontier().Select(row => new[] { row.Return, row.Risk, row.IsNull("TrackingError") ? double.NaN : row.TrackingError }).ToArray();
 				result.Weights = weights();
 				result.Error = ((ErrorProvider)ElbeDexRunner.Field(page, "m_OptimizationErrorProvider")).GetError((Control)ElbeDexRunner.Field(page, "m_button_Optimize"));
 				page.OnFormExit();

@@ -316,13 +316,13 @@ namespace ElbeDex
 					// through unchanged.
 					case TOptimizationType.MeanVariance:
 						if (m_check_MVTrackingError.Checked)
-							val = TOptimizationType.geMeanVarianceTrackingErrorPort;
+							val = TOptimizationType.MeanVarianceTrackingError;
 						break;
 					case TOptimizationType.MeanTrackingError:
 						if (m_check_MTVariance.Checked)
 							val = TOptimizationType.MeanTrackingErrorTwoBenchmarks;
 						break;
-					case TOptimizationType.geMeanVarianceTrackingErrorPort:
+					case TOptimizationType.MeanVarianceTrackingError:
 						break;
 					case TOptimizationType.MeanTrackingErrorTwoBenchmarks:
 						break;

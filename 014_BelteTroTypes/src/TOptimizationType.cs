@@ -26,7 +26,6 @@ namespace BelteTroTypes
         otcMinTEGivenTarget = 17,
         otcMaxActiveReturnGivenRisk = 18,
         BlackLitterman = 19,
-        geMeanVarianceTrackingErrorPort = 25,
         geIterativeMeanVariance = 27,
         MV = 28,
         MVTrackingError = 29,
