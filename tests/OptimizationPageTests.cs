@@ -127,6 +127,17 @@ namespace Tests
 			// The frontier runs from the range's lower end to its upper end.
 			Assert.Equal(lower, trackingErrorTwo(page.Weights[0]), 5);
 			Assert.Equal(upper, trackingErrorTwo(page.Weights.Last()), 5);
+			// The frontier chart draws them as Mean Tracking Error does: tracking error against Benchmark 1 (which
+			// holds nothing here, so it is their risk) across, return up.
+			Assert.Equal(new[] { "MeanTrackingErrorSpline", "MeanTrackingErrorSavedPointSeries", "MeanTrackingErrorEfficientPointSeries" }, page.Chart.Keys);
+			double[][] points = page.Chart["MeanTrackingErrorEfficientPointSeries"];
+			Assert.Equal(page.Frontier.Length, points.Length);
+			for (int k = 0; k < points.Length; k++)
+			{
+				Assert.Equal(page.Frontier[k][2], points[k][0], 8);
+				Assert.Equal(page.Frontier[k][0], points[k][1], 8);
+			}
+			Assert.Equal(points, page.Chart["MeanTrackingErrorSpline"]);
 		}
 
 		[Fact]
@@ -173,6 +184,16 @@ namespace Tests
 			Assert.Contains(Enumerable.Range(0, 16).Where(n => n / 4 != n % 4 && first[n / 4] >= 0.02), n =>
 				variance(first.Select((x, i) => i == n / 4 ? x - 0.02 : i == n % 4 ? x + 0.02 : x).ToArray()) < variance(first) - 1e-9);
 			Assert.Equal(1, page.Weights.Last()[Array.IndexOf(returns, returns.Max())], 6);
+			// The frontier chart draws the frontier portfolios as Mean Variance does: risk across, return up.
+			Assert.Equal(new[] { "MeanVarianceSpline", "MeanVarianceSavedPointSeries", "MeanVarianceEfficientPointSeries" }, page.Chart.Keys);
+			double[][] points = page.Chart["MeanVarianceEfficientPointSeries"];
+			Assert.Equal(page.Frontier.Length, points.Length);
+			for (int k = 0; k < points.Length; k++)
+			{
+				Assert.Equal(page.Frontier[k][1], points[k][0], 8);
+				Assert.Equal(page.Frontier[k][0], points[k][1], 8);
+			}
+			Assert.Equal(points, page.Chart["MeanVarianceSpline"]);
 		}
 
 		[Fact]
@@ -211,6 +232,8 @@ namespace Tests
 		/// <summary>The constraints grid's "min-max" per asset.</summary>
 		public string[] Bounds;
 		public int ChartPoints;
+		/// <summary>The efficient-frontier chart's series by name: each shown point's argument and value.</summary>
+		public System.Collections.Generic.Dictionary<string, double[][]> Chart;
 		public string Error;
 		/// <summary>Whether the page still counts itself calculating after the optimizer's answer.</summary>
 		public bool Calculating;
@@ -318,7 +341,7 @@ namespace Tests
 		/// The optimization page of a new case, the benchmark given weighed on Define Portfolios first,
 		/// the type given chosen in the page's list and its check box given checked, and Optimize; with
 		/// a range track bar, as OptimizeWithinRange. Frontier rows: return, risk, tracking error
-		/// against Benchmark 1.
+		/// against Benchmark 1; the frontier chart's series as it shows them.
 		/// </summary>
 		public OptimizationPageResult OptimizeAs(string type, string checkBox, string benchmark, double[] benchmarkWeights, string rangeBar = null, int minimum = 0, int maximum = 10) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("OptimizationPageTests", folder =>
 		{
@@ -350,6 +373,9 @@ namespace Tests
 				}
 				result.Frontier = frontier().Select(row => new[] { row.Return, row.Risk, row.IsNull("TrackingError") ? double.NaN : row.TrackingError }).ToArray();
 				result.Weights = weights();
+				DevExpress.XtraCharts.ChartControl chart = (DevExpress.XtraCharts.ChartControl)ElbeDexRunner.Field(page, "m_chart_EfficientFrontier");
+				MethodInfo shown = typeof(DevExpress.XtraCharts.Series).GetMethod("ShownPoints", Any);
+				result.Chart = chart.Series.ToDictionary(s => s.Name, s => ((System.Collections.Generic.List<DevExpress.XtraCharts.SeriesPoint>)shown.Invoke(s, new object[] { chart.DataSource })).Select(p => new[] { p.NumericalArgument, p.Values[0] }).ToArray());
 				result.Error = ((ErrorProvider)ElbeDexRunner.Field(page, "m_OptimizationErrorProvider")).GetError((Control)ElbeDexRunner.Field(page, "m_button_Optimize"));
 				page.OnFormExit();
 				return result;

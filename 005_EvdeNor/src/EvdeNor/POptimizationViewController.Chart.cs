@@ -89,6 +89,7 @@ namespace EvdeNor
             switch (optimizationType)
             {
                 case TOptimizationType.MeanTrackingError:
+                case TOptimizationType.MeanTrackingErrorTwoBenchmarks:
                 case TOptimizationType.MeanTrackingErrorDecomposition:
                 case TOptimizationType.MeanTrackingErrorThetaCombined:
                     return EFChartPane.MeanTrackingError;

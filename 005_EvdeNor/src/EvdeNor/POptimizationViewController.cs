@@ -429,6 +429,7 @@ namespace EvdeNor
             switch (optimizationType)
             {
                 case TOptimizationType.MeanVariance:
+                case TOptimizationType.MeanVarianceTrackingError:
                 case TOptimizationType.MeanVarianceThetaCombined:
 
                     // Each type gets three series: a spline through the frontier, points for rows
@@ -440,6 +441,7 @@ namespace EvdeNor
                     break;
 
                 case TOptimizationType.MeanTrackingError:
+                case TOptimizationType.MeanTrackingErrorTwoBenchmarks:
                 case TOptimizationType.MeanTrackingErrorDecomposition:
 
                     AddEFChartSeries(chart, EFChartSeries.MeanTrackingErrorSpline.ToString(), ViewType.Spline, false);
@@ -470,6 +472,7 @@ namespace EvdeNor
             switch (optimizationType)
             {
                 case TOptimizationType.MeanVariance:
+                case TOptimizationType.MeanVarianceTrackingError:
                 case TOptimizationType.MeanVarianceThetaCombined:
 
                     // mean variance
@@ -517,6 +520,7 @@ namespace EvdeNor
                     break;
 
                 case TOptimizationType.MeanTrackingError:
+                case TOptimizationType.MeanTrackingErrorTwoBenchmarks:
                 case TOptimizationType.MeanTrackingErrorDecomposition:
 
                     // mean tracking error
@@ -622,6 +626,7 @@ namespace EvdeNor
             switch (optimizationType)
             {
                 case TOptimizationType.MeanVariance:
+                case TOptimizationType.MeanVarianceTrackingError:
                 case TOptimizationType.MeanVarianceThetaCombined:
 
                     InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimalPortfolioChartMinRisk);
@@ -630,6 +635,7 @@ namespace EvdeNor
 
                 case TOptimizationType.MeanTrackingErrorDecomposition:
                 case TOptimizationType.MeanTrackingError:
+                case TOptimizationType.MeanTrackingErrorTwoBenchmarks:
                 case TOptimizationType.MeanTrackingErrorThetaCombined:
 
                     InitiateScenarioVariableGUIElementAction(TGUIElementID.geeOptimalPortfolioChartMinTE);
