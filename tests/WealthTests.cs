@@ -49,6 +49,13 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ResimulateOverlayShowsOnlyWhileTheSimulationIsStale()
+		{
+			string[] shown = ProgramDomain.Run((WealthRunner r) => r.OverlayAfterSimulateAndChange());
+			Assert.Equal(new[] { "after Simulate: none", "after 6 paths: Please resimulate to model this scenario, filling the panel", "after Simulate again: none" }, shown);
+		}
+
+		[Fact]
 		public void ChartShownAgainListsItsPortfoliosOnItsLegend()
 		{
 			string[] shown = ProgramDomain.Run((WealthRunner r) => r.LegendsShownForEachType());
@@ -284,6 +291,29 @@ namespace Tests
 					+ ", " + string.Join(" ", grids.Where(g => g.Visible).Select(g => (g.Dock == DockStyle.Fill ? g.Name : g.Name + " at " + g.Bounds)
 					+ " (" + string.Join(" ", view(g).VisibleColumns.Select(c => c.Caption)) + ") " + view(g).GetRowCellDisplayText(0, view(g).VisibleColumns[0])));
 			}).ToArray();
+		});
+
+		/// <summary>P1 analyzed (Analyze, after the ribbon's Simulate), then the Results tabs switched: after
+		/// Simulate, after the number of paths set to 6 on the ribbon and after the ribbon's Simulate again,
+		/// the overlay shown on the results panel (its text, and whether it covers the panel's area).</summary>
+		public string[] OverlayAfterSimulateAndChange() => InMainWindow(formMain =>
+		{
+			FormWealthAnalysis page = Analyze(formMain, "P1");
+			Janus.Windows.UI.Dock.UIPanelGroup results = (Janus.Windows.UI.Dock.UIPanelGroup)ElbeDexRunner.Field(page, "m_panel_Results");
+			Func<string, string, string> overlayOnTab = (when, tab) =>
+			{
+				Application.DoEvents();
+				results.SelectedPanel = (Janus.Windows.UI.Dock.UIPanel)ElbeDexRunner.Field(page, tab);
+				Application.DoEvents();
+				PictureBox overlay = results.Controls.OfType<PictureBox>().SingleOrDefault(p => p.Visible);
+				return "after " + when + ": " + (overlay == null ? "none" : overlay.Controls[0].Text + (overlay.Bounds == results.DisplayRectangle ? ", filling the panel" : " at " + overlay.Bounds));
+			};
+			List<string> shown = new List<string> { overlayOnTab("Simulate", "m_panel_ChartData") };
+			((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(formMain, "m_spinEdit_NumberOfPaths")).EditValue = 6;
+			shown.Add(overlayOnTab("6 paths", "m_panel_CashFlowSchedule"));
+			((Janus.Windows.Ribbon.ButtonCommand)ElbeDexRunner.Field(formMain, "m_button_Simulate")).PerformClick();
+			shown.Add(overlayOnTab("Simulate again", "m_panel_Chart"));
+			return shown.ToArray();
 		});
 
 		/// <summary>P1 and P2 analyzed (Analyze; the page's start hid the probability and potential

@@ -368,6 +368,9 @@ namespace BelteTro
             m_scenarioVariables.Add(TScenarioParameterID.CashFlowStartDate, new DateData());
             // The simulation's dates, from that start date (calculated when asked for)
             m_scenarioVariables.Add(TScenarioParameterID.ScenarioParameterSimulationDates, new CollectionData<LongKey, DateData> { DerivedData = true, Dirty = true });
+            // Whether the scenario's current simulation matrix (its simulation type's) is there and clean, as
+            // the wealth analysis page asks (calculated when asked for and again when the matrices change)
+            m_scenarioVariables.Add(TScenarioParameterID.IsCurrentSimulationMatrixValidAndClean, new BoolData { DerivedData = true, Dirty = true });
             // Wealth analysis: the horizon (years) the distribution is read at and the target wealth
             m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisTargetHorizon, new DoubleData(1d));
             m_scenarioVariables.Add(TScenarioParameterID.WealthAnalysisTargetWealthAmount, new DoubleData(0d));

@@ -52,6 +52,7 @@ namespace BelteTroCalculator
 
             //message handlers for calculating simulation date vector
             m_MessageHandlers.Add(MessageCalculateDateVector);
+            m_MessageHandlers.Add(MessageCalculateIsCurrentSimulationMatrixValidAndClean);
             m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioVariable, TMessageAction.Calculate, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true));
             m_Model.MessageValidator.AddToValidator(TMessageSubject.ScenarioVariable, TMessageAction.Recalculate, new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true), new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true));
         }
@@ -536,6 +537,26 @@ namespace BelteTroCalculator
             // This is the combined result of the two lookups. Callers add it to their own message
             // list.
             return ModelCalculatorExtensions.ConstructReturnMessage(messages);
+        }
+
+        /// <summary>
+        /// Whether the scenario's current simulation matrix (the one of its simulation type) is there
+        /// and clean, as a simulation leaves it and a change of a setting it rests on leaves it dirty;
+        /// worked out again when the matrices or the simulation type change.
+        /// </summary>
+        private Message MessageCalculateIsCurrentSimulationMatrixValidAndClean(Message m)
+        {
+            if (m.Subject != TMessageSubject.ScenarioVariable || (m.Action != TMessageAction.Calculate && m.Action != TMessageAction.Recalculate)
+                || !m.HasData(TMessageData.ParameterID) || (TScenarioParameterID)m.GetData(TMessageData.ParameterID) != TScenarioParameterID.IsCurrentSimulationMatrixValidAndClean)
+                return Message.NotHandledMessage;
+            TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
+            EnumData simType;
+            Message rc = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.SimulationType, out simType);
+            MatrixData matrix = m_Model.ScenarioModel.SimulationMatrices[new ScenarioModel.SimulationKey(sID, (TSimulationType)simType.Value.Value)];
+            BoolData validAndClean = new BoolData(matrix != null && matrix.IsValidData() && !matrix.Dirty) { DerivedData = true };
+            validAndClean.AddDependant(new List<ObjectModelData> { m_Model.ScenarioModel.SimulationMatrices, simType });
+            m_Model.ScenarioModel.AddScenarioVariable(sID, TScenarioParameterID.IsCurrentSimulationMatrixValidAndClean, validAndClean);
+            return ModelCalculatorExtensions.ConstructReturnMessage(new List<Message> { rc }, m);
         }
 
         /// <summary>

@@ -172,6 +172,8 @@ namespace ElbeDex
             m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiWealthAnalysisDefinedWealthRulePanel, m_panel_Results);
 
             m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiWealthAnalysisPanel, m_panel_Results);
+            // The results panel's overlay follows whether the current simulation matrix is valid and clean
+            m_ViewController.RegisterScenarioComponent(TGUIElementID.WFWealthAnalysis_IsCurrentSimulationMatrixValidAndClean, m_panel_Results);
 
 
             m_ViewController.RegisterScenarioComponent(TGUIElementID.kguiWealthAnalysisDefinedWealthHideRulesButton, null);

@@ -351,8 +351,10 @@ namespace Janus.Windows.UI.Dock
 		/// <summary>Shows the panel; the flag (focus the panel) is not used.</summary>
 		public void SelectPanel(UIPanelBase panel, bool activate) { SelectedPanel = panel; }
 
+		/// <summary>Other controls placed on the group (an overlay docked to fill it) keep their docking.</summary>
 		protected override void OnLayout(LayoutEventArgs e)
 		{
+			base.OnLayout(e);
 			Rectangle area = DisplayRectangle;
 			List<UIPanelBase> open = OpenPanels;
 			foreach (UIPanelBase p in Panels)

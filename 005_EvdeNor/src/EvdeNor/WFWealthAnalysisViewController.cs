@@ -64,6 +64,10 @@ namespace EvdeNor
                 PopulateScenario(id, TScenarioParameterID.WealthAnalysisSelectedPortfolios, FilterGridWithSelectedPortfoliosCallback);
             }
             PopulateScenario(TGUIElementID.kguiWealthAnalysisType, TScenarioParameterID.WealthAnalysisAnalysisType, GetAnalysisTypeCallback);
+            // The model's answer whether the current simulation matrix is valid and clean, which the overlay
+            // over the results panel follows (FeedbackOverlayHelper)
+            PopulateScenario(TGUIElementID.WFWealthAnalysis_IsCurrentSimulationMatrixValidAndClean, TScenarioParameterID.IsCurrentSimulationMatrixValidAndClean,
+                (control, m) => { if (m.Successful) IsSimulationMatrixValid = m.BoolValue; });
             PopulateScenario(TGUIElementID.kguiWealthAnalysisDefinedWealthRules, TScenarioParameterID.CashFlowRules, GetDefinedWealthRulesCallback);
             PopulateScenario(TGUIElementID.kguiWealthAnalysisInflationAdjustmentInstrument, TScenarioParameterID.InflationInstrument, GetInflationInstrumentCallback);
             PopulateScenario(TGUIElementID.kguiWealthAnalysisInflationInstrument, TScenarioParameterID.InflationInstrument, GetInflationInstrumentCallback);
@@ -146,7 +150,8 @@ namespace EvdeNor
             foreach (TGUIElementID id in new[] { TGUIElementID.kguiWealthAnalysisInflationInstrument, TGUIElementID.kguiWealthAnalysisType,
                 TGUIElementID.kguiWealthAnalysisDistributionChartControl, TGUIElementID.kguiWealthAnalysisDistributionDataTable,
                 TGUIElementID.kguiWealthAnalysisProbabilityDataTable, TGUIElementID.kguiWealthAnalysisPotentialDataTable, TGUIElementID.kguiWealthAnalysisTulipDataTable,
-                TGUIElementID.kguiWealthAnalysisCummulativeImpactPanel, TGUIElementID.kguiWealthAnalysisDefinedWealthRules, TGUIElementID.kguiWealthAnalysisSelectedPortfolios })
+                TGUIElementID.kguiWealthAnalysisCummulativeImpactPanel, TGUIElementID.kguiWealthAnalysisDefinedWealthRules, TGUIElementID.kguiWealthAnalysisSelectedPortfolios,
+                TGUIElementID.WFWealthAnalysis_IsCurrentSimulationMatrixValidAndClean })
             {
                 InitiateScenarioVariableGUIElementAction(id);
             }
