@@ -129,15 +129,22 @@ namespace Tests
 			Assert.Equal(upper, trackingErrorTwo(page.Weights.Last()), 5);
 			// The frontier chart draws them as Mean Tracking Error does: tracking error against Benchmark 1 (which
 			// holds nothing here, so it is their risk) across, return up.
-			Assert.Equal(new[] { "MeanTrackingErrorSpline", "MeanTrackingErrorSavedPointSeries", "MeanTrackingErrorEfficientPointSeries" }, page.Chart.Keys);
-			double[][] points = page.Chart["MeanTrackingErrorEfficientPointSeries"];
+			AssertChartedFrontier(page, "MeanTrackingError", 2);
+		}
+
+		/// <summary>The frontier chart's series are those of the named type, its efficient points and spline each
+		/// frontier portfolio's figure of the given column across and its return up.</summary>
+		private static void AssertChartedFrontier(OptimizationPageResult page, string type, int across)
+		{
+			Assert.Equal(new[] { type + "Spline", type + "SavedPointSeries", type + "EfficientPointSeries" }, page.Chart.Keys);
+			double[][] points = page.Chart[type + "EfficientPointSeries"];
 			Assert.Equal(page.Frontier.Length, points.Length);
 			for (int k = 0; k < points.Length; k++)
 			{
-				Assert.Equal(page.Frontier[k][2], points[k][0], 8);
+				Assert.Equal(page.Frontier[k][across], points[k][0], 8);
 				Assert.Equal(page.Frontier[k][0], points[k][1], 8);
 			}
-			Assert.Equal(points, page.Chart["MeanTrackingErrorSpline"]);
+			Assert.Equal(points, page.Chart[type + "Spline"]);
 		}
 
 		[Fact]
@@ -185,15 +192,7 @@ namespace Tests
 				variance(first.Select((x, i) => i == n / 4 ? x - 0.02 : i == n % 4 ? x + 0.02 : x).ToArray()) < variance(first) - 1e-9);
 			Assert.Equal(1, page.Weights.Last()[Array.IndexOf(returns, returns.Max())], 6);
 			// The frontier chart draws the frontier portfolios as Mean Variance does: risk across, return up.
-			Assert.Equal(new[] { "MeanVarianceSpline", "MeanVarianceSavedPointSeries", "MeanVarianceEfficientPointSeries" }, page.Chart.Keys);
-			double[][] points = page.Chart["MeanVarianceEfficientPointSeries"];
-			Assert.Equal(page.Frontier.Length, points.Length);
-			for (int k = 0; k < points.Length; k++)
-			{
-				Assert.Equal(page.Frontier[k][1], points[k][0], 8);
-				Assert.Equal(page.Frontier[k][0], points[k][1], 8);
-			}
-			Assert.Equal(points, page.Chart["MeanVarianceSpline"]);
+			AssertChartedFrontier(page, "MeanVariance", 1);
 		}
 
 		[Fact]
