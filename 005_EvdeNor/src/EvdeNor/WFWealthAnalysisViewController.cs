@@ -287,14 +287,6 @@ namespace EvdeNor
             }
         }
 
-        /// <summary>The analysis type each chart data grid's figures are formatted for.</summary>
-        private static readonly Dictionary<TGUIElementID, TWealthAnalysisType> s_dataGridFormats = new Dictionary<TGUIElementID, TWealthAnalysisType>
-        {
-            { TGUIElementID.kguiWealthAnalysisDistributionDataGrid, TWealthAnalysisType.WealthDistribution },
-            { TGUIElementID.kguiWealthAnalysisProbabilityDataGrid, TWealthAnalysisType.TargetWealthProbability },
-            { TGUIElementID.kguiWealthAnalysisPotentialDataGrid, TWealthAnalysisType.WealthPotential },
-        };
-
         /// <summary>A chart data grid or the schedule grid shows the selected portfolios' columns in their order.</summary>
         private void FilterGridWithSelectedPortfoliosCallback(object control, IScenarioVariableMessage m)
         {
@@ -312,7 +304,7 @@ namespace EvdeNor
                     // The grid's columns are its table's (a column per portfolio the page has figures for),
                     // formatted for the grid's analysis type as the page formats them at its start
                     (((GridControl)control).MainView as DevExpress.XtraGrid.Views.Grid.GridView).PopulateColumns();
-                    FormatChartDataGrid((GridControl)control, s_dataGridFormats[m.CallbackID]);
+                    FormatChartDataGrid((GridControl)control, s_dataGridTypes[m.CallbackID]);
                     FilterChartDataGridWithSelectedPortfolios((GridControl)control, selected);
                 }
             }
@@ -407,10 +399,13 @@ namespace EvdeNor
             }
         }
 
-        /// <summary>The analysis type each chart data grid shows the figures of (the tulip grid's, as its
-        /// chart's, is none the list offers).</summary>
+        /// <summary>The analysis type each chart data grid shows the figures of, and is formatted for, under
+        /// both IDs the form registers it by (the tulip grid's, as its chart's, is none the list offers).</summary>
         private static readonly Dictionary<TGUIElementID, TWealthAnalysisType> s_dataGridTypes = new Dictionary<TGUIElementID, TWealthAnalysisType>
         {
+            { TGUIElementID.kguiWealthAnalysisDistributionDataGrid, TWealthAnalysisType.WealthDistribution },
+            { TGUIElementID.kguiWealthAnalysisProbabilityDataGrid, TWealthAnalysisType.TargetWealthProbability },
+            { TGUIElementID.kguiWealthAnalysisPotentialDataGrid, TWealthAnalysisType.WealthPotential },
             { TGUIElementID.kguiWealthAnalysisDistributionDataTable, TWealthAnalysisType.WealthDistribution },
             { TGUIElementID.kguiWealthAnalysisProbabilityDataTable, TWealthAnalysisType.TargetWealthProbability },
             { TGUIElementID.kguiWealthAnalysisPotentialDataTable, TWealthAnalysisType.WealthPotential },
