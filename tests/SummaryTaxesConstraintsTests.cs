@@ -118,7 +118,7 @@ namespace Tests
 		private static GridView View(object form, string grid) => (GridView)((DevExpress.XtraGrid.GridControl)ElbeDexRunner.Field(form, grid)).MainView;
 
 		/// <summary>
-		/// The Executive Summary: its Customize Attributes button opens the attribute panel, Portfolio
+		/// The Executive Summary after the optimization page's Optimize: its Customize Attributes button opens the attribute panel, Portfolio
 		/// Return is ticked there and the button closes it (the page's read has the return and the
 		/// assets' historical estimates it rests on calculated). P is then chosen in its portfolio
 		/// list. Returns the attribute grid's Portfolio Return
@@ -128,6 +128,7 @@ namespace Tests
 		/// </summary>
 		public string[][] ExecutiveSummary() => WithInput(formMain =>
 		{
+			Optimize(formMain);
 			object page = ShowPortfolioReturn(formMain);
 
 			// P chosen in its portfolio list: the selected portfolio's attribute grid.
@@ -161,6 +162,17 @@ namespace Tests
 			Invoke(page, "m_button_CustomizeAttributes_MouseClick", null, null);
 			Application.DoEvents();
 			return page;
+		}
+
+		/// <summary>The optimization page's Optimize (what its button runs behind its licensed asset
+		/// count); returns the page's view controller.</summary>
+		private static EvdeNor.WFPOptimizationViewController Optimize(FormMain formMain)
+		{
+			ISubForm optimization = ElbeDexRunner.OpenLicensedPage<ISubForm>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
+			EvdeNor.WFPOptimizationViewController controller = (EvdeNor.WFPOptimizationViewController)ElbeDexRunner.Field(optimization, "m_ViewController");
+			controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
+			Application.DoEvents();
+			return controller;
 		}
 
 		private static string Column(GridView view, string caption) => view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == caption && c.Visible).FieldName;
@@ -326,12 +338,8 @@ namespace Tests
 				return g.DisplayName + ":" + string.Concat(ids.Where((id, i) => selected[i]).Select(id => " " + id.Substring(0, 1)));
 			}).ToArray();
 
-			// The optimization page's Optimize (what its button runs behind its licensed asset count);
-			// the weights of the frontier's portfolios from its weights grid.
-			ISubForm optimization = ElbeDexRunner.OpenLicensedPage<ISubForm>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
-			EvdeNor.WFPOptimizationViewController controller = (EvdeNor.WFPOptimizationViewController)ElbeDexRunner.Field(optimization, "m_ViewController");
-			controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
-			Application.DoEvents();
+			// The weights of the frontier's portfolios from the optimization page's weights grid.
+			EvdeNor.WFPOptimizationViewController controller = Optimize(formMain);
 			EvdeNor.Datasets.POptimizationDataSet table = controller.PortfolioOptimizationDataSet;
 			Func<string, string, double> weight = (p, name) => (double)table.AssetWeightsConstraints.Single(row => row.DisplayName == name)[p];
 			string[] optimal = table.EfficientFrontier.Where(row => !row.IsNull("isEfficient") && row.isEfficient).Select(row => row.PortfolioID.ToString()).ToArray();
@@ -378,10 +386,7 @@ namespace Tests
 			parameters.SetRowCellValue(parameter("Value"), "ParameterValue", limit);
 			Invoke(page, "m_button_AddConstraint_Click", null, EventArgs.Empty);
 
-			ISubForm optimization = ElbeDexRunner.OpenLicensedPage<ISubForm>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
-			EvdeNor.WFPOptimizationViewController controller = (EvdeNor.WFPOptimizationViewController)ElbeDexRunner.Field(optimization, "m_ViewController");
-			controller.CalculateOptimalPortfolio(TGUIElementID.geeOptimalPortfolioCalculate);
-			Application.DoEvents();
+			EvdeNor.WFPOptimizationViewController controller = Optimize(formMain);
 			EvdeNor.Datasets.POptimizationDataSet table = controller.PortfolioOptimizationDataSet;
 			Func<string, double[]> weights = p => new[] { "A", "B", "C" }.Select(name => (double)table.AssetWeightsConstraints.Single(row => row.DisplayName == name)[p]).ToArray();
 			double[] risks = table.EfficientFrontier.Where(row => !row.IsNull("isEfficient") && row.isEfficient).Select(row => risk(weights(row.PortfolioID.ToString()))).ToArray();

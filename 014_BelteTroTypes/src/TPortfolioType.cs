@@ -30,7 +30,6 @@ namespace BelteTroTypes
         kPortfolioTypeCashTotalFund = 11,
         kPortfolioTypeAssetAllocation = 12,
         kPortfolioTypeTotalFund = 13,
-        kOutputOnly = 14,
         eRiskBudgeted = 15,
         New = 16,
         Manual = 17,

@@ -433,9 +433,9 @@ namespace EvdeNor
                 // Now we populate the rest of the columns
                 for ( int i = 0; i < m.PortfolioIDs.Count;++i)
                 {
-                    // Portfolios of type kOutputOnly get no column and are not monitored for
+                    // Portfolios of type EfficientFrontier get no column and are not monitored for
                     // attribute changes.
-                    if (m.EfficientFrontier[i]!= TPortfolioType.kOutputOnly)
+                    if (m.EfficientFrontier[i]!= TPortfolioType.EfficientFrontier)
                     {
                         if (!table.Columns.Contains(m.PortfolioIDs[i].ToString()))
                         {
@@ -515,10 +515,10 @@ namespace EvdeNor
                
                 // Attribute values are requested only after the grid is bound and formatted. Each
                 // reply then fills its cell through the attribute callbacks. Portfolios of type
-                // kOutputOnly are skipped, as they have no column.
+                // EfficientFrontier are skipped, as they have no column.
                 for ( int i = 0; i < m.PortfolioIDs.Count; ++i )
                 {
-                    if ( m.EfficientFrontier[i] != TPortfolioType.kOutputOnly )
+                    if ( m.EfficientFrontier[i] != TPortfolioType.EfficientFrontier )
                     {
                         GetDisplayedAttributes( m.PortfolioIDs[i], TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGrid, TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridWithLegend );
                     }
