@@ -194,6 +194,8 @@ namespace Tests
                 DlgSeriesList list = new DlgSeriesList(new[] { "TimeSeriesUT.exe", m_File });
                 list.AddSeries(NewSeries("Microsoft Corporation", "Monthly", "Yahoo", "MSFT"));
                 list.AddSeries(NewSeries("Unknown", "Monthly", "Yahoo", "NOSUCH"));
+                // Added and never filled: the monthly download leaves a quarterly series as it was.
+                list.AddSeries(NewSeries("Oil", "Quarterly", null, null));
 
                 DlgEnterTimeData dlg = null;
                 AnsweringMessageBoxes(DialogResult.OK, () => dlg = list.ShowEnterTimeData("Monthly"));
@@ -215,7 +217,7 @@ namespace Tests
             Assert.Equal(returns.Select(r => Math.Round(r, 7)), msft.Select(o => Math.Round(o.Value, 10)));
             Assert.Empty(doc.Series[1].GetObservationsRows().SelectMany(o => o.GetObservationRows()));
 
-            // The file loaded in ElbeDex: its Return page's historical return is the months' mean compounded over the year.
+            // The file loaded in ElbeDex (Select Assets lists the filled series): its Return page's historical return is the months' mean compounded over the year.
             double shown = ProgramDomain.Run((ReturnRiskPageRunner r) => r.HistoricalReturns(m_File, "Microsoft Corporation")).Single();
             Assert.Equal(Math.Pow(1 + msft.Average(o => o.Value), 12) - 1, shown, 10);
         }

@@ -377,11 +377,15 @@ namespace TimeSeriesUT
         }
 
         /// <summary>
-        /// Stores a described series as a new row, saves the file and lists the series.
+        /// Stores a described series as a new row with its (empty) Observations container, as a data
+        /// save gives it, saves the file and lists the series.
         /// </summary>
         public void AddSeries(TSDocument.SeriesRow row)
         {
             DataAccess.GetSeries().AddSeriesRow(row);
+            TSDocument.ObservationsRow observations = DataAccess.GetData().Observations.NewObservationsRow();
+            observations.SetParentRow(row);
+            DataAccess.GetData().Observations.AddObservationsRow(observations);
             DataAccess.SaveToFile();
             FillList();
             m_listBox_Series.SelectedIndex = m_listBox_Series.Items.Count - 1;
