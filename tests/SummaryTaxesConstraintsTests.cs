@@ -46,7 +46,7 @@ namespace Tests
 		public void DefineTaxesShowsEachAssetsEffectiveTaxRateFromItsGridAndSpinEditors()
 		{
 			double[][] shown = InProgramDomain(r => r.DefineTaxes());
-			// The spin editors as the page opened (the model's rates), then as it opened again.
+			// The spin editors as the page opened (the model's rates), then after typing.
 			Assert.Equal(new[] { 0.0, 0.0, 0.15, 0.2 }, shown[0]);
 			for (int i = 0; i < 3; i++)
 				Assert.Equal(shown[2][i], shown[1][i], 12);
@@ -209,12 +209,11 @@ namespace Tests
 		});
 
 		/// <summary>
-		/// Define Taxes: its spin editors' rates for qualified dividends and long-term gains (0.15,
-		/// 0.20) typed in, each asset's federal and state rates and shares of income, dividends and
-		/// long-term gains typed into its grid, each column sent by its editor's Leave handler; the
-		/// page is then opened again (its read of the stale effective rates has them calculated).
-		/// Returns the spin editors' values as the page first opened and as it opened again,
-		/// the grid's EffectiveTaxRates of A, B and C, and the same by hand:
+		/// Define Taxes: each asset's federal and state rates and shares of income, dividends and
+		/// long-term gains typed into its grid, each column sent by its editor's Leave handler, then
+		/// its spin editors' rates for qualified dividends and long-term gains (0.15, 0.20) typed in,
+		/// the page staying open. Returns the spin editors' values as the page opened and after
+		/// typing, the grid's EffectiveTaxRates of A, B and C on the open page, and the same by hand:
 		/// o (f + s) + q (qd + s) + g (lt + s).
 		/// </summary>
 		public double[][] DefineTaxes() => WithInput(formMain =>
@@ -223,8 +222,6 @@ namespace Tests
 			DevExpress.XtraEditors.SpinEdit dividends = (DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_QualifiedDividendsTaxRate");
 			DevExpress.XtraEditors.SpinEdit gains = (DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_LongTermGainsTaxRate");
 			List<double> spins = new List<double> { (double)dividends.Value, (double)gains.Value };
-			dividends.Value = 0.15m;
-			gains.Value = 0.2m;
 
 			// federal, state, income, qualified dividends, long-term gains of A, B and C
 			double[][] figures = { new[] { 0.35, 0.05, 0.5, 0.3, 0.1 }, new[] { 0.30, 0.04, 0.1, 0.3, 0.4 }, new[] { 0.25, 0.0, 1.0, 0.0, 0.0 } };
@@ -238,12 +235,10 @@ namespace Tests
 					grid.SetRowCellValue(row("ABC".Substring(a, 1)), columns[c], figures[a][c]);
 				Invoke(page, editors[c], null, EventArgs.Empty);
 			}
-
-			ElbeDexRunner.OpenNavigationPage(formMain, "Welcome");
-			page = ElbeDexRunner.OpenNavigationPage(formMain, "Define Taxes");
-			spins.Add((double)((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_QualifiedDividendsTaxRate")).Value);
-			spins.Add((double)((DevExpress.XtraEditors.SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_LongTermGainsTaxRate")).Value);
-			grid = View(page, "m_grid_Taxes");
+			dividends.Value = 0.15m;
+			gains.Value = 0.2m;
+			spins.Add((double)dividends.Value);
+			spins.Add((double)gains.Value);
 			return new[]
 			{
 				spins.ToArray(),

@@ -31,7 +31,7 @@ namespace EvdeNor
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TMessageSubject.Asset, TMessageAction.Get, GetAssetsCallback, true);
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TMessageSubject.AssetAttribute, TMessageAction.Get, GetTaxWorksheetAssetAttributesGridCallback, false);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_GRID_SELECTED_ASSETS, TExternalObserverObject.SelectedAssets, OnSelectedAssetsExternalObjectChange, true);
-            m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TExternalObserverObject.AssetTaxEstimates, OnAssetTaxEstimatesExternalObjectChange, false);
+            m_CommonViewController.PopulateObserverDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TExternalObserverObject.AssetAttributes, OnAssetTaxEstimatesExternalObjectChange, false);
             
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAX_RATE_TYPE_SELECTOR, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveEffectiveTaxRateType, GetActiveEffectiveTaxRateTypeListCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.GID_TAXES_TAXWORKSHEET_GRID, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveEffectiveTaxRateType, GetActiveEffectiveTaxRateTypeGridCallback, OnActiveEffectiveTaxRateTypeExternalObjectChange);
@@ -95,7 +95,7 @@ namespace EvdeNor
                     // Observing tax estimates per asset lets a later change to one attribute
                     // refetch only that attribute, through
                     // OnAssetTaxEstimatesExternalObjectChange, without reloading the whole table.
-                    RegisterToMonitorExternalAssetObserver (m.AssetNames [i], TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TExternalObserverObject.AssetTaxEstimates);
+                    RegisterToMonitorExternalAssetObserver (m.AssetNames [i], TGUIElementID.GID_TAXES_TAXWORKSHEET_ASSET_GRID, TExternalObserverObject.AssetAttributes);
                 }
 
                 GridControl gridControl = control as GridControl;
