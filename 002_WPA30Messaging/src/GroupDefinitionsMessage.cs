@@ -5,7 +5,7 @@ namespace WPA30Messaging
 	/// <summary>
 	/// Each plural property and its singular partner share one data key, so setting the singular
 	/// form replaces the whole list with a single value and the plural getter will then throw on
-	/// the cast.
+	/// the cast; only AssetIDs reads a single asset ID back, as one group holding that asset.
 	/// </summary>
 	[System.Serializable()]
 	public class GroupDefinitionsMessage : Message, IGroupDefinitionsMessage
@@ -18,9 +18,9 @@ namespace WPA30Messaging
 			// A new dictionary replaces whatever the base constructor set up, so this message
 			// starts with only the asset ID entry.
 			m_Data = new Dictionary<TMessageData, object>();
-			// The asset ID slot starts as a List of string, but the AssetIDs getter casts to List
-			// of string arrays, so reading it before a setter runs throws an invalid cast.
-			List<string> AssetIDs = new List<string>();
+			// The asset ID slot starts as an empty List of string arrays, matching the type the
+			// AssetIDs getter casts to.
+			List<string[]> AssetIDs = new List<string[]>();
 			m_Data.Add(TMessageData.AssetID, AssetIDs);
 		}
 
@@ -114,7 +114,8 @@ namespace WPA30Messaging
 		{
 			get
 			{
-				return ((List<string[]>)m_Data[TMessageData.AssetID]);
+				object value = m_Data[TMessageData.AssetID];
+				return value is string ? new List<string[]> { new[] { (string)value } } : (List<string[]>)value;
 			}
 			set
 			{
