@@ -119,10 +119,10 @@ namespace WPA30Messaging
 
 		public void CopyData(Message m)
 		{
-			m_Data = m.Data;
+			m_Data = new Dictionary<TMessageData, object>(m.Data);
 			if (m is ErrorMessage)
 			{
-				m_Data.Add(TMessageData.ErrorMessage, ((ErrorMessage)m).ErrorDetail);
+				m_Data[TMessageData.ErrorMessage] = ((ErrorMessage)m).ErrorDetail;
 			}
 		}
 
@@ -153,7 +153,7 @@ namespace WPA30Messaging
 			xml += "<Action>" + (int)m_Action + "</Action>";
 			foreach (KeyValuePair<TMessageData,object> item in m_Data)
 			{
-				xml += "<Data id='" + (int)item.Key + "'>" + item.Value.ToString() + "</Data>";
+				xml += "<Data id='" + (int)item.Key + "'>" + System.Security.SecurityElement.Escape(item.Value.ToString()) + "</Data>";
 			}
 			
 			xml += "</Message>";
