@@ -27,9 +27,10 @@ namespace WPA30Messaging
 		{
 			get
 			{
-				// Throws an invalid cast after AssetID has been set, because that setter stores a
-				// single string under the same key.
-				return ((List<string>)m_Data[TMessageData.AssetID]);
+				// The AssetID setter stores a single string under the same key; it is returned
+				// as a one-item list.
+				object value = m_Data[TMessageData.AssetID];
+				return value is string ? new List<string> { (string)value } : (List<string>)value;
 			}
 			set
 			{
