@@ -518,6 +518,7 @@ namespace WPA30Session
         public Message GetIncomingMessage(int ID)
         {
             Message m = null;
+            lock (m_logConnection)
             using (SQLiteCommand fetchIncomingMessage = new SQLiteCommand("SELECT Message FROM Incoming Where ID=@ID", m_logConnection))
             {
                 SQLiteParameter p = new SQLiteParameter("@ID");
@@ -561,6 +562,7 @@ namespace WPA30Session
         {
             Message m = null;
             SQLiteCommand fetchIncomingMessage = new SQLiteCommand("SELECT Message FROM Outgoing Where ID=@ID", m_logConnection);
+            lock (m_logConnection)
             {
                 SQLiteParameter p = new SQLiteParameter("@ID");
                 p.Value = ID;
