@@ -105,6 +105,7 @@ namespace EvdeNor
 
                     foreach (DocumentWorkspaceScenario scenario in doc.Workspace.Scenario)
                     {
+                        m_instrumentIdToAssetModelId.Clear();
 
                         // The order of these calls matters. ProcessAssets fills the
                         // instrument-to-asset map that the later calls use to turn instrument ids
@@ -286,7 +287,7 @@ namespace EvdeNor
                             }
                             else
                             {
-                                correl2D[j, i] = Convert.ToDouble(coeffs[j + i * numAssets]);
+                                correl2D[j, i] = Convert.ToDouble(coeffs[j + i * numAssets], System.Globalization.CultureInfo.InvariantCulture);
                             }
                         }
                     }
