@@ -1557,11 +1557,14 @@ namespace EvdeNor
                     // The order is the asset's index in the message, counted from 0.
                     row.SetField<int>("Order", i);
 
-                    // Weights are indexed [portfolio][asset]. Every portfolio is written here,
-                    // including efficient-frontier ones that were given no column above, so those
-                    // columns must already exist in the table.
+                    // Weights are indexed [portfolio][asset]. Portfolios that have no column in
+                    // the table are skipped.
                     for (int j = 0; j < m.PortfolioIDs.Count; j++)
                     {
+                        if (!dt.Columns.Contains(m.PortfolioIDs[j].ToString()))
+                        {
+                            continue;
+                        }
                         // Both branches store the weight. A NaN weight is kept as NaN rather than
                         // left as DBNull.
                         if (!Double.IsNaN(m.Weights[j][i]))
@@ -2211,7 +2214,7 @@ namespace EvdeNor
             catch (FormatException)
             {
                 // cancel changes - undo any edits done through this method
-                gridView.EndUpdate();
+                gridView.EndDataUpdate();
                 gridView.GridControl.Refresh();
                 m_Session.AlertHandler(TAlertTypes.ALERT_TYPE_PASTEERROR, null);
             }
