@@ -607,7 +607,7 @@ namespace EvdeNor
 		{
 			if (isPasteFromClipboard)
 			{
-				if (e.Column.ColumnName.CompareTo(TAssetAttributeType.kAssetDisplayNames.ToString()) == 0)
+				if (e.Column.ColumnName.CompareTo(PortfoliosDataSet.Portfolios.DisplayNameColumn.ColumnName) == 0)
 				{
 					SetAssetAttribute(TAssetAttributeType.kAssetDisplayNames,
 						TGUIElementID.kDefinePortfolios_Grid,
