@@ -590,11 +590,14 @@ namespace EvdeNor
                 GridView gridView = gridControl.MainView as GridView;
 
                 // AssetNames, AssetDisplayNames and TimeSeriesSources are read by the same index
-                // and must be parallel. Rows are appended, never cleared, so calling this callback
-                // twice adds duplicate rows. New factors start unselected.
+                // and must be parallel. Rows are appended, never cleared, and a factor already in
+                // the table is skipped. New factors start unselected.
                 for (int i = 0; i < m.AssetNames.Count; ++i)
                 {
-                    FactorAnalysisDataSet.RiskFactors.AddRiskFactorsRow(m.AssetNames[i], m.AssetDisplayNames[i], false, (m.TimeSeriesSources[i].ToString()));
+                    if (FactorAnalysisDataSet.RiskFactors.FindByFactorIDSource(m.AssetNames[i], m.TimeSeriesSources[i].ToString()) == null)
+                    {
+                        FactorAnalysisDataSet.RiskFactors.AddRiskFactorsRow(m.AssetNames[i], m.AssetDisplayNames[i], false, (m.TimeSeriesSources[i].ToString()));
+                    }
                 }
 
                 // The data binding is wrapped in BeginUpdate/EndUpdate so the grid redraws once.
