@@ -817,6 +817,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName, column);
         public object GetRowCellValue(int rowHandle, string fieldName) => GetRowCellValue(rowHandle, fieldName, Columns.ColumnByFieldName(fieldName));
+        public object GetListSourceRowCellValue(int listSourceRow, GridColumn column) => GetRowCellValue(GetRowHandle(listSourceRow), column);
         object GetRowCellValue(int rowHandle, string fieldName, GridColumn column)
         {
             object item = GetRow(rowHandle);

@@ -298,7 +298,7 @@ namespace EvdeNor
 				// Title columns are recognised by field name. The title list must not be null, or
 				// Contains throws.
 				FormatGridColumnContentsNew(currColumn, displayFormat, editFormat, editMask, maskType, 
-					titleColumns.Contains(currColumn.FieldName), columnAutoWidth, allowSort, columnWidth);
+					titleColumns.Contains(currColumn.FieldName), columnAutoWidth, false, columnWidth);
 			}
 		}
 
@@ -417,7 +417,7 @@ namespace EvdeNor
 		{
 			// ListSourceRow indexes the data source, so this reads the value before the filter
 			// applies.
-			object cellValue = gridView.GetRowCellValue(e.ListSourceRow, gridView.Columns[columnName]);
+			object cellValue = gridView.GetListSourceRowCellValue(e.ListSourceRow, gridView.Columns[columnName]);
 			if (cellValue != null)
 			{
 				string parameterType = cellValue.ToString();
@@ -917,10 +917,12 @@ namespace EvdeNor
         {
             if ((gridView.Columns[colFieldName] != null) && (gridView.Columns[refFieldName] != null))
             {
-                // Setting VisibleIndex to one less than the reference index places the column
-                // relative to the reference's current position. Visible indexes shift once the
-                // column is reinserted.
-                gridView.Columns[colFieldName].VisibleIndex = gridView.Columns[refFieldName].VisibleIndex - 1;
+                // Setting VisibleIndex to the reference index places the column just before the
+                // reference. If the column already sits left of the reference, the reference shifts
+                // left once the column is removed, so one less is used.
+                int refIndex = gridView.Columns[refFieldName].VisibleIndex;
+                int colIndex = gridView.Columns[colFieldName].VisibleIndex;
+                gridView.Columns[colFieldName].VisibleIndex = (colIndex >= 0 && colIndex < refIndex) ? refIndex - 1 : refIndex;
             }
         }
 
