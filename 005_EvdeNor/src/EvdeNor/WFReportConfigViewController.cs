@@ -241,8 +241,8 @@ namespace EvdeNor
             {
                 InitializeReportConfigDataSet();
 
-                // A direct cast is used here, and there is no null check before the loop as the
-                // other callbacks have. This means a missing collection fails at the loop.
+                // A direct cast is used here. A missing collection skips the loop, so the grid is
+                // shown empty.
                 CollectionData<LongKey, StringData> clientinformation = (CollectionData<LongKey, StringData>)m.GetData(TMessageData.Data);
                 // Old client rows are cleared before the refill, so each message replaces the grid
                 // contents.
@@ -250,6 +250,7 @@ namespace EvdeNor
                 
                 ReportConfigDataSet.ClientInformationRow row;
 
+                if (clientinformation != null)
                 foreach (KeyValuePair<LongKey, StringData> kvp in clientinformation.Dictionary)
                 {
                     row = m_ReportConfigDataSet.ClientInformation.NewClientInformationRow();
