@@ -579,10 +579,20 @@ namespace EvdeNor
 
                 // Each risk type table gets one column per asset, created only once, and one fresh
                 // row per asset with 1.0 on its own diagonal. Columns of assets that are no longer
-                // selected are not removed.
+                // selected are removed.
                 foreach (DataTable table in CorrelationsDataSet.Tables)
                 {
                     table.Clear();
+
+                    for (int c = table.Columns.Count - 1; c >= 0; c--)
+                    {
+                        string colName = table.Columns[c].ColumnName;
+                        if (colName != "AssetID" && colName != "DisplayName" &&
+                            !m.AssetNames.Contains(colName))
+                        {
+                            table.Columns.RemoveAt(c);
+                        }
+                    }
 
                     for (int i = 0; i < m.AssetNames.Count; i++)
                     {
@@ -1804,10 +1814,8 @@ namespace EvdeNor
                 // count.
                 for (int i = 0; i < table.Columns.Count; i++)
                 {
-                    if (table.Columns[i].ColumnName.CompareTo(
-                        ((int)TAssetAttributeType.AssetAttributeTypeID).ToString()) == 0 ||
-                        table.Columns[i].ColumnName.CompareTo(
-                        ((int)TMessageData.DataMessageString).ToString()) == 0)
+                    if (table.Columns[i].ColumnName.CompareTo("AssetID") == 0 ||
+                        table.Columns[i].ColumnName.CompareTo("DisplayName") == 0)
                     {
                         count++;
                     }
