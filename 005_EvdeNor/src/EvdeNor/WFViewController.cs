@@ -604,8 +604,8 @@ namespace EvdeNor
 				if (selectedRow != null)
 				{
 					listBox.Tag = true;
-					// This index is the row's position in the table's Rows collection.
-					listBox.SelectedIndex = dataSet.PortfoliosList.Rows.IndexOf(selectedRow);
+					// This index is the row's position in the table's sorted and filtered default view.
+					listBox.SelectedIndex = dataSet.PortfoliosList.DefaultView.Cast<DataRowView>().ToList().FindIndex(v => v.Row == selectedRow);
 					listBox.Tag = null;
 				}
 			}
