@@ -1098,7 +1098,7 @@ namespace EvdeNor
             // those unchanged rules to the scenario.
             if (File.Exists(fileName))
             {
-                using (FileStream xmlDataFileStream = new FileStream(fileName, FileMode.Open))
+                using (FileStream xmlDataFileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
                     XmlReader reader = XmlReader.Create(xmlDataFileStream);
                     XmlSerializer ser = new XmlSerializer(typeof(CashFlowRules));
