@@ -969,8 +969,8 @@ namespace WPA30ReportInterpreter
             }
         }
         /// <summary>
-        /// Same ratio as the row variant, but value cells are keyed by portfolio name (unescaped
-        /// here), looked up through AllPortfolios.
+        /// Same ratio as the row variant, but value cells are keyed by the escaped portfolio name,
+        /// looked up through AllPortfolios.
         /// </summary>
         private void GetReturnRiskRatioColumnInsertCallback(Object insertStruct, IBundledMessage bundle)
         {
@@ -1006,7 +1006,7 @@ namespace WPA30ReportInterpreter
                     XPathNodeIterator attributeValueIterator = tableNavigator.Clone().Select("descendant::td" +
                         "[@identifier='attributeValue'" +
                         " and " + "@attributeColumn='" + identifier + "'" +
-                        " and " + "@key='" + AllPortfolios[portfolioID] + "']");
+                        " and " + "@key='" + System.Security.SecurityElement.Escape(AllPortfolios[portfolioID]) + "']");
                     while (attributeValueIterator.MoveNext())
                     {
                         if (Utility.GetDoneAttribute(attributeValueIterator.Current.Clone()) == false)
