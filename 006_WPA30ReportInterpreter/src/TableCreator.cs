@@ -130,8 +130,8 @@ namespace WPA30ReportInterpreter
                 }
 
                 // Each attribute value cell is keyed by the row's first cell, so the stylesheet
-                // can look up the value for that row and attribute column. The key is escaped here
-                // and not in the allocation table.
+                // can look up the value for that row and attribute column. The key is escaped, as
+                // the column inserts escape the name they look up.
                 for (int i = 0; i < attributeColumns; i++)
                 {
                     tableWriter.WriteStartElement("td");
@@ -265,7 +265,7 @@ namespace WPA30ReportInterpreter
                     tableWriter.WriteAttributeString("class", "tableValue");
                     tableWriter.WriteAttributeString("identifier", "attributeValue");
                     tableWriter.WriteAttributeString("attributeColumn", i.ToString());
-                    tableWriter.WriteAttributeString("key", r.ItemArray[0].ToString());
+                    tableWriter.WriteAttributeString("key", SecurityElement.Escape(r.ItemArray[0].ToString()));
                     tableWriter.WriteEndElement();
                 }
                 tableWriter.WriteEndElement();
