@@ -503,7 +503,8 @@ namespace WPA30ReportInterpreter
                     m_ViewController.GetPortfolioAttribute(attributeTypes[0], callbackID, includedPortfolios[i], TScenarioID.Default);
                 }
             }
-            else if (Enum.TryParse<TPortfolioAttributeType>((m_ViewController.ShowRealWealth ? "Real" : "Nominal") + elementName, out type))
+            else if (Enum.TryParse<TPortfolioAttributeType>((m_ViewController.ShowRealWealth ? "e_Real" : "e_Nominal") + elementName, out type)
+                || Enum.TryParse<TPortfolioAttributeType>((m_ViewController.ShowRealWealth ? "Real" : "Nominal") + elementName, out type))
             {
                 for (int i = 0; i < includedPortfolios.Length; i++)
                 {
