@@ -294,13 +294,13 @@ public class DataAccess
 
         // Saving happens straight after the rebuild, so the file matches the grid once the user
         // answers Yes.
+        modified = false;
         SaveToFileThread();
 
         WPA30FormStatus.WPAStatusUtility.Close();
 
-        // This is cleared only after the save path runs. SaveToFileThread reports its own errors
-        // and does not throw.
-        modified = false;
+        // This is cleared before the save path runs. SaveToFileThread reports its own errors,
+        // sets it again when saving fails, and does not throw.
     }
 
     /////////////////////////////////////////////////////////////////////////////
@@ -679,7 +679,14 @@ public class DataAccess
             // Loads the last used .xml file
             m_fileToLoad = _Filename;
             m_xsdToLoad = _SchemaFile;
-            LoadFromCommandFileThread();
+            try
+            {
+                LoadFromCommandFileThread();
+            }
+            catch (Exception)
+            {
+                _ds = null;
+            }
         }
     }
 
@@ -996,6 +1003,7 @@ public class DataAccess
         }
         catch (System.Exception e)
         {
+            modified = true;
             MessageBox.Show(String.Format("Could not save database to {0}\n{1}"
                 , Filename, e.Message));
         }
@@ -1709,7 +1717,7 @@ public class DataAccess
                                 string[] r = (string[])cells[i];
                                 // Fields beyond the last column are dropped. An empty field clears
                                 // its cell.
-                                for (int j = col; j < Math.Min(col + r.Length, dt.Columns.Count); j++)
+                                for (int j = Math.Max(col, 1); j < Math.Min(col + r.Length, dt.Columns.Count); j++)
                                 {
                                     if (r[j - col].Length > 0)
                                     {
@@ -1738,11 +1746,14 @@ public class DataAccess
             }
             dt.RowChanged += m_row_changed_event_handler;
         }
-        catch (Exception)
+        catch (Exception e)
         {
+            ShowDialog(e.Message);
         }
         finally
         {
+            dt.RowChanged -= m_row_changed_event_handler;
+            dt.RowChanged += m_row_changed_event_handler;
             Cursor.Current = Cursors.Default;
             dt.EndLoadData();
         }
@@ -1766,6 +1777,13 @@ public class DataAccess
             dr["dateTime"] = ConvertToDateTime(dr["Date"].ToString(), fl);
         }
         dt.DefaultView.Sort = "dateTime ASC";
+        DataTable sorted = dt.DefaultView.ToTable();
+        dt.DefaultView.Sort = "";
+        dt.Rows.Clear();
+        foreach (DataRow sr in sorted.Rows)
+        {
+            dt.ImportRow(sr);
+        }
 
         dt.Columns.Remove("dateTime");
 
