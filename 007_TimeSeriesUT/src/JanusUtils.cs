@@ -60,6 +60,8 @@ namespace TimeSeriesUT
                 string[] arrLines = strCellData.Split("\r\n".ToCharArray());
                 ret_value = true;
                 decimal value = 0;
+                try
+                {
                 if (arrLines.Count() > 0)
                 {
                     // The bound includes the last element. With "1.5\n2\n" and three rows, rows 0
@@ -69,7 +71,7 @@ namespace TimeSeriesUT
                         string[] cell_list = arrLines[i].ToString().Split("\t".ToCharArray());
 
                         // Text that is not numeric throws FormatException here, which leaves the
-                        // method before EndLoadData.
+                        // method; EndLoadData still runs in the finally block.
                         CellToDecimal(out value, cell_list[0]);
 
                         if ((cell_list.Count() == 0) || (value == 0))
@@ -101,7 +103,11 @@ namespace TimeSeriesUT
 
 
                 }
-                table.EndLoadData();
+                }
+                finally
+                {
+                    table.EndLoadData();
+                }
             } // data_str != null
             return ret_value;
 
@@ -270,6 +276,8 @@ namespace TimeSeriesUT
                 string[] arrLines = strCellData.Split("\r\n".ToCharArray());
                 ret_value = true;
                 decimal value = 0;
+                try
+                {
                 if (arrLines.Count() > 0)
                 {
                     int count = table.Rows.Count;
@@ -304,7 +312,11 @@ namespace TimeSeriesUT
                         table.Rows[0][col_index_start] = value;
                     }
                 }
-                table.EndLoadData();
+                }
+                finally
+                {
+                    table.EndLoadData();
+                }
             } // data_str != null
             return ret_value;
         }
@@ -385,6 +397,7 @@ namespace TimeSeriesUT
 
         public string PasteFromClipboardThreadSafe()
         {
+            m_data_str = null;
             Thread thread = new Thread(GetDataObjectFromClipboard);
             thread.ApartmentState = ApartmentState.STA;
             thread.Start();
@@ -445,9 +458,15 @@ namespace TimeSeriesUT
         public bool IsDecimal(string s)
         {
             decimal out_value = 0;
-            // True for any non-empty string that parses. Unparsable text throws from
-            // CellToDecimal.
-            return CellToDecimal(out out_value, s);
+            // True for any non-empty string that parses. Unparsable text gives false.
+            try
+            {
+                return CellToDecimal(out out_value, s);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
         }
         #endregion // string-decimal conversion
     } // JanusUtils
