@@ -165,9 +165,9 @@ namespace BelteTro
 
             public override bool Equals(Object obj)
             {
-                // Equality is decided by comparing hash codes, so two keys count as equal whenever
-                // their model IDs hash alike.
-                return obj.GetHashCode() == GetHashCode();
+                // Equality is decided by comparing model IDs, so two keys count as equal whenever
+                // their model IDs match.
+                return obj is Key && ((Key)obj).m_AssetModelID == m_AssetModelID;
             }
         }
 
