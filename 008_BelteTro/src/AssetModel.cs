@@ -671,13 +671,14 @@ namespace BelteTro
                             {
                                 Utility.ReorderCorrelationMatrix(m_AssetCorrelations, orgKeys, newKeys, scenId, freq, tar);
                             }
+                            orgKeys = newKeys;
                             break;
                         }
                     }
                     if (removeAsset != null)
                     {
-                        // Destroy is called after the matrices have been remapped, while the
-                        // asset's key is still present in orgKeys.
+                        // Destroy is called after the matrices have been remapped from the
+                        // order that still held the asset's key.
                         removeAsset.Destroy();
                         returnMessage = Message.GenericSuccessMessage(m);
                     }
@@ -925,6 +926,13 @@ namespace BelteTro
                 if (m_GroupDefinitions.Contains((LongKey)key))
                 {
                     m_GroupDefinitions[new LongKey(key)].Destroy();
+                    returnMessage = new Message(TMessageResponseCode.Success);
+                    returnMessage.Action = m.Action;
+                    returnMessage.Subject = m.Subject;
+                }
+                else
+                {
+                    returnMessage = new ErrorMessage(TMessageErrorCode.AssetNotFound, "The Group Doesn't Exist : MessageClearGroupDefinition");
                 }
             }
 
@@ -989,7 +997,7 @@ namespace BelteTro
             Message returnMessage = Message.NotHandledMessage;
             if (m.Subject == TMessageSubject.GroupDefinition && m.Action == TMessageAction.Get)
             {
-                TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
+                TScenarioID sID = m.HasData(TMessageData.ScenarioID) ? (TScenarioID)m.GetData(TMessageData.ScenarioID) : TScenarioID.Default;
                 List<long> key = new List<long>();
                 List<string> displayName = new List<string>();
                 List<string[]> assetNames = new List<string[]>();
@@ -1141,10 +1149,10 @@ namespace BelteTro
                     returnMessage.AddData(TMessageData.AssetID, key.m_AssetModelID);
                     returnMessage.AddData(TMessageData.Data, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, gsabFK)]);
                     returnMessage.AddData(TMessageData.IndependantDataValue, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,groupIDK)]);
-                    returnMessage.AddData(TMessageData.AssetFactorAnalysisInitialReturnsDate, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,factorDataDateK)]);
-                    returnMessage.AddData(TMessageData.AssetFactorAnalysisFinalReturnsDate, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, alphaK)]);
-                    returnMessage.AddData(TMessageData.AssetFactorAnalysisAlpha, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, betaK)]);
-                    returnMessage.AddData(TMessageData.AssetFactorAnalysisBeta, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,rSquareK)]);
+                    returnMessage.AddData(TMessageData.AssetFactorAnalysisInitialReturnsDate, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,initialReturnsDateK)]);
+                    returnMessage.AddData(TMessageData.AssetFactorAnalysisFinalReturnsDate, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, finalReturnsDateK)]);
+                    returnMessage.AddData(TMessageData.AssetFactorAnalysisAlpha, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, alphaK)]);
+                    returnMessage.AddData(TMessageData.AssetFactorAnalysisBeta, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,betaK)]);
 
 
 
@@ -1200,12 +1208,12 @@ namespace BelteTro
                     // New DoubleData objects receive copies of the scenario values and dependents,
                     // so the asset attributes do not share the scenario's objects.
                     DoubleData sugTaxRate = new DoubleData();
-                    sugTaxRate.CopyValueAndDependents(m_Model.ScenarioModel.ScenarioLookup(scenID, TScenarioParameterID.EffectiveTaxRate));
+                    sugTaxRate.CopyValueAndDependents(m_Model.ScenarioModel.ScenarioLookup(scenID, TScenarioParameterID.SuggestedTaxRate));
                     asset.Attributes[attrKey] = sugTaxRate;
 
                     attrKey = new AttributesCollection<TAssetAttributeType>.Key(scenID, TAssetAttributeType.DefaultTaxRate);
                     DoubleData effTaxRate = new DoubleData();
-                    effTaxRate.CopyValueAndDependents(m_Model.ScenarioModel.ScenarioLookup(scenID, TScenarioParameterID.SuggestedTaxRate));
+                    effTaxRate.CopyValueAndDependents(m_Model.ScenarioModel.ScenarioLookup(scenID, TScenarioParameterID.EffectiveTaxRate));
                     asset.Attributes[attrKey] = effTaxRate;
 
                     returnMessage = new Message(m);
