@@ -72,7 +72,7 @@ namespace BelteTro
             foreach (KeyValuePair<AttributesCollection<TAttributesEnum>.Key, ObjectModelData> KVP in toCopy.Dictionary)
             {
                 if (!(m_Dictionary.ContainsKey(KVP.Key)))
-                    m_Dictionary.Add(KVP.Key, KVP.Value.Duplicate());
+                    this[KVP.Key] = KVP.Value.Duplicate();
             }
         }
 
