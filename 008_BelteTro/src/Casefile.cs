@@ -119,7 +119,7 @@ namespace BelteTro
                     {
                         result = MessageBox.Show(String.Format("Attention: the following time series were not found in the database:\n\n{0}\nTo proceed and exclude the missing time series from your case file, click OK. To find the missing time series file click Cancel and go to File->Options->Custom Time Series Location", missingTimeSeries), "Attention: Missing Time Series", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                         if (result == DialogResult.Cancel)
-                            return true;
+                            return false;
                     }
 
                     string missingFactors;
@@ -131,7 +131,7 @@ namespace BelteTro
                     {
                         result2 = MessageBox.Show(String.Format("Attention: the following factors were not found in the database:\n\n{0}\nTo proceed and exclude the missing factors from your case file, click OK.", missingFactors), "Attention: Missing Factors", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                         if (result2 == DialogResult.Cancel)
-                            return true;
+                            return false;
                     }
 
                     // Scenario variables are loaded first, then assets, portfolios, groups and
