@@ -55,7 +55,8 @@ namespace BelteTro
             ObjectModelData     cf=m_ScenarioModel!=null && m_ScenarioModel.HasScenarioVariable(scenRef.m_ScenarioID,scenRef.m_ParameterID)?m_ScenarioModel.ScenarioLookup(scenRef.m_ScenarioID,scenRef.m_ParameterID):OMDInitializer.ScenarioVariableLookup(scenRef.m_ParameterID);
             // Must run before the handler list is built, since the time-series handler is taken
             // from this property.
-            if (clearTimeSeries){ TimeSeriesModel=new TimeSeriesModel(this);}
+            TimeSeriesModel     ts=clearTimeSeries?new TimeSeriesModel(this):this.TimeSeriesModel;
+            if (clearTimeSeries){ TimeSeriesModel=ts;}
             m_ScenarioModel = new ScenarioModel(this, new ScenarioModelValidator());
             // The value read above is restored only when the time series is kept; a full reset
             // keeps the fresh default.
@@ -65,7 +66,7 @@ namespace BelteTro
             // kNotHandled, so submodels get the first chance at every message.
             m_MessageHandlers = new List<IntraModelMessageHandlerDelegate>();
             m_MessageHandlers.Add(m_ScenarioModel.HandleMessage);
-            m_MessageHandlers.Add(this.TimeSeriesModel.HandleMessage);
+            m_MessageHandlers.Add(ts.HandleMessage);
             m_MessageHandlers.Add(m_AssetModel.HandleMessage);
             m_MessageHandlers.Add(m_PortfolioModel.HandleMessage);
             m_MessageHandlers.Add(this.MessageOutputToModel);
