@@ -874,9 +874,9 @@ namespace BelteTro
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting7YT, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting10YT, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributePerformanceAccounting15YT, derivedDoubleData.Duplicate());
-            // The diversification ratio uses the bool template, not the double one, so it starts
-            // as a derived, dirty BoolData.
-            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeDiversificationRatio, derivedBoolData.Duplicate());
+            // The diversification ratio uses the double template, so it starts as a derived,
+            // dirty DoubleData.
+            m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeDiversificationRatio, derivedDoubleData.Duplicate());
 
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCVAR, derivedDoubleData.Duplicate());
             m_portfolioAttributes.Add(TPortfolioAttributeType.AttributeCVAR95, derivedDoubleData.Duplicate());
