@@ -271,12 +271,15 @@ namespace BelteTro
         {
             get
             {
-                return (IntData)m_Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(PrimaryScenarioID, TPortfolioAttributeType.DisplayOrder)];
+                int order = 0;
+                if (m_Attributes.HasAttibute(new AttributesCollection<TPortfolioAttributeType>.Key(PrimaryScenarioID, TPortfolioAttributeType.DisplayOrder)))
+                    order = (IntData)m_Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(PrimaryScenarioID, TPortfolioAttributeType.DisplayOrder)];
+                return order;
             }
             set
             {
                 // When no display order attribute exists, one is created instead of updating it in
-                // place; the getter still needs one to exist.
+                // place; until one exists the getter reads 0.
                 if (m_Attributes.HasAttibute(new AttributesCollection<TPortfolioAttributeType>.Key(PrimaryScenarioID, TPortfolioAttributeType.DisplayOrder)))
                     ((IntData)m_Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(PrimaryScenarioID, TPortfolioAttributeType.DisplayOrder)]).Value = value;
                 else
