@@ -266,12 +266,12 @@ namespace BelteTro
 
                 fs.Close();
                 fs.Dispose();
-
-                // The file connection is closed only when a row was found. With no matching key it
-                // stays open and the method returns null.
-                m_FileConnection.Close();
             }
             m_Reader_LoadFile.Close();
+
+            // The file connection is closed whether or not a row was found. With no matching key
+            // the method returns null.
+            m_FileConnection.Close();
 
             return file;
         }
@@ -390,11 +390,12 @@ namespace BelteTro
                                 switch (version)
                                 {
                                     case TVersioning.CaseFileVersion:
-                                        // The stored value is "major.minor" as text; multiplying
+                                        // The stored value is "major.minor" as text (a comma where
+                                        // the saving system's culture uses one); multiplying
                                         // by 100 gives the integer form, e.g. "1.15" becomes 115.
                                         // Convert.ToInt32 rounds, so floating error such as
                                         // 114.99999 still lands on 115.
-                                        double temp = Convert.ToDouble(rdr2.GetString(1)) * 100; // change major and minor to match GALLATRO convention (major * 100 + minor)
+                                        double temp = Convert.ToDouble(rdr2.GetString(1).Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture) * 100; // change major and minor to match GALLATRO convention (major * 100 + minor)
                                         m_case_file_version = Convert.ToInt32(temp);
                                         break;
                                     case TVersioning.SoftwareVersion:
