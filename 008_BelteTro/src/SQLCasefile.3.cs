@@ -221,8 +221,9 @@ namespace BelteTro
                 m_Command_WriteBoolData.Parameters.Add(m_Parameter_BoolDataDBKey);
                 m_Command_WriteBoolData.Parameters.Add(m_Parameter_BoolDataDependents);
             }
-            // Booleans are stored as the integers 1 and 0.
-            m_Parameter_BoolDataValue.Value = ((BoolData)obj).Value.Value ? 1 : 0;
+            // Booleans are stored as the integers 1 and 0; an unset value is stored as 0, the false
+            // that a new BoolData holds, since the BoolData table's reader takes no NULL.
+            m_Parameter_BoolDataValue.Value = ((BoolData)obj).Value == true ? 1 : 0;
             m_Parameter_BoolDataDBKey.Value = obj.LongKey;
             m_Parameter_BoolDataDependents.Value = writeDependents ? 1 : 0;
 
