@@ -218,7 +218,7 @@ namespace BelteTro
             SQLiteParameter dbKeyParameter = new SQLiteParameter("@DBKey");
             dbKeyParameter.Value = obj.LongKey;
 
-            SQLiteParameter identifierParameter = new SQLiteParameter("Identifier");
+            SQLiteParameter identifierParameter = new SQLiteParameter("@Identifier");
             identifierParameter.Value = (obj as Constraint).Identifier;
 
             SQLiteParameter constraintTypeParameter = new SQLiteParameter("@Type");
@@ -592,7 +592,7 @@ namespace BelteTro
                     cmd.Parameters.Add(valueParameter);
 
                     // Create a file stream.
-                    FileStream readStream = new FileStream(filePathToWrite, FileMode.Open);
+                    FileStream readStream = new FileStream(filePathToWrite, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                     keyParameter.Value = key;
                     sizeParamter.Value = readStream.Length;
