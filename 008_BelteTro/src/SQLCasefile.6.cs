@@ -182,6 +182,9 @@ namespace BelteTro
                 result.View = viewAsDD;
                 result.Confidence = confDD;
             }
+            else {
+                m_Reader_LoadBlackLittermanView.Close();
+            }
             return result;
         }
         #endregion
@@ -234,6 +237,9 @@ namespace BelteTro
                 // caller always goes on to FillCollectionData.
                 hasDependents = true; // Can't determine? Always do the FillCollectionData, I guess
             }
+            else {
+                m_Reader_LoadCollectionData.Close();
+            }
             return result;
         }
 
@@ -279,6 +285,9 @@ namespace BelteTro
                     }
                 }
                 m_Reader_FillCollectionDataSelectEntries.Close();
+            }
+            else {
+                m_Reader_FillCollectionData.Close();
             }
         }
 
@@ -510,7 +519,7 @@ namespace BelteTro
                 
                
                 if ( null == m_Command_LoadGroupDefinitionSelectEntries ) {
-                    m_Command_LoadGroupDefinitionSelectEntries = new SQLiteCommand( "SELECT DBKey,ModelKey FROM CollectionEntries WHERE ParentDBKey=@ParentDBKey AND ValueTable='Assets';'", m_MainConnection );
+                    m_Command_LoadGroupDefinitionSelectEntries = new SQLiteCommand( "SELECT DBKey,ModelKey FROM CollectionEntries WHERE ParentDBKey=@ParentDBKey AND ValueTable='Assets';", m_MainConnection );
                     m_Parameter_LoadGroupDefinitionSelectEntriesParentDBKey = new SQLiteParameter( "@ParentDBKey" );
               
                     m_Command_LoadGroupDefinitionSelectEntries.Parameters.Add( m_Parameter_LoadGroupDefinitionSelectEntriesParentDBKey );
@@ -573,10 +582,19 @@ namespace BelteTro
                                 result.SetGroupAsset( m_Model.AssetModel.SelectedAssets[key2], (double)weight, (bool)selected );
                             }
                         }
+                        else {
+                            m_Reader_LoadGroupDefinitionSelectEntrySelected.Close();
+                        }
+                    }
+                    else {
+                        m_Reader_LoadGroupDefinitionSelectEntryWeight.Close();
                     }
 
                 }
                 m_Reader_LoadGroupDefinitionSelectEntries.Close();
+            }
+            else {
+                m_Reader_LoadGroupDefinition.Close();
             }
             return result;
         }
