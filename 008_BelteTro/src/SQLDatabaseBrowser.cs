@@ -168,7 +168,7 @@ namespace BelteTro
                     // The Frequency field is stored as a number
                     if (i == 8)
                     {
-                        TSMeta[i] = Utility.IntToFrequency((int)(Reader.GetValue(i)));
+                        TSMeta[i] = Utility.IntToFrequency((int)(long)(Reader.GetValue(i)));
                     }
                     // First and Last times are Encoded as BitArrays
                     else if (i == 10 || i == 11)
