@@ -104,8 +104,8 @@ namespace BelteTro
             int low = 0;
             int high = (m_TotalNumObservations - 1);
             int returnValue = 0;
-            // Because of the returnValue == 0 test, a result of index 0 does not stop the loop; it
-            // only ends when high equals low. A single observation returns 0 at once.
+            // The loop stops as soon as high and low are adjacent, whatever the resulting index.
+            // A single observation returns 0 at once.
             while (high != low && returnValue == 0)
             {
                 if (DateTime.FromBinary(dates[(high + low) / 2]) > date)
@@ -128,7 +128,7 @@ namespace BelteTro
                     {
                         returnValue = low;
                     }
-
+                    break;
                 }
 
             }
