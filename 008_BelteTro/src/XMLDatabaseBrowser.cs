@@ -403,9 +403,8 @@ namespace BelteTro
 
             }
 
-            // Ends load mode on the source document's tables. The output document's tables,
-            // started above, are never ended here.
-            foreach (DataTable table in m_TSDocument.Tables)
+            // Ends load mode on the output document's tables, started above.
+            foreach (DataTable table in outputDocument.Tables)
             {
                 table.EndLoadData();
             }
