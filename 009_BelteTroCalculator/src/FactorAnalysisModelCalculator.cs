@@ -380,14 +380,16 @@ namespace BelteTroCalculator
                     {
                         case TRegressionType.Multiple: 
                             // A true result from the calculator appends a success message. A false
-                            // result appends nothing, so the second AllSuccessful check below can
-                            // still pass. In that case the output arrays stay null, and the
-                            // indexing that follows depends on the calculator's out values.
+                            // result appends an error, so the second AllSuccessful check below
+                            // fails and the output arrays are not read.
                             if(m_FactorAnalysisCalculator.MultipleRegressionFactorAnalysisForOneDependentVariable(yt, 
                                y, ytP, yP, BelteTro.Utility.FrequencyToInt(frequency), 
                                out rsquared, out lrsquared, out rmseValues, out maeValues, out observationValues, 
                                out logLRmseValues, out fstat, weights) == true)
                                 callMessages.Add(Message.SuccessMessage); 
+                            else
+                                callMessages.Add(new ErrorMessage(TMessageErrorCode.eProcessingError,
+                                    "Regression factor analysis was unsuccessful")); 
                             break;
 
                         case TRegressionType.Stepwise: 
@@ -396,6 +398,9 @@ namespace BelteTroCalculator
                                out rsquared, out lrsquared, out rmseValues, out maeValues, out observationValues, 
                                out logLRmseValues, out fstat, weights) == true)
                                 callMessages.Add(Message.SuccessMessage); 
+                            else
+                                callMessages.Add(new ErrorMessage(TMessageErrorCode.eProcessingError,
+                                    "Regression factor analysis was unsuccessful")); 
                             break;
 
                         case TRegressionType.Single: 
@@ -404,6 +409,9 @@ namespace BelteTroCalculator
                                out rsquared, out lrsquared, out rmseValues, out maeValues, out observationValues, 
                                out logLRmseValues, out fstat, weights) == true)
                                 callMessages.Add(Message.SuccessMessage); 
+                            else
+                                callMessages.Add(new ErrorMessage(TMessageErrorCode.eProcessingError,
+                                    "Regression factor analysis was unsuccessful")); 
                             break;
 
                         default: break; 
@@ -860,6 +868,9 @@ namespace BelteTroCalculator
                                out rsquared, out lrsquared, out rmseValues, out maeValues, out observationValues, 
                                out logLRmseValues, out fstat, null) == true)
                                 callMessages.Add(Message.SuccessMessage); 
+                            else
+                                callMessages.Add(new ErrorMessage(TMessageErrorCode.eProcessingError,
+                                    "Regression factor analysis was unsuccessful")); 
                             break; 
 
                         case TRegressionType.Stepwise:
@@ -868,6 +879,9 @@ namespace BelteTroCalculator
                                out rsquared, out lrsquared, out rmseValues, out maeValues, out observationValues, 
                                out logLRmseValues, out fstat, null) == true)
                                 callMessages.Add(Message.SuccessMessage); 
+                            else
+                                callMessages.Add(new ErrorMessage(TMessageErrorCode.eProcessingError,
+                                    "Regression factor analysis was unsuccessful")); 
                             break; 
 
                         case TRegressionType.Single: 
@@ -876,6 +890,9 @@ namespace BelteTroCalculator
                                out rsquared, out lrsquared, out rmseValues, out maeValues, out observationValues, 
                                out logLRmseValues, out fstat, null) == true)
                                 callMessages.Add(Message.SuccessMessage); 
+                            else
+                                callMessages.Add(new ErrorMessage(TMessageErrorCode.eProcessingError,
+                                    "Regression factor analysis was unsuccessful")); 
                             break; 
 
                         default: break; 
