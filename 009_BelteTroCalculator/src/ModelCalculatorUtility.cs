@@ -1563,6 +1563,7 @@ namespace BelteTroCalculator
 									bool subset = false;
 									foreach( Asset.Key key in gd.Assets.Keys)
 									{
+										subset = false;
 										for( int i = 0; i < assets.Length; ++i) 
 										{
 											if ( assets[i].AssetModelID == key.m_AssetModelID )
