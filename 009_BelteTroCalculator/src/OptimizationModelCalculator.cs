@@ -49,12 +49,12 @@ namespace BelteTroCalculator
                 TMessageSubject.ScenarioVariable,                
                 TMessageAction.Calculate,
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
-                new MessageValidator.Triplet(TMessageData.OptimizationType, typeof(TScenarioParameterID), true));
+                new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true));
             m_Model.MessageValidator.AddToValidator(
                 TMessageSubject.ScenarioVariable,                
                 TMessageAction.Recalculate,
                 new MessageValidator.Triplet(TMessageData.ScenarioID, typeof(TScenarioID), true),
-                new MessageValidator.Triplet(TMessageData.OptimizationType, typeof(TScenarioParameterID), true));
+                new MessageValidator.Triplet(TMessageData.ParameterID, typeof(TScenarioParameterID), true));
 
             m_MessageHandlers.Add(MessageCalculateFullScale);
             m_Model.MessageValidator.AddToValidator(
@@ -92,9 +92,9 @@ namespace BelteTroCalculator
                     case TScenarioParameterID.upper_te_endpoint:
                     case TScenarioParameterID.lower_te_long_endpoint:
                     case TScenarioParameterID.upper_te_long_endpoint:
-                        // The parameter is cast from m's ScenarioParameterID data. The validator
-                        // for this subject registers OptimizationType with a TScenarioParameterID
-                        // type, while the dispatch reads ScenarioParameterID.
+                        // The parameter is cast from m's ParameterID data. The validator for this
+                        // subject registers ParameterID with a TScenarioParameterID type, matching
+                        // what the dispatch reads.
                         returnMessage = CalculateEndPointPortfolio(m, (TScenarioParameterID)m.GetData(TMessageData.ParameterID));
                         break;
                     case TScenarioParameterID.MinReturnTrackBarEndPoint:
@@ -142,10 +142,9 @@ namespace BelteTroCalculator
                     m.AddData(TMessageData.AccountType, accountType.Value);
                 }
 
-                // When AccountType was supplied, returnMessage is still NotHandledMessage here.
-                // The frontier then runs only if that message reports success.
-                if( returnMessage.Successful)
-                    returnMessage = CalculateEfficientFrontier(m);
+                // The frontier is calculated whether AccountType was supplied or filled in
+                // above.
+                returnMessage = CalculateEfficientFrontier(m);
             }
 
             return returnMessage;
@@ -752,7 +751,7 @@ namespace BelteTroCalculator
 
                 double[,] weightsACalc, weightsXCalc;
                 double utilityACalc, utilityXCalc, riskAversionCalc;
-                // The returned bool alone gates the write-back. On false, nothing is stored and no
+                // The returned bool alone gates the write-back. On false, nothing is stored and an
                 // error message is added.
                 bool flag = m_OptimizationCalculator.FullScaleOptimization(
                     (double[,])probjFCM.Value, fundBlockModels.Length,
@@ -785,6 +784,10 @@ namespace BelteTroCalculator
 
                     A.ResumeUpdating();
                     X.ResumeUpdating();
+                }
+                else
+                {
+                    messages.Add(new ErrorMessage(TMessageErrorCode.MatlabFunctionError, "FullScaleOptimization failed."));
                 }
 
                 WPAFullScaleFeedback.Close();
