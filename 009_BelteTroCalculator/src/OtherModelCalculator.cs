@@ -187,13 +187,14 @@ namespace BelteTroCalculator
                         m_UtilityCalculator.SaveMWArrayToMATFile(file_name, group_name, kvp.Value.MatrixBinaryFile);
                     }
 
-                    // The lookup result overwrites the status from the preparation step, so only
-                    // the lookup outcome decides whether the time series block is written. The
+                    // The lookup runs only when the preparation step succeeded, so both outcomes
+                    // decide whether the time series block is written. The
                     // frequency always comes from the primary scenario, whatever scenario was
                     // requested.
                     ret_msg = m_ModelCalculatorUtility.PrepareAssetsAndTimeSeries(m, out assets, out TimeSeries[] time_series);
-                    ObjectModelData[] omds;
-                    ret_msg = m_Model.ScenarioModel.MultipleScenarioVariableLookup(scenario_id,
+                    ObjectModelData[] omds = null;
+                    if (ret_msg.Successful)
+                        ret_msg = m_Model.ScenarioModel.MultipleScenarioVariableLookup(scenario_id,
                         new TScenarioParameterID[]
                         {
                             TScenarioParameterID.UserDefinedStartDate,
