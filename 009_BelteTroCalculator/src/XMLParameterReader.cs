@@ -55,12 +55,12 @@ namespace BelteTroCalculator
                     StringData(node.InnerXml));
                 if (node.Name == "Input")
                 {
-                    // Each attribute adds its own entry keyed by its value. Add throws
-                    // ArgumentException when two attributes resolve to the same ID.
+                    // Each attribute sets the entry keyed by its value. A later attribute that
+                    // resolves to the same ID replaces the earlier entry.
                     foreach (XmlAttribute att in node.Attributes)
                     {
                         TCalculatorParameterID type = StringToCalculatorParameter(att.Value);
-                        inputs.Add(type, StringToObjectModelData(type, node.InnerXml.ToString()));
+                        inputs[type] = StringToObjectModelData(type, node.InnerXml.ToString());
                     }
 
                 }
@@ -69,7 +69,7 @@ namespace BelteTroCalculator
                     foreach (XmlAttribute att in node.Attributes)
                     {
                         TCalculatorParameterID type = StringToCalculatorParameter(att.Value);
-                        outputs.Add(type, StringToObjectModelData(type, node.InnerXml.ToString()));
+                        outputs[type] = StringToObjectModelData(type, node.InnerXml.ToString());
                     }
                 }
 
