@@ -247,10 +247,17 @@ namespace ElbeDex
 				LOG.DebugFormat( LOGMSG.ENTER_METHOD, "FormConstraints.m_gridView_Groups_InitNewRow(this = {0}, {1}, {2})", this, sender, e );
 				GridView gridViewUnsigned = sender as GridView;
 
-				// A new group row gets the handle of the row being initialised as its GroupID, so
-				// the ID is set before the user types a name and before the row is committed to
-				// the Groups table.
-				gridViewUnsigned.SetRowCellValue( e.RowHandle, gridViewUnsigned.Columns[ m_ViewController.ConstraintsDataSet.Groups.GroupIDColumn.ToString() ], e.RowHandle );
+				// A new group row gets one more than the highest GroupID already in the Groups
+				// table, so the ID is set before the user types a name and before the row is
+				// committed to the Groups table.
+				int nextGroupID = 0;
+				foreach( System.Data.DataRow existingGroupRow in m_ViewController.ConstraintsDataSet.Groups.Select() )
+				{
+					object existingGroupID = existingGroupRow[ m_ViewController.ConstraintsDataSet.Groups.GroupIDColumn ];
+					if( existingGroupID != DBNull.Value )
+						nextGroupID = Math.Max( nextGroupID, Convert.ToInt32( existingGroupID ) + 1 );
+				}
+				gridViewUnsigned.SetRowCellValue( e.RowHandle, gridViewUnsigned.Columns[ m_ViewController.ConstraintsDataSet.Groups.GroupIDColumn.ToString() ], nextGroupID );
 
 			}
 
