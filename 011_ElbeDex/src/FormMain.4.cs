@@ -109,7 +109,7 @@ namespace ElbeDex
 
                 // The prepared log is a temporary file. It is removed only after the copy
                 // succeeds, and a failed delete is ignored so the saved copy still stands.
-                File.Copy(log, m_saveFileDialog_SavePostSharpFile.FileName);
+                File.Copy(log, m_saveFileDialog_SavePostSharpFile.FileName, true);
                 try
                 {
                     File.Delete(log);
