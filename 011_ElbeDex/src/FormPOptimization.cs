@@ -513,8 +513,10 @@ namespace ElbeDex
 				// select the item under the mouse pointer
 				ListBoxControl listBoxControl = sender as ListBoxControl;
 				// If the pointer is below the last item, IndexFromPoint finds no item and
-				// SelectedItem may be null, so the cast that follows would fail.
+				// SelectedItem may be null, so no menu is shown.
 				listBoxControl.SelectedIndex = listBoxControl.IndexFromPoint(e.Location);
+				if (listBoxControl.SelectedItem == null)
+					return;
 				PortfoliosDataSet.PortfoliosListRow selectedAdapter
 					= (PortfoliosDataSet.PortfoliosListRow)((DataRowView)listBoxControl.SelectedItem).Row;
 
@@ -1194,7 +1196,7 @@ namespace ElbeDex
 			this.m_chart_EfficientFrontier.Name = "m_chart_EfficientFrontier";
 			this.m_chart_EfficientFrontier.PaletteName = "Office";
 			this.m_BarManager.SetPopupContextMenu(this.m_chart_EfficientFrontier, this.m_PopupMenu);
-			this.m_chart_EfficientFrontier.RuntimeHitTesting = false;
+			this.m_chart_EfficientFrontier.RuntimeHitTesting = true;
 			series1.ArgumentDataMember = "Risk";
 			series1.ArgumentScaleType = DevExpress.XtraCharts.ScaleType.Numerical;
 			pointSeriesLabel1.LineVisible = true;
