@@ -307,6 +307,8 @@ namespace ElbeDex
                     filePath = m_ViewController.ZenrifenReportPagesPath + selectedReportPage;
                 }
 
+                try
+                {
                 using (XmlReader reader = XmlReader.Create(filePath))
                 {
                     // Only the attributes of the root element are read. The optionsType value must
@@ -329,6 +331,15 @@ namespace ElbeDex
                             }
                         }
                     }
+                }
+                }
+                catch (XmlException ex)
+                {
+                    s_log.Warn("Could not read report page options from " + filePath, ex);
+                }
+                catch (IOException ex)
+                {
+                    s_log.Warn("Could not read report page options from " + filePath, ex);
                 }
             }
         }
@@ -580,7 +591,8 @@ namespace ElbeDex
 			DevExpress.XtraGrid.GridControl sourceGrid = sender as DevExpress.XtraGrid.GridControl;
 			DevExpress.XtraGrid.Views.Grid.GridView gridView = sourceGrid.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
 			
-			int[] rows = gridView.GetSelectedRows();
+			// A double click on blank grid space below the rows removes nothing.
+			int[] rows = gridView.CalcHitInfo( e.Location ).InRow ? gridView.GetSelectedRows() : new int[0];
 			List<int> PortfolioIDsToRemove = new List<int>();
 			foreach( int rowIndex in rows )
 			{
