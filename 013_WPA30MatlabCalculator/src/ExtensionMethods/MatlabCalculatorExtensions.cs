@@ -102,8 +102,7 @@ namespace WPA30MatlabCalculator.ExtensionMethods
         }
 
         /// <summary>
-        /// Packs the buffer with the page index between column and row, which is not MATLAB's
-        /// column-major page order.
+        /// Packs the buffer in MATLAB's column-major page order.
         /// </summary>
         public static MWNumericArray ToMWNumericArray(this double[, ,] value)
         {
@@ -114,9 +113,9 @@ namespace WPA30MatlabCalculator.ExtensionMethods
             double[] dataArray = new double[numberOfRows * numberOfCols * numberOfElems];
             int index = 0;
 
-            for (int col = 0; col < numberOfCols; col++)
+            for (int elem = 0; elem < numberOfElems; elem++)
             {
-                for (int elem = 0; elem < numberOfElems; elem++)
+                for (int col = 0; col < numberOfCols; col++)
                 {
                     for (int row = 0; row < numberOfRows; row++)
                     {
@@ -127,10 +126,10 @@ namespace WPA30MatlabCalculator.ExtensionMethods
             }
 
 
-            // The assignment below replaces this 3-D array, so the result no longer carries these
-            // dimensions.
+            // The buffer is copied into this 3-D array by 1-based linear index, keeping its dimensions.
             MWNumericArray result = new MWNumericArray(new int[] { numberOfRows, numberOfCols, numberOfElems });
-            result = dataArray;
+            for (int i = 0; i < dataArray.Length; i++)
+                result[i + 1] = dataArray[i];
 
             return result;
         }
