@@ -63,11 +63,12 @@ namespace BelteTroTypes
             base.CopyValue(obj);
         }
         /// <summary>
-        /// CopyValue runs first, so both sides already hold the source's contents. The tests below
-        /// therefore only ask whether the source is empty.
+        /// The target's emptiness is recorded before CopyValue runs, since afterwards both sides
+        /// hold the source's contents.
         /// </summary>
         protected override void CopyValueAndDependentsWorker(ObjectModelData obj, bool valueChanged)
         {
+            bool wasEmpty = ((MatrixData)obj).IsBinaryFile ? (MatrixBinaryFile == null) : (m_Value == null);
             CopyValue(obj);
 
             // don't compare on a cell by cell basis, so setting this to true is the flag that the state is changed
@@ -76,12 +77,12 @@ namespace BelteTroTypes
             // Any copy counts as a change, except from empty to empty in the mode the source uses.
             if (((MatrixData)obj).IsBinaryFile)
             {
-                if ((MatrixBinaryFile == null) && (((MatrixData)obj).MatrixBinaryFile == null))
+                if (wasEmpty && (((MatrixData)obj).MatrixBinaryFile == null))
                     valueChanged = false;
             }
             else
             {
-                if ((m_Value == null) && (((MatrixData)obj).m_Value == null))
+                if (wasEmpty && (((MatrixData)obj).m_Value == null))
                     valueChanged = false;
             }
 
