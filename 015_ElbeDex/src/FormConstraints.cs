@@ -263,10 +263,19 @@ namespace ElbeDex
         private void m_gridView_Groups_InitNewRow(object sender, InitNewRowEventArgs e)
         {
             GridView view = sender as GridView;
-            // The new row's GroupID is seeded from its row handle, so uniqueness depends on the
-            // handles the grid assigns while the new-item row is being initialised, not on values
-            // stored in the Groups table.
-            view.SetRowCellValue(e.RowHandle, view.Columns[this.m_ViewController.ConstraintsDataSet.Groups.GroupIDColumn.ToString()], e.RowHandle);
+            // The new row's GroupID is one more than the largest GroupID already in the grid, so
+            // each group defined through the new-item row gets its own ID.
+            GridColumn groupIdColumn = view.Columns[this.m_ViewController.ConstraintsDataSet.Groups.GroupIDColumn.ToString()];
+            int newGroupId = 0;
+            for (int i = 0; i < view.DataRowCount; i++)
+            {
+                object value = view.GetRowCellValue(i, groupIdColumn);
+                if (value != null && value != DBNull.Value)
+                {
+                    newGroupId = Math.Max(newGroupId, Convert.ToInt32(value) + 1);
+                }
+            }
+            view.SetRowCellValue(e.RowHandle, groupIdColumn, newGroupId);
         }
 
         // ------------------------
@@ -282,6 +291,7 @@ namespace ElbeDex
                 // a row it cannot cast or delete.
                 if (info.InRow && info.RowHandle >= 0)
                 {
+                    view.FocusedRowHandle = info.RowHandle;
                     PopupMenu menu = new PopupMenu(m_barManager);
                     menu.AddItem(this.m_barButtonItem_DeleteGroup);
                     menu.ShowPopup(gridControl.PointToScreen(e.Location));
