@@ -286,12 +286,18 @@ namespace ElbeDex
                     }
                     catch { }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    this.m_Session.AlertCustomHandler(
+                        string.Format("The diagnostic file {0} could not be created: {1}", m_fileDialog_SaveDiagnosticFile.FileName, ex.Message),
+                        "Diagnostic file not created.",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Warning,
+                        MessageBoxDefaultButton.Button1);
                 }
 
-                // Any failure while packaging is swallowed, so the wait indicator is still closed
-                // on every path after the user confirms the dialog.
+                // Any failure while packaging is reported to the user, and the wait indicator is
+                // still closed on every path after the user confirms the dialog.
                 m_FormStatus.CloseStatusWait();
             }
         }
@@ -349,9 +355,9 @@ namespace ElbeDex
             if (result == DialogResult.OK)
             {
                 // The log is first prepared at a temporary location and then copied to the chosen
-                // file. File.Copy without overwrite throws if the target already exists.
+                // file. An existing target file is overwritten.
                 String initialPostSharpFile = FormFeedbackSubmission.PreparePostSharpLog(m_Session);
-                File.Copy(initialPostSharpFile, m_saveFileDialog_SavePostSharpFile.FileName);
+                File.Copy(initialPostSharpFile, m_saveFileDialog_SavePostSharpFile.FileName, true);
                 try
                 {
                     // Removing the temporary log is best effort. A failed delete leaves the copied
