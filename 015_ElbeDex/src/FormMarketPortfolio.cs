@@ -67,7 +67,7 @@ namespace ElbeDex
             //need to get the name of the weights column, it is the portfolioID and convert it to int
             int portfolioID = System.Convert.ToInt32( m_ViewController.PortfoliosDataSet.MarketPortfolio.WeightColumn.ColumnName );
             //need to deregister from OKButtonClickCallback before setting MP options and weights through ViewController, otherwise we are in an endless loop
-            m_ViewController.DeregisterComponentByCallbackID((uint)TGUIElementID.kFormMarketPortfolioGrid);
+            m_ViewController.DeregisterComponentByCallbackID((uint)TGUIElementID.kFormMarketPortfolioOkButton);
             // A weight column named Int32.MinValue means no market portfolio exists yet, so one is
             // created instead of storing weights.
             if (portfolioID == Int32.MinValue)
