@@ -200,6 +200,8 @@ namespace ElbeDex
         // The item under the cursor is selected first, so the menu acts on the clicked portfolio
         // rather than the previous selection.
         theListBoxControl.SelectedIndex = theListBoxControl.IndexFromPoint(e.Location);
+        if (theListBoxControl.SelectedItem == null)
+          return;
         PortfoliosDataSet.PortfoliosListRow aRow
             = (PortfoliosDataSet.PortfoliosListRow)((DataRowView)theListBoxControl.SelectedItem).Row;
         DevExpress.XtraBars.PopupMenu theDynamicPopupMenu = new DevExpress.XtraBars.PopupMenu(m_BarManager);
