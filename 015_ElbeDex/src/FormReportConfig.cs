@@ -669,7 +669,7 @@ namespace ElbeDex
                 GridControl gc = sender as GridControl;
                 GridView gridView = gc.MainView as GridView;
 
-                int[] selectedRows = gridView.GetSelectedRows();
+                int[] selectedRows = gridView.CalcHitInfo(e.Location).InRow ? gridView.GetSelectedRows() : new int[0];
 
                 List<int> portfolioIDs = new List<int>();
 
