@@ -40,6 +40,16 @@ namespace Tests
 			Assert.True(page.FirstColourPixels > 1000 && page.SecondColourPixels > 1000);
 			Assert.InRange(page.FirstColourPixels / (double)(page.FirstColourPixels + page.SecondColourPixels), 0.37, 0.43);
 		}
+
+		[Fact]
+		public void PortfolioAttributeColumnsAreFilledForANameWithAnAmpersandAndTakeWealthNamesOfEitherSpelling()
+		{
+			ReportPageResult page = ProgramDomain.Run((ReportRunner runner) => runner.RunAttributeColumnsReport());
+			double[] returns = Annual.Returns(page.Series);
+			// The portfolio's expected return; no calculator fills the wealth columns (no wealth configured).
+			Assert.Equal(new[] { "|Return||", "Stocks & Bonds|" + (0.4 * returns[0] + 0.6 * returns[1]).ToString("0.00%") + "||" },
+				page.TableRows.Where(r => r.Length > 0));
+		}
 	}
 
 	[Serializable]
@@ -96,6 +106,28 @@ namespace Tests
 						}
 				}
 				return result;
+			}
+		}));
+
+		/// <summary>
+		/// In ElbeDex's main window: the portfolio "Stocks &amp; Bonds" of Bonds and Stocks; a report page
+		/// of its row with attribute columns of its return and of wealth names with and without the
+		/// e_ prefix (Wealth, Contributions). Returns the page's table rows and the series' monthly returns.
+		/// </summary>
+		public ReportPageResult RunAttributeColumnsReport() => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("ReportTests", folder =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				string xml = TimeSeriesFile.WriteReturns(folder, "Bonds", "Stocks");
+				ProgramInput.LoadAndSelect(formMain, xml, "Bonds", "Stocks");
+				ProgramInput.DefinePortfolio(formMain, "Stocks & Bonds", Tuple.Create("Bonds", 0.4), Tuple.Create("Stocks", 0.6));
+				XmlDocument written = RunReportPage(formMain, folder, "Rows.xml",
+					"<page descriptiveName=\"Rows\" format=\"0.00%\"><div type=\"Table\" element=\"PortfolioRows\">" +
+					"<attributeColumn type=\"PortfolioAttributeTableInsert\" element=\"PortfolioReturn\" caption=\"Return\" />" +
+					"<attributeColumn type=\"PortfolioAttributeTableInsert\" element=\"Wealth\" caption=\"Wealth\" />" +
+					"<attributeColumn type=\"PortfolioAttributeTableInsert\" element=\"Contributions\" caption=\"Contributions\" /></div></page>",
+					"", "Stocks & Bonds");
+				return new ReportPageResult { TableRows = TableRows(written), Series = TimeSeriesFile.Read(xml, "Bonds", "Stocks") };
 			}
 		}));
 
