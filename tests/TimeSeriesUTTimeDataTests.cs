@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using TimeSeriesUT;
 using WPA30Licensing;
@@ -13,7 +14,7 @@ namespace Tests
 {
 	/// <summary>
 	/// TimeSeriesUT's time data dialog behind the licence check, beside TimeSeriesUTTests (whose
-	/// collection it joins): Go to a date before the grid's first row.
+	/// collection it joins): Go to a date before the grid's first row; Paste on the date column.
 	/// </summary>
 	[Collection("TimeSeriesUT")]
 	public class TimeSeriesUTTimeDataTests : IDisposable
@@ -67,6 +68,29 @@ namespace Tests
 				.Select(i => Convert.ToString(((DataRowView)grid.Rows[i].DataBoundItem)["Fund A"])).Select(v => v == "" ? (decimal?)null : decimal.Parse(v, CultureInfo.CurrentCulture)));
 			MessageBoxes.Answering(DialogResult.No, () => dlg.Close());
 			list.Close();
+		}
+
+		[Fact]
+		public void PastingValuesWithTheDateColumnSelectedKeepsTheDates()
+		{
+			DlgSeriesList list = new DlgSeriesList(new[] { "TimeSeriesUT.exe", m_File });
+			DlgEnterTimeData dlg = list.ShowEnterTimeData("Monthly");
+			Janus.Windows.GridEX.GridEX grid = (Janus.Windows.GridEX.GridEX)dlg.Controls.Find("m_data_grid", true)[0];
+			// The first row's date cell selected.
+			grid.CurrentCell = grid.Rows[0].Cells[0];
+			Thread clipboard = new Thread(() => Clipboard.SetText("0.05\r\n0.06\r\n"));
+			clipboard.SetApartmentState(ApartmentState.STA);
+			clipboard.Start();
+			clipboard.Join();
+			string[] dates = null;
+			MessageBoxes.Answering(DialogResult.No, () =>
+			{
+				typeof(DlgEnterTimeData).GetMethod("OnPasteClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty });
+				dates = Enumerable.Range(0, 2).Select(i => (string)((DataRowView)grid.Rows[i].DataBoundItem)["Date"]).ToArray();
+				dlg.Close();
+			});
+			list.Close();
+			Assert.Equal(new[] { "03/2025", "04/2025" }, dates);
 		}
 	}
 }
