@@ -947,9 +947,17 @@ namespace ElbeDex
                     }
                     catch (Exception) { }
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    this.m_Session.AlertCustomHandler(
+                        string.Format("The diagnostic file {0} could not be created: {1}", m_fileDialog_SaveDiagnosticFile.FileName, ex.Message),
+                        "Diagnostic file not created.",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Warning,
+                        MessageBoxDefaultButton.Button1);
+                }
                 // This closes the wait form on both the success path and the exception path,
-                // because the outer catch returns control here.
+                // because the outer catch reports the failure and returns control here.
                 this.m_FormStatus.CloseStatusWait();
             }
         }
