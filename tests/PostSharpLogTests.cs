@@ -24,18 +24,27 @@ namespace Tests
 			// The main window's handlers trace their entry, the save's own among them.
 			Assert.Contains("Entering: FormMain.OnSavePostSharpLogButtonClick", saved);
 		}
+
+		[Fact]
+		public void SavingOverAnExistingFileReplacesIt()
+		{
+			string saved = ProgramDomain.Run((PostSharpLogRunner r) => r.SaveLog(true));
+			Assert.StartsWith("<document>", saved);
+		}
 	}
 
 	public class PostSharpLogRunner : MarshalByRefObject
 	{
-		/// <summary>Clicks Save PostSharp Log and answers its save dialog with a file; returns the file's text.</summary>
-		public string SaveLog() => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("PostSharpLogTests", folder =>
+		/// <summary>Clicks Save PostSharp Log and answers its save dialog with a file (one already there if existing); returns the file's text.</summary>
+		public string SaveLog(bool existing = false) => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("PostSharpLogTests", folder =>
 		{
 			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
 				formMain.Session.Preferences.SetSystemPreference(TSystemPreferences.PostSharpLogsLocation, folder + Path.DirectorySeparatorChar);
 				string file = Path.Combine(folder, "saved.log");
 				((SaveFileDialog)ElbeDexRunner.Field(formMain, "m_saveFileDialog_SavePostSharpFile")).FileName = file;
+				if (existing)
+					File.WriteAllText(file, "an earlier log");
 				// The save dialog, showing the file name it was given, is answered with its Save button.
 				using (Timer timer = new Timer { Interval = 100 })
 				{
@@ -45,7 +54,8 @@ namespace Tests
 							form.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
 					};
 					timer.Start();
-					((Janus.Windows.Ribbon.CommandBase)ElbeDexRunner.Field(formMain, "m_button_SavePostSharpLog")).PerformClick();
+					// (Its question whether to replace an existing file is answered Yes.)
+					MessageBoxes.Answering(DialogResult.Yes, ((Janus.Windows.Ribbon.CommandBase)ElbeDexRunner.Field(formMain, "m_button_SavePostSharpLog")).PerformClick);
 					timer.Stop();
 				}
 				return File.ReadAllText(file).Trim();
