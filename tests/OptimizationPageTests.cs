@@ -210,6 +210,12 @@ namespace Tests
 		}
 
 		[Fact]
+		public void RightClickBelowTheLastPortfolioOfTheListSelectsNone()
+		{
+			Assert.Equal(-1, ProgramDomain.Run((OptimizationPageRunner r) => r.RightClickBelowTheList()));
+		}
+
+		[Fact]
 		public void MaximaNoFullyInvestedPortfolioMeetsShowTheInfeasibleErrorOnAnOpenedCase()
 		{
 			OptimizationPageResult page = ProgramDomain.Run((OptimizationPageRunner r) => r.Optimize(0.2));
@@ -378,6 +384,20 @@ namespace Tests
 				result.Error = ((ErrorProvider)ElbeDexRunner.Field(page, "m_OptimizationErrorProvider")).GetError((Control)ElbeDexRunner.Field(page, "m_button_Optimize"));
 				page.OnFormExit();
 				return result;
+			}
+		}));
+
+		/// <summary>The optimization page of a new case; its portfolio list right-clicked below its last item. Returns the list's selected index.</summary>
+		public int RightClickBelowTheList() => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("OptimizationPageTests", folder =>
+		{
+			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
+			{
+				StartCase(formMain, folder);
+				FormPOptimization page = ElbeDexRunner.OpenLicensedPage<FormPOptimization>(formMain, WFFlowControl.TWPA30GUIForms.POptimization);
+				DevExpress.XtraEditors.ListBoxControl list = (DevExpress.XtraEditors.ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
+				typeof(FormPOptimization).GetMethod("m_listBox_Portfolios_MouseClick", Any).Invoke(page, new object[] { list, new MouseEventArgs(MouseButtons.Right, 1, 2, list.ItemHeight * list.Items.Count + 2, 0) });
+				page.OnFormExit();
+				return list.SelectedIndex;
 			}
 		}));
 
