@@ -289,7 +289,7 @@ namespace Tests
 			};
 			choose(TConstraintActionType.ManageGroups);
 			// A name typed into the groups grid's new row: the row its table gains (the grid's
-			// InitNewRow handler numbers it by its row handle).
+			// InitNewRow handler gives it a GroupID no row of the grid has).
 			GridView groups = View(page, "m_grid_Groups");
 			EvdeNor.Datasets.ConstraintsDataSet.GroupsDataTable groupTable = ((EvdeNor.WFConstraintsViewController)ElbeDexRunner.Field(page, "m_ViewController")).ConstraintsDataSet.Groups;
 			EvdeNor.Datasets.ConstraintsDataSet.GroupsRow newGroup = groupTable.NewGroupsRow();
