@@ -23,13 +23,18 @@ namespace Tests
             Assert.True(answer.Code == TMessageResponseCode.Success, answer.HasData(TMessageData.Message) ? (string)answer.GetData(TMessageData.Message) : answer.Code.ToString());
         }
 
-        [Fact]
-        public void CaseFileWrittenAndReadBackKeepsAssetsPortfoliosAndWeights()
+        [Theory]
+        [InlineData("", "")]
+        [InlineData("", "de-DE")]   // read back where the culture's decimal separator is a comma
+        [InlineData("de-DE", "de-DE")]
+        public void CaseFileWrittenAndReadBackKeepsAssetsPortfoliosAndWeights(string writeCulture, string readCulture)
         {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             string path = Path.Combine(folder, "case.casefile");
             try
             {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(writeCulture);
                 Model model = NewModel();
                 string xml = TimeSeriesFile.Write(folder, "Bonds", "Stocks");
                 LoadSeries(model, xml);
@@ -47,6 +52,7 @@ namespace Tests
                 save.ScenarioID = ObjectModelData.PrimaryScenarioID;
                 Assert.Equal(TMessageResponseCode.Success, model.HandleMessage(save).Code);
 
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(readCulture);
                 Model loaded = NewModel();
                 LoadSeries(loaded, xml);
                 var load = new Message(TMessageSubject.kLoadFromCasefile, TMessageAction.e_Request);
@@ -60,6 +66,7 @@ namespace Tests
             }
             finally
             {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 Directory.Delete(folder, true);
             }
         }
