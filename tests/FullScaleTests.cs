@@ -25,10 +25,13 @@ namespace Tests
 		[Fact]
 		public void FullScaleOptimizationThatNoWeightsCanMeetStoresNoPortfolio()
 		{
-			string[] portfolios = ProgramDomain.Run((FullScaleRunner r) => r.Infeasible());
+			string[][] run = ProgramDomain.Run((FullScaleRunner r) => r.Infeasible());
+			string[] portfolios = run[0];
 			// The new case's portfolios, and no full-scale one.
 			Assert.NotEmpty(portfolios);
 			Assert.DoesNotContain(portfolios, name => name.StartsWith("Full-Scale"));
+			// The run's answer tells that it failed.
+			Assert.Equal(new[] { "Error" }, run[1]);
 		}
 	}
 
@@ -39,9 +42,10 @@ namespace Tests
 		/// <summary>
 		/// Each asset's maximum set to 30% in the optimization page's constraints grid (no fully
 		/// invested portfolio meets it), then on the full-scale page the power utility of curvature 10
-		/// chosen and its Run; returns the portfolios the full-scale page's list shows afterwards.
+		/// chosen and its Run; returns the portfolios the full-scale page's list shows afterwards, and
+		/// the codes of the answers to the full-scale run that reach the views.
 		/// </summary>
-		public string[] Infeasible() => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("FullScaleTests", folder =>
+		public string[][] Infeasible() => ElbeDexRunner.OnStaThread(() => ElbeDexRunner.InTempFolder("FullScaleTests", folder =>
 		{
 			using (FormMain formMain = ElbeDexRunner.CreateMainWindowAsMainDoes())
 			{
@@ -55,12 +59,25 @@ namespace Tests
 				FormFullScaleOptimization page = ElbeDexRunner.OpenLicensedPage<FormFullScaleOptimization>(formMain, WFFlowControl.TWPA30GUIForms.FullScaleOptimization);
 				((ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_UtilityType")).SelectedItem = "Power";
 				((SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_PowerCurvature")).EditValue = 10m;
+				var answers = new Answers();
+				formMain.Session.CallBackHandlers.Add(answers);
 				typeof(FormFullScaleOptimization).GetMethod("OnRunOptimizationButtonClick", Any).Invoke(page, new object[] { null, EventArgs.Empty });
+				formMain.Session.CallBackHandlers.Remove(answers);
 				ListBoxControl list = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
 				string[] portfolios = list.Items.Cast<DataRowView>().Select(row => (string)row["PortfolioDisplayName"]).ToArray();
 				page.OnFormExit();
-				return portfolios;
+				return new[] { portfolios, answers.Codes.ToArray() };
 			}
 		}));
+
+		private class Answers : WPA30Messaging.IMessagingCallback
+		{
+			public readonly System.Collections.Generic.List<string> Codes = new System.Collections.Generic.List<string>();
+			public void HandleCallback(WPA30Messaging.Message m)
+			{
+				if (m.Subject == WPA30Messaging.TMessageSubject.FullScale)
+					Codes.Add(m.Code.ToString());
+			}
+		}
 	}
 }
