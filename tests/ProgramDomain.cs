@@ -16,7 +16,7 @@ namespace Tests
             string config = null;
             for (DirectoryInfo d = new DirectoryInfo(dir); d != null && config == null; d = d.Parent)
             {
-                string candidate = Path.Combine(d.FullName, "011_ElbeDex", "App.config");
+                string candidate = Path.Combine(d.FullName, "ElbeDex", "App.config");
                 if (File.Exists(candidate))
                     config = candidate;
             }
