@@ -1,5 +1,5 @@
 using System;
-using m_root_namespace_here.Data.ModelX;
+using EvdeNor.Data.ModelX;
 using Applications.Objects;
 using EvdeNor;
 using System.Xml.Serialization;

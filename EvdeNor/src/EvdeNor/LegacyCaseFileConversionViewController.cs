@@ -15,7 +15,7 @@ using WPA30Session;
 using Message = WPA30Messaging.Message;
 
 using EvdeNor;
-using m_root_namespace_here.Data.ModelX;
+using EvdeNor.Data.ModelX;
 using Applications.Objects;
 
 namespace EvdeNor

@@ -1,4 +1,4 @@
-namespace m_root_namespace_here.Data.ModelX {
+namespace EvdeNor.Data.ModelX {
     using System.Xml.Serialization;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]

@@ -1,4 +1,4 @@
-namespace m_root_namespace_here.Data.ModelX {
+namespace EvdeNor.Data.ModelX {
     using System.Xml.Serialization;
     using Applications.Objects;
     using EvdeNor;
