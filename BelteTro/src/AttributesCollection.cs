@@ -41,7 +41,7 @@ namespace BelteTro
                 AttributesCollection<TAttributesEnum>.Key key1; //Get default if available.
                 // A value found here is returned as the scenario 300 entry's own object and is not
                 // stored under k.
-                key1 = new Key((TScenarioID)300, k.m_AttributeType);
+                key1 = new Key(TScenarioID.Default, k.m_AttributeType);
                 if (m_Dictionary.ContainsKey(key1))
                     return m_Dictionary[key1];
                 this[k] = OMDInitializer.AttributeTypeLookup(k.m_AttributeType);
