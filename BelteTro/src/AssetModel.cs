@@ -1131,28 +1131,28 @@ namespace BelteTro
                     TScenarioID sID = (TScenarioID)m.GetData(TMessageData.ScenarioID);
                     TRegressionType type = (TRegressionType)m.GetData(TMessageData.RegressionTypeList);
                     Asset asset = m_AssetCollection[key];
-                    TAssetAttributeType gsabFK;
-                    TAssetAttributeType groupIDK;
-                    TAssetAttributeType factorDataDateK;
-                    TAssetAttributeType alphaK;
-                    TAssetAttributeType betaK;
-                    TAssetAttributeType rSquareK;
-                    TAssetAttributeType stderrorK;
-                    TAssetAttributeType initialReturnsDateK;
-                    TAssetAttributeType finalReturnsDateK;
+                    TAssetAttributeType factorLoadingsK;
+                    TAssetAttributeType tStatsK;
+                    TAssetAttributeType riskDecompK;
+                    TAssetAttributeType rSquaredK;
+                    TAssetAttributeType interceptK;
+                    TAssetAttributeType tInterceptK;
+                    TAssetAttributeType residualRiskDecompK;
+                    TAssetAttributeType returnAttributionK;
+                    TAssetAttributeType interceptReturnAttributionK;
                     // This call maps the regression type to the set of attribute types for the
                     // asset's factor-analysis results.
-                    Utility.RegressionTypeToAssetFactorAnalysisAttributeList(type, out gsabFK, out groupIDK, out factorDataDateK,
-                    out alphaK, out betaK, out rSquareK, out stderrorK, out initialReturnsDateK, out finalReturnsDateK);
+                    Utility.RegressionTypeToAssetFactorAnalysisAttributeList(type, out factorLoadingsK, out tStatsK, out riskDecompK,
+                    out rSquaredK, out interceptK, out tInterceptK, out residualRiskDecompK, out returnAttributionK, out interceptReturnAttributionK);
                     returnMessage = new FactorAnalysisAttributesMessage(false,type);
                     returnMessage.AddData(TMessageData.RegressionTypeList, type);
                     returnMessage.AddData(TMessageData.AssetID, key.m_AssetModelID);
-                    returnMessage.AddData(TMessageData.Data, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, gsabFK)]);
-                    returnMessage.AddData(TMessageData.IndependantDataValue, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,groupIDK)]);
-                    returnMessage.AddData(TMessageData.AssetFactorAnalysisInitialReturnsDate, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,initialReturnsDateK)]);
-                    returnMessage.AddData(TMessageData.AssetFactorAnalysisFinalReturnsDate, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, finalReturnsDateK)]);
-                    returnMessage.AddData(TMessageData.AssetFactorAnalysisAlpha, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, alphaK)]);
-                    returnMessage.AddData(TMessageData.AssetFactorAnalysisBeta, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,betaK)]);
+                    returnMessage.AddData(TMessageData.Data, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, factorLoadingsK)]);
+                    returnMessage.AddData(TMessageData.IndependantDataValue, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,tStatsK)]);
+                    returnMessage.AddData(TMessageData.AssetFactorAnalysisInitialReturnsDate, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,returnAttributionK)]);
+                    returnMessage.AddData(TMessageData.AssetFactorAnalysisFinalReturnsDate, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, interceptReturnAttributionK)]);
+                    returnMessage.AddData(TMessageData.AssetFactorAnalysisAlpha, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, rSquaredK)]);
+                    returnMessage.AddData(TMessageData.AssetFactorAnalysisBeta, asset.Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID,interceptK)]);
 
 
 

@@ -927,28 +927,28 @@ namespace BelteTro
                     TRegressionType requestedRegressionType = (TRegressionType)m.GetData(TMessageData.RegressionType);
                     Portfolio portfolio = m_Portfolios[portfolioKey];
 
-                    TPortfolioAttributeType alpha;
-                    TPortfolioAttributeType epsilonVol;
-                    TPortfolioAttributeType focha;
-                    TPortfolioAttributeType lagE;
+                    TPortfolioAttributeType factorLoadings;
+                    TPortfolioAttributeType tStats;
+                    TPortfolioAttributeType riskDecomp;
                     TPortfolioAttributeType rSquared;
-                    TPortfolioAttributeType rawTrackingError;
-                    TPortfolioAttributeType rawTrackingErrorNormal;
-                    TPortfolioAttributeType residualRisk;
-                    TPortfolioAttributeType residualRiskNormal;
+                    TPortfolioAttributeType intercept;
+                    TPortfolioAttributeType tIntercept;
+                    TPortfolioAttributeType residualRiskDecomp;
+                    TPortfolioAttributeType returnAttribution;
+                    TPortfolioAttributeType interceptReturnAttribution;
 
                     // The regression type selects which attribute types hold each factor result,
                     // so one handler serves every regression type.
                     Utility.RegressionTypeToPortfolioFactorAnalysisAttributeList(requestedRegressionType,
-                         out alpha,
-                        out epsilonVol,
-                      out  focha,
-                        out lagE,
+                         out factorLoadings,
+                        out tStats,
+                      out  riskDecomp,
                         out rSquared,
-                        out rawTrackingError,
-                        out rawTrackingErrorNormal,
-                        out residualRisk,
-                        out residualRiskNormal);
+                        out intercept,
+                        out tIntercept,
+                        out residualRiskDecomp,
+                        out returnAttribution,
+                        out interceptReturnAttribution);
 
                     returnMessage = new FactorAnalysisAttributesMessage(true, requestedRegressionType);
                     
@@ -957,12 +957,12 @@ namespace BelteTro
                     returnMessage.AddData(TMessageData.PortfolioID, portfolioKey.m_PortfolioID);
 
                     //add individual attributes
-                    returnMessage.AddData(TMessageData.AlphaAttributeValue, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, alpha)]);
-                    returnMessage.AddData(TMessageData.EpsilonVol, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, epsilonVol)]);
-                    returnMessage.AddData(TMessageData.Focha, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, focha)]);
-                    returnMessage.AddData(TMessageData.LagCorrelation, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, lagE)]);
-                    returnMessage.AddData(TMessageData.Rsquared, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, rSquared)]);
-                    returnMessage.AddData(TMessageData.RawTrackingError, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, rawTrackingError)]);
+                    returnMessage.AddData(TMessageData.AlphaAttributeValue, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, factorLoadings)]);
+                    returnMessage.AddData(TMessageData.EpsilonVol, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, tStats)]);
+                    returnMessage.AddData(TMessageData.Focha, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, riskDecomp)]);
+                    returnMessage.AddData(TMessageData.LagCorrelation, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, rSquared)]);
+                    returnMessage.AddData(TMessageData.Rsquared, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, intercept)]);
+                    returnMessage.AddData(TMessageData.RawTrackingError, portfolio.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(scenarioID, tIntercept)]);
 
                     // Staleness is judged by the reply message itself from the attribute data
                     // added to it.
