@@ -358,8 +358,8 @@ namespace BelteTro
                 }
                 else
                 {
-                    EnumData days;
-                    m_Model.ScenarioModel.GetActiveFrequency(sID, out days, out freq);
+                    EnumData activeFrequency;
+                    m_Model.ScenarioModel.GetActiveFrequency(sID, out activeFrequency, out freq);
                 }
 
                 Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
@@ -422,8 +422,8 @@ namespace BelteTro
                 }
                 else
                 {
-                    EnumData days;
-                    m_Model.ScenarioModel.GetActiveFrequency(sID, out days, out freq);
+                    EnumData activeFrequency;
+                    m_Model.ScenarioModel.GetActiveFrequency(sID, out activeFrequency, out freq);
                 }
 
                 // AssetCurve is required here, unlike the estimate handlers, because correlations
@@ -534,8 +534,8 @@ namespace BelteTro
                     }
                     else
                     {
-                        EnumData days;
-                        m_Model.ScenarioModel.GetActiveFrequency(scenId, out days, out freq);
+                        EnumData activeFrequency;
+                        m_Model.ScenarioModel.GetActiveFrequency(scenId, out activeFrequency, out freq);
                     }
 
                     // Each views risk type keeps its own matrix, so all of them must be remapped.
@@ -664,8 +664,8 @@ namespace BelteTro
                             }
                             else
                             {
-                                EnumData days;
-                                m_Model.ScenarioModel.GetActiveFrequency(scenId, out days, out freq);
+                                EnumData activeFrequency;
+                                m_Model.ScenarioModel.GetActiveFrequency(scenId, out activeFrequency, out freq);
                             }
                             foreach (TAssetRiskEstimates tar in Utility.RiskViewsTypes)
                             {
@@ -733,8 +733,8 @@ namespace BelteTro
                 }
                 else
                 {
-                    EnumData days;
-                    m_Model.ScenarioModel.GetActiveFrequency(scenId, out days, out freq);
+                    EnumData activeFrequency;
+                    m_Model.ScenarioModel.GetActiveFrequency(scenId, out activeFrequency, out freq);
                 }
                 //Reorder ALL AssetRiskEstimate Types.
                 foreach (TAssetRiskEstimates tar in Utility.RiskViewsTypes)
