@@ -11,7 +11,7 @@ namespace BelteTro
     {
         /// <summary>
         /// This key identifies one correlation set by scenario, risk type and frequency.
-        /// GetModelKey joins the three with "|", for example "Primary|PERCENTILE_99|Quarterly".
+        /// GetModelKey joins the three with "|", for example "Default|PERCENTILE_99|Quarterly".
         /// </summary>
         public struct ActiveCorrelationKey : ICollectionKey
         {
@@ -291,7 +291,7 @@ namespace BelteTro
 
                 Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                 TAssetReturnEstimates type = TAssetReturnEstimates.None;
-                // Without AssetCurve, the scenario's configured return estimate type is used.
+                // Without Type, the scenario's configured return estimate type is used.
                 if (m.HasData(TMessageData.Type))
                 {
                     type = (TAssetReturnEstimates)m.GetData(TMessageData.Type);
@@ -332,7 +332,7 @@ namespace BelteTro
                     returnMessage.AddData(TMessageData.AssetID, key.m_AssetModelID);
                     returnMessage.AddData(TMessageData.Type, type);
 
-                    // Dirty data is still returned, but with the DirtyData code so callers know it
+                    // Dirty data is still returned, but with the Dirty code so callers know it
                     // needs recomputing.
                     returnMessage.Code = ret.Dirty ? TMessageResponseCode.Dirty : TMessageResponseCode.Success;
                 }
@@ -364,7 +364,7 @@ namespace BelteTro
 
                 Asset.Key key = new Asset.Key((string)m.GetData(TMessageData.AssetID), 0);
                 // PERCENTILE_99 is only the initial value. It is overwritten either by the
-                // message's AssetCurve or by the scenario's risk estimate setting.
+                // message's Type or by the scenario's risk estimate setting.
                 TAssetRiskEstimates type = TAssetRiskEstimates.PERCENTILE_99;
                 if (m.HasData(TMessageData.Type))
                 {
@@ -426,7 +426,7 @@ namespace BelteTro
                     m_Model.ScenarioModel.GetActiveFrequency(sID, out activeFrequency, out freq);
                 }
 
-                // AssetCurve is required here, unlike the estimate handlers, because correlations
+                // Type is required here, unlike the estimate handlers, because correlations
                 // have no scenario default to fall back on.
                 TAssetRiskEstimates type = (TAssetRiskEstimates)m.GetData(TMessageData.Type);
 
@@ -885,7 +885,7 @@ namespace BelteTro
                     G.DisplayName = (string)m.GetData(TMessageData.DisplayName);
                 }
 
-                // AssetModelID, IndependantDataValue and DependencyType are parallel arrays: entry
+                // AssetID, Weights and Selected are parallel arrays: entry
                 // i of each describes the same asset. The value and flag arrays must be at least
                 // as long as the ID array.
                 if (m.HasData(TMessageData.AssetID))
