@@ -63,7 +63,7 @@ namespace BelteTro
             if (!clearTimeSeries && cf!=null){m_ScenarioModel.ScenarioVariables[scenRef]=cf;}
 
             // Order matters: HandleMessage stops at the first handler whose response is not
-            // kNotHandled, so submodels get the first chance at every message.
+            // NotHandled, so submodels get the first chance at every message.
             m_MessageHandlers = new List<IntraModelMessageHandlerDelegate>();
             m_MessageHandlers.Add(m_ScenarioModel.HandleMessage);
             m_MessageHandlers.Add(ts.HandleMessage);
@@ -109,7 +109,7 @@ namespace BelteTro
             {
                 response=mh(m);
                 // If no handler claims the message, the last handler's response is returned, which
-                // is kNotHandled from each of the final handlers when their subject does not
+                // is NotHandled from each of the final handlers when their subject does not
                 // match.
                 if (response.Code!=TMessageResponseCode.NotHandled){break;}
             }

@@ -36,7 +36,7 @@ namespace BelteTro {
             }
 
             /// <summary>
-            /// The string form is scenario, a bar, then parameter, for example "Base|RiskType".
+            /// The string form is scenario, a bar, then parameter, for example "Default|RiskType".
             /// SetKey uses it to build keys for each child.
             /// </summary>
             public string GetKey() {
@@ -58,7 +58,7 @@ namespace BelteTro {
             }
 
             /// <summary>
-            /// The string form is scenario, a bar, then simulation type, for example "Base|"
+            /// The string form is scenario, a bar, then simulation type, for example "Default|"
             /// followed by the type name.
             /// </summary>
             public string GetModelKey() {
@@ -205,7 +205,7 @@ namespace BelteTro {
             // Get the output, compute if nessecary
             output = m_ScenarioVariables[new Key(s, p)];
             
-            // A dirty derived value is recomputed through the model manager with a Compute message
+            // A dirty derived value is recomputed through the model manager with a Calculate message
             // for the resolved scenario and parameter. A dirty stored value cannot be recomputed,
             // so the caller gets MissingData along with the stale object.
             if (output.Dirty) {
@@ -422,13 +422,13 @@ namespace BelteTro {
                 msg = new ScenarioVariableMessage();
                 msg.Action = TMessageAction.Set;
                 msg.ParameterID = kvp.Key;
-                // Defaults always go into the Base scenario, even if PrimaryScenarioID has been
+                // Defaults always go into the Default scenario, even if PrimaryScenarioID has been
                 // changed.
                 msg.ScenarioID = TScenarioID.Default;
 
                 // The descriptive string is written onto the initializer's own object before
                 // duplicating, so that shared instance is changed too. The Set message then
-                // carries an independent duplicate, which stops later edits to the Base scenario
+                // carries an independent duplicate, which stops later edits to the Default scenario
                 // from reaching the initializer's object.
                 if (kvp.Value != null) {
                     kvp.Value.DescriptiveString = kvp.Key.ToString();
@@ -542,8 +542,8 @@ namespace BelteTro {
 
                 TScenarioParameterID pid = (TScenarioParameterID)m.GetData(TMessageData.ParameterID);
                 // Validation comes before any change, so a rejected value leaves the catalog
-                // untouched. The reply for an accepted value copies the request and marks it
-                // Successful.
+                // untouched. The reply for an accepted value copies the request and gives it
+                // the Success code.
                 bool b = m_OMDValidator.ValidateData(pid, m.GetData(TMessageData.Data));
                 if (b) {
                     rc = new Message(m);
@@ -759,9 +759,9 @@ namespace BelteTro {
                     if (m.HasData(TMessageData.Type)) {
                         TConstraintType type = (TConstraintType)m.GetData(TMessageData.Type);
                         c.Type = type;
-                        // A type change also resets the value type, and for the difference type
-                        // the operator, to what that type allows. A ValueType or
-                        // ConstraintOperator later in the same message is applied after this and
+                        // A type change also resets the value type, and for the relative group type
+                        // the operator, to what that type allows. A value type (Data5)
+                        // or operator (Data3) later in the same message is applied after this and
                         // overrides the reset.
                         switch (type) {
                             case (TConstraintType.AssetConstraint): {
@@ -1211,7 +1211,7 @@ namespace BelteTro {
         public void SetKey(string key) {
             foreach (KeyValuePair<Key, ObjectModelData> kvp in m_ScenarioVariables) {
                 // Each variable gets the parent key plus "#" plus its scenario and parameter. For
-                // example, parent "M" with Base and DataFreq gives "M#Base|DataFreq".
+                // example, parent "M" with Default and ActiveFrequency gives "M#Default|ActiveFrequency".
                 kvp.Value.SetKey(key + "#" + kvp.Key.GetKey());
             }
             m_MinMaxConstraints.SetKey(key);
