@@ -9,7 +9,7 @@ namespace BelteTro
     public class BrowserAttribute : IBrowserAttribute
     {
         /// <summary>
-        /// Defaults to a string-typed REAL_TS_NAME attribute with an empty name.
+        /// Defaults to a string-typed SeriesName attribute with an empty name.
         /// </summary>
         public BrowserAttribute()
         {

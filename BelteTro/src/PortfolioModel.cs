@@ -32,7 +32,7 @@ namespace BelteTro
 
             // Each handler is paired with a validator entry for the same Subject/Action; the
             // Triplet lists the data key, its expected type and whether it is required (false
-            // marks an optional item such as PortfolioName).
+            // marks an optional item such as PORTFOLIO_NAME).
             m_MessageHandlers.Add(new IntraModelMessageHandlerDelegate(MessageAddPortfolioAsset));
             // Add a message validator here
             m_Model.MessageValidator.AddToValidator(TMessageSubject.PortfolioAsset, TMessageAction.Create, new MessageValidator.Triplet[] { new MessageValidator.Triplet(TMessageData.PortfolioID, typeof(int), true),

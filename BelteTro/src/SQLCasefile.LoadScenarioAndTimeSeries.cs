@@ -458,7 +458,7 @@ namespace BelteTro
 
             // need to load the selected frequency as this is where the time series data are stored.
             EnumData eFreq = LoadSingleScenarioVariableFromCasefile<EnumData>(TScenarioParameterID.ActiveFrequency);
-            // Annual is assumed when the file has no stored SelectedFrequency.
+            // Annual is assumed when the file has no stored ActiveFrequency.
             TFrequency frequency = TFrequency.Yearly;
             if (eFreq != null)
                 frequency = (TFrequency)eFreq.Value;

@@ -243,7 +243,7 @@ namespace BelteTro
 
             foreach (var iter in Attributes)
             {
-                // SOURCE is not a database column, so it is left out of the SELECT; the value
+                // Source is not a database column, so it is left out of the SELECT; the value
                 // comes from m_Source instead.
                 if (iter.GetAttributeNameEnum() != TBrowserAttribute.Source)
                 {
@@ -253,7 +253,7 @@ namespace BelteTro
                 }
             }
 
-            // Removes the trailing comma; if every attribute is SOURCE the statement becomes
+            // Removes the trailing comma; if every attribute is Source the statement becomes
             // "SELECT  FROM TS_Info" and fails.
             selectStatement = selectStatement.TrimEnd(",".ToCharArray());
             Command = new SQLiteCommand("SELECT " + selectStatement + " FROM TS_Info", m_Connection);
@@ -264,7 +264,7 @@ namespace BelteTro
                 object[] newObject = new object[Attributes.Length];
 
                 // Reader columns are indexed by the attribute's position, so this only lines up
-                // when any SOURCE attributes come after all database columns.
+                // when any Source attributes come after all database columns.
                 for (int Attributenum = 0; Attributenum < Attributes.Length; Attributenum++)
                 {
                     // Any DateTime attribute is assumed to be an 8-byte ToBinary blob, like

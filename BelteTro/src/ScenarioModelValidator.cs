@@ -178,7 +178,7 @@ namespace BelteTro
             m_ValidationDictionary.Add(TScenarioParameterID.PUBLIC_SECURITY_BALANCE, ValidateStringCollectionDataWithLongKey);
             m_ValidationDictionary.Add(TScenarioParameterID.FEASIBLE_PORTFOLIOS_CALCULATION_TYPE, ValidateStringCollectionDataWithStringKey);
             m_ValidationDictionary.Add(TScenarioParameterID.FEASIBLE_PORTFOLIOS_CALCULATION_BASE, ValidateStringCollectionDataWithStringKey);
-            // Same container type as OPTIMAL_PORTFOLIOS, so the two entries accept exactly the
+            // Same container type as OptimalPortfolios, so the two entries accept exactly the
             // same values.
             m_ValidationDictionary.Add(TScenarioParameterID.FEASIBLE_PORTFOLIOS, ValidateFeaturedPortfolios);        	                       
             m_ValidationDictionary.Add(TScenarioParameterID.CAPACITY_SCALING_DURATION_MATRIX, ValidateMatrixData);

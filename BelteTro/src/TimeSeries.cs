@@ -103,7 +103,7 @@ namespace BelteTro
             ModelOutput.OutputQueue.Enqueue(this.GetType().ToString()+"\t" + m_TimeSeriesModelID);
             foreach (var iter in m_Data.Values)
             {
-                // Every data object must have a FREQUENCY metadata entry holding a TFrequency, or
+                // Every data object must have a Frequency metadata entry holding a TFrequency, or
                 // this cast fails.
                 ModelOutput.OutputQueue.Enqueue("\t\t" + (TFrequency)iter.GetMetadata()[BelteTroTypes.TTimeSeriesMetadata.Frequency]);
             }
