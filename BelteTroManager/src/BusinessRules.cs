@@ -65,7 +65,7 @@ namespace BelteTroManager
 
         /// <summary>
         /// Returns true only when an event was raised. An unknown callback, or an asset message
-        /// with an empty PFName, returns false.
+        /// with an empty AssetID, returns false.
         /// </summary>
         public bool HandleExternalObserverMessage(OnExternalObjectChangeMessage m)
         {
@@ -77,8 +77,8 @@ namespace BelteTroManager
             {
                 case (int)TGUIElementID.ec_EF:
                     {
-                        // An asset change is passed on only when it names a portfolio. A null
-                        // PFName is not equal to string.Empty, so it still raises the event.
+                        // An asset change is passed on only when it names an asset. A null
+                        // AssetID is not equal to string.Empty, so it still raises the event.
                         if ((string)m.GetData(TMessageData.AssetID) != string.Empty)
                         {
                             // The cast throws if the message is not the asset collection subtype.

@@ -121,7 +121,7 @@ namespace BelteTroManager
                     bundle.Action = msg.Action;
                     if ( msg.HasData(TMessageData.CallbackID) )
                     {
-                        // The presence of a GUIElementID decides whether the callback ID is copied, so
+                        // The callback ID is copied only when the bundle carries one, so
                         // a bundle without that data comes back with no callback ID.
                         bundle.CallbackID = msg.CallbackID;
                     }
@@ -300,7 +300,7 @@ namespace BelteTroManager
                 resultMsg.Subject = m.Subject;
             }
 
-            // The caller's GUIElementID is passed on to the result so the reply can be routed back
+            // The caller's CallbackID is passed on to the result so the reply can be routed back
             // to the element that asked, unless the handler already set one.
             if ( m.HasData(TMessageData.CallbackID) && !resultMsg.HasData(TMessageData.CallbackID) )
             {
@@ -317,7 +317,7 @@ namespace BelteTroManager
 
             if ( resultMsg.Successful )
             {
-                // A successful Assets or SelectedAssets message can add or remove assets, and a reset or
+                // A successful Asset or SelectedAssets message can add or remove assets, and a reset or
                 // a case file load builds a new model. Rules and the ModelObserver register their
                 // observers again so that the asset-level objects (and the new model's) are observed too.
                 if ( resultMsg.Subject == TMessageSubject.Asset || resultMsg.Subject == TMessageSubject.SelectedAssets
@@ -547,7 +547,7 @@ namespace BelteTroManager
             {
                 if ( m.Action == TMessageAction.Create || m.Action == TMessageAction.Remove )
                 {
-                    // Both Create and Remove require a GUIElementID. The cast throws if it is
+                    // Both Create and Remove require a CallbackID. The cast throws if it is
                     // missing, and this path skips the validator.
                     int callback = (int)m.GetData(TMessageData.CallbackID);
                     ObjectModelData objectModelData = null;
