@@ -24,6 +24,5 @@ namespace BelteTroTypes
         SQLiteBlobID,
         SQLiteDateID,         
         Source,
-        // Names the parts use beside the ones above.
     }
 }

@@ -9,6 +9,5 @@ namespace BelteTroTypes
         /// SQLite is 1175. The default value 0 names no member.
         /// </summary>
         SQLite = 1175,
-        // Names the parts use beside the ones above.
     }
 }

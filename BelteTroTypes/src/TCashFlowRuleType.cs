@@ -18,6 +18,5 @@ namespace BelteTroTypes
         /// None is last, at 8, so the default value 0 is FixedNominalDollar, not None.
         /// </summary>
         None,
-        // Names the parts use beside the ones above.
     }
 }

@@ -27,6 +27,5 @@ namespace BelteTroTypes
         AuthorPhoneNumber, //string:txtPhone
         AuthorFaxNumber, //string:txtFax
         CurrencySymbol, //string:lblCurrencySymbol,
-        // Names the parts use beside the ones above.
     }
 }

@@ -11,6 +11,5 @@ namespace BelteTroTypes
         StartDate,
         EndDate,
         DenominatedCurrency,
-        // Names the parts use beside the ones above.
     }
 }
