@@ -10,8 +10,8 @@ namespace BelteTroTypes
     public enum TConstraintValueType
     {
         /// <summary>
-        /// Explicit values run from 1360 to 1366, with RelativeGroupWeight last. The default value
-        /// 0 names no member.
+        /// Explicit values run from 1360 to RelativeGroupWeight at 1366, then the added names. The
+        /// default value 0 names no member.
         /// </summary>
         Weight=1360,
         Return = 1361,

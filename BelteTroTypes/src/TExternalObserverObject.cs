@@ -1,8 +1,7 @@
 namespace BelteTroTypes
 {
     /// <summary>
-    /// Values 1800–1814 are consecutive; Null is last, so new sections inserted before it would
-    /// shift its number.
+    /// Values 1800–1814 are consecutive, from AssetRiskEstimates to Null.
     /// </summary>
     public enum TExternalObserverObject
     {

@@ -61,7 +61,7 @@ namespace BelteTroTypes
         MODEL_CLEAN_START = 110,
         MODEL_CLEAN_FINISHED = 111,
         /// <summary>
-        /// 120 is the highest code and marks the end of startup.
+        /// 120 marks the end of startup.
         /// </summary>
         START_UP_FINISHED = 120,
         // Names the parts use beside the ones above.

@@ -3,7 +3,7 @@ namespace BelteTroTypes
     public enum TWealthAnalysisType
     {
         /// <summary>
-        /// None is last, value 3, not 0; a default value reads as WealthDistribution.
+        /// None is value 3, not 0; a default value reads as WealthDistribution.
         /// </summary>
         WealthDistribution,
         TargetWealthProbability,
