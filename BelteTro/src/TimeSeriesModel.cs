@@ -48,13 +48,13 @@ namespace BelteTro
             // validator entry lists the data a message must carry for that handler.
             m_MessageHandlers.Add(MessageSelectTimeSeriesAsAsset);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TMessageSubject.TimeSeries,
+                TMessageSubject.TimeSeries,
                 TMessageAction.TRead,
                 new MessageValidator.Triplet(TMessageData.Name, typeof(string), true),
                 new MessageValidator.Triplet(TMessageData.TIME_SERIES_SOURCE, typeof(TTimeSeriesSource), true));
             m_MessageHandlers.Add(MessageLoadTimeSeriesFromSource);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TMessageSubject.TimeSeriesModel,
+                TMessageSubject.TimeSeriesModel,
                 TMessageAction.Load,
                 new MessageValidator.Triplet(TMessageData.Object, typeof(TTimeSeriesSource), true),
                 new MessageValidator.Triplet(TMessageData.Value, typeof(string), true),
@@ -63,21 +63,21 @@ namespace BelteTro
             // handlers use the View subject and are told apart by action (Export, OverwriteCheck).
             m_MessageHandlers.Add(MessageGetTimeSeriesList);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TMessageSubject.TimeSeries,
+                TMessageSubject.TimeSeries,
                 TMessageAction.Get);
             m_MessageHandlers.Add(MessageExportSelectedTimeSeries);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TMessageSubject.View,
+                TMessageSubject.View,
                 TMessageAction.Export);
             m_MessageHandlers.Add(MessageCheckTimeSeriesExist);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TMessageSubject.View,
+                TMessageSubject.View,
                 TMessageAction.OverwriteCheck,
                 new MessageValidator.Triplet(TMessageData.Object, typeof(List<TimeSeries.Key>), true));
 
             m_MessageHandlers.Add(MessageCheckTimeSeriesInLocation);
             m_Model.MessageValidator.AddToValidator(
-                (TMessageSubject)TMessageSubject.MSIDataRetrieval,
+                TMessageSubject.MSIDataRetrieval,
                 TMessageAction.SetupDataRetrieval,
                 new MessageValidator.Triplet(TMessageData.DatabasePath, typeof(string), true),
                 new MessageValidator.Triplet(TMessageData.TIME_SERIES_SOURCE, typeof(TTimeSeriesSource), true));
@@ -110,7 +110,7 @@ namespace BelteTro
         {
             Message response = Message.NotHandledMessage;
             TMessageSubject s = m.Subject;
-            if((int)s == (int)TMessageSubject.TimeSeries && m.Action == TMessageAction.TRead)
+            if(s == TMessageSubject.TimeSeries && m.Action == TMessageAction.TRead)
             {
                 response = new Message();
                 response.Code = TMessageResponseCode.Success;
@@ -126,7 +126,7 @@ namespace BelteTro
         {
             Message response = Message.NotHandledMessage;
             TMessageSubject s = m.Subject;
-            if((int)s == (int)TMessageSubject.TimeSeriesModel && m.Action == TMessageAction.Load)
+            if(s == TMessageSubject.TimeSeriesModel && m.Action == TMessageAction.Load)
             {
                 // Any reload can change the series list, so the cached unfiltered list is dropped
                 // before anything else.
@@ -195,7 +195,7 @@ namespace BelteTro
                     }
                 }
                 // Analysis is republished whether or not the load succeeded.
-                Message m1 = new Message() { Subject = (TMessageSubject)TMessageSubject.Analysis, Action = TMessageAction.Publish };
+                Message m1 = new Message() { Subject = TMessageSubject.Analysis, Action = TMessageAction.Publish };
                 m_Model.ModelManagerMessageHandler(m1);
             }
             return response;
@@ -207,10 +207,10 @@ namespace BelteTro
         {
             // The incoming message is changed in place and returned as the response, not copied.
             m.Code = TMessageResponseCode.NotHandled;
-            if ((int)m.Subject == (int)TMessageSubject.View && m.Action == TMessageAction.Export && m.HasData(TMessageData.Object))
+            if (m.Subject == TMessageSubject.View && m.Action == TMessageAction.Export && m.HasData(TMessageData.Object))
             {
                 /** Export the currently selected time series.  Returns true if the export was successful **/
-                string[] data = ExportedSelectedTimeSeries(((object)m.GetData(TMessageData.Object)).ToString());
+                string[] data = ExportedSelectedTimeSeries(m.GetData(TMessageData.Object).ToString());
 
                 // Error covers both a null result and an empty array, so an export that matched no
                 // browser counts as a failure.
@@ -238,7 +238,7 @@ namespace BelteTro
             // The cache is used only for unfiltered requests; a Factor request always rebuilds
             // from the browsers.
             bool cache_results = false;
-            if ((int)m.Subject == (int)TMessageSubject.TimeSeries && m.Action == TMessageAction.Get)
+            if (m.Subject == TMessageSubject.TimeSeries && m.Action == TMessageAction.Get)
             {
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
@@ -256,7 +256,7 @@ namespace BelteTro
                 object attValue = null;
                 bool includeFactors = false;
                 // The match with "Factor" is ordinal and case-sensitive.
-                if (m.HasData(TMessageData.Type) && ((object)m.GetData(TMessageData.Type)).ToString().CompareTo("Factor") == 0)
+                if (m.HasData(TMessageData.Type) && m.GetData(TMessageData.Type).ToString().CompareTo("Factor") == 0)
                 {
                     attKey = TBrowserAttribute.AssetClass;
                     attValue = "Factor";
@@ -384,7 +384,7 @@ namespace BelteTro
         private Message MessageCheckTimeSeriesExist(Message m)
         {
             m.Code = TMessageResponseCode.NotHandled;
-            if ((int)m.Subject == (int)TMessageSubject.View && m.Action == TMessageAction.OverwriteCheck)
+            if (m.Subject == TMessageSubject.View && m.Action == TMessageAction.OverwriteCheck)
             {
                 List<TimeSeries.Key> tsKeys = (List<TimeSeries.Key>)m.GetData(TMessageData.Object);
                 TFrequency freq = (TFrequency)m.GetData(TMessageData.Value);
@@ -416,7 +416,7 @@ namespace BelteTro
         private Message MessageCheckTimeSeriesInLocation(Message m)
         {
             Message response = Message.NotHandledMessage;
-            if ((int)m.Subject == (int)TMessageSubject.MSIDataRetrieval && m.Action == TMessageAction.SetupDataRetrieval)
+            if (m.Subject == TMessageSubject.MSIDataRetrieval && m.Action == TMessageAction.SetupDataRetrieval)
             {
                 TTimeSeriesSource source = (TTimeSeriesSource)m.GetData(TMessageData.TIME_SERIES_SOURCE);
                 string path = (string)m.GetData(TMessageData.DatabasePath);
@@ -563,7 +563,7 @@ namespace BelteTro
             CollectionData<TimeSeriesSourceKey, StringData> ts = null;
             // The lookup must succeed; a series source that was never registered in the scenario
             // ends in an exception here.
-            Message m = m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, (TScenarioParameterID)TScenarioParameterID.TimeSeriesSources, out ts);
+            Message m = m_Model.ScenarioModel.ScenarioLookup(ObjectModelData.PrimaryScenarioID, TScenarioParameterID.TimeSeriesSources, out ts);
 
             if(!m.Successful)
             {
