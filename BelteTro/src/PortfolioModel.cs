@@ -766,7 +766,7 @@ namespace BelteTro
                         if (pL[i].PortfolioAssets[sortedSelectedAssetKeyList[ii]] != null)
                             if (pL[i].PortfolioAssets[sortedSelectedAssetKeyList[ii]].Weight.Value.HasValue)
                             {
-                                w[ii] = (double)(double)(pL[i].PortfolioAssets[sortedSelectedAssetKeyList[ii]].Weight);
+                                w[ii] = (double)(pL[i].PortfolioAssets[sortedSelectedAssetKeyList[ii]].Weight);
                             }
                             else
                             {

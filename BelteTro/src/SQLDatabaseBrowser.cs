@@ -149,7 +149,7 @@ namespace BelteTro
 
             if (Reader.Read())
             {
-                numSeries = (Int64)Reader.GetInt64(0);
+                numSeries = Reader.GetInt64(0);
             }
 
             // On an empty table the count is 0 and the list simply stays empty.
@@ -230,7 +230,7 @@ namespace BelteTro
 
             if (Reader.Read())
             {
-                numSeries = (Int64)Reader.GetInt64(0);
+                numSeries = Reader.GetInt64(0);
             }
 
             data = new List<object[]>();

@@ -747,7 +747,7 @@ namespace BelteTro
         {
             bool retVal = false;
             AssetCorrelations.Key key = new AssetCorrelations.Key(sID, frequency, riskType);
-            MatrixData mData = assetCorrelations[key] as MatrixData;
+            MatrixData mData = assetCorrelations[key];
             if (!mData.IsEmpty)
             {
                 double[,] currentCorrArray = (double[,])mData.Value;
@@ -755,7 +755,7 @@ namespace BelteTro
                 assetCorrelations[key].Value = newCorrArray;
                 assetCorrelations[key].Dimensions = new int[] { newKeyList.Count, newKeyList.Count };
 
-                ((ObjectModelData)assetCorrelations[key]).NotifyChange(null);
+                assetCorrelations[key].NotifyChange(null);
                 retVal = true;
             }
             return retVal;

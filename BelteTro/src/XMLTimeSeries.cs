@@ -305,7 +305,7 @@ namespace BelteTro
         {
             // Returns the live dictionary, so changes made by callers change this series'
             // metadata.
-            return (Dictionary<TTimeSeriesMetadata, object>)m_Metadata; 
+            return m_Metadata; 
         }
 
         // get and set the key

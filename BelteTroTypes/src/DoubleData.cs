@@ -34,7 +34,7 @@ namespace BelteTroTypes
         }
         public void Modify(double d)
         {
-            double? tmp = (double?)this.m_Value;
+            double? tmp = this.m_Value;
             // NaN never equals NaN under nullable comparison, so writing NaN over NaN still raises
             // a notification.
             if (tmp != d)

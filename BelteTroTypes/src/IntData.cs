@@ -26,7 +26,7 @@ namespace BelteTroTypes
         }
         public void Modify(int? d)
         {
-            int? tmp = (int?)m_Value;
+            int? tmp = m_Value;
             if (tmp != d)
             {
                 m_Value = d;

@@ -168,7 +168,7 @@ namespace WPA30Messaging
                 // that it previously requested
                 if (m_Data.ContainsKey(TMessageData.Data))
                 {
-                    ((StringData)m_Data[TMessageData.Data]).Value = (String)value;
+                    ((StringData)m_Data[TMessageData.Data]).Value = value;
                 }
                 else
                 {
