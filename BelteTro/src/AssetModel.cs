@@ -215,16 +215,16 @@ namespace BelteTro
         /// </summary>
         public void PauseUpdating()
         {
-            ((ObjectModelData)m_AssetCollection).PauseUpdating();
+            m_AssetCollection.PauseUpdating();
             m_AssetCorrelations.PauseUpdating();
-            ((ObjectModelData)m_GroupDefinitions).PauseUpdating();
+            m_GroupDefinitions.PauseUpdating();
         }
 
         public void ResumeUpdating()
         {
-            ((ObjectModelData)m_AssetCollection).ResumeUpdating();
+            m_AssetCollection.ResumeUpdating();
             m_AssetCorrelations.ResumeUpdating();
-            ((ObjectModelData)m_GroupDefinitions).ResumeUpdating();
+            m_GroupDefinitions.ResumeUpdating();
         }
 
         /// <summary>
@@ -745,7 +745,7 @@ namespace BelteTro
                 #endregion
 
                 returnMessage = Message.GenericSuccessMessage(m);
-                ((ObjectModelData)m_AssetCollection).NotifyChange(null);
+                m_AssetCollection.NotifyChange(null);
             }
 
             return returnMessage;
@@ -1067,7 +1067,7 @@ namespace BelteTro
                     // resolved but does not take part in the key.
                     AttributesCollection<TAssetAttributeType>.Key atKey = new AttributesCollection<TAssetAttributeType>.Key(sID, (TAssetAttributeType)m.GetData(TMessageData.Type));
                     // An attribute the asset does not hold and the model has no default for is not found.
-                    if (!((AttributesCollection<TAssetAttributeType>)asset.Attributes).HasAttibute(atKey) && !OMDInitializer.HasAssetAttribute(atKey.m_AttributeType))
+                    if (!asset.Attributes.HasAttibute(atKey) && !OMDInitializer.HasAssetAttribute(atKey.m_AttributeType))
                     {
                         return new ErrorMessage(TMessageErrorCode.NotFound, "The model holds no asset attribute " + atKey.m_AttributeType);
                     }
@@ -1325,11 +1325,11 @@ namespace BelteTro
 
         public void SetKey(string key)
         {
-            ((ObjectModelData)m_AssetCollection).SetKey(key);
+            m_AssetCollection.SetKey(key);
             // Correlations get a suffixed key so they are stored separately from the asset
             // collection, which shares the plain key with the group definitions.
             m_AssetCorrelations.SetKey(key + "#AssetCorrelations");
-            ((ObjectModelData)m_GroupDefinitions).SetKey(key);
+            m_GroupDefinitions.SetKey(key);
 
             // Reading the property may create the market asset on demand, so the key is also
             // applied to an asset created at this point.

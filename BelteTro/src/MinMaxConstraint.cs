@@ -56,7 +56,7 @@ namespace BelteTro
                 if (m_Min != value)
                 {
                     m_Min = value;
-                    this.NotifyChange((DirtyChangeEventArgs)null);
+                    this.NotifyChange(null);
                 }
             }
         }
@@ -70,7 +70,7 @@ namespace BelteTro
                 if (m_Max != value)
                 {
                     m_Max = value;
-                    this.NotifyChange((DirtyChangeEventArgs)null);
+                    this.NotifyChange(null);
                 }
             }
         }

@@ -70,7 +70,7 @@ namespace BelteTroManager
                 Asset a = m_Rules.MManager.Model.AssetModel.SelectedAssets[new Asset.Key(assetID, 0)];
                 if (a != null)
                 {
-                    if (!((AttributesCollection<TAssetAttributeType>)a.Attributes).HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.EstBetaValue_1213)))
+                    if (!a.Attributes.HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.EstBetaValue_1213)))
                     {
                         // The beta starts empty and is flagged derived and dirty so it gets
                         // computed later, not entered by hand.
@@ -91,7 +91,7 @@ namespace BelteTroManager
                 Asset a = m_Rules.MManager.Model.AssetModel.SelectedAssets[new Asset.Key(assetID, 0)];
                 if (a != null)
                 {
-                    if (!((AttributesCollection<TAssetAttributeType>)a.Attributes).HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.Confidence)))
+                    if (!a.Attributes.HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.Confidence)))
                     {
                         // Confidence defaults to a midpoint of 0.5 and is not flagged derived.
                         a.Attributes[new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.Confidence)] = new DoubleData(.5);
@@ -108,7 +108,7 @@ namespace BelteTroManager
                 Asset a = m_Rules.MManager.Model.AssetModel.SelectedAssets[new Asset.Key(assetID, 0)];
                 if (a != null)
                 {
-                    if (!((AttributesCollection<TAssetAttributeType>)a.Attributes).HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.AssetType)))
+                    if (!a.Attributes.HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.AssetType)))
                     {
                         EnumData r = new EnumData();
                         // The enum type is stored with the value so the int can be read back as a
@@ -129,7 +129,7 @@ namespace BelteTroManager
                 Asset a = m_Rules.MManager.Model.AssetModel.SelectedAssets[new Asset.Key(assetID, 0)];
                 if (a != null)
                 {
-                    if (!((AttributesCollection<TAssetAttributeType>)a.Attributes).HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.TransactionCost_1216)))
+                    if (!a.Attributes.HasAttibute(new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.TransactionCost_1216)))
                     {
                         // Transaction cost defaults to zero, so a new asset adds no cost until one
                         // is set.

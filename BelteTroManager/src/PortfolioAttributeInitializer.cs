@@ -25,7 +25,7 @@ namespace BelteTroManager
                 Portfolio p = m_Rules.MManager.Model.PortfolioModel.Portfolios[new Portfolio.Key(portfolioID)];
                 // All four error attributes are added together, gated only on the standard
                 // deviation error being absent.
-                if (!((AttributesCollection<TPortfolioAttributeType>)p.Attributes).HasAttibute(new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.StandardDevError_3005)))
+                if (!p.Attributes.HasAttibute(new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.StandardDevError_3005)))
                 {
                     DoubleData r = new DoubleData();
                     r.DerivedData = true;
@@ -37,7 +37,7 @@ namespace BelteTroManager
                     p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.HigherStdDevError_3009)] = r.Duplicate();
                     p.Attributes[new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.VegaStdDevError_3010)] = r.Duplicate();
                 }
-                if (!((AttributesCollection<TPortfolioAttributeType>)p.Attributes).HasAttibute(new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.EfficentFrontier)))
+                if (!p.Attributes.HasAttibute(new AttributesCollection<TPortfolioAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TPortfolioAttributeType.EfficentFrontier)))
                 {
                     // A portfolio with no type set is treated as a normal portfolio, not an
                     // efficient frontier one.

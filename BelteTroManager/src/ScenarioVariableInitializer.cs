@@ -78,9 +78,9 @@ namespace BelteTroManager
                 }
                 // With no selected assets there is no data range to clamp to, so only the ordering
                 // fix applies.
-                if (((CollectionData<Asset.Key, Asset>)(m_Rules.MManager.Model.AssetModel.SelectedAssets)).Collection.Count > 0)
+                if (m_Rules.MManager.Model.AssetModel.SelectedAssets.Collection.Count > 0)
                 {
-                    Asset[] selectedAssets = ((CollectionData<Asset.Key, Asset>)(m_Rules.MManager.Model.AssetModel.SelectedAssets)).GetSortedList().ToArray();
+                    Asset[] selectedAssets = m_Rules.MManager.Model.AssetModel.SelectedAssets.GetSortedList().ToArray();
                     DateTime maxDateStart;
                     DateTime minDateEnd;
                     Message res = Utility.FindMaximumDateRange(selectedAssets, frequency, out maxDateStart, out minDateEnd);
@@ -148,11 +148,11 @@ namespace BelteTroManager
             // half-adjusted pair.
             if (flagStartDateWasUpdated)
             {
-                ((ObjectModelData)(startDate)).NotifyChange((DirtyChangeEventArgs)null);
+                startDate.NotifyChange(null);
             }
             if (flagEndDateWasUpdated)
             {
-                ((ObjectModelData)(endDate)).NotifyChange((DirtyChangeEventArgs)null);
+                endDate.NotifyChange(null);
             }
         }
 
