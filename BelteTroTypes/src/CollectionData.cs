@@ -378,7 +378,7 @@ namespace BelteTroTypes
                                             // unusable since everything is not synchronized anyway.
                     m_Sorted = false;       //ensure that the list will be re-calculated with next call to GetSortedList
                 }
-        }//CriticalDependencyHandler(MasterDataPackage)
+        }//CriticalDependencyHandler(ObjectModelData)
 
         #endregion
 

@@ -25,7 +25,7 @@ namespace BelteTroTypes
         //It notifies the data dependants when it recieves
         //and OnNext call
 
-        #region IObserver<MasterDataPackage> Members
+        #region IObserver<ObjectModelData> Members
 
         public virtual void OnError(Exception e) { }
 
@@ -59,7 +59,7 @@ namespace BelteTroTypes
                 e.ForcePropogation = ForcePropogation;
                 DirtyChangeHandler(this, e);
             }
-        }//OnNext(MasterDataPackage)
+        }//OnNext(ObjectModelData, bool)
 
         public ObjectModelData GetObject()
         { return m_MyOMD; }
@@ -76,7 +76,7 @@ namespace BelteTroTypes
                     usd.Dispose();
             }
             m_Dependants.Clear();
-        }//OnCompleted()
+        }//Unsubscribe()
 
         //Removes observer subscription to the particular observable object
         //And removes observable from unsubscriber list as well

@@ -125,5 +125,5 @@ namespace BelteTroTypes
         }
 
         #endregion
-    }//DateDat
+    }//DateData
 }

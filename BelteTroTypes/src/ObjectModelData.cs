@@ -239,13 +239,13 @@ namespace BelteTroTypes
                 NotifyChange();
             }
 
-        }//public virtual void CopyValueAndDendants(ObjectModelData obj, bool valChanged)
+        }//protected virtual void CopyValueAndDependentsWorker(ObjectModelData obj, bool valueChanged)
 
         //Copy an OMD's Value and dependants onto this - overwriting all existing dependants
         public virtual void CopyValueAndDependents(ObjectModelData obj)
         {
             CopyValueAndDependentsWorker(obj, true);
-        }//public virtual void CopyValueAndDendants(ObjectModelData obj)
+        }//public virtual void CopyValueAndDependents(ObjectModelData obj)
 
         //Copies just data values and doesn't notify observers nor update dependants - used
         //Only for very specific cases - like the B/C Economic proforma
@@ -458,7 +458,7 @@ namespace BelteTroTypes
             {
                 NotifyChange(e);
             }
-        }//DataDependentsDirtyChangeHandler(object,MasterDataPackage.DirtyChangeEventArgs)
+        }//DataDependentsDirtyChangeHandler(object,DataDependants.DirtyChangeEventArgs)
 
         #endregion
 
