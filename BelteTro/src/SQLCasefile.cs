@@ -241,12 +241,12 @@ namespace BelteTro
 
         #endregion
         /// <summary>
-        /// m_Open tracks the state of m_MainConnection only.
-        /// </summary>
-        /// <summary>
         /// Set only when simulations are saved; otherwise it stays null.
         /// </summary>
         SQLiteConnection m_FileConnection;
+        /// <summary>
+        /// m_Open tracks the state of m_MainConnection only.
+        /// </summary>
         bool m_Open;
 
         //SOFTWARE VERSION
