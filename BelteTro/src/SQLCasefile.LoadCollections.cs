@@ -69,7 +69,7 @@ namespace BelteTro
                         result.Asset = m_Model.AssetModel.SelectedAssets[new Asset.Key( assetID, 0 )];
                         // The asset is registered as a critical dependant so the constraint
                         // follows changes to the asset it refers to.
-                        result.AddCriticalDependant( (IObservable<BelteTroTypes.ObjectModelData>)result.Asset );
+                        result.AddCriticalDependant( result.Asset );
 
                         result.Min = m_Reader_LoadMinMaxConstraintData.GetDouble( 1 );
                         result.Max = m_Reader_LoadMinMaxConstraintData.GetDouble( 2 );

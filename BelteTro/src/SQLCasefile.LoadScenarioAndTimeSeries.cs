@@ -54,7 +54,7 @@ namespace BelteTro
                         bool tmpHasDependents;
                         // The weight's own dependents flag is ignored, and hasDependents stays
                         // false for the portfolio asset.
-                        DoubleData wei = (DoubleData)LoadDoubleData(weightDBKey, out tmpHasDependents);
+                        DoubleData wei = LoadDoubleData(weightDBKey, out tmpHasDependents);
                         portaf.Weight = wei;
                     }
                 }

@@ -169,7 +169,7 @@ namespace BelteTro
 
                 // atts must also be an ObjectModelData. Every row carries the collection's own key
                 // as ParentDBKey.
-                m_Parameter_WriteAttributesCollectionParentKey.Value = ((ObjectModelData)atts).LongKey;
+                m_Parameter_WriteAttributesCollectionParentKey.Value = atts.LongKey;
                 m_Parameter_WriteAttributesCollectionModelKey.Value = kvp.Key.GetKey();
                 // The value table is worked out from each value's runtime type, so entries of one
                 // collection can land in different value tables.
@@ -343,7 +343,7 @@ namespace BelteTro
             // The model key column holds PortfolioID as text, not a numeric key.
             m_Parameter_WritePortfolioModelKey.Value = ((Portfolio)obj).PortfolioID.ToString();
             // PortfolioAssets must be an ObjectModelData, or this cast throws.
-            m_Parameter_WritePortfolioPortfolioAssetsKey.Value = ((ObjectModelData)(((Portfolio)obj).PortfolioAssets)).LongKey;
+            m_Parameter_WritePortfolioPortfolioAssetsKey.Value = ((Portfolio)obj).PortfolioAssets.LongKey;
             // A portfolio without a track record stores null in the time-series key column.
             if (((Portfolio)obj).TrackRecord != null)
             {
@@ -389,7 +389,7 @@ namespace BelteTro
 
             m_Parameter_WritePortfolioAssetDBKey.Value = obj.LongKey;
             m_Parameter_WritePortfolioAssetAssetDBKey.Value = ((PortfolioAsset)obj).Asset.LongKey;
-            m_Parameter_WritePortfolioAssetWeightDBKey.Value = ((ObjectModelData)((PortfolioAsset)obj).Weight).LongKey;
+            m_Parameter_WritePortfolioAssetWeightDBKey.Value = ((PortfolioAsset)obj).Weight.LongKey;
 
             m_Command_WritePortfolioAsset.ExecuteNonQuery();
             WriteObjectModelData(((PortfolioAsset)obj).Weight);

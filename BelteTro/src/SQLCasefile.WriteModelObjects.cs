@@ -126,7 +126,7 @@ namespace BelteTro
                     cmd.ExecuteNonQuery();
                     cmd.Dispose();
 
-                    WriteObjectModelData(entry.Value as ObjectModelData);
+                    WriteObjectModelData(entry.Value);
                 }
             }
             else
@@ -150,7 +150,7 @@ namespace BelteTro
                     cmd.ExecuteNonQuery();
                     cmd.Dispose();
 
-                    WriteObjectModelData(entry.Value as ObjectModelData);
+                    WriteObjectModelData(entry.Value);
                 }
             }
         }
