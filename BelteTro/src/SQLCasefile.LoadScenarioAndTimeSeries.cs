@@ -417,16 +417,16 @@ namespace BelteTro
                     {
                         // Accepted range is 111 to 123 inclusive. A value of exactly 110 is
                         // rejected, even though the message names 110 as the earliest version.
-                        if (m_case_file_version <= 110)
+                        if (m_case_file_version <= (int)TVersioning.MinimumVersion)
                         {
                             isGALLATROFile = false;
-                            errorMessage = string.Format("This release does not support case files earlier than version {0}.\nThe case file you are trying to load is version {1}.", 110.ToString(),
+                            errorMessage = string.Format("This release does not support case files earlier than version {0}.\nThe case file you are trying to load is version {1}.", ((int)TVersioning.MinimumVersion).ToString(),
                                                           m_case_file_version.ToString());
                         }
-                        else if (m_case_file_version > 123)
+                        else if (m_case_file_version > (int)TVersioning.LatestCaseFileVersion)
                         {
                             isGALLATROFile = false;
-                            errorMessage = string.Format("This release supports case files up to version {0}.\nThe case file you are trying to load is version {1}.", 123.ToString(),
+                            errorMessage = string.Format("This release supports case files up to version {0}.\nThe case file you are trying to load is version {1}.", ((int)TVersioning.LatestCaseFileVersion).ToString(),
                                                           m_case_file_version.ToString());
                         }
                         else

@@ -634,7 +634,7 @@ namespace BelteTro
         /// </summary>
         private object ConvertStringToEnum(Type enumType, string value)
         {
-            if (m_case_file_version != 123)
+            if (m_case_file_version != (int)TVersioning.LatestCaseFileVersion)
             {
                 // Value is passed by ref, so the rewritten text is what gets parsed.
                 ConvertLegacyStringValues(enumType, ref value);
@@ -647,7 +647,7 @@ namespace BelteTro
         /// </summary>
         private bool ConvertStringToEnum<TEnum>(string value, out TEnum output) where TEnum : struct
         {
-            if (m_case_file_version != 123)
+            if (m_case_file_version != (int)TVersioning.LatestCaseFileVersion)
             {
                 // The same version rule as the method above applies, so both paths accept the same
                 // legacy text.

@@ -562,17 +562,17 @@ namespace BelteTro
             }
 
             //Database Major/Minor
-            m_Parameter_VersioningDBKey.Value = 999;
+            m_Parameter_VersioningDBKey.Value = (int)TVersioning.CaseFileVersion;
             m_Parameter_VersioningValue.Value = 1.23.ToString();
             m_Command_WriteVersioning.ExecuteNonQuery();
 
             //Software
-            m_Parameter_VersioningDBKey.Value = 1000;
+            m_Parameter_VersioningDBKey.Value = (int)TVersioning.SoftwareVersion;
             m_Parameter_VersioningValue.Value = Application.ProductVersion;
             m_Command_WriteVersioning.ExecuteNonQuery();
 
             //Date Time
-            m_Parameter_VersioningDBKey.Value = 1001;
+            m_Parameter_VersioningDBKey.Value = (int)TVersioning.LastUpdate;
             m_Parameter_VersioningValue.Value = System.DateTime.Now.ToString();
             m_Command_WriteVersioning.ExecuteNonQuery();
         }
