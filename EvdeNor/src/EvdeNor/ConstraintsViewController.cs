@@ -171,7 +171,7 @@ namespace EvdeNor
                 case TConstraintActionType.CreateAssetConstraint:
                     //asset constraint
                     CreateConstraint(TConstraintType.AssetConstraint, 
-                                     (String) m_assetIdToRestrict, 
+                                     m_assetIdToRestrict, 
                                      op, 
                                      null, 
                                      value, 
@@ -180,7 +180,7 @@ namespace EvdeNor
                 case TConstraintActionType.CreateGroupConstraint:
                     //group constraint
                    CreateConstraint(TConstraintType.GroupConstraint, 
-                                    (Int64) m_groupIdToRestrict, 
+                                    m_groupIdToRestrict, 
                                     op, 
                                     null, 
                                     value, 
@@ -190,9 +190,9 @@ namespace EvdeNor
                 // is measured against.
                 case TConstraintActionType.CreateRelativeGroupConstraint:
                     CreateConstraint(TConstraintType.RelativeGroupConstraint,
-                                    (Int64)m_groupIdToRestrict,
+                                    m_groupIdToRestrict,
                                     op,
-                                    (Int64)m_relativeGroupIdToRestrict,
+                                    m_relativeGroupIdToRestrict,
                                     value,
                                     valueType);
                         break;
@@ -226,7 +226,7 @@ namespace EvdeNor
 
             //only if it is not null
             if(constraintType.HasValue == true)
-                constraintsMessage.ConstraintType = (TConstraintType)constraintType.Value;
+                constraintsMessage.ConstraintType = constraintType.Value;
             // actsOnObject and relativeToObject are objects because they may hold an asset ID
             // string or an Int64 group ID, matching CreateConstraint.
             if(actsOnObject != null)
@@ -234,11 +234,11 @@ namespace EvdeNor
             if(relativeToObject != null)
                 constraintsMessage.ActsOnTwo = relativeToObject;
             if(valueType.HasValue == true)
-                constraintsMessage.ValueType = (TConstraintValueType)valueType.Value;
+                constraintsMessage.ValueType = valueType.Value;
             if(value.HasValue == true)
-                constraintsMessage.Value = (double)value.Value;
+                constraintsMessage.Value = value.Value;
             if(op.HasValue == true)
-                constraintsMessage.Operator =(TConstraintOperator)op.Value;
+                constraintsMessage.Operator =op.Value;
            HandleMessage(constraintsMessage);
         }
 
