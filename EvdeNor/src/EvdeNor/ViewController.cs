@@ -396,9 +396,9 @@ namespace EvdeNor
             Message m = new Message();
             m.Action = TMessageAction.Create;
             m.Subject = TMessageSubject.ExternalObserver;
-            m.AddData(TMessageData.ExternalObserverObject, (object)TExternalObserverObject.PortfolioAttributes);
-            m.AddData(TMessageData.PortfolioID, (object)portfolioID);
-            m.AddData(TMessageData.CallbackID, (object)(int)callbackID);
+            m.AddData(TMessageData.ExternalObserverObject, TExternalObserverObject.PortfolioAttributes);
+            m.AddData(TMessageData.PortfolioID, portfolioID);
+            m.AddData(TMessageData.CallbackID, (int)callbackID);
             HandleMessage(m);
         }
 
@@ -416,9 +416,9 @@ namespace EvdeNor
             Message portfolioMessage = new Message();
             portfolioMessage.Subject = TMessageSubject.PortfolioSubject;
             portfolioMessage.Action = TMessageAction.Get;
-            portfolioMessage.AddData(TMessageData.PortfolioID, (object)portfolioID);
+            portfolioMessage.AddData(TMessageData.PortfolioID, portfolioID);
             msg.AddData(TMessageData.IBaseMessage, portfolioMessage);
-            msg.AddData(TMessageData.CallbackID, (object)(int)callbackID);
+            msg.AddData(TMessageData.CallbackID, (int)callbackID);
             HandleMessage(msg);
         }
         /// <summary>
@@ -432,7 +432,7 @@ namespace EvdeNor
             m.Action = TMessageAction.Create;
             m.Subject = TMessageSubject.ExternalObserver;
             m.AddData(TMessageData.ExternalObserverObject, externalObserver);
-            m.AddData(TMessageData.AssetID, (Object)assetID);
+            m.AddData(TMessageData.AssetID, assetID);
             m.CallbackID = id;
             HandleMessage(m);
         }
@@ -520,7 +520,7 @@ namespace EvdeNor
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">Value to set to.</param>
         /// <param name="scendarioID">Scenario ID.</param>
-        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, bool value, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, bool value, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {3}, {{{4}}})", this, parameterID, callbackID, value, scenarioID);
 
@@ -540,7 +540,7 @@ namespace EvdeNor
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">Value to set to.</param>
         /// <param name="scendarioID">Scenario ID.</param>
-        protected void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, DateTime value, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        protected void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, DateTime value, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, {{{4}}})", this, parameterID, callbackID, value, scenarioID);
 
@@ -560,7 +560,7 @@ namespace EvdeNor
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">Value to set to.</param>
         /// <param name="scendarioID">Scenario ID.</param>
-        protected void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, Nullable<double> value, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        protected void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, Nullable<double> value, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, {{{4}}})", this, parameterID, callbackID, value, scenarioID);
 
@@ -581,7 +581,7 @@ namespace EvdeNor
         /// <param name="enumType">The type of the enum this value corresponds to.</param>
         /// <param name="enumValueString">The int value who's string name should be cast to the TAssetAttributeType.</param>
         /// <param name="scendarioID">Scenario ID.</param>
-        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, Type enumType, int enumIntValue, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, Type enumType, int enumIntValue, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, {4}, {{{5}}})", this, parameterID, callbackID, enumType, enumIntValue, scenarioID);
 
@@ -602,7 +602,7 @@ namespace EvdeNor
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">Int value to set.</param>
         /// <param name="scenarioID">Scenario ID.</param>
-        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, int value, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, int value, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {3}, {{{4}}})", this, parameterID, callbackID, value, scenarioID);
 
@@ -621,7 +621,7 @@ namespace EvdeNor
         /// <param name="parameterID">TScenarioParameterID for which the variable should be government.</param>
         /// <param name="value">Int value to set.</param>
         /// <param name="scendarioID">Scenario ID.</param>
-        public void SetScenarioVariable(TScenarioParameterID parameterID, int value, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        public void SetScenarioVariable(TScenarioParameterID parameterID, int value, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {2}, {{{3}}})", this, parameterID, value, scenarioID);
 
@@ -640,7 +640,7 @@ namespace EvdeNor
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">String value to set.</param>
         /// <param name="scenarioID">Scenario ID.</param>
-        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, string value, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, string value, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, \"{3}\", {{{4}}})", this, parameterID, callbackID, value, scenarioID);
 
@@ -660,7 +660,7 @@ namespace EvdeNor
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">IntArray value to set.</param>
         /// <param name="scenarioID">Scenario ID.</param>
-        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<LongKey, IntData> collection, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<LongKey, IntData> collection, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, {{{4}}})", this, parameterID, callbackID, collection, scenarioID);
 
@@ -680,7 +680,7 @@ namespace EvdeNor
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">String value to set.</param>
         /// <param name="scenarioID">Scenario ID.</param>
-        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<LongKey, StringData> collection, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<LongKey, StringData> collection, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, {{{4}}})", this, parameterID, callbackID, collection, scenarioID);
 
@@ -700,7 +700,7 @@ namespace EvdeNor
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">String value to set.</param>
         /// <param name="scenarioID">Scenario ID.</param>
-        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<StringKey, StringData> collection, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<StringKey, StringData> collection, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, {{{4}}})", this, parameterID, callbackID, collection, scenarioID);
 
@@ -720,7 +720,7 @@ namespace EvdeNor
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">String value to set.</param>
         /// <param name="scenarioID">Scenario ID.</param>
-        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<LongKey, BoolData> collection, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<LongKey, BoolData> collection, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, {{{4}}})", this, parameterID, callbackID, collection, scenarioID);
 
@@ -882,7 +882,7 @@ namespace EvdeNor
         /// <param name="callbackID">Callback ID for control to receive callback.</param>
         /// <param name="portfolioID">Portfolio ID.</param>
         /// <param name="scenarioID">Scenario ID.</param>
-        public void GetPortfolioAttribute(TPortfolioAttributeType attributeType, TGUIElementID callbackID, int portfolioID, TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+        public void GetPortfolioAttribute(TPortfolioAttributeType attributeType, TGUIElementID callbackID, int portfolioID, TScenarioID scenarioID = TScenarioID.Default)
         {
             PortfolioAttributeMessage m = new PortfolioAttributeMessage();
             m.Action = TMessageAction.Get;
@@ -904,7 +904,7 @@ namespace EvdeNor
                                                     TPortfolioAttributeType legendAttributeType,
                                                     TGUIElementID callbackID, 
                                                     int portfolioID, 
-                                                    TScenarioID scenarioID = (TScenarioID)TScenarioID.Default)
+                                                    TScenarioID scenarioID = TScenarioID.Default)
         {
             BundledMessage m = new BundledMessage();
             m.Subject = TMessageSubject.BundledMessages;
