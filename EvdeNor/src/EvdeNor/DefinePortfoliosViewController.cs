@@ -100,8 +100,8 @@ namespace EvdeNor
 				logger.DebugFormat("Entering: DefinePortfoliosViewController.SetSelectedPortfolioID(this = {{{0}}}, {1}, {{{2}}})", this, portfolioID, callbackID);
 			}
 
-			// The selection is written to the GLOBAL_A scenario, so any controller reading
-			// SELECTED_PORTFOLIO_ID from that scenario sees the same value.
+			// The selection is written to the Default scenario, so any controller reading
+			// SelectedPortfolioID from that scenario sees the same value.
 			SetScenarioVariable (TScenarioParameterID.SelectedPortfolioID, callbackID, (Int32) portfolioID, TScenarioID.Default); 
 		}
 

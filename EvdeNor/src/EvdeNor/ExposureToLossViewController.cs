@@ -213,7 +213,7 @@ namespace EvdeNor
 
         protected void GetPortfolioExposureToLossAttributes(TGUIElementID callbackID, Int32 portfolioID)
         {
-            // Requests every attribute in ExposureToLossAttributes for the GLOBAL_A scenario;
+            // Requests every attribute in ExposureToLossAttributes for the Default scenario;
             // results arrive through callbackID.
             foreach (var portfolioAttribute in ExposureToLossAttributes)
             {
@@ -242,7 +242,7 @@ namespace EvdeNor
                 this.logger.DebugFormat("Entering: ExposureToLossViewController.SetSelectedPortfolioID(this = {{{0}}}, {1}, {{{2}}})", this, value, id);
             }
             
-            // Writes to GLOBAL_A, the same scenario variable DefinePortfoliosViewController sets,
+            // Writes to Default, the same scenario variable DefinePortfoliosViewController sets,
             // so both screens share one selection.
             SetScenarioVariable(TScenarioParameterID.SelectedPortfolioID, id, value, TScenarioID.Default);
         }

@@ -102,7 +102,7 @@ namespace EvdeNor
                     selectedPortfolioID);
             }
 
-            // The selected portfolio is stored as a variable of the Optimize scenario. callbackID
+            // The selected portfolio is stored as a variable of the Default scenario. callbackID
             // names the GUI element to be told of the change.
             SetScenarioVariable(
                 TScenarioParameterID.SelectedPortfolioID,
@@ -794,7 +794,7 @@ namespace EvdeNor
                     count);
             }
 
-            // The count is stored as the maximum portfolio count for the Optimize scenario.
+            // The count is stored as the maximum portfolio count for the Default scenario.
             SetScenarioVariable(
                 TScenarioParameterID.OptimalPortfolioCount,
                 callbackID,
