@@ -355,7 +355,7 @@ namespace EvdeNor
                                                  Delegate actionCallbackFunction,
                                                  Delegate remoteObjectChangeFunction)
         {
-            // Scenario elements always use ScenarioVariableSubject with Get as the initiate
+            // Scenario elements always use ScenarioVariable with Get as the initiate
             // message. Only the parameter ID varies.
             m_CommonViewController.PopulateScenarioDictionary(id, 
                                                               TMessageSubject.ScenarioVariable, 

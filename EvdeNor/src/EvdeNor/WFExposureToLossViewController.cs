@@ -55,7 +55,7 @@ namespace EvdeNor
                 OnPortfolioExposureToLossEstimatesExternalObjectChange, false);
             #endregion
             #region Scenario Variable Level GUI Element Observers
-            // Several controls listen to PortfolioToEvaluateID. Each has its own callback because
+            // Several controls listen to SelectedPortfolioID. Each has its own callback because
             // each reacts differently: the list selects, grids filter or bold a column, and the
             // panel retitles.
             this.PopulateCommonScenarioDictionary(TGUIElementID.ListOfPortfoliosForEvaluation_ControllableItem, TScenarioParameterID.SelectedPortfolioID, GetSelectedPortfolioIDForListBoxCallback, OnScenarioVariableExternalObjectChange);

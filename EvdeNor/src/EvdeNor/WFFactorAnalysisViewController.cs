@@ -38,7 +38,7 @@ namespace EvdeNor
             PopulateCommonObserverDictionary(TGUIElementID.factorAnalysisAssetsGrid_Attributes,          TMessageSubject.AssetAttribute,  TMessageAction.Get, TExternalObserverObject.AssetAttributes,             GetFactorAnalysisAssetAttributesForAllAssetsGridCallback,                    OnAssetAttributesExternalObjectChange, false);
 
             // Several elements share one scenario parameter, so one change to a value such as
-            // SelectedPortfolio or ActiveFactorAnalysisType reaches every registered list box,
+            // FactorAnalysisPortfolioID or FactorAnalysisType reaches every registered list box,
             // grid and panel.
             PopulateCommonScenarioDictionary(TGUIElementID.factorAnalysisSelectedPortfolio_ListBox,     TScenarioParameterID.FactorAnalysisPortfolioID,      GetSelectedPortfolioIDForListBoxCallback,             OnScenarioVariableExternalObjectChange);
             PopulateCommonScenarioDictionary(TGUIElementID.portfolioSavePanel,        TScenarioParameterID.FactorAnalysisPortfolioID,      GetSelectedPortfolioIDForSelectedPortfolioGridCallback, OnScenarioVariableExternalObjectChange);

@@ -72,7 +72,7 @@ namespace EvdeNor
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainCustomMarketRisk, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.AnnuityHorizon, GetScenarioVariableForSpinEditDecimal, OnScenarioVariableExternalObjectChange);
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainCustomMarketPortfolioValue, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.PortfolioValue, GetScenarioVariableForSpinEditCurrency, OnScenarioVariableExternalObjectChange);
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainSimulationUseLiabilities, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseAfterTax, GetScenarioVariableForCheckBox, OnScenarioVariableExternalObjectChange);
-			// Both portfolio buttons register CustomPortfolioSelected; each callback maps the same
+			// Both portfolio buttons register UseZenrifenMarketPortfolio; each callback maps the same
 			// flag to its own checked state.
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseZenrifenMarketPortfolio, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseZenrifenMarketPortfolio, GetUseZenrifenMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
 			m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.MainUseCustomMarketPortfolio, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseZenrifenMarketPortfolio, GetUseCustomMarketPortfolioCallback, OnScenarioVariableExternalObjectChange);
@@ -383,7 +383,7 @@ namespace EvdeNor
 			{
 			ButtonCommand button = control as ButtonCommand;
 			// This button and the custom portfolio button are both bound to
-			// CustomPortfolioSelected with opposite mappings, so they always show opposite checked
+			// UseZenrifenMarketPortfolio with opposite mappings, so they always show opposite checked
 			// states for the same value. This callback runs without checking the response code.
 			if (m.BoolValue == true)
 				button.Checked = true;

@@ -99,7 +99,7 @@ namespace EvdeNor
 			if(bundle.Successful == true)
 			{
 				ScenarioVariableMessage primerMsg = new ScenarioVariableMessage(bundle.PrimerMessage);
-				// Only replies primed with GENERIC_PARAMETER_4, the market portfolio ID, rebuild
+				// Only replies primed with MarketPortfolioID, the market portfolio's ID, rebuild
 				// the grid.
 				if(primerMsg.ParameterID == TScenarioParameterID.MarketPortfolioID)
 				{
@@ -211,7 +211,7 @@ namespace EvdeNor
 				// setting, so views reloading on that change can find them.
 				SetMarketPortfolioWeights(portfolioID);
 				SetScenarioVariable(TScenarioParameterID.MarketPortfolioID, TGUIElementID.Form_MainForm,portfolioID);
-				// GENERIC_PARAMETER_5 is reset to false once the new portfolio is active.
+				// UseZenrifenMarketPortfolio is reset to false once the new portfolio is active.
 				SetScenarioVariable(TScenarioParameterID.UseZenrifenMarketPortfolio, TGUIElementID.Form_MainForm,false);
 			}
 		}

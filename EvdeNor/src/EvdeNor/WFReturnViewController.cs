@@ -69,7 +69,7 @@ namespace EvdeNor
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.AssetBetaGridView, TMessageSubject.AssetAttribute, TMessageAction.Get, new AssetAttributeCallbackDelegate(GetAssetBetaCallback), false);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.AssetBetaGridView, TExternalObserverObject.AssetAttributeValue, OnAssetBetaExternalObjectChange, false);
 
-            // Three controls share ActiveReturnType: the grid, the list box and the tab control.
+            // Three controls share ActiveReturnEstimationType: the grid, the list box and the tab control.
             // Each gets its own callback, so one scenario value updates all three views.
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ActiveReturnTypeGridView, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveReturnEstimationType, new ScenarioCallbackDelegate(GetActiveReturnTypeGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.ReturnTypeListBox, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ActiveReturnEstimationType, new ScenarioCallbackDelegate(GetActiveReturnTypeListCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -87,7 +87,7 @@ namespace EvdeNor
             m_CommonViewController.PopulateInitiateActionDictionary(TGUIElementID.BlendWeightConfidenceGridControl, TMessageSubject.AssetAttribute, TMessageAction.Get, new AssetAttributeCallbackDelegate(GetBlendConfidenceCallback), false);
             m_CommonViewController.PopulateObserverDictionary(TGUIElementID.BlendWeightConfidenceGridControl, TExternalObserverObject.AssetAttributeValue, new OnExternalObjectChangeCallbackDelegate(OnBlendConfidenceExternalObjectChange), false);
 
-            // Both blend check boxes listen to UseAfterTaxForReturnLookups. When after-tax
+            // Both blend check boxes listen to UseAfterTax. When after-tax
             // changes, their callbacks re-run the blend combo callbacks so each combo shows the
             // matching tax variant.
             PopulateCommonScenarioDictionary(TGUIElementID.BlendReturnTypeOneCheckBox, TScenarioParameterID.UseAfterTax, new ScenarioCallbackDelegate(GetUseAfterTaxForBlendOneLookupCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
@@ -98,7 +98,7 @@ namespace EvdeNor
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.PooledRegressionMinimumGridSpin, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.ImpliedExpectedReturns, new ScenarioCallbackDelegate(GetScenarioVariableForSpinEditSwitchable), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.PooledRegressionInertiaGridSpin, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.RiskFreeRate, new ScenarioCallbackDelegate(GetScenarioVariableForSpinEditSwitchable), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.PooledRegressionInertiaListSpin, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.MarketReturnRate, new ScenarioCallbackDelegate(GetScenarioVariableForSpinEditSwitchable), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
-            // UseAfterTaxForReturnLookups drives both the grid column layout and the list box
+            // UseAfterTax drives both the grid column layout and the list box
             // filter, through two separate callbacks.
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.UseAfterTaxReturnTypesCheckBoxGridView, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseAfterTax, new ScenarioCallbackDelegate(GetUseAfterTaxGridCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
             m_CommonViewController.PopulateScenarioDictionary(TGUIElementID.UseAfterTaxReturnTypesCheckBoxListControl, TMessageSubject.ScenarioVariable, TMessageAction.Get, TScenarioParameterID.UseAfterTax, new ScenarioCallbackDelegate(GetUseAfterTaxListCallback), new OnExternalObjectChangeCallbackDelegate(OnScenarioVariableExternalObjectChange));
