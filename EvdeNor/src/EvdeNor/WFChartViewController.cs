@@ -135,7 +135,7 @@ namespace EvdeNor
             axis.Color = Color.White;
             axis.GridSpacingAuto = true;
             axis.NumericOptions.Format = NumericFormat.Percent;
-            // The ProbabilityLevel preference sets how many decimal places the percent labels
+            // The DecimalPlaces preference sets how many decimal places the percent labels
             // show, so it has to convert to int.
             axis.NumericOptions.Precision = (int)p.GetAppearancePreference(UserPreferences.TAppearancePreferences.DecimalPlaces);
             axis.Range.AlwaysShowZeroLevel = false;

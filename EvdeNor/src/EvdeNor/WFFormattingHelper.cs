@@ -109,7 +109,7 @@ namespace EvdeNor
         
         public static string GetSwitchableValueFormatString(WPA30Session.UserPreferences p)
         {
-            // Both branches use NumberedEdits as the precision. For example 3 gives "N3", or "p3"
+            // Both branches use DecimalPlaces as the precision. For example 3 gives "N3", or "p3"
             // when percent editing is on. The "N" format groups thousands, unlike the "F" format
             // used by BuildFormattingStrings.
             string formatString = "N" + p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.DecimalPlaces);
@@ -153,13 +153,13 @@ namespace EvdeNor
 			editMask = null;
 			maskType = MaskType.Numeric;
 
-			// NumberedEdits must be convertible to an int. Every numeric format below appends it,
+			// DecimalPlaces must be convertible to an int. Every numeric format below appends it,
 			// so 2 gives "F2" or "p2".
 			int decimalPlaces = Convert.ToInt32(p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.DecimalPlaces));
 
 			switch (displayMode)
 			{
-				// Switchable resolves to percent or decimal from the PercentEdits preference, then
+				// Switchable resolves to percent or decimal from the UsePercentFormatting preference, then
 				// recurses. cellValue is not passed down, which is harmless because the percent
 				// and decimal branches do not use it.
 				case TDisplayMode.Switchable:
@@ -196,7 +196,7 @@ namespace EvdeNor
 					break;
 				case TDisplayMode.Currency:
 					string cSymbol = "C";
-					// With the CurrencyDecimals preference off, plain "C" uses the culture's
+					// With the ShowCurrencyDecimals preference off, plain "C" uses the culture's
 					// default number of currency decimals.
 					if ((bool)p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.ShowCurrencyDecimals))
 					{
@@ -1118,7 +1118,7 @@ namespace EvdeNor
 		#region Mask/Edit Methods
 		public static string GetEditMask(WPA30Session.UserPreferences p, TDisplayMode displayMode)
 		{
-			// This is a direct cast, so NumberedEdits must be stored as a boxed int here, whereas
+			// This is a direct cast, so DecimalPlaces must be stored as a boxed int here, whereas
 			// other methods use Convert.ToInt32.
 			int numDecimals = ((int)p.GetAppearancePreference(WPA30Session.UserPreferences.TAppearancePreferences.DecimalPlaces));
 			string editMask = "F" + numDecimals;
