@@ -439,7 +439,7 @@ namespace EvdeNor
                     }
 
                     break;
-                   // This action type yields an empty description, while eDummyActionType yields a
+                   // This action type yields an empty description, while the None action type yields a
                    // prompt.
                    case TConstraintActionType.eDummyAction:
                     returnString = String.Empty;

@@ -133,7 +133,7 @@ namespace EvdeNor
 
 		public void GetPortfolioTrackRecord (Int32 portfolioID, TGUIElementID callbackID)
 		{
-            // A READ with only the portfolio ID; the track record comes back through the callback
+            // A TRead with only the portfolio ID; the track record comes back through the callback
             // ID, not as a return value.
             Message m = new Message();
             m.Subject = TMessageSubject.PORTFOLIO_TIME_SERIES;

@@ -150,7 +150,7 @@ namespace EvdeNor
             SetScenarioVariable(TScenarioParameterID.ReturnViewsVisibility, TGUIElementID.ReturnViewsTable, collectionData);
 
             // Hiding the view that is currently selected moves the selection to Historical, or
-            // AfterTaxHistorical when after-tax returns are in use, so the selection never points
+            // HistoricalAfterTax when after-tax returns are in use, so the selection never points
             // at a hidden view.
             if (!visibility && m_activeReturnType == changedReturnType)
             {
@@ -342,8 +342,8 @@ namespace EvdeNor
 
                         // The two custom rows are placed straight after
                         // EquilibriumBenchmarkBasedReturn when it is listed, or after
-                        // AfterTaxBlend when the feature is on. With the feature on,
-                        // EquilibriumBenchmarkBasedReturn is filtered out, so AfterTaxBlend is the
+                        // BlendAfterTax when the feature is on. With the feature on,
+                        // EquilibriumBenchmarkBasedReturn is filtered out, so BlendAfterTax is the
                         // only anchor and the custom rows are added once either way.
                         if ((returnType.Equals(TAssetReturnEstimates.EquilibriumBenchmarkBasedReturn)) ||
                             (returnType.Equals(TAssetReturnEstimates.BlendAfterTax) && featureEnabled != false))

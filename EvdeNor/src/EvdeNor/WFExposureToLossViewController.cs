@@ -437,7 +437,7 @@ namespace EvdeNor
                     default:
                         break;
                 }
-                // Applies Base100 to all columns first. The loop below then overrides
+                // Applies Percent to all columns first. The loop below then overrides
                 // value-at-risk columns with currency, so the order of the two steps matters.
                 WFFormattingHelper.FormatGridView(_gridView, m_Session.Preferences, TDisplayMode.Percent, new List<string> { _dt.NameColumn.ColumnName }, true, false, 120);
                 foreach(GridColumn _c in _gridView.Columns)

@@ -294,7 +294,7 @@ namespace EvdeNor
 			if (m.Successful)
 			{
 				// All these spin edits use Percentage2 except the horizon yield, which uses
-				// Percentage.
+				// Percent.
 				var mode = TDisplayMode.Percentage2;
 
 				if (m.ParameterID == TScenarioParameterID.UtilityCurveX2)

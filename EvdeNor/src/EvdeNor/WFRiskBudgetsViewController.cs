@@ -354,8 +354,8 @@ namespace EvdeNor
             {
                 DevExpress.XtraGrid.GridControl grid = (control as DevExpress.XtraGrid.GridControl);
                 GridView gridView = grid.MainView as GridView;
-                // Only one risk row is hidden at a time. The contribution report types keep this
-                // default and hide absolute risk. HistoricalRiskBudgets and SensitivityBudgets
+                // Only one risk row is hidden at a time. The other budget types keep this
+                // default and hide absolute risk. RiskBudget and VaRSensitivity
                 // switch it to hide relative risk instead.
                 TPortfolioAttributeType hiddenAttributeType = TPortfolioAttributeType.PortfolioRisk;
                 switch ((TRiskBudgetsType)m.EnumIntValue)

@@ -150,7 +150,7 @@ namespace EvdeNor
 
         public void EditExistingRule( int selectedRowIndex )
         {
-            // Unknown rule type with -1 and true loads the parameters of the existing rule at
+            // Rule type None with -1 and true loads the parameters of the existing rule at
             // selectedRowIndex, not a fresh rule type.
             UpdateSelectedRuleParametersDataTable( TCashFlowRuleType.None, -1, true, selectedRowIndex );
             RefreshRuleDescription( TCashFlowParameterType.Unknown, false );
