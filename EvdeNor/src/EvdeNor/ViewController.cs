@@ -107,7 +107,7 @@ namespace EvdeNor
         /// be called when an event occurs that the element needs to know about.
         /// eg. Session termination.
         /// </summary>
-        /// <param name="id">CallbackID of the GUI element.</param>
+        /// <param name="elementID">CallbackID of the GUI element.</param>
         /// <param name="control">Control itself.</param>
         public void RegisterComponent(TGUIElementID elementID, object control)
         {
@@ -424,8 +424,8 @@ namespace EvdeNor
         /// <summary>
         /// Convenient function to register with the core to receive callbacks on an external observer object.
         /// </summary>
-        /// <param name="obj">TExternalObserverObject type for which you wish to be informed of changes.</param>
-        /// <param name="object">You should pass this object. The id should be one known to the receiving object.</param>
+        /// <param name="externalObserver">TExternalObserverObject type for which you wish to be informed of changes.</param>
+        /// <param name="assetID">The asset to observe. The id should be one known to the receiving object.</param>
         protected void RegisterToMonitorExternalAssetObserver(string assetID, TGUIElementID id, TExternalObserverObject externalObserver)
         {
             Message m = new Message();
@@ -519,7 +519,7 @@ namespace EvdeNor
         /// <param name="parameterID">TScenarioParameterID for which the variable should be government.</param>
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">Value to set to.</param>
-        /// <param name="scendarioID">Scenario ID.</param>
+        /// <param name="scenarioID">Scenario ID.</param>
         public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, bool value, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {3}, {{{4}}})", this, parameterID, callbackID, value, scenarioID);
@@ -539,7 +539,7 @@ namespace EvdeNor
         /// <param name="parameterID">TScenarioParameterID for which the variable should be government.</param>
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">Value to set to.</param>
-        /// <param name="scendarioID">Scenario ID.</param>
+        /// <param name="scenarioID">Scenario ID.</param>
         protected void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, DateTime value, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, {{{4}}})", this, parameterID, callbackID, value, scenarioID);
@@ -559,7 +559,7 @@ namespace EvdeNor
         /// <param name="parameterID">TScenarioParameterID for which the variable should be government.</param>
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="value">Value to set to.</param>
-        /// <param name="scendarioID">Scenario ID.</param>
+        /// <param name="scenarioID">Scenario ID.</param>
         protected void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, Nullable<double> value, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, {{{4}}})", this, parameterID, callbackID, value, scenarioID);
@@ -579,8 +579,8 @@ namespace EvdeNor
         /// <param name="parameterID">TScenarioParameterID for which the variable should be government.</param>
         /// <param name="callbackID">Callback ID.</param>
         /// <param name="enumType">The type of the enum this value corresponds to.</param>
-        /// <param name="enumValueString">The int value who's string name should be cast to the TAssetAttributeType.</param>
-        /// <param name="scendarioID">Scenario ID.</param>
+        /// <param name="enumIntValue">The int value of the enumType member to set.</param>
+        /// <param name="scenarioID">Scenario ID.</param>
         public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, Type enumType, int enumIntValue, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {{{2}}}, {{{3}}}, {4}, {{{5}}})", this, parameterID, callbackID, enumType, enumIntValue, scenarioID);
@@ -620,7 +620,7 @@ namespace EvdeNor
         /// </summary>
         /// <param name="parameterID">TScenarioParameterID for which the variable should be government.</param>
         /// <param name="value">Int value to set.</param>
-        /// <param name="scendarioID">Scenario ID.</param>
+        /// <param name="scenarioID">Scenario ID.</param>
         public void SetScenarioVariable(TScenarioParameterID parameterID, int value, TScenarioID scenarioID = TScenarioID.Default)
         {
             if (log.IsDebugEnabled) log.DebugFormat("Entering: ViewController.SetScenarioVariable(this = {{{0}}}, {{{1}}}, {2}, {{{3}}})", this, parameterID, value, scenarioID);
@@ -658,7 +658,7 @@ namespace EvdeNor
         /// </summary>
         /// <param name="parameterID">TScenarioParameterID for which the variable should be government.</param>
         /// <param name="callbackID">Callback ID.</param>
-        /// <param name="value">IntArray value to set.</param>
+        /// <param name="collection">Int collection to set.</param>
         /// <param name="scenarioID">Scenario ID.</param>
         public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<LongKey, IntData> collection, TScenarioID scenarioID = TScenarioID.Default)
         {
@@ -678,7 +678,7 @@ namespace EvdeNor
         /// </summary>
         /// <param name="parameterID">TScenarioParameterID for which the variable should be government.</param>
         /// <param name="callbackID">Callback ID.</param>
-        /// <param name="value">String value to set.</param>
+        /// <param name="collection">Collection to set.</param>
         /// <param name="scenarioID">Scenario ID.</param>
         public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<LongKey, StringData> collection, TScenarioID scenarioID = TScenarioID.Default)
         {
@@ -698,7 +698,7 @@ namespace EvdeNor
         /// </summary>
         /// <param name="parameterID">TScenarioParameterID for which the variable should be government.</param>
         /// <param name="callbackID">Callback ID.</param>
-        /// <param name="value">String value to set.</param>
+        /// <param name="collection">Collection to set.</param>
         /// <param name="scenarioID">Scenario ID.</param>
         public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<StringKey, StringData> collection, TScenarioID scenarioID = TScenarioID.Default)
         {
@@ -718,7 +718,7 @@ namespace EvdeNor
         /// </summary>
         /// <param name="parameterID">TScenarioParameterID for which the variable should be government.</param>
         /// <param name="callbackID">Callback ID.</param>
-        /// <param name="value">String value to set.</param>
+        /// <param name="collection">Collection to set.</param>
         /// <param name="scenarioID">Scenario ID.</param>
         public void SetScenarioVariable(TScenarioParameterID parameterID, TGUIElementID callbackID, CollectionData<LongKey, BoolData> collection, TScenarioID scenarioID = TScenarioID.Default)
         {
