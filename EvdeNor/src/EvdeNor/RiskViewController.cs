@@ -105,7 +105,7 @@ using Message = WPA30Messaging.Message;
         }
 
         /// <summary>
-        /// send a message to get turbulenceIndex, turbulence threshold & turbulence probability to create clipboard extraction data
+        /// send a message to get the return dates, each period's turbulence, the turbulent cutoff & the frequency to create clipboard extraction data
         /// </summary>
         public Message GetTurbulenceChartData(bool synchronously = false)
         {
