@@ -102,7 +102,7 @@ namespace EvdeNor
 
 			// The selection is written to the Default scenario, so any controller reading
 			// SelectedPortfolioID from that scenario sees the same value.
-			SetScenarioVariable (TScenarioParameterID.SelectedPortfolioID, callbackID, (Int32) portfolioID, TScenarioID.Default); 
+			SetScenarioVariable (TScenarioParameterID.SelectedPortfolioID, callbackID, portfolioID, TScenarioID.Default); 
 		}
 
 		/// <summary>

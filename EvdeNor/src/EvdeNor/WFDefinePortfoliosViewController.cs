@@ -264,7 +264,7 @@ namespace EvdeNor
 					{
 						// Weights is indexed portfolio first and asset second. Every weight list
 						// must be at least as long as AssetIDs.
-						newPortfoliosRow[m.PortfolioIDs[i].ToString()] = (double)m.Weights[i][j];
+						newPortfoliosRow[m.PortfolioIDs[i].ToString()] = m.Weights[i][j];
 					}
 					PortfoliosDataSet.Portfolios.Rows.Add(newPortfoliosRow);
 				}

@@ -173,7 +173,7 @@ namespace EvdeNor
             {
                 TPortfolioAttributeType _attribType = m.AttributeType;
                 double _doubleValue = (double)m.DoubleValue;
-                int _portfolioID = (int)m.PortfolioID;
+                int _portfolioID = m.PortfolioID;
                 Datasets.ExposureToLossDataSet.SelectedPortfolioETLDataTable _etlTable = m_exposureToLossDataSet.SelectedPortfolioETL;
                 string _period = string.Empty;
                 //Continuity type indicates that it is the continuous within-horizon value - we discard the "Continuous" part for this grid
@@ -308,7 +308,7 @@ namespace EvdeNor
                 string _minUpsideSeries;
                 TPortfolioAttributeType _attribType = m.AttributeType;
                 double _doubleValue = (double)m.DoubleValue;
-                int _portfolioID = (int)m.PortfolioID;
+                int _portfolioID = m.PortfolioID;
                 //Continuity type indicates that it is the continuous within-horizon value - we discard the "Continuous" part for this graph
                 if (_attribType.ToString().Contains("Continuous"))
                 {

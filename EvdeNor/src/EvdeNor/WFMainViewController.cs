@@ -534,7 +534,7 @@ namespace EvdeNor
 			String seperator = ":";
 			foreach (Datasets.FormMainDataSet.QuickSummaryTableRow row in MainDataSet.QuickSummaryTable.Rows)
 				{
-				if ((Boolean)row.Show == true)
+				if (row.Show == true)
 					{
 					// The delimiter goes between items only. Two shown rows give "Start
 					// Date:1/2/2020   End Date:3/4/2021", and no shown rows give an empty caption.

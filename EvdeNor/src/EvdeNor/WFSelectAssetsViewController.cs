@@ -119,7 +119,7 @@ namespace EvdeNor
             {
                 // Names are read in the view's current row order, so any sorting the user did in
                 // the grid becomes the new asset order.
-                definedAssetNames[rowHandle] = (string)(view.GetRowCellDisplayText(rowHandle, view.Columns[TimeSeriesDataSet.TimeSeries.SeriesNameColumn.ColumnName]));
+                definedAssetNames[rowHandle] = view.GetRowCellDisplayText(rowHandle, view.Columns[TimeSeriesDataSet.TimeSeries.SeriesNameColumn.ColumnName]);
             }
             base.ReorderAssets(definedAssetNames);
         }

@@ -236,7 +236,7 @@ namespace EvdeNor
             {
                 // The spin edit and the rule dates are still refreshed when the value has no
                 // number. In that case the last m_TimeHorizon is kept.
-                if( (m.DoubleValue as double?).HasValue )
+                if( m.DoubleValue.HasValue )
                 {
                     m_TimeHorizon = m.DoubleValue;
                 }
@@ -306,7 +306,7 @@ namespace EvdeNor
                 m_selectedRuleType = (BelteTroTypes.TCashFlowRuleType)m.EnumIntValue;
                 // With no rule type there are no parameters to show, so the grid is hidden rather
                 // than emptied.
-                if( (int)m.EnumIntValue == (int)BelteTroTypes.TCashFlowRuleType.None )
+                if( m.EnumIntValue == (int)BelteTroTypes.TCashFlowRuleType.None )
                 {
                     ((Control)control).Visible = false;
                 }
@@ -326,7 +326,7 @@ namespace EvdeNor
             ((Control)control).Tag = new object();
             if( m.ParameterID == TScenarioParameterID.CashFlowRuleType && m.EnumType == typeof( BelteTroTypes.TCashFlowRuleType ) )
             {
-                if( (int)m.EnumIntValue == (int)BelteTroTypes.TCashFlowRuleType.None )
+                if( m.EnumIntValue == (int)BelteTroTypes.TCashFlowRuleType.None )
                 {
                     ((Control)control).Enabled = false;
                 }
