@@ -978,14 +978,13 @@ namespace EvdeNor
             msg_get_portfolios.Action = TMessageAction.Get;
             PortfoliosMessage msg_portfolios = (PortfoliosMessage)this.HandleMessageSynchronous(msg_get_portfolios);
 
-            // The list holds portfolio IDs despite its name. Each ID gets one Retrieve request per
-            // attribute type in the list above.
-            List<int> assetIDs = msg_portfolios.GetSortedPortfolioIDs();
+            // Each portfolio ID gets one Get request per attribute type in the list above.
+            List<int> portfolioIDs = msg_portfolios.GetSortedPortfolioIDs();
             
-            for (int p = 0; p < assetIDs.Count; p++)
+            for (int p = 0; p < portfolioIDs.Count; p++)
             {
                 PortfolioAttributeMessage req = new PortfolioAttributeMessage();
-                req.PortfolioID = assetIDs[p];
+                req.PortfolioID = portfolioIDs[p];
                 req.Action = TMessageAction.Get;
                 // Marked as not passive, so the request is handled in full instead of being
                 // treated as a passive read.
