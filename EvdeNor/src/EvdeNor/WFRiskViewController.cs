@@ -384,7 +384,7 @@ namespace EvdeNor
         {
             // Both grids must already be registered in the control dictionary, or the casts and
             // subscriptions below fail.
-            GridControl aReturnsGridControl = m_GUIElementControlDictionary[TGUIElementID.GUIElementIdRiskAssetRiskEstimateGrid] as GridControl;
+            GridControl aRisksGridControl = m_GUIElementControlDictionary[TGUIElementID.GUIElementIdRiskAssetRiskEstimateGrid] as GridControl;
             GridControl aCorrelationsGridControl = m_GUIElementControlDictionary[TGUIElementID.GUIElementIdRiskIBCorrelationsGrid] as GridControl;
 
             // Paste saving and edit saving are wired separately. Edits go through the cell events,
@@ -393,7 +393,7 @@ namespace EvdeNor
             // more than once.
             RiskDataSet.AssetRisk.ColumnChanged += new DataColumnChangeEventHandler(DoOnAssetRiskColumnChangedForPasteFromClipboard);
             aCorrelationsGridControl.TextChanged += new EventHandler(DoOnCorrelationsTextChangedForPasteFromClipboard);
-            (aReturnsGridControl.MainView as GridView).CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(RiskCellValueChanged);
+            (aRisksGridControl.MainView as GridView).CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(RiskCellValueChanged);
             (aCorrelationsGridControl.MainView as GridView).CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(CorrCellValueChanged);
         }
 
