@@ -250,7 +250,7 @@ namespace EvdeNor
 
         /// <summary>
         /// Asks for every return type for each row, then registers each row for changes of its return
-        /// estimates (AssetReturnEstimates; AssetBetas was another name).
+        /// estimates (AssetReturnEstimates).
         /// </summary>
         protected void GetAllReturnEstimates(TGUIElementID id)
         {

@@ -90,8 +90,7 @@ using Message = WPA30Messaging.Message;
             msg.Action = TMessageAction.Get;
             msg.CallbackID = TGUIElementID.GUIElementIdRiskDecayFactorHalflifeLabel;
             // The slots are [0,0] for the risk-view decay rate and [0,1] for the frequency, as the
-            // half-life label's callback reads them (it was sent as ScenarioVariable/Subscribe to
-            // eTurbulenceIndexCurve, which no element registers, with the decay rate in slot 1).
+            // half-life label's callback reads them.
             msg.MessageArray = new Message[1, 2];
             ScenarioVariableMessage scenario = new ScenarioVariableMessage();
             scenario.Action = TMessageAction.Get;
@@ -121,10 +120,7 @@ using Message = WPA30Messaging.Message;
             msg.CallbackID = TGUIElementID.GUIElementIdRiskTurbulenceChart;
             // There is one row of four slots. Readers index the slots by position, so changing the
             // order changes what they read: the dates of the returns, each period's turbulence and
-            // the turbulent cutoff as the quiet/turbulent calculation keeps them, and the frequency
-            // (it was sent as ScenarioVariable/Subscribe to eCopyTurbulenceChartDataButton, which no
-            // element registers, for TurbulenceIndex, TurbulentProbability and TurbulentThreshold,
-            // which nothing computes, and a decay rate where the chart reads the frequency).
+            // the turbulent cutoff as the quiet/turbulent calculation keeps them, and the frequency.
             msg.MessageArray = new Message[1, 4];
             ScenarioVariableMessage dates = new ScenarioVariableMessage();
             dates.Action = TMessageAction.Get;
@@ -353,8 +349,7 @@ using Message = WPA30Messaging.Message;
             {
                 _log.DebugFormat("Entering: RiskViewController.SetSeriesThresholdOperator(this = {{{0}}}, \"{1}\", {{{2}}})", this, op, id);
             }
-            // Any text other than ">=" maps to LessThanOrEqual (Less and GreaterEqual were other names
-            // of the operators the page shows).
+            // Any text other than ">=" maps to LessThanOrEqual.
             int operatorValue = (int)TOperators.LessThanOrEqual;
             if (op.Equals(">="))
             {
@@ -372,7 +367,7 @@ using Message = WPA30Messaging.Message;
             {
                 _log.DebugFormat("Entering: RiskViewController.SetSeriesThresholdValueType(this = {{{0}}}, \"{1}\", {{{2}}})", this, typ, id);
             }
-            // Any text other than "Standard Deviation" maps to PercentReturns (Standard was another name).
+            // Any text other than "Standard Deviation" maps to PercentReturns.
             int valueType = (int)TSeriesThresholdType.PercentReturns;
             if (typ.Equals("Standard Deviation"))
             {

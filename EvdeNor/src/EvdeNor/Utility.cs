@@ -210,7 +210,7 @@ namespace EvdeNor
             return bitmap;
         }
 
-        // The product's artwork is not in the first commit: these are blank placeholders of the sizes the
+        // The product's artwork is not in this code: these are blank placeholders of the sizes the
         // forms lay out.
         public static Icon GetGXIcon() { using (Bitmap b = Blank(32, 32, Color.SteelBlue)) return Icon.FromHandle(b.GetHicon()); }
         public static Bitmap GetAlmeRioLogo() { return Blank(120, 40, Color.White); }

@@ -535,8 +535,7 @@ namespace EvdeNor
 					{
 						List<string> valueTypeList = new List<string>();
 						// The portfolio's return, risk and tracking errors under the names the
-						// optimizer's constraint builders read (cvtConstraintLimit, cvtVariability,
-						// cvtBenchmarkOne and cvtBenchmarkTwo were other names, which none read).
+						// optimizer's constraint builders read.
 						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.max_exp_ret));
 						valueTypeList.Add(Utility.ConstraintValueTypeToString(TConstraintValueType.max_risk));
 

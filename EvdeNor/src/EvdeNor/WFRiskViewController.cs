@@ -226,9 +226,8 @@ namespace EvdeNor
 
             // The three turbulence threshold spin editors show the threshold they set
             // (RiskViewsTurbulentThreshold), the blend spin editor the blend probability
-            // (RiskViewsBlendProbability), the names the quiet/turbulent calculator reads;
-            // ScenarioParameterRiskHistoryLength and ScenarioParameterRiskRollingLength were other
-            // names. Editing one threshold updates the others.
+            // (RiskViewsBlendProbability), the names the quiet/turbulent calculator reads.
+            // Editing one threshold updates the others.
             m_CommonViewController.PopulateScenarioDictionary(
                             TGUIElementID.GUIElementIdRiskVolHistTimeSpinEditor,
                             TMessageSubject.ScenarioVariable,
@@ -656,7 +655,7 @@ namespace EvdeNor
             if (m.Successful)
             {
                 double[] correlations1d = m.Correlation1D;
-                // The matrix is answered under Data (DataMatrix was another name).
+                // The matrix is answered under Data.
                 MatrixData correlations2D = (MatrixData)(m.GetData(TMessageData.Data));
 
                 DataTable table = CorrelationsDataSet.Tables[m.RiskType.ToString()];
@@ -1304,7 +1303,7 @@ namespace EvdeNor
                 // The bundle slots are read by position: slot 0 holds the dates, 1 the values, 2
                 // the threshold and 3 the frequency. Their order must match the request that built
                 // the bundle.
-                // The answers carry their values under Data (DataMatrix was another name); the
+                // The answers carry their values under Data; the
                 // dates are those of the returns' rows, a vector of DateTime.
                 MatrixData dateMatrix = bundle.MessageArray[0,0].GetData(TMessageData.Data) as MatrixData;
                 MatrixData values = bundle.MessageArray[0, 1].GetData(TMessageData.Data) as MatrixData;
