@@ -619,9 +619,7 @@ namespace EvdeNor
             msg.AddData(TMessageData.kFileName, casefilePath);
             // Portfolios is the callback element, so that view refreshes after the load.
             msg.CallbackID = TGUIElementID.Portfolios;
-            WPA30Messaging.Message res = HandleMessageSynchronous(msg);
-
-            return res;
+            return HandleMessageSynchronous(msg);
         }
 
         

@@ -989,8 +989,7 @@ namespace EvdeNor
             m.AddData(TMessageData.SelectedAssetOrder, displayOrder);
             // Unlike the other CreateAsset overloads, this waits for the core's reply, so the
             // caller can check whether the asset was created.
-            Message message = HandleMessageSynchronous(m);
-            return message;
+            return HandleMessageSynchronous(m);
         }
 
         /// <summary>
