@@ -545,12 +545,12 @@ namespace EvdeNor
 
 		protected void HidePortfolioColumns(GridView gridView)
 		{
-			int foo;
+			int portfolioID;
 			foreach (GridColumn column in gridView.Columns)
 			{
 				// Only numeric field names that match a known portfolio are hidden. Other columns
 				// keep their visibility.
-				if (int.TryParse(column.FieldName, out foo) && PortfoliosDataSet.PortfoliosList.FindByPortfolioID(foo) != null)
+				if (int.TryParse(column.FieldName, out portfolioID) && PortfoliosDataSet.PortfoliosList.FindByPortfolioID(portfolioID) != null)
 				{
 					column.Visible = false;
 				}

@@ -371,12 +371,12 @@ namespace EvdeNor
 
 			// The grid is rebound inside BeginUpdate/EndUpdate so the data source and member
 			// change as one update before it is repainted.
-			GridControl xx = control as GridControl;
-			xx.BeginUpdate();
-			xx.DataSource = MainDataSet;
-			xx.DataMember = MainDataSet.QuickSummaryTable.ToString();
-			xx.EndUpdate();
-			xx.Refresh();
+			GridControl grid = control as GridControl;
+			grid.BeginUpdate();
+			grid.DataSource = MainDataSet;
+			grid.DataMember = MainDataSet.QuickSummaryTable.ToString();
+			grid.EndUpdate();
+			grid.Refresh();
 			}
 
 		private void GetUseZenrifenMarketPortfolioCallback(object control, IScenarioVariableMessage m)
