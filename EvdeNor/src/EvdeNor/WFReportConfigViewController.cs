@@ -278,7 +278,7 @@ namespace EvdeNor
             // types, analysis types, then the t-stats list.
             if (m.Successful && ((StringData)(m.GetData(TMessageData.Data))).Value != string.Empty)
             {
-                CheckedListBoxControl backtobackCheckList = (CheckedListBoxControl)((object[])control)[0];
+                CheckedListBoxControl regressionCheckList = (CheckedListBoxControl)((object[])control)[0];
                 CheckedListBoxControl analysisCheckList = (CheckedListBoxControl)((object[])control)[1];
                 CheckedListBoxControl tstatsCheckList = (CheckedListBoxControl)((object[])control)[2];
 
@@ -295,16 +295,16 @@ namespace EvdeNor
                 // Both lists are pipe-separated values. For example "A|B" becomes { "A", "B" },
                 // and an item is checked only when its Value text matches one of these exactly.
                 string[] arrayAnalysisType = doc.DocumentElement.GetAttribute("analysisType").Split(new[] { '|' });
-                string[] arrayBackToBackRegressionType = doc.DocumentElement.GetAttribute("regressionType").Split(new[] { '|' });
+                string[] arrayRegressionType = doc.DocumentElement.GetAttribute("regressionType").Split(new[] { '|' });
 
                 // Tag is set to a non-null object while the items are changed in code and cleared
                 // afterwards, so a check-change handler can tell these updates apart from user
                 // clicks. If this is removed, every item set here would be handled as a user
                 // change.
-                backtobackCheckList.Tag = new object();
-                foreach (CheckedListBoxItem Item in backtobackCheckList.Items)
+                regressionCheckList.Tag = new object();
+                foreach (CheckedListBoxItem Item in regressionCheckList.Items)
                 {
-                    if (arrayBackToBackRegressionType.Contains(Item.Value.ToString()))
+                    if (arrayRegressionType.Contains(Item.Value.ToString()))
                     {
                         Item.CheckState = System.Windows.Forms.CheckState.Checked;
                     }
@@ -313,7 +313,7 @@ namespace EvdeNor
                         Item.CheckState = System.Windows.Forms.CheckState.Unchecked;
                     }
                 }
-                backtobackCheckList.Tag = null;
+                regressionCheckList.Tag = null;
 
                 analysisCheckList.Tag = new object();
                 foreach (CheckedListBoxItem Item in analysisCheckList.Items)
