@@ -753,18 +753,18 @@ namespace EvdeNor
                     WFFormattingHelper.EnableTopNOptions(historicalContChart, Session);
 
                     // Populate Sensitivity Budgets
-                    Series sensitivitybettingChart = riskBudgetsChart.Series[TRiskBudgetsType.VaRSensitivity.ToString()];
-                    sensitivitybettingChart.DataSource = riskBudgetsTable;
-                    sensitivitybettingChart.ValueDataMembers[0] = riskBudgetsTable.SensitivityColumn.ColumnName;
-                    sensitivitybettingChart.ArgumentDataMember = riskBudgetsTable.AssetDisplayNameColumn.ColumnName;
-                    WFFormattingHelper.EnableTopNOptions(sensitivitybettingChart, Session);
+                    Series sensitivityChart = riskBudgetsChart.Series[TRiskBudgetsType.VaRSensitivity.ToString()];
+                    sensitivityChart.DataSource = riskBudgetsTable;
+                    sensitivityChart.ValueDataMembers[0] = riskBudgetsTable.SensitivityColumn.ColumnName;
+                    sensitivityChart.ArgumentDataMember = riskBudgetsTable.AssetDisplayNameColumn.ColumnName;
+                    WFFormattingHelper.EnableTopNOptions(sensitivityChart, Session);
 
                     // Populate Sensitivity Budgets Contribution
-                    Series sensitivitybettingContChart = riskBudgetsChart.Series[3];
-                    sensitivitybettingContChart.DataSource = riskBudgetsTable;
-                    sensitivitybettingContChart.ValueDataMembers[0] = riskBudgetsTable.SensitivityContColumn.ColumnName;
-                    sensitivitybettingContChart.ArgumentDataMember = riskBudgetsTable.AssetDisplayNameColumn.ColumnName;
-                    WFFormattingHelper.EnableTopNOptions(sensitivitybettingContChart, Session);
+                    Series sensitivityContChart = riskBudgetsChart.Series[3];
+                    sensitivityContChart.DataSource = riskBudgetsTable;
+                    sensitivityContChart.ValueDataMembers[0] = riskBudgetsTable.SensitivityContColumn.ColumnName;
+                    sensitivityContChart.ArgumentDataMember = riskBudgetsTable.AssetDisplayNameColumn.ColumnName;
+                    WFFormattingHelper.EnableTopNOptions(sensitivityContChart, Session);
 
                     // Chart Title
                     PortfoliosDataSet.PortfoliosListRow portfoliosRow =
