@@ -88,7 +88,7 @@ namespace EvdeNor
         }
 
         /// <summary>
-        /// Create the <see cref="PortfoliosDataSet">PortfolioDataSource</see> if it hasn't already been created.
+        /// Create the <see cref="PortfoliosDataSet">PortfoliosDataSource</see> if it hasn't already been created.
         /// </summary>
         private void InitializePortfoliosDataSet()
         {
@@ -435,9 +435,9 @@ namespace EvdeNor
         }
 
         /// <summary>
-        /// Gets the PortfolioDataSource.
+        /// Gets the PortfoliosDataSource.
         /// </summary>
-        /// <value>The PortfolioDataSource.</value>
+        /// <value>The PortfoliosDataSource.</value>
         public PortfoliosDataSet PortfoliosDataSource
         {
             get
