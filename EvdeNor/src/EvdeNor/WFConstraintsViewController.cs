@@ -23,7 +23,7 @@ using System.Text;
 
 namespace EvdeNor
 {
-    // Concrete view controller for the ConstraintsFormWF class
+    // Concrete view controller for the FormConstraints class
     public class WFConstraintsViewController : ConstraintsViewController
     {
         #region Private Fields
