@@ -157,7 +157,7 @@ namespace EvdeNor
                                                                                  TExternalObserverObject.kSelectedPortfolioAttribute,
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnPortfolioAttributeExternalObjectChange ),
                                                                                  false );
-            // kSelectedPortfolioAttributeWithLegend
+            // kSelectedPortfolioAttribute with legend
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridWithLegend, 
                                                                                  TMessageSubject.BundledMessages, 
                                                                                  TMessageAction.Get, 
@@ -180,7 +180,7 @@ namespace EvdeNor
                                                                                  TExternalObserverObject.kSelectedPortfolioAttribute,
                                                                                  new OnExternalObjectChangeCallbackDelegate( OnPortfolioAttributeExternalObjectChange ),
                                                                                  false );
-            // kSelectedPortfolioAttributeWithLegend for the absolute attributes grid
+            // kSelectedPortfolioAttribute with legend for the absolute attributes grid
             m_CommonViewController.PopulateInitiateActionDictionary(       TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridWithLegend, 
                                                                                  TMessageSubject.BundledMessages, 
                                                                                  TMessageAction.Get, 
@@ -234,14 +234,14 @@ namespace EvdeNor
             
             // Classic Portfolio Attributes
             
-            // kPortfolios
+            // Portfolios
             m_CommonViewController.InitiateGUIElementAction( TGUIElementID.kPortfoliosConfigurationPortfolioListBox,                       m_GUIElementControlDictionary[ TGUIElementID.kPortfoliosConfigurationPortfolioListBox                       ] );
             m_CommonViewController.InitiateGUIElementAction( TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGrid,                   m_GUIElementControlDictionary[ TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGrid                   ] );
             m_CommonViewController.InitiateGUIElementAction( TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridPortfolios,      m_GUIElementControlDictionary[ TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridPortfolios      ] );
             m_CommonViewController.InitiateGUIElementAction( TGUIElementID.kPortfoliosConfigurationAbsoluteWeightsGrid,                    m_GUIElementControlDictionary[ TGUIElementID.kPortfoliosConfigurationAbsoluteWeightsGrid                    ] );
             m_CommonViewController.InitiateGUIElementAction( TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridPortfolios,       m_GUIElementControlDictionary[ TGUIElementID.kPortfoliosConfigurationAbsoluteAttributesGridPortfolios       ] );
 
-            // kScenario
+            // Scenario variables
             m_CommonViewController.InitiateScenarioVariableGUIElementAction( TGUIElementID.kPortfoliosConfigurationPortfolioListBoxSelection,     m_GUIElementControlDictionary[ TGUIElementID.kPortfoliosConfigurationPortfolioListBoxSelection     ] );
             m_CommonViewController.InitiateScenarioVariableGUIElementAction( TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGridSelection, m_GUIElementControlDictionary[ TGUIElementID.kPortfoliosConfigurationPortfolioWeightsGridSelection ] );
             m_CommonViewController.InitiateScenarioVariableGUIElementAction( TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridSelection,   m_GUIElementControlDictionary[ TGUIElementID.kPortfoliosConfigurationPortfolioAttributesGridSelection    ] );
