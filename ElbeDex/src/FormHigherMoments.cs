@@ -132,13 +132,11 @@ namespace ElbeDex
 
             // Initialize the list of High Moment Estimation Methods
 
-            V.HigherMomentsViewController higherMomentController = ((V.HigherMomentsViewController)m_ViewController);
-
             // The risk-measure list is filled here, before the callbacks are registered. This
             // method, not the designer, supplies its items, so
             // OnHigherMomentsMethodsListBoxSelectedIndexChanged only sees strings that this step
             // added.
-            higherMomentController.InitializeHigherMomentsEstimationTypeListbox(m_listBox_HigherMomentsMethods);
+            m_ViewController.InitializeHigherMomentsEstimationTypeListbox(m_listBox_HigherMomentsMethods);
 
             // Register any callback functions that notify the V of changes by other components
 
@@ -157,7 +155,7 @@ namespace ElbeDex
             // m_tabControl_Parameters under PanelVarParameters.
             this.m_tabControl_Parameters.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;
 
-            (m_ViewController as V.WFHigherMomentsViewController).RepopulateForm();
+            m_ViewController.RepopulateForm();
         }
 
         /// <summary>
@@ -231,7 +229,7 @@ namespace ElbeDex
                 THigherMomentsAnalysisType est_type;
                 if (V.Utility.StringToHigherMomentsAnalysisType(est_type_str, out est_type))
                 {
-                    (m_ViewController as V.HigherMomentsViewController).SetHigherMomentsAnalysisType(est_type, TGUIElementID.kHigherMomentsUtilityChoicesListbox);
+                    m_ViewController.SetHigherMomentsAnalysisType(est_type, TGUIElementID.kHigherMomentsUtilityChoicesListbox);
                 }
             }
         }
@@ -270,7 +268,7 @@ namespace ElbeDex
                     // The bound rows must carry a "PortfolioID" column holding a boxed Int32. The
                     // unboxing cast throws if that column holds any other numeric type.
                     Int32 portfolioID = (Int32)selectedPortfolio.Row["PortfolioID"];
-                    (m_ViewController as V.HigherMomentsViewController).SetSelectedPortfolioID(portfolioID, TGUIElementID.kHigherMomentsPortfoliosListbox);
+                    m_ViewController.SetSelectedPortfolioID(portfolioID, TGUIElementID.kHigherMomentsPortfoliosListbox);
                 }
             }
         }
@@ -283,7 +281,7 @@ namespace ElbeDex
             DevExpress.XtraEditors.SpinEdit spinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (spinEdit.Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetSamplePoLThreshold((double)spinEdit.Value, TGUIElementID.kHigherMomentsAssetAttributesSpinEditLiabilityRiskSigmaTarget);
+                m_ViewController.SetSamplePoLThreshold((double)spinEdit.Value, TGUIElementID.kHigherMomentsAssetAttributesSpinEditLiabilityRiskSigmaTarget);
             }
         }
         /// <summary>
@@ -295,7 +293,7 @@ namespace ElbeDex
         {
             if ((sender as DevExpress.XtraEditors.ComboBoxEdit).Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetUtilityPeriodicity((TFrequency)Enum.Parse(typeof(TFrequency), ((sender as DevExpress.XtraEditors.ComboBoxEdit).EditValue).ToString()), TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityFrequency);
+                m_ViewController.SetUtilityPeriodicity((TFrequency)Enum.Parse(typeof(TFrequency), ((sender as DevExpress.XtraEditors.ComboBoxEdit).EditValue).ToString()), TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityFrequency);
             }
         }
         /// <summary>
@@ -307,7 +305,7 @@ namespace ElbeDex
             DevExpress.XtraEditors.SpinEdit spinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (spinEdit.Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetSampleVaRThreshold((double)spinEdit.Value, TGUIElementID.kHigherMomentsLibrarySpinEditMinimumUtility);
+                m_ViewController.SetSampleVaRThreshold((double)spinEdit.Value, TGUIElementID.kHigherMomentsLibrarySpinEditMinimumUtility);
             }
         }
         /// <summary>
@@ -317,7 +315,7 @@ namespace ElbeDex
         {
             if ((sender as DevExpress.XtraEditors.ComboBoxEdit).Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetUtilityPeriodicity((TFrequency)Enum.Parse(typeof(TFrequency), ((sender as DevExpress.XtraEditors.ComboBoxEdit).EditValue).ToString()), TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityPeriodicities);
+                m_ViewController.SetUtilityPeriodicity((TFrequency)Enum.Parse(typeof(TFrequency), ((sender as DevExpress.XtraEditors.ComboBoxEdit).EditValue).ToString()), TGUIElementID.kHigherMomentsAssetAttributesComboboxHighestUtilityPeriodicities);
             }
         }
         /// <summary>
@@ -329,7 +327,7 @@ namespace ElbeDex
             DevExpress.XtraEditors.SpinEdit spinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (spinEdit.Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetPortfolioValue((double)spinEdit.Value, TGUIElementID.kHigherMomentsAssetAttributesSpinEditInputPeriodicCashflowPerFrequency);
+                m_ViewController.SetPortfolioValue((double)spinEdit.Value, TGUIElementID.kHigherMomentsAssetAttributesSpinEditInputPeriodicCashflowPerFrequency);
             }
         }
 
@@ -351,7 +349,7 @@ namespace ElbeDex
             DevExpress.XtraEditors.SpinEdit spinEdit = sender as DevExpress.XtraEditors.SpinEdit;
             if (spinEdit.Tag == null)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetHistogramBinCount(Convert.ToInt32(spinEdit.EditValue), TGUIElementID.kDistribution_BinInputPanel_SpinEdit);
+                m_ViewController.SetHistogramBinCount(Convert.ToInt32(spinEdit.EditValue), TGUIElementID.kDistribution_BinInputPanel_SpinEdit);
             }
         }
 
@@ -391,9 +389,9 @@ namespace ElbeDex
             System.Drawing.Point p = ((DevExpress.XtraGrid.Views.Grid.GridView)sender).GridControl.PointToClient(Control.MousePosition);
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo gridHitInfo = (sender as DevExpress.XtraGrid.Views.Grid.GridView).CalcHitInfo(p);
             // if the user clicks on an allocation weighting on the portfolio weights panel, then the form highlight changes to that portfolio
-            if (gridHitInfo.InColumn && gridHitInfo.Column.FieldName != ((V.WFHigherMomentsViewController)m_ViewController).PortfoliosDataSet.PortfolioAssetWeights.DisplayNameColumn.ColumnName)
+            if (gridHitInfo.InColumn && gridHitInfo.Column.FieldName != m_ViewController.PortfoliosDataSet.PortfolioAssetWeights.DisplayNameColumn.ColumnName)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetSelectedPortfolioID(Convert.ToInt32(gridHitInfo.Column.FieldName), TGUIElementID.kHigherMomentsPortfoliosListbox);
+                m_ViewController.SetSelectedPortfolioID(Convert.ToInt32(gridHitInfo.Column.FieldName), TGUIElementID.kHigherMomentsPortfoliosListbox);
             }
         }
 
@@ -406,9 +404,9 @@ namespace ElbeDex
             System.Drawing.Point p = ((DevExpress.XtraGrid.Views.Grid.GridView)sender).GridControl.PointToClient(Control.MousePosition);
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo gridHitInfo = (sender as DevExpress.XtraGrid.Views.Grid.GridView).CalcHitInfo(p);
             // if the user clicks on a portfolio column on the portfolio attributes panel, then the form highlight changes to that portfolio
-            if (gridHitInfo.InColumn && gridHitInfo.Column.FieldName != ((V.WFHigherMomentsViewController)m_ViewController).PortfolioAttributesDataSet.AbsoluteAttributesDisplay.DisplayNameColumn.ColumnName)
+            if (gridHitInfo.InColumn && gridHitInfo.Column.FieldName != m_ViewController.PortfolioAttributesDataSet.AbsoluteAttributesDisplay.DisplayNameColumn.ColumnName)
             {
-                (m_ViewController as V.HigherMomentsViewController).SetSelectedPortfolioID(Convert.ToInt32(gridHitInfo.Column.FieldName), TGUIElementID.kHigherMomentsPortfoliosListbox);
+                m_ViewController.SetSelectedPortfolioID(Convert.ToInt32(gridHitInfo.Column.FieldName), TGUIElementID.kHigherMomentsPortfoliosListbox);
             }
         }
 
@@ -453,9 +451,8 @@ namespace ElbeDex
         #endregion
 
         /// <summary>
-        /// Declared as the WF controller type. Handlers also cast it to
-        /// HigherMomentsViewController, which WFHigherMomentsViewController must derive from for
-        /// those casts to succeed.
+        /// Declared as the WF controller type, which derives from HigherMomentsViewController, so
+        /// the handlers call that class's setters through it directly.
         /// </summary>
         private EvdeNor.WFHigherMomentsViewController m_ViewController;
         private GUIClientHelper m_GUIClientHelper;
