@@ -468,7 +468,7 @@ namespace ElbeDex
 			if (fileName.ToLower().EndsWith(".wpax"))
 			{
 
-				WPA30Messaging.Message resultMessage = ((EvdeNor.MainViewController)m_viewController).LoadCaseFile(fileName);
+				WPA30Messaging.Message resultMessage = m_viewController.LoadCaseFile(fileName);
 
 				// When loading fails, the entry is removed from the recent list, which was updated
 				// above, and a blank case is started, so the form never stays on a partly loaded
@@ -483,7 +483,7 @@ namespace ElbeDex
 
 				m_currentCaseFile = fileName;
 
-				((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.CaseFilePath, BelteTroTypes.TGUIElementID.FormTitleDirty, m_currentCaseFile, BelteTroTypes.TScenarioID.Default);
+				m_viewController.SetScenarioVariable(BelteTroTypes.TScenarioParameterID.CaseFilePath, BelteTroTypes.TGUIElementID.FormTitleDirty, m_currentCaseFile, BelteTroTypes.TScenarioID.Default);
 			}
 			else if (fileName.ToLower().EndsWith(".wpa"))
 			{
@@ -504,7 +504,7 @@ namespace ElbeDex
 					m_currentCaseFile = fileName.Remove((fileName.Length - 4));
 					m_currentCaseFile += ".wpax";
 
-					((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.CaseFilePath, BelteTroTypes.TGUIElementID.FormTitleDirty, m_currentCaseFile, BelteTroTypes.TScenarioID.Default);
+					m_viewController.SetScenarioVariable(BelteTroTypes.TScenarioParameterID.CaseFilePath, BelteTroTypes.TGUIElementID.FormTitleDirty, m_currentCaseFile, BelteTroTypes.TScenarioID.Default);
 				}
 			}
 			else
@@ -523,7 +523,7 @@ namespace ElbeDex
 			if (fileName.ToLower().EndsWith(".wpax"))
 			{
 				// Set Analysis Run back to false, but only for WPAX files!
-				((EvdeNor.ViewController)m_viewController).SetScenarioVariable(BelteTroTypes.TScenarioParameterID.ParameterId_AnalysisRun, BelteTroTypes.TGUIElementID.Menu_Analysis, false, BelteTroTypes.TScenarioID.Default);
+				m_viewController.SetScenarioVariable(BelteTroTypes.TScenarioParameterID.ParameterId_AnalysisRun, BelteTroTypes.TGUIElementID.Menu_Analysis, false, BelteTroTypes.TScenarioID.Default);
 			}
 		}
 

@@ -440,8 +440,7 @@ namespace ElbeDex
 
         public WFMainViewController ViewController
         {
-            // This returns null if the controller is not a WFMainViewController.
-            get { return m_viewController as WFMainViewController; }
+            get { return m_viewController; }
         }
 
         public OpenFileDialog FileOpenDialog

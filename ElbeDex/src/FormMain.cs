@@ -432,7 +432,7 @@ namespace ElbeDex
 			#region Forms Logistics
         private void RegisterResetModelExternalObservers()
         {
-            ((ViewController)m_viewController).RegisterComponent(TGUIElementID.Menu, null);
+            m_viewController.RegisterComponent(TGUIElementID.Menu, null);
         }
 		private void RegisterExternalObservers()
 		{
@@ -452,60 +452,60 @@ namespace ElbeDex
         private void RegisterRibbonTabHomeCallbacks()
         {
             // Calendar Start Date Callback
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainStartDate,
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainStartDate,
                 m_calendar_StartDate);
             // For certain operations the TGUIElementID.MainStartDate is not correct; use this one instead
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.ConfigurationDialogStartDate,
+            m_viewController.RegisterScenarioComponent(TGUIElementID.ConfigurationDialogStartDate,
                 m_calendar_StartDate);
 
             // Calendar End Date Callback
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainEndDate, 
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainEndDate, 
                 this.m_calendar_EndDate);
             // As above for Start date
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.ConfigurationDialogEndDate, 
+            m_viewController.RegisterScenarioComponent(TGUIElementID.ConfigurationDialogEndDate, 
                 this.m_calendar_EndDate);
 
             // Currency Drop Down Callback
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainBaseCurrency, 
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainBaseCurrency, 
                 this.m_comboBox_BaseCurrency.ComboBox);
 
             // Adjust for Inflation Callback
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainUseExchangeRates,
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainUseExchangeRates,
                 this.m_checkBox_AdjustForInflation);
 
             // Risk Free Rate Callback
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainExpectedReturnRiskFreeRate, 
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainExpectedReturnRiskFreeRate, 
                 this.m_spinEdit_RiskFreeRate);
 
             // Market Return Rate
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainSimulationRiskFreeRate, 
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainSimulationRiskFreeRate, 
                 this.m_spinEdit_MarketReturn);
 
             // Inflation Rate
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainZenrifenMarketExpectedReturn, 
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainZenrifenMarketExpectedReturn, 
                 this.m_spinEdit_InflationRate);
 
             // Investment Time Horizon
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainZenrifenMarketRisk, 
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainZenrifenMarketRisk, 
                 this.m_spinEdit_InvestmentHorizon);
 
             // Annuity Time Horizon
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainCustomMarketRisk, 
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainCustomMarketRisk, 
                 this.m_spinEdit_AnnuityHorizon);
 
             // Portfolio Initial Value
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainCustomMarketPortfolioValue,
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainCustomMarketPortfolioValue,
                 this.m_spinEdit_PortfolioValue);
 
             // After-Tax Time Series
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainSimulationUseLiabilities, 
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainSimulationUseLiabilities, 
                 this.m_checkBox_UseAfterTax.CheckBox);
 
             // Market Portfolio Dropdown
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainUseZenrifenMarketPortfolio,
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainUseZenrifenMarketPortfolio,
                 this.m_button_ZenrifenMarketPortfolio);
             // The custom market portfolio is a sub-button of the market portfolio drop down button
-            ((ViewController)m_viewController).RegisterScenarioComponent(TGUIElementID.MainUseCustomMarketPortfolio,
+            m_viewController.RegisterScenarioComponent(TGUIElementID.MainUseCustomMarketPortfolio,
                 this.m_button_CustomMarketPortfolio);
         }
 
