@@ -101,12 +101,12 @@ namespace ElbeDex
         {
             m_ViewController.RegisterComponent(
                 TGUIElementID.eVGridCovarianceMatrix,
-                (object)this.m_vGrid_BlackLittermanViews );
+                this.m_vGrid_BlackLittermanViews );
 
             // The same grid is also registered under a second element ID.
             m_ViewController.RegisterScenarioComponent(
                 TGUIElementID.eVGridBlackLittermanViewsMatrix,
-                (object)this.m_vGrid_BlackLittermanViews
+                this.m_vGrid_BlackLittermanViews
             );
         }
 
@@ -157,14 +157,14 @@ namespace ElbeDex
         private void OnDeleteViewButtonClick( object sender, ItemClickEventArgs e )
         {
             var buttonItem = ( sender as BarManager ).PressedLink.Item as BarButtonItem;
-            ( ( BlackLittermanViewController ) m_ViewController ).DeleteBlackLittermanView( ( int ) buttonItem.Tag );
+            m_ViewController.DeleteBlackLittermanView( ( int ) buttonItem.Tag );
         }
 
 
 
         private void OnAddViewButtonClick( object sender, ItemClickEventArgs e )
         {
-            ( ( BlackLittermanViewController ) m_ViewController ).AddBlackLittermanView( );
+            m_ViewController.AddBlackLittermanView( );
         }
 
         private void OnDoneButtonClick( object sender, EventArgs e )
@@ -177,7 +177,7 @@ namespace ElbeDex
 
         private void OnBlackLittermanViewsVerticalGridCellValueChanged( object sender, DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs e )
         {
-            ( ( BlackLittermanViewController ) m_ViewController ).UpdateBlackLittermanView( e.RecordIndex, e.Row.Properties.FieldName, e.Value );
+            m_ViewController.UpdateBlackLittermanView( e.RecordIndex, e.Row.Properties.FieldName, e.Value );
         }
 
     }

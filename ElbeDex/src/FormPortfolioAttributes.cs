@@ -327,7 +327,7 @@ namespace ElbeDex
             {
                 // Value-axis labels use m_DisplayFormat, which nothing in this class assigns. A
                 // null format falls back to the general numeric format.
-                e.Item.Text = ((double)(object)e.Item.AxisValue).ToString(m_DisplayFormat);
+                e.Item.Text = ((double)e.Item.AxisValue).ToString(m_DisplayFormat);
             }
         }
 

@@ -71,7 +71,7 @@ namespace ElbeDex
             // wraps this controller, so the order matters.
             this.m_ViewController = new WFWealthAnalysisViewController(mainForm.Session);
 
-            m_GUIClientHelper = new GUIClientHelper((ViewController)m_ViewController);
+            m_GUIClientHelper = new GUIClientHelper(m_ViewController);
 
             // Initialize left navigation and side note panels
             m_MainForm.InitializeLeftNavigationPanel(m_listBox_Portfolios);
