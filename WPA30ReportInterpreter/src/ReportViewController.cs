@@ -753,7 +753,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfolioAttributeRowInsertCallback(Object someStruct, IPortfolioAttributeMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct tableValueInsertStruct = (ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct)someStruct;
                 if (tableValueInsertStruct.m_AttributeTypes[0] == m.AttributeType)
@@ -815,9 +815,9 @@ namespace WPA30ReportInterpreter
 
                             // Cells are marked done only after valid data is written, so an
                             // invalid value leaves the cell open for a later callback.
-                            if (((ObjectModelData)((IBaseMessage)m).GetData(TMessageData.Data)).IsValidData())
+                            if (((ObjectModelData)m.GetData(TMessageData.Data)).IsValidData())
                             {
-                                Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
+                                Type type = m.GetData(TMessageData.Data).GetType();
                                 if (type.Equals(typeof(MatrixData)))
                                 {
                                     TPortfolioAttributeType attributeType = m.AttributeType;
@@ -825,7 +825,7 @@ namespace WPA30ReportInterpreter
                                     {
                                         case TPortfolioAttributeType.TPortfolioAttributeType_CumulativeReturns:
                                             {
-                                                MatrixData matrixData = (MatrixData)((IBaseMessage)m).GetData(TMessageData.Data);
+                                                MatrixData matrixData = (MatrixData)m.GetData(TMessageData.Data);
                                                 // Array.Length is the total element count. Length -
                                                 // 1 therefore names the last element only when the
                                                 // matrix has a single column here, or a single row
@@ -835,7 +835,7 @@ namespace WPA30ReportInterpreter
                                             break;
                                         default:
                                             {
-                                                MatrixData matrixData = (MatrixData)((IBaseMessage)m).GetData(TMessageData.Data);
+                                                MatrixData matrixData = (MatrixData)m.GetData(TMessageData.Data);
                                                 attributeValueIterator.Current.InnerXml = ((Double)matrixData.Value.GetValue(0, matrixData.Value.Length - 1)).ToString(format);
                                             }
                                             break;
@@ -864,7 +864,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfolioAttributeColumnInsertCallback(Object someStruct, IPortfolioAttributeMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct tableValueInsertStruct = (ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct)someStruct;
                 if (tableValueInsertStruct.m_AttributeTypes[0] == m.AttributeType)
@@ -893,10 +893,10 @@ namespace WPA30ReportInterpreter
                 {
                         if (Utility.GetDoneAttribute(attributeValueIterator.Current.Clone()) == false)
                     {
-                            Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
+                            Type type = m.GetData(TMessageData.Data).GetType();
                             if (type.Equals(typeof(MatrixData)))
                         {
-                                MatrixData matrixData = (MatrixData)((IBaseMessage)m).GetData(TMessageData.Data);
+                                MatrixData matrixData = (MatrixData)m.GetData(TMessageData.Data);
                                 // Subtracts 1 from the last cumulative value, so a stored 1.25 is
                                 // shown as 0.25. The row insert above writes the cumulative value
                                 // without this subtraction.
@@ -923,7 +923,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetReturnRiskRatioRowInsertCallback(Object insertStruct, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful)
+            if (bundle.Successful)
             {
                 XPathNavigator tableNavigator = ((ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct)insertStruct).m_TableNavigator;
                 String identifier = ((ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct)insertStruct).m_Identifier.ToString();
@@ -974,7 +974,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetReturnRiskRatioColumnInsertCallback(Object insertStruct, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful)
+            if (bundle.Successful)
             {
                 XPathNavigator tableNavigator = ((ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct)insertStruct).m_TableNavigator;
                 String identifier = ((ZenrifenNodeInterpreter.TablePortfolioValueInsertStruct)insertStruct).m_Identifier.ToString();
@@ -1025,7 +1025,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetHistoricalPerformanceTableCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful)
+            if (bundle.Successful)
             {
                 XPathNavigator tableNavigator = navigator as XPathNavigator;
 
@@ -1118,7 +1118,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfolioFactorAnalysisTableCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful)
+            if (bundle.Successful)
             {
                 XPathNavigator tableNavigator = navigator as XPathNavigator;
 
@@ -1229,7 +1229,7 @@ namespace WPA30ReportInterpreter
 
                 // Deregisters after the table is written, so this component does not refill on
                 // later notifications.
-                DeregisterComponentByCallbackID((int)((IBaseMessage)bundle).CallbackID);
+                DeregisterComponentByCallbackID((int)bundle.CallbackID);
             }
         }
 
@@ -1239,7 +1239,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfolioLossValueSingleValueCallback(Object insertStruct, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful)
+            if (bundle.Successful)
             {
                 XPathNavigator nodeNavigator = ((ZenrifenNodeInterpreter.ScenarioVariableSingleValueStruct)insertStruct).m_NodeNavigator;
                 string format = ((ZenrifenNodeInterpreter.ScenarioVariableSingleValueStruct)insertStruct).m_Format;
@@ -1273,7 +1273,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfolioAttributeSingleValueCallback(Object someStruct, IPortfolioAttributeMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 ZenrifenNodeInterpreter.AttributeSingleValueStruct attributeSingleValueStruct = (ZenrifenNodeInterpreter.AttributeSingleValueStruct)someStruct;
                 if (attributeSingleValueStruct.m_AttributeType == m.AttributeType &&
@@ -1282,7 +1282,7 @@ namespace WPA30ReportInterpreter
                     XPathNavigator nodeNavigator = attributeSingleValueStruct.m_NodeNavigator;
                     string formatString = Utility.GetFormatString(nodeNavigator.Clone());
 
-                    Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
+                    Type type = m.GetData(TMessageData.Data).GetType();
                     if (type.Equals(typeof(DoubleData)))
                     {
                         // A null double writes nothing and falls through without error. Only types
@@ -1313,11 +1313,11 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetClientInformationSingleValueCallback(Object insertStruct, IScenarioVariableMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 TReportClientInformationType informationType = ((ZenrifenNodeInterpreter.ClientInformationSingleValueStruct)insertStruct).m_InformationType;
                 CollectionData<LongKey, StringData> clientEntries =
-                    (CollectionData<LongKey, StringData>)((IBaseMessage)m).GetData(TMessageData.Data);
+                    (CollectionData<LongKey, StringData>)m.GetData(TMessageData.Data);
                 string value = string.Empty;
                 foreach (KeyValuePair<LongKey, StringData> entry in clientEntries.Dictionary)
                 {
@@ -1337,12 +1337,12 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetScenarioVariableSingleValueCallback(Object insertStruct, IScenarioVariableMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 XPathNavigator nodeNavigator = ((ZenrifenNodeInterpreter.ScenarioVariableSingleValueStruct)insertStruct).m_NodeNavigator;
                 string formatString = ((ZenrifenNodeInterpreter.ScenarioVariableSingleValueStruct)insertStruct).m_Format;
 
-                Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
+                Type type = m.GetData(TMessageData.Data).GetType();
                 if (type == typeof(DoubleData))
                 {
                     nodeNavigator.InnerXml = m.DoubleValue.Value.ToString(formatString);
@@ -1361,7 +1361,7 @@ namespace WPA30ReportInterpreter
                 }
                 else if (type == typeof(BoolData))
                 {
-                    TScenarioParameterID scenarioParameterID = (TScenarioParameterID)((IBaseMessage)m).GetData(TMessageData.DataID);
+                    TScenarioParameterID scenarioParameterID = (TScenarioParameterID)m.GetData(TMessageData.DataID);
                     switch (scenarioParameterID)
                     {
                         case TScenarioParameterID.TScenarioParameterID_AdjustForTaxes:
@@ -1384,15 +1384,15 @@ namespace WPA30ReportInterpreter
                 }
                 else if (type == typeof(CollectionData<LongKey, DateData>))
                 {
-                    TScenarioParameterID id = (TScenarioParameterID)((IBaseMessage)m).GetData(TMessageData.DataID);
+                    TScenarioParameterID id = (TScenarioParameterID)m.GetData(TMessageData.DataID);
                     if (id == TScenarioParameterID.TScenarioParameterID_PortfolioDateRange)
                     {
-                        CollectionData<LongKey, DateData> dateCollection = (CollectionData<LongKey, DateData>)((IBaseMessage)m).GetData(TMessageData.Data);
+                        CollectionData<LongKey, DateData> dateCollection = (CollectionData<LongKey, DateData>)m.GetData(TMessageData.Data);
                         nodeNavigator.InnerXml = dateCollection.Collection.ElementAt(dateCollection.Collection.Count - 1).Value.Value.ToString(formatString);
                     }
                 }
                 // One-shot: deregisters after the first successful fill.
-                DeregisterComponentByCallbackID((int)((IBaseMessage)m).CallbackID);
+                DeregisterComponentByCallbackID((int)m.CallbackID);
             }
         }
         /// <summary>
@@ -1423,7 +1423,7 @@ namespace WPA30ReportInterpreter
                     " and " + "@key='" + m_Assets[(String)m.GetData(TMessageData.ObjectID)] + "']");
                 while (attributeValueIterator.MoveNext())
                 {
-                    Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
+                    Type type = m.GetData(TMessageData.Data).GetType();
                     if (type.Equals(typeof(DoubleData)))
                     {
                         attributeValueIterator.Current.InnerXml = ((DoubleData)m.GetData(TMessageData.Data)).Value.Value.ToString(format);
@@ -1466,7 +1466,7 @@ namespace WPA30ReportInterpreter
                     " and " + "@key='" + System.Security.SecurityElement.Escape(m_Assets[(String)m.GetData(TMessageData.ObjectID)]) + "']");
                 while (attributeValueIterator.MoveNext())
                 {
-                    Type type = ((IBaseMessage)m).GetData(TMessageData.Data).GetType();
+                    Type type = m.GetData(TMessageData.Data).GetType();
                     if (type.Equals(typeof(DoubleData)))
                     {
                         attributeValueIterator.Current.InnerXml = ((DoubleData)m.GetData(TMessageData.Data)).Value.Value.ToString(format);
@@ -1482,7 +1482,7 @@ namespace WPA30ReportInterpreter
 
         public void GetPortfolioAllocationsTableCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
                 dataTable.Clear();
@@ -1501,7 +1501,7 @@ namespace WPA30ReportInterpreter
 
         public void GetPortfolioAllocationsValueTableCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Code == TMessageResponseCode.Success)
+            if (bundle.Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
                 dataTable.Clear();
@@ -1523,7 +1523,7 @@ namespace WPA30ReportInterpreter
 
         public void GetPortfolioColumnsTableCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 //Beginning of the callback
                 XPathNavigator nav = navigator as XPathNavigator;
@@ -1543,7 +1543,7 @@ namespace WPA30ReportInterpreter
 
         public void GetPortfolioRowsTableCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 XPathNavigator nav = navigator as XPathNavigator;
                 DataTable dataTable = new DataTable();
@@ -1573,7 +1573,7 @@ namespace WPA30ReportInterpreter
 
         public void GetAssetsTableCallback(Object navigator, IAssetsMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 XPathNavigator nav = navigator as XPathNavigator;
                 DataTable dataTable = new DataTable();
@@ -1600,7 +1600,7 @@ namespace WPA30ReportInterpreter
         }
         public void GetAssetKeyTableCallback(Object navigator, IAssetsMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 //Beginning of the callback
                 XPathNavigator nav = navigator as XPathNavigator;
@@ -1641,7 +1641,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         public void GetCorrelationsMatrixTableCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful)
+            if (bundle.Successful)
             {
                 XPathNavigator nav = navigator as XPathNavigator;
 
@@ -1698,7 +1698,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         public void GetEffectiveTaxRatesTableCallback(Object navigator, IBundledMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
                 dataTable.Clear();
@@ -1758,7 +1758,7 @@ namespace WPA30ReportInterpreter
         #region Charts
         private void GetPortfoliosPieChartCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
                 Utility.SetupPortfolioAllocationsReportDataTable(dataTable, m, m_IncludedPortfolioIDs, 1);
@@ -1785,7 +1785,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetIPSPortfolioPieChartCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
 
@@ -1809,7 +1809,7 @@ namespace WPA30ReportInterpreter
         }
         public void GetIPSPortfolioAllocationsTableCallback(Object navigator, IPortfoliosMessage m)
         {
-            if (((IBaseMessage)m).Code == TMessageResponseCode.Success)
+            if (m.Code == TMessageResponseCode.Success)
             {
                 DataTable dataTable = new DataTable();
 
@@ -1833,7 +1833,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfoliosChartCallback(Object navigator, IBundledMessage m)
         {
-            if (((IBaseMessage)m).Successful)
+            if (m.Successful)
             {
                 // Create a new chart
                 XPathNavigator nav = navigator as XPathNavigator;
@@ -1888,7 +1888,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfolioCumulativeReturnsChartCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful)
+            if (bundle.Successful)
             {
                 XPathNavigator nav = navigator as XPathNavigator;
                 DataTable dataTable = new DataTable();
@@ -1970,7 +1970,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfolioExpectedReturnAndRiskChartCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful)
+            if (bundle.Successful)
             {
                 XPathNavigator nav = navigator as XPathNavigator;
                 
@@ -2033,7 +2033,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetTurbulenceChartCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful)
+            if (bundle.Successful)
             {
                 XPathNavigator nav = navigator as XPathNavigator;
                 CollectionData<LongKey, DateData> dateCollection = new CollectionData<LongKey, DateData>();
@@ -2105,7 +2105,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetHistoricalPerformanceChartCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful)
+            if (bundle.Successful)
             {
                 XPathNavigator nav = navigator as XPathNavigator;
                 DataTable dataTable = new DataTable();
@@ -2207,7 +2207,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetWealthDistributionChartCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful &&
+            if (bundle.Successful &&
                 bundle.Rows > 0 &&
                 bundle.Columns > 0)
             {
@@ -2220,11 +2220,11 @@ namespace WPA30ReportInterpreter
                     PortfolioAttributeMessage message = new PortfolioAttributeMessage(bundle.MessageArray[0, i]);
                     sortedIDs.Add(new IntData(message.PortfolioID));
                     PopulateWealthDistributionTable(
-                        message.PortfolioID, message.MatrixData, m_AllPortfolios[message.PortfolioID], (WealthAnalysisDataSet)dataSet);
+                        message.PortfolioID, message.MatrixData, m_AllPortfolios[message.PortfolioID], dataSet);
                 }
 
                 m_chartCreator.CreateWealthDistributionChart(nav.Clone(), 
-                    (WealthAnalysisDataSet)dataSet, 
+                    dataSet, 
                     sortedIDs, 
                     Utility.GetChartWidth(nav.Clone()), 
                     Utility.GetChartHeight(nav.Clone()),
@@ -2238,7 +2238,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetWealthDistributionTableCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful &&
+            if (bundle.Successful &&
                 bundle.Rows > 0 &&
                 bundle.Columns > 0)
             {
@@ -2288,13 +2288,13 @@ namespace WPA30ReportInterpreter
 
         private void GetWealthChartCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful &&
+            if (bundle.Successful &&
                 bundle.Rows > 0 &&
                 bundle.Columns > 0)
             {
                 XPathNavigator nav = navigator as XPathNavigator;
                 WealthAnalysisDataSet dataSet = new WealthAnalysisDataSet();
-                WealthAnalysisDataSet.WealthPotentialDataTable dataTable = ((WealthAnalysisDataSet)dataSet).WealthPotential;
+                WealthAnalysisDataSet.WealthPotentialDataTable dataTable = dataSet.WealthPotential;
 
                 // The primer message supplies the date vector that sets the rows before any
                 // portfolio series is added.
@@ -2323,14 +2323,14 @@ namespace WPA30ReportInterpreter
 
         private void GetWealthDistributionTulipChartCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful &&
+            if (bundle.Successful &&
                 bundle.Rows > 0 &&
                 bundle.Columns > 0)
             {
                 XPathNavigator nav = navigator as XPathNavigator;
 
                 WealthAnalysisDataSet dataSet = new WealthAnalysisDataSet();
-                WealthAnalysisDataSet.WealthDistributionTulipDataTable dataTable = ((WealthAnalysisDataSet)dataSet).WealthDistributionTulip;
+                WealthAnalysisDataSet.WealthDistributionTulipDataTable dataTable = dataSet.WealthDistributionTulip;
 
                 InitializeDataTableWithDateVector(dataTable, new ScenarioVariableMessage(bundle.PrimerMessage));
 
@@ -2339,16 +2339,16 @@ namespace WPA30ReportInterpreter
                 double confidenceInterval = (double)(DoubleData)bundle.MessageArray[0, 0].GetData(TMessageData.Data);
                 TFrequency frequency = (TFrequency)((EnumData)bundle.MessageArray[0, 1].GetData(TMessageData.Data)).Value.Value;
                 PortfolioAttributeMessage message = new PortfolioAttributeMessage(bundle.MessageArray[0, 2]);
-                PopulateWealthDistributionTulipTable(message.MatrixData, (WealthAnalysisDataSet)dataSet);
+                PopulateWealthDistributionTulipTable(message.MatrixData, dataSet);
 
                 m_chartCreator.CreateWealthDistributionTulipChart(nav.Clone(),
-                    (WealthAnalysisDataSet)dataSet, 
+                    dataSet, 
                     confidenceInterval, 
                     frequency,
                     Utility.GetChartWidth(nav.Clone()), 
                     Utility.GetChartHeight(nav.Clone()), 
                     Utility.GetShowLegend(nav.Clone()));
-                DeregisterComponentByCallbackID((int)((IBaseMessage)bundle).CallbackID);
+                DeregisterComponentByCallbackID((int)bundle.CallbackID);
             }
         }
 
@@ -2358,7 +2358,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetCashFlowsTableCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful &&
+            if (bundle.Successful &&
                 bundle.Rows > 0 &&
                 bundle.Columns > 0)
             {
@@ -2467,7 +2467,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetPortfolioTrackRecordChartCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful &&
+            if (bundle.Successful &&
                bundle.Rows > 0 &&
                bundle.Columns > 0)
             {
@@ -2528,7 +2528,7 @@ namespace WPA30ReportInterpreter
         /// </summary>
         private void GetEfficientFrontierChartCallback(Object navigator, IBundledMessage bundle)
         {
-            if (((IBaseMessage)bundle).Successful &&
+            if (bundle.Successful &&
                 bundle.Rows > 0 &&
                 bundle.Columns > 0)
             {

@@ -510,7 +510,7 @@ namespace WPA30ReportInterpreter
                 // giving 'A', and the dividend becomes 1, giving a second 'A'.
                 modulo = (dividend - 1) % 26;
                 columnName = Convert.ToChar(65 + modulo).ToString() + columnName;
-                dividend = (int)((dividend - modulo) / 26);
+                dividend = (dividend - modulo) / 26;
             }
 
             return columnName;

@@ -322,7 +322,7 @@ namespace WPA30ReportInterpreter
                     bundleMessage.CallbackID = callbackID;
                     AssetsMessage assetsMsg = new AssetsMessage();
                     assetsMsg.Action = TMessageAction.Get;
-                    bundleMessage.PrimerMessage = (Message)assetsMsg;
+                    bundleMessage.PrimerMessage = assetsMsg;
                     ScenarioVariableMessage acsmScenMsg = new ScenarioVariableMessage();
                     acsmScenMsg.Action = TMessageAction.Get;
                     acsmScenMsg.ParameterID = TScenarioParameterID.ActiveRiskEstimationType;
