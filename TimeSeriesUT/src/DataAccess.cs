@@ -82,7 +82,7 @@ public class DataAccess
                 xmlDoc.Load( xmlTR );
                 if( xmlDoc.DocumentElement.HasAttribute("version") )
                 {
-                    XmlAttribute fVersion = (XmlAttribute) xmlDoc.DocumentElement.GetAttributeNode("version");
+                    XmlAttribute fVersion = xmlDoc.DocumentElement.GetAttributeNode("version");
                     m_schema_version = fVersion.Value.ToString();
                 }
                 xmlTR.Close();
@@ -458,7 +458,7 @@ public class DataAccess
                                         // Each value is placed at the row for its date. Two
                                         // observations on the same date leave the later one in the
                                         // cell.
-                                        aux[(int)GetIndexFromDate(mindate, d, flt), j] = v.ToString("F7");
+                                        aux[GetIndexFromDate(mindate, d, flt), j] = v.ToString("F7");
                                     }
                                 }
                                 j++;
@@ -511,7 +511,7 @@ public class DataAccess
                                         DateTime d = ConvertToDateTime(obs[i][0].ToString(), flt);
                                         decimal v = 0;
                                         CellToDecimal(ref v, obs[i][1].ToString());
-                                        aux[(int)GetIndexFromDate(mindate, d, flt), j] = v.ToString("F7");
+                                        aux[GetIndexFromDate(mindate, d, flt), j] = v.ToString("F7");
                                     }
                                 }
                                 ++j;
@@ -556,7 +556,7 @@ public class DataAccess
                                         DateTime d = ConvertToDateTime(obs[i][0].ToString(), flt);
                                         decimal v = 0;
                                         CellToDecimal(ref v, obs[i][1].ToString());
-                                        aux[(int)GetIndexFromDate(mindate, d, flt), j] = v.ToString("F7");
+                                        aux[GetIndexFromDate(mindate, d, flt), j] = v.ToString("F7");
                                     }
                                 }
                                 j++;
@@ -864,7 +864,7 @@ public class DataAccess
             tr.Close();
 
             // Convert the name space to what the tsdocument schema is looking for:
-            XmlAttribute xmlns = (XmlAttribute)myXmlDocument.DocumentElement.GetAttributeNode("xmlns");
+            XmlAttribute xmlns = myXmlDocument.DocumentElement.GetAttributeNode("xmlns");
             if (xmlns != null)
             {
                 // Update any name space settings to be what ReadXmlSchema is expecting:
@@ -1353,13 +1353,13 @@ public class DataAccess
         dt.Rows.Clear();
         for (i = 0; i < idx - 1; i++)
         {
-            dt.ImportRow((TSDocument.SeriesRow)olddt[i]);
+            dt.ImportRow(olddt[i]);
         }
-        dt.ImportRow((TSDocument.SeriesRow)olddt[idx]);
-        dt.ImportRow((TSDocument.SeriesRow)olddt[idx - 1]);
+        dt.ImportRow(olddt[idx]);
+        dt.ImportRow(olddt[idx - 1]);
         for (i = idx + 1; i < olddt.Rows.Count; i++)
         {
-            dt.ImportRow((TSDocument.SeriesRow)olddt[i]);
+            dt.ImportRow(olddt[i]);
         }
         dt.EndLoadData();
     }
@@ -1381,13 +1381,13 @@ public class DataAccess
         dt.Rows.Clear();
         for (i = 0; i < idx; i++)
         {
-            dt.ImportRow((TSDocument.SeriesRow)olddt[i]);
+            dt.ImportRow(olddt[i]);
         }
-        dt.ImportRow((TSDocument.SeriesRow)olddt[idx + 1]);
-        dt.ImportRow((TSDocument.SeriesRow)olddt[idx]);
+        dt.ImportRow(olddt[idx + 1]);
+        dt.ImportRow(olddt[idx]);
         for (i = idx + 2; i < olddt.Rows.Count; i++)
         {
-            dt.ImportRow((TSDocument.SeriesRow)olddt[i]);
+            dt.ImportRow(olddt[i]);
         }
         dt.EndLoadData();
     }
@@ -1806,7 +1806,7 @@ public class DataAccess
             xmlDoc.Load(schemaTR);
             if (xmlDoc.DocumentElement.HasAttribute("version"))
             {
-                XmlAttribute fVersion = (XmlAttribute)xmlDoc.DocumentElement.GetAttributeNode("version");
+                XmlAttribute fVersion = xmlDoc.DocumentElement.GetAttributeNode("version");
                 m_schema_version = fVersion.Value.ToString();
             }
             schemaTR.Close();
@@ -1824,7 +1824,7 @@ public class DataAccess
 
             if (myXmlDocument.DocumentElement.HasAttribute("m_schema_version_number"))
             {
-                XmlAttribute myVersion = (XmlAttribute)myXmlDocument.DocumentElement.GetAttributeNode("m_schema_version_number");
+                XmlAttribute myVersion = myXmlDocument.DocumentElement.GetAttributeNode("m_schema_version_number");
                 // The file is accepted when its version equals the schema version, or is one of
                 // the two listed older versions. Any other version is rejected with a message
                 // giving the executable's file version.

@@ -883,7 +883,7 @@ namespace TimeSeriesUT
                 // means the table is empty, and GetNextDate receives an empty string.
                 if (m_data_grid.Row > 0 && currow.RowType == Janus.Windows.GridEX.RowType.NewRecord)
                 {
-                    string date_str = (string)dt.Rows[m_data_grid.Row - 1][0].ToString();
+                    string date_str = dt.Rows[m_data_grid.Row - 1][0].ToString();
                     currow.Cells[0].Value = DataAccess.GetNextDate(date_str, this.index);
                 }
                 else if (m_data_grid.Row == 0 && currow.RowType == Janus.Windows.GridEX.RowType.NewRecord)
