@@ -598,7 +598,7 @@ namespace ElbeDex
 		{
 			if (log.IsDebugEnabled) log.DebugFormat("Entering: {0}.{1}(this = {{{2}}}, {{{3}}}, {{{4}}})", 
 				GetType().FullName, System.Reflection.MethodInfo.GetCurrentMethod().Name, this, sender, e);
-			Point mmc = Cursor.Position;
+			Point cursorPosition = Cursor.Position;
 			Point frmLoc = m_MainForm.DesktopLocation;
 			Size frmSize = m_MainForm.Size;
 
@@ -610,7 +610,7 @@ namespace ElbeDex
 			this.m_popup_SaveOptimalPortfolio.Tag = oldId;
 			this.m_button_SaveOptimalPortfolioAs.Text = oldName;
 			
-			m_popup_SaveOptimalPortfolio.ShowPopup(mmc);
+			m_popup_SaveOptimalPortfolio.ShowPopup(cursorPosition);
 		}
 
 		/// <summary>
@@ -623,14 +623,14 @@ namespace ElbeDex
 			int popHeight = m_popup_SaveOptimalPortfolio.Size.Height;
 			int popWidth = m_popup_SaveOptimalPortfolio.Size.Width;
 
-			int lftLoc = m_MainForm.DesktopLocation.Y;
-			int topLoc = m_MainForm.DesktopLocation.X;
+			int topLoc = m_MainForm.DesktopLocation.Y;
+			int leftLoc = m_MainForm.DesktopLocation.X;
 
 			int frmHeight = m_MainForm.Size.Height;
 			int frmWidth = m_MainForm.Size.Width;
 
-			int newX = topLoc + frmWidth/2 - popWidth/2;
-			int newY = lftLoc + frmHeight/2 - popHeight/2;
+			int newX = leftLoc + frmWidth/2 - popWidth/2;
+			int newY = topLoc + frmHeight/2 - popHeight/2;
 
 			Point popNewLoc = new Point(newX, newY);
 
