@@ -229,10 +229,10 @@ namespace ElbeDex
 				DataRowView	dataRowView = sourceListBoxControl.SelectedValue as DataRowView;
 				if (dataRowView != null)
 				{
-					PortfoliosDataSet.PortfoliosListRow portfolioDataAdapter = dataRowView.Row as PortfoliosDataSet.PortfoliosListRow;
-					if (portfolioDataAdapter != null)
+					PortfoliosDataSet.PortfoliosListRow portfolioRow = dataRowView.Row as PortfoliosDataSet.PortfoliosListRow;
+					if (portfolioRow != null)
 					{
-						int portfolioID = portfolioDataAdapter.PortfolioID;
+						int portfolioID = portfolioRow.PortfolioID;
 
 						this.m_ViewController.SetSelectedPortfolioID(TGUIElementID.geePortfolioOptimizationSelectedPortfolio, portfolioID);
 					}
@@ -275,8 +275,8 @@ namespace ElbeDex
 		{
 			if (log.IsDebugEnabled) log.DebugFormat("Entering: {0}.{1}(this = {{{2}}}, {{{3}}}, {{{4}}})", 
 				GetType().FullName, System.Reflection.MethodInfo.GetCurrentMethod().Name, this, sender, e);
-			DevExpress.XtraEditors.CheckEdit sourceListBoxControl = sender as DevExpress.XtraEditors.CheckEdit;
-			if (sourceListBoxControl.Tag == null)
+			DevExpress.XtraEditors.CheckEdit sourceCheckEdit = sender as DevExpress.XtraEditors.CheckEdit;
+			if (sourceCheckEdit.Tag == null)
 			{
 				OnOptimizationTypeChanged();
 			}
@@ -286,8 +286,8 @@ namespace ElbeDex
 		{
 			if (log.IsDebugEnabled) log.DebugFormat("Entering: {0}.{1}(this = {{{2}}}, {{{3}}}, {{{4}}})", 
 				GetType().FullName, System.Reflection.MethodInfo.GetCurrentMethod().Name, this, sender, e);
-			DevExpress.XtraEditors.CheckEdit sourceListBoxControl = sender as DevExpress.XtraEditors.CheckEdit;
-			if (sourceListBoxControl.Tag == null)
+			DevExpress.XtraEditors.CheckEdit sourceCheckEdit = sender as DevExpress.XtraEditors.CheckEdit;
+			if (sourceCheckEdit.Tag == null)
 			{
 				OnOptimizationTypeChanged();
 			}
@@ -517,18 +517,18 @@ namespace ElbeDex
 				listBoxControl.SelectedIndex = listBoxControl.IndexFromPoint(e.Location);
 				if (listBoxControl.SelectedItem == null)
 					return;
-				PortfoliosDataSet.PortfoliosListRow selectedAdapter
+				PortfoliosDataSet.PortfoliosListRow selectedRow
 					= (PortfoliosDataSet.PortfoliosListRow)((DataRowView)listBoxControl.SelectedItem).Row;
 
 				PopupMenu popupMenuDelete = new PopupMenu(m_BarManager);
-				if (selectedAdapter.EfficientFrontier == false)
+				if (selectedRow.EfficientFrontier == false)
 					m_GUIClientHelper.AddDeletePortfolioToPopupMenuForListboxWithCallback(m_BarManager, popupMenuDelete, 0, listBoxControl, TGUIElementID.geePortfolioOptimizationClear);
 				else
 				{
-					m_barButton_SaveOptimalPortfolio.Caption = "Save " + selectedAdapter.PortfolioDisplayName;
+					m_barButton_SaveOptimalPortfolio.Caption = "Save " + selectedRow.PortfolioDisplayName;
 					// The Tag carries the portfolio id to the save handler, the same as in
 					// OnBeforePopup.
-					m_barButton_SaveOptimalPortfolio.Tag = selectedAdapter.PortfolioID;
+					m_barButton_SaveOptimalPortfolio.Tag = selectedRow.PortfolioID;
 					m_barButton_SaveOptimalPortfolio.Visibility = BarItemVisibility.Always;
 					popupMenuDelete.AddItem(this.m_barButton_SaveOptimalPortfolio);
 				}
