@@ -189,20 +189,20 @@ namespace ElbeDex
         private bool UnzipTimeSeries(string tempFileName)
         {
             bool succeeded = false;
-            ZipInputStream zipFile = null;
-            ZipFile zf = null;
+            ZipInputStream zipStream = null;
+            ZipFile zipFile = null;
 
             try
             {
-                zipFile = new ZipInputStream(File.OpenRead(tempFileName));
-                zf = new ZipFile(tempFileName);
+                zipStream = new ZipInputStream(File.OpenRead(tempFileName));
+                zipFile = new ZipFile(tempFileName);
 
-                int entryIndex = zf.FindEntry("tsdocument.xml", true);
+                int entryIndex = zipFile.FindEntry("tsdocument.xml", true);
 
                 if (entryIndex > -1)
                 {
                     ZipEntry zipEntry;
-                    while ((zipEntry = zipFile.GetNextEntry()) != null)
+                    while ((zipEntry = zipStream.GetNextEntry()) != null)
                     {
                         if (string.Compare(zipEntry.Name, "tsdocument.xml", StringComparison.Ordinal) == 0)
                         {
@@ -216,7 +216,7 @@ namespace ElbeDex
 
                                 while (true)
                                 {
-                                    bufferSize = zipFile.Read(bufferData, 0, bufferData.Length);
+                                    bufferSize = zipStream.Read(bufferData, 0, bufferData.Length);
                                     if (bufferSize <= 0)
                                         break;
 
@@ -235,15 +235,15 @@ namespace ElbeDex
             }
             finally
             {
-                if (zf != null)
-                {
-                    zf.Close();
-                    zf = null;
-                }
                 if (zipFile != null)
                 {
                     zipFile.Close();
                     zipFile = null;
+                }
+                if (zipStream != null)
+                {
+                    zipStream.Close();
+                    zipStream = null;
                 }
             }
             return succeeded;
