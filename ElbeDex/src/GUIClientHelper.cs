@@ -338,12 +338,12 @@ namespace ElbeDex
             //This is because this call is being called from the GUI, and should not do any cleanup
             PortfoliosDataSet.PortfoliosListRow portfolioToRemove = ((PortfoliosDataSet.PortfoliosListRow)((System.Data.DataRowView)m_listBox.SelectedItem).Row);
             // The caption names the portfolio selected when the menu is built.
-            BarButtonItem removeDemandTypeButton = new BarButtonItem(barManager, "Delete " + portfolioToRemove.PortfolioDisplayName);
+            BarButtonItem removePortfolioButton = new BarButtonItem(barManager, "Delete " + portfolioToRemove.PortfolioDisplayName);
             // A null Tag marks the plain delete; the click handler uses Tag to choose the
             // DeletePortfolio overload.
-            removeDemandTypeButton.Tag = null;
-            removeDemandTypeButton.ItemClick += new ItemClickEventHandler(removePortfolio_ListBox_ItemClick);
-            menu.AddItem(removeDemandTypeButton);
+            removePortfolioButton.Tag = null;
+            removePortfolioButton.ItemClick += new ItemClickEventHandler(removePortfolio_ListBox_ItemClick);
+            menu.AddItem(removePortfolioButton);
             if (groupStartIndex > 0)
             {
                 menu.ItemLinks[groupStartIndex].BeginGroup = true;
@@ -365,11 +365,11 @@ namespace ElbeDex
             //We need to flag this call as not being a remove from the callback for the element
             //This is because this call is being called from the GUI, and should not do any cleanup
             PortfoliosDataSet.PortfoliosListRow portfolioToRemove = ((PortfoliosDataSet.PortfoliosListRow)((System.Data.DataRowView)m_listBox.SelectedItem).Row);
-            BarButtonItem removeDemandTypeButton = new BarButtonItem(barManager, "Delete " + portfolioToRemove.PortfolioDisplayName);
+            BarButtonItem removePortfolioButton = new BarButtonItem(barManager, "Delete " + portfolioToRemove.PortfolioDisplayName);
             // The callback rides in Tag and is cast back to TGUIElementID on click.
-            removeDemandTypeButton.Tag = callback;
-            removeDemandTypeButton.ItemClick += new ItemClickEventHandler(removePortfolio_ListBox_ItemClick);
-            menu.AddItem(removeDemandTypeButton);
+            removePortfolioButton.Tag = callback;
+            removePortfolioButton.ItemClick += new ItemClickEventHandler(removePortfolio_ListBox_ItemClick);
+            menu.AddItem(removePortfolioButton);
             if (groupStartIndex > 0)
             {
                 menu.ItemLinks[groupStartIndex].BeginGroup = true;
