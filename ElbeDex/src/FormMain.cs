@@ -348,13 +348,13 @@ namespace ElbeDex
 
             string commandLineArgs = Environment.CommandLine;
             int OpenPosn = commandLineArgs.ToLower().IndexOf("open=");
-            int spacePosn;
+            int endPosn;
             if (OpenPosn >= 0)
             {
-                spacePosn = commandLineArgs.IndexOf("*", OpenPosn);
-                if (spacePosn >= 0)
+                endPosn = commandLineArgs.IndexOf("*", OpenPosn);
+                if (endPosn >= 0)
                 {
-                    DoOnLoadCaseFile(commandLineArgs.Substring(OpenPosn + 5, spacePosn - OpenPosn - 5));
+                    DoOnLoadCaseFile(commandLineArgs.Substring(OpenPosn + 5, endPosn - OpenPosn - 5));
                 }
             }
 
