@@ -587,13 +587,13 @@ namespace ElbeDex
         {
             if (e.Button.Equals(System.Windows.Forms.MouseButtons.Right))
             {
-                ChartControl dataGrid = sender as ChartControl;
+                ChartControl chart = sender as ChartControl;
 
                 PopupMenu popupMenu = new PopupMenu(m_barManager);
 
-                m_GUIClientHelper.AddCopySaveToPopupMenuForChart(m_barManager, popupMenu, 0, dataGrid);
+                m_GUIClientHelper.AddCopySaveToPopupMenuForChart(m_barManager, popupMenu, 0, chart);
 
-                popupMenu.ShowPopup(dataGrid.PointToScreen(e.Location));
+                popupMenu.ShowPopup(chart.PointToScreen(e.Location));
             }
         }
 
@@ -605,13 +605,13 @@ namespace ElbeDex
         {
             if (e.Button.Equals(System.Windows.Forms.MouseButtons.Right))
             {
-                NChartControl dataGrid = sender as NChartControl;
+                NChartControl chart = sender as NChartControl;
 
                 PopupMenu popupMenu = new PopupMenu(m_barManager);
 
-                m_GUIClientHelper.AddCopySaveToPopupMenuForChart(m_barManager, popupMenu, 0, dataGrid);
+                m_GUIClientHelper.AddCopySaveToPopupMenuForChart(m_barManager, popupMenu, 0, chart);
 
-                popupMenu.ShowPopup(dataGrid.PointToScreen(e.Location));
+                popupMenu.ShowPopup(chart.PointToScreen(e.Location));
             }
         }
 
