@@ -732,10 +732,10 @@ public class DataAccess
 
                         filename = myXMLFileDialog.FileName;
                         // If we are opening the cached file, open the NON CACHE file instead:
-                        int foo = filename.ToLower().IndexOf("-cache.xml");
+                        int cacheSuffixIndex = filename.ToLower().IndexOf("-cache.xml");
                         m_LoadHistoryAttempt = TLoadHistoryAttempt.Normal;
-                        if (foo >= 0)
-                            filename = filename.Remove(foo,6);
+                        if (cacheSuffixIndex >= 0)
+                            filename = filename.Remove(cacheSuffixIndex,6);
                         if (!File.Exists(filename))
                         {
                             retFromCommand = false;
@@ -769,10 +769,10 @@ public class DataAccess
 
                         filename = myXMLFileDialog.FileName;
                         // If we are opening the cached file, open the NON CACHE file instead:
-                        int foo = filename.ToLower().IndexOf("-cache.xml");
+                        int cacheSuffixIndex = filename.ToLower().IndexOf("-cache.xml");
                         m_LoadHistoryAttempt = TLoadHistoryAttempt.Normal;
-                        if (foo >= 0)
-                            filename = filename.Remove(foo, 6);
+                        if (cacheSuffixIndex >= 0)
+                            filename = filename.Remove(cacheSuffixIndex, 6);
                         if (!File.Exists(filename))
                         {
                             retFromCommand = false;
