@@ -542,7 +542,7 @@ namespace TimeSeriesUT
         /// </summary>
         public bool SaveForm(DataRow sr)
         {
-            bool is_error = true;
+            bool is_error_free = true;
 
             // Everything equal for MANUAL and YAHOO
             sr["SeriesShortName"] = this.m_textBox_SeriesShortName.Text;          
@@ -613,10 +613,10 @@ namespace TimeSeriesUT
             if( (sr["DataProvider"].ToString().Equals("Manual") && sr["SeriesName"].ToString().CompareTo("") == 0 )
                 || (sr["DataProvider"].ToString().Equals("Yahoo") && sr["DataProviderCode"].ToString().Equals("") ))
             {
-                is_error = false;
+                is_error_free = false;
             }
 
-            return is_error;
+            return is_error_free;
         }
 
         /// <summary>
