@@ -7,7 +7,7 @@ using MathWorks.MATLAB.NET.Utility;
 namespace TimeSeriesUT
 {
     /// <summary>
-    /// Summary description for HelperyYahooFinance.
+    /// Summary description for HelperYahooFinance.
     /// </summary>
     static class HelperYahooFinance
     {
@@ -51,12 +51,12 @@ namespace TimeSeriesUT
                 if (success)
                 {
                     string newline = "\n";
-                    string stsrDate = dates.ToString();
-                    string strRetrun = returns.ToString();
+                    string strDate = dates.ToString();
+                    string strReturn = returns.ToString();
                     // The text form of each MWArray is split into one value per line. Values are
                     // parsed with the current culture.
-                    string[] return_split = strRetrun.Split(newline.ToCharArray());
-                    string[] date_split = stsrDate.Split(newline.ToCharArray());
+                    string[] return_split = strReturn.Split(newline.ToCharArray());
+                    string[] date_split = strDate.Split(newline.ToCharArray());
                     // The loop count comes from the date lines, so there must be at least as many
                     // value lines.
                     int size = date_split.Length;
