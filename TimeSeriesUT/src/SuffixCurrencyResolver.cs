@@ -20,8 +20,8 @@ namespace TimeSeriesUT
 			if(File.Exists(filename))
 			{
 				StreamReader sr = File.OpenText(filename);
-				string line = sr.ReadToEnd();
-				string[] lines = line.Split("\n".ToCharArray());
+				string fileText = sr.ReadToEnd();
+				string[] lines = fileText.Split("\n".ToCharArray());
 				foreach(string l in lines)
 				{
 					string[] fields = l.Split("\t".ToCharArray());

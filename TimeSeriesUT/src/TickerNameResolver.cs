@@ -37,8 +37,8 @@ namespace TimeSeriesUT
 				StreamReader sr = File.OpenText(filename);
 				// The whole file is trimmed so a trailing newline does not yield an empty last
 				// line.
-				string line = sr.ReadToEnd().Trim();
-				string[] lines = line.Split("\n".ToCharArray());
+				string fileText = sr.ReadToEnd().Trim();
+				string[] lines = fileText.Split("\n".ToCharArray());
 
 				foreach(string l in lines)
 				{
