@@ -1034,24 +1034,24 @@ namespace WPA30ReportInterpreter
                 // The primer message carries the portfolio list used for the column captions.
                 Dictionary<int, string> allPortfolios = this.InitializePortfolioIDToNameDictionary(new PortfoliosMessage(bundle.PrimerMessage));
 
-                PortfolioAttributeMessage portfolioNameAttributeMessage = new PortfolioAttributeMessage();
+                PortfolioAttributeMessage listAttributeMessage = new PortfolioAttributeMessage();
                 // Stops at the first message of a list attribute type. If none is found, the
                 // variable is left holding the last message in the array.
                 foreach(Message message in bundle.MessageArray)
                 {
-                    portfolioNameAttributeMessage = new PortfolioAttributeMessage(message);
-                    if (portfolioNameAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_TimePeriodList ||
-                        portfolioNameAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_AttributionList ||
-                        portfolioNameAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_PercentileList)
+                    listAttributeMessage = new PortfolioAttributeMessage(message);
+                    if (listAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_TimePeriodList ||
+                        listAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_AttributionList ||
+                        listAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_PercentileList)
                     {
                         break;
                     }
                 }
 
                 CollectionData<LongKey, StringData> monthCollection = null;
-                if (portfolioNameAttributeMessage.HasData(TMessageData.Data))
+                if (listAttributeMessage.HasData(TMessageData.Data))
                 {
-                    monthCollection = (CollectionData<LongKey, StringData>)portfolioNameAttributeMessage.GetData(TMessageData.Data);
+                    monthCollection = (CollectionData<LongKey, StringData>)listAttributeMessage.GetData(TMessageData.Data);
                 }
 
     	        DataColumn timePeriodColumn = dataTable.Columns.Add("timePeriod", typeof(String));
@@ -2124,22 +2124,22 @@ namespace WPA30ReportInterpreter
                     }
                 }
 
-                PortfolioAttributeMessage portfolioNameAttributeMessage = new PortfolioAttributeMessage();
+                PortfolioAttributeMessage listAttributeMessage = new PortfolioAttributeMessage();
                 foreach (Message message in bundle.MessageArray)
                 {
-                    portfolioNameAttributeMessage = new PortfolioAttributeMessage(message);
-                    if (portfolioNameAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_TimePeriodList ||
-                        portfolioNameAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_AttributionList ||
-                        portfolioNameAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_PercentileList)
+                    listAttributeMessage = new PortfolioAttributeMessage(message);
+                    if (listAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_TimePeriodList ||
+                        listAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_AttributionList ||
+                        listAttributeMessage.AttributeType == TPortfolioAttributeType.TPortfolioAttributeType_PercentileList)
                     {
                         break;
                     }
                 }
 
                 CollectionData<LongKey, StringData> monthCollection = null;
-                if (portfolioNameAttributeMessage.HasData(TMessageData.Data))
+                if (listAttributeMessage.HasData(TMessageData.Data))
                 {
-                    monthCollection = (CollectionData<LongKey, StringData>)portfolioNameAttributeMessage.GetData(TMessageData.Data);
+                    monthCollection = (CollectionData<LongKey, StringData>)listAttributeMessage.GetData(TMessageData.Data);
                 }
 
 	            DataColumn nameColumn = dataTable.Columns.Add("Name", typeof(string));
