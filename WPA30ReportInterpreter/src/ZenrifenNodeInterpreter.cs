@@ -609,10 +609,10 @@ namespace WPA30ReportInterpreter
             ScenarioVariableMessage scenMsg = new ScenarioVariableMessage();
             scenMsg.Action = TMessageAction.Get;
             scenMsg.ParameterID = TScenarioParameterID.ActiveRiskEstimationType;
-            ScenarioVariableMessage probMessage = new ScenarioVariableMessage(m_ViewController.Session.HandleSynchronousMessage(scenMsg));
+            ScenarioVariableMessage riskMethodMessage = new ScenarioVariableMessage(m_ViewController.Session.HandleSynchronousMessage(scenMsg));
             // The integer value is cast directly to the enum. The scenario variable and
             // TAssetRiskEstimates must therefore use the same numeric values.
-            TAssetRiskEstimates probabilityType = (TAssetRiskEstimates)probMessage.EnumIntValue;
+            TAssetRiskEstimates riskMethodType = (TAssetRiskEstimates)riskMethodMessage.EnumIntValue;
             ScenarioVariableMessage methodMessage = new ScenarioVariableMessage();
             methodMessage.Action = TMessageAction.Get;
             methodMessage.ParameterID = TScenarioParameterID.ActiveReturnEstimationType;
@@ -665,7 +665,7 @@ namespace WPA30ReportInterpreter
                             callbackID = TGUIElementID.TGUIElementID_ReportPage_AssetRiskEstimate_Column_Insert;
                         }
                         assetNameMessage.Subject = TMessageSubject.e_AssetTaxableRisk;
-                        assetNameMessage.AddData(TMessageData.e_EnumIntValue, probabilityType);
+                        assetNameMessage.AddData(TMessageData.e_EnumIntValue, riskMethodType);
                         break;
                     default:
                         callbackID = TGUIElementID.TGUIElementID_ReportPage_AssetAttribute_Row_Insert;
