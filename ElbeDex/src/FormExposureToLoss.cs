@@ -92,7 +92,8 @@ namespace ElbeDex
             // elements are not registered here.
             m_ViewController.RegisterComponent(TGUIElementID.ListOfPortfolios_ControllableItem         , m_listBox_Portfolios);
             // A control may appear under several element IDs. The weights grid, for example, is
-            // also registered as STATICWEIGHTS, so it reacts to each of them.
+            // also registered as PortfolioAssetWeightsETLDetailsGridSelectedPortfolio_ControllableItem,
+            // so it reacts to each of them.
             m_ViewController.RegisterComponent(TGUIElementID.PortfolioAssetWeightsETLDetailsGrid_ControllableItem                  , m_grid_PortfolioWeights);
             m_ViewController.RegisterComponent(TGUIElementID.SelectedPortfolioExposureToLossGrid_ControllableItem              , m_grid_SelectedExposureToLoss);  
             m_ViewController.RegisterComponent(TGUIElementID.AllPortfolioExposureToLossGrid_ControllableItem                   , m_grid_ExposureToLoss);          
