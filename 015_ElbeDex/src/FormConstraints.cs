@@ -174,7 +174,7 @@ namespace ElbeDex
         {
             // The sender is always the actions list box this handler is wired to.
             ListBoxControl listbox = (sender as ListBoxControl);
-            // SelectedIndex -1 means nothing is selected, so the action is reset to eNone rather
+            // SelectedIndex -1 means nothing is selected, so the action is reset to None rather
             // than parsing a null value.
             if (listbox.SelectedIndex == -1)
             {
@@ -185,8 +185,8 @@ namespace ElbeDex
             // Find the type of Policies to work with
             //
             TConstraintActionType cat = TConstraintActionType.None;
-            // If the text does not map to a known action, cat stays eNone, which the view
-            // controller receives as the reset state.
+            // If the text does not map to a known action, the parse sets cat to the enum's zero
+            // value, which is no action type (None is 1375), and the view controller receives that.
             Utility.StringToConstraintActionType((string)listbox.SelectedValue, out cat);
             //
             // We are ready to go...
