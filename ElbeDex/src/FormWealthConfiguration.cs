@@ -75,7 +75,7 @@ namespace ElbeDex
         /// </summary>
         public void OnFormExit()
         {
-            // Let the m_ViewControler exit
+            // Let the m_ViewController exit
             m_ViewController.OnFormExit();
         }
 
