@@ -32,8 +32,7 @@ namespace ElbeDex
         /// </summary>
         public static FormExposureToLoss Create(FormMain mainForm)
         {
-            FormExposureToLoss form = new FormExposureToLoss(mainForm);
-            return form;
+            return new FormExposureToLoss(mainForm);
         }
 
         public FormExposureToLoss(FormMain mainForm)

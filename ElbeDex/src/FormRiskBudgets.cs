@@ -84,8 +84,7 @@ namespace ElbeDex
 
         public static FormRiskBudgets Create(FormMain mainForm)
         {
-            var form = new FormRiskBudgets(mainForm);
-            return form;
+            return new FormRiskBudgets(mainForm);
         }
 
         public FormRiskBudgets(FormMain mainForm)
