@@ -1126,11 +1126,11 @@ namespace WPA30ReportInterpreter
             TRegressionType regType = Utility.GetCriticalEnumFromAttribute<TRegressionType>(nodeNavigator.Clone(), "regressionType", m_ViewController.CurrentSubReport);
             TFactorAnalysisType analysisType = Utility.GetCriticalEnumFromAttribute<TFactorAnalysisType>(nodeNavigator.Clone(), "analysisType", m_ViewController.CurrentSubReport);
             bool tStats = Utility.GetShowTStats(nodeNavigator.Clone());
-            TPortfolioAttributeType standAttr, compareAttr, customAttr, bestFitAttr, standerrAttr, customerrAttr, bestfiterrAttr, StandardtStatAttr, CustomtStatAttr; 
-            BelteTro.Utility.RegressionTypeToPortfolioFactorAnalysisAttributeList(regType, out standAttr, out compareAttr, out customAttr, out bestFitAttr, out standerrAttr, out customerrAttr, out bestfiterrAttr, out StandardtStatAttr, out CustomtStatAttr);
-            // Only StandardReturns picks the standard attribute. Every other analysis type,
-            // including best fit, shows the custom attribute.
-            TPortfolioAttributeType displayedAttr = (analysisType == TFactorAnalysisType.StandardReturns ? standAttr : customAttr);
+            TPortfolioAttributeType factorLoadingsAttr, tStatsAttr, riskDecompAttr, rSquaredAttr, interceptAttr, tInterceptAttr, residualRiskDecompAttr, returnAttributionAttr, interceptReturnAttributionAttr; 
+            BelteTro.Utility.RegressionTypeToPortfolioFactorAnalysisAttributeList(regType, out factorLoadingsAttr, out tStatsAttr, out riskDecompAttr, out rSquaredAttr, out interceptAttr, out tInterceptAttr, out residualRiskDecompAttr, out returnAttributionAttr, out interceptReturnAttributionAttr);
+            // Only StandardReturns picks the factor loadings. Every other analysis type,
+            // including best fit, shows the risk decomposition.
+            TPortfolioAttributeType displayedAttr = (analysisType == TFactorAnalysisType.StandardReturns ? factorLoadingsAttr : riskDecompAttr);
             BundledMessage bundleMessage = new BundledMessage();
             bundleMessage.Subject = TMessageSubject.TMessageSubject_Report;
             bundleMessage.Action = TMessageAction.Get;
@@ -1155,7 +1155,7 @@ namespace WPA30ReportInterpreter
                         Subject = TMessageSubject.e_ReportPortfolioAttribute,
                         Action = TMessageAction.Get,
                         PortfolioID = m_ViewController.IncludedPortfolioIDs[i],
-                        AttributeType = compareAttr,
+                        AttributeType = tStatsAttr,
                     };
                     bundleMessage.MessageArray[i,1] = compareMessage;
                 }
