@@ -211,8 +211,8 @@ namespace BelteTroCalculator
                 {
                     // do calc....
                     double[,] weightsTargetRet  = (double[,])((MatrixData)targetRet).Value;  // tolerance
-                    double[,] hmEstimate;
-                    double[,] empCI;
+                    double[,] skewnessEstimates;
+                    double[,] kurtosisEstimates;
                     bool[,] jbTest;
                     // Unlike the asset calculation, the boolean result is not checked here. If the
                     // call reports failure, these values are still read and stored.
@@ -223,18 +223,17 @@ namespace BelteTroCalculator
                         Utility.FrequencyToInt( (TFrequency)prStreamFreq.Value ),   // annFactor (for asset annualization)
                         retEstParams.ToDotNetArray(),    // return estimates
                         portfolioWeights,                // weights
-                        0.05,                            // lowerTail - use 5% lower tail cutoff
-                        false,                           // output empirical CI
-                        out hmEstimate,                  // higher moment estimates
-                        out empCI,                       // sample confidence interval
+                        0.05,                            // alpha - 5% significance level of the Jarque-Bera test
+                        false,                           // is_asset_level - false: the portfolio's moments
+                        out skewnessEstimates,           // skewness
+                        out kurtosisEstimates,           // excess kurtosis
                         out jbTest                       // Jarque-Bera test result
                         );
 
-                    skewness.Value = hmEstimate[0, 0];
-                    // Kurtosis comes from the second output, empCI, while skewness comes from
-                    // hmEstimate. Only the first entry of each output is kept, the one that
-                    // describes the whole portfolio.
-                    kurtosis.Value = empCI[0, 0];
+                    skewness.Value = skewnessEstimates[0, 0];
+                    // Only the first entry of each output is kept, the one that describes the
+                    // whole portfolio.
+                    kurtosis.Value = kurtosisEstimates[0, 0];
                     jbStat.Value   = jbTest[0, 0];
                 }
             }
@@ -905,8 +904,8 @@ namespace BelteTroCalculator
                 for( int i = 0; i < assets.Length; i++ )
                 {
                     // Every weight is zero because this call is for the individual assets, not for
-                    // a portfolio. The asset-level results are requested with the empirical flag
-                    // set to true below.
+                    // a portfolio. The asset-level results are requested with the is_asset_level
+                    // flag set to true below.
                     portfolioWeights[i] = 0.0;
                 }
 
@@ -914,8 +913,8 @@ namespace BelteTroCalculator
                 {
                     // do calc....
                     double[,] weightsTargetRet  = (double[,])((MatrixData)targetRet).Value;  // tolerance
-                    double[,] hmEstimate;
-                    double[,] empCI;
+                    double[,] skewnessEstimates;
+                    double[,] kurtosisEstimates;
                     bool[,] jbTest;
                     bool success = m_Calculator.HigherMoments(
                         weightsTargetRet,                // Weights*tgtRet matrix.
@@ -924,10 +923,10 @@ namespace BelteTroCalculator
                         Utility.FrequencyToInt( (TFrequency)prStreamFreq.Value ),   // annFactor (for asset annualization)
                         retEstParams.ToDotNetArray(),    // return estimates
                         portfolioWeights,                // weights
-                        0.05,                            // lowerTail - use 5% lower tail cutoff
-                        true,                            // output empirical CI
-                        out hmEstimate,                  // higher moment estimates
-                        out empCI,                       // sample confidence interval
+                        0.05,                            // alpha - 5% significance level of the Jarque-Bera test
+                        true,                            // is_asset_level - true: each asset's moments
+                        out skewnessEstimates,           // skewness
+                        out kurtosisEstimates,           // excess kurtosis
                         out jbTest                       // Jarque-Bera test result
                         );
 
@@ -938,11 +937,9 @@ namespace BelteTroCalculator
                             // Column i of each output row belongs to asset i, so the outputs must
                             // hold at least assets.Length columns. Asset order here has to match
                             // the order of the return estimates.
-                            skewness[i].Value = hmEstimate[0, i];
-                            // Excess kurtosis is taken from the empirical interval output, not
-                            // from hmEstimate. The portfolio calculation reads the same place at
-                            // index [0, 0].
-                            kurtosis[i].Value = empCI[0, i];
+                            skewness[i].Value = skewnessEstimates[0, i];
+                            // The portfolio calculation reads the same outputs at index [0, 0].
+                            kurtosis[i].Value = kurtosisEstimates[0, i];
                             jbStat[i].Value = jbTest[0, i];
                         }
                     }
