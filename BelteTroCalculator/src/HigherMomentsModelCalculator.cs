@@ -704,10 +704,10 @@ namespace BelteTroCalculator
                 {
 
                     double[,] weightsTargetRet = (double[,])((MatrixData)targetRet).Value;
-                    double[,] pdf;           // observation values
-                    double[,] cdf;           // observation keys
-                    double[,] x;             // frequency values
-                    double[,] y;             // frequency keys
+                    double[,] analyticalY;   // observation values
+                    double[,] analyticalX;   // observation keys
+                    double[,] empiricalY;    // frequency values
+                    double[,] empiricalX;    // frequency keys
 
                     bool success = m_Calculator.Histogram(
                         weightsTargetRet,                        // Weights*tgtRet matrix.
@@ -716,27 +716,28 @@ namespace BelteTroCalculator
                         Utility.FrequencyToInt( prStreamFreq ),  // Input returns frequency.
                         Utility.FrequencyToInt( sampleFreq ),    // Output frequency (sample frequency).
                         binCount.Value.Value,                    // Number of bins.
-                        out x,                                   // Empirical density (frequency values).
-                        out y,                                   // Its bins (frequency keys).
-                        out pdf,                                 // Analytical density (observation values).
-                        out cdf                                  // Its points (observation keys).
+                        out empiricalY,                          // Empirical density (frequency values).
+                        out empiricalX,                          // Its bins (frequency keys).
+                        out analyticalY,                         // Analytical density (observation values).
+                        out analyticalX                          // Its points (observation keys).
                     );
 
                     if( success == true )
                     {
                         // convert to collections of key-value pairs
-                        for( int i = 0; i < cdf.Length; i++ )
+                        for( int i = 0; i < analyticalX.Length; i++ )
                         {
-                            // Observation keys come from cdf and their values from pdf. The
-                            // duplicate argument false follows the collection's Add signature.
-                            observations.Add( new DoubleKey( cdf[0,i] ), new DoubleData( pdf[0, i] ), false );
+                            // Observation keys come from analyticalX and their values from
+                            // analyticalY. The duplicate argument false follows the collection's
+                            // Add signature.
+                            observations.Add( new DoubleKey( analyticalX[0,i] ), new DoubleData( analyticalY[0, i] ), false );
                         }
                     
-                        for( int i = 0; i < y.Length; i++ )
+                        for( int i = 0; i < empiricalX.Length; i++ )
                         {
-                            // Frequency keys come from y and the counts from x. A 10-bin result
-                            // gives 10 entries.
-                            frequency.Add( new DoubleKey( y[0, i] ), new DoubleData( x[0,i] ), false);
+                            // Frequency keys come from empiricalX and the densities from
+                            // empiricalY. A 10-bin result gives 10 entries.
+                            frequency.Add( new DoubleKey( empiricalX[0, i] ), new DoubleData( empiricalY[0,i] ), false);
                         }
                     }
                     else
