@@ -391,7 +391,7 @@ namespace BelteTroCalculator
                     double[,] weightsTargetRet = (double[,])((MatrixData)targetRet).Value;
 
                     double lossProb;
-                    double sampleQuantile;
+                    double analyticalProbabilityOfLoss;
 
                     // r0Value is the minimum rate of return. Its cast to double assumes DoubleData
                     // converts explicitly.
@@ -403,13 +403,13 @@ namespace BelteTroCalculator
                         Utility.FrequencyToInt( prStreamFreq ),  // Input returns frequency.
                         Utility.FrequencyToInt( sampleFreq ),    // Output frequency (sample frequency).
                         out lossProb,                            // Sample probability of loss
-                        out sampleQuantile                       // Validity value (the analytical probability)
+                        out analyticalProbabilityOfLoss          // Validity value (the analytical probability)
                     );
 
                     pLoss.Value    = lossProb;
                     // The validity value is kept as a double in the IsValid attribute, not as a
                     // bool, because it is the analytical probability returned by the calculator.
-                    isValid.Value  = sampleQuantile;
+                    isValid.Value  = analyticalProbabilityOfLoss;
                 }
             }
             else //  (m.Action == TMessageAction.Write)
@@ -510,15 +510,15 @@ namespace BelteTroCalculator
 
 			EnumData    prStreamFreq = (EnumData)utilParams[0];   // what is the frequency of the return streams?  (Monthly, for example)
 			EnumData    sampleFreq   = (EnumData)utilParams[1];   // what is the frequency of the sample?
-			DoubleData  riskAversion = (DoubleData)utilParams[2];   // risk aversion, A, from desc.: E[r] - 1/2A*E[r]^2
-			DoubleData  riskTarget   = (DoubleData)utilParams[3];   // at what return, r, are we estimating our risk against? 
+			DoubleData  varThreshold   = (DoubleData)utilParams[2];   // the VaR threshold (its confidence level)
+			DoubleData  portfolioValue = (DoubleData)utilParams[3];   // the portfolio value the VaR is a loss of
 			EnumData    retEstType   = (EnumData)utilParams[4];   // return estimate Arithmetic or Geometric?
 			MatrixData  targetRet    = (MatrixData)utilParams[5];
 
 			dependants.Add( prStreamFreq );
 			dependants.Add( sampleFreq );
-			dependants.Add( riskAversion );
-			dependants.Add( riskTarget );
+			dependants.Add( varThreshold );
+			dependants.Add( portfolioValue );
 			dependants.Add( retEstType );      // make sure to add dependants!!!!!!!!!!!!!!!
 			dependants.Add( targetRet );       // make sure to add dependants!!!!!!!!!!!!
 
@@ -544,7 +544,7 @@ namespace BelteTroCalculator
                     double[,] weightsTargetRet = (double[,])((MatrixData)targetRet).Value;  // Weights*TargetRet -- whole matrix isn't used here, just risk target and risk aversion
 
                     double sampleVar;
-                    double sampleQuantile;
+                    double analyticalValueAtRisk;
 
                     // Unlike the histogram and utility calls, there is no success flag here. The
                     // outputs are stored whenever the inputs loaded.
@@ -552,16 +552,16 @@ namespace BelteTroCalculator
                         weightsTargetRet,                        // Weights*tgtRet matrix.
                         retEstParams.ToDotNetArray(),            // Return estimates.
                         weights,                                 // Portfolio weights.
-                        (double)riskAversion,                    // Risk aversion.
-                        (double)riskTarget,                      // Risk target.
+                        (double)varThreshold,                    // VaR threshold.
+                        (double)portfolioValue,                  // Portfolio value.
                         Utility.FrequencyToInt( prStreamFreq ),  // Input returns frequency.
                         Utility.FrequencyToInt( sampleFreq ),    // Output frequency (sample frequency).
                         out sampleVar,                           // Sample VaR
-                        out sampleQuantile                       // Validity value (the analytical VaR)
+                        out analyticalValueAtRisk                // Validity value (the analytical VaR)
                     );
 
                     VaR.Value    = sampleVar;
-                    isValid.Value  = sampleQuantile;
+                    isValid.Value  = analyticalValueAtRisk;
                 }
 
             }
