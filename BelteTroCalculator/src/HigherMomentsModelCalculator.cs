@@ -210,7 +210,7 @@ namespace BelteTroCalculator
                 if( messages.AllSuccessful() == true )
                 {
                     // do calc....
-                    double[,] weightsTargetRet  = (double[,])((MatrixData)targetRet).Value;  // tolerance
+                    double[,] weightsTargetRet  = (double[,])targetRet.Value;  // tolerance
                     double[,] skewnessEstimates;
                     double[,] kurtosisEstimates;
                     bool[,] jbTest;
@@ -388,7 +388,7 @@ namespace BelteTroCalculator
 
                 if( messages.AllSuccessful() == true )
                 {
-                    double[,] weightsTargetRet = (double[,])((MatrixData)targetRet).Value;
+                    double[,] weightsTargetRet = (double[,])targetRet.Value;
 
                     double lossProb;
                     double analyticalProbabilityOfLoss;
@@ -541,7 +541,7 @@ namespace BelteTroCalculator
                 {
                     // Only the risk target and risk aversion from this matrix are used here. The
                     // whole matrix is still passed so every call shares one signature.
-                    double[,] weightsTargetRet = (double[,])((MatrixData)targetRet).Value;  // Weights*TargetRet -- whole matrix isn't used here, just risk target and risk aversion
+                    double[,] weightsTargetRet = (double[,])targetRet.Value;  // Weights*TargetRet -- whole matrix isn't used here, just risk target and risk aversion
 
                     double sampleVar;
                     double analyticalValueAtRisk;
@@ -703,7 +703,7 @@ namespace BelteTroCalculator
                 if( messages.AllSuccessful() == true )
                 {
 
-                    double[,] weightsTargetRet = (double[,])((MatrixData)targetRet).Value;
+                    double[,] weightsTargetRet = (double[,])targetRet.Value;
                     double[,] analyticalY;   // observation values
                     double[,] analyticalX;   // observation keys
                     double[,] empiricalY;    // frequency values
@@ -913,7 +913,7 @@ namespace BelteTroCalculator
                 if( messages.AllSuccessful() == true )
                 {
                     // do calc....
-                    double[,] weightsTargetRet  = (double[,])((MatrixData)targetRet).Value;  // tolerance
+                    double[,] weightsTargetRet  = (double[,])targetRet.Value;  // tolerance
                     double[,] skewnessEstimates;
                     double[,] kurtosisEstimates;
                     bool[,] jbTest;
@@ -1149,7 +1149,7 @@ namespace BelteTroCalculator
                 messages.Add( m_ModelCalculatorUtility.GetLinearConstraints( sID, assets, retEstParams.ToDotNetArray(), out linearConstraints, ref dependants, false ) );                    
                 if( messages.AllSuccessful() == true )
                 {
-                    double[,] weightsTargetRet = (double[,])((MatrixData)targetRet).Value;     // = weights.Transpose * retEstimates <=> sum(weights[i]*rets[i]), i=asset
+                    double[,] weightsTargetRet = (double[,])targetRet.Value;     // = weights.Transpose * retEstimates <=> sum(weights[i]*rets[i]), i=asset
 
                     double calcValue;
 					bool calcSuccess = m_Calculator.PortfolioUtility(
@@ -1400,7 +1400,7 @@ namespace BelteTroCalculator
 
                 if( messages.AllSuccessful() == true )
                 {
-                    double[,] weightsTargetRet = (double[,])((MatrixData)targetRet).Value;
+                    double[,] weightsTargetRet = (double[,])targetRet.Value;
                     double successRate;
 
                     bool success = m_Calculator.SuccessRate(
