@@ -177,14 +177,14 @@ namespace BelteTroCalculator
             messages.Add( m_Model.ScenarioModel.MultipleScenarioVariableLookup( sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.ActiveReturnEstimationType, TScenarioParameterID.ReturnDataAdjusted }, out utilParams ) );
             EnumData   prStreamFreq = (EnumData)utilParams[0];   // what is the frequency of the return streams?  (Monthly, for example)
             EnumData   retEstType   = (EnumData)utilParams[1];   // return estimate Arithmetic or Geometric?
-            MatrixData targetRet    = (MatrixData)utilParams[2]; 
+            MatrixData adjustedReturns = (MatrixData)utilParams[2]; 
 
             // Each value that affects the result is recorded as a dependant. A change to any of
             // them can then mark the stored attribute as stale. A value that is left out of this
             // list will not trigger an update when it changes.
             dependants.Add( prStreamFreq );
             dependants.Add( retEstType );      // make sure to add dependants!!!!!!!!!!!!!!!
-            dependants.Add( targetRet );       // make sure to add dependants!!!!!!!!!!!!
+            dependants.Add( adjustedReturns ); // make sure to add dependants!!!!!!!!!!!!
 
             Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
             dependants.Add( portfolio );
@@ -210,14 +210,14 @@ namespace BelteTroCalculator
                 if( messages.AllSuccessful() == true )
                 {
                     // do calc....
-                    double[,] weightsTargetRet  = (double[,])targetRet.Value;  // tolerance
+                    double[,] returnsMatrix  = (double[,])adjustedReturns.Value;
                     double[,] skewnessEstimates;
                     double[,] kurtosisEstimates;
                     bool[,] jbTest;
                     // Unlike the asset calculation, the boolean result is not checked here. If the
                     // call reports failure, these values are still read and stored.
                     m_Calculator.HigherMoments(
-                        weightsTargetRet,                // Weights*tgtRet matrix.
+                        returnsMatrix,                   // Adjusted returns matrix.
                         assets.Length,                     // The number of assets (i.e. # of return columns in retParams)
                         Utility.FrequencyToInt( (TFrequency)prStreamFreq.Value ),   // data freq
                         Utility.FrequencyToInt( (TFrequency)prStreamFreq.Value ),   // annFactor (for asset annualization)
@@ -363,13 +363,13 @@ namespace BelteTroCalculator
 			EnumData    sampleFreq   = (EnumData)utilParams[1];   // what is the frequency of the sample?
 			DoubleData  r0Value      = (DoubleData)utilParams[2];   // minimum rate of return
 			EnumData    retEstType   = (EnumData)utilParams[3];   // return estimate Arithmetic or Geometric?
-			MatrixData  targetRet    = (MatrixData)utilParams[4];
+			MatrixData  adjustedReturns = (MatrixData)utilParams[4];
 
 			dependants.Add( prStreamFreq );
 			dependants.Add( sampleFreq );
 			dependants.Add( r0Value );
 			dependants.Add( retEstType );      // make sure to add dependants!!!!!!!!!!!!!!!
-			dependants.Add( targetRet );       // make sure to add dependants!!!!!!!!!!!!
+			dependants.Add( adjustedReturns ); // make sure to add dependants!!!!!!!!!!!!
 
 			Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
 			dependants.Add( portfolio );
@@ -388,7 +388,7 @@ namespace BelteTroCalculator
 
                 if( messages.AllSuccessful() == true )
                 {
-                    double[,] weightsTargetRet = (double[,])targetRet.Value;
+                    double[,] returnsMatrix = (double[,])adjustedReturns.Value;
 
                     double lossProb;
                     double analyticalProbabilityOfLoss;
@@ -396,7 +396,7 @@ namespace BelteTroCalculator
                     // r0Value is the minimum rate of return. Its cast to double assumes DoubleData
                     // converts explicitly.
                     m_Calculator.SampleProbabilityOfLoss(
-                        weightsTargetRet,                        // Weights*tgtRet matrix.
+                        returnsMatrix,                           // Adjusted returns matrix.
                         retEstParams.ToDotNetArray(),            // Return estimates.
                         portfolioWeights,                        // Portfolio weights.
                         (double)r0Value,                         // Minimum rate of return.
@@ -513,14 +513,14 @@ namespace BelteTroCalculator
 			DoubleData  varThreshold   = (DoubleData)utilParams[2];   // the VaR threshold (its confidence level)
 			DoubleData  portfolioValue = (DoubleData)utilParams[3];   // the portfolio value the VaR is a loss of
 			EnumData    retEstType   = (EnumData)utilParams[4];   // return estimate Arithmetic or Geometric?
-			MatrixData  targetRet    = (MatrixData)utilParams[5];
+			MatrixData  adjustedReturns = (MatrixData)utilParams[5];
 
 			dependants.Add( prStreamFreq );
 			dependants.Add( sampleFreq );
 			dependants.Add( varThreshold );
 			dependants.Add( portfolioValue );
 			dependants.Add( retEstType );      // make sure to add dependants!!!!!!!!!!!!!!!
-			dependants.Add( targetRet );       // make sure to add dependants!!!!!!!!!!!!
+			dependants.Add( adjustedReturns ); // make sure to add dependants!!!!!!!!!!!!
 
 			Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
 			dependants.Add( portfolio );
@@ -539,9 +539,7 @@ namespace BelteTroCalculator
 
                 if( messages.AllSuccessful() == true )
                 {
-                    // Only the risk target and risk aversion from this matrix are used here. The
-                    // whole matrix is still passed so every call shares one signature.
-                    double[,] weightsTargetRet = (double[,])targetRet.Value;  // Weights*TargetRet -- whole matrix isn't used here, just risk target and risk aversion
+                    double[,] returnsMatrix = (double[,])adjustedReturns.Value;
 
                     double sampleVar;
                     double analyticalValueAtRisk;
@@ -549,7 +547,7 @@ namespace BelteTroCalculator
                     // Unlike the histogram and utility calls, there is no success flag here. The
                     // outputs are stored whenever the inputs loaded.
                     m_Calculator.SampleValueAtRisk(
-                        weightsTargetRet,                        // Weights*tgtRet matrix.
+                        returnsMatrix,                           // Adjusted returns matrix.
                         retEstParams.ToDotNetArray(),            // Return estimates.
                         weights,                                 // Portfolio weights.
                         (double)varThreshold,                    // VaR threshold.
@@ -679,13 +677,13 @@ namespace BelteTroCalculator
             EnumData retEstType          = (EnumData)Params[1];     // return estimate Arithmetic or Geometric?
             EnumData sampleFreq          = (EnumData)Params[2];     // what is the frequency of the sample?
             IntData  binCount            = (IntData)Params[3];      // how many bins will be cut off in the histogram calculation
-            MatrixData targetRet         = (MatrixData)Params[4];
+            MatrixData adjustedReturns   = (MatrixData)Params[4];
 
             dependants.Add( prStreamFreq );
             dependants.Add( retEstType );            // make sure to add dependants!!!!!!!!!!!!!!!
             dependants.Add( sampleFreq );
             dependants.Add( binCount );
-            dependants.Add( targetRet );             // make sure to add dependants!!!!!!!!!!!!
+            dependants.Add( adjustedReturns );       // make sure to add dependants!!!!!!!!!!!!
 
             Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
             dependants.Add( portfolio );
@@ -703,14 +701,14 @@ namespace BelteTroCalculator
                 if( messages.AllSuccessful() == true )
                 {
 
-                    double[,] weightsTargetRet = (double[,])targetRet.Value;
+                    double[,] returnsMatrix = (double[,])adjustedReturns.Value;
                     double[,] analyticalY;   // observation values
                     double[,] analyticalX;   // observation keys
                     double[,] empiricalY;    // frequency values
                     double[,] empiricalX;    // frequency keys
 
                     bool success = m_Calculator.Histogram(
-                        weightsTargetRet,                        // Weights*tgtRet matrix.
+                        returnsMatrix,                           // Adjusted returns matrix.
                         retEstParams.ToDotNetArray(),            // Return estimates.
                         portfolioWeights,                        // Portfolio weights.
                         Utility.FrequencyToInt( prStreamFreq ),  // Input returns frequency.
@@ -885,11 +883,11 @@ namespace BelteTroCalculator
             );
             EnumData   prStreamFreq = (EnumData)utilParams[0];   // what is the frequency of the return streams?  (Monthly, for example)
             EnumData   retEstType   = (EnumData)utilParams[1];   // return estimate Arithmetic or Geometric?
-            MatrixData targetRet    = (MatrixData)utilParams[2]; 
+            MatrixData adjustedReturns = (MatrixData)utilParams[2]; 
 
             dependants.Add( prStreamFreq );
             dependants.Add( retEstType );      // make sure to add dependants!!!!!!!!!!!!!!!
-            dependants.Add( targetRet );       // make sure to add dependants!!!!!!!!!!!!
+            dependants.Add( adjustedReturns ); // make sure to add dependants!!!!!!!!!!!!
 
             //***************************
             // if recalculate
@@ -913,12 +911,12 @@ namespace BelteTroCalculator
                 if( messages.AllSuccessful() == true )
                 {
                     // do calc....
-                    double[,] weightsTargetRet  = (double[,])targetRet.Value;  // tolerance
+                    double[,] returnsMatrix  = (double[,])adjustedReturns.Value;
                     double[,] skewnessEstimates;
                     double[,] kurtosisEstimates;
                     bool[,] jbTest;
                     bool success = m_Calculator.HigherMoments(
-                        weightsTargetRet,                // Weights*tgtRet matrix.
+                        returnsMatrix,                   // Adjusted returns matrix.
                         assets.Length,                     // The number of assets (i.e. # of return columns in retParams)
                         Utility.FrequencyToInt( (TFrequency)prStreamFreq.Value ),   // data freq
                         Utility.FrequencyToInt( (TFrequency)prStreamFreq.Value ),   // annFactor (for asset annualization)
@@ -1105,13 +1103,13 @@ namespace BelteTroCalculator
             EnumData    perfData            = (EnumData)utilParams[1];    // Which data type is measured.
             EnumData    sampleFreq          = (EnumData)utilParams[2];    // what is the frequency of the sample?
             EnumData    retEstType          = (EnumData)utilParams[3];    // Return Estimate type.
-            MatrixData  targetRet           = (MatrixData)utilParams[4];  // weights * target return matrix
+            MatrixData  adjustedReturns     = (MatrixData)utilParams[4];  // adjusted return data matrix
 
             dependants.Add( utilityType );
             dependants.Add( perfData );
             dependants.Add( sampleFreq );
             dependants.Add( retEstType );
-            dependants.Add( targetRet );
+            dependants.Add( adjustedReturns );
 
             double[,] linearConstraints;
             DoubleData mu  = null;                                // The CRRA risk aversion parameter.
@@ -1149,11 +1147,11 @@ namespace BelteTroCalculator
                 messages.Add( m_ModelCalculatorUtility.GetLinearConstraints( sID, assets, retEstParams.ToDotNetArray(), out linearConstraints, ref dependants, false ) );                    
                 if( messages.AllSuccessful() == true )
                 {
-                    double[,] weightsTargetRet = (double[,])targetRet.Value;     // = weights.Transpose * retEstimates <=> sum(weights[i]*rets[i]), i=asset
+                    double[,] returnsMatrix = (double[,])adjustedReturns.Value;
 
                     double calcValue;
 					bool calcSuccess = m_Calculator.PortfolioUtility(
-							weightsTargetRet, retEstParams.ToDotNetArray(), portfolioWeights,     // return estimates, portfolio weights
+							returnsMatrix, retEstParams.ToDotNetArray(), portfolioWeights,     // returns, return estimates, portfolio weights
 							linearConstraints, assetMinConstraints, assetMaxConstraints,        // linear constraints, asset min, asset max
 							Utility.FrequencyToInt( perfData ), Utility.UtilityTypeToInt( utilityType ), Utility.FrequencyToInt( sampleFreq ),    // performance, utility type, sample frequency
 							mu.Value.Value, M1.Value.Value, M2.Value.Value, M3.Value.Value, R0.Value.Value,         // utility parameters
@@ -1355,7 +1353,7 @@ namespace BelteTroCalculator
 			EnumData    prStreamFreq = (EnumData)utilParams[1];   // what is the frequency of the return streams?  (Monthly, for example)
 			EnumData    sampleFreq   = (EnumData)utilParams[2];   // what is the frequency of the sample?
 			EnumData    retEstType   = (EnumData)utilParams[3];   // return estimate Arithmetic or Geometric?
-			MatrixData  targetRet    = (MatrixData)utilParams[4];
+			MatrixData  adjustedReturns = (MatrixData)utilParams[4];
 
             DoubleData r0;
             // Only ProspectCRRA and KimSharpeOptimization read a minimum return from the scenario.
@@ -1384,7 +1382,7 @@ namespace BelteTroCalculator
             dependants.Add( sampleFreq );
             dependants.Add( retEstType );      // make sure to add dependants!!!!!!!!!!!!!!!
             dependants.Add( r0 );             // make sure to add dependants!!!!!!!!!!!!!!!
-            dependants.Add( targetRet );       // make sure to add dependants!!!!!!!!!!!!
+            dependants.Add( adjustedReturns ); // make sure to add dependants!!!!!!!!!!!!
 
 			Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
             messages.Add( m_ModelCalculatorUtility.GetPortfolioWeights( assets, sID, pID, out double[] portfolioWeights ) );
@@ -1400,11 +1398,11 @@ namespace BelteTroCalculator
 
                 if( messages.AllSuccessful() == true )
                 {
-                    double[,] weightsTargetRet = (double[,])targetRet.Value;
+                    double[,] returnsMatrix = (double[,])adjustedReturns.Value;
                     double successRate;
 
                     bool success = m_Calculator.SuccessRate(
-                        weightsTargetRet,                        // Weights*tgtRet matrix.
+                        returnsMatrix,                           // Adjusted returns matrix.
                         retEstParams.ToDotNetArray(),            // Return estimates.
                         portfolioWeights,                        // Portfolio weights.
                         Utility.FrequencyToInt( prStreamFreq ),  // Input frequency = return estimate frequency.
