@@ -1331,8 +1331,7 @@ namespace BelteTroCalculator
 			List<ObjectModelData> dependants = new List<ObjectModelData>();
 			List<Message> messages = new List<Message>();
 
-			// The key named valueAtRisk stands for the SuccessRate attribute.
-			AttributesCollection<TPortfolioAttributeType>.Key valueAtRisk    = new AttributesCollection<TPortfolioAttributeType>.Key( sID, TPortfolioAttributeType.SuccessRate );
+			AttributesCollection<TPortfolioAttributeType>.Key successRateKey = new AttributesCollection<TPortfolioAttributeType>.Key( sID, TPortfolioAttributeType.SuccessRate );
 			DoubleData                value        = new DoubleData();
 
 			#endregion
@@ -1423,7 +1422,7 @@ namespace BelteTroCalculator
             else // (m.Action == TMessageAction.Write)
             {
                 messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
-                value.CopyValue( (DoubleData)portfolio.Attributes[valueAtRisk] );
+                value.CopyValue( (DoubleData)portfolio.Attributes[successRateKey] );
             }
 
             for( int i = 0; i < retEstParams.Length; i++ )
@@ -1436,10 +1435,10 @@ namespace BelteTroCalculator
             //****************
 
             value.DerivedData = true;
-            value.DescriptiveString = string.Format( "{0} for '{1}' (id:{2}).", valueAtRisk.m_AttributeType.ToString(), portfolio.DisplayName, portfolio.PortfolioID );
+            value.DescriptiveString = string.Format( "{0} for '{1}' (id:{2}).", successRateKey.m_AttributeType.ToString(), portfolio.DisplayName, portfolio.PortfolioID );
             value.AddDependant( dependants );
 
-            portfolio.Attributes[valueAtRisk] = value;
+            portfolio.Attributes[successRateKey] = value;
 
             return messages.ConstructReturnMessage( m );
         }
