@@ -51,9 +51,7 @@ namespace BelteTroCalculator
             Message msg = Message.NotHandledMessage;
             #endregion
 
-            // The subject is compared as an int because the message subject and the enum come from
-            // different types.
-            if( (int)m.Subject == (int)TMessageSubject.Portfolio )
+            if( m.Subject == TMessageSubject.Portfolio )
             {
                 // Any other action leaves NotHandledMessage in place, so another registered
                 // handler can take the message.
@@ -794,7 +792,7 @@ namespace BelteTroCalculator
 			// registered handler.
 			if( m.Action == TMessageAction.Calculate || m.Action == TMessageAction.Write )
 			{
-                if( (int)m.Subject == (int)TMessageSubject.AssetAttribute )
+                if( m.Subject == TMessageSubject.AssetAttribute )
 				{
 					switch( (TAssetAttributeType)m.GetData( TMessageData.AssetAttributeType ) )
 					{
@@ -955,9 +953,9 @@ namespace BelteTroCalculator
 
                 for( int i = 0; i < assets.Length; i++ )
                 {
-                    skewness[i].CopyValue( (DoubleData)((Asset)assets[i]).Attributes[skewnessKey] );
-                    kurtosis[i].CopyValue( (DoubleData)((Asset)assets[i]).Attributes[kurtosisKey] );
-                    jbStat[i].CopyValue( (BoolData)((Asset)assets[i]).Attributes[jbStatKey] );
+                    skewness[i].CopyValue( (DoubleData)assets[i].Attributes[skewnessKey] );
+                    kurtosis[i].CopyValue( (DoubleData)assets[i].Attributes[kurtosisKey] );
+                    jbStat[i].CopyValue( (BoolData)assets[i].Attributes[jbStatKey] );
                 }
             }
 
