@@ -1098,13 +1098,13 @@ namespace BelteTroCalculator
             );
 
             EnumData    utilityType         = (EnumData)utilParams[0];    // Utility type 
-            EnumData    perfData            = (EnumData)utilParams[1];    // Which data type is measured.
+            EnumData    prStreamFreq        = (EnumData)utilParams[1];    // what is the frequency of the return streams?  (Monthly, for example)
             EnumData    sampleFreq          = (EnumData)utilParams[2];    // what is the frequency of the sample?
             EnumData    retEstType          = (EnumData)utilParams[3];    // Return Estimate type.
             MatrixData  adjustedReturns     = (MatrixData)utilParams[4];  // adjusted return data matrix
 
             dependants.Add( utilityType );
-            dependants.Add( perfData );
+            dependants.Add( prStreamFreq );
             dependants.Add( sampleFreq );
             dependants.Add( retEstType );
             dependants.Add( adjustedReturns );
@@ -1139,9 +1139,9 @@ namespace BelteTroCalculator
 			//****************
             if( m.Action == TMessageAction.Calculate )
             {
-        		// Return estimates use the distribution frequency, perfData, which has the same
-        		// meaning as prStreamFreq in the other methods.
-        		messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation( assets, sID, (TFrequency)perfData.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
+        		// Return estimates use the frequency of the return streams, prStreamFreq, as in
+        		// the other methods.
+        		messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
                 messages.Add( m_ModelCalculatorUtility.GetLinearConstraints( sID, assets, retEstParams.ToDotNetArray(), out linearConstraints, ref dependants, false ) );                    
                 if( messages.AllSuccessful() == true )
                 {
@@ -1151,7 +1151,7 @@ namespace BelteTroCalculator
 					bool calcSuccess = m_Calculator.PortfolioUtility(
 							returnsMatrix, retEstParams.ToDotNetArray(), portfolioWeights,     // returns, return estimates, portfolio weights
 							linearConstraints, assetMinConstraints, assetMaxConstraints,        // linear constraints, asset min, asset max
-							Utility.FrequencyToInt( perfData ), Utility.UtilityTypeToInt( utilityType ), Utility.FrequencyToInt( sampleFreq ),    // performance, utility type, sample frequency
+							Utility.FrequencyToInt( prStreamFreq ), Utility.UtilityTypeToInt( utilityType ), Utility.FrequencyToInt( sampleFreq ),    // return streams frequency, utility type, sample frequency
 							mu.Value.Value, M1.Value.Value, M2.Value.Value, M3.Value.Value, R0.Value.Value,         // utility parameters
 							lb, ub, false,   // linCon: lower/upper bounds, logging disabled
 							out calcValue
@@ -1174,7 +1174,7 @@ namespace BelteTroCalculator
 			//****************
 			else // else m.Action == TMessageAction.Write)
             {
-                messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation( assets, sID, (TFrequency)perfData.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
+                messages.Add( m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation( assets, sID, (TFrequency)prStreamFreq.Value, (TAssetReturnEstimates)retEstType.Value, out retEstParams ) );
                 // Constraints are loaded in preserve mode too, so their dependants are recorded in
                 // the same way as after a recalculation.
                 messages.Add( m_ModelCalculatorUtility.GetLinearConstraints( sID, assets, retEstParams.ToDotNetArray(), out linearConstraints, ref dependants, false ) );   
