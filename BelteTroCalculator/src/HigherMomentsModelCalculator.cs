@@ -166,7 +166,7 @@ namespace BelteTroCalculator
 
             DoubleData     skewness  = new DoubleData();
             DoubleData     kurtosis  = new DoubleData();
-            BoolData       jbStat    = new BoolData();             // success of calculation
+            BoolData       jbStat    = new BoolData();             // Jarque-Bera test result
             #endregion
 
             ObjectModelData[] utilParams;
