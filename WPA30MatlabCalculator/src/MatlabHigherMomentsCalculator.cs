@@ -51,7 +51,7 @@ namespace WPA30MatlabCalculator
                                       double threshold, double portfolioValue, int frequency, int utilityPeriodicity,
                                       out double sampleValueAtRisk, out double analyticalSampleValueAtRisk)
         {
-            bool bRetribution = false;
+            bool bRetVal = false;
             MWNumericArray ml_portfolioValue = new MWNumericArray(portfolioValue);
             // Count() gives the vector length, so the row vector always matches the array passed
             // in.
@@ -70,15 +70,15 @@ namespace WPA30MatlabCalculator
             sampleValueAtRisk = ((double[,])results[0].ToArray())[0, 0];
             analyticalSampleValueAtRisk = ((double[,])results[1].ToArray())[0, 0];
 
-            bRetribution = true;
-            return bRetribution;
+            bRetVal = true;
+            return bRetVal;
         }
 
         public bool SampleProbabilityOfLoss(double[,] ReturnsMatrix, double[] ExpectedReturns, double[] Weights,
                                             double threshold, int frequency, int utilityPeriodicity, 
                                             out double sampleProbabilityOfLoss, out double analyticalSampleProbabilityOfLoss)
         {
-            bool bRetribution = false;
+            bool bRetVal = false;
      
             MWNumericArray ml_expectedReturns = new MWNumericArray(1, ExpectedReturns.Count(), ExpectedReturns);
             MWNumericArray ml_returnMatrix = new MWNumericArray(ReturnsMatrix);
@@ -94,8 +94,8 @@ namespace WPA30MatlabCalculator
             sampleProbabilityOfLoss = ((double[,])results[0].ToArray())[0, 0];
             analyticalSampleProbabilityOfLoss = ((double[,])results[1].ToArray())[0, 0];
 
-            bRetribution = true;
-            return bRetribution;
+            bRetVal = true;
+            return bRetVal;
         }
 
         public bool Histogram(double[,] returnsMatrix, double[] expectedReturns, double[] weights,
