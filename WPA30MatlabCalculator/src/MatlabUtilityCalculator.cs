@@ -121,7 +121,7 @@ namespace WPA30MatlabCalculator
             MWCellArray formattedDateVector;
             // Cell arrays are 1-based on the MATLAB side, so the loop runs i = 1..Length and reads
             // element i - 1 of the .NET array.
-            formattedDateVector = new MWCellArray(new int[1] { (int)dateVector.Length });
+            formattedDateVector = new MWCellArray(new int[1] { dateVector.Length });
             for (int i = 1; i <= dateVector.Length; i++)
             {
                 formattedDateVector[i] = new MWCharArray(dateVector[i - 1]);
@@ -130,7 +130,7 @@ namespace WPA30MatlabCalculator
             //format TMatrixBinaryFile -> MWCellarray
             MWCellArray formattedWealth;
             // One struct per wealth matrix, in the same order as portfolioNames.
-            formattedWealth = new MWCellArray(new int[1] { (int)wealth.Length });
+            formattedWealth = new MWCellArray(new int[1] { wealth.Length });
             for (int i = 1; i <= wealth.Length; i++)
             {
                 formattedWealth[i] = ConvertTMatrixBinaryFile.ToMWStructArray(wealth[i - 1]);
@@ -138,7 +138,7 @@ namespace WPA30MatlabCalculator
 
             //format portfolio (option) names
             MWCellArray formattedPortfolioNames;
-            formattedPortfolioNames = new MWCellArray(new int[1] { (int)portfolioNames.Length });
+            formattedPortfolioNames = new MWCellArray(new int[1] { portfolioNames.Length });
             for (int i = 1; i <= portfolioNames.Length; i++)
             {
                 formattedPortfolioNames[i] = new MWCharArray(portfolioNames[i - 1]);
