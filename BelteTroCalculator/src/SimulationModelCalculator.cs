@@ -296,11 +296,11 @@ namespace BelteTroCalculator
 
             messages.Add(PrepareCommonSimulationInputs(sID, out simMatrixDependants, out assets, out assetExpectedReturns, out frequency, out horizon, out nPaths, out simSeed, out lockSeed));
 
-            MatrixData riskHorizon;
-            messages.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ReturnDataAdjusted, out riskHorizon));
+            MatrixData adjustedReturns;
+            messages.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ReturnDataAdjusted, out adjustedReturns));
             // The historical return matrix and each asset's time series are dependants, so changed
             // history triggers a rebuild.
-            simMatrixDependants.Add(riskHorizon);
+            simMatrixDependants.Add(adjustedReturns);
 
             TimeSeries[] assetTimeSeries = new TimeSeries[assets.Length];
             for (int i = 0; i < assets.Length; i++)
@@ -313,7 +313,7 @@ namespace BelteTroCalculator
             {
                 if (messages.AllSuccessful())
                 {
-                    double[,] per = (double[,])riskHorizon.Value;
+                    double[,] per = (double[,])adjustedReturns.Value;
                     returnMatrix.MatrixBinaryFile = m_SimulationCalculator.CreateBootstrapSimulationMatrix(nPaths, per, assetExpectedReturns, Utility.FrequencyToInt(frequency), horizon, lockSeed, ref simSeed);
                     returnMatrix.Dimensions = new int[]{(int)(horizon * Utility.FrequencyToInt(frequency)), assets.Length, nPaths};
                 }
@@ -322,7 +322,7 @@ namespace BelteTroCalculator
             {
                 if (messages.AllSuccessful())
                 {
-                    double[,] per = (double[,])riskHorizon.Value;
+                    double[,] per = (double[,])adjustedReturns.Value;
                     // Passing true for lock-seed reuses the saved seed, so a recalculation
                     // reproduces the earlier resample.
                     returnMatrix.MatrixBinaryFile = m_SimulationCalculator.CreateBootstrapSimulationMatrix(nPaths, per, assetExpectedReturns, Utility.FrequencyToInt(frequency), horizon, true, ref simSeed);
@@ -374,12 +374,12 @@ namespace BelteTroCalculator
                     assetTimeSeries[i] = assets[i].TimeSeries;
                 }
 
-                MatrixData riskHorizon;
-                messages.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ReturnDataAdjusted, out riskHorizon));
-                simMatrixDependants.Add(riskHorizon);
+                MatrixData adjustedReturns;
+                messages.Add(m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.ReturnDataAdjusted, out adjustedReturns));
+                simMatrixDependants.Add(adjustedReturns);
                 if (messages.AllSuccessful())
                 {
-                    double[,] per = (double[,])riskHorizon.Value;
+                    double[,] per = (double[,])adjustedReturns.Value;
                     MatrixData returnMatrix = new MatrixData();
                     // Only this build path marks its result as a binary file here.
                     returnMatrix.IsBinaryFile = true;
@@ -432,9 +432,9 @@ namespace BelteTroCalculator
             // The values come back in request order: block size first, then the percent-return
             // matrix.
             IntData blockSize = (IntData)dependants[0];
-            MatrixData riskHorizon = (MatrixData)dependants[1];
+            MatrixData adjustedReturns = (MatrixData)dependants[1];
             simMatrixDependants.Add(blockSize);
-            simMatrixDependants.Add(riskHorizon);
+            simMatrixDependants.Add(adjustedReturns);
 
             TimeSeries[] assetTimeSeries = new TimeSeries[assets.Length];
             for (int i = 0; i < assets.Length; i++)
@@ -447,7 +447,7 @@ namespace BelteTroCalculator
             {
                 if (messages.AllSuccessful())
                 {
-                    double[,] per = (double[,])riskHorizon.Value;
+                    double[,] per = (double[,])adjustedReturns.Value;
                     // blockSize is converted explicitly from IntData to int for the call.
                     returnMatrix.MatrixBinaryFile = m_SimulationCalculator.CreateBlockBootstrapSimulationMatrix(per, assetExpectedReturns, nPaths, (int)blockSize, Utility.FrequencyToInt(frequency), horizon, lockSeed, ref simSeed);
                     returnMatrix.Dimensions = new int[]{(int)(horizon * Utility.FrequencyToInt(frequency)), assets.Length, nPaths};
@@ -457,7 +457,7 @@ namespace BelteTroCalculator
             {
                 if (messages.AllSuccessful())
                 {
-                    double[,] per = (double[,])riskHorizon.Value;
+                    double[,] per = (double[,])adjustedReturns.Value;
                     returnMatrix.MatrixBinaryFile = m_SimulationCalculator.CreateBlockBootstrapSimulationMatrix(per, assetExpectedReturns, nPaths, (int)blockSize, Utility.FrequencyToInt(frequency), horizon, true, ref simSeed);
                     returnMatrix.Dimensions = new int[]{(int)(horizon * Utility.FrequencyToInt(frequency)), assets.Length, nPaths};
                 }
