@@ -1110,14 +1110,14 @@ namespace BelteTroCalculator
             dependants.Add( adjustedReturns );
 
             double[,] linearConstraints;
-            DoubleData mu  = null;                                // The CRRA risk aversion parameter.
-            DoubleData M1  = null;
-            DoubleData M2  = null;
-            DoubleData M3  = null;
-            DoubleData R0  = null;
+            DoubleData gamma1 = null;                             // The CRRA risk aversion parameter.
+            DoubleData gamma2 = null;
+            DoubleData theta  = null;
+            DoubleData slopeA = null;
+            DoubleData slopeB = null;
             // The utility parameters are filled according to the utility type. The helper may add
             // its own dependants through the ref list.
-            messages.Add( m_ModelCalculatorUtility.GetPortfolioUtilityParameters( sID, (TUtilityType)utilityType.Value, out mu, out M1, out M2, out M3, out R0, ref dependants ) );
+            messages.Add( m_ModelCalculatorUtility.GetPortfolioUtilityParameters( sID, (TUtilityType)utilityType.Value, out gamma1, out gamma2, out theta, out slopeA, out slopeB, ref dependants ) );
 
             double[] assetMinConstraints;
             double[] assetMaxConstraints;
@@ -1152,7 +1152,7 @@ namespace BelteTroCalculator
 							returnsMatrix, retEstParams.ToDotNetArray(), portfolioWeights,     // returns, return estimates, portfolio weights
 							linearConstraints, assetMinConstraints, assetMaxConstraints,        // linear constraints, asset min, asset max
 							Utility.FrequencyToInt( prStreamFreq ), Utility.UtilityTypeToInt( utilityType ), Utility.FrequencyToInt( sampleFreq ),    // return streams frequency, utility type, sample frequency
-							mu.Value.Value, M1.Value.Value, M2.Value.Value, M3.Value.Value, R0.Value.Value,         // utility parameters
+							gamma1.Value.Value, gamma2.Value.Value, theta.Value.Value, slopeA.Value.Value, slopeB.Value.Value,         // utility parameters
 							lb, ub, false,   // linCon: lower/upper bounds, logging disabled
 							out calcValue
 						);
