@@ -716,15 +716,15 @@ namespace BelteTroCalculator
             double probj_lb = Double.NaN;
             double probj_ul = Double.NaN;
 
-            // Get parametric optimization parameters  
-            DoubleData tgtPortRET;
-            DoubleData tgtPortPSI;
-            DoubleData minReturn;
-            DoubleData threshRet;
-            DoubleData icPortPSI;
+            // Get the utility parameters
+            DoubleData gamma1;
+            DoubleData gamma2;
+            DoubleData theta;
+            DoubleData slopeA;
+            DoubleData slopeB;
 
             messages.Add(m_ModelCalculatorUtility.GetPortfolioUtilityParameters(sc, (TUtilityType)utilityType.Value.Value,
-                out tgtPortRET, out tgtPortPSI, out minReturn, out threshRet, out icPortPSI, ref dependants));
+                out gamma1, out gamma2, out theta, out slopeA, out slopeB, ref dependants));
 
             Asset[] fundBlockModels = m_Model.AssetModel.SelectedAssets.GetSortedList().ToArray();
             dependants.Add(m_Model.AssetModel.SelectedAssets);
@@ -755,8 +755,8 @@ namespace BelteTroCalculator
                 // error message is added.
                 bool flag = m_OptimizationCalculator.FullScaleOptimization(
                     (double[,])probjFCM.Value, fundBlockModels.Length,
-                    fundCombinedRET.ToDotNetArray(), Utility.FrequencyToInt(freqFullScale), (double)tgtPortRET, (double)tgtPortPSI,
-                    (double)minReturn, (double)threshRet, (double)icPortPSI, probj_lb, probj_ul, utilityType.Value.Value, Utility.FrequencyToInt(targetFrequency),
+                    fundCombinedRET.ToDotNetArray(), Utility.FrequencyToInt(freqFullScale), (double)gamma1, (double)gamma2,
+                    (double)theta, (double)slopeA, (double)slopeB, probj_lb, probj_ul, utilityType.Value.Value, Utility.FrequencyToInt(targetFrequency),
                     linearConstraints, lowerBounds, upperBounds, new double[fundBlockModels.Length], doCalc,
                     out weightsACalc, out utilityACalc, out weightsXCalc, out utilityXCalc, out riskAversionCalc);
 
@@ -825,14 +825,14 @@ namespace BelteTroCalculator
             double probjEnd = 1.0;
             double probjStep = .01;
 
-            DoubleData tgtPortRET;
-            DoubleData tgtPortPSI;
-            DoubleData minReturn;
-            DoubleData threshRet;
-            DoubleData icPortPSI;
+            DoubleData gamma1;
+            DoubleData gamma2;
+            DoubleData theta;
+            DoubleData slopeA;
+            DoubleData slopeB;
 
             messages.Add(m_ModelCalculatorUtility.GetPortfolioUtilityParameters(sc, (TUtilityType)utilityType.Value.Value,
-                out tgtPortRET, out tgtPortPSI, out minReturn, out threshRet, out icPortPSI, ref dependants));
+                out gamma1, out gamma2, out theta, out slopeA, out slopeB, ref dependants));
 
             dependants.Add(utilityType);
             dependants.Add(freqFullScale);
@@ -844,7 +844,7 @@ namespace BelteTroCalculator
                     // Calculate Utility Plot
                     double[,] functionPlot;
                     bool plotValid = m_OptimizationCalculator.UtilityPlot(probjStart, probjStep, probjEnd, 
-                        (double)tgtPortRET, (double)tgtPortPSI, (double)minReturn, (double)threshRet, (double)icPortPSI, probj_lb, probj_ul, utilityType.Value.Value,
+                        (double)gamma1, (double)gamma2, (double)theta, (double)slopeA, (double)slopeB, probj_lb, probj_ul, utilityType.Value.Value,
                         out functionPlot);
                     
                     // If the plot is invalid or a lookup failed, an empty MatrixData is still
