@@ -709,8 +709,8 @@ namespace BelteTroCalculator
             EnumData utilityType = (EnumData)scenarioLookups[0];
             EnumData freqFullScale = (EnumData)scenarioLookups[1];
             EnumData targetFrequency = (EnumData)scenarioLookups[2];
-            EnumData achoice = (EnumData)scenarioLookups[3];
-            MatrixData probjFCM = (MatrixData)scenarioLookups[4];
+            EnumData retEstType = (EnumData)scenarioLookups[3];
+            MatrixData adjustedReturns = (MatrixData)scenarioLookups[4];
 
             // NaN is passed as both bounds.
             double probj_lb = Double.NaN;
@@ -732,7 +732,7 @@ namespace BelteTroCalculator
             DoubleData[] fundCombinedRET;
             messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(
                             fundBlockModels, sc, (TFrequency)freqFullScale.Value.Value,
-                            (TAssetReturnEstimates)achoice.Value.Value, out fundCombinedRET));
+                            (TAssetReturnEstimates)retEstType.Value.Value, out fundCombinedRET));
 
             double[,] linearConstraints;
             messages.Add(m_ModelCalculatorUtility.GetLinearConstraints(sc, fundBlockModels, fundCombinedRET.ToDotNetArray(), out linearConstraints, ref dependants, false));
@@ -754,7 +754,7 @@ namespace BelteTroCalculator
                 // The returned bool alone gates the write-back. On false, nothing is stored and an
                 // error message is added.
                 bool flag = m_OptimizationCalculator.FullScaleOptimization(
-                    (double[,])probjFCM.Value, fundBlockModels.Length,
+                    (double[,])adjustedReturns.Value, fundBlockModels.Length,
                     fundCombinedRET.ToDotNetArray(), Utility.FrequencyToInt(freqFullScale), (double)gamma1, (double)gamma2,
                     (double)theta, (double)slopeA, (double)slopeB, probj_lb, probj_ul, utilityType.Value.Value, Utility.FrequencyToInt(targetFrequency),
                     linearConstraints, lowerBounds, upperBounds, new double[fundBlockModels.Length], doCalc,
