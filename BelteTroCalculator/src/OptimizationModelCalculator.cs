@@ -165,9 +165,9 @@ namespace BelteTroCalculator
             TOptimizationFlag flag = TOptimizationFlag.LinearConstraintViolated;
 
             #region Get Parameters
-            double[] fundReturns, assetReturns, lowerBounds, upperBounds, benchmarkWeights;
+            double[] fundReturns, risks, lowerBounds, upperBounds, transactionCosts;
             double[,] correlationMatrix;
-            double[,] statisticalEstimatesVector;
+            double[,] nonlinearConstraints;
             double[,] linearConstraints;
             double[] vectorPsi;
             TFrequency targetFreq;
@@ -176,8 +176,8 @@ namespace BelteTroCalculator
             //Get parametric optimization parameters
             messages.Add(m_ModelCalculatorUtility.InitializeParametricOptimizationParameters(
                 sc, false,
-                out fundReturns, out assetReturns, out correlationMatrix, out benchmarkWeights,
-                out linearConstraints, out statisticalEstimatesVector, out lowerBounds, out upperBounds,
+                out fundReturns, out risks, out correlationMatrix, out transactionCosts,
+                out linearConstraints, out nonlinearConstraints, out lowerBounds, out upperBounds,
                 out vectorPsi, out targetFreq, out fundBlockModels,
                 ref dependants, ref flag));
 
@@ -213,10 +213,10 @@ namespace BelteTroCalculator
                     double[,] xcalc;
                     double fvalout;
                     TExitFlag flagOut;
-                    m_OptimizationCalculator.ParametricOptimization(fundReturns, assetReturns, correlationMatrix, fundBlockModels.Length,
-                        vectorPsi, defaultBenchmarkWeights, relativeIndexWeights, benchmarkWeights,
+                    m_OptimizationCalculator.ParametricOptimization(fundReturns, risks, correlationMatrix, fundBlockModels.Length,
+                        vectorPsi, defaultBenchmarkWeights, relativeIndexWeights, transactionCosts,
                         targetPortfolioProspectRisk, acceptedMarginalReturn, relativeAcceptedMarginalReturn,
-                        linearConstraints, statisticalEstimatesVector,
+                        linearConstraints, nonlinearConstraints,
                         lowerBounds, upperBounds, out xcalc, out fvalout, out flagOut);
                     
 
@@ -237,7 +237,7 @@ namespace BelteTroCalculator
                             case TScenarioParameterID.lower_risk_endpoint:
                             case TScenarioParameterID.upper_risk_endpoint:
                                 endPointPortfolio.Value = m_UtilityCalculator.CalculatePortfolioRisk(
-                                                                m_UtilityCalculator.CorrelationToCovariance(assetReturns, correlationMatrix), xOut); 
+                                                                m_UtilityCalculator.CorrelationToCovariance(risks, correlationMatrix), xOut); 
                                 break;
                             case TScenarioParameterID.TargetPortfolioReturn:
                             case TScenarioParameterID.AcceptedPortfolioReturn:
@@ -250,14 +250,14 @@ namespace BelteTroCalculator
                             case TScenarioParameterID.lower_te_endpoint:
                             case TScenarioParameterID.upper_te_endpoint:
                                 endPointPortfolioRelativeRisk.Value = m_UtilityCalculator.CalculateRelativePortfolioRisk(
-                                    m_UtilityCalculator.CorrelationToCovariance(assetReturns, correlationMatrix), xOut, defaultBenchmarkWeights);
+                                    m_UtilityCalculator.CorrelationToCovariance(risks, correlationMatrix), xOut, defaultBenchmarkWeights);
                                 break;
                             case TScenarioParameterID.AcceptedMarginalUnderperformanceEndPoint:
                             case TScenarioParameterID.AcceptedMarginalOutperformanceEndPoint:
                             case TScenarioParameterID.lower_te_long_endpoint:
                             case TScenarioParameterID.upper_te_long_endpoint:
                                 endPointPortfolioICRelativeRisk.Value = m_UtilityCalculator.CalculateRelativePortfolioRisk(
-                                    m_UtilityCalculator.CorrelationToCovariance(assetReturns, correlationMatrix), xOut, relativeIndexWeights);
+                                    m_UtilityCalculator.CorrelationToCovariance(risks, correlationMatrix), xOut, relativeIndexWeights);
                                 break;
                             default:
                                 break;
@@ -290,10 +290,10 @@ namespace BelteTroCalculator
                             double[,] xcalczero;
                             double fvaloutzero;
                             TExitFlag flagOutzero;
-                            m_OptimizationCalculator.ParametricOptimization(fundReturns, assetReturns, correlationMatrix, fundBlockModels.Length,
-                                vectorPsi, defaultBenchmarkWeights, relativeIndexWeights, benchmarkWeights,
+                            m_OptimizationCalculator.ParametricOptimization(fundReturns, risks, correlationMatrix, fundBlockModels.Length,
+                                vectorPsi, defaultBenchmarkWeights, relativeIndexWeights, transactionCosts,
                                 targetPortfolioProspectRisk, acceptedMarginalReturn, relativeAcceptedMarginalReturn,
-                                linearConstraints, statisticalEstimatesVector,
+                                linearConstraints, nonlinearConstraints,
                                 lowerBounds, upperBounds, out xcalczero, out fvaloutzero, out flagOutzero);
 
                             if (flagOutzero.IsOptimal())
@@ -529,13 +529,13 @@ namespace BelteTroCalculator
 
             #region Set up utility parameters
             double[] fundCombinedRET;
-            double[] assetRET;
+            double[] risks;
             double[,] correlationMatrix;    // Correlation matrix  
             double[] aKRET;                      //AdminCosts + ExpenseRatio
             double[] vPSI;                       //VectorPsi
             TFrequency targetFreq;
             double[,] linearConstraints;         //LinearConstraints
-            double[,] statisticalEstimates;
+            double[,] nonlinearConstraints;
             double[] lowerBounds;                //lowerBounds (initial guess vector)
             double[] upperBounds;                //upperBounds (initial guess vector)
             double[] benchmarkWeights;
@@ -544,8 +544,8 @@ namespace BelteTroCalculator
 
             messages.Add(m_ModelCalculatorUtility.InitializeParametricOptimizationParameters(
                 sc, true, 
-                out fundCombinedRET, out assetRET, out correlationMatrix, out aKRET,
-                out linearConstraints, out statisticalEstimates, out lowerBounds, out upperBounds,
+                out fundCombinedRET, out risks, out correlationMatrix, out aKRET,
+                out linearConstraints, out nonlinearConstraints, out lowerBounds, out upperBounds,
                 out vPSI, out targetFreq, out fundBlockModels,
                 ref dependants, ref lastOptFlag));
 
@@ -590,9 +590,9 @@ namespace BelteTroCalculator
                 // The frontier is computed once for numberOfEFPortfolios portfolios. Row i of
                 // xcalc holds fund weights in fundBlockModels order, and fcalc[i, 0] holds that
                 // portfolio's return.
-                m_OptimizationCalculator.EfficientFrontier((int)numberOfEFPortfolios, fundCombinedRET, assetRET, correlationMatrix, fundBlockModels.Length,
+                m_OptimizationCalculator.EfficientFrontier((int)numberOfEFPortfolios, fundCombinedRET, risks, correlationMatrix, fundBlockModels.Length,
                                                            vPSI, benchmarkWeights, averageAssetWeights,
-                                                           aKRET, (double)accountType.Value.Value, linearConstraints, statisticalEstimates, lowerBounds, upperBounds, out xcalc, out fcalc, out flagOut);
+                                                           aKRET, (double)accountType.Value.Value, linearConstraints, nonlinearConstraints, lowerBounds, upperBounds, out xcalc, out fcalc, out flagOut);
 
                 // Results are written only if every frontier point is optimal. A single failure
                 // leaves all existing optimal portfolios unchanged.
