@@ -196,10 +196,10 @@ namespace BelteTroCalculator
                 double[] relativeIndexWeights;
                 m_ModelCalculatorUtility.GetBenchmarkWeights(fundBlockModels, sc, out relativeIndexWeights, ref dependants, true);
 
-                double targetPortfolioProspectRisk, acceptedMarginalReturn, relativeAcceptedMarginalReturn;
+                double riskAversion, trackingErrorAversionOne, trackingErrorAversionTwo;
 
                 m_ModelCalculatorUtility.CalculateAversion(parameterID, (TOptimizationType)accountType.Value.Value,
-                    out targetPortfolioProspectRisk, out acceptedMarginalReturn, out relativeAcceptedMarginalReturn);
+                    out riskAversion, out trackingErrorAversionOne, out trackingErrorAversionTwo);
 
                 bool psd = false;
                 if (correlationMatrix != null)
@@ -215,7 +215,7 @@ namespace BelteTroCalculator
                     TExitFlag flagOut;
                     m_OptimizationCalculator.ParametricOptimization(fundReturns, risks, correlationMatrix, fundBlockModels.Length,
                         vectorPsi, defaultBenchmarkWeights, relativeIndexWeights, transactionCosts,
-                        targetPortfolioProspectRisk, acceptedMarginalReturn, relativeAcceptedMarginalReturn,
+                        riskAversion, trackingErrorAversionOne, trackingErrorAversionTwo,
                         linearConstraints, nonlinearConstraints,
                         lowerBounds, upperBounds, out xcalc, out fvalout, out flagOut);
                     
@@ -281,9 +281,9 @@ namespace BelteTroCalculator
                         // the optimization is rerun with a large aversion and the
                         // lower of both returns is kept.
                         if (accountType.Value.Value == 2)
-                            acceptedMarginalReturn = System.Math.Pow(10, 6);
+                            trackingErrorAversionOne = System.Math.Pow(10, 6);
                         else if (accountType.Value.Value == 4 )
-                            relativeAcceptedMarginalReturn = System.Math.Pow(10, 6);
+                            trackingErrorAversionTwo = System.Math.Pow(10, 6);
 
                         if (accountType.Value.Value == 2 || accountType.Value.Value == 4) 
                         {
@@ -292,7 +292,7 @@ namespace BelteTroCalculator
                             TExitFlag flagOutzero;
                             m_OptimizationCalculator.ParametricOptimization(fundReturns, risks, correlationMatrix, fundBlockModels.Length,
                                 vectorPsi, defaultBenchmarkWeights, relativeIndexWeights, transactionCosts,
-                                targetPortfolioProspectRisk, acceptedMarginalReturn, relativeAcceptedMarginalReturn,
+                                riskAversion, trackingErrorAversionOne, trackingErrorAversionTwo,
                                 linearConstraints, nonlinearConstraints,
                                 lowerBounds, upperBounds, out xcalczero, out fvaloutzero, out flagOutzero);
 
