@@ -24,32 +24,27 @@ namespace WPA30ComLibrary
         /// </summary>
         public int InterimUpdate(double[,] weights, double utility, double progressValue)
         {
-            int retVal = WPAFullScaleFeedback.InterimUpdate(weights, utility, progressValue, false);
-            return retVal;
+            return WPAFullScaleFeedback.InterimUpdate(weights, utility, progressValue, false);
         }
         /// <summary>
         /// This makes the same call as InterimUpdate, with the final flag set to true.
         /// </summary>
         public int FinalUpdate(double[,] weights, double utility, double progressValue)
         {
-            int retVal = WPAFullScaleFeedback.InterimUpdate(weights, utility, progressValue, true);
-            return retVal;
+            return WPAFullScaleFeedback.InterimUpdate(weights, utility, progressValue, true);
         }
         private int count = 0;
         public int StatusUpdate(int phase)
         {
-            int retVal = WPAFullScaleFeedback.StatusUpdate(phase);
-            return retVal;
+            return WPAFullScaleFeedback.StatusUpdate(phase);
         }
         public int InterimMVUpdate(double progressValue)
         {
-            int retVal = WPAFullScaleFeedback.InterimMVUpdate(progressValue);
-            return retVal;
+            return WPAFullScaleFeedback.InterimMVUpdate(progressValue);
         }
         public int FinalMVUpdate(double[,] weights, double utility, double lambda)
         {
-            int retVal = WPAFullScaleFeedback.FinalMVUpdate(weights, utility, lambda);
-            return retVal;
+            return WPAFullScaleFeedback.FinalMVUpdate(weights, utility, lambda);
         }
 
     }
