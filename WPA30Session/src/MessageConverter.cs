@@ -162,8 +162,7 @@ namespace WPA30Session
 
         private static RiskEstimateMessage ConvertMessageToRiskEstimate(Message m)
         {
-            RiskEstimateMessage rem = new RiskEstimateMessage(m);
-            return rem;
+            return new RiskEstimateMessage(m);
         }
         private static Message ConvertFromRiskEstimate(RiskEstimateMessage m)
         {
@@ -172,8 +171,7 @@ namespace WPA30Session
 
         private static CorrelationMessage ConvertMessageToCorrelation(Message m)
         {
-            CorrelationMessage cm = new CorrelationMessage(m);
-            return cm;
+            return new CorrelationMessage(m);
         }
         /// <summary>
         /// A correlation read is sent to the engine under the covariance subject. This mutates the
@@ -191,8 +189,7 @@ namespace WPA30Session
         
         private static ReturnEstimateMessage ConvertMessageToReturnEstimate(Message m)
         {
-            ReturnEstimateMessage rem = new ReturnEstimateMessage(m);
-            return rem;
+            return new ReturnEstimateMessage(m);
         }
         private static Message ConvertFromReturnEstimate(ReturnEstimateMessage m)
         {
@@ -201,8 +198,7 @@ namespace WPA30Session
 
         private static ScenarioVariableMessage ConvertMessageToScenarioVariable(Message m)
         {
-            ScenarioVariableMessage sv = new ScenarioVariableMessage(m);
-            return sv;
+            return new ScenarioVariableMessage(m);
         }
         private static Message ConvertFromScenarioVariable(ScenarioVariableMessage m)
         {
@@ -211,8 +207,7 @@ namespace WPA30Session
 
         private static AssetsMessage ConvertMessageToAssets(Message m)
         {
-            AssetsMessage am = new AssetsMessage(m);
-            return am;
+            return new AssetsMessage(m);
         }
         private static Message ConvertFromAssets(AssetsMessage m)
         {
@@ -221,8 +216,7 @@ namespace WPA30Session
 
         private static TimeSeriesMessage ConvertMessageToTimeSeries(Message m)
         {
-            TimeSeriesMessage tsm = new TimeSeriesMessage(m);
-            return tsm;
+            return new TimeSeriesMessage(m);
         }
         private static Message ConvertFromTimeSeries(TimeSeriesMessage m)
         {
@@ -231,8 +225,7 @@ namespace WPA30Session
 
         private static AssetAttributeMessage ConvertMessageToAssetAttribute(Message m)
         {
-            AssetAttributeMessage aam = new AssetAttributeMessage(m);
-            return aam;
+            return new AssetAttributeMessage(m);
         }
         private static Message ConvertFromAssetAttribute(AssetAttributeMessage m)
         {
@@ -241,8 +234,7 @@ namespace WPA30Session
 
         private static PortfoliosMessage ConvertMessageToPortfolios(Message m)
         {
-            PortfoliosMessage pm = new PortfoliosMessage(m);
-            return pm;
+            return new PortfoliosMessage(m);
         }
         /// <summary>
         /// Not called from either switch above. It is kept as the outgoing partner of
@@ -255,8 +247,7 @@ namespace WPA30Session
 
         private static PortfolioAttributeMessage ConvertMessageToPortfolioAttribute(Message m)
         {
-            PortfolioAttributeMessage pam = new PortfolioAttributeMessage(m);
-            return pam;
+            return new PortfolioAttributeMessage(m);
         }
         private static Message ConvertFromPortfolioAttribute(PortfolioAttributeMessage m)
         {
@@ -265,8 +256,7 @@ namespace WPA30Session
 
         private static MinMaxConstraintsMessage ConvertMessageToMinMaxConstraints(Message m)
         {
-            MinMaxConstraintsMessage mmcm = new MinMaxConstraintsMessage(m);
-            return mmcm;
+            return new MinMaxConstraintsMessage(m);
         }
         private static Message ConvertFromMinMaxConstraints(MinMaxConstraintsMessage m)
         {
@@ -275,8 +265,7 @@ namespace WPA30Session
 
         private static GroupDefinitionsMessage ConvertMessageToGroupDefinitions(Message m)
         {
-            GroupDefinitionsMessage gdm = new GroupDefinitionsMessage(m);
-            return gdm;
+            return new GroupDefinitionsMessage(m);
         }
         private static Message ConvertFromGroupDefinitions(GroupDefinitionsMessage m)
         {
@@ -284,8 +273,7 @@ namespace WPA30Session
         }
         private static ConstraintsMessage ConvertMessageToConstraints(Message m)
         {
-            ConstraintsMessage cm = new ConstraintsMessage(m);
-            return cm;
+            return new ConstraintsMessage(m);
         }
         private static Message ConvertFromConstraints(ConstraintsMessage m)
         {
