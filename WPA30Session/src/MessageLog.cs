@@ -561,13 +561,13 @@ namespace WPA30Session
         public Message GetOutgoingMessage(int ID)
         {
             Message m = null;
-            SQLiteCommand fetchIncomingMessage = new SQLiteCommand("SELECT Message FROM Outgoing Where ID=@ID", m_logConnection);
+            SQLiteCommand fetchOutgoingMessage = new SQLiteCommand("SELECT Message FROM Outgoing Where ID=@ID", m_logConnection);
             lock (m_logConnection)
             {
                 SQLiteParameter p = new SQLiteParameter("@ID");
                 p.Value = ID;
-                fetchIncomingMessage.Parameters.Add(p);
-                SQLiteDataReader output = fetchIncomingMessage.ExecuteReader(CommandBehavior.SequentialAccess);
+                fetchOutgoingMessage.Parameters.Add(p);
+                SQLiteDataReader output = fetchOutgoingMessage.ExecuteReader(CommandBehavior.SequentialAccess);
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
                     if (output.Read())
