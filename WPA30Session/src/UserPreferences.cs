@@ -400,10 +400,10 @@ namespace WPA30Session
 
             foreach (TAppearancePreferences pref in vals)
             {
-                object defaultValue = LoadAppearancePreferenceFromDB(pref);
-                if (defaultValue != null)
+                object storedValue = LoadAppearancePreferenceFromDB(pref);
+                if (storedValue != null)
                 {
-                    m_appearancePreferencesDictionary.Add(pref, defaultValue);
+                    m_appearancePreferencesDictionary.Add(pref, storedValue);
                 }
                 else
                 {
@@ -415,10 +415,10 @@ namespace WPA30Session
 
             foreach (TSystemPreferences pref in vals)
             {
-                object defaultValue = LoadSystemPreferenceFromDB(pref);
-                if (defaultValue != null)
+                object storedValue = LoadSystemPreferenceFromDB(pref);
+                if (storedValue != null)
                 {
-                    m_systemPreferencesDictionary.Add(pref, defaultValue);
+                    m_systemPreferencesDictionary.Add(pref, storedValue);
                 }
                 else
                 {
