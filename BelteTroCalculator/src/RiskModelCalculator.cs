@@ -455,39 +455,39 @@ namespace BelteTroCalculator
 					// 1, otherwise the selected series.
 					double[,] ss = (double[,])selectedSeries.Value;
 					bool success;
-					double[,] mu;
-					double[,] sigma;
+					double[,] risks;
+					double[,] corr;
 
 					if (observationFreqValue == 1)
 					{
 						 success = m_RiskCalculator.CalculateMLEHistoricalRiskAndCorrelation(ss, Utility.FrequencyToInt(freq),
-							out mu, out sigma);
+							out risks, out corr);
 					}
 					else if (observationFreqValue == 0)
 					{
 						 success = m_RiskCalculator.CalculateHistoricalRiskAndCorrelation(ss, Utility.FrequencyToInt(freq),
-							out mu, out sigma);
+							out risks, out corr);
 					}
 					else
 					{
 						 success = m_RiskCalculator.CalculateLowFrequencyHistoricalRiskAndCorrelation(ss, Utility.FrequencyToInt(freq), (int)lag,
-							out mu, out sigma);
+							out risks, out corr);
 					}
 
 					if (success)
 					{
 						for (int i = 0; i < assets.Length; i++)
 						{
-							// Only row 0 of mu is read, one column per asset, so the calculator
+							// Only row 0 of risks is read, one column per asset, so the calculator
 							// must return assets in the same order as the 'assets' array.
-							riskData[i].Value = mu[0, i];
+							riskData[i].Value = risks[0, i];
 						}
-						corrData.Value = sigma;
+						corrData.Value = corr;
 
 						// The matrix is labelled square with one row and column per asset,
 						// whatever the calculator returned.
 						corrData.Dimensions = new int[] { assets.Length, assets.Length };
-						corrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(sigma);
+						corrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(corr);
 					}
 					else
 					{
@@ -626,17 +626,17 @@ namespace BelteTroCalculator
 					// Decay factor and selected series are read from the scenario; the asset count
 					// tells the calculator how many columns to expect.
 					if (m_RiskCalculator.CalculateExponentialRiskAndCorrelation(ss, assets.Length,
-							Utility.FrequencyToInt(freq), (double)decayFactor, out double[,] mu, out double[,] sigma))
+							Utility.FrequencyToInt(freq), (double)decayFactor, out double[,] risks, out double[,] corr))
 					{
 						for (int i = 0; i < assets.Length; i++)
 						{
-							// Only row 0 of mu is read, one column per asset in the order of
+							// Only row 0 of risks is read, one column per asset in the order of
 							// 'assets'.
-							riskData[i].Value = mu[0, i];
+							riskData[i].Value = risks[0, i];
 						}
-						corrData.Value = sigma;
+						corrData.Value = corr;
 						corrData.Dimensions = new int[] { assets.Length, assets.Length }; ;
-						corrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(sigma);
+						corrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(corr);
 					}
 					else
 					{
@@ -1079,16 +1079,16 @@ namespace BelteTroCalculator
 					// The threshold operator and value type are passed as integer codes mapped
 					// from their enumerations.
 					if (m_RiskCalculator.CalculateSeriesThresholdRiskAndCorrelation(ts, assets.Length,
-							Utility.FrequencyToInt(freq), assetI, oper, thresh, (double)value, out double[,] mu,
-							out double[,] sigma))
+							Utility.FrequencyToInt(freq), assetI, oper, thresh, (double)value, out double[,] risks,
+							out double[,] corr))
 					{
 						for (int i = 0; i < assets.Length; i++)
 						{
-							riskData[i].Value = mu[0, i];
+							riskData[i].Value = risks[0, i];
 						}
-						corrData.Value = sigma;
+						corrData.Value = corr;
 						corrData.Dimensions = new int[] { assets.Length, assets.Length }; ;
-						corrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(sigma);
+						corrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(corr);
 					}
 					else
 					{
@@ -1500,8 +1500,8 @@ namespace BelteTroCalculator
 					// row 0, column 0 of the first output is the portfolio value; the success flag
 					// is not checked.
 					m_RiskCalculator.CalculateHistoricalRiskAndCorrelation(returns, Utility.FrequencyToInt((TFrequency)freq.Value.Value),
-						out double[,] mean, out double[,] sigma);
-					portfolioRiskData.Value = mean[0,0];
+						out double[,] risks, out double[,] corr);
+					portfolioRiskData.Value = risks[0,0];
 				}
 			}
 			else
