@@ -799,8 +799,8 @@ namespace BelteTroCalculator
 					// the turbulence indicators and distances.
 					if (m_RiskCalculator.CalculateQuietTurbulentBlendRiskAndCorrelation(selSeries, assets.Length,
 							Utility.FrequencyToInt(freq), (double)blendAlpha, (double)outlier, assetTypeIndicator,
-							out double[,] qMu, out double[,] qSigma, out double[,] tMu, out double[,] tSigma,
-							out double[,] qtMu, out double[,] qtSigma, out double[,] turbulentIndicators, out bool[,] outliers,
+							out double[,] quietRisks, out double[,] quietCorr, out double[,] turbulentRisks, out double[,] turbulentCorr,
+							out double[,] blendRisks, out double[,] blendCorr, out double[,] turbulentIndicators, out bool[,] outliers,
 							out double[,] distances))
 					{
 						// One entry is taken from column 0 of each row of the indicator matrix,
@@ -814,19 +814,19 @@ namespace BelteTroCalculator
 						{
 							// Row 0 of each estimate output holds one value per asset, in the
 							// order of 'assets'.
-							quietRiskData[i].Value = qMu[0, i];
-							turbulentRiskData[i].Value = tMu[0, i];
-							quietTurbulentRiskData[i].Value = qtMu[0, i];
+							quietRiskData[i].Value = quietRisks[0, i];
+							turbulentRiskData[i].Value = turbulentRisks[0, i];
+							quietTurbulentRiskData[i].Value = blendRisks[0, i];
 						}
-						quietCorrData.Value = qSigma;
-						turbulentCorrData.Value = tSigma;
-						quietTurbulentCorrData.Value = qtSigma;
+						quietCorrData.Value = quietCorr;
+						turbulentCorrData.Value = turbulentCorr;
+						quietTurbulentCorrData.Value = blendCorr;
 						quietCorrData.Dimensions = new int[] { assets.Length, assets.Length };
 						turbulentCorrData.Dimensions = new int[] { assets.Length, assets.Length };
 						quietTurbulentCorrData.Dimensions = new int[] { assets.Length, assets.Length };
-						quietCorrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(qSigma);
-						turbulentCorrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(tSigma);
-						quietTurbulentCorrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(qtSigma);
+						quietCorrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(quietCorr);
+						turbulentCorrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(turbulentCorr);
+						quietTurbulentCorrData.IsPSD = m_UtilityCalculator.IsMatrixPSD(blendCorr);
 						// The stored outlier value is the first element of the distances output,
 						// not the outlier parameter that was passed in.
 						outlierData.Value = distances[0,0];
