@@ -1059,12 +1059,12 @@ namespace BelteTroCalculator
                 messages.Add(new ErrorMessage(TMessageErrorCode.BadArgument, "The defined Current Portfolio does not exist in the Portfolio Model"));
             }
 
-             DoubleData[] returns;
+             DoubleData[] risks;
              MatrixData corrMatrix;
              double[] currentWeights;
              EnumData[] assetType;
              int[] tempAssetType = null;
-             double[,] testVector;
+             double[,] returnsMatrix;
              double[,] FullCovariance;
              double[,] assetImplRet;
 
@@ -1074,17 +1074,17 @@ namespace BelteTroCalculator
                 // The asset types are read once the anchor asset and the current portfolio are found.
                 if (messages.AllSuccessful())
                     messages.Add(this.m_ModelCalculatorUtility.GetAssetTypeIndicatorVector(sID, assets, out assetType, out tempAssetType));
-                // Despite its name, returns holds the per-asset risk estimates from the chosen
-                // risk model, used to build the covariance.
-                messages.Add(this.m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out returns));
+                // The per-asset risk estimates from the chosen risk model, used to build the
+                // covariance.
+                messages.Add(this.m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out risks));
                 messages.Add(this.m_ModelCalculatorUtility.GetFullCorrelationsMatrixWithRecalculation(sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out corrMatrix));
 
                 if (messages.AllSuccessful())
                 {
-                    testVector = (double[,])returnDataAdjusted.Value;
-                    FullCovariance = this.m_UtilityCalculator.CorrelationToCovariance(returns.ToDotNetArray(), (double[,])corrMatrix.Value);
+                    returnsMatrix = (double[,])returnDataAdjusted.Value;
+                    FullCovariance = this.m_UtilityCalculator.CorrelationToCovariance(risks.ToDotNetArray(), (double[,])corrMatrix.Value);
 
-                    if (this.m_ReturnCalculator.CalculateImpliedReturns( testVector, Utility.FrequencyToInt(freq), 
+                    if (this.m_ReturnCalculator.CalculateImpliedReturns( returnsMatrix, Utility.FrequencyToInt(freq), 
                         FullCovariance, currentWeights, tempAssetType, (double)invRiskAversion, impliedIndex, (double)activeness, out assetImplRet))
                     {
                         for (int i = 0; i < assets.Length; ++i)
@@ -1100,7 +1100,7 @@ namespace BelteTroCalculator
             }
             else
             {
-                messages.Add(this.m_ModelCalculatorUtility.GetRiskEstimatesNoRecalculation(assets, sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out returns));
+                messages.Add(this.m_ModelCalculatorUtility.GetRiskEstimatesNoRecalculation(assets, sID, freq, (TAssetRiskEstimates)scenarioRM.Value, out risks));
 
                 corrMatrix = m_Model.AssetModel.AssetCorrelations[new AssetCorrelations.Key(sID, freq, (TAssetRiskEstimates)scenarioRM.Value)];
                 for (int i = 0; i < assets.Length; i++)
@@ -1116,7 +1116,7 @@ namespace BelteTroCalculator
                 assetImpliedReturn[i].DescriptiveString = "Implied Return (" + assets[i].AssetModelDisplayName + ")";
                 assetImpliedReturn[i].AddDependant(scenarioVariables);
                 assetImpliedReturn[i].AddDependant(assets[i]);
-                assetImpliedReturn[i].AddDependant(returns[i]);
+                assetImpliedReturn[i].AddDependant(risks[i]);
             }
 
             // update asset model
