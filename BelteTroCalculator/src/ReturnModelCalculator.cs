@@ -354,12 +354,11 @@ namespace BelteTroCalculator
                      TScenarioParameterID.BlendReturnTypeTwo 
                  },out scenarioData));
 
-             // Despite the names, index 0 is BlendReturnValueType_1 and index 1 is
-             // BlendReturnValueType_2; both hold a TAssetReturnEstimates value.
-             EnumData scenarioMLE = (EnumData)scenarioData[0];
-             EnumData scenarioHistoricalCalculationType = (EnumData)scenarioData[1];
-             scenarioVariables.Add(scenarioMLE);
-             scenarioVariables.Add(scenarioHistoricalCalculationType);
+             // Both hold a TAssetReturnEstimates value.
+             EnumData blendReturnTypeOne = (EnumData)scenarioData[0];
+             EnumData blendReturnTypeTwo = (EnumData)scenarioData[1];
+             scenarioVariables.Add(blendReturnTypeOne);
+             scenarioVariables.Add(blendReturnTypeTwo);
 
              // pull confidence data
              DoubleData[] assetHistoricalConfidence;
@@ -371,8 +370,8 @@ namespace BelteTroCalculator
 
              if (m.Action == TMessageAction.Calculate)
              {
-                 messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, freq, (TAssetReturnEstimates)scenarioMLE.Value, out assetBlendOneReturn));
-                 messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, freq, (TAssetReturnEstimates)scenarioHistoricalCalculationType.Value, out assetBlendTwoReturn));
+                 messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, freq, (TAssetReturnEstimates)blendReturnTypeOne.Value, out assetBlendOneReturn));
+                 messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, freq, (TAssetReturnEstimates)blendReturnTypeTwo.Value, out assetBlendTwoReturn));
 
                  if (messages.AllSuccessful())
                  {
@@ -398,8 +397,8 @@ namespace BelteTroCalculator
              }
              else
              {
-                 messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, freq, (TAssetReturnEstimates)scenarioMLE.Value, out assetBlendOneReturn));
-                 messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, freq, (TAssetReturnEstimates)scenarioHistoricalCalculationType.Value, out assetBlendTwoReturn));
+                 messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, freq, (TAssetReturnEstimates)blendReturnTypeOne.Value, out assetBlendOneReturn));
+                 messages.Add(this.m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, freq, (TAssetReturnEstimates)blendReturnTypeTwo.Value, out assetBlendTwoReturn));
 
                  // Under GetCalculatingData the blend inputs are fetched without recalculation
                  // only so they can be recorded as dependencies.
