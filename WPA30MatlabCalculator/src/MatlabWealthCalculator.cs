@@ -34,9 +34,8 @@ namespace WPA30MatlabCalculator
 
 			MWStructArray rebalancedReturnPath = rebalancedPortfolioReturnsPath.ToMWStructArray();
 			MWStructArray simulatedAssetReturnPath = simulatedAssetReturnsPath.ToMWStructArray();
-			// Despite its name, this array carries the starting portfolio value and is passed in
-			// the slot after frequency.
-			MWNumericArray numberOfPath = new MWNumericArray(portfolioValue);
+			// The starting portfolio value, passed in the slot after frequency.
+			MWNumericArray mPortfolioValue = new MWNumericArray(portfolioValue);
 			// This array is built but never passed. The raw int frequency is sent instead, so the
 			// compiled routine receives it through the SDK's own conversion.
 			MWNumericArray paramterFrequency = new MWNumericArray(frequency);
@@ -58,7 +57,7 @@ namespace WPA30MatlabCalculator
                 rebalancedReturnPath,
                 simulatedAssetReturnPath,
                 frequency,
-                numberOfPath, 
+                mPortfolioValue, 
                 dateString,
                 xmlPath, 
                 reconstruction);
@@ -124,13 +123,12 @@ namespace WPA30MatlabCalculator
             bool isSuccessful = false;
             MWStructArray nominalMatrixFile = nominalMatrix.ToMWStructArray();
             MWStructArray simulatedAssetReturnsFile = simulatedAssetReturns.ToMWStructArray();
-            // Despite the name mInflation, this holds the instrument index, not a rate.
-            MWNumericArray mInflation = new MWNumericArray(inflationInstrumentIndex);
+            MWNumericArray mInflationInstrumentIndex = new MWNumericArray(inflationInstrumentIndex);
             MWNumericArray mFrequency = new MWNumericArray(frequency);
             int outputMatrixSize = 1;
 
             MWArray[] result = m_Calculator.ml_nominalWealth2StochasticRealWealth(1, nominalMatrixFile, simulatedAssetReturnsFile,
-                mInflation, frequency, outputMatrixSize);
+                mInflationInstrumentIndex, frequency, outputMatrixSize);
 
             realMatrixFile = ((MWStructArray)result[0]).FromMWStructArray();
             isSuccessful = true;
