@@ -232,20 +232,20 @@ namespace BelteTroCalculator
             }
             DoubleData value = new DoubleData();
 
-            //determining the confidence level
+            //look up the time horizon, the value at risk level and the portfolio value
             TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.TimeHorizon, TScenarioParameterID.VALUE_AT_RISK, TScenarioParameterID.PortfolioValue };
             ObjectModelData[] scenarioVariables;
             // The lookup result is only queued here. The casts below run whether or not it
             // succeeded, and any failure is reported through the returned message.
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarioVariables));
-            DoubleData cLevel = (DoubleData)scenarioVariables[0];
-            DoubleData numberOfStdDevs = (DoubleData)scenarioVariables[1];
-            DoubleData riskFreeRate = (DoubleData)scenarioVariables[2];
+            DoubleData horizon = (DoubleData)scenarioVariables[0];
+            DoubleData valueAtRiskLevel = (DoubleData)scenarioVariables[1];
+            DoubleData portfolioValue = (DoubleData)scenarioVariables[2];
 
             dependantData.Add(calcType);
-            dependantData.Add(cLevel);
-            dependantData.Add(numberOfStdDevs);
-            dependantData.Add(riskFreeRate);
+            dependantData.Add(horizon);
+            dependantData.Add(valueAtRiskLevel);
+            dependantData.Add(portfolioValue);
 
             //get the portfolio
             Portfolio p = m_Model.PortfolioModel.Portfolios[pID];
@@ -269,11 +269,11 @@ namespace BelteTroCalculator
 
                     if (isContinuous == false)
                     {
-                        value.Value = m_ExposureToLossCalculator.CalculatePortfolioValueAtRisk((double)riskFreeRate, (double)returnEstimate, (double)riskEstimate, (double)cLevel, (double)numberOfStdDevs, components);
+                        value.Value = m_ExposureToLossCalculator.CalculatePortfolioValueAtRisk((double)portfolioValue, (double)returnEstimate, (double)riskEstimate, (double)horizon, (double)valueAtRiskLevel, components);
                     }
                     else
                     {
-                        value.Value = m_ExposureToLossCalculator.CalculateContinuousPortfolioValueAtRisk((double)riskFreeRate, (double)returnEstimate, (double)riskEstimate, (double)cLevel, (double)numberOfStdDevs, components);
+                        value.Value = m_ExposureToLossCalculator.CalculateContinuousPortfolioValueAtRisk((double)portfolioValue, (double)returnEstimate, (double)riskEstimate, (double)horizon, (double)valueAtRiskLevel, components);
                     }
                 }
             }
@@ -312,7 +312,7 @@ namespace BelteTroCalculator
 
         /// <summary>
         /// Simulated value at risk, computed from the file of simulated cumulative returns instead
-        /// of parametric estimates. The confidence level is not looked up on this path.
+        /// of parametric estimates. The time horizon is not looked up on this path.
         /// </summary>
         private WPA30Messaging.Message CalculateSimulatedPortfolioValueAtRisk(TScenarioID sID, Portfolio.Key pID, EnumData calcType, bool isRelative, bool isContinuous, WPA30Messaging.Message m)
         {
@@ -361,11 +361,11 @@ namespace BelteTroCalculator
             TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.PortfolioValue, TScenarioParameterID.VALUE_AT_RISK };
             ObjectModelData[] scenarioVariables;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarioVariables));
-            DoubleData riskFreeRate = (DoubleData)scenarioVariables[0];
-            DoubleData numberOfStdDevs = (DoubleData)scenarioVariables[1];
+            DoubleData portfolioValue = (DoubleData)scenarioVariables[0];
+            DoubleData valueAtRiskLevel = (DoubleData)scenarioVariables[1];
             dependantData.Add(calcType);
-            dependantData.Add(riskFreeRate);
-            dependantData.Add(numberOfStdDevs);
+            dependantData.Add(portfolioValue);
+            dependantData.Add(valueAtRiskLevel);
 
             //get the portfolio
             Portfolio p = m_Model.PortfolioModel.Portfolios[pID];
@@ -384,11 +384,11 @@ namespace BelteTroCalculator
                 {
                     if (isContinuous == false)
                     {
-                        value.Value = m_ExposureToLossCalculator.CalculateSimulatedPortfolioValueAtRisk(cumulativeReturns.MatrixBinaryFile, (double)riskFreeRate, (double)numberOfStdDevs);
+                        value.Value = m_ExposureToLossCalculator.CalculateSimulatedPortfolioValueAtRisk(cumulativeReturns.MatrixBinaryFile, (double)portfolioValue, (double)valueAtRiskLevel);
                     }
                     else
                     {
-                        value.Value = m_ExposureToLossCalculator.CalculateSimulatedContinuousPortfolioValueAtRisk(cumulativeReturns.MatrixBinaryFile, (double)riskFreeRate, (double)numberOfStdDevs);
+                        value.Value = m_ExposureToLossCalculator.CalculateSimulatedContinuousPortfolioValueAtRisk(cumulativeReturns.MatrixBinaryFile, (double)portfolioValue, (double)valueAtRiskLevel);
                     }
                 }
             }
@@ -519,18 +519,18 @@ namespace BelteTroCalculator
 
             DoubleData value = new DoubleData();
 
-            //determining the confidence level
+            //look up the time horizon, the value at risk level and the portfolio value
             TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.TimeHorizon, TScenarioParameterID.VALUE_AT_RISK, TScenarioParameterID.PortfolioValue };
             ObjectModelData[] scenarioVariables;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarioVariables));
-            DoubleData cLevel = (DoubleData)scenarioVariables[0];
-            DoubleData numberOfStdDevs = (DoubleData)scenarioVariables[1];
-            DoubleData riskFreeRate = (DoubleData)scenarioVariables[2];
+            DoubleData horizon = (DoubleData)scenarioVariables[0];
+            DoubleData valueAtRiskLevel = (DoubleData)scenarioVariables[1];
+            DoubleData portfolioValue = (DoubleData)scenarioVariables[2];
 
             dependantData.Add(calcType);
-            dependantData.Add(cLevel);
-            dependantData.Add(numberOfStdDevs);
-            dependantData.Add(riskFreeRate);
+            dependantData.Add(horizon);
+            dependantData.Add(valueAtRiskLevel);
+            dependantData.Add(portfolioValue);
 
             //get the portfolio
             Portfolio p = m_Model.PortfolioModel.Portfolios[pID];
@@ -551,11 +551,11 @@ namespace BelteTroCalculator
 
                     if (isContinuous == false)
                     {
-                        value.Value = m_ExposureToLossCalculator.CalculateConditionalPortfolioValueAtRisk((double)riskFreeRate, (double)returnEstimate, (double)riskEstimate, (double)cLevel, (double)numberOfStdDevs, components);
+                        value.Value = m_ExposureToLossCalculator.CalculateConditionalPortfolioValueAtRisk((double)portfolioValue, (double)returnEstimate, (double)riskEstimate, (double)horizon, (double)valueAtRiskLevel, components);
                     }
                     else
                     {
-                        value.Value = m_ExposureToLossCalculator.CalculateContinuousConditionalPortfolioValueAtRisk((double)riskFreeRate, (double)returnEstimate, (double)riskEstimate, (double)cLevel, (double)numberOfStdDevs, components);
+                        value.Value = m_ExposureToLossCalculator.CalculateContinuousConditionalPortfolioValueAtRisk((double)portfolioValue, (double)returnEstimate, (double)riskEstimate, (double)horizon, (double)valueAtRiskLevel, components);
                     }
                 }
             }
@@ -634,10 +634,10 @@ namespace BelteTroCalculator
             TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.PortfolioValue, TScenarioParameterID.VALUE_AT_RISK };
             ObjectModelData[] scenarioVariables;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarioVariables));
-            DoubleData riskFreeRate = (DoubleData)scenarioVariables[0];
-            DoubleData numberOfStdDevs = (DoubleData)scenarioVariables[1];
-            dependantData.Add(riskFreeRate);    
-            dependantData.Add(numberOfStdDevs);        
+            DoubleData portfolioValue = (DoubleData)scenarioVariables[0];
+            DoubleData valueAtRiskLevel = (DoubleData)scenarioVariables[1];
+            dependantData.Add(portfolioValue);    
+            dependantData.Add(valueAtRiskLevel);        
             dependantData.Add(calcType);
 
             //get the portfolio
@@ -660,11 +660,11 @@ namespace BelteTroCalculator
                 {
                     if (isContinuous == false)
                     {
-                        value.Value = m_ExposureToLossCalculator.CalculateSimulatedConditionalPortfolioValueAtRisk(cumulativeReturns.MatrixBinaryFile, (double)riskFreeRate, (double)numberOfStdDevs);
+                        value.Value = m_ExposureToLossCalculator.CalculateSimulatedConditionalPortfolioValueAtRisk(cumulativeReturns.MatrixBinaryFile, (double)portfolioValue, (double)valueAtRiskLevel);
                     }
                     else
                     {
-                        value.Value = m_ExposureToLossCalculator.CalculateSimulatedContinuousConditionalPortfolioValueAtRisk(cumulativeReturns.MatrixBinaryFile, (double)riskFreeRate, (double)numberOfStdDevs);
+                        value.Value = m_ExposureToLossCalculator.CalculateSimulatedContinuousConditionalPortfolioValueAtRisk(cumulativeReturns.MatrixBinaryFile, (double)portfolioValue, (double)valueAtRiskLevel);
                     }
                 }
             }
@@ -758,8 +758,8 @@ namespace BelteTroCalculator
         }
 
         /// <summary>
-        /// Parametric probability of loss against a break-even return. It uses the confidence level
-        /// and the break-even value, not the risk-free rate or the multiplier.
+        /// Parametric probability of loss against a break-even return. It uses the time horizon and
+        /// the break-even value, not the portfolio value or the value at risk level.
         /// </summary>
         private WPA30Messaging.Message CalculatePortfolioProbabilityOfLoss(TScenarioID sID, Portfolio.Key pID, EnumData calcType, bool isRelative, bool isContinuous, WPA30Messaging.Message m)
         {
@@ -792,14 +792,14 @@ namespace BelteTroCalculator
             }
             DoubleData value = new DoubleData();
 
-            //look up the confidence level and the break even return
+            //look up the time horizon and the break even return
             TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.TimeHorizon, isRelative ? TScenarioParameterID.RELATIVE_THRESHOLD : TScenarioParameterID.ABSOLUTE_THRESHOLD };
             ObjectModelData[] scenarios;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarios));
-            DoubleData cLevel = (DoubleData)scenarios[0];
+            DoubleData horizon = (DoubleData)scenarios[0];
             DoubleData breakEvenReturn = (DoubleData)scenarios[1];
             dependantData.Add(calcType);
-            dependantData.Add(cLevel);
+            dependantData.Add(horizon);
             dependantData.Add(breakEvenReturn);
 
             //get the portfolio
@@ -824,11 +824,11 @@ namespace BelteTroCalculator
 
                     if (isContinuous == false)
                     {
-                        value.Value = m_ExposureToLossCalculator.CalculatePortfolioProbabilityOfLoss((double)returnEstimate, (double)riskEstimate, (double)cLevel, (double)breakEvenReturn, components);
+                        value.Value = m_ExposureToLossCalculator.CalculatePortfolioProbabilityOfLoss((double)returnEstimate, (double)riskEstimate, (double)horizon, (double)breakEvenReturn, components);
                     }
                     else
                     {
-                        value.Value = m_ExposureToLossCalculator.CalculateContinuousPortfolioProbabilityOfLoss((double)returnEstimate, (double)riskEstimate, (double)cLevel, (double)breakEvenReturn, components);
+                        value.Value = m_ExposureToLossCalculator.CalculateContinuousPortfolioProbabilityOfLoss((double)returnEstimate, (double)riskEstimate, (double)horizon, (double)breakEvenReturn, components);
                     }
                 }     
             }
@@ -1018,17 +1018,17 @@ namespace BelteTroCalculator
             AttributesCollection<TPortfolioAttributeType>.Key attributeKey = new AttributesCollection<TPortfolioAttributeType>.Key(sID, TPortfolioAttributeType.ProbabilityOfLossJoint);
             DoubleData value = new DoubleData();        
 
-            //look up the frequency, confidence level and break even returns
+            //look up the frequency, time horizon and break even returns
             TScenarioParameterID[] scenarioParameters = new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.TimeHorizon, TScenarioParameterID.ABSOLUTE_THRESHOLD, TScenarioParameterID.RELATIVE_THRESHOLD };
             ObjectModelData[] scenarios;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, scenarioParameters, out scenarios));
             EnumData frequency = (EnumData)scenarios[0];
-            DoubleData cLevel = (DoubleData)scenarios[1];
+            DoubleData horizon = (DoubleData)scenarios[1];
             DoubleData breakEvenReturn = (DoubleData)scenarios[2];
             DoubleData breakEvenExcessReturn = (DoubleData)scenarios[3];
             dependantData.Add(calcType);
             dependantData.Add(frequency);
-            dependantData.Add(cLevel);        
+            dependantData.Add(horizon);        
             dependantData.Add(breakEvenReturn);
             dependantData.Add(breakEvenExcessReturn);
 
@@ -1064,9 +1064,9 @@ namespace BelteTroCalculator
                     pComponents = p.PortfolioAssets.Dictionary.Values.Where(pa => pa.Weight.Value != null).Aggregate(pComponents, (double current, PortfolioAsset pa) => current + (double)pa.Weight);
                     bComponents = b.PortfolioAssets.Dictionary.Values.Where(pa => pa.Weight.Value != null).Aggregate(bComponents, (double current, PortfolioAsset pa) => current + (double)pa.Weight);
 
-                    // The time horizon is passed as an integer frequency through FrequencyToInt.
+                    // The active frequency is passed as an integer through FrequencyToInt.
                     // It is the only input here that the single-portfolio methods do not use.
-                    value.Value = m_ExposureToLossCalculator.CalculateJointProbabilityOfLoss(BelteTro.Utility.FrequencyToInt((TFrequency)frequency.Value.Value), (double)portfolioReturnEstimate, (double)portfolioReturnEstimateP, (double)portfolioRiskEstimate, (double)portfolioRiskEstimateP, (double)benchMarkRiskEstimate, (double)cLevel, (double)breakEvenReturn, (double)breakEvenExcessReturn, pComponents, bComponents);
+                    value.Value = m_ExposureToLossCalculator.CalculateJointProbabilityOfLoss(BelteTro.Utility.FrequencyToInt((TFrequency)frequency.Value.Value), (double)portfolioReturnEstimate, (double)portfolioReturnEstimateP, (double)portfolioRiskEstimate, (double)portfolioRiskEstimateP, (double)benchMarkRiskEstimate, (double)horizon, (double)breakEvenReturn, (double)breakEvenExcessReturn, pComponents, bComponents);
                 }
             }
             else
