@@ -193,18 +193,18 @@ namespace BelteTroCalculator
                         TScenarioParameterID.ActiveReturnEstimationType,
                         TScenarioParameterID.ActiveRiskEstimationType
                     }, out scenarioInputs));
-            DoubleData confLevel = (DoubleData)scenarioInputs[0];
-            DoubleData holdPer = (DoubleData)scenarioInputs[1];
-            DoubleData confLevelSim = (DoubleData)scenarioInputs[2];
-            EnumData calcTypeReturns = (EnumData)scenarioInputs[3];
+            DoubleData portfolioValue = (DoubleData)scenarioInputs[0];
+            DoubleData horizon = (DoubleData)scenarioInputs[1];
+            DoubleData varLevel = (DoubleData)scenarioInputs[2];
+            EnumData activeFrequency = (EnumData)scenarioInputs[3];
             TAssetReturnEstimates calcTypeReturnsEnum = (TAssetReturnEstimates)((EnumData)scenarioInputs[4]).Value;
             TAssetRiskEstimates calcTypeRisksEnum = (TAssetRiskEstimates)((EnumData)scenarioInputs[5]).Value;
 
             inputs.Add(calcType);
-            inputs.Add(confLevel);
-            inputs.Add(holdPer);
-            inputs.Add(confLevelSim);
-            inputs.Add(calcTypeReturns);
+            inputs.Add(portfolioValue);
+            inputs.Add(horizon);
+            inputs.Add(varLevel);
+            inputs.Add(activeFrequency);
 
             // Step 5. Retrieve additional portfolio data
             Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
@@ -222,10 +222,10 @@ namespace BelteTroCalculator
             {
                 // Step 7.
                 double[] weights;
-                // The ReturnCalculationMethod value is passed on as a TFrequency, and it selects
-                // which stored estimates are used.
-                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, calcTypeReturnsEnum, out returns));
-                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, calcTypeRisksEnum, out risks));
+                // The active frequency is passed on as a TFrequency, and it selects which stored
+                // estimates are used.
+                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, calcTypeReturnsEnum, out returns));
+                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, calcTypeRisksEnum, out risks));
                 messages.Add(m_ModelCalculatorUtility.GetPortfolioWeights(assets, sID, portfolio, out weights));
                 // If any lookup failed, the calculator is skipped. The empty collection is still
                 // stored under outputKey, and the failure shows in the message built from the
@@ -236,13 +236,13 @@ namespace BelteTroCalculator
                     double[,] result;
                     if (isContinuous == false)
                     {
-                        result = m_RiskCalculator.CalculateRiskBudget(confLevel,
-                            weights, returns.ToDotNetArray(), risks.ToDotNetArray(), holdPer, confLevelSim);
+                        result = m_RiskCalculator.CalculateRiskBudget(portfolioValue,
+                            weights, returns.ToDotNetArray(), risks.ToDotNetArray(), horizon, varLevel);
                     }
                     else
                     {
-                        result = m_RiskCalculator.CalculateContinuousRiskBudget(confLevel,
-                            weights, returns.ToDotNetArray(), risks.ToDotNetArray(), holdPer, confLevelSim);
+                        result = m_RiskCalculator.CalculateContinuousRiskBudget(portfolioValue,
+                            weights, returns.ToDotNetArray(), risks.ToDotNetArray(), horizon, varLevel);
                     }
 
                     // The calculator returns a 1 x n row whose column i belongs to assets[i].
@@ -257,8 +257,8 @@ namespace BelteTroCalculator
             else // TMessageAction.Write
             {
                 // Step 7.
-                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, calcTypeReturnsEnum, out returns));
-                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesNoRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, calcTypeRisksEnum, out risks));
+                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, calcTypeReturnsEnum, out returns));
+                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesNoRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, calcTypeRisksEnum, out risks));
 
                 // Step 9.
                 outputValues.CopyValue(portfolio.Attributes[outputKey]);
@@ -322,17 +322,17 @@ namespace BelteTroCalculator
                         TScenarioParameterID.SimulationType
                     }, out scenarioInputs));
             EnumData paramFrequency = (EnumData)scenarioInputs[0];
-            EnumData paramVariableName = (EnumData)scenarioInputs[1];
-            DoubleData confLevel = (DoubleData)scenarioInputs[2];
-            DoubleData holdPer = (DoubleData)scenarioInputs[3];
-            EnumData confLevelSim = (EnumData)scenarioInputs[4];
+            EnumData rebalancingFrequency = (EnumData)scenarioInputs[1];
+            DoubleData portfolioValue = (DoubleData)scenarioInputs[2];
+            DoubleData varLevel = (DoubleData)scenarioInputs[3];
+            EnumData simulationType = (EnumData)scenarioInputs[4];
 
             inputs.Add(calcType);
             inputs.Add(paramFrequency);
-            inputs.Add(paramVariableName);
-            inputs.Add(confLevel);
-            inputs.Add(holdPer);
-            inputs.Add(confLevelSim);
+            inputs.Add(rebalancingFrequency);
+            inputs.Add(portfolioValue);
+            inputs.Add(varLevel);
+            inputs.Add(simulationType);
 
             // Step 5. Retrieve additional portfolio data
             Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
@@ -341,7 +341,7 @@ namespace BelteTroCalculator
             MatrixData matrix;
             // The simulation matrix goes into the inputs, so a change to it marks this attribute
             // for recalculation.
-            messages.Add(m_ModelCalculatorUtility.GetSimulationMatrix(sID, confLevelSim, out matrix, false));
+            messages.Add(m_ModelCalculatorUtility.GetSimulationMatrix(sID, simulationType, out matrix, false));
 
             // Step 7.
             inputs.Add(m_Model.AssetModel.SelectedAssets);
@@ -367,21 +367,21 @@ namespace BelteTroCalculator
                         // than from an in-memory array.
                         result = m_RiskCalculator.CalculateSimulatedRiskBudget(
                             matrix.MatrixBinaryFile,
-                            confLevel,
+                            portfolioValue,
                             weights,
-                            holdPer,
+                            varLevel,
                             Utility.FrequencyToInt((TFrequency)paramFrequency.Value.Value),
-                            Utility.FrequencyToInt((TFrequency)paramVariableName.Value.Value));
+                            Utility.FrequencyToInt((TFrequency)rebalancingFrequency.Value.Value));
                     }
                     else
                     {
                         result = m_RiskCalculator.CalculateSimulatedContinuousRiskBudget(
                             matrix.MatrixBinaryFile,
-                            confLevel,
+                            portfolioValue,
                             weights,
-                            holdPer,
+                            varLevel,
                             Utility.FrequencyToInt((TFrequency)paramFrequency.Value.Value),
-                            Utility.FrequencyToInt((TFrequency)paramVariableName.Value.Value));
+                            Utility.FrequencyToInt((TFrequency)rebalancingFrequency.Value.Value));
                     }
 
                     for (int i = 0; i < assets.Length; i++)
@@ -494,17 +494,17 @@ namespace BelteTroCalculator
                         TScenarioParameterID.ActiveReturnEstimationType,
                         TScenarioParameterID.ActiveRiskEstimationType
                     }, out scenarioInputs));
-            DoubleData confLevel = (DoubleData)scenarioInputs[0];
-            DoubleData holdPer = (DoubleData)scenarioInputs[1];
-            DoubleData confLevelSim = (DoubleData)scenarioInputs[2];
-            EnumData calcTypeReturns = (EnumData)scenarioInputs[3];
+            DoubleData portfolioValue = (DoubleData)scenarioInputs[0];
+            DoubleData horizon = (DoubleData)scenarioInputs[1];
+            DoubleData varLevel = (DoubleData)scenarioInputs[2];
+            EnumData activeFrequency = (EnumData)scenarioInputs[3];
             EnumData calcTypeReturnsEnum = (EnumData)scenarioInputs[4];
             EnumData calcTypeRisksEnum = (EnumData)scenarioInputs[5];
 
-            inputs.Add(confLevel);
-            inputs.Add(holdPer);
-            inputs.Add(confLevelSim);
-            inputs.Add(calcTypeReturns);
+            inputs.Add(portfolioValue);
+            inputs.Add(horizon);
+            inputs.Add(varLevel);
+            inputs.Add(activeFrequency);
             inputs.Add(calcTypeReturnsEnum);
             inputs.Add(calcTypeRisksEnum);
 
@@ -522,9 +522,9 @@ namespace BelteTroCalculator
             {
                 // Step 7.
                 double[] weights;
-                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, (TAssetReturnEstimates)calcTypeReturnsEnum.Value.Value, out returns));
-                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out risks));
-                messages.Add(m_ModelCalculatorUtility.GetFullCorrelationsMatrixWithRecalculation(sID, (TFrequency)calcTypeReturns.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out matrix));
+                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, (TAssetReturnEstimates)calcTypeReturnsEnum.Value.Value, out returns));
+                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out risks));
+                messages.Add(m_ModelCalculatorUtility.GetFullCorrelationsMatrixWithRecalculation(sID, (TFrequency)activeFrequency.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out matrix));
                 messages.Add(m_ModelCalculatorUtility.GetPortfolioWeights(assets, sID, portfolio, out weights));
                 if (messages.AllSuccessful() == true)
                 {
@@ -536,13 +536,13 @@ namespace BelteTroCalculator
                         m_RiskCalculator.CalculateComponentVaR(
                             ref varOut,
                             ref varMargOut,
-                            confLevel,
+                            portfolioValue,
                             returns.ToDotNetArray(),
                             risks.ToDotNetArray(),
                             (double[,])matrix.Value,
                             weights,
-                            holdPer,
-                            confLevelSim,
+                            horizon,
+                            varLevel,
                             false);
                     }
                     else
@@ -550,13 +550,13 @@ namespace BelteTroCalculator
                         m_RiskCalculator.CalculateContinuousComponentVaR(
                             ref varOut,
                             ref varMargOut,
-                            confLevel,
+                            portfolioValue,
                             returns.ToDotNetArray(),
                             risks.ToDotNetArray(),
                             (double[,])matrix.Value,
                             weights,
-                            holdPer,
-                            confLevelSim,
+                            horizon,
+                            varLevel,
                             false);
                     }
 
@@ -577,13 +577,13 @@ namespace BelteTroCalculator
             else // TMessageAction.Write
             {
                 // Step 7.
-                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, (TAssetReturnEstimates)calcTypeReturnsEnum.Value.Value, out returns));
-                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesNoRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out risks));
+                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, (TAssetReturnEstimates)calcTypeReturnsEnum.Value.Value, out returns));
+                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesNoRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out risks));
                 // Recalculate reads the stored correlation matrix directly by scenario, frequency
                 // and risk-estimate key. Request instead recomputes it through
                 // GetFullCorrelationsMatrixWithRecalculation.
                 matrix = m_Model.AssetModel.AssetCorrelations[new AssetCorrelations.Key(sID,
-                    (TFrequency)calcTypeReturns.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value)];
+                    (TFrequency)activeFrequency.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value)];
 
                 // Step 8.
                 outputValues.CopyValue(portfolio.Attributes[outputKey]);
@@ -701,19 +701,19 @@ namespace BelteTroCalculator
                         TScenarioParameterID.ActiveRiskEstimationType,
                         TScenarioParameterID.Increment
                     }, out scenarioInputs));
-            DoubleData confLevel = (DoubleData)scenarioInputs[0];
-            DoubleData holdPer = (DoubleData)scenarioInputs[1];
-            DoubleData confLevelSim = (DoubleData)scenarioInputs[2];
-            EnumData calcTypeReturns = (EnumData)scenarioInputs[3];
+            DoubleData portfolioValue = (DoubleData)scenarioInputs[0];
+            DoubleData horizon = (DoubleData)scenarioInputs[1];
+            DoubleData varLevel = (DoubleData)scenarioInputs[2];
+            EnumData activeFrequency = (EnumData)scenarioInputs[3];
             EnumData calcTypeReturnsEnum = (EnumData)scenarioInputs[4];
             EnumData calcTypeRisksEnum = (EnumData)scenarioInputs[5];
             DoubleData proposedPositionSliderValue = (DoubleData)scenarioInputs[6];
 
             inputs.Add(calcType);
-            inputs.Add(confLevel);
-            inputs.Add(holdPer);
-            inputs.Add(confLevelSim);
-            inputs.Add(calcTypeReturns);
+            inputs.Add(portfolioValue);
+            inputs.Add(horizon);
+            inputs.Add(varLevel);
+            inputs.Add(activeFrequency);
             inputs.Add(calcTypeReturnsEnum);
             inputs.Add(calcTypeRisksEnum);
             inputs.Add(proposedPositionSliderValue);
@@ -756,9 +756,9 @@ namespace BelteTroCalculator
             {
                 // Step 8.
                 double[] weights;
-                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, (TAssetReturnEstimates)calcTypeReturnsEnum.Value.Value, out returns));
-                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out risks));
-                messages.Add(m_ModelCalculatorUtility.GetFullCorrelationsMatrixWithRecalculation(sID, (TFrequency)calcTypeReturns.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out matrix));
+                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesWithRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, (TAssetReturnEstimates)calcTypeReturnsEnum.Value.Value, out returns));
+                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesWithRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out risks));
+                messages.Add(m_ModelCalculatorUtility.GetFullCorrelationsMatrixWithRecalculation(sID, (TFrequency)activeFrequency.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out matrix));
                 messages.Add(m_ModelCalculatorUtility.GetPortfolioWeights(assets, sID, portfolio, out weights));
                 if (messages.AllSuccessful() == true)
                 {
@@ -769,28 +769,28 @@ namespace BelteTroCalculator
                         // The calculator receives the asset count explicitly. It must match the
                         // lengths of weights, returns, risks and assetTypeInts.
                         result = m_RiskCalculator.CalculateValueAtRiskSensitivity(
-                            confLevel,
+                            portfolioValue,
                             returns.ToDotNetArray(),
                             risks.ToDotNetArray(),
                             weights,
                             (double[,])matrix.Value,
                             assets.Length,
-                            holdPer,
-                            confLevelSim,
+                            horizon,
+                            varLevel,
                             proposedPositionSliderValue,
                             assetTypeInts);
                     }
                     else
                     {
                         result = m_RiskCalculator.CalculateContinuousValueAtRiskSensitivity(
-                            confLevel,
+                            portfolioValue,
                             returns.ToDotNetArray(),
                             risks.ToDotNetArray(),
                             weights,
                             (double[,])matrix.Value,
                             assets.Length,
-                            holdPer,
-                            confLevelSim,
+                            horizon,
+                            varLevel,
                             proposedPositionSliderValue,
                             assetTypeInts);
                     }
@@ -804,10 +804,10 @@ namespace BelteTroCalculator
             else
             {
                 // Step 9.
-                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, (TAssetReturnEstimates)calcTypeReturnsEnum.Value.Value, out returns));
-                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesNoRecalculation(assets, sID, (TFrequency)calcTypeReturns.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out risks));
+                messages.Add(m_ModelCalculatorUtility.GetReturnEstimatesNoRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, (TAssetReturnEstimates)calcTypeReturnsEnum.Value.Value, out returns));
+                messages.Add(m_ModelCalculatorUtility.GetRiskEstimatesNoRecalculation(assets, sID, (TFrequency)activeFrequency.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value, out risks));
                 matrix = m_Model.AssetModel.AssetCorrelations[new AssetCorrelations.Key(sID,
-                    (TFrequency)calcTypeReturns.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value)];
+                    (TFrequency)activeFrequency.Value.Value, (TAssetRiskEstimates)calcTypeRisksEnum.Value.Value)];
                 outputValues.CopyValue(portfolio.Attributes[outputKey]);
             }
 
@@ -865,27 +865,27 @@ namespace BelteTroCalculator
                         TScenarioParameterID.Increment,
                         TScenarioParameterID.SimulationType
                     }, out scenarioInputs));
-            DoubleData confLevel = (DoubleData)scenarioInputs[0];
+            DoubleData portfolioValue = (DoubleData)scenarioInputs[0];
             EnumData paramFrequency = (EnumData)scenarioInputs[1];
-            EnumData paramVariableName = (EnumData)scenarioInputs[2];
-            DoubleData holdPer = (DoubleData)scenarioInputs[3];
-            EnumData confLevelSim = (EnumData)scenarioInputs[5];
+            EnumData rebalancingFrequency = (EnumData)scenarioInputs[2];
+            DoubleData varLevel = (DoubleData)scenarioInputs[3];
+            EnumData simulationType = (EnumData)scenarioInputs[5];
             DoubleData proposedPositionSliderValue = (DoubleData)scenarioInputs[4];
 
             inputs.Add(calcType);
-            inputs.Add(confLevel);
+            inputs.Add(portfolioValue);
             inputs.Add(paramFrequency);
-            inputs.Add(paramVariableName);
-            inputs.Add(holdPer);
+            inputs.Add(rebalancingFrequency);
+            inputs.Add(varLevel);
             inputs.Add(proposedPositionSliderValue);
-            inputs.Add(confLevelSim);
+            inputs.Add(simulationType);
 
             // Step 5. Retrieve additional portfolio data
             Portfolio portfolio = m_Model.PortfolioModel.Portfolios[pID];
 
             // Step 6.
             MatrixData matrix;
-            messages.Add(m_ModelCalculatorUtility.GetSimulationMatrix(sID, confLevelSim, out matrix, true));
+            messages.Add(m_ModelCalculatorUtility.GetSimulationMatrix(sID, simulationType, out matrix, true));
 
             // Step 7.
             int[] assetTypeInts = new int[assets.Length];
@@ -927,25 +927,25 @@ namespace BelteTroCalculator
                     {
                         result = m_RiskCalculator.CalculateSimulatedValueAtRiskSensitivity(
                             matrix.MatrixBinaryFile,
-                            confLevel,
+                            portfolioValue,
                             weights,
-                            holdPer,
+                            varLevel,
                             proposedPositionSliderValue,
                             assetTypeInts,
                             Utility.FrequencyToInt((TFrequency)paramFrequency.Value.Value),
-                            Utility.FrequencyToInt((TFrequency)paramVariableName.Value.Value));
+                            Utility.FrequencyToInt((TFrequency)rebalancingFrequency.Value.Value));
                     }
                     else
                     {
                         result = m_RiskCalculator.CalculateSimulatedContinuousValueAtRiskSensitivity(
                             matrix.MatrixBinaryFile,
-                            confLevel,
+                            portfolioValue,
                             weights,
-                            holdPer,
+                            varLevel,
                             proposedPositionSliderValue,
                             assetTypeInts,
                             Utility.FrequencyToInt((TFrequency)paramFrequency.Value.Value),
-                            Utility.FrequencyToInt((TFrequency)paramVariableName.Value.Value));
+                            Utility.FrequencyToInt((TFrequency)rebalancingFrequency.Value.Value));
                     }
 
                     for (int i = 0; i < assets.Length; i++)
