@@ -640,7 +640,7 @@ namespace BelteTroCalculator
 
                 // Step 2. Check wich method should be invoked
                 EnumData calcType = new EnumData();
-                // Sensitivity reads the method from the RiskBudgetCalculationMethod parameter, the
+                // Sensitivity reads the method from the CalculationType parameter, the
                 // same setting the risk budget uses.
                 if (rMessage.Successful == true)
                     rMessage = m_Model.ScenarioModel.ScenarioLookup(sID, TScenarioParameterID.CalculationType, out calcType);
