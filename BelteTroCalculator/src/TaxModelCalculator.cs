@@ -89,42 +89,42 @@ namespace BelteTroCalculator
       retList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.TaxDividendRate, TScenarioParameterID.TaxLongTermRate }, out data));
       // Order of data follows the requested parameter order: qualified-dividend rate first,
       // long-term gains rate second.
-      DoubleData taxConsiderationFlag  = (DoubleData)data[0];
-      DoubleData considerTaxEmbedded = (DoubleData)data[1];
-      effTxOnlyDependants.Add(taxConsiderationFlag);
-      effTxOnlyDependants.Add(considerTaxEmbedded);
-      double[] ctMar = new double[assets.Count];
-      double[] ctDisp = new double[assets.Count];
-      double[] ctRet = new double[assets.Count];
-      double[] ctGST = new double[assets.Count];
-      double[] txEmbed = new double[assets.Count];
+      DoubleData dividendTaxRate = (DoubleData)data[0];
+      DoubleData longTermTaxRate = (DoubleData)data[1];
+      effTxOnlyDependants.Add(dividendTaxRate);
+      effTxOnlyDependants.Add(longTermTaxRate);
+      double[] incomeWeights = new double[assets.Count];
+      double[] stateRates = new double[assets.Count];
+      double[] federalRates = new double[assets.Count];
+      double[] dividendWeights = new double[assets.Count];
+      double[] longTermGainsWeights = new double[assets.Count];
       for (int i = 0; i < assets.Count; i++)
       {
         // dependants is cleared and refilled per asset, so the other-tax estimate depends only on
         // this asset's income, dividend and long-term gains shares; the federal and state rates feed only
         // the effective rate.
         dependants.Clear();
-        DoubleData ctMarFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxIncomeWeight)];
-        ctMar[i] = (double)ctMarFactor;
-        dependants.Add(ctMarFactor);
+        DoubleData incomeWeight = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxIncomeWeight)];
+        incomeWeights[i] = (double)incomeWeight;
+        dependants.Add(incomeWeight);
         // effTxOnlyDependants is never cleared, so each asset's effective rate depends on the two
         // scenario rates plus every factor of this asset and all earlier assets in sorted
         // order; the last asset depends on all of them.
-        effTxOnlyDependants.Add(ctMarFactor);
-        DoubleData ctDispFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxState)];
-        ctDisp[i] = (double)ctDispFactor;
-        effTxOnlyDependants.Add(ctDispFactor);
-        DoubleData ctRetFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxFederal)];
-        ctRet[i] = (double)ctRetFactor;
-        effTxOnlyDependants.Add(ctRetFactor);
-        DoubleData ctGSTFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxDividendWeight)];
-        ctGST[i] = (double)ctGSTFactor;
-        dependants.Add(ctGSTFactor);
-        effTxOnlyDependants.Add(ctGSTFactor);
-        DoubleData txEmbedFactor = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxLongTermGainsWeight)];
-        txEmbed[i] = (double)txEmbedFactor;
-        dependants.Add(txEmbedFactor);
-        effTxOnlyDependants.Add(txEmbedFactor);
+        effTxOnlyDependants.Add(incomeWeight);
+        DoubleData stateRate = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxState)];
+        stateRates[i] = (double)stateRate;
+        effTxOnlyDependants.Add(stateRate);
+        DoubleData federalRate = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxFederal)];
+        federalRates[i] = (double)federalRate;
+        effTxOnlyDependants.Add(federalRate);
+        DoubleData dividendWeight = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxDividendWeight)];
+        dividendWeights[i] = (double)dividendWeight;
+        dependants.Add(dividendWeight);
+        effTxOnlyDependants.Add(dividendWeight);
+        DoubleData longTermGainsWeight = (DoubleData)assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.TaxLongTermGainsWeight)];
+        longTermGainsWeights[i] = (double)longTermGainsWeight;
+        dependants.Add(longTermGainsWeight);
+        effTxOnlyDependants.Add(longTermGainsWeight);
 
         oTxEst[i].DerivedData = true;
         oTxEst[i].AddDependant(dependants);
@@ -134,7 +134,7 @@ namespace BelteTroCalculator
         {
           // Other tax is what remains after the income, dividend and long-term gains shares, e.g. 1.0 - 0.3 -
           // 0.1 - 0.2 = 0.4. Inputs are not clamped, so the result can be negative.
-          oTxEst[i].Value = 1.0 - (double)ctMarFactor - (double)ctGSTFactor - (double)txEmbedFactor;
+          oTxEst[i].Value = 1.0 - (double)incomeWeight - (double)dividendWeight - (double)longTermGainsWeight;
           assets[i].Attributes[new AttributesCollection<TAssetAttributeType>.Key(sID, TAssetAttributeType.OtherTax)] = oTxEst[i];
         }
         else if (m.Action == TMessageAction.Write && (TAssetAttributeType)m.GetData(TMessageData.kAttribute) == TAssetAttributeType.OtherTax)
@@ -156,8 +156,8 @@ namespace BelteTroCalculator
           // The utility calculator takes the whole selection at once, so the rate is computed only
           // after the loop has filled every factor array. Row 0 of the result holds one column per
           // asset, in the same sorted order as assets.
-          double[,] newCombinedEffTx = m_UtilityCalculator.CalculateEffectiveTaxRate(ctMar, ctRet, ctDisp,
-            ctGST, (double)taxConsiderationFlag, txEmbed, (double)considerTaxEmbedded, new double[] { 1.0 });
+          double[,] newCombinedEffTx = m_UtilityCalculator.CalculateEffectiveTaxRate(incomeWeights, federalRates, stateRates,
+            dividendWeights, (double)dividendTaxRate, longTermGainsWeights, (double)longTermTaxRate, new double[] { 1.0 });
           for (int i = 0; i < assets.Count; i++)
           {
             effTx[i].Value = newCombinedEffTx[0, i];
