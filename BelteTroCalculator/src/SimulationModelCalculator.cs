@@ -587,12 +587,12 @@ namespace BelteTroCalculator
                                                                                       TScenarioParameterID.ActiveFrequency,
                                                                                       TScenarioParameterID.TimeHorizon
                                                                                   }, out dependants));
-                        EnumData horizonFrequencyData = (EnumData)dependants[0];
-                        DateData endDateData = (DateData)dependants[1];
+                        EnumData simulationTypeData = (EnumData)dependants[0];
+                        DateData startDateData = (DateData)dependants[1];
                         EnumData frequencyData = (EnumData)dependants[2];
                         DoubleData horizonData = (DoubleData)dependants[3];
-                        dependencies.Add(horizonFrequencyData);
-                        dependencies.Add(endDateData);
+                        dependencies.Add(simulationTypeData);
+                        dependencies.Add(startDateData);
                         dependencies.Add(frequencyData);
                         dependencies.Add(horizonData);
 
@@ -609,7 +609,7 @@ namespace BelteTroCalculator
                                 // Dates are generated forward from the start date at the
                                 // horizon frequency; each simulated period is dated at its end,
                                 // so the start date itself is not one of them.
-                                messages.Add(m_ModelCalculatorUtility.GenerateDateVector(sID, endDateData.Value.Value, Utility.FrequencyToInt(frequencyData), horizonBucketsPerYear + 1, out simDates));
+                                messages.Add(m_ModelCalculatorUtility.GenerateDateVector(sID, startDateData.Value.Value, Utility.FrequencyToInt(frequencyData), horizonBucketsPerYear + 1, out simDates));
                                 if (messages.AllSuccessful())
                                 {
                                     simDates.RemoveAt(0);
