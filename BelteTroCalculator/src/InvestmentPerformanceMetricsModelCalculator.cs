@@ -221,13 +221,13 @@ namespace BelteTroCalculator
             resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.RebalancingFrequency, TScenarioParameterID.SimulationType }, out objs));
 
             // The values in objs follow the order of the parameter IDs in the lookup.
-            EnumData PortfolioPeriod = (EnumData)objs[0];
-            EnumData PortfolioType = (EnumData)objs[1];
-            EnumData PortfolioRandomSimulationScenario = (EnumData)objs[2];
+            EnumData activeFrequency = (EnumData)objs[0];
+            EnumData rebalancingFrequency = (EnumData)objs[1];
+            EnumData simulationType = (EnumData)objs[2];
 
-            dependants.Add(PortfolioPeriod);
-            dependants.Add(PortfolioType);
-            dependants.Add(PortfolioRandomSimulationScenario);
+            dependants.Add(activeFrequency);
+            dependants.Add(rebalancingFrequency);
+            dependants.Add(simulationType);
 
             Portfolio p = m_Model.PortfolioModel.Portfolios[pID];
 
@@ -246,7 +246,7 @@ namespace BelteTroCalculator
             }
 
             MatrixData sims;
-            resultList.Add(m_ModelCalculatorUtility.GetSimulationMatrix(sID, PortfolioRandomSimulationScenario, out sims, true));
+            resultList.Add(m_ModelCalculatorUtility.GetSimulationMatrix(sID, simulationType, out sims, true));
 
             dependants.Add(p);
             dependants.Add(sims);
@@ -269,7 +269,7 @@ namespace BelteTroCalculator
 
                     // Simulated results come back as binary matrix files rather than in-memory
                     // arrays. Their dimensions are taken from those files.
-                    m_InvestmentPerformanceMetricsCalculator.CalculateCumulativePortfolioReturns(sims.MatrixBinaryFile, Utility.FrequencyToInt((TFrequency)(PortfolioPeriod).Value.Value), Utility.FrequencyToInt((TFrequency)(PortfolioType).Value.Value), assetWeights, 0, rate, out rebalancedPortfolioSimulationReturnsMatrixTMBF, out rebalancedCashflowSimulationReturnsMatrixTMBF);
+                    m_InvestmentPerformanceMetricsCalculator.CalculateCumulativePortfolioReturns(sims.MatrixBinaryFile, Utility.FrequencyToInt((TFrequency)(activeFrequency).Value.Value), Utility.FrequencyToInt((TFrequency)(rebalancingFrequency).Value.Value), assetWeights, 0, rate, out rebalancedPortfolioSimulationReturnsMatrixTMBF, out rebalancedCashflowSimulationReturnsMatrixTMBF);
 
                     cumRebalancingMatrix.MatrixBinaryFile = rebalancedPortfolioSimulationReturnsMatrixTMBF;
                     // This would throw if the calculator left the output file null.
@@ -346,12 +346,12 @@ namespace BelteTroCalculator
             ObjectModelData[] objs;
             resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.RebalancingFrequency, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
 
-            EnumData PortfolioPeriod = (EnumData)objs[0];
-            EnumData PortfolioType = (EnumData)objs[1];
+            EnumData activeFrequency = (EnumData)objs[0];
+            EnumData rebalancingFrequency = (EnumData)objs[1];
             MatrixData returnHistorical = (MatrixData)objs[2];
             
-            dependants.Add(PortfolioPeriod);
-            dependants.Add(PortfolioType);
+            dependants.Add(activeFrequency);
+            dependants.Add(rebalancingFrequency);
             dependants.Add(returnHistorical);
 
             Portfolio p = m_Model.PortfolioModel.Portfolios[pID];
@@ -384,7 +384,7 @@ namespace BelteTroCalculator
                     double[,] rebalancePortfolioReturns;
                     double[,] rebalanceCashflowReturns;
 
-                    m_InvestmentPerformanceMetricsCalculator.CalculateCumulativePortfolioReturns(returnHistData, Utility.FrequencyToInt((TFrequency)(PortfolioPeriod).Value.Value), Utility.FrequencyToInt((TFrequency)(PortfolioType).Value.Value), assetWeights, 0, rate, out rebalancePortfolioReturns, out rebalanceCashflowReturns);
+                    m_InvestmentPerformanceMetricsCalculator.CalculateCumulativePortfolioReturns(returnHistData, Utility.FrequencyToInt((TFrequency)(activeFrequency).Value.Value), Utility.FrequencyToInt((TFrequency)(rebalancingFrequency).Value.Value), assetWeights, 0, rate, out rebalancePortfolioReturns, out rebalanceCashflowReturns);
 
                     // The calculator may return null outputs. In that case Dimensions stays unset,
                     // and the null value is still stored.
@@ -476,12 +476,12 @@ namespace BelteTroCalculator
             ObjectModelData[] objs;
             resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.RebalancingFrequency, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
 
-            EnumData PortfolioPeriod = (EnumData)objs[0];
-            EnumData PortfolioType = (EnumData)objs[1];
+            EnumData activeFrequency = (EnumData)objs[0];
+            EnumData rebalancingFrequency = (EnumData)objs[1];
             MatrixData returnHistorical = (MatrixData)objs[2];
 
-            dependants.Add(PortfolioPeriod);
-            dependants.Add(PortfolioType);
+            dependants.Add(activeFrequency);
+            dependants.Add(rebalancingFrequency);
             dependants.Add(returnHistorical);
 
             Portfolio p = m_Model.PortfolioModel.Portfolios[pID];
@@ -503,7 +503,7 @@ namespace BelteTroCalculator
                     double[,] drawDown;
                     object[,] str_drawdownDate;
 
-                    m_InvestmentPerformanceMetricsCalculator.CalculatePortfolioMaximumDrawdown(returnHistData, assetWeights, Utility.FrequencyToInt((TFrequency)(PortfolioPeriod).Value.Value), Utility.FrequencyToInt((TFrequency)(PortfolioType).Value.Value), startIndex, endIndex, out drawDown, out str_drawdownDate);
+                    m_InvestmentPerformanceMetricsCalculator.CalculatePortfolioMaximumDrawdown(returnHistData, assetWeights, Utility.FrequencyToInt((TFrequency)(activeFrequency).Value.Value), Utility.FrequencyToInt((TFrequency)(rebalancingFrequency).Value.Value), startIndex, endIndex, out drawDown, out str_drawdownDate);
 
                     // drawDown is read as a column with one value per row, so Length is its row
                     // count. The last row holds the duration; the rows before it are copied here
@@ -626,10 +626,10 @@ namespace BelteTroCalculator
             ObjectModelData[] objs;
             resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
 
-            EnumData PortfolioPeriod = (EnumData)objs[0];
+            EnumData activeFrequency = (EnumData)objs[0];
             MatrixData returnHistorical = (MatrixData)objs[1];
 
-            dependants.Add(PortfolioPeriod);
+            dependants.Add(activeFrequency);
             dependants.Add(returnHistorical);
 
             Portfolio p = m_Model.PortfolioModel.Portfolios[pID];
@@ -649,7 +649,7 @@ namespace BelteTroCalculator
                     double[,] trailingPeriodReturnValue;
                     object[,] columnsDisplayText;
 
-                    m_InvestmentPerformanceMetricsCalculator.CalculateTrailingReturns(returnHistData, assetWeights, Utility.FrequencyToInt((TFrequency)(PortfolioPeriod).Value.Value), out trailingPeriodReturnValue, out columnsDisplayText);
+                    m_InvestmentPerformanceMetricsCalculator.CalculateTrailingReturns(returnHistData, assetWeights, Utility.FrequencyToInt((TFrequency)(activeFrequency).Value.Value), out trailingPeriodReturnValue, out columnsDisplayText);
 
 					double[] trailingPeriodReturns = new double[trailingPeriodReturnValue.Length];
 					for (int i = 0; i < trailingPeriodReturnValue.Length; i++)
@@ -757,12 +757,12 @@ namespace BelteTroCalculator
             ObjectModelData[] objs;
             resultList.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] { TScenarioParameterID.ActiveFrequency, TScenarioParameterID.RebalancingFrequency, TScenarioParameterID.PortfoliosReturnHistorical }, out objs));
 
-            EnumData PortfolioPeriod = (EnumData)objs[0];
-            EnumData PortfolioType = (EnumData)objs[1];
+            EnumData activeFrequency = (EnumData)objs[0];
+            EnumData rebalancingFrequency = (EnumData)objs[1];
             MatrixData returnHistorical = (MatrixData)objs[2];
 
-            dependants.Add(PortfolioPeriod);
-            dependants.Add(PortfolioType);
+            dependants.Add(activeFrequency);
+            dependants.Add(rebalancingFrequency);
             dependants.Add(returnHistorical);
 
             Portfolio p = m_Model.PortfolioModel.Portfolios[pID];
@@ -791,7 +791,7 @@ namespace BelteTroCalculator
                     object[,] periodReturnDateRangeStr;
 
                     // calculate best and worst period values
-                    m_InvestmentPerformanceMetricsCalculator.CalculateBestAndWorstPeriods(returnHistData, assetWeights, Utility.FrequencyToInt((TFrequency)(PortfolioPeriod).Value.Value), Utility.FrequencyToInt((TFrequency)(PortfolioType).Value.Value), referencePeriod, out bestReturnValues, out bestReturnType, out worstReturnValues, out worstReturnType, out periodReturnDateRangeStr);
+                    m_InvestmentPerformanceMetricsCalculator.CalculateBestAndWorstPeriods(returnHistData, assetWeights, Utility.FrequencyToInt((TFrequency)(activeFrequency).Value.Value), Utility.FrequencyToInt((TFrequency)(rebalancingFrequency).Value.Value), referencePeriod, out bestReturnValues, out bestReturnType, out worstReturnValues, out worstReturnType, out periodReturnDateRangeStr);
 
                     double[] bestReturnValuesArray = new double[bestReturnValues.Length];
                     for (int i = 0; i < bestReturnValues.Length; i++)
