@@ -112,7 +112,7 @@ namespace BelteTroCalculator
             DoubleData portfolioValue = (DoubleData)sdata[1];
             EnumData frequency = (EnumData)sdata[2];
             TFrequency freq = (TFrequency)frequency.Value.Value;
-            StringData inflationAssetName = (StringData)sdata[3];
+            StringData cashFlowRules = (StringData)sdata[3];
             TSimulationType simType = (TSimulationType)((EnumData)sdata[4]).Value.Value;
 
             // These descriptive strings label the inputs when they are recorded as dependencies of
@@ -124,7 +124,7 @@ namespace BelteTroCalculator
             inputData.Add(startDate);
             inputData.Add(portfolioValue);
             inputData.Add(frequency);
-            inputData.Add(inflationAssetName);
+            inputData.Add(cashFlowRules);
 
             Portfolio p = m_Model.PortfolioModel.Portfolios[pID];
             inputData.Add(p);
@@ -165,7 +165,7 @@ namespace BelteTroCalculator
                         returnsMatrix.MatrixBinaryFile,
                         BelteTro.Utility.FrequencyToInt(freq),
                         (double)portfolioValue, (DateTime)startDate,
-                        (string)inflationAssetName, out nwFile, out wsFile, out wsLabelFile, out isLabelFile);
+                        (string)cashFlowRules, out nwFile, out wsFile, out wsLabelFile, out isLabelFile);
 
                     if (success)
                     {
