@@ -613,11 +613,11 @@ namespace BelteTroCalculator
                     TScenarioParameterID.ActiveFrequency, 
                     TScenarioParameterID.WealthAnalysisWealthConfidence
                 }, out wswmkData));
-            DoubleData cashFlow = (DoubleData)wswmkData[0];
+            DoubleData targetHorizon = (DoubleData)wswmkData[0];
             EnumData frequency = (EnumData)wswmkData[1];
             DoubleData percentileValue = (DoubleData)wswmkData[2];
 
-            inputData.Add(cashFlow);
+            inputData.Add(targetHorizon);
             inputData.Add(frequency);
             inputData.Add(percentileValue);
 
@@ -723,11 +723,11 @@ namespace BelteTroCalculator
                     TScenarioParameterID.WealthAnalysisTargetHorizon, 
                     TScenarioParameterID.ActiveFrequency 
                 }, out wswmk));
-            DoubleData wealthValue = (DoubleData)wswmk[0];
+            DoubleData targetHorizon = (DoubleData)wswmk[0];
             EnumData frequency = (EnumData)wswmk[1];
             TFrequency freq = (TFrequency)frequency.Value.Value;
 
-            inputData.Add(wealthValue);
+            inputData.Add(targetHorizon);
             inputData.Add(frequency);
 
             Portfolio p = m_Model.PortfolioModel.Portfolios[pID];
@@ -745,7 +745,7 @@ namespace BelteTroCalculator
                 {
                     double[,] dist;
                     // Only the bucket array is kept. The dist output is not stored.
-                    double[,] buckets = m_WealthCalculator.WealthDistribution(sWealthMatrix.MatrixBinaryFile, (double)wealthValue, BelteTro.Utility.FrequencyToInt(freq), out dist);
+                    double[,] buckets = m_WealthCalculator.WealthDistribution(sWealthMatrix.MatrixBinaryFile, (double)targetHorizon, BelteTro.Utility.FrequencyToInt(freq), out dist);
 
                     wdMatrix.Value = buckets;
                     wdMatrix.Dimensions = buckets.GetDimensions();
@@ -820,17 +820,17 @@ namespace BelteTroCalculator
             ObjectModelData[] wswmk;
             messages.Add(m_Model.ScenarioModel.MultipleScenarioVariableLookup(sID, new TScenarioParameterID[] 
             { 
-                    TScenarioParameterID.WealthAnalysisTargetHorizon, //wealth value
+                    TScenarioParameterID.WealthAnalysisTargetHorizon,
                     TScenarioParameterID.ActiveFrequency 
             }, out wswmk));
-            DoubleData wealthValue = (DoubleData)wswmk[0];
+            DoubleData targetHorizon = (DoubleData)wswmk[0];
             EnumData frequency = (EnumData)wswmk[1];
             TFrequency freq = (TFrequency)frequency.Value.Value;
 
-            // Wealth value and frequency are not passed to the tulip overload, yet they are still
+            // Target horizon and frequency are not passed to the tulip overload, yet they are still
             // recorded as inputs. Changing them therefore still marks this result as dependent on
             // them.
-            inputData.Add(wealthValue);
+            inputData.Add(targetHorizon);
             inputData.Add(frequency);
 
             Portfolio p = m_Model.PortfolioModel.Portfolios[pID];
@@ -922,10 +922,10 @@ namespace BelteTroCalculator
                     TScenarioParameterID.ActiveFrequency
             }, out swf));
             DoubleData targetValue = (DoubleData)swf[0];
-            DoubleData wealthValue = (DoubleData)swf[1];
+            DoubleData targetHorizon = (DoubleData)swf[1];
             EnumData frequency = (EnumData)swf[2];
 
-            inputData.Add(wealthValue);
+            inputData.Add(targetHorizon);
             inputData.Add(frequency);
             inputData.Add(targetValue);
 
@@ -1023,11 +1023,11 @@ namespace BelteTroCalculator
                     TScenarioParameterID.ActiveFrequency, 
                     TScenarioParameterID.WealthAnalysisWealthConfidence
             }, out wswmk));
-            DoubleData wealthValue = (DoubleData)wswmk[0];
+            DoubleData targetHorizon = (DoubleData)wswmk[0];
             EnumData frequency = (EnumData)wswmk[1];
             DoubleData percentileValue = (DoubleData)wswmk[2];
 
-            inputData.Add(wealthValue);
+            inputData.Add(targetHorizon);
             inputData.Add(frequency);
             inputData.Add(percentileValue);
 
