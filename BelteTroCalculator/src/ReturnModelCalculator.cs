@@ -518,16 +518,16 @@ namespace BelteTroCalculator
                 }, out scenarios));
              DateData dataStart = (DateData)scenarios[0];
              DateData dataEnd = (DateData)scenarios[1];
-             StringData marketPortfolioReturnType = (StringData)scenarios[2];
+             StringData baseCurrency = (StringData)scenarios[2];
              DoubleData rfr = (DoubleData)scenarios[3];
-             DoubleData invRA = (DoubleData)scenarios[4];
+             DoubleData marketReturnRate = (DoubleData)scenarios[4];
              IntData portfolioID = (IntData)scenarios[5];
              EnumData scenarioRM = (EnumData)scenarios[6];
              scenarioVariables.Add(useZenrifenMarketPortfolio);
              scenarioVariables.Add(dataStart);
              scenarioVariables.Add(dataEnd);
              scenarioVariables.Add(rfr);
-             scenarioVariables.Add(invRA);
+             scenarioVariables.Add(marketReturnRate);
              scenarioVariables.Add(portfolioID);
              scenarioVariables.Add(scenarioRM);
 
@@ -568,7 +568,7 @@ namespace BelteTroCalculator
 
                     // utilize return calculator and structured data
                     if (this.m_ReturnCalculator.CalculateEquilibriumReturns(assetReturns.ToDotNetArray(), assetCovariance, assets.Length, 
-                        Utility.FrequencyToInt(freq), marketPortWeights, (double)rfr, (double)invRA, out assetEquilibriumReturn, out assetEquilibriumBeta))
+                        Utility.FrequencyToInt(freq), marketPortWeights, (double)rfr, (double)marketReturnRate, out assetEquilibriumReturn, out assetEquilibriumBeta))
                     {
                         for (int i = 0; i < assets.Length; ++i)
                         {
@@ -654,20 +654,20 @@ namespace BelteTroCalculator
                 }, out scenarios));
             DateData dataStart = (DateData)scenarios[0];
             DateData dataEnd = (DateData)scenarios[1];
-            StringData marketPortfolioReturnType = (StringData)scenarios[2];
-            BoolData useExcessReturns = (BoolData)scenarios[3];
+            StringData baseCurrency = (StringData)scenarios[2];
+            BoolData adjustForInflation = (BoolData)scenarios[3];
             DoubleData rfr = (DoubleData)scenarios[4];
-            DoubleData invRA = (DoubleData)scenarios[5];
+            DoubleData marketReturnRate = (DoubleData)scenarios[5];
             StringData marketAssetID = (StringData)scenarios[6];
             MatrixData assetMonthlyReturns = (MatrixData)scenarios[7];
             MatrixData assetMonthlyReturnsDates = (MatrixData)scenarios[8];
             scenarioVariables.Add(useZenrifenMarketPortfolio);
             scenarioVariables.Add(dataStart);
             scenarioVariables.Add(dataEnd);
-            scenarioVariables.Add(marketPortfolioReturnType);
-            scenarioVariables.Add(useExcessReturns);
+            scenarioVariables.Add(baseCurrency);
+            scenarioVariables.Add(adjustForInflation);
             scenarioVariables.Add(rfr);
-            scenarioVariables.Add(invRA);
+            scenarioVariables.Add(marketReturnRate);
             scenarioVariables.Add(marketAssetID);
             scenarioVariables.Add(assetMonthlyReturns);
 
@@ -690,15 +690,15 @@ namespace BelteTroCalculator
                     // Recalculate the monthly returns for the Market Asset with respect to dates
                     double[,] marketReturnData;
                     DateTime[] marketDates;
-                    // The market asset is run through the same date and excess-return adjustment
-                    // as the assets so that both series share periods.
+                    // The market asset is run through the same date, currency and inflation
+                    // adjustment as the assets so that both series share periods.
                     messages.Add(this.m_ModelCalculatorUtility.PrepareAdjustedDatesAndReturns(
                                         new Asset[] { marketPortfolioAsset },
                                         new TimeSeries[] { marketPortfolioAsset.TimeSeries },
                                         sID, freq, dataStart, dataEnd,
-                                        (string)marketPortfolioReturnType, out marketDates,
+                                        (string)baseCurrency, out marketDates,
                                         out marketReturnData,
-                                        (bool)useExcessReturns, false));
+                                        (bool)adjustForInflation, false));
 
                     if (messages.AllSuccessful())
                     {
@@ -726,7 +726,7 @@ namespace BelteTroCalculator
                             marketAssetXCSRData,
                             Utility.FrequencyToInt(freq),
                             (double)rfr,
-                            (double)invRA,
+                            (double)marketReturnRate,
                             out assetEquilibriumReturn,
                             out assetEquilibriumBeta))
                         {
@@ -1825,8 +1825,8 @@ namespace BelteTroCalculator
                 }, out scenarios));
             DateData dataStart = (DateData)scenarios[0];
             DateData dataEnd = (DateData)scenarios[1];
-            StringData marketPortfolioReturnType = (StringData)scenarios[2];
-            BoolData useExcessReturns = (BoolData)scenarios[3];
+            StringData baseCurrency = (StringData)scenarios[2];
+            BoolData adjustForInflation = (BoolData)scenarios[3];
             EnumData frequency = (EnumData)scenarios[4];
             // Factor Specific
             CollectionData<LongKey, StringData> factorCollection = (CollectionData<LongKey, StringData>)scenarios[5];
@@ -1839,8 +1839,8 @@ namespace BelteTroCalculator
             // Data model params
             scenarioVariables.Add(dataStart);
             scenarioVariables.Add(dataEnd);
-            scenarioVariables.Add(marketPortfolioReturnType);
-            scenarioVariables.Add(useExcessReturns);
+            scenarioVariables.Add(baseCurrency);
+            scenarioVariables.Add(adjustForInflation);
             scenarioVariables.Add(frequency);
 
             Asset[] assets;
@@ -1885,10 +1885,10 @@ namespace BelteTroCalculator
                                         (TFrequency)frequency.Value,
                                         dataStart,
                                         dataEnd,
-                                        (string)marketPortfolioReturnType,
+                                        (string)baseCurrency,
                                         out adjustedDates,
                                         out adjustedReturns,
-                                        (bool)useExcessReturns,
+                                        (bool)adjustForInflation,
                                         useMLE));
                 }
                 // Asset Returns
@@ -1897,8 +1897,8 @@ namespace BelteTroCalculator
                     messages.Add(this.m_ModelCalculatorUtility.PrepareAdjustedDatesAndReturns(
                                         assets, timeSeries, scenarioID, (TFrequency)frequency.Value,
                                         dataStart, dataEnd,
-                                        (string)marketPortfolioReturnType, out adjustedDates,
-                                        out adjustedReturns, (bool)useExcessReturns, useMLE));
+                                        (string)baseCurrency, out adjustedDates,
+                                        out adjustedReturns, (bool)adjustForInflation, useMLE));
                 }
 
                 if (messages.AllSuccessful())
