@@ -832,12 +832,12 @@ namespace BelteTroCalculator
                 }, out scenarios));
             DateData start = (DateData)scenarios[0];
             DateData stop = (DateData)scenarios[1];
-            DoubleData invRiskAversion = (DoubleData)scenarios[2];
+            DoubleData tau = (DoubleData)scenarios[2];
             BlackLittermanViewCollection BLViews = (BlackLittermanViewCollection)scenarios[3];
             EnumData riskModel = (EnumData)scenarios[4];
             scenarioVariables.Add(start);
             scenarioVariables.Add(stop);
-            scenarioVariables.Add(invRiskAversion);
+            scenarioVariables.Add(tau);
             scenarioVariables.Add(riskModel);
             scenarioVariables.Add(BLViews);
 
@@ -885,7 +885,7 @@ namespace BelteTroCalculator
                     // A zero vector is passed as the initial equilibrium return; the equilibrium
                     // returns fetched above go in separately.
                     initialEquilibriumReturn = new double[assets.Length];
-                    if (this.m_ReturnCalculator.CalculateBlackLittermanReturns(FullCovariance, assets.Length, pick, viewReturns, viewConfidences, (double)invRiskAversion, returns.ToDotNetArray(), initialEquilibriumReturn, out assetBLRet))
+                    if (this.m_ReturnCalculator.CalculateBlackLittermanReturns(FullCovariance, assets.Length, pick, viewReturns, viewConfidences, (double)tau, returns.ToDotNetArray(), initialEquilibriumReturn, out assetBLRet))
                     {
                         for (int asset = 0; asset < assets.Length; ++asset)
                         {
@@ -1029,14 +1029,14 @@ namespace BelteTroCalculator
             // ActivenessFactor and CurrentAssetWeightsPortfolio were other names).
 
             StringData implied = (StringData)scenarios[0];
-            DoubleData invRiskAversion = (DoubleData)scenarios[1];
-            DoubleData activeness = (DoubleData)scenarios[2];
+            DoubleData riskAversion = (DoubleData)scenarios[1];
+            DoubleData anchorExpectedReturn = (DoubleData)scenarios[2];
             IntData current = (IntData)scenarios[3];
             EnumData scenarioRM = (EnumData)scenarios[4];
             MatrixData returnDataAdjusted = (MatrixData)scenarios[5];
             scenarioVariables.Add(implied);
-            scenarioVariables.Add(invRiskAversion);
-            scenarioVariables.Add(activeness);
+            scenarioVariables.Add(riskAversion);
+            scenarioVariables.Add(anchorExpectedReturn);
             scenarioVariables.Add(current);
             scenarioVariables.Add(scenarioRM);
             scenarioVariables.Add(returnDataAdjusted);
@@ -1084,7 +1084,7 @@ namespace BelteTroCalculator
                     FullCovariance = this.m_UtilityCalculator.CorrelationToCovariance(risks.ToDotNetArray(), (double[,])corrMatrix.Value);
 
                     if (this.m_ReturnCalculator.CalculateImpliedReturns( returnsMatrix, Utility.FrequencyToInt(freq), 
-                        FullCovariance, currentWeights, tempAssetType, (double)invRiskAversion, impliedIndex, (double)activeness, out assetImplRet))
+                        FullCovariance, currentWeights, tempAssetType, (double)riskAversion, impliedIndex, (double)anchorExpectedReturn, out assetImplRet))
                     {
                         for (int i = 0; i < assets.Length; ++i)
                         {
