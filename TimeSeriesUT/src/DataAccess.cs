@@ -1744,7 +1744,6 @@ public class DataAccess
                 }
                 modified = true;
             }
-            dt.RowChanged += m_row_changed_event_handler;
         }
         catch (Exception e)
         {
