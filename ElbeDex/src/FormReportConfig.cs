@@ -333,11 +333,7 @@ namespace ElbeDex
                     }
                 }
                 }
-                catch (XmlException ex)
-                {
-                    s_log.Warn("Could not read report page options from " + filePath, ex);
-                }
-                catch (IOException ex)
+                catch (Exception ex) when (ex is XmlException || ex is IOException)
                 {
                     s_log.Warn("Could not read report page options from " + filePath, ex);
                 }
