@@ -59,25 +59,15 @@ namespace Tests
 				FormFullScaleOptimization page = ElbeDexRunner.OpenLicensedPage<FormFullScaleOptimization>(formMain, WFFlowControl.TWPA30GUIForms.FullScaleOptimization);
 				((ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_UtilityType")).SelectedItem = "Power";
 				((SpinEdit)ElbeDexRunner.Field(page, "m_spinEdit_PowerCurvature")).EditValue = 10m;
-				var answers = new Answers();
+				var answers = new SessionRunner.View();
 				formMain.Session.CallBackHandlers.Add(answers);
 				typeof(FormFullScaleOptimization).GetMethod("OnRunOptimizationButtonClick", Any).Invoke(page, new object[] { null, EventArgs.Empty });
 				formMain.Session.CallBackHandlers.Remove(answers);
 				ListBoxControl list = (ListBoxControl)ElbeDexRunner.Field(page, "m_listBox_Portfolios");
 				string[] portfolios = list.Items.Cast<DataRowView>().Select(row => (string)row["PortfolioDisplayName"]).ToArray();
 				page.OnFormExit();
-				return new[] { portfolios, answers.Codes.ToArray() };
+				return new[] { portfolios, answers.Answers.Where(m => m.Subject == WPA30Messaging.TMessageSubject.FullScale).Select(m => m.Code.ToString()).ToArray() };
 			}
 		}));
-
-		private class Answers : WPA30Messaging.IMessagingCallback
-		{
-			public readonly System.Collections.Generic.List<string> Codes = new System.Collections.Generic.List<string>();
-			public void HandleCallback(WPA30Messaging.Message m)
-			{
-				if (m.Subject == WPA30Messaging.TMessageSubject.FullScale)
-					Codes.Add(m.Code.ToString());
-			}
-		}
 	}
 }

@@ -98,7 +98,8 @@ namespace Tests
 			return answer.Code + " " + answer.ErrorCode;
 		}
 
-		private class View : IMessagingCallback
+		/// <summary>A view registered with the session: the answers that reach it.</summary>
+		internal class View : IMessagingCallback
 		{
 			public readonly System.Collections.Generic.List<Message> Answers = new System.Collections.Generic.List<Message>();
 			public void HandleCallback(Message m) { Answers.Add(m); }
