@@ -304,7 +304,7 @@ namespace WPA30Session
         {
             lock (m_logConnection)
             {
-                using (SQLiteCommand command = new SQLiteCommand("INSERT INTO Outgoing(Message, TimeStamp, Direction) VALUES(@Msg, @Time);", m_logConnection))
+                using (SQLiteCommand command = new SQLiteCommand("INSERT INTO Outgoing(Message, TimeStamp, Direction) VALUES(@Msg, @Time, @Direction);", m_logConnection))
                 {
                     SQLiteParameter msg = new SQLiteParameter("@Msg");
                     SQLiteParameter time = new SQLiteParameter("@Time");
