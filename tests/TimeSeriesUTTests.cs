@@ -223,6 +223,25 @@ namespace Tests
         }
 
         [Fact]
+        public void DownloadFailing_OnAYahooSeriesWithoutTicker_LeavesTheGridShowingTheTable()
+        {
+            File.WriteAllText(m_File, "<?xml version=\"1.0\" standalone=\"yes\"?>\n" +
+                "<TSDocument xmlns=\"http://tempuri.org/TSDocument.xsd\" m_schema_version_number=\"3.00\">" +
+                "<Series SeriesName=\"Fund A\" Frequency=\"Monthly\"><Observations><Observation Time=\"03/2025\" Value=\"0.01\" />" +
+                "<Observation Time=\"04/2025\" Value=\"0.02\" /></Observations></Series>" +
+                "<Series SeriesName=\"Fund B\" Frequency=\"Monthly\" DataProvider=\"Yahoo\" /></TSDocument>");
+            DlgSeriesList list = new DlgSeriesList(new[] { "TimeSeriesUT.exe", m_File });
+            // The pull reads the series' ticker, which it lacks, and throws (the program shows it and ends).
+            Assert.Throws<InvalidCastException>(() => list.ShowEnterTimeData("Monthly"));
+            DlgEnterTimeData dlg = (DlgEnterTimeData)typeof(DlgSeriesList).GetField("m_dlg_enter_time_data",
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(list);
+            Janus.Windows.GridEX.GridEX grid = (Janus.Windows.GridEX.GridEX)dlg.Controls.Find("m_data_grid", true)[0];
+            Assert.Equal(new[] { "03/2025", "04/2025" },
+                Enumerable.Range(0, grid.RowCount).Select(i => (string)((DataRowView)grid.Rows[i].DataBoundItem)["Date"]));
+            AnsweringMessageBoxes(DialogResult.No, () => dlg.Close());
+        }
+
+        [Fact]
         public void SeriesMovedDown_KeepsItsObservations()
         {
             File.WriteAllText(m_File, "<?xml version=\"1.0\" standalone=\"yes\"?>\n" +

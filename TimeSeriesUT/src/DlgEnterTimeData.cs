@@ -578,17 +578,24 @@ namespace TimeSeriesUT
             // meanwhile.
             this.m_data_grid.DataSource = new DataTable();
             m_check_empty = check;
-            DoYahooPull();
-            this.isYahooUpdating = false;
-            m_data_grid.DataSource = dt;
-            m_data_grid.RetrieveStructure();
-            // RetrieveStructure rebuilds the columns, so the Date column has to be made read-only
-            // again each time.
-            if (dt != null)
+            try
             {
-                m_data_grid.Tables[0].Columns[0].EditType = EditType.NoEdit;
+                DoYahooPull();
             }
-            WPAStatusUtility.Close();
+            finally
+            {
+                // Also after a failed pull, so the grid shows dt again and the status closes.
+                this.isYahooUpdating = false;
+                m_data_grid.DataSource = dt;
+                m_data_grid.RetrieveStructure();
+                // RetrieveStructure rebuilds the columns, so the Date column has to be made read-only
+                // again each time.
+                if (dt != null)
+                {
+                    m_data_grid.Tables[0].Columns[0].EditType = EditType.NoEdit;
+                }
+                WPAStatusUtility.Close();
+            }
             
         }
 
