@@ -14,7 +14,8 @@ namespace Tests
 {
 	/// <summary>
 	/// TimeSeriesUT's time data dialog behind the licence check, beside TimeSeriesUTTests (whose
-	/// collection it joins): Go to a date before the grid's first row; Paste on the date column.
+	/// collection it joins): Go to a date before the grid's first row; Paste on the date column; its
+	/// utilities' paste of a copied row into several columns.
 	/// </summary>
 	[Collection("TimeSeriesUT")]
 	public class TimeSeriesUTTimeDataTests : IDisposable
@@ -91,6 +92,22 @@ namespace Tests
 			});
 			list.Close();
 			Assert.Equal(new[] { "03/2025", "04/2025" }, dates);
+		}
+
+		[Fact]
+		public void PastingOneCopiedRowWithoutANewlineFillsItsColumns()
+		{
+			DataTable table = new DataTable();
+			table.Columns.Add("Date");
+			table.Columns.Add("Fund A", typeof(decimal));
+			table.Columns.Add("Fund B", typeof(decimal));
+			table.Rows.Add("03/2025", null, null);
+			Thread clipboard = new Thread(() => Clipboard.SetText("0.05\t0.06"));
+			clipboard.SetApartmentState(ApartmentState.STA);
+			clipboard.Start();
+			clipboard.Join();
+			Assert.True(new JanusUtils().HandlePasteClick(table, 1, 2));
+			Assert.Equal(new object[] { "03/2025", 0.05m, 0.06m }, table.Rows[0].ItemArray);
 		}
 	}
 }

@@ -114,8 +114,8 @@ namespace TimeSeriesUT
         }
 
         /// <summary>
-        /// Text variant. The first cell is stored as a string, and the last split element is never
-        /// written. For text ending in a newline, that element is the empty remainder.
+        /// Text variant. The first cell is stored as a string. The empty remainder after a closing
+        /// newline is not written.
         /// </summary>
         public bool HandlePasteTextClick(DataTable table, int col_index)
         {
@@ -142,7 +142,7 @@ namespace TimeSeriesUT
                 ret_value = true;
                 if (arrLines.Count() > 0)
                 {
-                    for (int i = 0; i < arrLines.Count() - 1 && i < table.Rows.Count; i++)
+                    for (int i = 0; i < arrLines.Count() - (arrLines.Last().Length == 0 ? 1 : 0) && i < table.Rows.Count; i++)
                     {
                         string[] cell_list = arrLines[i].ToString().Split("\t".ToCharArray());
 
@@ -208,7 +208,7 @@ namespace TimeSeriesUT
                 ret_value = true;
                 if (arrLines.Count() > 0)
                 {
-                    for (int i = 0; i < arrLines.Count() - 1 && i < table.Rows.Count; i++)
+                    for (int i = 0; i < arrLines.Count() - (arrLines.Last().Length == 0 ? 1 : 0) && i < table.Rows.Count; i++)
                     {
                         int order = Convert.ToInt32(table.Rows[i][order_col]);
                         
@@ -281,7 +281,7 @@ namespace TimeSeriesUT
                 if (arrLines.Count() > 0)
                 {
                     int count = table.Rows.Count;
-                    for (int i = 0; i < arrLines.Count() - 1 && i < table.Rows.Count; i++)
+                    for (int i = 0; i < arrLines.Count() - (arrLines.Last().Length == 0 ? 1 : 0) && i < table.Rows.Count; i++)
                     {
                         string[] cell_list = arrLines[i].ToString().Split("\t".ToCharArray());
                         for (int j = 0; j < col_index_end - col_index_start + 1 && j < cell_list.Count(); j++)
