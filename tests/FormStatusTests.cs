@@ -109,6 +109,23 @@ namespace Tests
 			}
 		}
 
+		/// <summary>
+		/// ElbeDex's wait window, as the main window's Save Diagnostic File drives it: shown, and
+		/// closed when the work is done, here at once.
+		/// </summary>
+		[Fact]
+		public void WaitWindowClosedAtOnceAfterItIsShownDoesNotStayOpen()
+		{
+			ElbeDex.FormStatus status = ElbeDex.FormStatus.Instance();
+			status.ShowStatusWait("Creating diagnostic file... Please wait...", new System.Drawing.PointF(400, 300));
+			status.CloseStatusWait();
+			System.Threading.Thread.Sleep(1000);
+			bool open = Application.OpenForms.OfType<ElbeDex.FormStatus>().Any();
+			if (open)
+				status.Invoke(new MethodInvoker(status.CloseStatusUI));
+			Assert.False(open);
+		}
+
 		[Fact]
 		public void OutsideADesktopSessionNoWindowOpens()
 		{

@@ -28,6 +28,7 @@ namespace ElbeDex
 
         private static FormStatus m_instance;
         private PointF m_main_point;
+        private System.Threading.ManualResetEvent m_shown = new System.Threading.ManualResetEvent(false);
         
         #endregion Member Data
 
@@ -39,6 +40,7 @@ namespace ElbeDex
 
             // Create delegate to close the dialog from another thread.
             m_close_status_delegate = new CloseStatusDelegate(CloseStatusUI);
+            Shown += delegate { m_shown.Set(); };
         }
 
         public static FormStatus Instance()
@@ -62,6 +64,10 @@ namespace ElbeDex
             // Spawn StatusWaitThreadHelper() in a new thread
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.StatusWaitThreadHelper));
             thread.Start();
+
+            // Wait until the dialog is shown: a close before its window exists fails (ignored) and
+            // would leave it open.
+            m_shown.WaitOne();
         }
 
         public void StatusWaitThreadHelper()
