@@ -70,5 +70,44 @@ namespace Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        static Message DataStorage(TMessageAction action, long id, object data)
+        {
+            var m = new Message(TMessageSubject.CandidateDataStorage, action);
+            m.AddData(TMessageData.DataStorageID, id);
+            if (data != null) m.AddData(TMessageData.Data, data);
+            m.ScenarioID = ObjectModelData.PrimaryScenarioID;
+            return m;
+        }
+
+        [Fact]
+        public void DataStoredUnderItsLongIdIsReadBackAndItsCaseFileBlobReadsAgain()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string path = Path.Combine(folder, "case.casefile");
+            try
+            {
+                Model model = NewModel();
+                Assert.Equal(TMessageResponseCode.Success, model.HandleMessage(DataStorage(TMessageAction.Set, 4L, new[] { 1.5, 2.5 })).Code);
+                Assert.Equal(new[] { 1.5, 2.5 }, model.HandleMessage(DataStorage(TMessageAction.Get, 4L, null)).GetData(TMessageData.Data));
+                var save = new Message(TMessageSubject.SaveToCasefile, TMessageAction.e_Request);
+                save.AddData(TMessageData.kFileName, path);
+                save.ScenarioID = ObjectModelData.PrimaryScenarioID;
+                Assert.Equal(TMessageResponseCode.Success, model.HandleMessage(save).Code);
+
+                Model loaded = NewModel();
+                using (SQLCasefile file = new SQLCasefile(path, false, false, loaded))
+                {
+                    file.BeginLoad();
+                    file.LoadStreamDictionaryFromCasefile(loaded);
+                    file.EndLoad();
+                }
+                Assert.Equal(new[] { 1.5, 2.5 }, loaded.HandleMessage(DataStorage(TMessageAction.Get, 4L, null)).GetData(TMessageData.Data));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

@@ -1047,7 +1047,7 @@ namespace BelteTro {
             Message mRc = Message.NotHandledMessage;
 
             if (m.Subject == TMessageSubject.CandidateDataStorage && m.Action == TMessageAction.Set) {
-                int dataKey = (int)m.GetData(TMessageData.DataStorageID);
+                int dataKey = (int)(long)m.GetData(TMessageData.DataStorageID);
                 object data = m.GetData(TMessageData.Data);
 
                 // Set overwrites any object already stored under the same key. No type checks are
@@ -1075,7 +1075,7 @@ namespace BelteTro {
             Message mRc = Message.NotHandledMessage;
 
             if (m.Subject == TMessageSubject.CandidateDataStorage && m.Action == TMessageAction.Get) {
-                int dataKey = (int)m.GetData(TMessageData.DataStorageID);
+                int dataKey = (int)(long)m.GetData(TMessageData.DataStorageID);
 
                 // A missing key is reported as an error instead of returning null data.
                 if (m_DataStorageDictionary.ContainsKey(dataKey)) {
