@@ -45,6 +45,12 @@ namespace Tests
 		{
 			Assert.Equal(new[] { "Success", "Portfolio", "I", "O" }, InProgramDomain(r => r.SendThroughTheSessionWhileRecording()));
 		}
+
+		[Fact]
+		public void AViewsScenarioSelectsItsViewsEstimates()
+		{
+			Assert.Equal(new[] { "Views3", "Views3" }, InProgramDomain(r => r.ViewsScenarioEstimateSelections()));
+		}
 	}
 
 	public class SessionRunner : MarshalByRefObject
@@ -130,6 +136,19 @@ namespace Tests
 			return new[] { view.Answers.Single().Code.ToString(), view.Answers.Single().Subject.ToString() }
 				.Concat(logged.AllMessages.Rows.Cast<MessageLogDataSet.AllMessagesRow>().Select(r => r.Direction).OrderBy(d => d))
 				.ToArray();
+		}
+
+		/// <summary>The return and risk estimates that the third views scenario (310) selects, asked of the ModelManager.</summary>
+		public string[] ViewsScenarioEstimateSelections()
+		{
+			Session session = CreateSessionAsTheProgramDoes();
+			Func<TScenarioParameterID, ScenarioVariableMessage> get = p => new ScenarioVariableMessage(session.ModelManager.HandleMessage(
+				new ScenarioVariableMessage { Action = TMessageAction.Get, ScenarioID = TScenarioID.RiskReturnViews3, ParameterID = p }));
+			return new[]
+			{
+				((TAssetReturnEstimates)get(TScenarioParameterID.ActiveReturnEstimationType).EnumIntValue).ToString(),
+				((TAssetRiskEstimates)get(TScenarioParameterID.ActiveRiskEstimationType).EnumIntValue).ToString(),
+			};
 		}
 	}
 }

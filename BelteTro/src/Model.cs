@@ -309,19 +309,18 @@ namespace BelteTro
         }
 
         /// <summary>
-        /// Only scenarios k308 to k312 have derived risk and return selections; other IDs change
-        /// nothing.
+        /// Only the views scenarios, RiskReturnViews to RiskReturnViews5 (308 to 312), have derived
+        /// risk and return selections; other IDs change nothing.
         /// </summary>
         public void SetNonDefaultScenarioParameters(TScenarioID sID)
         {
             switch (sID)
             {
-                case TScenarioID.k308:        case TScenarioID.k309:        case TScenarioID.k310:        case TScenarioID.k311:        case TScenarioID.k312:
+                case TScenarioID.RiskReturnViews:        case TScenarioID.RiskReturnViews2:        case TScenarioID.RiskReturnViews3:        case TScenarioID.RiskReturnViews4:        case TScenarioID.RiskReturnViews5:
                 {
-                    BoolData                    vectoring=(BoolData)m_ScenarioModel.ScenarioLookup(sID,TScenarioParameterID.kAfterTaxVectoring);
-                    // Removes the first 10 characters of the enum name, and the remainder must
-                    // name a member of both estimate enums, or Enum.Parse throws
-                    // ArgumentException.
+                    BoolData                    vectoring=(BoolData)m_ScenarioModel.ScenarioLookup(sID,TScenarioParameterID.UseAfterTax);
+                    // Removes "RiskReturn" from the scenario name; the rest ("Views" to "Views5")
+                    // names the views estimate in both estimate enums.
                     string                      sid_string=sID.ToString().Substring(10);
                     TAssetRiskEstimates  risk_type=(TAssetRiskEstimates)Enum.Parse(typeof(TAssetRiskEstimates) ,sid_string);
                     TAssetReturnEstimates      ret_type=(TAssetReturnEstimates)    Enum.Parse(typeof(TAssetReturnEstimates)    ,sid_string);
@@ -336,8 +335,8 @@ namespace BelteTro
 
                     // Called on every message for these scenarios, so the stored selections always
                     // follow the current vectoring flag.
-                    m_ScenarioModel.AddScenarioVariable(sID,TScenarioParameterID.kAssetRiskEstimateSelect  ,new EnumData(typeof(TAssetRiskEstimates)  ,(int)risk_type));
-                    m_ScenarioModel.AddScenarioVariable(sID,TScenarioParameterID.kAssetReturnEstimateSelect,new EnumData(typeof(TAssetReturnEstimates),(int)ret_type));
+                    m_ScenarioModel.AddScenarioVariable(sID,TScenarioParameterID.ActiveRiskEstimationType  ,new EnumData(typeof(TAssetRiskEstimates)  ,(int)risk_type));
+                    m_ScenarioModel.AddScenarioVariable(sID,TScenarioParameterID.ActiveReturnEstimationType,new EnumData(typeof(TAssetReturnEstimates),(int)ret_type));
                 }   break;
             }
         }
