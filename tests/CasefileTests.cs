@@ -109,5 +109,43 @@ namespace Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        static Message PortfolioAsset(TMessageAction action, string assetID, double? weight)
+        {
+            var m = new Message(TMessageSubject.PortfolioAsset, action);
+            m.AddData(TMessageData.PortfolioID, 5);
+            m.AddData(TMessageData.PortfolioAssetID, assetID);
+            if (weight.HasValue) m.AddData(TMessageData.PortfolioAssetWeight, weight.Value);
+            m.ScenarioID = ObjectModelData.PrimaryScenarioID;
+            return m;
+        }
+
+        [Fact]
+        public void AWeightClearedWithNaNIsAnsweredAsNaNAloneAndAmongAllWeights()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            try
+            {
+                Model model = NewModel();
+                LoadSeries(model, TimeSeriesFile.Write(folder, "Bonds", "Stocks"));
+                Asset[] assets = model.TimeSeriesModel.TimeSeries.Collection.OrderBy(t => t.TimeSeriesModelID).Select(t => model.TimeSeriesModel.SelectTimeSeriesAsAsset(new TimeSeries.Key(t.TimeSeriesModelID, t.Source))).ToArray();
+                Portfolio portfolio = new Portfolio(5);
+                foreach (Asset asset in assets)
+                {
+                    model.AssetModel.AddAsset(asset);
+                    portfolio.AddPortfolioAsset(asset, 0.5);
+                }
+                model.PortfolioModel.AddPortfolio(portfolio);
+
+                Assert.Equal(TMessageResponseCode.Success, model.HandleMessage(PortfolioAsset(TMessageAction.MODIFY, assets[0].AssetModelID, double.NaN)).Code);
+                Assert.Equal(double.NaN, model.HandleMessage(PortfolioAsset(TMessageAction.Get, assets[0].AssetModelID, null)).GetData(TMessageData.PortfolioAssetWeight));
+                Message all = model.HandleMessage(PortfolioAsset(TMessageAction.Get, "ALL", null));
+                Assert.Equal(new[] { double.NaN, 0.5 }, ((string[])all.GetData(TMessageData.PortfolioAssetID)).Zip((double[])all.GetData(TMessageData.PortfolioAssetWeight), Tuple.Create).OrderBy(t => t.Item1).Select(t => t.Item2));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

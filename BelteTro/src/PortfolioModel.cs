@@ -428,9 +428,9 @@ namespace BelteTro
                             retMsg = new Message();
                             retMsg.Subject = m.Subject;
                             retMsg.Action = m.Action;
-                            // Value.Value is read directly, so an asset with no weight set fails
-                            // here rather than returning NaN.
-                            retMsg.AddData(TMessageData.PortfolioAssetWeight, (double)(m_Portfolios[pPortfolioKey].PortfolioAssets[pAssetKey].Weight.Value.Value));
+                            // An asset with no weight set (or one cleared with NaN) is answered
+                            // with NaN.
+                            retMsg.AddData(TMessageData.PortfolioAssetWeight, m_Portfolios[pPortfolioKey].PortfolioAssets[pAssetKey].Weight.Value ?? double.NaN);
                             retMsg.AddData(TMessageData.PortfolioAssetID, m_Portfolios[pPortfolioKey].PortfolioAssets[pAssetKey].Asset.AssetModelID);
                             retMsg.AddData(TMessageData.PortfolioID, pPortfolioKey.m_PortfolioID);
                             retMsg.Code = TMessageResponseCode.Success;
@@ -449,9 +449,8 @@ namespace BelteTro
                         foreach (KeyValuePair<Asset.Key, PortfolioAsset> kvp in m_Portfolios[pPortfolioKey].PortfolioAssets.Dictionary)
                         {
                             assetModelIDList[count] = kvp.Value.AssetModelID;
-                            // As in the single-asset branch, a null weight is not mapped to NaN
-                            // and fails the cast.
-                            assetWeightList[count] = (double)kvp.Value.Weight.Value.Value;
+                            // As in the single-asset branch, a null weight is answered as NaN.
+                            assetWeightList[count] = kvp.Value.Weight.Value ?? double.NaN;
                             count++;
                         }
 
