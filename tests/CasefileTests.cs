@@ -147,5 +147,27 @@ namespace Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void AnAssetAttributeSetByTheCaseFilesMessageIsStoredOnTheAsset()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            try
+            {
+                Model model = NewModel();
+                LoadSeries(model, TimeSeriesFile.Write(folder, "Bonds"));
+                TimeSeries series = model.TimeSeriesModel.TimeSeries.Collection.Single();
+                Asset bonds = model.TimeSeriesModel.SelectTimeSeriesAsAsset(new TimeSeries.Key(series.TimeSeriesModelID, series.Source));
+                model.AssetModel.AddAsset(bonds);
+
+                Message set = SoldaNor.CaseFileUtility.SetAssetAttributeMessage(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.InvestmentExpense, bonds.AssetModelID, new DoubleData(0.25));
+                Assert.Equal(TMessageResponseCode.Success, model.HandleMessage(set).Code);
+                Assert.Equal(0.25, ((DoubleData)bonds.Attributes[new AttributesCollection<TAssetAttributeType>.Key(ObjectModelData.PrimaryScenarioID, TAssetAttributeType.InvestmentExpense)]).Value);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

@@ -45,14 +45,14 @@ namespace SoldaNor
         {
             Message msg = new AssetAttributeMessage()
             {
-                Subject = TMessageSubject.AssetAttributesMessage,
+                Subject = TMessageSubject.AssetAttribute,
                 Action = TMessageAction.Set,
                 ScenarioID = scenarioID,
                 AssetName = assetID,
                 AttributeType = attributeType
             };
 
-            msg.AddData(TMessageData.DisplayOrder, value);
+            msg.AddData(TMessageData.Data, value);
 
             return msg;
         }
