@@ -169,5 +169,22 @@ namespace Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void EditingADuplicatedViewCollectionLeavesTheOriginalsViews()
+        {
+            BlackLittermanViewCollection views = new BlackLittermanViewCollection();
+            BlackLittermanView view = views.CreateNewView();
+            view.View = new DoubleData(0.1);
+            view.SetAssetViewIndicator("Bonds", BlackLittermanView.ViewIndicator.Long);
+
+            BlackLittermanView copy = ((BlackLittermanViewCollection)views.Duplicate())[0];
+            copy.View = new DoubleData(0.2);
+            copy.SetAssetViewIndicator("Bonds", BlackLittermanView.ViewIndicator.Short);
+
+            Assert.Equal(0.1, view.View.Value);
+            Assert.Equal(BlackLittermanView.ViewIndicator.Long, view.GetIndicator("Bonds"));
+            Assert.Equal(BlackLittermanView.ViewIndicator.Short, copy.GetIndicator("Bonds"));
+        }
     }
 }

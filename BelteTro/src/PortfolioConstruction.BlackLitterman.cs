@@ -249,9 +249,11 @@ namespace BelteTro
                         break;
                     }
                 }
-                // The same view instances are added to the new collection. The views themselves
-                // are not copied.
-                new_BLVC.Add(kv.Key, kv.Value, isCritical);
+                // Each view is copied (view, confidence and indicators) into a new view, so
+                // editing the copy leaves this collection's views as they were.
+                BlackLittermanView view = new BlackLittermanView();
+                view.Modify(kv.Value);
+                new_BLVC.Add(kv.Key, view, isCritical);
             }
             return new_BLVC;
         }
