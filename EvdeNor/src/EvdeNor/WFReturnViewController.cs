@@ -313,7 +313,7 @@ namespace EvdeNor
                 IEnumerable<ReturnDataSet.AssetReturnRow> rows = from returnRow in ReturnDataSet.AssetReturn.Cast<ReturnDataSet.AssetReturnRow>() where returnRow.SeriesName == m.AssetName select returnRow;
                 foreach (ReturnDataSet.AssetReturnRow row in rows)
                 {
-                    row.Beta = m.DoubleValue.Value;
+                    row.Beta = m.DoubleValue ?? Double.NaN;
                 }
                 assetBetaGridView.RefreshDataSource();
                 // The beta column is formatted as a decimal after each update, unlike the return
