@@ -777,7 +777,7 @@ namespace EvdeNor
                         {
                             descriptionBuilder.AppendFormat("{0} that restricts {1}'s {2} to {3} {4}.",
                                                                 Utility.ConstraintActionTypeToString(TConstraintActionType.CreateGroupConstraint),
-                                                                ((ConstraintsDataSet.GroupsRow)m_constraintsDataSet.Groups.Rows.Find(m.ActsOns[i])).Name,
+                                                                ((ConstraintsDataSet.GroupsRow)m_constraintsDataSet.Groups.Rows.Find(m.ActsOns[i]))?.Name ?? m.ActsOns[i].ToString(),
                                                                 Utility.ConstraintValueTypeToString(m.ValueTypes[i]).ToLower(),
                                                                 Utility.ConstraintOperatorToString(m.Operators[i]),
                                                                 FormatConstraintValueBasedOnValueType(m.Values[i], m.ValueTypes[i]));
@@ -787,8 +787,8 @@ namespace EvdeNor
                         {
                             descriptionBuilder.AppendFormat("{0} that restricts {1}'s  to {2}'s {3} ratio to {4} {5}.",
                                                                 Utility.ConstraintActionTypeToString(TConstraintActionType.CreateRelativeGroupConstraint),
-                                                                ((ConstraintsDataSet.GroupsRow)m_constraintsDataSet.Groups.Rows.Find(m.ActsOns[i])).Name,
-                                                                ((ConstraintsDataSet.GroupsRow)m_constraintsDataSet.Groups.Rows.Find(m.ActsOnTwos[i])).Name,
+                                                                ((ConstraintsDataSet.GroupsRow)m_constraintsDataSet.Groups.Rows.Find(m.ActsOns[i]))?.Name ?? m.ActsOns[i].ToString(),
+                                                                ((ConstraintsDataSet.GroupsRow)m_constraintsDataSet.Groups.Rows.Find(m.ActsOnTwos[i]))?.Name ?? m.ActsOnTwos[i].ToString(),
                                                                 Utility.ConstraintValueTypeToString(m.ValueTypes[i]).ToLower(),
                                                                 Utility.ConstraintOperatorToString(m.Operators[i]),
                                                                 FormatConstraintValueBasedOnValueType(m.Values[i], m.ValueTypes[i]));
