@@ -6,8 +6,11 @@ namespace Tests
 {
     /// <summary>
     /// The licence check refuses every start: no stored code, or a code (none verifies). The
-    /// stored values of the current user are put back after each test.
+    /// stored values of the current user are put back after each test. They run apart from the
+    /// tests that start ElbeDex's Main, which writes the same registry key: under Mono, writes to one
+    /// key from two threads at once were seen to leave its file locked for the rest of the run.
     /// </summary>
+    [Collection("SessionUserFiles")]
     public class LicensingTests : IDisposable
     {
         private readonly string m_SavedUnlockCode;
