@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
@@ -531,7 +530,7 @@ namespace BelteTro
                         ms.Write(outByte, 0, (int)bytesRead);
                         ms.Position = 0;
                         BinaryFormatter bf = new BinaryFormatter();
-                        bf.Binder = new DataStorageTypeBinder();
+                        bf.Binder = new PlainDataTypeBinder("the case file's data storage", null);
                         object outObject = bf.Deserialize(ms);
                         int key = qReader.GetInt32(1);
 
@@ -546,37 +545,6 @@ namespace BelteTro
                     }
 
                 }
-            }
-        }
-
-        /// <summary>
-        /// Restricts the types that may be read back from the data storage blobs to plain data:
-        /// numbers, text, dates and enums, and arrays or lists of them.
-        /// </summary>
-        private sealed class DataStorageTypeBinder : SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                Type type = Type.GetType(typeName + ", " + assemblyName, false);
-                if (type != null && IsAllowed(type))
-                {
-                    return type;
-                }
-                throw new SerializationException("Unexpected type in the case file's data storage: " + typeName);
-            }
-
-            private static bool IsAllowed(Type type)
-            {
-                if (type.IsArray)
-                {
-                    return IsAllowed(type.GetElementType());
-                }
-                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
-                {
-                    return type.GetGenericArguments().All(IsAllowed);
-                }
-                return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
-                    || type == typeof(DateTime);
             }
         }
 

@@ -626,44 +626,14 @@ namespace WPA30Session
 
                 // Deserialize the value
                 BinaryFormatter bf = new BinaryFormatter();
-                bf.Binder = new PreferenceTypeBinder();
+                bf.Binder = new BelteTro.PlainDataTypeBinder("preferences", type => type == typeof(ArrayList) || type == typeof(object)
+                    || type.Assembly == typeof(TPortfolioAttributeType).Assembly);
                 object o = bf.Deserialize(ms);
                 return o;
             }
             else
             {
                 return null;
-            }
-        }
-
-        /// <summary>
-        /// Restricts the types that may be read back from stored preference values.
-        /// </summary>
-        private sealed class PreferenceTypeBinder : SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                Type type = Type.GetType(typeName + ", " + assemblyName, false);
-                if (type != null && IsAllowed(type))
-                {
-                    return type;
-                }
-                throw new SerializationException("Unexpected type in preferences: " + typeName);
-            }
-
-            private static bool IsAllowed(Type type)
-            {
-                if (type.IsArray)
-                {
-                    return IsAllowed(type.GetElementType());
-                }
-                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
-                {
-                    return type.GetGenericArguments().All(IsAllowed);
-                }
-                return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
-                    || type == typeof(DateTime) || type == typeof(ArrayList) || type == typeof(object)
-                    || type.Assembly == typeof(TPortfolioAttributeType).Assembly;
             }
         }
 
