@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 namespace Tests
@@ -22,14 +23,26 @@ namespace Tests
             }
             Assert.NotNull(config);
             AppDomain domain = AppDomain.CreateDomain(typeof(TRunner).Name, null, new AppDomainSetup { ApplicationBase = dir.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, ConfigurationFile = config });
+            int idle = IdleWorkers();
             try
             {
                 return run((TRunner)domain.CreateInstanceAndUnwrap(typeof(TRunner).Assembly.FullName, typeof(TRunner).FullName));
             }
             finally
             {
+                // The status windows run on thread-pool threads (StatusUtility.Show); unloading the domain while
+                // one is still leaving its work item aborts it there, which takes the test host down on Mono.
+                for (int wait = 0; wait < 100 && IdleWorkers() < idle; wait++)
+                    Thread.Sleep(50);
                 AppDomain.Unload(domain);
             }
+        }
+
+        private static int IdleWorkers()
+        {
+            int workers, ports;
+            ThreadPool.GetAvailableThreads(out workers, out ports);
+            return workers;
         }
     }
 }
